@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         public string HttpResponseEndPoint_2 { get; set; }
 
-        #if REPEAT // built in Models.6.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
         public string SysDataSP { private get; set; }
         #endif
         public string Search()
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
     [Table("tbHotelManager", Schema = "dbo")]
     public partial class HotelManager
     {
-        #if REPEAT // built in Models.6.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
         public static string SysDataSP { private get; set; } = "pWH_SPay";
         public HotelManager()
         {
@@ -184,14 +184,14 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
 
-        #if REPEAT // built in Models.6.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
         public string _ModelName
         {
             get { return "HotelManager"; }
         }
         #endif
 
-        #if REPEAT // built in Models.6.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
         public string _TableName
         {
             get { return "tbHotelManager"; }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in Models.6.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
         [ForeignKey("HotelFK")]
         [InverseProperty("HotelManagerHotelFKs")]
         public virtual Hotel HotelHotelFK
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         private Hotel _HotelHotelFK;
         
 
-        #if REPEAT // built in Models.6.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
         [InverseProperty("HotelManagerNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK

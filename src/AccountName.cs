@@ -10,14 +10,14 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AccountName.2.cs
+    #if REPEAT // built in AccountName.Mapped.cs
     [Table("tbAccountName", Schema = "dbo")]
     #endif
     public partial class AccountName
     {
         private Revenue _RevenueRevenueFK;
 
-        #if REPEAT // built in AccountName.2.cs
+        #if REPEAT // built in AccountName.Mapped.cs
         public virtual async Task<ICollection<BillItem>> BillItemAccountNameFKs(string sqlFilter = "") => await DTO.BillItems(A.OTWB.B(236237) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237156) + sqlFilter : ""));
         public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeAccountNameFKs(string sqlFilter = "") => await DTO.CourtFilingTypes(A.OTWB.B(237172) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237180) + sqlFilter : ""));
         public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesAccountNameFKs(string sqlFilter = "") => await DTO.InspectionTypeFees(A.OTWB.B(237188) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237196) + sqlFilter : ""));
@@ -27,21 +27,21 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxableItem>> TaxableItemAccountNameFKs(string sqlFilter = "") => await DTO.TaxableItems(A.OTWB.B(237298) + EntryID.ToString() + A.OTWB.B(1510) + (sqlFilter != "" ? A.OTWB.B(237313) + sqlFilter : ""));
         #endif
 
-        #if REPEAT // built in AccountName.2.cs
+        #if REPEAT // built in AccountName.Mapped.cs
         [ForeignKey("RevenueFK")]
         [InverseProperty("AccountNameRevenueFKs")]
         public virtual Revenue RevenueRevenueFK { get => _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue(A.OTWB.B(236203) + RevenueFK.ToString()).Result.FirstOrDefault()); }
         #endif
 
         private GLChart _GLChartAccountFK;
-        #if REPEAT // built in AccountName.2.cs
+        #if REPEAT // built in AccountName.Mapped.cs
         [ForeignKey("AccountFK")]
         [InverseProperty("AccountNameAccountFKs")]
         public virtual GLChart GLChartAccountFK { get => _GLChartAccountFK ?? (_GLChartAccountFK = DTO.GLChart(A.OTWB.B(236296) + AccountFK.ToString()).Result.FirstOrDefault()); }
         #endif
 
         private static string _SysDataSP = A.OTWB.B(236389);
-        #if REPEAT // built in AccountName.2.cs
+        #if REPEAT // built in AccountName.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);

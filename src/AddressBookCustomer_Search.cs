@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AddressBookCustomer_Search
     {
-        #if REPEAT // built in AddressBookCustomer_Search.2.cs
+        #if REPEAT // built in AddressBookCustomer_Search.Criteria.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> CustomerFK_1 { get; set; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         #endif
 
-        #if REPEAT // built in AddressBookCustomer_Search.2.cs
+        #if REPEAT // built in AddressBookCustomer_Search.Criteria.cs
         private string _SysDataSP = "sp_AddressBookCustomer_List";
         public string SysDataSP {
             private get { return _SysDataSP; }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
         public AddressBookEmployee_Search() { }
 
         string _SysDataSP = "veltezaSysDataSmart";
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -48,123 +48,123 @@ namespace ErpWeb.Services.Models
         }
 
         int? _EntryID_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         #endif
         int? _EntryID_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         #endif
         int? _EmployeeFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? EmployeeFK_1 { get { return _EmployeeFK_1; } set { _EmployeeFK_1 = value; } }
         #endif
         int? _EmployeeFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? EmployeeFK_2 { get { return _EmployeeFK_2; } set { _EmployeeFK_2 = value; } }
         #endif
         int? _AddressCountryFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressCountryFK_1 { get { return _AddressCountryFK_1; } set { _AddressCountryFK_1 = value; } }
         #endif
         int? _AddressCountryFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressCountryFK_2 { get { return _AddressCountryFK_2; } set { _AddressCountryFK_2 = value; } }
         #endif
         int? _AddressStateFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressStateFK_1 { get { return _AddressStateFK_1; } set { _AddressStateFK_1 = value; } }
         #endif
         int? _AddressStateFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressStateFK_2 { get { return _AddressStateFK_2; } set { _AddressStateFK_2 = value; } }
         #endif
         int? _AddressTownFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressTownFK_1 { get { return _AddressTownFK_1; } set { _AddressTownFK_1 = value; } }
         #endif
         int? _AddressTownFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressTownFK_2 { get { return _AddressTownFK_2; } set { _AddressTownFK_2 = value; } }
         #endif
         int? _AddressStreetFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressStreetFK_1 { get { return _AddressStreetFK_1; } set { _AddressStreetFK_1 = value; } }
         #endif
         int? _AddressStreetFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressStreetFK_2 { get { return _AddressStreetFK_2; } set { _AddressStreetFK_2 = value; } }
         #endif
         int? _AddressBuildingFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressBuildingFK_1 { get { return _AddressBuildingFK_1; } set { _AddressBuildingFK_1 = value; } }
         #endif
         int? _AddressBuildingFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressBuildingFK_2 { get { return _AddressBuildingFK_2; } set { _AddressBuildingFK_2 = value; } }
         #endif
         string _AddressLine1_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string AddressLine1_1 { get { return _AddressLine1_1; } set { _AddressLine1_1 = value; } }
         #endif
         string _AddressLine1_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string AddressLine1_2 { get { return _AddressLine1_2; } set { _AddressLine1_2 = value; } }
         #endif
         string _AddressLine2_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string AddressLine2_1 { get { return _AddressLine2_1; } set { _AddressLine2_1 = value; } }
         #endif
         string _AddressLine2_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string AddressLine2_2 { get { return _AddressLine2_2; } set { _AddressLine2_2 = value; } }
         #endif
         int? _AddressTypesFK_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressTypesFK_1 { get { return _AddressTypesFK_1; } set { _AddressTypesFK_1 = value; } }
         #endif
         int? _AddressTypesFK_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public int? AddressTypesFK_2 { get { return _AddressTypesFK_2; } set { _AddressTypesFK_2 = value; } }
         #endif
         bool? _IsActive_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsActive_1 { get { return _IsActive_1; } set { _IsActive_1 = value; } }
         #endif
         bool? _IsActive_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsActive_2 { get { return _IsActive_2; } set { _IsActive_2 = value; } }
         #endif
         bool? _IsPrimary_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsPrimary_1 { get { return _IsPrimary_1; } set { _IsPrimary_1 = value; } }
         #endif
         bool? _IsPrimary_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsPrimary_2 { get { return _IsPrimary_2; } set { _IsPrimary_2 = value; } }
         #endif
         bool? _IsBilling_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsBilling_1 { get { return _IsBilling_1; } set { _IsBilling_1 = value; } }
         #endif
         bool? _IsBilling_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsBilling_2 { get { return _IsBilling_2; } set { _IsBilling_2 = value; } }
         #endif
         bool? _IsShipping_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsShipping_1 { get { return _IsShipping_1; } set { _IsShipping_1 = value; } }
         #endif
         bool? _IsShipping_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public bool? IsShipping_2 { get { return _IsShipping_2; } set { _IsShipping_2 = value; } }
         #endif
         string _Notes_1;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
         #endif
         string _Notes_2;
-        #if REPEAT // built in AddressBookEmployee_Search.2.cs
+        #if REPEAT // built in AddressBookEmployee_Search.Criteria.cs
         public string Notes_2 { get { return _Notes_2; } set { _Notes_2 = value; } }
         #endif
 

@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 			set;
 		}
 
-        #if REPEAT // built in AddressBookUser_Search.2.cs
+        #if REPEAT // built in AddressBookUser_Search.Query.cs
         /// <summary>The system data sp</summary>
         string _SysDataSP = $"Sys{DataUtils.EntityName}";
         /// <summary>Gets or sets the sys data sp.</summary>

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AddressLocationAmenityMtce_Search
     {
-        #if REPEAT // built in AddressLocationAmenityMtce_Search.2.cs
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? AddressLocationAmenityFK_1 { get; set; }
         public DateTime? MaintenanceDate_1 { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "dbo.AddressLocationAmenityMtce_json";
 
-        #if REPEAT // built in AddressLocationAmenityMtce_Search.2.cs
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.Criteria.cs
         public AddressLocationAmenityMtce_Search() { }
         #endif
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; } set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in AddressLocationAmenityMtce_Search.2.cs
+        #if REPEAT // built in AddressLocationAmenityMtce_Search.Criteria.cs
         public string Search()
         {
             string sql = @"exec " + SysDataSP + @" 

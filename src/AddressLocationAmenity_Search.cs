@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AddressLocationAmenity_Search
     {
-        #if REPEAT // built in AddressLocationAmenity_Search.2.cs
+        #if REPEAT // built in AddressLocationAmenity_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
         public int? AmenityFK_1 { get; set; }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
         public AddressLocationAmenity_Search() { }
 
-        #if REPEAT // built in AddressLocationAmenity_Search.2.cs
+        #if REPEAT // built in AddressLocationAmenity_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; } set { _SysDataSP = value; }

@@ -9,12 +9,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AddressLocationAttachment.2.cs
+    #if REPEAT // built in AddressLocationAttachment.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table(name: "tbAddressLocationAttachment", Schema = "dbo")]
     #endif
     public partial class AddressLocationAttachment
     {
-	   #if REPEAT // built in AddressLocationAttachment.2.cs
+	   #if REPEAT // built in AddressLocationAttachment.Mapped.cs
 	   public string _ModelName
 	   {
 		  get { return "AddressLocationAttachment"; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 	   }
 	   #endif
 
-	   #if REPEAT // built in AddressLocationAttachment.2.cs
+	   #if REPEAT // built in AddressLocationAttachment.Mapped.cs
 	   public override string ToString()
 	   {
 		  return ToStringUrlParameters().Replace("true", "1").Replace("false", "0").Replace("?", "");
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 	   }
 	   #endif
 
-	   #if REPEAT // built in AddressLocationAttachment.2.cs
+	   #if REPEAT // built in AddressLocationAttachment.Mapped.cs
 	   [InverseProperty("AddressLocationAttachmentAddressLocationFKs")]
 	   [ForeignKey("AddressLocationFK")]
 	   public virtual AddressLocation AddressLocationAddressLocationFK
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 	   }
 	   #endif
 
-	   #if REPEAT // built in AddressLocationAttachment.2.cs
+	   #if REPEAT // built in AddressLocationAttachment.Mapped.cs
 	   public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	   {
 		  return "exec " + SysDataSP + " @UserEntryID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+", @SessionID = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

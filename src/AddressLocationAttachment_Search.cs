@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         [SD.DebuggerBrowsable(SD.DebuggerBrowsableState.Never)]
         int? _AttachmentType_2;
 
-        #if REPEAT // built in AddressLocationAttachment_Search.2.cs
+        #if REPEAT // built in AddressLocationAttachment_Search.Criteria.cs
         private string _SysDataSP = "dbo.SpAddressLocationAttachment_Search";
         public string SysDataSP {
             private get { return _SysDataSP; }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DBMS Stored procedure to query
         /// </summary>
-        #if REPEAT // built in AddressLocationOccupant_Search.2.cs
+        #if REPEAT // built in AddressLocationOccupant_Search.Criteria.cs
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
         #endif
 
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Null leaves a filter out of the query entirely. Zero is a set value and is still sent.
         /// </summary>
-        #if REPEAT // built in AddressLocationOccupant_Search.2.cs
+        #if REPEAT // built in AddressLocationOccupant_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// Date filters are formatted with Utils.ToDateString, so the time of day is kept only if
         /// that helper keeps it.
         /// </summary>
-        #if REPEAT // built in AddressLocationOccupant_Search.2.cs
+        #if REPEAT // built in AddressLocationOccupant_Search.Criteria.cs
         public DateTime? StartDate_1 { get; set; }
         public DateTime? StartDate_2 { get; set; }
         public DateTime? EndDate_1 { get; set; }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// A customer's ownership of an address location, with optional title document details.
 	/// </summary>
 	public partial class AddressLocationOwner {
-		#if REPEAT // built in AddressLocationOwner.2.cs
+		#if REPEAT // built in AddressLocationOwner.Mapped.cs
 		public int EntryID {get; set ;}
 		public int AddressLocationFK {get; set ;}
 		public int CustomerFK {get; set ;}
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models{
 		/// These three title fields are read from their own columns after the common audit columns;
 		/// all three may be empty.
 		/// </summary>
-		#if REPEAT // built in AddressLocationOwner.2.cs
+		#if REPEAT // built in AddressLocationOwner.Mapped.cs
 		public int? OwnershipTitleTypeFK {get; set ;}
 		public string TitleDocReference {get; set ;}
 		public DateTime? TitleDocLastValidated {get; set ;}

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DBMS Stored procedure to query
         /// </summary>
-        #if REPEAT // built in AddressLocationOwner_Search.2.cs
+        #if REPEAT // built in AddressLocationOwner_Search.Criteria.cs
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
         #endif
 
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Generates a URL query to search AddressLocationOwners table
         /// </summary>
-        #if REPEAT // built in AddressLocationOwner_Search.2.cs
+        #if REPEAT // built in AddressLocationOwner_Search.Criteria.cs
         public string Search()
         {
             // Filters are appended in a fixed order after the user and session identifiers. Each
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         #region Search filters
-        #if REPEAT // built in AddressLocationOwner_Search.2.cs
+        #if REPEAT // built in AddressLocationOwner_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// TitleDocReference_2 is never read by Search, so setting it has no effect on the query.
         /// </summary>
-        #if REPEAT // built in AddressLocationOwner_Search.2.cs
+        #if REPEAT // built in AddressLocationOwner_Search.Criteria.cs
         public string TitleDocReference_1 { get; set; }
         public string TitleDocReference_2 { get; set; }
         public DateTime? TitleDocLastValidated_1 { get; set; }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     {
         #region search override
 
-        #if REPEAT // built in AddressLocationValuation_Search.2.cs
+        #if REPEAT // built in AddressLocationValuation_Search.Criteria.cs
         public string SysDataSP { private get; set; } = global::A.OTWB.B(246616);
         #endif
         public string Search()
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         #region Plain Old C# Object
 
-        #if REPEAT // built in AddressLocationValuation_Search.2.cs
+        #if REPEAT // built in AddressLocationValuation_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AddressLocationFK_1 { get; set; }

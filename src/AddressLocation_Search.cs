@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
         public const string _SELECT = "* FROM tbAddressLocation";
 
 	   private string sysDataSP = "";
-	   #if REPEAT // built in AddressLocation_Search.2.cs
+	   #if REPEAT // built in AddressLocation_Search.Criteria.cs
 	   public string SysDataSP
 	   {
 		  private get { return sysDataSP; }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// A state belonging to a country, keyed by AddressCountryFK.
 	/// </summary>
 	public partial class AddressState {
-		#if REPEAT // built in AddressState.3.cs
+		#if REPEAT // built in AddressState.Columns.cs
 		public int EntryID {get; set ;}
 		public int AddressCountryFK {get; set ;}
 		public string StateName {get; set ;}
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models{
 		/// <summary>
 		/// Filled with an empty string fallback when read, so callers see "" more often than null.
 		/// </summary>
-		#if REPEAT // built in AddressState.3.cs
+		#if REPEAT // built in AddressState.Columns.cs
 		public string SysRef {get; set ;}
 		#endif
 	}

@@ -35,11 +35,11 @@ namespace ErpWeb.Services.Models
 
         string _SysDataSP = "[ups].[usp_System_tbAddressState_Search]";
         public AddressState_Search() {}
-        #if REPEAT // built in AddressState_Search.2.cs
+        #if REPEAT // built in AddressState_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         
-        #if REPEAT // built in AddressState_Search.2.cs
+        #if REPEAT // built in AddressState_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP +

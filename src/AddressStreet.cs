@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// A street within a town, with optional links to adjoining and previous street records.
 	/// </summary>
 	public partial class AddressStreet {
-		#if REPEAT // built in AddressStreet.3.cs
+		#if REPEAT // built in AddressStreet.Mapped.cs
 		public int EntryID {get; set ;}
 		public int AddressTownFK {get; set ;}
 		public string StreetAreaName {get; set ;}
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models{
 		/// The adjoining and previous street links are all nullable ints; a street with no
 		/// neighbours keeps them null.
 		/// </summary>
-		#if REPEAT // built in AddressStreet.3.cs
+		#if REPEAT // built in AddressStreet.Mapped.cs
 		public int? AdjoiningStreet1 {get; set ;}
 		public int? AdjoiningStreet2 {get; set ;}
 		public int? PreviousStreetNameFK {get; set ;}
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models{
 		/// <summary>
 		/// Byte, so the count it holds is limited to 0 to 255.
 		/// </summary>
-		#if REPEAT // built in AddressStreet.3.cs
+		#if REPEAT // built in AddressStreet.Mapped.cs
 		public byte? AdjoiningCount {get; set ;}
 		public int? AddressStreetAdjoinFK {get; set ;}
 		#endif

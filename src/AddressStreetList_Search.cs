@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         #region SysDataSP
         string _SysDataSP = "SysDataSPAddressStreetListSelect";
 
-        #if REPEAT // built in AddressStreetList_Search.2.cs
+        #if REPEAT // built in AddressStreetList_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         #endif
         #endregion SysDataSP
 
-        #if REPEAT // built in AddressStreetList_Search.2.cs
+        #if REPEAT // built in AddressStreetList_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
         
-        #if REPEAT // built in AddressStreetValuation_Search.2.cs
+        #if REPEAT // built in AddressStreetValuation_Search.Criteria.cs
         public string Search() 
 		{
 			return "\n\n" +

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
         
-        #if REPEAT // built in AddressStreet_Search.2.cs
+        #if REPEAT // built in AddressStreet_Search.Criteria.cs
         public string Search() 
 		{
 			return "\n\n" +

@@ -8,14 +8,14 @@ namespace ErpWeb.Services.Models{
 	/// A town within a state, keyed by AddressStateFK.
 	/// </summary>
 	public partial class AddressTown {
-		#if REPEAT // built in AddressTown.3.cs
+		#if REPEAT // built in AddressTown.Columns.cs
 		public int EntryID {get; set ;}
 		public int AddressStateFK {get; set ;}
 		#endif
 		/// <summary>
 		/// LGA and TownName are read by named keys, unlike most columns here.
 		/// </summary>
-		#if REPEAT // built in AddressTown.3.cs
+		#if REPEAT // built in AddressTown.Columns.cs
 		public string LGA {get; set ;}
 		public string TownName {get; set ;}
 		public int? CreatedBy {get; set ;}

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(250)]
         [Display(Name = "TownName")]
         public string TownName_2 { get => _TownName_2; set => _TownName_2 = value; }
-        #if REPEAT // built in AddressTown.2.cs
+        #if REPEAT // built in AddressTown.Mapped.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// Lookup list of address types; it has no SysRef column, so none is read.
 	/// </summary>
 	public partial class AddressTypes {
-		#if REPEAT // built in AddressTypes.2.cs
+		#if REPEAT // built in AddressTypes.Mapped.cs
 		public int EntryID {get; set ;}
 		public string AddressType {get; set ;}
 		public int? CreatedBy {get; set ;}

@@ -6,12 +6,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AffidavitAttachment.2.cs
+    #if REPEAT // built in AffidavitAttachment.Mapped.cs
     [Table("tbAffidavitAttachment", Schema = "dbo")]
     #endif
     public partial class AffidavitAttachment
     {
-        #if REPEAT // built in AffidavitAttachment.2.cs
+        #if REPEAT // built in AffidavitAttachment.Mapped.cs
         public int EntryID{ get; set; }
         public int AffidavitFK{ get; set; }
         public string Filename{ get; set; }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         
         private static string R = "[tbAffidavitAttachment]";
 
-        #if REPEAT // built in AffidavitAttachment.2.cs
+        #if REPEAT // built in AffidavitAttachment.Mapped.cs
         public static string SysDataSP  {private get { return QuoteIdentifier(R); } set { R = value;} }
         #endif
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        #if REPEAT // built in AffidavitAttachment.2.cs
+        #if REPEAT // built in AffidavitAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{", "(").Replace("}", ")").Replace("&", "");
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #region Property getters
-        #if REPEAT // built in AffidavitAttachment.2.cs
+        #if REPEAT // built in AffidavitAttachment.Mapped.cs
         [ForeignKey("AffidavitFK")]
         [InverseProperty("AffidavitAttachmentAffidavitFKs")]
         public virtual Affidavit AffidavitAffidavitFK

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models{
 	/// A document attached to an affidavit, with approval state and audit fields.
 	/// </summary>
 	public partial class AffidavitAttachment {
-		#if REPEAT // built in AffidavitAttachment.2.cs
+		#if REPEAT // built in AffidavitAttachment.Mapped.cs
 		public int EntryID {get; set ;}
 		public int AffidavitFK {get; set ;}
 		#endif
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models{
 		public string AttachmentDocName {get; set ;}
 		public string FileType {get; set ;}
 		public string DocPubID {get; set ;}
-		#if REPEAT // built in AffidavitAttachment.2.cs
+		#if REPEAT // built in AffidavitAttachment.Mapped.cs
 		public string Notes {get; set ;}
 		#endif
 		/// <summary>
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models{
 		public bool Approved {get; set ;}
 		public DateTime? ApprovedDate {get; set ;}
 		public int? ApprovedBy {get; set ;}
-		#if REPEAT // built in AffidavitAttachment.2.cs
+		#if REPEAT // built in AffidavitAttachment.Mapped.cs
 		public int? CreatedBy {get; set ;}
 		public DateTime? CreatedOn {get; set ;}
 		public int? UpdatedBy {get; set ;}

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AffidavitAttachment_Search
     {
-        #if REPEAT // built in AffidavitAttachment.2.cs
+        #if REPEAT // built in AffidavitAttachment.Mapped.cs
         public int? EntryID_1{ get; set; }
         public int? AffidavitFK_1{ get; set; }
         public string Filename_1{ get; set; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
 
         
-        #if REPEAT // built in AffidavitAttachment.2.cs
+        #if REPEAT // built in AffidavitAttachment.Mapped.cs
         public string SysDataSP  {private get { return QuoteIdentifier(O); } set { O = value;} }
         #endif
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AffidavitRecipient_Search
     {
-        #if REPEAT // built in AffidavitRecipient_Search.2.cs
+        #if REPEAT // built in AffidavitRecipient_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? AffidavitFK_1 { get; set; }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #if REPEAT // built in AffidavitRecipient_Search.2.cs
+        #if REPEAT // built in AffidavitRecipient_Search.Criteria.cs
         public string Search()
         {
             string search = "";

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Affidavit_Search
     {
-        #if REPEAT // built in Affidavit_Search.2.cs
+        #if REPEAT // built in Affidavit_Search.Criteria.cs
         public int? EntryID_1{ get; set; }
         public int? Declarant_1{ get; set; }
         public string Subject_1{ get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
 
         
-        #if REPEAT // built in Affidavit_Search.2.cs
+        #if REPEAT // built in Affidavit_Search.Criteria.cs
         public string SysDataSP  {private get { return QuoteIdentifier(Q); } set { Q = value;} }
         #endif
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AgentBankingTransactions_Search
     {
-        #if REPEAT // built in AgentBankingTransactions_Search.2.cs
+        #if REPEAT // built in AgentBankingTransactions_Search.Criteria.cs
         private string _SysDataSP = "spSysData";
         public string SysDataSP
         {

@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models
     public partial class AgentBanking_Search
     {
 		
-		#if REPEAT // built in AgentBanking_Search.2.cs
+		#if REPEAT // built in AgentBanking_Search.Criteria.cs
 		public string SysDataSP { private get; set;} = "spU_SysData" ;
 		#endif
 		
-		#if REPEAT // built in AgentBanking_Search.2.cs
+		#if REPEAT // built in AgentBanking_Search.Criteria.cs
 		public string Search() 
 		{
 			return "exec "

@@ -10,13 +10,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AgentProduct.2.cs
+    #if REPEAT // built in AgentProduct.Mapped.cs
     [Table("tbAgentProduct", Schema = "dbo")]
     #endif
     public partial class AgentProduct
     {
         public AgentProduct() { }
-        #if REPEAT // built in AgentProduct.2.cs
+        #if REPEAT // built in AgentProduct.Mapped.cs
         public string _ModelName { get { return "Agent Product"; } }
         public string _TableName { get { return "tbAgentProduct"; } }
         public string _SelectSQL { get { return "select * from tbAgentProduct"; } }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             return str;
         }
 
-        #if REPEAT // built in AgentProduct.2.cs
+        #if REPEAT // built in AgentProduct.Mapped.cs
         private static string _SysDataSP = "spSysData";
         public static string SysDataSP
         {

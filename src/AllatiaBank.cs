@@ -11,7 +11,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AllatiaBank.2.cs
+    #if REPEAT // built in AllatiaBank.Mapped.cs
     [Table("tbAllatiaBank", Schema = "dbo")]
     #endif
     public partial class AllatiaBank
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         
 
         #region Custom Fields
-        #if REPEAT // built in AllatiaBank.2.cs
+        #if REPEAT // built in AllatiaBank.Mapped.cs
         public string _ModelName => "AllatiaBank";
         public string _TableName => "tbAllatiaBank";
         public string _SelectSQL => "SELECT * FROM [tbAllatiaBank]";
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
             => ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "|").Replace("=", ": ").Replace("|", ", ").Replace(", , ", ", ");
         
-        #if REPEAT // built in AllatiaBank.2.cs
+        #if REPEAT // built in AllatiaBank.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
             => $"?"
              + (EntryID < 1 ? "&entryId=" : $"&entryId={EntryID}")
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         
         // Children
 
-        #if REPEAT // built in AllatiaBank.2.cs
+        #if REPEAT // built in AllatiaBank.Mapped.cs
         public virtual async Task<ICollection<AllatiaBankReport>> AllatiaBankReportAllatiaBankFKs(string sqlFilter = "")
             => (await DTO.AllatiaBankReport_X($"{AllatiaBankReport.SelectSQL}  {(sqlFilter == "" ? ";" : sqlFilter)}"));
         #endif
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         #region Custom Code
 
         private static string sysDataSP = "spAllatiaBank_Q";
-        #if REPEAT // built in AllatiaBank.2.cs
+        #if REPEAT // built in AllatiaBank.Mapped.cs
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
         #endif
 
@@ -182,12 +182,12 @@ namespace ErpWeb.Services.Models
 
 
         private string sysDataSP = "spAllatiaBank_Q";
-        #if REPEAT // built in AllatiaBank.2.cs
+        #if REPEAT // built in AllatiaBank.Mapped.cs
         public string SysDataSP { private get => sysDataSP; set =>sysDataSP = value; }
         #endif
 
         // SEARCH
-        #if REPEAT // built in AllatiaBank.2.cs
+        #if REPEAT // built in AllatiaBank.Mapped.cs
         public string Search()
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"

@@ -12,7 +12,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AllatiaBankAccount.2.cs
+    #if REPEAT // built in AllatiaBankAccount.Mapped.cs
     [Table("tbAllatiaBankAccount", Schema = "dbo")]
     #endif
     public partial class AllatiaBankAccount
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         private AllatiaBankReport allatiaBankReportAllatiaBankReportFK;
 
         #region Custom Fields
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public string _ModelName => "AllatiaBankAccount";
         public string _TableName => "tbAllatiaBankAccount";
         public string _SelectSQL => "SELECT * FROM [tbAllatiaBankAccount]";
@@ -80,12 +80,12 @@ namespace ErpWeb.Services.Models
 
         #endregion Custom Fields
 
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public override string ToString()
             => ToStringUrlParameters().Replace("?", "").Replace("&", "|").Replace("=", "");
         #endif
         
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public string ToStringJson(bool withParents = true)
             => ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "|").Replace("=", ": ").Replace("|", ", ").Replace(", , ", ", ");
         #endif
@@ -112,19 +112,19 @@ namespace ErpWeb.Services.Models
              + "&"
             ;
         
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public string ToStringUrl()
             => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         #endif
         
         // Children
 
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public virtual async Task<ICollection<AllatiaAccountCorporate>> AllatiaAccountCorporateAllatiaBankAccountFKs(string sqlFilter = "")
             => (await DTO.AllatiaAccountCorporate_X($"{AllatiaAccountCorporate.SelectSQL} WHERE {AllatiaAccountCorporate._TableName}.{nameof(AllatiaAccountCorporate.AllatiaBankAccountFK)} = {this.Id.ToString()} {(sqlFilter == "" ? "" : " AND ( " + sqlFilter + " )" )}  ;"));
         #endif
 
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public virtual async Task<ICollection<AllatiaAccountSignatory>> AllatiaAccountSignatoryAllatiaBankAccountFKs(string sqlFilter = "")
             => (await DTO.AllatiaAccountSignatory_X($"{AllatiaAccountSignatory.SelectSQL} WHERE {AllatiaAccountSignatory._TableName}.{nameof(AllatiaAccountSignatory.AllatiaBankAccountFK)} = {this.Id.ToString()} {(sqlFilter == "" ? "" : " AND ( " + sqlFilter + " )" )}  ;"));
         #endif
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
         #region Navigation Properties
 
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         [ForeignKey("AllatiaBankReportFK")]
         [InverseProperty("AllatiaBankAccountAllatiaBankReportFKs")]
         public virtual AllatiaBankReport AllatiaBankReportAllatiaBankReportFK
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         #region Custom Code
 
         private static string sysDataSP = "spAllatiaBankAccount_Q";
-        #if REPEAT // built in AllatiaBankAccount.2.cs
+        #if REPEAT // built in AllatiaBankAccount.Mapped.cs
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
         #endif
 

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AllatiaBankAccount_Search
     {
-        #if REPEAT // built in AllatiaBankAccount_Search.2.cs
+        #if REPEAT // built in AllatiaBankAccount_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? Id_1 { get; set; }
         public int? AllatiaBankReportId_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public System.DateTime? DateClosed_2 { get; set; }
         #endif
 
-        #if REPEAT // built in AllatiaBankAccount_Search.2.cs
+        #if REPEAT // built in AllatiaBankAccount_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "allatia";
         #endif
 

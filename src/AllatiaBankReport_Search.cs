@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AllatiaBankReport_Search
     {
-        #if REPEAT // built in AllatiaBankReport_Search.2.cs
+        #if REPEAT // built in AllatiaBankReport_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? Id_1 { get; set; }
         public int? AllatiaBankId_1 { get; set; }
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public System.DateTime? ReportingDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in AllatiaBankReport_Search.2.cs
+        #if REPEAT // built in AllatiaBankReport_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "allatia";
         #endif
 

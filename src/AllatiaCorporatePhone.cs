@@ -8,12 +8,12 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AllatiaCorporatePhone.2.cs
+    #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
     [Table("tbAllatiaCorporatePhone", Schema = "dbo")]
     #endif
     public partial class AllatiaCorporatePhone
     {
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         static string _SysDataSP = "dbo.sp_AppSys_Data";
         public AllatiaCorporatePhone() { }
         public string _ModelName { get => "AllatiaCorporatePhone"; }
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get => "SELECT EntryID,Id,AllatiaAccountCorporateId,AllatiaAccountCorporateFK,CorporatePhone,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef FROM dbo.tbAllatiaCorporatePhone"; }
         #endif
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public int EntryID { get; set; }
         public int Id { get; set; }
         public int AllatiaAccountCorporateId { get; set; }
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 .Replace("\n", "\\n");
         }
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string str = ""
@@ -105,11 +105,11 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region R A W   S Q L   A P I
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public static string ALL(
             string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -117,28 +117,28 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in AllatiaCorporatePhone.2.cs
+        #if REPEAT // built in AllatiaCorporatePhone.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);

@@ -8,12 +8,12 @@ namespace ErpWeb.Services.Models
 	using static ErpWeb.Services.MyCode.Utils;
 
 	#region Model
-	#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+	#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 	[Table(@"tbAllatiaSignatoryPhone", Schema = @"dbo")]
 	#endif
 	public partial class AllatiaSignatoryPhone
 	{
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public string _ModelName { get { return @"AllatiaSignatoryPhone"; } }
 		public string _TableName { get { return @"tbAllatiaSignatoryPhone"; } }
 		#endif
@@ -36,21 +36,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("[EntryID]&", "").Replace("EntryID=-1&", "").Replace("&", "");
 		}
 		#endif
 
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("[EntryID]&", "").Replace("EntryID=-1&", "").Replace("Id@=", "id:").Replace("&", ",").Replace(",", "");
 		}
 		#endif
 
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&"
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("&", "").Replace("&", "");
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		AllatiaAccountSignatory _allatiaAccountSignatory;
 
 		static string _sysDataSP = @"AllatiaSignatoryPhone_X";
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public static string SysDataSP
 		{
 			set { _sysDataSP = value; }
@@ -101,14 +101,14 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + ";11 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		#endif
 
-		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
+		#if REPEAT // built in AllatiaSignatoryPhone.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + ";12 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "cstGeneric";
         public ApplicationProcessingAction_Search() {  } // Constructor 
-        #if REPEAT // built in ApplicationProcessingAction_Search.2.cs
+        #if REPEAT // built in ApplicationProcessingAction_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         #region SQL Clause Generation...
 
-        #if REPEAT // built in ApplicationProcessingAction_Search.2.cs
+        #if REPEAT // built in ApplicationProcessingAction_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in ApplicationSubmittedAttachmentType.2.cs
+	#if REPEAT // built in ApplicationSubmittedAttachmentType.Mapped.cs
 	[Table("tbApplicationSubmittedAttachmentType", Schema="dbo")]
 	#endif
 	public partial class ApplicationSubmittedAttachmentType
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 				return "SELECT * FROM viwApplicationSubmittedAttachmentTypes";
 			}
 		}
-		#if REPEAT // built in ApplicationSubmittedAttachmentType.2.cs
+		#if REPEAT // built in ApplicationSubmittedAttachmentType.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&ampull;", "null").Replace("?&amp;", "?").Replace("&amp;", "");
 		}

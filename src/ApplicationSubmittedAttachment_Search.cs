@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class ApplicationSubmittedAttachment_Search
 	{
-		#if REPEAT // built in ApplicationSubmittedAttachment_Search.2.cs
+		#if REPEAT // built in ApplicationSubmittedAttachment_Search.Criteria.cs
 		public ApplicationSubmittedAttachment_Search()
 		{
 		}

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ApplicationSubmittedProcessingException_Search
     {
-        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.2.cs
+        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ApplicationSubmittedFK_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public string ResolutionNotes_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.2.cs
+        #if REPEAT // built in ApplicationSubmittedProcessingException_Search.Criteria.cs
         private string SysDataSP = "";
         #endif
 

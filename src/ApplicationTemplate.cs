@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     [Table("tbApplicationTemplate",Schema="dbo")]  public partial class ApplicationTemplate
     {
-        #if REPEAT // built in ApplicationTemplate.2.cs
+        #if REPEAT // built in ApplicationTemplate.Columns.cs
         public string _ModelName { get { return "dbApplicationTemplate"; } }
         public string _TableName { get { return "tbApplicationTemplate"; } }
         public string _SelectSQL { get { return "SysDataSP"; } }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
     + "SysRowVersion=" + SysRowVersion + "&"
     + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "dx.Null" : "^" + SysRef + "&")
 + "dxParam"; }
-        #if REPEAT // built in ApplicationTemplate.2.cs
+        #if REPEAT // built in ApplicationTemplate.Columns.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("dxParam", "").Replace("&", ""); }
         #endif
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]  private int _ApplicationTypeFK;
         private ApplicationType _ApplicationType_ApplicationTypeFK = null;
-        #if REPEAT // built in ApplicationTemplate.2.cs
+        #if REPEAT // built in ApplicationTemplate.Columns.cs
         [ForeignKey("ApplicationTypeFK")]
         [InverseProperty("ApplicationTemplateApplicationTypeFKs")]
         public virtual ApplicationType ApplicationTypeApplicationTypeFK { get { if (ApplicationTypeFK < 1) return null; return _ApplicationType_ApplicationTypeFK ?? (_ApplicationType_ApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM tbApplicationType WHERE EntryID=" + ApplicationTypeFK.ToString()).FirstOrDefault());}}
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]  private int _ApplicationItemFK;
         private ApplicationItem _ApplicationItem_ApplicationItemFK = null;
-        #if REPEAT // built in ApplicationTemplate.2.cs
+        #if REPEAT // built in ApplicationTemplate.Columns.cs
         [ForeignKey("ApplicationItemFK")]
         [InverseProperty("ApplicationTemplateApplicationItemFKs")]
         public virtual ApplicationItem ApplicationItemApplicationItemFK { get { if (ApplicationItemFK < 1) return null; return _ApplicationItem_ApplicationItemFK ?? (_ApplicationItem_ApplicationItemFK = DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + ApplicationItemFK.ToString()).FirstOrDefault());}}
@@ -66,11 +66,11 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
 
-        #if REPEAT // built in ApplicationTemplate.2.cs
+        #if REPEAT // built in ApplicationTemplate.Columns.cs
         private static string _SysDataSP = "SysDataSP";
         #endif
 
-        #if REPEAT // built in ApplicationTemplate.2.cs
+        #if REPEAT // built in ApplicationTemplate.Columns.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",mpParam_Search=" + Utils.valNull(search) + ",mpPageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",mpPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
         public static string RowFirst(int id, string search = "") { return "select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",mpParam_Search=" + Utils.valNull(search) + ",mpParam_RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
         public static string RowLast(int id, string search = "") { return "select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",mpParam_Search=" + Utils.valNull(search) + ",mpParam_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }

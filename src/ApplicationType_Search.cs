@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ApplicationType_Search
     {
-        #if REPEAT // built in ApplicationType_Search.2.cs
+        #if REPEAT // built in ApplicationType_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo";
         #endif
 

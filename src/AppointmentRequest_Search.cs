@@ -4,120 +4,120 @@ namespace ErpWeb.Services.Models {
 	public partial class AppointmentRequest_Search {
 		#region SearchFields
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? RequestedBy_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? RequestedBy_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? RequestForName_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? RequestForName_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? RequestForRank_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? RequestForRank_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? AppointmentTypeFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public int? AppointmentTypeFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ExpectedStart_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ExpectedStart_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ExpectedEnd_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ExpectedEnd_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public bool? IsFlexible_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public bool? IsFlexible_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public string Purpose_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public string Purpose_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ActualStart_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ActualStart_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ActualEnd_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? ActualEnd_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? DateCancelled_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public DateTime? DateCancelled_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public string CancellationNotes_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public string CancellationNotes_2 { get; set; }
 		#endif
 		#endregion SearchFields
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		private string _SysDataSP = "symSearch";
 		#endif
 
-        #if REPEAT // built in AppointmentRequest_Search.2.cs
+        #if REPEAT // built in AppointmentRequest_Search.Criteria.cs
         public AppointmentRequest_Search() { }
         #endif
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
 			return string.Join(".", parts);
 		}
 
-		#if REPEAT // built in AppointmentRequest_Search.2.cs
+		#if REPEAT // built in AppointmentRequest_Search.Criteria.cs
 		public string Search() {
 			return
 "Exec " + QuoteProcName(SysDataSP) + " @SysClientFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SysUserFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +

@@ -8,19 +8,19 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AppraisalNotes.2.cs
+    #if REPEAT // built in AppraisalNotes.Mapped.cs
     [Table("tbAppraisalNotes", Schema = "dbo")]
     #endif
     public partial class AppraisalNotes
     {
-        #if REPEAT // built in AppraisalNotes.2.cs
+        #if REPEAT // built in AppraisalNotes.Mapped.cs
         public string _ModelName { get { return "AppraisalNotes"; } }
         public string _TableName { get { return "tbAppraisalNotes"; } }
         public string _SelectSQL { get { return "SELECT * FROM " + _TableName; } }
         #endif
 
         private Models.Appraisal appraisalAppraisalFK;
-        #if REPEAT // built in AppraisalNotes.2.cs
+        #if REPEAT // built in AppraisalNotes.Mapped.cs
         private static string SysDataSP = "SysDataSP";
         public override string ToString() { return ToStringUrlParameters(false).Replace("%3D", "=").Replace("%2F", "/").Replace("%26", "&"); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("%3D", "=").Replace("%2F", "/").Replace("%22", "\"").Replace("%26", "&").Replace("%25", "%"); }
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// AppraisalAppraisalFK
         /// </summary>
-        #if REPEAT // built in AppraisalNotes.2.cs
+        #if REPEAT // built in AppraisalNotes.Mapped.cs
         [ForeignKey("AppraisalFK")]
         [InverseProperty("AppraisalNotesAppraisalFKs")]
         public virtual Models.Appraisal AppraisalAppraisalFK { get { return AppraisalFK < 1 ? null : (this.appraisalAppraisalFK ?? (this.appraisalAppraisalFK = DTO.Appraisal_X("SELECT * FROM tbAppraisal WHERE EntryID = " + AppraisalFK).FirstOrDefault() )); } }
         #endif
 
-        #if REPEAT // built in AppraisalNotes.2.cs
+        #if REPEAT // built in AppraisalNotes.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue<string>(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID) + ",@Model='AppraisalNotes',@Method='ALL',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue<string>(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID) + ",@Model='AppraisalNotes',@Method='RowFirst',@Search=" + Utils.valNull(search) + ",@RowID=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue<string>(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID) + ",@Model='AppraisalNotes',@Method='RowLast',@Search=" + Utils.valNull(search) + ",@RowID=" + id.ToString(CultureInfo.InvariantCulture); }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
     public partial class AppraisalNotes_Search
     {
         private string _SysDataSP = "SysDataSP";
-        #if REPEAT // built in AppraisalNotes.2.cs
+        #if REPEAT // built in AppraisalNotes.Mapped.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {

@@ -9,12 +9,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in AppraisalPeriod.2.cs
+    #if REPEAT // built in AppraisalPeriod.Mapped.cs
     [Table("tbAppraisalPeriod", Schema = "dbo")]
     #endif
     public partial class AppraisalPeriod
     {
-        #if REPEAT // built in AppraisalPeriod.2.cs
+        #if REPEAT // built in AppraisalPeriod.Mapped.cs
         public string _ModelName { get { return "AppraisalPeriod"; } }
         public string _TableName { get { return "tbAppraisalPeriod"; } }
         public string _SelectSQL { get { return "SELECT * FROM " + _TableName; } }
@@ -28,11 +28,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// AppraisalAppraisalPeriodFK
         /// </summary>
-        #if REPEAT // built in AppraisalPeriod.2.cs
+        #if REPEAT // built in AppraisalPeriod.Mapped.cs
         public virtual async Task<ICollection<Models.Appraisal>> AppraisalAppraisalPeriodFKs(string sqlFilter = "") { return await DTO.Appraisal_XAsync("AppraisalPeriodFK = " + EntryID + (sqlFilter.Length < 2 ? "" : " AND (" + sqlFilter + ")")); }
         #endif
 
-        #if REPEAT // built in AppraisalPeriod.2.cs
+        #if REPEAT // built in AppraisalPeriod.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue<string>(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID) + ",@Model='AppraisalPeriod',@Method='ALL',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue<string>(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID) + ",@Model='AppraisalPeriod',@Method='RowFirst',@Search=" + Utils.valNull(search) + ",@RowID=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue<string>(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID) + ",@Model='AppraisalPeriod',@Method='RowLast',@Search=" + Utils.valNull(search) + ",@RowID=" + id.ToString(CultureInfo.InvariantCulture); }

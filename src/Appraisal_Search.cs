@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Appraisal_Search
     {
-        #if REPEAT // built in Appraisal_Search.2.cs
+        #if REPEAT // built in Appraisal_Search.Criteria.cs
         private string _SysDataSP = "";
         public string SysDataSP
         {
@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-		#if REPEAT // built in Appraisal_Search.2.cs
+		#if REPEAT // built in Appraisal_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? AppraiseeFK_1 { get; set; }

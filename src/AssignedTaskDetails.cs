@@ -5,7 +5,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-    #if REPEAT // built in AssignedTaskDetails.2.cs
+    #if REPEAT // built in AssignedTaskDetails.Mapped.cs
     [Table("tbAssignedTaskDetails", Schema = "dbo")]
     #endif
     public partial class AssignedTaskDetails {
@@ -23,14 +23,14 @@ namespace ErpWeb.Services.Models {
             return this.ToStringUrlParameters(false).Replace("\"", "'").Replace("!", "\\\"").Replace("#", "");
         }
 
-        #if REPEAT // built in AssignedTaskDetails.2.cs
+        #if REPEAT // built in AssignedTaskDetails.Mapped.cs
         public String ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("!", "\\\"").Replace("%2", "\"").Replace("^","&").Replace("HTTPS", "https://");
         }
         #endif
 
-        #if REPEAT // built in AssignedTaskDetails.2.cs
+        #if REPEAT // built in AssignedTaskDetails.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "JSON()" + " " + "{" + "\r\n"
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models {
         #region foreign models
         private AssignedTask _AssignedTaskAssignedTaskFK;
 
-        #if REPEAT // built in AssignedTaskDetails.2.cs
+        #if REPEAT // built in AssignedTaskDetails.Mapped.cs
         [ForeignKey(nameof(AssignedTaskFK))]
         [InverseProperty("AssignedTaskDetailsAssignedTaskFKs")]
         public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return AssignedTaskFK < 1 ? null : _AssignedTaskAssignedTaskFK ?? (_AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + AssignedTaskFK.ToString()).FirstOrDefault()); } }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         #region meta fields
-        #if REPEAT // built in AssignedTaskDetails.2.cs
+        #if REPEAT // built in AssignedTaskDetails.Mapped.cs
         public string _ModelName { get { return ("AssignedTaskDetails"); } }
         public string _TableName { get { return ("tbAssignedTaskDetails"); } }
         public string _SelectSQL { get { return "SELECT_AssignedTaskDetails_SystemData @UserEntryID={4}, @SessionID={5}, @Search={2}, @RecordFirstID=NULL, @RecordLastID=NULL, @RecordAroundID=0, @RecordPreviousID=NULL, @RecordNextID=NULL, @PageNo={0}, @PageSize={1}"; } }
@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models {
         #region DTO methods
         #region SQL
         static private String sysDataSP = "SELECT_AssignedTaskDetails_SystemData";
-        #if REPEAT // built in AssignedTaskDetails.2.cs
+        #if REPEAT // built in AssignedTaskDetails.Mapped.cs
         static public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in AssignedTaskDetails.2.cs
+        #if REPEAT // built in AssignedTaskDetails.Mapped.cs
         static public String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageNo=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models {
         #region model methods
         #region SQL MakeSQL
         private String sysDataSP = "SELECT_AssignedTaskDetails_SystemData";
-        #if REPEAT // built in AssignedTaskDetails_Search.2.cs
+        #if REPEAT // built in AssignedTaskDetails_Search.Criteria.cs
         public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     using System.Threading.Tasks;
     using ErpWeb.Services.MyCode;
     
-    #if REPEAT // built in AttendanceType.2.cs
+    #if REPEAT // built in AttendanceType.Mapped.cs
     [Table("tbAttendanceType", Schema = "dbo")]
     #endif
     public partial class AttendanceType
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         /// Escapes backslashes before quotes. Reversing the order would double the backslash added
         /// in front of each quote.
         /// </summary>
-        #if REPEAT // built in AttendanceType.2.cs
+        #if REPEAT // built in AttendanceType.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"\", @"\\").Replace(@"'", @"\'").Replace("#parents", "")
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// Filters EmployeeAttendance rows through EmployeeAttendanceAttendanceTypeFKs_FilterSql,
         /// with sqlFilter added to that filter.
         /// </summary>
-        #if REPEAT // built in AttendanceType.2.cs
+        #if REPEAT // built in AttendanceType.Mapped.cs
         public virtual async Task<ICollection<EmployeeAttendance>> EmployeeAttendanceAttendanceTypeFKs(string sqlFilter = "")
         {
             return await DTO.EmployeeAttendance_X(this.EmployeeAttendanceAttendanceTypeFKs_FilterSql(sqlFilter));
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         
         #region Parents
         
-        #if REPEAT // built in AttendanceType.2.cs
+        #if REPEAT // built in AttendanceType.Mapped.cs
         [ForeignKey("RankFK")]
         [InverseProperty("AttendanceTypeRankFKs")]
         public virtual Rank RankRankFK

@@ -9,11 +9,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class BalanceCheck_Search
     {
-        #if REPEAT // built in BalanceCheck_Search.2.cs
+        #if REPEAT // built in BalanceCheck_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.spSysDataTable";
         #endif
 
-        #if REPEAT // built in BalanceCheck_Search.2.cs
+        #if REPEAT // built in BalanceCheck_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + QuoteProcedureName(SysDataSP) + " @UserEntry = '" + Utils.GetSessionValue(Sessions.UserEntryID)+ "', @Session = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             }
             return string.Join(".", parts);
         }
-                #if REPEAT // built in BalanceCheck_Search.2.cs
+                #if REPEAT // built in BalanceCheck_Search.Criteria.cs
                 public int? EntryID_1 { get; set; } 
                 public int? EntryID_2 { get; set; } 
                 public string TagId_1 { get; set; } 

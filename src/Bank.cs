@@ -9,7 +9,7 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Bank.2.cs
+    #if REPEAT // built in Bank.Mapped.cs
     [Table("tbBank", Schema="dbo")]
     #endif
     public partial class Bank
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         
         #region Generated Properties
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public int EntryID { get; set; }
         public string BankName { get; set; }
         public int AddressCountryFK { get; set; }
@@ -37,15 +37,15 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Virtual Properties
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         private AddressCountry _AddressCountryAddressCountryFK  = null;
         #endif
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         private Customer _CustomerCustomerFK  = null;
         #endif
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         private static readonly string SysDataSP = "zsp_Meta_Table_SysDataList";
         #endif
 
@@ -121,21 +121,21 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(withParents: false).Replace("&", ",").Replace("?", "?").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return this.ToStringUrlParameters(withParents: withParents).Replace("&", ",").Replace("?", "?").Replace("\\", " ").Replace("\"", "'").Replace(Environment.NewLine, " ");
         }
         #endif
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return "?"
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(withParents: false).Replace("?", "").Replace("d=d", "").Replace("&", "");
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         #region Collections
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BankGroupMembers>> BankGroupMembersBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BankName>> BankNameBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "PayerBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionPayerBankFKs(String sqlFilter="")
         {
             String filter = $"PayerBankFK={this.EntryID}{sqlFilter}";
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "PayerBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionPayerBankFKs(String sqlFilter="")
         {
             String filter = $"PayerBankFK={this.EntryID}{sqlFilter}";
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<CustomerBankAccount>> CustomerBankAccountBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<CustomerBankTsa>> CustomerBankTsaBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<ExpectedFunding>> ExpectedFundingBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankPaidIntoFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<IceCheck>> IceCheckBankPaidIntoFKs(String sqlFilter="")
         {
             String filter = $"BankPaidIntoFK={this.EntryID}{sqlFilter}";
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<Investment>> InvestmentBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "PayerBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayerBankFKs(String sqlFilter="")
         {
             String filter = $"PayerBankFK={this.EntryID}{sqlFilter}";
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<IppFundingAccount>> IppFundingAccountBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "EmployerBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionEmployerBankFKs(String sqlFilter="")
         {
             String filter = $"EmployerBankFK={this.EntryID}{sqlFilter}";
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "EmployerBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionEmployerBankFKs(String sqlFilter="")
         {
             String filter = $"EmployerBankFK={this.EntryID}{sqlFilter}";
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "IssuerFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<PgSource>> PgSourceIssuerFKs(String sqlFilter="")
         {
             String filter = $"IssuerFK={this.EntryID}{sqlFilter}";
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<RevenueBankAccount>> RevenueBankAccountBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "RemittingBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<TaxFilingPayments>> TaxFilingPaymentsRemittingBankFKs(String sqlFilter="")
         {
             String filter = $"RemittingBankFK={this.EntryID}{sqlFilter}";
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "ReceivingBankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<TaxFilingPayments>> TaxFilingPaymentsReceivingBankFKs(String sqlFilter="")
         {
             String filter = $"ReceivingBankFK={this.EntryID}{sqlFilter}";
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<Teller>> TellerBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -349,7 +349,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //  ForeignKeyProperty = "BankFK", PrincipleKeyProperty = "EntryID"
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsBankApi>> WsBankApiBankFKs(String sqlFilter="")
         {
             String filter = $"BankFK={this.EntryID}{sqlFilter}";
@@ -362,23 +362,23 @@ namespace ErpWeb.Services.Models
 
         private static string SqlLiteralText(string value) => value?.Replace("'", "''");
 
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public static string RowFirst(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-1,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public static string RowLast(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-2,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public static string RowPrevious(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-3,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
-        #if REPEAT // built in Bank.2.cs
+        #if REPEAT // built in Bank.Mapped.cs
         public static string RowNext(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-4,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 

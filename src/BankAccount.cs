@@ -10,7 +10,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BankAccount.2.cs
+    #if REPEAT // built in BankAccount.Mapped.cs
     [Table(name: "tbBankAccount", Schema = "dbo")]
     #endif
     public partial class BankAccount
@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
         private GLChart _GLChartAccountChartFK;
         private Department _DepartmentDepartmentFK;
 
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public string _ModelName => "BankAccount";
         public string _TableName => "tbBankAccount";
         public string _SelectSQL => "SELECT * FROM dbo.BankAccount_View WHERE ";
         #endif
         // (*00) - UF-ToStringX-BEGIN
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("&", "&amp;").Replace("\"", "&quot;").Replace("'", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&", "&amp;").Replace("\"", "&quot;").Replace("\\", "\\\\").Replace("/", "\\/").Replace("\n", ""); }
         #endif
@@ -62,14 +62,14 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "&SysRef=" : "&SysRef='" + SysRef + "'")
                 + "&UNDEFINED=&";
         }
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("UNDEFINED=", "").Replace("'", ""); }
         #endif
 
         // (*00) - UF-ToStringX-END
         // (*01) - IH-childModels-BEGIN
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<BankAccountBalance>> BankAccountBalanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<BankAccountCharges>> BankAccountChargesBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<BankPayment>> BankPaymentBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<BankPaymentBatch>> BankPaymentBatchBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<PayHistory>> PayHistoryBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<PayItem>> PayItemBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<Pensioner>> PensionerBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<WhtOnBankInterestRemittance>> WhtOnBankInterestRemittanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         
         
  
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         public virtual async Task<ICollection<WhtOnRentRemittance>> WhtOnRentRemittanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
         // (*02) - IH-parentModels-END
         // (*08) - TH-SysData-BEGIN
 
-        #if REPEAT // built in BankAccount.2.cs
+        #if REPEAT // built in BankAccount.Mapped.cs
         private static string SysDataSP = "dbo.BankAccount_SysData";
         #endif
 

@@ -14,91 +14,91 @@ namespace ErpWeb.Services.Models
 
         #region Local variables
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Int32 EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Int32 CustomerBankAccountFK { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public DateTime TransDate { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Decimal? DrTotalBankBalance { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Decimal? CrTotalBankBalance { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Decimal? DrAvailBankBalance { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public String Notes { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Int32? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Int32? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Boolean IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Int64 SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public String SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Decimal? CrAvailBankBalance { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Decimal? DrSystemBalance { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public Decimal? CrSystemBalance { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         private static string SysDataSP = "dbuser_dbo.z_BankAccountBalance";
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public string _ModelName { get { return "BankAccountBalance"; } }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public string _TableName { get { return "tbBankAccountBalances"; } }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public string _SelectSQL { get { return "BankAccountBalance.SelectSQL"; } }
         #endif
 
@@ -106,28 +106,28 @@ namespace ErpWeb.Services.Models
 
         #region Serialization
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("id=", "f=").Replace("oz=", "n=").Replace("/", "");
         }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("id=", "f=").Replace("oz=", "n=").Replace("[", "[{").Replace("]", "}]").Replace("{,", "{");
         }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("id=", "").Replace("&", "").Replace("/", "");
         }
         #endif
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string strOut = "oz=" + (EntryID >= 1 ? "&id=" + EntryID.ToString() + "/" : "&id=")
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
         #endregion Serialization
 
-        #if REPEAT // built in BankAccountBalance.2.cs
+        #if REPEAT // built in BankAccountBalance.Mapped.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("BankAccountBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK

@@ -6,18 +6,18 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BankAccountMandateClass.2.cs
+    #if REPEAT // built in BankAccountMandateClass.Mapped.cs
     [Table("tbBankAccountMandateClass", Schema = "dbo")]
     #endif
     public partial class BankAccountMandateClass
     {
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public string _ModelName => "BankAccountMandateClass";
         public string _TableName => "tbBankAccountMandateClass";
         public string _SelectSQL => "select * from [dbo].[spBankAccountMandateClass_SEL]({0}, {1}, {2})";
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("BankAccountMandateClass?", "").Replace("=()", "=null").Replace("&", "");
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "BankAccountMandateClass?" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
@@ -46,14 +46,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("BankAccountMandateClass?", "").Replace("#", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         [ForeignKey("BankAccountMandateFK")]
         [InverseProperty("BankAccountMandateClassBankAccountMandateFKs")]
         public virtual BankAccountMandate BankAccountMandateBankAccountMandateFK
@@ -62,35 +62,35 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := " + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize := " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";   
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -1, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -2, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -3, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
-        #if REPEAT // built in BankAccountMandateClass.2.cs
+        #if REPEAT // built in BankAccountMandateClass.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -4, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The Method tied to the table on a data server 
         /// </summary>
-        #if REPEAT // built in BankAccountMandate_Search.2.cs
+        #if REPEAT // built in BankAccountMandate_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Call the Web API Search method
         /// </summary>
-        #if REPEAT // built in BankAccountMandate_Search.2.cs
+        #if REPEAT // built in BankAccountMandate_Search.Criteria.cs
         public string Search()
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1 == null ? "" : global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)) + (CustomerBankAccountFK_1 == null ? "" : global::A.OTWB.B(22706) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(),true)) + (CustomerBankAccountFK_2 == null ? "" : global::A.OTWB.B(22765) + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(),true)) + (MaxAmount_1 == null ? "" : global::A.OTWB.B(276345) + ErpWeb.Services.MyCode.Utils.valNull(MaxAmount_1.ToString(),true)) + (MaxAmount_2 == null ? "" : global::A.OTWB.B(276380) + ErpWeb.Services.MyCode.Utils.valNull(MaxAmount_2.ToString(),true)) + (IsPerTransaction_1 == null ? "" : global::A.OTWB.B(276415) + ErpWeb.Services.MyCode.Utils.valNull(IsPerTransaction_1.ToString(),true)) + (IsPerDay_1 == null ? "" : global::A.OTWB.B(276464) + ErpWeb.Services.MyCode.Utils.valNull(IsPerDay_1.ToString(),true)) + (IsPerWeek_1 == null ? "" : global::A.OTWB.B(276497) + ErpWeb.Services.MyCode.Utils.valNull(IsPerWeek_1.ToString(),true)) + (IsPerMonth_1 == null ? "" : global::A.OTWB.B(276532) + ErpWeb.Services.MyCode.Utils.valNull(IsPerMonth_1.ToString(),true)) + (IsPerYear_1 == null ? "" : global::A.OTWB.B(276569) + ErpWeb.Services.MyCode.Utils.valNull(IsPerYear_1.ToString(),true)) ;

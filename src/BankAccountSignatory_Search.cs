@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BankAccountSignatory_Search
     {
-        #if REPEAT // built in BankAccountSignatory_Search.2.cs
+        #if REPEAT // built in BankAccountSignatory_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in BankAccount_Search.2.cs
+        #if REPEAT // built in BankAccount_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BankAccount_Search.2.cs
+        #if REPEAT // built in BankAccount_Search.Criteria.cs
         public Int32? EntryID_1 { get; set; }
         public String AccountName_1 { get; set; }
         public Int32? BankNameFK_1 { get; set; }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public String Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in BankAccount_Search.2.cs
+        #if REPEAT // built in BankAccount_Search.Criteria.cs
         public Int32? EntryID_2 { get; set; }
         public String AccountName_2 { get; set; }
         public Int32? BankNameFK_2 { get; set; }

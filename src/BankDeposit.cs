@@ -11,12 +11,12 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-	#if REPEAT // built in BankDeposit.2.cs
+	#if REPEAT // built in BankDeposit.Mapped.cs
 	[Table("tbBankDeposit", Schema="dbo")]
 	#endif
     public partial class BankDeposit 
     { 
-        #if REPEAT // built in BankDeposit.2.cs
+        #if REPEAT // built in BankDeposit.Mapped.cs
         public string _ModelName { get { return "BankDeposit"; } }
         public string _TableName { get { return "tbBankDeposit"; } }
         public string _SelectSQL { get { return "Select r.* From tbBankDeposit r "; } }
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models {
 
 		#region Model Properties 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public int				EntryID									{ get; set; } // EntryID (Primary key)
 		public int				ReceivingBankAccountFK					{ get; set; } // ReceivingBankAccountFK (Length: 4)
 		public DateTime			TransDate								{ get; set; } // TransDate
@@ -99,77 +99,77 @@ namespace ErpWeb.Services.Models {
 
 		#region foreign keys
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("ReceivingBankAccountFK"), InverseProperty("BankDepositReceivingBankAccountFKs")]
 		public virtual CustomerBankAccount				CustomerBankAccountReceivingBankAccountFK { get { return ReceivingBankAccountFK < 1 ? null : _customerBankAccountReceivingBankAccountFK ?? (_customerBankAccountReceivingBankAccountFK = Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + ReceivingBankAccountFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("JobFK"), InverseProperty("BankDepositJobFKs")]
 		public virtual Job								JobJobFK { get { return !JobFK.HasValue ? null : _jobJobFK ?? (_jobJobFK = Models.DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("SenderFK"), InverseProperty("BankDepositSenderFKs")]
 		public virtual Customer							CustomerSenderFK { get { return !SenderFK.HasValue ? null : _customerSenderFK ?? (_customerSenderFK = Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("SenderAccountFK"), InverseProperty("BankDepositSenderAccountFKs")]
 		public virtual CustomerBankAccount				CustomerBankAccountSenderAccountFK { get { return !SenderAccountFK.HasValue ? null : _customerBankAccountSenderAccountFK ?? (_customerBankAccountSenderAccountFK = Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderAccountFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("UnitsOfMeasureFK"), InverseProperty("BankDepositUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure					UnitsOfMeasureUnitsOfMeasureFK { get { return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = Models.DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("RevenueFK"), InverseProperty("BankDepositRevenueFKs")]
 		public virtual Revenue							RevenueRevenueFK { get { return !RevenueFK.HasValue ? null : _revenueRevenueFK ?? (_revenueRevenueFK = Models.DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("SendingChannelFK"), InverseProperty("BankDepositSendingChannelFKs")]
 		public virtual PaymentChannel					PaymentChannelSendingChannelFK { get { return !SendingChannelFK.HasValue ? null : _paymentChannelSendingChannelFK ?? (_paymentChannelSendingChannelFK = Models.DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + SendingChannelFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("BillHeaderFK"), InverseProperty("BankDepositBillHeaderFKs")]
 		public virtual BillHeader						BillHeaderBillHeaderFK { get { return !BillHeaderFK.HasValue ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = Models.DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + BillHeaderFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("BillDetailsFK"), InverseProperty("BankDepositBillDetailsFKs")]
 		public virtual BillDetails						BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = Models.DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("CurrencyFK"), InverseProperty("BankDepositCurrencyFKs")]
 		public virtual Currency							CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = Models.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("PostedBy"), InverseProperty("BankDepositPostedBys")]
 		public virtual Teller							TellerPostedBy { get { return !PostedBy.HasValue ? null : _tellerPostedBy ?? (_tellerPostedBy = Models.DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID = " + PostedBy).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("BankAccountBalanceFK"), InverseProperty("BankDepositBankAccountBalanceFKs")]
 		public virtual BankAccountBalance				BankAccountBalanceBankAccountBalanceFK { get { return !BankAccountBalanceFK.HasValue ? null : _bankAccountBalanceBankAccountBalanceFK ?? (_bankAccountBalanceBankAccountBalanceFK = Models.DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID = " + BankAccountBalanceFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("ReversalFK"), InverseProperty("BankDepositReversalFKs")]
 		public virtual ReversalRequest					ReversalRequestReversalFK { get { return !ReversalFK.HasValue ? null : _reversalRequestReversalFK ?? (_reversalRequestReversalFK = Models.DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID = " + ReversalFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("ReversedFK"), InverseProperty("BankDepositReversedFKs")]
 		public virtual BankDeposit						BankDepositReversedFK { get { return !ReversedFK.HasValue ? null : _bankDepositReversedFK ?? (_bankDepositReversedFK = Models.DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE EntryID = " + ReversedFK).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		[ForeignKey("PostingChartFK"), InverseProperty("BankDepositPostingChartFKs")]
 		public virtual PostingChart						PostingChartPostingChartFK { get { return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = Models.DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault()); } }
 		#endif
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models {
 
 		#region Children
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<BankDeposit>> BankDepositReversedFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.BankDeposit_X(sqlFilter + " AND BankDepositReversedFK = " + this.EntryID));
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.BankDepositBeneficiaries_X(sqlFilter + " AND BankDepositFK = " + this.EntryID));
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<CustomsDuty>> CustomsDutyBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.CustomsDuty_X(sqlFilter + " AND CustomsDutyBankDepositFK = " + this.EntryID));
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.ExpectedFunding_X(sqlFilter + " AND ExpectedFundingBankDepositFK = " + this.EntryID));
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.ProcessingCharge_X(sqlFilter + " AND ProcessingChargeBankDepositFK = " + this.EntryID));
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<ReversalRequest>> ReversalRequestBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.ReversalRequest_X(sqlFilter + " AND ReversalRequestBankDepositFK = " + this.EntryID));
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankDepositFKs(string sqlFilter = "")
 		{
 			return await Task.Run(() => Models.DTO.SubscriptionPayment_X(sqlFilter + " AND SubscriptionPaymentBankDepositFK = " + this.EntryID));
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models {
 			
 		}
 
-		#if REPEAT // built in BankDeposit.2.cs
+		#if REPEAT // built in BankDeposit.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?" 

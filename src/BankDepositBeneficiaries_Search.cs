@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class BankDepositBeneficiaries_Search
 	{
-        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
+        #if REPEAT // built in BankDepositBeneficiaries_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -38,15 +38,15 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
+        #if REPEAT // built in BankDepositBeneficiaries_Search.Criteria.cs
         private string sysDataSP = "ksp_Accounting_Banking_BankDepositBeneficiaries_Search";
         #endif
 
-        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
+        #if REPEAT // built in BankDepositBeneficiaries_Search.Criteria.cs
         string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
         
-        #if REPEAT // built in BankDepositBeneficiaries_Search.2.cs
+        #if REPEAT // built in BankDepositBeneficiaries_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BankDepositFK_1 { get; set; }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		{
 
 		}
-		#if REPEAT // built in BankDeposit_Search.2.cs
+		#if REPEAT // built in BankDeposit_Search.Criteria.cs
 		private string _SysDataSP = "Erp.BankDeposit_SD";
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		#endif

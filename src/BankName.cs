@@ -17,12 +17,12 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for ErpWeb.Services.Models.BankName in the schema.
     /// </summary>
-    #if REPEAT // built in BankName.2.cs
+    #if REPEAT // built in BankName.Mapped.cs
     [Table("tbBankName", Schema = "dbo")]
     #endif
     public partial class BankName
     {
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public string _ModelName { get { return "BankName"; } }
         public string _TableName { get { return "tbBankName"; } }
         public string _SelectSQL { get { return SELECT_ALL_FROM_ + _TableName; } }
@@ -109,42 +109,42 @@ namespace ErpWeb.Services.Models
 
         #region ChildTables
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public virtual async Task<ICollection<BankAccount>> BankAccountBankNameFKs(string sqlFilter = "")
         {
             return DTO.BankAccount_X(BANKACCOUNT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountBankNameFKs(string sqlFilter = "")
         {
             return DTO.CustomerBankAccount_X(CUSTOMERBANKACCOUNT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountBankNameFKs(string sqlFilter = "")
         {
             return DTO.EmployeeBankAccount_X(EMPLOYEEBANKACCOUNT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public virtual async Task<ICollection<Investment>> InvestmentBankNameFKs(string sqlFilter = "")
         {
             return DTO.Investment_X(INVESTMENT_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public virtual async Task<ICollection<Loan>> LoanBankNameFKs(string sqlFilter = "")
         {
             return DTO.Loan_X(LOAN_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestBankNameFKs(string sqlFilter = "")
         {
             return DTO.WhtOnBankInterest_X(WHTONBANKINTEREST_BANKNAMEFK + Utils.valNull(this.EntryID) + sqlFilter);
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BankName.2.cs
+        #if REPEAT // built in BankName.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return EXEC_ + SysDataSP + GET_FIRST_ROW_ONLY + Utils.GetSessionValue(Sessions.UserEntryID) +

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class BankPaymentBatch_Search
     {
         public BankPaymentBatch_Search() { }
-        #if REPEAT // built in BankPaymentBatch_Search.2.cs
+        #if REPEAT // built in BankPaymentBatch_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "BankPaymentBatch_SearchA";
         public string Search()
         {
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return string.Join(".", parts);
         }
         #region generated properties
-        #if REPEAT // built in BankPaymentBatch_Search.2.cs
+        #if REPEAT // built in BankPaymentBatch_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public string BatchName_1 { get; set; }
         public int? BankAccountFK_1 { get; set; }

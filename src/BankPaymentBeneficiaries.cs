@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// Maps to the dbo.tbBankPaymentBeneficiaries table. Each row links one bank payment to one
     /// payee with an amount.
     /// </summary>
-    #if REPEAT // built in 022_BankPaymentBeneficiaries.cs
+    #if REPEAT // built in BankPaymentBeneficiaries.Mapped.cs
     [Table("tbBankPaymentBeneficiaries", Schema = "dbo")]
     #endif
     public partial class BankPaymentBeneficiaries

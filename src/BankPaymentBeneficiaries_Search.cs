@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the static route on the model, this one is per instance. Each search object can
         /// point at its own procedure, and the default matches the model.
         /// </summary>
-        #if REPEAT // built in 022_BankPaymentBeneficiaries.cs
+        #if REPEAT // built in BankPaymentBeneficiaries.Mapped.cs
         public string SysDataSP { private get; set; } = "spCxBankPaymentBeneficiaries";
         #endif
 

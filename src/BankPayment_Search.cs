@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BankPayment
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         #endif
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter DebitBankAccount
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? DebitBankAccountFK_1 { get; set; }
         public int? DebitBankAccountFK_2 { get; set; }
         #endif
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter TransDate
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public DateTime? TransDate_1 { get; set; }
         public DateTime? TransDate_2 { get; set; }
         #endif
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter TransRef
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public string TransRef_1 { get; set; }
         public string TransRef_2 { get; set; }
         #endif
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter PayrollProcess
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? PayrollProcessFK_1 { get; set; }
         public int? PayrollProcessFK_2 { get; set; }
         #endif
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter AmountPaid
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public decimal? AmountPaid_1 { get; set; }
         public decimal? AmountPaid_2 { get; set; }
         #endif
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter ValueDate
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public DateTime? ValueDate_1 { get; set; }
         public DateTime? ValueDate_2 { get; set; }
         #endif
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter Currency
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? CurrencyFK_1 { get; set; }
         public int? CurrencyFK_2 { get; set; }
         #endif
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BankRef
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public string BankRef_1 { get; set; }
         public string BankRef_2 { get; set; }
         #endif
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter Quantity
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? Quantity_1 { get; set; }
         public int? Quantity_2 { get; set; }
         #endif
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter UnitsOfMeasure
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? UnitsOfMeasureFK_1 { get; set; }
         public int? UnitsOfMeasureFK_2 { get; set; }
         #endif
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter Notes
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
         #endif
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BankNotes
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public string BankNotes_1 { get; set; }
         public string BankNotes_2 { get; set; }
         #endif
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BillHeader
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? BillHeaderFK_1 { get; set; }
         public int? BillHeaderFK_2 { get; set; }
         #endif
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BillRow
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? BillDetailsFK_1 { get; set; }
         public int? BillDetailsFK_2 { get; set; }
         #endif
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BankAccountBalance
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? BankAccountBalanceFK_1 { get; set; }
         public int? BankAccountBalanceFK_2 { get; set; }
         #endif
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter PostingChart
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? PostingChartFK_1 { get; set; }
         public int? PostingChartFK_2 { get; set; }
         #endif
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter PaymentRef
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public string PaymentRef_1 { get; set; }
         public string PaymentRef_2 { get; set; }
         #endif
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter Invoice
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? InvoiceFK_1 { get; set; }
         public int? InvoiceFK_2 { get; set; }
         #endif
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter InvoiceRequest
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? InvoiceRequestFK_1 { get; set; }
         public int? InvoiceRequestFK_2 { get; set; }
         #endif
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter PaymentCount
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? PaymentCount_1 { get; set; }
         public int? PaymentCount_2 { get; set; }
         #endif
@@ -221,13 +221,13 @@ namespace ErpWeb.Services.Models
         ///<summary>
         /// Enter BeneficiaryBankAccount
         ///</summary>
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         public int? BeneficiaryBankAccountFK_1 { get; set; }
         public int? BeneficiaryBankAccountFK_2 { get; set; }
         #endif
         
 
-        #if REPEAT // built in BankPayment_Search.2.cs
+        #if REPEAT // built in BankPayment_Search.Criteria.cs
         string SysDataSP = "BankPayment_Search_SP";
         #endif
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Gets or sets the SysDataSP attribute.
 		/// </summary>
-		#if REPEAT // built in BankTransactionBeneficiaries_Search.2.cs
+		#if REPEAT // built in BankTransactionBeneficiaries_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "vw_BankTransactionBeneficiaries";
 		#endif
 
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		/// Converts The Current Object to Usable Search Request.
 		/// </summary>
 		/// <returns>The Object Search Request.</returns>
-		#if REPEAT // built in BankTransactionBeneficiaries_Search.2.cs
+		#if REPEAT // built in BankTransactionBeneficiaries_Search.Criteria.cs
 		public string Search()
 		{
 			// Only non-null criteria are written, so a search with every field null sends only the

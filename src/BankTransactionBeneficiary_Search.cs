@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             set { _Amount_1 = value; } 
         } 
 
-        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
+        #if REPEAT // built in BankTransactionBeneficiary_Search.Criteria.cs
         public decimal? Amount_2
         { 
             get { return _Amount_2; } 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
      
         #region 9: Data Source Options
         
-        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs (its field _sysData_SP)
+        #if REPEAT // built in BankTransactionBeneficiary_Search.Criteria.cs (its field _sysData_SP)
         private string _SysDataSP = MyCode._SysDataSP.BankTransactionBeneficiary;
         
         // Data Source - Stored Procedure (SP)
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         #endif
 
                 
-        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
+        #if REPEAT // built in BankTransactionBeneficiary_Search.Criteria.cs
         public  string Search() {
             return "exec sp_SELECT " + SysDataSP + 
                     ", @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +

@@ -8,12 +8,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in BankTransactionObject.2.cs
+	#if REPEAT // built in BankTransactionObject.Mapped.cs
 	[Table(name: "tbBankTransactionObject", Schema = "dbo")]
 	#endif
 	public partial class BankTransactionObject
 	{
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public int EntryID { get; set; }
 		public int BankTransactionFK { get; set; }
 		public int ObjectsFK { get; set; }
@@ -31,18 +31,18 @@ namespace ErpWeb.Services.Models
 		private BankTransaction bankTransactionBankTransactionFK;
 		private Objects objectsObjectsFK;
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public BankTransactionObject() { }
 		#endif
 
 		static string _SysDataSP = "sp_SysDataWebGetValues";
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public string _ModelName { get => "BankTransactionObject"; }
 		public string _TableName { get => "tbBankTransactionObject"; }
 		public string _SelectSQL { get => "select EntryID, EntryID as BankTransactionObjectPK, BankTransactionFK, ObjectsFK, Eid, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, PaidAmount from tbBankTransactionObject"; }
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public override string ToString() => ToStringUrlParameters().Replace("&", "§").Replace(";", "¶").Replace("\r", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "§").Replace(";", "¶").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n");
 		public string ToStringUrlParameters(bool withParents = false) => "" +
@@ -63,43 +63,43 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() => ToStringUrlParameters().Replace("&", "").Replace("zed=", "").Replace(";", "");
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		[InverseProperty("BankTransactionObjectBankTransactionFKs")]
 		[ForeignKey("BankTransactionFK")]
 		public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK < 1 ? null : bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = Models.DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault());
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		[InverseProperty("BankTransactionObjectObjectsFKs")]
 		[ForeignKey("ObjectsFK")]
 		public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString()).FirstOrDefault());
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public virtual async Task<ICollection<CustomsDuty>> CustomsDutyBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.CustomsDuty_X("SELECT * FROM tbCustomsDuty WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.ExpectedFunding_X("SELECT * FROM tbExpectedFunding WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.FuelVoucherPrepayment_X("SELECT * FROM tbFuelVoucherPrepayment WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public virtual async Task<ICollection<PayHistory>> PayHistoryBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.SubscriptionPayment_X("SELECT * FROM tbSubscriptionPayment WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		#endif
 
-		#if REPEAT // built in BankTransactionObject.2.cs
+		#if REPEAT // built in BankTransactionObject.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		public static string RowFirst(int id, string search = "") => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @CommandName= 'Select_First', @LastID = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		public static string RowLast(int id, string search = "") => "EXEC [dbo].[" + _SysDataSP + "] @UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ModelName = 'BankTransactionObject', @Search = " + Utils.valNull(search) + ", @CommandName= 'Select_Last', @LastID = " + id.ToString(CultureInfo.InvariantCulture) + "";

@@ -7,154 +7,154 @@ namespace ErpWeb.Services.Models
     public partial class BankTransaction_Search
     {
         //we keep all the search terms here
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? EntryID_1 { get; set; } //to hold search criteria
         public int? EntryID_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? SenderFK_1 { get; set; } //to hold search criteria
         public int? SenderFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? SenderBankAccountFK_1 { get; set; } //to hold search criteria
         public int? SenderBankAccountFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public DateTime? TransDate_1 { get; set; } //to hold search criteria
         public DateTime? TransDate_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public string TransRef_1 { get; set; } //to hold search criteria
         public string TransRef_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? JobFK_1 { get; set; } //to hold search criteria
         public int? JobFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public decimal? Amount_1 { get; set; } //to hold search criteria
         public decimal? Amount_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public DateTime? ValueDate_1 { get; set; } //to hold search criteria
         public DateTime? ValueDate_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? RecipientFK_1 { get; set; } //to hold search criteria
         public int? RecipientFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? RecipientBankAccountFK_1 { get; set; } //to hold search criteria
         public int? RecipientBankAccountFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? Quantity_1 { get; set; } //to hold search criteria
         public int? Quantity_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? UnitsOfMeasureFK_1 { get; set; } //to hold search criteria
         public int? UnitsOfMeasureFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public string Notes_1 { get; set; } //to hold search criteria
         public string Notes_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public DateTime? DateApproved_1 { get; set; } //to hold search criteria
         public DateTime? DateApproved_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public DateTime? DateSettled_1 { get; set; } //to hold search criteria
         public DateTime? DateSettled_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? PayrollProcessFK_1 { get; set; } //to hold search criteria
         public int? PayrollProcessFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? InvoiceFK_1 { get; set; } //to hold search criteria
         public int? InvoiceFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? InvoiceRequestFK_1 { get; set; } //to hold search criteria
         public int? InvoiceRequestFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? PaymentCount_1 { get; set; } //to hold search criteria
         public int? PaymentCount_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? BillHeaderFK_1 { get; set; } //to hold search criteria
         public int? BillHeaderFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? BillDetailsFK_1 { get; set; } //to hold search criteria
         public int? BillDetailsFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? PostingChartFK_1 { get; set; } //to hold search criteria
         public int? PostingChartFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? SenderBankAccountBalanceFK_1 { get; set; } //to hold search criteria
         public int? SenderBankAccountBalanceFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? RecipientBankAccountBalanceFK_1 { get; set; } //to hold search criteria
         public int? RecipientBankAccountBalanceFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? ParentFK_1 { get; set; } //to hold search criteria
         public int? ParentFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? BillingServiceFK_1 { get; set; } //to hold search criteria
         public int? BillingServiceFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? PayrollServiceFK_1 { get; set; } //to hold search criteria
         public int? PayrollServiceFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public int? PaymentGatewayFK_1 { get; set; } //to hold search criteria
         public int? PaymentGatewayFK_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public string GatewayReference_1 { get; set; } //to hold search criteria
         public string GatewayReference_2 { get; set; } //to hold the second search criteria in case it's "between"
         #endif
 	
      		 
         //with this routine we build the final SQL
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public string Search()
         {
             return @"EXEC dbo.SP_BankTransaction_Search " + SysDataSP + " " +
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //we need an initializer for this class
-        #if REPEAT // built in BankTransaction_Search.2.cs
+        #if REPEAT // built in BankTransaction_Search.Criteria.cs
         public BankTransaction_Search()
         {  }
         #endif

@@ -13,67 +13,67 @@ namespace ErpWeb.Services.Models
 
     {
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "usp_core_Bank_Search";
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public int? EntryID_1 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public string BankName_1 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public int? EntryID_2 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public int? AddressCountryFK_1 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public int? AddressCountryFK_2 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public string CentralBankCode_1 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public int? CustomerFK_1 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public int? CustomerFK_2 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public bool? IsInactive_1 { get; set; } = null;
         #endif
 
 
 
-        #if REPEAT // built in Bank_Search.2.cs
+        #if REPEAT // built in Bank_Search.Criteria.cs
         public string NIPCode_1 { get; set; } = null;
         #endif
 

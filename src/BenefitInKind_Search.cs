@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
 		public BenefitInKind_Search() { }
 		
-		#if REPEAT // built in BenefitInKind_Search.2.cs
+		#if REPEAT // built in BenefitInKind_Search.Criteria.cs
 		public string Search() {
 			return "exec " + SysDataSP + " 'BenefitInKind_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
 		 	+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) + "")

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // BenefitType
-    #if REPEAT // built in BenefitType.2.cs
+    #if REPEAT // built in BenefitType.Mapped.cs
     [Table("tbBenefitType", Schema="dbo")]
     #endif
     public partial class BenefitType
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             get { return "tbBenefitType"; }
         }
         
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public string _SelectSQL
         {
             get { return " SELECT * FROM tbBenefitType "; }
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
            	string s = "?";
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
 #region DATA ACCESS
 
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public static string ALL(string search="",int pageNo=1,int pageSize=25)
         {
             return "exec " + SysDataSP + " 'BenefitType_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public static string RowFirst(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public static string RowLast(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public static string RowPrevious(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BenefitType.2.cs
+        #if REPEAT // built in BenefitType.Mapped.cs
         public static string RowNext(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #if REPEAT // built in BillAccount_Search.2.cs
+        #if REPEAT // built in BillAccount_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ChatUserFK_1 { get; set; }

@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models {
 	//Entity Model
-	#if REPEAT // built in BillBoardBookingAttachment.2.cs
+	#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 	[Table("tbBillBoardBookingAttachment", Schema = "dbo")]
 	#endif
 	public partial class BillBoardBookingAttachment {
@@ -18,15 +18,15 @@ namespace ErpWeb.Services.Models {
 		/// The model, table and select-procedure names are fixed strings, so renaming the class or
 		/// table does not change them.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string _ModelName { get { return "BillBoardBookingAttachment"; } }
 		#endif
 
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string _TableName { get { return "dbo.tbBillBoardBookingAttachment"; } }
 		#endif
 
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string _SelectSQL { get { return "dbo.spBillBoardBookingAttachment_Search"; } }
 		#endif
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
 		/// Drops every "&amp;" and turns "?" and "=" into "/". For example, "?x_EntryID=5&amp;"
 		/// becomes "/x_EntryID/5".
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&", "").Replace("?", "/").Replace("=", "/");
 		}
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
 		/// output. Each "=" becomes ":", each "Json" marker becomes a double quote, and every
 		/// capital "V" is removed.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string ToStringJson(bool withParents=true) {
 			return ToStringUrlParameters(withParents).Replace("&", "").Replace("?", "").Replace("=", ":").Replace("Json", "\"").Replace("V", "");
 		}
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
 		/// parameter string followed by "&amp;&amp;". Building that nested string loads the parent
 		/// records.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents=false) {
 			return 
 				"?" +
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models {
 
 		//** Helper Methods
 
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string ToStringUrl() {
 			// Strips "?" and "&" but keeps "=".
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Get BillBoardBookingBillBoardBookingFK - BillBoardBookingFK->BillBoardBookingAttachments
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		[ForeignKey("BillBoardBookingFK")]
 		[InverseProperty("BillBoardBookingAttachmentBillBoardBookingFKs")]
 		public virtual BillBoardBooking BillBoardBookingBillBoardBookingFK { 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Get BillBoardBookingAttachmentTypeAttachmentType - AttachmentType->BillBoardBookingAttachments
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("BillBoardBookingAttachmentAttachmentTypes")]
 		public virtual BillBoardBookingAttachmentType BillBoardBookingAttachmentTypeAttachmentType { 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
 		/// numbers use the invariant culture, so pageNo 2 and pageSize 25 always give
 		/// "&amp;x_pageNo=2&amp;x_pageSize=25".
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				 "&x_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&x_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models {
 		/// Sends the session identity, the search text and the current EntryID to the CRUD
 		/// procedure.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Builds exactly the same parameters as RowFirst.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public static string RowLast(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Builds exactly the same parameters as RowFirst.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Builds exactly the same parameters as RowFirst.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public static string RowNext(int id, string search = "") {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models {
 		/// text, only the _1 field is sent. A text filter set to "" is still sent, because only
 		/// null is skipped.
 		/// </summary>
-		#if REPEAT // built in BillBoardBookingAttachment.2.cs
+		#if REPEAT // built in BillBoardBookingAttachment.Mapped.cs
 		public string Search() {
 			return SysDataSP 
 				+ "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")

@@ -8,12 +8,12 @@ using System.Dynamic;
 // BillBoardBookingPayment
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BillBoardBookingPayment.2.cs
+    #if REPEAT // built in BillBoardBookingPayment.Mapped.cs
     [Table("tbBillBoardBookingPayment", Schema = "dbo")]
     #endif
     public partial class BillBoardBookingPayment
     {
-        #if REPEAT // built in BillBoardBookingPayment.2.cs
+        #if REPEAT // built in BillBoardBookingPayment.Mapped.cs
         static string SysDataSP = "stBillBoardBookingPayment";
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -313,19 +313,19 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in BillBoardBookingPayment.2.cs
+        #if REPEAT // built in BillBoardBookingPayment.Mapped.cs
         private BillBoardBooking _BillBoardBookingBillBoardBookingFK;
         #endif
 
-        #if REPEAT // built in BillBoardBookingPayment.2.cs
+        #if REPEAT // built in BillBoardBookingPayment.Mapped.cs
         private Currency _CurrencyCurrencyFK;
         #endif
 
-        #if REPEAT // built in BillBoardBookingPayment.2.cs
+        #if REPEAT // built in BillBoardBookingPayment.Mapped.cs
         private BankAccount _BankAccountBankAccountFK;
         #endif
 
-        #if REPEAT // built in BillBoardBookingPayment.2.cs
+        #if REPEAT // built in BillBoardBookingPayment.Mapped.cs
         private Customer _CustomerPaidBy;
         #endif
 

@@ -12,27 +12,27 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in BillBoardSize.2.cs
+	#if REPEAT // built in BillBoardSize.Mapped.cs
 	[Table("tbBillBoardSize", Schema = "dbo")]
 	#endif
 	public partial class BillBoardSize
     {
 		private static string _SysDataSP = "RSP_Records";
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public string _ModelName { get { return "BillBoardSize"; } }
 		public string _TableName { get { return "tbBillBoardSize"; } }
 		public string _SelectSQL { get { return "select * from vwBillBoardSize"; } }
 		#endif
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("[{","{").Replace("}]","}").Replace("\"","");
 		}
 		#endif
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("[{", "{").Replace("}]", "}").Replace("[null]","null").Replace(@"\",@"\\").Replace(@"""",@"\""");
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public string ToStringUrlParameters(Boolean withParents = false)
 		{
 			return "[{"
@@ -59,14 +59,14 @@ namespace ErpWeb.Services.Models
 		#endif
 
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("[{", "").Replace("}]", "").Replace("\"", "");
 		}
 		#endif
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public virtual async Task<ICollection<BillBoardRate>> BillBoardRateBillBoardSizeFKs(string sqlFilter = "")
         {
 			return await DTO.BillBoardRate_Xs("BillBoardSizeFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 
-		#if REPEAT // built in BillBoardSize.2.cs
+		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public virtual async Task<ICollection<BillBoardSizeAttachment>> BillBoardSizeAttachmentBillBoardSizeFKs(string sqlFilter = "")
         {
 			return await DTO.BillBoardSizeAttachment_Xs("BillBoardSizeFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));

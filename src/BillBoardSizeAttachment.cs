@@ -13,24 +13,24 @@ namespace ErpWeb.Services.Models
 	[Table("tbBillBoardSizeAttachment", Schema = "dbo")]
 	public partial class BillBoardSizeAttachment
     {
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		private static string _SysDataSP = "RSP_Records";
 		#endif
 
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		public string _ModelName { get { return "BillBoardSizeAttachment"; } }
 		public string _TableName { get { return "tbBillBoardSizeAttachment"; } }
 		public string _SelectSQL { get { return "select * from vwBillBoardSizeAttachment"; } }
 		#endif
 
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("[{","{").Replace("}]","}").Replace("\"","");
 		}
 		#endif
 
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("[{", "{").Replace("}]", "}").Replace("[null]","null").Replace(@"\",@"\\").Replace(@"""",@"\""");
@@ -60,21 +60,21 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("[{", "").Replace("}]", "").Replace("\"", "");
 		}
 		#endif
 
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		private BillBoardSize _BillBoardSizeBillBoardSizeFK;
 		[InverseProperty("BillBoardSizeAttachmentBillBoardSizeFKs"),ForeignKey("BillBoardSizeFK")]
         public virtual BillBoardSize BillBoardSizeBillBoardSizeFK { get { return BillBoardSizeFK >= 1 ? (_BillBoardSizeBillBoardSizeFK == null ? _BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID=" + BillBoardSizeFK).FirstOrDefault() : _BillBoardSizeBillBoardSizeFK) : null; } }
 		#endif
 
 
-		#if REPEAT // built in BillBoardSizeAttachment.2.cs
+		#if REPEAT // built in BillBoardSizeAttachment.Mapped.cs
 		private BillBoardSizeAttachmentType _BillBoardSizeAttachmentTypeAttachmentType;
 		[InverseProperty("BillBoardSizeAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
         public virtual BillBoardSizeAttachmentType BillBoardSizeAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? (_BillBoardSizeAttachmentTypeAttachmentType == null ? _BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("SELECT * FROM tbBillBoardSizeAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault() : _BillBoardSizeAttachmentTypeAttachmentType) : null; } }

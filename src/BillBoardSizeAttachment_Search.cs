@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         { 
         }
 
-        #if REPEAT // built in BillBoardSizeAttachment_Search.2.cs
+        #if REPEAT // built in BillBoardSizeAttachment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BillBoardSizeFK_1 { get; set; }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         #endif
         private string _sqlFilter = " A.IsDeleted = 0 ";
 
-        #if REPEAT // built in BillBoardSizeAttachment_Search.2.cs
+        #if REPEAT // built in BillBoardSizeAttachment_Search.Criteria.cs
         public string Search()
 {
     return 

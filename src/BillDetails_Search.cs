@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
     {
         #region Constructor
 
-        #if REPEAT // built in BillDetails_Search.2.cs
+        #if REPEAT // built in BillDetails_Search.Criteria.cs
         public string Search()
         {
             return

@@ -11,14 +11,14 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BillGroup.2.cs
+    #if REPEAT // built in BillGroup.Mapped.cs
     [Table("tbBillGroup", Schema = "dbo")]
     #endif
     public partial class BillGroup
     {
         private static string _sysDataName;
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string _ModelName => "BillGroup";
         public string _TableName => "tbBillGroup";
         public string _SelectSQL => "exec spBillGroup_Sel ";
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?&", "?").Replace("&&", "&")
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -96,91 +96,91 @@ namespace ErpWeb.Services.Models
         private int? _BelongsTo;
         private int? _ParentFK;
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string BillGroupName { get { return _BillGroupName; } set { _BillGroupName = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? DueDays { get { return _DueDays; } set { _DueDays = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public decimal? EarlyPaymentDiscountRate { get { return _EarlyPaymentDiscountRate; } set { _EarlyPaymentDiscountRate = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public decimal? LatePaymentInterestRate { get { return _LatePaymentInterestRate; } set { _LatePaymentInterestRate = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? EarlyPaymentDaysForDiscount { get { return _EarlyPaymentDaysForDiscount; } set { _EarlyPaymentDaysForDiscount = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? LatePaymentDaysForInterest { get { return _LatePaymentDaysForInterest; } set { _LatePaymentDaysForInterest = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string Notes1 { get { return _Notes1; } set { _Notes1 = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string Notes2 { get { return _Notes2; } set { _Notes2 = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string Notes3 { get { return _Notes3; } set { _Notes3 = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string Notes4 { get { return _Notes4; } set { _Notes4 = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string Email { get { return _Email; } set { _Email = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? BelongsTo { get { return _BelongsTo; } set { _BelongsTo = value; } }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
         #endif
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowFirst(int id, string search = "")
         {
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowLast(int id, string search = "")
         {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowPrevious(int id, string search = "")
         {
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowNext(int id, string search = "")
         {
@@ -266,91 +266,91 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledCacItem>> BilledCacItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledCacItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledCustomer>> BilledCustomerBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledCustomer_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledCustomerItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledMeter>> BilledMeterBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledMeter_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledMeterItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledProperty>> BilledPropertyBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledProperty_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledStockItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledVehicle>> BilledVehicleBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledVehicle_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BilledVehicleItem_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BillGroup>> BillGroupParentFKs(string sqlFilter = "")
         {
             return await DTO.BillGroup_XAsync("where ParentFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BillHeader>> BillHeaderBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BillHeader_XAsync("where BillGroupFK=" + EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in BillGroup.2.cs
+        #if REPEAT // built in BillGroup.Mapped.cs
         public virtual async Task<ICollection<BillProcess>> BillProcessBillGroupFKs(string sqlFilter = "")
         {
             return await DTO.BillProcess_XAsync("where BillGroupFK=" + EntryID + sqlFilter);

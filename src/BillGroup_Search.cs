@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	public partial class BillGroup_Search
 	{
 		//Entity
-		#if REPEAT // built in BillGroup_Search.2.cs
+		#if REPEAT // built in BillGroup_Search.Criteria.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
 		#endif
 		/// <summary>
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		/// DueDays_2. BillGroupName, the Notes fields and Email are read only through their _1
 		/// member when the query is built, so their _2 values never reach the search.
 		/// </summary>
-		#if REPEAT // built in BillGroup_Search.2.cs
+		#if REPEAT // built in BillGroup_Search.Criteria.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _BillGroupName_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _DueDays_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal? _EarlyPaymentDiscountRate_1;
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		/// EntryID_2 is emitted right after EntryID_1, keeping the two ends of the range next to
 		/// each other in the query.
 		/// </summary>
-		#if REPEAT // built in BillGroup_Search.2.cs
+		#if REPEAT // built in BillGroup_Search.Criteria.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _BillGroupName_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _DueDays_2;
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		/// The stored procedure name sent as SysDataSP, the first key of every query this class
 		/// builds.
 		/// </summary>
-		#if REPEAT // built in BillGroup_Search.2.cs
+		#if REPEAT // built in BillGroup_Search.Criteria.cs
 		private string _SysDataSP = "Search_BillGroup";
 		#endif
 

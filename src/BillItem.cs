@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
     
 
-    #if REPEAT // built in BillItem.2.cs
+    #if REPEAT // built in BillItem.Mapped.cs
     [Table("tbBillItem", Schema = @"dbo")]
     #endif
 
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
     {
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Key]
 
         [Column("EntryID", TypeName = "int")]
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("BillItemName", TypeName = "nvarchar(250)")]
 
         public string BillItemName { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("EarlyPaymentDiscountRate", TypeName = "decimal")]
 
         public decimal? EarlyPaymentDiscountRate { get; set; }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("LatePaymentInterestRate", TypeName = "decimal")]
 
         public decimal? LatePaymentInterestRate { get; set; }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("EarlyPaymentDaysForDiscount", TypeName = "int")]
 
         public int? EarlyPaymentDaysForDiscount { get; set; }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("LatePaymentDaysForInterest", TypeName = "int")]
 
         public int? LatePaymentDaysForInterest { get; set; }
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("DueDays", TypeName = "int")]
 
         public int? DueDays { get; set; }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("IsRecurring", TypeName = "bit")]
 
         public bool IsRecurring { get; set; }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("RevenueFK", TypeName = "int")]
 
         public int? RevenueFK { get; set; }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("PostingChartFK", TypeName = "int")]
 
         public int? PostingChartFK { get; set; }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("PostingChartDiscountFK", TypeName = "int")]
 
         public int? PostingChartDiscountFK { get; set; }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("PostingChartPenaltyFK", TypeName = "int")]
 
         public int? PostingChartPenaltyFK { get; set; }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("CreatedBy", TypeName = "int")]
 
         public int? CreatedBy { get; set; }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("CreatedOn", TypeName = "datetime")]
 
         public DateTime? CreatedOn { get; set; }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("UpdatedBy", TypeName = "int")]
 
         public int? UpdatedBy { get; set; }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("UpdatedOn", TypeName = "datetime")]
 
         public DateTime? UpdatedOn { get; set; }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("IsDeleted", TypeName = "bit")]
 
         public bool IsDeleted { get; set; }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("SysRef", TypeName = "nvarchar(50)")]
 
         public string SysRef { get; set; }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("DepartmentFK", TypeName = "int")]
 
         public int? DepartmentFK { get; set; }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("IsDeduction", TypeName = "bit")]
 
         public bool IsDeduction { get; set; }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("BelongsTo", TypeName = "int")]
 
         public int? BelongsTo { get; set; }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("ParentFK", TypeName = "int")]
 
         public int? ParentFK { get; set; }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("ParentDiscountRate", TypeName = "decimal")]
 
         public decimal? ParentDiscountRate { get; set; }
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("MinDiscountAmount", TypeName = "decimal")]
 
         public decimal? MinDiscountAmount { get; set; }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("MinDiscountQuantity", TypeName = "int")]
 
         public int? MinDiscountQuantity { get; set; }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("SysController", TypeName = "nvarchar(50)")]
 
         public string SysController { get; set; }
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("FrequencyFK", TypeName = "int")]
 
         public int? FrequencyFK { get; set; }
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("FixedAmount", TypeName = "money")]
 
         public decimal? FixedAmount { get; set; }
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("RateTable", TypeName = "int")]
 
         public int? RateTable { get; set; }
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [Column("CurrencyFK", TypeName = "int")]
 
         public int? CurrencyFK { get; set; }
@@ -275,15 +275,15 @@ namespace ErpWeb.Services.Models
 
         // String to represent model name, table name and ToString Primary Key
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public string _ModelName => "BillItem";
         #endif
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public string _TableName => "tbBillItem";
         #endif
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public string _SelectSQL => "SELECT * FROM [vw_BillItem]";
         #endif
 
@@ -399,119 +399,119 @@ namespace ErpWeb.Services.Models
 
         // Foreign Children Model List 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillDetails>> BillDetailsBillItemFKs(string sqlFilter = "") => (await DTO.BillDetails_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledCacItem>> BilledCacItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledCacItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledCustomerItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledMeterItem>> BilledMeterItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledMeterItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledPreviousYearsArrears>> BilledPreviousYearsArrearsBillItemFKs(string sqlFilter = "") => (await DTO.BilledPreviousYearsArrears_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledPropertyItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillItemFKs(string sqlFilter = "") => (await DTO.BilledVehicleItem_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItem>> BillItemParentFKs(string sqlFilter = "") => (await DTO.BillItem_X(sqlFilter + " AND (ParentFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItemBudget>> BillItemBudgetBillItemFKs(string sqlFilter = "") => (await DTO.BillItemBudget_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItemDiscount>> BillItemDiscountBillItemFKs(string sqlFilter = "") => (await DTO.BillItemDiscount_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillItemTax>> BillItemTaxBillItemFKs(string sqlFilter = "") => (await DTO.BillItemTax_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionBillItemFKs(string sqlFilter = "") => (await DTO.BillPaymentInstruction_X(sqlFilter + " AND (BillItem = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<ExpectedDeposit>> ExpectedDepositBillItemFKs(string sqlFilter = "") => (await DTO.ExpectedDeposit_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<HealthInsuranceBenefit>> HealthInsuranceBenefitBillItemFKs(string sqlFilter = "") => (await DTO.HealthInsuranceBenefit_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<IcePayment>> IcePaymentAssessmentTypeFKs(string sqlFilter = "") => (await DTO.IcePayment_X(sqlFilter + " AND (AssessmentType = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<IssueCategory>> IssueCategoryBillItemFKs(string sqlFilter = "") => (await DTO.IssueCategory_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<RewardPoint>> RewardPointBillItemFKs(string sqlFilter = "") => (await DTO.RewardPoint_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<TrafficViolationCharge>> TrafficViolationChargeBillItemFKs(string sqlFilter = "") => (await DTO.TrafficViolationCharge_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<VehiclePlateLicenseRate>> VehiclePlateLicenseRateBillItemFKs(string sqlFilter = "") => (await DTO.VehiclePlateLicenseRate_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<VehicleRegistration>> VehicleRegistrationBillItemFKs(string sqlFilter = "") => (await DTO.VehicleRegistration_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<VehicleRegistrationRate>> VehicleRegistrationRateBillItemFKs(string sqlFilter = "") => (await DTO.VehicleRegistrationRate_X(sqlFilter + " AND (BillItemFK = " + this.EntryID + ")"));
         #endif
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionBillItemFKs(string sqlFilter = "") => (await DTO.WsTsaRcMdaCollection_X(sqlFilter + " AND (BillItem = " + this.EntryID + ")"));
         #endif
 
         // Foreign Parent Models 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("RevenueFK")]
         [InverseProperty("BillItemRevenueFKs")]
 
@@ -525,7 +525,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BillItemPostingChartFKs")]
 
@@ -537,7 +537,7 @@ namespace ErpWeb.Services.Models
         PostingChart PostingChartPostingChartFKField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("PostingChartDiscountFK")]
         [InverseProperty("BillItemPostingChartDiscountFKs")]
 
@@ -549,7 +549,7 @@ namespace ErpWeb.Services.Models
         PostingChart PostingChartPostingChartDiscountFKField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("PostingChartPenaltyFK")]
         [InverseProperty("BillItemPostingChartPenaltyFKs")]
 
@@ -561,7 +561,7 @@ namespace ErpWeb.Services.Models
         PostingChart PostingChartPostingChartPenaltyFKField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("DepartmentFK")]
         [InverseProperty("BillItemDepartmentFKs")]
 
@@ -573,7 +573,7 @@ namespace ErpWeb.Services.Models
         Department DepartmentDepartmentFKField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("BelongsTo")]
         [InverseProperty("BillItemBelongsTos")]
 
@@ -585,7 +585,7 @@ namespace ErpWeb.Services.Models
         Noncorporate NoncorporateBelongsToField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("BillItemParentFKs")]
 
@@ -597,7 +597,7 @@ namespace ErpWeb.Services.Models
         BillItem BillItemParentFKField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("FrequencyFK")]
         [InverseProperty("BillItemFrequencyFKs")]
 
@@ -609,7 +609,7 @@ namespace ErpWeb.Services.Models
         Frequency FrequencyFrequencyFKField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("RateTable")]
         [InverseProperty("BillItemRateTables")]
 
@@ -621,7 +621,7 @@ namespace ErpWeb.Services.Models
         Objects ObjectsRateTableField;
 
 
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BillItemCurrencyFKs")]
 
@@ -635,7 +635,7 @@ namespace ErpWeb.Services.Models
 
 
         // Select ALL
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -643,25 +643,25 @@ namespace ErpWeb.Services.Models
      
 
         // Select row in order of current sorting user
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public static string RowFirst(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public static string RowLast(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public static string RowPrevious(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
-        #if REPEAT // built in BillItem.2.cs
+        #if REPEAT // built in BillItem.Mapped.cs
         public static string RowNext(int id, string search = "") =>
             "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in BillItemBudget_Search.2.cs
+        #if REPEAT // built in BillItemBudget_Search.Criteria.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? BillItemFK_1 { get; set; } = null;
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public string VarianceNotes_2 { get; set; } = null;
         #endif
 
-        #if REPEAT // built in BillItemBudget_Search.2.cs
+        #if REPEAT // built in BillItemBudget_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in BillItemDiscount_Search.2.cs
+        #if REPEAT // built in BillItemDiscount_Search.Criteria.cs
         private string _SysDataSP = "" + "v" + "wl" + "O" + "Up" + "li" + "n" + "k" + "Pri" + "n" + "t" + "Ca" + "" + "c" + "h" + "e";//View
         #endif
 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in BillItemDiscount_Search.2.cs
+        #if REPEAT // built in BillItemDiscount_Search.Criteria.cs
         public string Search()
         {
             return @"SELECT * FROM " + SysDataSP + @"_X(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"') t WHERE 1=1" + (!EntryID_1.HasValue ? "" : @" and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BillMeterReadings.2.cs
+    #if REPEAT // built in BillMeterReadings.Mapped.cs
     [Table("tbBillMeterReadings", Schema="dbo")]
     #endif
     public partial class BillMeterReadings
@@ -32,28 +32,28 @@ namespace ErpWeb.Services.Models
         }
         UserData _UserDataReadingBy;
 
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public string _ModelName { get { return "BillMeterReadings"; } }
         public string _TableName { get { return "[dbo].[tbBillMeterReadings]"; } }
         public string _SelectSQL { get { return "SELECT [EntryID],[BillMeterFK],[ReadingDate],[MeterReading],[ReadingBy],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM [dbo].[tbBillMeterReadings]"; } }
         #endif
 
         // Functions
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("BillMeterReadings?", "$").Replace("=", ":").Replace("&", ",");
         }
         #endif
 
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("BillMeterReadings?", "$").Replace("=", ":").Replace("'", "\\'").Replace("\",","|").Replace("\"","");
         }
         #endif
 
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "BillMeterReadings?" +
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
              
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("BillMeterReadings?","").Replace("EntryID=","").Replace("&","");
@@ -81,35 +81,35 @@ namespace ErpWeb.Services.Models
         #endif
 
         // Methods   
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public static string RowFirst(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public static string RowLast(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public static string RowPrevious(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in BillMeterReadings.2.cs
+        #if REPEAT // built in BillMeterReadings.Mapped.cs
         public static string RowNext(int id, string search="")
         {
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

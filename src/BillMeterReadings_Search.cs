@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         #endregion constructors and destructors
 
         #region Criteria
-        #if REPEAT // built in BillMeterReadings_Search.2.cs
+        #if REPEAT // built in BillMeterReadings_Search.Criteria.cs
         public string Search()
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +

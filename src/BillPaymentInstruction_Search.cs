@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 			set { _sysDataSP = value; }
 		}
 
-		#if REPEAT // built in BillPaymentInstruction_Search.2.cs
+		#if REPEAT // built in BillPaymentInstruction_Search.Criteria.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 

@@ -11,11 +11,11 @@ using static ErpWeb.Services.MyCode.Utils;
 #pragma warning disable CA1416
 
 namespace ErpWeb.Services.Models {
-    #if REPEAT // built in BillPeriod.2.cs
+    #if REPEAT // built in BillPeriod.Mapped.cs
     [Table("tbBillPeriod", Schema = "dbo")]
     #endif
     public partial class BillPeriod {
-		#if REPEAT // built in BillPeriod.2.cs
+		#if REPEAT // built in BillPeriod.Mapped.cs
 		public string _ModelName { get { return @"BillPeriod"; } }
         public string _TableName { get { return @"tbBillPeriod"; } }
         public string _SelectSQL { get { return @"SELECT * FROM tbBillPeriod WITH(NOLOCK) "; } }
@@ -36,12 +36,12 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("\"", "").Replace("&", "}"); }
 		#endif
             
-        #if REPEAT // built in BillPeriod.2.cs
+        #if REPEAT // built in BillPeriod.Mapped.cs
         public virtual async Task<ICollection<BillTracker>> BillTrackerBillPeriodFKs(string sqlFilter = "") { return await DTO.BillTracker_X($"EntryID WITH (NOLOCK) WHERE BillPeriodFK = {EntryID} {(string.IsNullOrEmpty(sqlFilter) ? "" : $"AND {sqlFilter}")}"); }
         #endif
         
         private static string _SysDataSP = "spA_UserExecute ";
-        #if REPEAT // built in BillPeriod.2.cs
+        #if REPEAT // built in BillPeriod.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))+ ", \"ALL\", \"" + Utils.valNull(search) + "\", \"1\", \"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\", \"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))+ ", \"RowFirst\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))+ ", \"RowNext\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
-		#if REPEAT // built in BillPeriod.2.cs
+		#if REPEAT // built in BillPeriod.Mapped.cs
 		public int EntryID { get; set; }
 		public string BillPeriodName { get; set; }
 		public DateTime Startdate { get; set; }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     using System.Web.SessionState;
     using Newtonsoft.Json;
 
-    #if REPEAT // built in BillProcess.2.cs
+    #if REPEAT // built in BillProcess.Mapped.cs
     [Table("tbBillProcess", Schema = "dbo")]
     #endif
     public partial class BillProcess
@@ -97,14 +97,14 @@ namespace ErpWeb.Services.Models
             get { return "SELECT * FROM [dbo].[vwBillProcess]"; }
         }
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ": ");
         }
         #endif
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ": ")
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("EntryID=-&", "").Replace("&", "").Replace("&", "");
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         #region Child Objects
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public virtual async Task<ICollection<BillProcessDetails>> BillProcessDetailsBillProcessFKs(string sqlFilter = "")
         {
             return DTO.BillProcessDetails_X("SELECT * FROM tbBillProcessDetails WHERE BillProcessFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
@@ -172,35 +172,35 @@ namespace ErpWeb.Services.Models
 
         #region Static Methods
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", First=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BillProcess.2.cs
+        #if REPEAT // built in BillProcess.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", Next=" + id.ToString(CultureInfo.InvariantCulture);

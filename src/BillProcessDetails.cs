@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
 	using A;
 
-	#if REPEAT // built in BillProcessDetails.2.cs
+	#if REPEAT // built in BillProcessDetails.Mapped.cs
 	[Table("tbBillProcessDetails", Schema = "dbo")]
 	#endif
     public partial class BillProcessDetails
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the data model<br />
         /// </summary>
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         public string _ModelName
         {
             get
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The name of the underlying table in the database<br />
         /// </summary>
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         public string _TableName
         {
             get
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Base SQL query<br />
         /// </summary>
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(15067), OTWB.B(3604))
                 .Replace(OTWB.B(15074), OTWB.B(15079));
         }
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Smart getter of referenced BillProcess data model
         /// </summary>
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         [ForeignKey("BillProcessFK")]
         [InverseProperty("BillProcessDetailsBillProcessFKs")]
         public virtual BillProcess BillProcessBillProcessFK
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Smart getter of referenced UserData data model
         /// </summary>
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         [ForeignKey("ReviewedBy")]
         [InverseProperty("BillProcessDetailsReviewedBys")]
         public virtual UserData UserDataReviewedBy
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SQL for searching data with the filled search criteria
         /// </summary>
-        #if REPEAT // built in BillProcessDetails.2.cs
+        #if REPEAT // built in BillProcessDetails.Mapped.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) +

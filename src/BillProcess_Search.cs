@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         #endregion constructors and destructors
 
         #region Criteria
-        #if REPEAT // built in BillProcess_Search.2.cs
+        #if REPEAT // built in BillProcess_Search.Criteria.cs
         public string Search()
         {
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<System.DateTime> _ClosedDate_2;
 
-        #if REPEAT // built in BillProcess_Search.2.cs
+        #if REPEAT // built in BillProcess_Search.Criteria.cs
         private string _SysDataSP = "BillProcess_X"; // this is the default select SP
         #endif
 

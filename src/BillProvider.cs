@@ -12,11 +12,11 @@ using static ErpWeb.Services.MyCode.Utils;
 #pragma warning disable CA1416
 
 namespace ErpWeb.Services.Models {
-    #if REPEAT // built in BillProvider.2.cs
+    #if REPEAT // built in BillProvider.Mapped.cs
     [Table("tbBillProvider", Schema = "dbo")]
     #endif
     public partial class BillProvider {
-		#if REPEAT // built in BillProvider.2.cs
+		#if REPEAT // built in BillProvider.Mapped.cs
 		public string _ModelName { get { return @"BillProvider"; } }
         public string _TableName { get { return @"tbBillProvider"; } }
         public string _SelectSQL { get { return @"SELECT * FROM tbBillProvider WITH(NOLOCK) "; } }
@@ -34,22 +34,22 @@ namespace ErpWeb.Services.Models {
             "IsDeleted=" + IsDeleted.ToString() + 
             "&SysRowVersion=" + SysRowVersion.ToString() + 
             "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") + "?"; }
-        #if REPEAT // built in BillProvider.2.cs
+        #if REPEAT // built in BillProvider.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("\"", "").Replace("&", "}"); }
         #endif
             
-        #if REPEAT // built in BillProvider.2.cs
+        #if REPEAT // built in BillProvider.Mapped.cs
         public virtual async Task<ICollection<BillService>> BillServiceBillProviderFKs(string sqlFilter = "") { return await DTO.BillService_X($"EntryID WITH (NOLOCK) WHERE BillProviderFK = {EntryID} {(string.IsNullOrEmpty(sqlFilter) ? "" : $"AND {sqlFilter}")}"); }
         #endif
         
-        #if REPEAT // built in BillProvider.2.cs
+        #if REPEAT // built in BillProvider.Mapped.cs
         [InverseProperty("BillProviderCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID WITH (NOLOCK) WHERE " + CustomerFK.ToString()).FirstOrDefault()) : null; } }
         private Customer _CustomerCustomerFK;
         #endif
         private static string _SysDataSP = "spA_UserExecute ";
-        #if REPEAT // built in BillProvider.2.cs
+        #if REPEAT // built in BillProvider.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"ALL\", \"" + Utils.valNull(search) + "\", \"1\", \"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\", \"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"RowFirst\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") { return _SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"RowNext\", \"" + Utils.valNull(search) + "\", \"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
-		#if REPEAT // built in BillProvider.2.cs
+		#if REPEAT // built in BillProvider.Mapped.cs
 		public int EntryID { get; set; }
 		public string BillProviderName { get; set; }
 		public int? CustomerFK { get; set; }

@@ -12,7 +12,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in BillRePayment.2.cs
+#if REPEAT // built in BillRePayment.Mapped.cs
 [Table("tbBillRePayment", Schema = "dbo")]
 #endif
 public partial class BillRePayment 
@@ -42,28 +42,28 @@ public partial class BillRePayment
 
 	// ---------------------------------------------------
 
-	#if REPEAT // built in BillRePayment.2.cs
+	#if REPEAT // built in BillRePayment.Mapped.cs
 	public override string ToString()
 	{
 		return ToStringUrlParameters().Replace("&#39;", "''").Replace("({", "(").Replace("}) or null", "");
 	}
 	#endif
 
-	#if REPEAT // built in BillRePayment.2.cs
+	#if REPEAT // built in BillRePayment.Mapped.cs
 	public string ToStringJson(bool withParents = true)
 	{
 		return ToStringUrlParameters(withParents).Replace("&#39;", "''").Replace("({", "(").Replace("}) or null", "").Replace("<", @"\u003c").Replace(">", @"\u003e");
 	}
 	#endif
 
-	#if REPEAT // built in BillRePayment.2.cs
+	#if REPEAT // built in BillRePayment.Mapped.cs
 	public string ToStringUrlParameters(bool withParents = false)
 	{
 		return "({" + (EntryID >= 1 ? "EntryID=" + EntryID + "}) and {" : "") + (BillPaymentFK < 1 ? "" : (withParents ? "BillPaymentBillPaymentFK = " + BillPaymentBillPaymentFK.ToStringUrlParameters(withParents) + "}) and {" : "BillPaymentFK=" + BillPaymentFK + "}) and {")) + ((AmountPaid == 0) ? "" : "AmountPaid=" + AmountPaid + "}) and {") + "DatePaid=" + DatePaid + "}) and {" + (RePaidBy < 1 ? "" : (withParents ? "ChatUserRePaidBy = " + ChatUserRePaidBy.ToStringUrlParameters(withParents) + "}) and {" : "RePaidBy=" + RePaidBy + "}) and {")) + (!PmtCount.HasValue ? "" : "PmtCount=" + PmtCount + "}) and {") + (string.IsNullOrEmpty(PmtRef) ? "" : "PmtRef=" + PmtRef + "}) and {") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "}) and {") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "}) and {") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "}) and {") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "}) and {") + "IsDeleted="+IsDeleted+"}) and {" + "SysRowVersion="+SysRowVersion+"}) and {" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "}) and {") + "null}";
 	}
 	#endif
 
-	#if REPEAT // built in BillRePayment.2.cs
+	#if REPEAT // built in BillRePayment.Mapped.cs
 	public string ToStringUrl()
 	{
 		return ToStringUrlParameters(false).Replace("({", "").Replace("}) and {null}", "").Replace("}) or null", "");
@@ -148,7 +148,7 @@ public partial class BillRePayment
 	private ChatUser ChatUser_;
 
 	private static string SysDataSP_ = "mySysData";
-	#if REPEAT // built in BillRePayment.2.cs
+	#if REPEAT // built in BillRePayment.Mapped.cs
 	public static string SysDataSP
 	{
 		private get { return SysDataSP_; }

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class BillReminderEmail_Search
 	{
-		#if REPEAT // built in BillReminderEmail_Search.2.cs
+		#if REPEAT // built in BillReminderEmail_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? BillTracker_1 { get; set; }
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		// Instance methods:
-		#if REPEAT // built in BillReminderEmail_Search.2.cs
+		#if REPEAT // built in BillReminderEmail_Search.Criteria.cs
 		string _SysDataSP = OTWB.B(1308825);
 		#endif
 		public string SysDataSP

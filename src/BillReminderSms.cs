@@ -12,12 +12,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in BillReminderSms.2.cs
+	#if REPEAT // built in BillReminderSms.Mapped.cs
 	[Table("tbBillReminderSms", Schema = "dbo")]
 	#endif
 	public partial class BillReminderSms
     {
-        #if REPEAT // built in BillReminderSms.2.cs
+        #if REPEAT // built in BillReminderSms.Mapped.cs
         public int EntryID { get; set; }
         public int BillTracker { get; set; }
         public int ReminderPhoneFK { get; set; }
@@ -32,13 +32,13 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in BillReminderSms.2.cs
+        #if REPEAT // built in BillReminderSms.Mapped.cs
         private ReminderPhone _ReminderPhoneReminderPhoneFK;
         #endif
 
         //  Non-Mapped Property:
 
-        #if REPEAT // built in BillReminderSms.2.cs
+        #if REPEAT // built in BillReminderSms.Mapped.cs
         public string _ModelName { get { return OTWB.B(1308966); } }
         public string _TableName { get { return OTWB.B(1308997); } }
         public string _SelectSQL { get { return OTWB.B(1309032); } }
@@ -90,13 +90,13 @@ namespace ErpWeb.Services.Models
                 .Replace(OTWB.B(6461), "");
         }
 
-		#if REPEAT // built in BillReminderSms.2.cs
+		#if REPEAT // built in BillReminderSms.Mapped.cs
 		[ForeignKey("ReminderPhoneFK")]
 		[InverseProperty("BillReminderSmsReminderPhoneFKs")]
 		public virtual ReminderPhone ReminderPhoneReminderPhoneFK { get { return this.ReminderPhoneFK >= 1 ? (this._ReminderPhoneReminderPhoneFK ?? (this._ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X(OTWB.B(1307997) + this.ReminderPhoneFK.ToString()).FirstOrDefault())) : null; } }
 		#endif
 
-		#if REPEAT // built in BillReminderSms.2.cs
+		#if REPEAT // built in BillReminderSms.Mapped.cs
 		private static string _SysDataSP = OTWB.B(1309105);
 		#endif
 		public static string SysDataSP
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			private get { return BillReminderSms._SysDataSP; }
 			set { BillReminderSms._SysDataSP = value; }
 		}
-		#if REPEAT // built in BillReminderSms.2.cs
+		#if REPEAT // built in BillReminderSms.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return OTWB.B(5722) + BillReminderSms.SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

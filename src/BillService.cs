@@ -14,7 +14,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in BillService.2.cs
+#if REPEAT // built in BillService.Mapped.cs
 [Table("tbBillService", Schema = "dbo")]
 #endif
 public partial class BillService 
@@ -27,21 +27,21 @@ public partial class BillService
 	// ===================================================
 
 	
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public string _ModelName
 	{
 		get { return "BillService"; }
 	}
 	#endif
 
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public string _TableName
 	{
 		get { return "tbBillService"; }
 	}
 	#endif
 
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public string _SelectSQL
 	{
 		get { return @"SELECT * FROM tbBillService ORDER BY EntryID DESC "; }
@@ -50,28 +50,28 @@ public partial class BillService
 
 	// ---------------------------------------------------
 
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public override string ToString()
 	{
 		return ToStringUrlParameters().Replace("&#39;", "''").Replace("({", "(").Replace("}) or null", "");
 	}
 	#endif
 
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public string ToStringJson(bool withParents = true)
 	{
 		return ToStringUrlParameters(withParents).Replace("&#39;", "''").Replace("({", "(").Replace("}) or null", "").Replace("<", @"\u003c").Replace(">", @"\u003e");
 	}
 	#endif
 
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public string ToStringUrlParameters(bool withParents = false)
 	{
 		return "({" + (EntryID >= 1 ? "EntryID=" + EntryID + "}) and {" : "") + (BillProviderFK < 1 ? "" : (withParents ? "BillProviderBillProviderFK = " + BillProviderBillProviderFK.ToStringUrlParameters(withParents) + "}) and {" : "BillProviderFK=" + BillProviderFK + "}) and {")) + (string.IsNullOrEmpty(ServiceName) ? "" : "ServiceName=" + ServiceName + "}) and {") + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "}) and {") + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "}) and {") + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "}) and {") + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "}) and {") + "IsDeleted="+IsDeleted+"}) and {" + "SysRowVersion="+SysRowVersion+"}) and {" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "}) and {") + "null}";
 	}
 	#endif
 
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public string ToStringUrl()
 	{
 		return ToStringUrlParameters(false).Replace("({", "").Replace("}) and {null}", "").Replace("}) or null", "");
@@ -81,7 +81,7 @@ public partial class BillService
 	// ---------------------------------------------------
 
 	
-	#if REPEAT // built in BillService.2.cs
+	#if REPEAT // built in BillService.Mapped.cs
 	public virtual async Task<ICollection<BillAccount>> BillAccountBillServiceFKs(string sqlFilter = "")
 	{
 		return await DTO.BillAccount_XAsync("BillServiceFK=" + this.EntryID + ((sqlFilter == "") ? "" : (" and " + sqlFilter)));

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Table: Bill Tracker Attachments
     /// </summary>
-    #if REPEAT // built in BillTrackerAttachment.2.cs
+    #if REPEAT // built in BillTrackerAttachment.Mapped.cs
     [Table("tbBillTrackerAttachment", Schema = "dbo")]
     #endif
     public partial class BillTrackerAttachment
@@ -139,13 +139,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Constructor
         /// </summary>
-        #if REPEAT // built in BillTrackerAttachment.2.cs
+        #if REPEAT // built in BillTrackerAttachment.Mapped.cs
         public BillTrackerAttachment()
         {
         }
         #endif
         #region Public Functions
-        #if REPEAT // built in BillTrackerAttachment.2.cs
+        #if REPEAT // built in BillTrackerAttachment.Mapped.cs
         public string _ModelName { get { return "BillTrackerAttachment"; } }
         public string _TableName { get { return "tbBillTrackerAttachment"; } }
         #endif
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
  FROM dbo.tbBillTrackerAttachment";
             }
         }
-        #if REPEAT // built in BillTrackerAttachment.2.cs
+        #if REPEAT // built in BillTrackerAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(withParents: false).Replace("&Sortquestn;", "?").Replace("&Sortamp;", "&").Replace("&Sortsemi;", "");
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region Public SP helpers
-        #if REPEAT // built in BillTrackerAttachment.2.cs
+        #if REPEAT // built in BillTrackerAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "p_SysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> pvAttachmentType_2;
 
-        #if REPEAT // built in BillTrackerAttachment.2.cs
+        #if REPEAT // built in BillTrackerAttachment.Mapped.cs
         public BillTrackerAttachment_Search()
         {
         }

@@ -11,210 +11,210 @@ using Newtonsoft.Json.Converters;
 
 namespace ErpWeb.Services.Models
 {	
-	#if REPEAT // built in BilledCacItem.2.cs
+	#if REPEAT // built in BilledCacItem.Mapped.cs
 	[Table("tbBilledCacItem", Schema="dbo")]
 	#endif
 	public partial class BilledCacItem 
 	{
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public BilledCacItem()
 		{
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		private BilledCacItem _BilledCacItemParentFK;
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		private BillGroup _BillGroupBillGroupFK;
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		private BillItem _BillItemBillItemFK;
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		private Currency _CurrencyCurrencyFK;
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		private PostingChart _PostingChartPostingChartFK;
 		#endif
 
 
 
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("EntryID", TypeName="int")]
 		public int EntryID { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("ParentFK", TypeName="int")]
 		public int? ParentFK { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("BillGroupFK", TypeName="int")]
 		public int BillGroupFK { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("BillItemFK", TypeName="int")]
 		public int BillItemFK { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("DateStarted", TypeName="datetime")]
 		public DateTime DateStarted { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("DateStopped", TypeName="datetime")]
 		public DateTime? DateStopped { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("FixedAmount", TypeName="money")]
 		public decimal? FixedAmount { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("MinAmount", TypeName="money")]
 		public decimal? MinAmount { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("MaxAmount", TypeName="money")]
 		public decimal? MaxAmount { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("CurrencyFK", TypeName="int")]
 		public int? CurrencyFK { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("ParentPercent", TypeName="float")]
 		public decimal? ParentPercent { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("PricePerUnit", TypeName="money")]
 		public decimal? PricePerUnit { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("UnitsOfMeasureFK", TypeName="int")]
 		public int? UnitsOfMeasureFK { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsDeduction", TypeName="bit")]
 		public bool IsDeduction { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsOnceAtStart", TypeName="bit")]
 		public bool IsOnceAtStart { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsOnceAtEnd", TypeName="bit")]
 		public bool IsOnceAtEnd { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonthly", TypeName="bit")]
 		public bool IsMonthly { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsYearly", TypeName="bit")]
 		public bool IsYearly { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth01", TypeName="bit")]
 		public bool IsMonth01 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth02", TypeName="bit")]
 		public bool IsMonth02 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth03", TypeName="bit")]
 		public bool IsMonth03 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth04", TypeName="bit")]
 		public bool IsMonth04 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth05", TypeName="bit")]
 		public bool IsMonth05 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth06", TypeName="bit")]
 		public bool IsMonth06 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth07", TypeName="bit")]
 		public bool IsMonth07 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth08", TypeName="bit")]
 		public bool IsMonth08 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth09", TypeName="bit")]
 		public bool IsMonth09 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth10", TypeName="bit")]
 		public bool IsMonth10 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth11", TypeName="bit")]
 		public bool IsMonth11 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsMonth12", TypeName="bit")]
 		public bool IsMonth12 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsBySchedule", TypeName="bit")]
 		public bool IsBySchedule { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("MinViolationCount", TypeName="int")]
 		public int? MinViolationCount { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("MaxViolationCount", TypeName="int")]
 		public int? MaxViolationCount { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("PostingChartFK", TypeName="int")]
 		public int? PostingChartFK { get; set; }
 		#endif
@@ -223,32 +223,32 @@ namespace ErpWeb.Services.Models
 		[StringLength(100, ErrorMessage="Notes cannot be longer than 100 characters.")]
 		public string Notes { get; set; }
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("CreatedBy", TypeName="int")]
 		public int? CreatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("CreatedOn", TypeName="datetime")]
 		public DateTime? CreatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("UpdatedBy", TypeName="int")]
 		public int? UpdatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("UpdatedOn", TypeName="datetime")]
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("IsDeleted", TypeName="bit")]
 		public bool IsDeleted { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[Column("SysRowVersion", TypeName="bigint")]
 		public long SysRowVersion { get; set; }
 		#endif
@@ -260,32 +260,32 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public string _ModelName {
 			get { return "Billed Cac Item"; }
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public string _TableName {
 			get { return "tbBilledCacItem"; }
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public string _SelectSQL {
 			get { return "SELECT tbBilledCacItem.* FROM tbBilledCacItem /**JOINS**/ /**WHERE**/ /**ORDERBY**/"; }
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&","\r\n").Replace("=","");
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public string ToStringJson(bool withParents=true) 
 		{
 			return ToStringUrlParameters(withParents).Replace("?","").Replace("&","\r\n").Replace("=",":").Replace("_StartDate", "_Date").Replace("_Date=\"","_JsonDate__Date=\"");
@@ -339,21 +339,21 @@ namespace ErpWeb.Services.Models
 				+ "&";
 		}
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public virtual async Task<ICollection<BilledCacItem>> BilledCacItemParentFKs(string sqlFilter="")
 			{
 				return await DTO.BilledCacItem(sqlFilter);
 			}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[ForeignKey("ParentFK")]
 		[InverseProperty("BilledCacItemParentFKs")]
 		public virtual BilledCacItem BilledCacItemParentFK {
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[InverseProperty("BilledCacItemBillGroupFKs")]
 		[ForeignKey("BillGroupFK")]
 		public virtual BillGroup BillGroupBillGroupFK {
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[InverseProperty("BilledCacItemBillItemFKs")]
 		[ForeignKey("BillItemFK")]
 		public virtual BillItem BillItemBillItemFK {
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("BilledCacItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
@@ -385,7 +385,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[ForeignKey("UnitsOfMeasureFK")]
 		[InverseProperty("BilledCacItemUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
@@ -393,7 +393,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		[ForeignKey("PostingChartFK")]
 		[InverseProperty("BilledCacItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK {
@@ -402,7 +402,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
  
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public static string SysDataSP { private get; set; } = "obnodex006u_Sys_Data";
 		#endif
 
@@ -411,35 +411,35 @@ namespace ErpWeb.Services.Models
 			return value == null ? null : value.Replace("'", "''");
 		}
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in BilledCacItem.2.cs
+		#if REPEAT // built in BilledCacItem.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -13,12 +13,12 @@ using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models {
-    #if REPEAT // built in BilledCustomerAttachment.2.cs
+    #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
     [Table("tbBilledCustomerAttachment", Schema = "dbo")]
     #endif
     public partial class BilledCustomerAttachment {
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public string _ModelName { get { return "BilledCustomerAttachment"; } }
         public string _TableName { get { return "tbBilledCustomerAttachment"; } }
         #endif
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models {
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _entryID;
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         [Column("EntryID")]
         public int EntryID {
             set { _entryID = value; }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _billedCustomerFK;
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         [Column("BilledCustomerFK")]
         public int BilledCustomerFK {
             set { _billedCustomerFK = value; }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _filename;
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         [Column("Filename")]
         public string Filename {
             set { _filename = value; }
@@ -137,23 +137,23 @@ namespace ErpWeb.Services.Models {
             set { _sysData = value; }
             get { return _sysData; }
         }
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         static string SysDataSP = "cmm_BilledCustomerAttachmentSysData";
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("=&", "=N__&").Replace("=?", "=N_?").Replace("=\"\"", "=");
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("=&", "=N__&").Replace("=?", "=N_?").Replace("\"{", "{").Replace("}\"", "}").Replace("\\\"", "\"");
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?___="
                 + ((EntryID < 1) ? "" : "&EntryID=" + EntryID + "")
@@ -174,13 +174,13 @@ namespace ErpWeb.Services.Models {
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?___=", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         [InverseProperty("BilledCustomerAttachmentBilledCustomerFKs")]
         [ForeignKey("BilledCustomerFK")]
         public virtual BilledCustomer BilledCustomerBilledCustomerFK { 
@@ -203,31 +203,31 @@ namespace ErpWeb.Services.Models {
         BilledCustomer _billedCustomer;
         BilledCustomerAttachmentType _attachmentTypeEntry;
         
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",NULL," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public static string RowLast(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment.2.cs
+        #if REPEAT // built in BilledCustomerAttachment.Mapped.cs
         public static string RowNext(int id, string search = "") {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

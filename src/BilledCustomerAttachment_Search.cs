@@ -13,11 +13,11 @@ using System.Data.SqlClient;
 namespace ErpWeb.Services.Models {
     public partial class BilledCustomerAttachment_Search {
 
-        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
+        #if REPEAT // built in BilledCustomerAttachment_Search.Criteria.cs
         string SysDataSP = "cmm_BilledCustomerAttachmentSysData";
         #endif
 
-        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
+        #if REPEAT // built in BilledCustomerAttachment_Search.Criteria.cs
         public BilledCustomerAttachment_Search() { }
         #endif
  
@@ -57,14 +57,14 @@ namespace ErpWeb.Services.Models {
             get { return _attachmentType_1; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _entryID_2;
-        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
+        #if REPEAT // built in BilledCustomerAttachment_Search.Criteria.cs
         public int? EntryID_2 {
             set { _entryID_2 = value; }
             get { return _entryID_2; }
         }
         #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _billedCustomerFK_2;
-        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
+        #if REPEAT // built in BilledCustomerAttachment_Search.Criteria.cs
         public int? BilledCustomerFK_2 {
             set { _billedCustomerFK_2 = value; }
             get { return _billedCustomerFK_2; }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models {
             get { return _filename_2; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _fileSize_2;
-        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
+        #if REPEAT // built in BilledCustomerAttachment_Search.Criteria.cs
         public int? FileSize_2 {
             set { _fileSize_2 = value; }
             get { return _fileSize_2; }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models {
             get { return _notes_2; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _attachmentType_2;
-        #if REPEAT // built in BilledCustomerAttachment_Search.2.cs
+        #if REPEAT // built in BilledCustomerAttachment_Search.Criteria.cs
         public int? AttachmentType_2 {
             set { _attachmentType_2 = value; }
             get { return _attachmentType_2; }

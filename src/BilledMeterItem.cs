@@ -9,7 +9,7 @@ using MyCode = ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
-    #if REPEAT // built in BilledMeterItem.2.cs
+    #if REPEAT // built in BilledMeterItem.Mapped.cs
     [Table("tbBilledMeterItem", Schema = "dbo")]
     #endif
     public partial class BilledMeterItem
@@ -66,21 +66,21 @@ namespace ErpWeb.Services.Models
 
         #region Methods (6) 
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public override string ToString()
         { 
 			return ToStringUrlParameters().Replace("?", "").Replace("null", "?").Replace("&", "");
         } 
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public string ToStringJson(bool withParents = true)
         { 
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("null", "?").Replace("=",":").Replace("[", "{").Replace("]","}");
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "EntryID=&" : "entryName=&EntryID=" + EntryID.ToString() + "&") +
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public string ToStringUrl()
         { 
             return ToStringUrlParameters(false).Replace("?", "").Replace("null", "").Replace("&", "");
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// returns ICollection: of BillDetails linked to BilledMeterItem through the BilledMeterItemFK property
         /// </summary>
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public virtual async Task<ICollection<BillDetails>> BillDetailsBilledMeterItemFKs(string sqlFilter = "") 
         { 
             return await BillDetails.BillDetailsX("WHERE BilledMeterItemFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// returns ICollection: of BilledMeterItem linked to BilledMeterItem through the ParentFK property
         /// </summary>
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemParentFKs(string sqlFilter = "") 
         { 
             return await X("WHERE ParentFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         #region Navigation Properties (7) 
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("BilledMeterItemParentFKs")]
         public virtual BilledMeterItem BilledMeterItemParentFK
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("BilledMeterClassFK")]
         [InverseProperty("BilledMeterItemBilledMeterClassFKs")]
         public virtual BilledMeterClass BilledMeterClassBilledMeterClassFK
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("BillGroupFK")]
         [InverseProperty("BilledMeterItemBillGroupFKs")]
         public virtual BillGroup BillGroupBillGroupFK
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("BillItemFK")]
         [InverseProperty("BilledMeterItemBillItemFKs")]
         public virtual BillItem BillItemBillItemFK
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BilledMeterItemCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("BilledMeterItemUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BilledMeterItemPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK

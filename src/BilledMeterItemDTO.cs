@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		#region Methods.Static (5) 
 
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @pEntryID=-1,@pUserFK=" +
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-2,@pUserFK=" +
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-3,@pUserFK=" +
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-4,@pUserFK=" +
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledMeterItem.2.cs
+        #if REPEAT // built in BilledMeterItem.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=-5, @pUserFK=" +

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in BilledMeterItem_Search.2.cs
+        #if REPEAT // built in BilledMeterItem_Search.Criteria.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @"

@@ -13,93 +13,93 @@ namespace ErpWeb.Services.Models
         /// <summary>
         ///     SqlDb type is int
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? EntryID_1 { get; set; } // int
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? EntryID_2 { get; set; } // int
         #endif
 
         /// <summary>
         ///     SqlDb type is int
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? AddressLocationFK_1 { get; set; } // int
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? AddressLocationFK_2 { get; set; } // int
         #endif
 
         /// <summary>
         ///     SqlDb type is int
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? BilledPropertyClassFK_1 { get; set; } // int
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? BilledPropertyClassFK_2 { get; set; } // int
         #endif
 
         /// <summary>
         ///     SqlDb type is int
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? BillGroupFK_1 { get; set; } // int
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? BillGroupFK_2 { get; set; } // int
         #endif
 
         /// <summary>
         ///     SqlDb type is int
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? BillMeterFK_1 { get; set; } // int
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public int? BillMeterFK_2 { get; set; } // int
         #endif
 
         /// <summary>
         ///     SqlDb type is datetime
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public DateTime? DateStarted_1 { get; set; } // datetime
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public DateTime? DateStarted_2 { get; set; } // datetime
         #endif
 
         /// <summary>
         ///     SqlDb type is datetime
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public DateTime? DateStopped_1 { get; set; } // datetime
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public DateTime? DateStopped_2 { get; set; } // datetime
         #endif
 
         /// <summary>
         ///     SqlDb type is nvarchar(250), nullable, max length is 250
         /// </summary>
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         [StringLength(250)]
         public string Notes_1 { get; set; } // nvarchar(250)
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public string Notes_2 { get; set; } // nvarchar(250)
         #endif
 
-        #if REPEAT // built in BilledMeter_Search.2.cs
+        #if REPEAT // built in BilledMeter_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.spBilledMeter";
         #endif
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class BilledPreviousYearsArrears_Search
 	{
-        #if REPEAT // built in BilledPreviousYearsArrears_Search.2.cs
+        #if REPEAT // built in BilledPreviousYearsArrears_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CustomerFK_1 { get; set; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
 
         private string _System;
-		#if REPEAT // built in BilledPreviousYearsArrears_Search.2.cs
+		#if REPEAT // built in BilledPreviousYearsArrears_Search.Criteria.cs
 		public string SysDataSP { private get { return _System; } set { _System = value; } }
 		#endif
 

@@ -15,16 +15,16 @@ using Newtonsoft.Json;
  
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BilledProperty.2.cs
+    #if REPEAT // built in BilledProperty.Mapped.cs
     [Table("tbBilledProperty", Schema = "dbo")]
     #endif
     public partial class BilledProperty
     {
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         private static string SysDataSP = "vBilledProperty";
         #endif
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public int EntryID { get; set; }
         public int AddressLocationFK { get; set; }
         public int? BilledPropertyClassFK { get; set; }
@@ -42,20 +42,20 @@ namespace ErpWeb.Services.Models
         public string PropertyRef { get; set; }
         #endif
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public string _ModelName { get { return @"BilledProperty"; } }
         public string _TableName { get { return @"tbBilledProperty"; } }
         public string _SelectSQL { get { return @"Select EntryID = M.EntryID from tbBilledProperty as M"; } }
         #endif
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "<br />").Replace("?", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "<br />").Replace("?", "").Replace("=", " = ").Replace("{", "<small>{").Replace("}", "}</small>");
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return string.Concat("?"
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BillComplaints_X("select * from vBillComplaints Where BilledPropertyFK = " + EntryID.ToString());
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BilledPropertyAttachment>> BilledPropertyAttachmentBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyAttachment_X("select * from vBilledPropertyAttachment Where BilledPropertyFK = " + EntryID.ToString());
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BilledPropertyCustomer>> BilledPropertyCustomerBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyCustomer_X("select * from vBilledPropertyCustomer Where BilledPropertyFK = " + EntryID.ToString());
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyItemSchedule_X("select * from vBilledPropertyItemSchedule Where BilledPropertyFK = " + EntryID.ToString());
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BilledPropertyValuation>> BilledPropertyValuationBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BilledPropertyValuation_X("select * from vBilledPropertyValuation Where BilledPropertyFK = " + EntryID.ToString());
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BillHeader_X("select * from vBillHeader Where BilledPropertyFK = " + EntryID.ToString());
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<BoreHole>> BoreHoleBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.BoreHole_X("select * from vBoreHole Where BilledPropertyFK = " + EntryID.ToString());
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<LucBuilding>> LucBuildingBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.LucBuilding_X("select * from vLucBuilding Where BilledPropertyFK = " + EntryID.ToString());
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in BilledProperty.2.cs
+        #if REPEAT // built in BilledProperty.Mapped.cs
         public virtual async Task<ICollection<TelecomMast>> TelecomMastBilledPropertyFKs(string sqlFilter = "")
         {
             return await DTO.TelecomMast_X("select * from vTelecomMast Where BilledPropertyFK = " + EntryID.ToString());

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 /// <remarks>
 /// The class models a table named 'tbBilledPropertyAttachment'.
 /// </remarks>
-#if REPEAT // built in BilledPropertyAttachment.2.cs
+#if REPEAT // built in BilledPropertyAttachment.Mapped.cs
 [Table("tbBilledPropertyAttachment", Schema = "dbo")]
 #endif
 public partial class BilledPropertyAttachment
@@ -48,7 +48,7 @@ private string _SysSecFilter;
 private string _SysRef;
 private BilledProperty _BilledPropertyBilledPropertyFK;
 private BilledPropertyAttachmentType _BilledPropertyAttachmentTypeAttachmentType;
-#if REPEAT // built in BilledPropertyAttachment.2.cs
+#if REPEAT // built in BilledPropertyAttachment.Mapped.cs
 public string _ModelName { get { return "Billed Property Attachment"; } }
 public string _TableName { get { return "tbBilledPropertyAttachment"; } }
 public string _SelectSQL { get { return @"SELECT * FROM dbo.tbBilledPropertyAttachment"; } }
@@ -68,7 +68,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 			return ret;
 		}
 
-		#if REPEAT // built in BilledPropertyAttachment.2.cs
+		#if REPEAT // built in BilledPropertyAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string ret = "?";

@@ -11,14 +11,14 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in BilledPropertyItem.2.cs
+	#if REPEAT // built in BilledPropertyItem.Mapped.cs
 	[Table("tbBilledPropertyItem", Schema = "dbo")]
 	#endif
 	public partial class BilledPropertyItem
 	{
 		// Instance Properties
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		public int EntryID { get; set; }
 		public int? ParentFK { get; set; }
 		public int BilledPropertyClassFK { get; set; }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 		public bool IsRenewalBillingOnly { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		private BilledPropertyItem _billedPropertyItemParentFK;
 		private BilledPropertyClass _billedPropertyClassBilledPropertyClassFK;
 		private BillGroup _billGroupBillGroupFK;
@@ -108,11 +108,11 @@ namespace ErpWeb.Services.Models
 
 		private static string UrlShortList = "/erp/BilledPropertyItems?fromInsert=";
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("~", "").Replace("=null", "=") .Replace("'","") ; }
 		#endif
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("~", "").Replace("=null", "=").Replace("&", "','").Replace("=", "\":\"").Replace("'",""); }
 		#endif
 
@@ -176,21 +176,21 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters().Replace("~", "").Replace("&returnURL='", "").Replace("'", "");
 		}
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBilledPropertyItemFKs(string sqlFilter = "")
 		{
 			return await DTO.BillDetails_X("SELECT * FROM tbBillDetails ModelX WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemParentFKs(string sqlFilter = "")
 		{
 			return await DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem ModelX WHERE ModelX.ParentFK = " + this.EntryID.ToString(), sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in BilledPropertyItem.2.cs
+		#if REPEAT // built in BilledPropertyItem.Mapped.cs
 		public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyItemFKs(string sqlFilter = "")
 		{
 			return await DTO.BilledPropertyItemSchedule_X("SELECT * FROM tbBilledPropertyItemSchedule ModelX WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class BilledPropertyItem_Search
 	{
-		#if REPEAT // built in BilledPropertyItem_Search.2.cs
+		#if REPEAT // built in BilledPropertyItem_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? ParentFK_1 { get; set; }
 		public int? BilledPropertyClassFK_1 { get; set; }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsRenewalBillingOnly_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in BilledPropertyItem_Search.2.cs
+		#if REPEAT // built in BilledPropertyItem_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		public int? ParentFK_2 { get; set; }
 		public int? BilledPropertyClassFK_2 { get; set; }

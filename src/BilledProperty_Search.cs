@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BilledProperty_Search
     {
-        #if REPEAT // built in BilledProperty_Search.2.cs
+        #if REPEAT // built in BilledProperty_Search.Criteria.cs
         private string SysDataSP = "vBilledProperty";
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public BilledProperty_Search() { }
 
 
-        #if REPEAT // built in BilledProperty_Search.2.cs
+        #if REPEAT // built in BilledProperty_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)

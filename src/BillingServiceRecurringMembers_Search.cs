@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 		
-		#if REPEAT // built in BillingServiceRecurringMembers_Search.2.cs
+		#if REPEAT // built in BillingServiceRecurringMembers_Search.Criteria.cs
 		public string SysDataSP{
 			
 			private get{ return _SysDataSP; }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		
-		#if REPEAT // built in BillingServiceRecurringMembers_Search.2.cs
+		#if REPEAT // built in BillingServiceRecurringMembers_Search.Criteria.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " 'BillingServiceRecurringMembers','ALL','||=UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "=EntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")

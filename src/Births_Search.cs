@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in Births_Search.2.cs
+        #if REPEAT // built in Births_Search.Criteria.cs
         public string Search()
         {
             return "EXECUTE " + SysDataSP + @" @EnquiryType='BR'" + 

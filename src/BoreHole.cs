@@ -18,7 +18,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in BoreHole.2.cs
+	#if REPEAT // built in BoreHole.Mapped.cs
 	[Table("tbBoreHole", Schema = "dbo")]
 	#endif
 	public partial class BoreHole
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
 		private LicensedCustomer _drilledBy;
 
-		#if REPEAT // built in BoreHole.2.cs
+		#if REPEAT // built in BoreHole.Mapped.cs
 		public string _ModelName { get { return A.OTWB.B(693174); } }
 		public string _TableName { get { return A.OTWB.B(693191); } }
 		public string _SelectSQL { get { return A.OTWB.B(693212); } }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">
         /// additional SQL filtering to add to the WHERE clause of the SELECT statement.
         /// </param>
-        #if REPEAT // built in BoreHole.2.cs
+        #if REPEAT // built in BoreHole.Mapped.cs
         public virtual async Task<ICollection<BoreHoleAttachment>> BoreHoleAttachmentBoreHoleFKs( string sqlFilter = "")
         {
             var entry = await DTO.BoreHoleAttachment_Search(BoreHoleAttachment.SelectSQL()
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">
         /// additional SQL filtering to add to the WHERE clause of the SELECT statement.
         /// </param>
-        #if REPEAT // built in BoreHole.2.cs
+        #if REPEAT // built in BoreHole.Mapped.cs
         public virtual async Task<ICollection<BoreHoleIssue>> BoreHoleIssueBoreHoleFKs( string sqlFilter = "")
         {
             var entry = await DTO.BoreHoleIssue_Search(BoreHoleIssue.SelectSQL()
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">
         /// additional SQL filtering to add to the WHERE clause of the SELECT statement.
         /// </param>
-        #if REPEAT // built in BoreHole.2.cs
+        #if REPEAT // built in BoreHole.Mapped.cs
         public virtual async Task<ICollection<BoreHoleUsage>> BoreHoleUsageBoreHoleFKs( string sqlFilter = "")
         {
             var entry = await DTO.BoreHoleUsage_Search(BoreHoleUsage.SelectSQL()

@@ -5,12 +5,12 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BoreHoleAttachment.2.cs
+    #if REPEAT // built in BoreHoleAttachment.Mapped.cs
     [Table("tbBoreHoleAttachment", Schema = "dbo")]
     #endif
     public  partial class BoreHoleAttachment
     {
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int BoreHoleFK { get; set; }
         public string Filename { get; set; }
@@ -26,24 +26,24 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         #endif
         public string SysFileAs { get; set; }
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public string SysRef { get; set; }
         #endif
     
         private BoreHole _BoreHoleFK_BoreHole;
         private BoreHoleAttachmentType _AttachmentType_BoreHoleAttachmentType;
 
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         private static string SysDataSP = "getBoreHoleAttachment";
         public string _ModelName { get { return "BoreHoleAttachment"; } }
         public string _TableName { get { return "tbBoreHoleAttachment"; } }
         #endif
 
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM tbBoreHoleAttachment LIMIT 25"; } }
         #endif
         
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public override string ToString() { 
             return this.ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", "");
         }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Convert ToStringUrlParameters to JSON string
         /// </summary>
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true) {
             return (this.ToStringUrlParameters(withParents)
                 .Replace("{", "[")
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) { 
             return "{"
                 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public string ToStringUrl() {
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class BoreHoleAttachment_Search
     {
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? BoreHoleFK_1 { get; set; }
         public string Filename_1 { get; set; }
@@ -209,14 +209,14 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
         #endif
         
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         private string SysDataSP = "getBoreHoleAttachment";
         #endif
         
         public BoreHoleAttachment_Search() {
         }
 
-        #if REPEAT // built in BoreHoleAttachment.2.cs
+        #if REPEAT // built in BoreHoleAttachment.Mapped.cs
         public string Search() {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
     public partial class BroadcastMessages_Search
     {
-        #if REPEAT // built in BroadcastMessages_Search.2.cs
+        #if REPEAT // built in BroadcastMessages_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NoncorporateGroupFK_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string Format_1 { get; set; }
         public string Format_2 { get; set; }
-        #if REPEAT // built in BroadcastMessages_Search.2.cs
+        #if REPEAT // built in BroadcastMessages_Search.Criteria.cs
         public int? FrequencyFK_1 { get; set; }
         public int? FrequencyFK_2 { get; set; }
         public DateTime? LastSentDate_1 { get; set; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public bool? IsEnabled_1 { get; set; }
         #endif
 
-        #if REPEAT // built in BroadcastMessages_Search.2.cs
+        #if REPEAT // built in BroadcastMessages_Search.Criteria.cs
         public string Notes_1 { get; set; }
         public int? UserGroupFK_1 { get; set; }
         public int? UserGroupFK_2 { get; set; }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public DateTime? StopDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in BroadcastMessages_Search.2.cs
+        #if REPEAT // built in BroadcastMessages_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "Gen.sp__Ref_School_Data";
         #endif
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BroadcastObjects_Search
     {
-        #if REPEAT // built in BroadcastObjects_Search.2.cs
+        #if REPEAT // built in BroadcastObjects_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "sp_SysData_901_BroadcastObjects";
         #endif
 
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             ;
         }
 
-        #if REPEAT // built in BroadcastObjects_Search.2.cs
+        #if REPEAT // built in BroadcastObjects_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ObjectsFK_1 { get; set; }

@@ -15,21 +15,21 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// EntryID
 		/// </summary>
-		#if REPEAT // built in BudgetItem_Search.2.cs
+		#if REPEAT // built in BudgetItem_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		#endif
 
 		/// <summary>
 		/// BudgetItem Type Name
 		/// </summary>
-		#if REPEAT // built in BudgetItem_Search.2.cs
+		#if REPEAT // built in BudgetItem_Search.Criteria.cs
 		public string BudgetItemName_1 { get; set; }
 		#endif
 
 		/// <summary>
 		/// Parent
 		/// </summary>
-		#if REPEAT // built in BudgetItem_Search.2.cs
+		#if REPEAT // built in BudgetItem_Search.Criteria.cs
 		public int? ParentFK_1 { get; set; }
 		#endif
 

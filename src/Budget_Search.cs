@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         private string _SysDataSP = "SYS_DATA_SP";
 
-        #if REPEAT // built in Budget_Search.2.cs
+        #if REPEAT // built in Budget_Search.Criteria.cs
         public string Search()
         {
             return "Exec " + _SysDataSP + " @sysModel = '" + nameof(Budget) + "'" +

@@ -17,14 +17,14 @@ namespace ErpWeb.Services.Models
 	{
 //TANIMLAMALAR BURADAN
 		//TABLO ADI
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string _ModelName { get { return "BuildingAttachment"; } }
 		public string _TableName { get { return "tbBuildingAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbBuildingAttachment"; } }
 		#endif
 		//TABLO ADI
 
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public static string SysDataSP { get; set; } = "BuildingAttachments_X";
 		#endif
 		
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 		/// EntryID
 		/// int, not null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public int EntryID { get; set; }
 		#endif
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 		/// BuildingFK
 		/// int, not null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public int BuildingFK { get; set; }
 		#endif
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 		/// Filename
 		/// nvarchar(4000), null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string Filename { get; set; }
 		#endif
 
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		/// FileSize
 		/// int, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public int? FileSize { get; set; }
 		#endif
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 		/// MimeType
 		/// varchar(50), null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string MimeType { get; set; }
 		#endif
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		/// Notes
 		/// txt, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string Notes { get; set; }
 		#endif
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		/// AttachmentType
 		/// int, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public int? AttachmentType { get; set; }
 		#endif
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		/// CreatedBy
 		/// int, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public int? CreatedBy { get; set; }
 		#endif
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		/// CreatedOn
 		/// datetime, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public DateTime? CreatedOn { get; set; }
 		#endif
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 		/// UpdatedBy
 		/// int, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public int? UpdatedBy { get; set; }
 		#endif
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		/// UpdatedOn
 		/// datetime, null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		/// IsDeleted
 		/// bit, not null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public bool IsDeleted { get; set; }
 		#endif
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		/// SysRowVersion
 		/// bigint, not null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public long SysRowVersion { get; set; }
 		#endif
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		/// SysRef
 		/// nvarchar(50), null
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string SysRef { get; set; }
 		#endif
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Building text
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		[ForeignKey("BuildingFK"),InverseProperty("BuildingAttachmentBuildingFKs")]
 		public virtual Building BuildingBuildingFK
 		{ get { return (this.BuildingFK >= 1 ? _BuildingBuildingFK ?? (_BuildingBuildingFK = DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID=" + this.BuildingFK.ToString()).FirstOrDefault()) : null); } }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// BuildingAttachmentType text
 		/// </summary>
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		[ForeignKey("AttachmentType"),InverseProperty("BuildingAttachmentAttachmentTypes")]
 		public virtual BuildingAttachmentType BuildingAttachmentTypeAttachmentType
 		{ get { return (this.AttachmentType.HasValue ? _BuildingAttachmentTypeAttachmentType ?? (_BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("SELECT * FROM tbBuildingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault()) : null); } }
@@ -176,21 +176,21 @@ namespace ErpWeb.Services.Models
 
 //TABLODA OLAN
 		//ToString string
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("model","").Replace("?","").Replace("&","");
 		}
 		#endif
 		//ToString string başlangıcı
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("model","").Replace("?","").Replace("EntryID=","id: ").Replace("&","");
 		}
 		#endif
 
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return  "?" +
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 
 
 //FONKSIYONLAR
-		#if REPEAT // built in BuildingAttachment.2.cs
+		#if REPEAT // built in BuildingAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+

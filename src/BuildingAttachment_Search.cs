@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class BuildingAttachment_Search
     {
         #region --Properties--
-        #if REPEAT // built in BuildingAttachment.2.cs
+        #if REPEAT // built in BuildingAttachment.Mapped.cs
         [JsonIgnore]
         public int? EntryID_1 { get; set; }
         [JsonIgnore]

@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(InvoiceRequest cc, CrudAction action)
         {
         }
-        #if REPEAT // built in 9.7.0-BusinessLogic.cs
+        #if REPEAT // built in BusinessLogic.InvoiceRequest-InvoiceRequestAttachmentType.cs
         public static async Task NotifyAfterPost(InvoiceRequest cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(InvoiceRequestAttachment cc, CrudAction action)
         {
         }
-        #if REPEAT // built in 9.7.0-BusinessLogic.cs
+        #if REPEAT // built in BusinessLogic.InvoiceRequest-InvoiceRequestAttachmentType.cs
         public static async Task NotifyAfterPost(InvoiceRequestAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }

@@ -7,12 +7,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in BusinessRule.2.cs
+    #if REPEAT // built in BusinessRule.Mapped.cs
     [Table("tbBusinessRule", Schema = "dbo")]
     #endif
     public partial class BusinessRule
     {
-        #if REPEAT // built in BusinessRule.2.cs
+        #if REPEAT // built in BusinessRule.Mapped.cs
         public string _ModelName { get { return "BusinessRule"; } } // Do Not Edit
         public string _TableName { get { return "tbBusinessRule"; } } // Do Not Edit
         public string _SelectSQL { get { return DTO.BusinessRule_X; } } // Do Not Edit
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ";").Replace("=", ":");
         }
 
-        #if REPEAT // built in BusinessRule.2.cs
+        #if REPEAT // built in BusinessRule.Mapped.cs
         [ForeignKey("ACLRoleFK")]
         [InverseProperty("BusinessRuleACLRoleFKs")]
         public virtual ACLRole ACLRoleACLRoleFK
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         private ACLRole _ACLRoleACLRoleFK;
 
-        #if REPEAT // built in BusinessRule.2.cs
+        #if REPEAT // built in BusinessRule.Mapped.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BusinessRuleOverride>> BusinessRuleOverrideBusinessRuleFKs(string sqlFilter = "")
         {
             return await DTO.BusinessRuleOverride_X("" + nameof(DTO.BusinessRuleOverride_X)
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BusinessRule.2.cs
+        #if REPEAT // built in BusinessRule.Mapped.cs
         public static string SysDataSP { private get; set; } = Globals.Globals.DTOII_SPSSchema;
         #endif
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                                        + "";
         }
 
-        #if REPEAT // built in BusinessRule.2.cs
+        #if REPEAT // built in BusinessRule.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in BusinessRule.2.cs
+        #if REPEAT // built in BusinessRule.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"

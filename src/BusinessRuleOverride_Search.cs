@@ -7,28 +7,28 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessRuleOverride_Search
     {
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _EntryID_1;
         #endif
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
         public int? EntryID_1 { get =>  _EntryID_1; set => _EntryID_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _BusinessRuleFK_1;
         #endif
         [Display(Name = "BusinessRuleFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
         public int? BusinessRuleFK_1 { get =>  _BusinessRuleFK_1; set => _BusinessRuleFK_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private string _ReasonForOverride_1;
         #endif
         [Display(Name = "ReasonForOverride")]
         [MaxLength(500)]
         public string ReasonForOverride_1 { get =>  _ReasonForOverride_1; set => _ReasonForOverride_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private DateTime? _ExpiryDate_1;
         #endif
         [Display(Name = "ExpiryDate")]
@@ -36,35 +36,35 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? ExpiryDate_1 { get =>  _ExpiryDate_1; set => _ExpiryDate_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _RequestedBy_1;
         #endif
         [Display(Name = "RequestedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
         public int? RequestedBy_1 { get =>  _RequestedBy_1; set => _RequestedBy_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _ReviewedBy_1;
         #endif
         [Display(Name = "ReviewedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
         public int? ReviewedBy_1 { get =>  _ReviewedBy_1; set => _ReviewedBy_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _ApprovedBy_1;
         #endif
         [Display(Name = "ApprovedBy")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] 
         public int? ApprovedBy_1 { get =>  _ApprovedBy_1; set => _ApprovedBy_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private string _ClientName_1;
         #endif
         [Display(Name = "ClientName")]
         [MaxLength(50)]
         public string ClientName_1 { get =>  _ClientName_1; set => _ClientName_1 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _EntryID_2;
         #endif
         [Display(Name = "EntryID")]
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "EntryID_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get =>  _EntryID_2; set => _EntryID_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _BusinessRuleFK_2;
         #endif
         [Display(Name = "BusinessRuleFK")]
@@ -80,14 +80,14 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "BusinessRuleFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? BusinessRuleFK_2 { get =>  _BusinessRuleFK_2; set => _BusinessRuleFK_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private string _ReasonForOverride_2;
         #endif
         [Display(Name = "ReasonForOverride")]
         [MaxLength(500)]
         public string ReasonForOverride_2 { get =>  _ReasonForOverride_2; set => _ReasonForOverride_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private DateTime? _ExpiryDate_2;
         #endif
         [Display(Name = "ExpiryDate")]
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ExpiryDate_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public DateTime? ExpiryDate_2 { get =>  _ExpiryDate_2; set => _ExpiryDate_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _RequestedBy_2;
         #endif
         [Display(Name = "RequestedBy")]
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "RequestedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? RequestedBy_2 { get =>  _RequestedBy_2; set => _RequestedBy_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _ReviewedBy_2;
         #endif
         [Display(Name = "ReviewedBy")]
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ReviewedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? ReviewedBy_2 { get =>  _ReviewedBy_2; set => _ReviewedBy_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private int? _ApprovedBy_2;
         #endif
         [Display(Name = "ApprovedBy")]
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "ApprovedBy_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
         public int? ApprovedBy_2 { get =>  _ApprovedBy_2; set => _ApprovedBy_2 = value; }
 
-        #if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+        #if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
         private string _ClientName_2;
         #endif
         [Display(Name = "ClientName")]
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         public string ClientName_2 { get =>  _ClientName_2; set => _ClientName_2 = value; }
 
 		private string _SysDataSP = "sysdata2.Data";
-		#if REPEAT // built in ErpWeb.Services_1.0.0.0_net472.g_5.cs
+		#if REPEAT // built in BusinessRuleOverride-BusinessRule_Search.cs
 		public string SysDataSP { private get =>  _SysDataSP; set => _SysDataSP = value; }
 		#endif
 

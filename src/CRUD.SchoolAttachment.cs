@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #region [ SchoolAttachment ]
-        #if REPEAT // built in CRUD.SchoolAttachment.UpdateSchoolAttachment.cs
+        #if REPEAT // built in CRUD.SchoolAttachment.CreateUpdateDelete.cs
         public static async Task<List<SchoolAttachment>> SchoolAttachment(String SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, Int32 ObjectID, Int32 ObjectEntryID)
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL(SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, ObjectID, ObjectEntryID));

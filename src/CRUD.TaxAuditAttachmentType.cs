@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 	{
         #region Read
 
-        #if REPEAT // built in CRUD.TaxAuditAttachmentType.ToSqlLiteral.cs
+        #if REPEAT // built in CRUD.TaxAuditAttachmentType.Paged.cs
         public static async Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentType(string shortTaxAuditAttachmentTypeName, int pageNumber = 1, int pageSize = 25)
         {
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditAttachmentType.ALL(shortTaxAuditAttachmentTypeName, pageNumber, pageSize));

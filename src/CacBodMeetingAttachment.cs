@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CacBodMeetingAttachment.2.cs
+    #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
     [Table("tbCacBodMeetingAttachment", Schema = "dbo")]
     #endif
     public partial class CacBodMeetingAttachment
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         public Int32 EntryID {get; set;}
         public Int32 CacBodMeetingFK {get; set;}
         public String Filename {get; set;}
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
 
         #region Model
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         public string _ModelName { get { return "CacBodMeetingAttachment"; } }
         public string _TableName { get { return "tbCacBodMeetingAttachment"; } }
         public string _SelectSQL { get { return "SELECT *, '' _ModelName FROM tbCacBodMeetingAttachment"; } }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         private CacBodMeeting _CacBodMeetingCacBodMeetingFK;
         #endif
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         private CacBodMeetingAttachmentType _CacBodMeetingAttachmentTypeAttachmentType;
         #endif
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
         #region SQL Commands
 
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         private static string _SysDataSP = "Sp_Express_Data";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SQL Command ALL
         /// </summary>
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + ""

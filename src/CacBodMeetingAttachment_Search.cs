@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
         #region Search Properties
 
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         public Int32? EntryID_1 {get; set;}
         public Int32? EntryID_2 {get; set;}
         public Int32? CacBodMeetingFK_1 {get; set;}
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         #region SQL Commands
 
 
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         private string _SysDataSP = "Sp_Express_Data";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// CacBodMeetingAttachment_Search Search
         /// </summary>
-        #if REPEAT // built in CacBodMeetingAttachment.2.cs
+        #if REPEAT // built in CacBodMeetingAttachment.Mapped.cs
         public string Search()
         {
             return "exec " + SysDataSP + ""

@@ -8,19 +8,19 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+    #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
     [Table("tbCacCapitalAllotmentForfeiture", Schema = "dbo")]
     #endif
     public partial class CacCapitalAllotmentForfeiture
     {
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public string _ModelName { get { return "CacCapitalAllotmentForfeiture"; } }
         public string _TableName { get { return "tbCacCapitalAllotmentForfeiture"; } }
         public string _SelectSQL { get { return "SELECT EntryID, CacCapitalAllotmentCallUpFK, DateSharesForfeited, QuantityForfeited, SharesForfeitureTypeFK, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM [tbCacCapitalAllotmentForfeiture]"; } }
         #endif
 
         /// <summary>All fields in this entry.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("\"", "\\\"").Replace("$", "{").Replace("&", "");
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>All fields in this entry + parents for JSON.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("$", "{").Replace("&", "").Replace(":", "\":\"").Replace(";", "\",\"");
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>All fields in this entry + parents with html formatting for QueryString as well.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>All fields in this entry as QueryString.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", "");
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>In One to Many: child contains a 1/0..1 parent referenced by the data variable CacCapitalAllotmentCallUp_X</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         [ForeignKey("CacCapitalAllotmentCallUpFK"), InverseProperty("CacCapitalAllotmentForfeitureCacCapitalAllotmentCallUpFKs")]
         public virtual CacCapitalAllotmentCallUp CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK
         {
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         private CacCapitalAllotmentCallUp _CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK;
 
         /// <summary>In One to Many: child contains a 1/0..1 parent referenced by the data variable SharesForfeitureType_X</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         [ForeignKey("SharesForfeitureTypeFK"), InverseProperty("CacCapitalAllotmentForfeitureSharesForfeitureTypeFKs")]
         public virtual SharesForfeitureType SharesForfeitureTypeSharesForfeitureTypeFK
         {
@@ -95,12 +95,12 @@ namespace ErpWeb.Services.Models
         /// <summary>Overide the default Stored Procedure to use for this entry using a runtime variable.</summary>
         private static string _SysDataSP = "spCacCapitalAllotmentForfeitureData";
         /// <summary>Overide the default Stored Procedure to use for this entry using a runtime variable.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
         /// <summary>Return all entries using search + limit + pageSize.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>Return first entry using search + limit + pageSize.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>Return last entry using search + limit + pageSize.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>Return previous entry using search + limit + pageSize.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @NavigatePreviousEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>Return next entry using search + limit + pageSize.</summary>
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @NavigateNextEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
     public partial class CacCapitalAllotmentForfeiture_Search
     {
         private string _SysDataSP = "spCacCapitalAllotmentForfeitureData";
-        #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
+        #if REPEAT // built in CacCapitalAllotmentForfeiture.Mapped.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region ****** PROPERTIES ******
-        #if REPEAT // built in CacCapitalAllotmentPayment_Search.2.cs
+        #if REPEAT // built in CacCapitalAllotmentPayment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? CacCapitalAllotmentFK_1 { get; set; }
         public DateTime? DatePaid_1 { get; set; }
@@ -41,12 +41,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region ****** FUNCTIONS ******
-        #if REPEAT // built in CacCapitalAllotmentPayment_Search.2.cs
+        #if REPEAT // built in CacCapitalAllotmentPayment_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "sysdata." + nameof(CacCapitalAllotmentPayment);
         #endif
 
         #region **** Search ****
-        #if REPEAT // built in CacCapitalAllotmentPayment_Search.2.cs
+        #if REPEAT // built in CacCapitalAllotmentPayment_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; } }
-        #if REPEAT // built in CacCapitalAllotment_Search.2.cs
+        #if REPEAT // built in CacCapitalAllotment_Search.Criteria.cs
         public string Search()
         {
             return 

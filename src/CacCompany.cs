@@ -6,33 +6,33 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in CacCompany.2.cs
+	#if REPEAT // built in CacCompany.Mapped.cs
 	[Table("tbCacCompany", Schema = "dbo")]
 	#endif
 	public partial class CacCompany
 	{
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public CacCompany() { }
 		#endif
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public string _ModelName { get { return "CacCompany"; } }
 		public string _TableName { get { return "tbCacCompany"; } }
 		public string _SelectSQL { get { return @"sp_CacCompany"; } }
 		#endif
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public static string SysDataSP { private get; set; } = "sp_SysData";
 		#endif
 		
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("|||", "&").Replace("%7C%7C%7C", "");
 		}
 		#endif
 		
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("|||", "&").Replace("__AND__", "%26").Replace("__PLUS__", "%2B").Replace("__HASH__", "%23");
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 		
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&", "").Replace("|||", "");
@@ -72,13 +72,13 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		private AddressLocation __AddressLocationFK;
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		[ForeignKey("AddressLocationFK")]
 		[InverseProperty("CacCompanyAddressLocationFKs")]
 		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK.HasValue ? __AddressLocationFK ?? (__AddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()) : null; } }
 		#endif
 		
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<CacAffiliates>> CacAffiliatesCacCompanyFKs(string sqlFilter = "")
 		{
 			return (await DTO.CacAffiliates_X(@"SELECT * FROM tbCacAffiliates WHERE CacCompanyFK = " + this.EntryID.ToString() + sqlFilter));
@@ -126,14 +126,14 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		private Corporate __CorporateFK;
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		[ForeignKey("CorporateFK")]
 		[InverseProperty("CacCompanyCorporateFKs")]
 		public virtual Corporate CorporateCorporateFK { get { return CorporateFK.HasValue ? __CorporateFK ?? (__CorporateFK = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString()).FirstOrDefault()) : null; } }
 		#endif
 		
 		private IncorporationType __IncorporationTypeFK;
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		[ForeignKey("IncorporationTypeFK")]
 		[InverseProperty("CacCompanyIncorporationTypeFKs")]
 		public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK.HasValue ? __IncorporationTypeFK ?? (__IncorporationTypeFK = DTO.IncorporationType_X(@"SELECT * FROM tbIncorporationType WHERE EntryID=" + IncorporationTypeFK.ToString()).FirstOrDefault()) : null; } }
@@ -144,35 +144,35 @@ namespace ErpWeb.Services.Models
 			return (value ?? "").Replace("'", "''");
 		}
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture )+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 4," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 5," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 6," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
-		#if REPEAT // built in CacCompany.2.cs
+		#if REPEAT // built in CacCompany.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 7," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CacCompanyLienAttachment.2.cs
+    #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
     [Table("tbCacCompanyLienAttachment", Schema = "dbo")]
     #endif
     public partial class CacCompanyLienAttachment
@@ -14,11 +14,11 @@ namespace ErpWeb.Services.Models
         private CacCompanyLien _CacCompanyLien;
         private CacCompanyLienAttachmentType _CacCompanyLienAttachmentType;
 
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public CacCompanyLienAttachment() { }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public string _ModelName { get { return "L_CacCompanyLienAttachment"; } }
         public string _TableName { get { return "tbCacCompanyLienAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM vCacCompanyLienAttachment"; } }
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                 .Replace("?", "");
         }
 
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         [ForeignKey("CacCompanyLienFK"), InverseProperty("CacCompanyLienAttachmentCacCompanyLienFKs")]
         public virtual CacCompanyLien CacCompanyLienCacCompanyLienFK
         {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         [ForeignKey("AttachmentType"), InverseProperty("CacCompanyLienAttachmentAttachmentTypes")]
         public virtual CacCompanyLienAttachmentType CacCompanyLienAttachmentTypeAttachmentType
         {
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         private static string _SysDataSP = "Pro_tbCacCompanyLienAttachment";
         #endif
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">LIKE Search</param>
         /// <param name="pageNo">Page number</param>
         /// <param name="pageSize">Page size</param>
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="id">EntryID</param>
         /// <param name="search">LIKE Search</param>
-        #if REPEAT // built in CacCompanyLienAttachment.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "

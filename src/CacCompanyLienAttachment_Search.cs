@@ -6,57 +6,57 @@ namespace ErpWeb.Services.Models
     public partial class CacCompanyLienAttachment_Search
     {
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _EntryID_1;
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _EntryID_2;
         public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _CacCompanyLienFK_1;
         public int? CacCompanyLienFK_1 { get { return _CacCompanyLienFK_1; } set { _CacCompanyLienFK_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _CacCompanyLienFK_2;
         public int? CacCompanyLienFK_2 { get { return _CacCompanyLienFK_2; } set { _CacCompanyLienFK_2 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         string _Filename_1;
         public string Filename_1 { get { return _Filename_1; } set { _Filename_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _FileSize_1;
         public int? FileSize_1 { get { return _FileSize_1; } set { _FileSize_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _FileSize_2;
         public int? FileSize_2 { get { return _FileSize_2; } set { _FileSize_2 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         string _MimeType_1;
         public string MimeType_1 { get { return _MimeType_1; } set { _MimeType_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         string _Notes_1;
         public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _AttachmentType_1;
         public int? AttachmentType_1 { get { return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         int? _AttachmentType_2;
         public int? AttachmentType_2 { get { return _AttachmentType_2; } set { _AttachmentType_2 = value; } }
         #endif
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #if REPEAT // built in CacCompanyLienAttachment_Search.2.cs
+        #if REPEAT // built in CacCompanyLienAttachment_Search.Criteria.cs
         private string _SysDataSP = "Pro_tbCacCompanyLienAttachment";
         #endif
 

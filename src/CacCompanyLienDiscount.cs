@@ -6,11 +6,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
 namespace ErpWeb.Services.Models {
-    #if REPEAT // built in CacCompanyLienDiscount.2.cs
+    #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
     [Table("tbCacCompanyLienDiscount", Schema = "dbo")]
     #endif
     public partial class CacCompanyLienDiscount {
-        #if REPEAT // built in CacCompanyLienDiscount.2.cs
+        #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
         public int EntryID { get; set; }
         public int CacCompanyLienFK { get; set; }
         public DateTime ValuationDate { get; set; }
@@ -27,18 +27,18 @@ namespace ErpWeb.Services.Models {
 
         private CacCompanyLien CacCompanyLienCacCompanyLienFKV;
 
-        #if REPEAT // built in CacCompanyLienDiscount.2.cs
+        #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
         public CacCompanyLienDiscount() {}
         #endif
 
         static string SysDataSPV = "spCacCompanyLienDiscountGet";
-        #if REPEAT // built in CacCompanyLienDiscount.2.cs
+        #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
         public string _ModelName { get { return "CacCompanyLienDiscount"; } }
         public string _TableName { get { return "tbCacCompanyLienDiscount"; } }
         public string _SelectSQL { get { return "SELECT * FROM vCacCompanyLienDiscount"; } }
         #endif
 
-        #if REPEAT // built in CacCompanyLienDiscount.2.cs
+        #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("?","{").Replace("&","}").Replace("=","");
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models {
     }
 
     public partial class CacCompanyLienDiscount_Search {
-        #if REPEAT // built in CacCompanyLienDiscount.2.cs
+        #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? CacCompanyLienFK_1 { get; set; }
         public DateTime? ValuationDate_1 { get; set; }

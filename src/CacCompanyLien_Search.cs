@@ -9,32 +9,32 @@ namespace ErpWeb.Services.Models
     {
 
         int? _EntryID_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         #endif
 
         int? _EntryID_2;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         #endif
 
         int? _CacCompanyFK_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? CacCompanyFK_1 { get { return _CacCompanyFK_1; } set { _CacCompanyFK_1 = value; } }
         #endif
 
         int? _CacCompanyFK_2;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? CacCompanyFK_2 { get { return _CacCompanyFK_2; } set { _CacCompanyFK_2 = value; } }
         #endif
 
         int? _LienTypeFK_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? LienTypeFK_1 { get { return _LienTypeFK_1; } set { _LienTypeFK_1 = value; } }
         #endif
 
         int? _LienTypeFK_2;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? LienTypeFK_2 { get { return _LienTypeFK_2; } set { _LienTypeFK_2 = value; } }
         #endif
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ထုတ်ပြန်ရက်
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public DateTime? LienStartDate_1 { get { return _LienStartDate_1; } set { _LienStartDate_1 = value; } }
         public DateTime? LienStartDate_2 { get; set; }
         #endif
@@ -51,28 +51,28 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// သက်တမ်းကုန်ဆုံးရက်
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public DateTime? LienEndDate_1 { get { return _LienEndDate_1; } set { _LienEndDate_1 = value; } }
         public DateTime? LienEndDate_2 { get; set; }
         #endif
 
         int? _ShareholdersApprovalFK_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? ShareholdersApprovalFK_1 { get { return _ShareholdersApprovalFK_1; } set { _ShareholdersApprovalFK_1 = value; } }
         #endif
 
         int? _ShareholdersApprovalFK_2;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? ShareholdersApprovalFK_2 { get { return _ShareholdersApprovalFK_2; } set { _ShareholdersApprovalFK_2 = value; } }
         #endif
 
         int? _BodApproval_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? BodApproval_1 { get { return _BodApproval_1; } set { _BodApproval_1 = value; } }
         #endif
 
         int? _BodApproval_2;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? BodApproval_2 { get { return _BodApproval_2; } set { _BodApproval_2 = value; } }
         #endif
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// တင်သွင်းသည့်ရက်စွဲ
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public DateTime? FilingDate_1 { get { return _FilingDate_1; } set { _FilingDate_1 = value; } }
         public DateTime? FilingDate_2 { get; set; }
         #endif
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// တင်သွင်းသူ (အမည်/ရာထူး/ဌာန)
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? FiledBy_1 { get { return _FiledBy_1; } set { _FiledBy_1 = value; } }
         #endif
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// တင်သွင်းသူ (အမည်/ရာထူး/ဌာန)
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? FiledBy_2 { get { return _FiledBy_2; } set { _FiledBy_2 = value; } }
         #endif
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// အတည်ပြုသည့်ရက်စွဲ
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public DateTime? DateConfirmed_1 { get { return _DateConfirmed_1; } set { _DateConfirmed_1 = value; } }
         public DateTime? DateConfirmed_2 { get; set; }
         #endif
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// အတည်ပြုသူ (အမည်/ရာထူး/ဌာန)
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? ConfirmedBy_1 { get { return _ConfirmedBy_1; } set { _ConfirmedBy_1 = value; } }
         #endif
 
@@ -122,22 +122,22 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// အတည်ပြုသူ (အမည်/ရာထူး/ဌာန)
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? ConfirmedBy_2 { get { return _ConfirmedBy_2; } set { _ConfirmedBy_2 = value; } }
         #endif
 
         int? _BillDetailsFK_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? BillDetailsFK_1 { get { return _BillDetailsFK_1; } set { _BillDetailsFK_1 = value; } }
         #endif
 
         int? _BillDetailsFK_2;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public int? BillDetailsFK_2 { get { return _BillDetailsFK_2; } set { _BillDetailsFK_2 = value; } }
         #endif
 
         decimal? _TotalIssuingExpensesAndCommission_1;
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public decimal? TotalIssuingExpensesAndCommission_1 { get { return _TotalIssuingExpensesAndCommission_1; } set { _TotalIssuingExpensesAndCommission_1 = value; } }
         public decimal? TotalIssuingExpensesAndCommission_2 { get; set; }
         #endif
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Stored procedure call text built from the values of this search model
         /// </summary>
-        #if REPEAT // built in CacCompanyLien_Search.2.cs
+        #if REPEAT // built in CacCompanyLien_Search.Criteria.cs
         public string Search()
         {
             string storedProcedure = "EXEC " + SysDataSP + " "

@@ -12,12 +12,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in CacNameReservation.2.cs
+#if REPEAT // built in CacNameReservation.Mapped.cs
 [System.ComponentModel.DataAnnotations.Schema.Table("tbCacNameReservation", Schema = "dbo")]
 #endif
 public partial class CacNameReservation
 {
-#if REPEAT // built in CacNameReservation.2.cs
+#if REPEAT // built in CacNameReservation.Mapped.cs
 public int EntryID { get; set; }
 public int CacNameReservationAppnFK { get; set; }
 public string CompanyName { get; set; }
@@ -33,11 +33,11 @@ public string SysRef { get; set; }
 #endif
 private CacNameReservationAppn CacNameReservationAppnCacNameReservationAppnFK_;
 private CacCompany CacNameReservationCacCompanyFK_;
-#if REPEAT // built in CacNameReservation.2.cs
+#if REPEAT // built in CacNameReservation.Mapped.cs
 public CacNameReservation() {}
 #endif
 #region SysData
-#if REPEAT // built in CacNameReservation.2.cs
+#if REPEAT // built in CacNameReservation.Mapped.cs
 public string _ModelName { get { return "CacNameReservation"; } }
 public string _TableName { get { return "tbCacNameReservation"; } }
 public string _SelectSQL { get { return @"SELECT * FROM dbo.tbCacNameReservation "; } }
@@ -75,7 +75,7 @@ public string ToStringUrlParameters(bool withParents = false) {
 	@"";
 }
 /// <summary>Removes &$orderby, &$filter and &$select.</summary>
-#if REPEAT // built in CacNameReservation.2.cs
+#if REPEAT // built in CacNameReservation.Mapped.cs
 public string ToStringUrl() { return this.ToStringUrlParameters().Replace("?$orderby=EntryID","").Replace(@"&$select=*","").Replace(@"&$filter=",""); }
 public virtual async Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnCacNameReservationFKs(string sqlFilter = "")
 {

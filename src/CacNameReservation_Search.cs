@@ -3,7 +3,7 @@ using System.Web;
 namespace ErpWeb.Services.Models {
 public partial class CacNameReservation_Search
 {
-#if REPEAT // built in CacNameReservation_Search.2.cs
+#if REPEAT // built in CacNameReservation_Search.Criteria.cs
 public int? EntryID_1 { get; set; }
 public int? CacNameReservationAppnFK_1 { get; set; }
 public string CompanyName_1 { get; set; }
@@ -16,7 +16,7 @@ public byte? NameCount_2 { get; set; }
 public int? CacCompanyFK_2 { get; set; }
 #endif
 #region SysData
-#if REPEAT // built in CacNameReservation_Search.2.cs
+#if REPEAT // built in CacNameReservation_Search.Criteria.cs
 public string SysDataSP { private get; set; } = "App_CacNameReservation";
 #endif
 #endregion

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
       /// affects only this search object.
       /// </summary>
       string _SysDataSP = "dbo.spmyJSON_db_sLink";
-      #if REPEAT // built in CacRegisteredAddress_Search.2.cs
+      #if REPEAT // built in CacRegisteredAddress_Search.Criteria.cs
       public string SysDataSP
          {
          private get { return _SysDataSP; }

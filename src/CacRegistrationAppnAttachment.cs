@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
+    #if REPEAT // built in CacRegistrationAppnAttachment.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table(@"tbCacRegistrationAppnAttachment", Schema = @"dbo")]
     #endif
     public partial class CacRegistrationAppnAttachment
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _FilePath;
         private CacRegistrationAppn _CacRegistrationAppnCacRegistrationAppnFK;
-        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
+        #if REPEAT // built in CacRegistrationAppnAttachment.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @RC int; EXECUTE @RC = " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-404") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-404") + ", @SearchString=" + MyCode.Utils.valNull(search) + ", @NextRowsFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
+        #if REPEAT // built in CacRegistrationAppnAttachment.Mapped.cs
         public string _ModelName { get { return "CacRegistrationAppnAttachment"; } }
         public string _TableName { get { return "tbCacRegistrationAppnAttachment"; } }
         public string _SelectSQL { get { return "SELECT tbCacRegistrationAppnAttachment.EntryID, tbCacRegistrationAppnAttachment.CacRegistrationAppnFK, tbCacRegistrationAppnAttachment.Filename, tbCacRegistrationAppnAttachment.FileSize, tbCacRegistrationAppnAttachment.MimeType, tbCacRegistrationAppnAttachment.Notes, tbCacRegistrationAppnAttachment.AttachmentType, tbCacRegistrationAppnAttachment.CreatedBy, tbCacRegistrationAppnAttachment.CreatedOn, tbCacRegistrationAppnAttachment.UpdatedBy, tbCacRegistrationAppnAttachment.UpdatedOn, tbCacRegistrationAppnAttachment.IsDeleted, tbCacRegistrationAppnAttachment.SysRowVersion, tbCacRegistrationAppnAttachment.SysRef FROM dbo.tbCacRegistrationAppnAttachment AS tbCacRegistrationAppnAttachment"; } }
@@ -110,13 +110,13 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{ ", "").Replace(" }", "").Replace("?", "");
         }
 
-        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
+        #if REPEAT // built in CacRegistrationAppnAttachment.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CacRegistrationAppnFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentCacRegistrationAppnFKs")]
         public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK { get { return (CacRegistrationAppnFK < 1) ? null : _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID = " + CacRegistrationAppnFK.ToString()).FirstOrDefault()); } }
         #endif
         private CacRegistrationAppnAttachmentType _CacRegistrationAppnAttachmentTypeAttachmentType;
-        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
+        #if REPEAT // built in CacRegistrationAppnAttachment.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentAttachmentTypes")]
         public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CacRegistrationAppnAttachmentTypeAttachmentType ?? (_CacRegistrationAppnAttachmentTypeAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("SELECT * FROM tbCacRegistrationAppnAttachmentType WHERE tbCacRegistrationAppnAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } }
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
+        #if REPEAT // built in CacRegistrationAppnAttachment.Mapped.cs
         private string _SysDataSP = "spSearchEntryCacRegistrationAppnAttachment";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif

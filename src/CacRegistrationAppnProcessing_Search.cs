@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the model's static field, this is per instance, so one search can target another
         /// procedure without affecting others.
         /// </summary>
-        #if REPEAT // built in CacRegistrationAppnProcessing_Search.2.cs
+        #if REPEAT // built in CacRegistrationAppnProcessing_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "pkgCacRegistrationAppnProcessing#SysData";
         #endif
 

@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+	#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 	[Table("tbCacShareholdersMeetingAttachment", Schema = "dbo")]
 	#endif
 	public partial class CacShareholdersMeetingAttachment
@@ -17,15 +17,15 @@ namespace ErpWeb.Services.Models
 
 		private static string _sysDataSP = "SP_Sys_GenericTable_Select";
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public string _ModelName => "CacShareholdersMeetingAttachment";
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public string _TableName => "tbCacShareholdersMeetingAttachment";
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public string _SelectSQL => "[SP_Sys_GenericTable_Select] 'tbCacShareholdersMeetingAttachment', '*', ''";
 		#endif
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		[ForeignKey("CacShareholdersMeetingFK")]
 		[InverseProperty("CacShareholdersMeetingAttachmentCacShareholdersMeetingFKs")]
 		public virtual CacShareholdersMeeting CacShareholdersMeetingCacShareholdersMeetingFK
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CacShareholdersMeetingAttachmentAttachmentTypes")]
 		public virtual CacShareholdersMeetingAttachmentType CacShareholdersMeetingAttachmentTypeAttachmentType
@@ -77,42 +77,42 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[PageNo]=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",[PageSize]=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",Search=" + Utils.valNull(search) + ",[EntryID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", ", ").Replace("?", "DECLARE @EntryID int, ")
@@ -120,21 +120,21 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("?", "DECLARE @EntryID int, ").Replace("=", ":").Replace("null", "\"\"").Replace("=", ":");
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?EntryID=" + ((EntryID >= 1) ? ("'" + EntryID + "'") : "''") + ((CacShareholdersMeetingFK < 1) ? "" : (withParents ? ("&CacShareholdersMeetingFK='" + CacShareholdersMeetingCacShareholdersMeetingFK.ToStringUrlParameters(withParents) + "'") : ("&CacShareholdersMeetingFK='" + CacShareholdersMeetingFK + "'"))) + "&Filename=" + (string.IsNullOrEmpty(Filename) ? "''" : ("'" + Filename + "'")) + "&FileSize=" + (FileSize.HasValue ? ("'" + FileSize + "'") : "''") + "&MimeType=" + (string.IsNullOrEmpty(MimeType) ? "''" : ("'" + MimeType + "'")) + "&Notes=" + (string.IsNullOrEmpty(Notes) ? "''" : ("'" + Notes + "'")) + ((!AttachmentType.HasValue) ? "" : (withParents ? ("&AttachmentType='" + CacShareholdersMeetingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "'") : ("&AttachmentType='" + AttachmentType + "'"))) + "&CreatedBy=" + (CreatedBy.HasValue ? ("'" + CreatedBy + "'") : "''") + "&CreatedOn=" + (CreatedOn.HasValue ? ("'" + CreatedOn + "'") : "''") + "&UpdatedBy=" + (UpdatedBy.HasValue ? ("'" + UpdatedBy + "'") : "''") + "&UpdatedOn=" + (UpdatedOn.HasValue ? ("'" + UpdatedOn + "'") : "''") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "'" + "&SysRef=" + (string.IsNullOrEmpty(SysRef) ? "''" : ("'" + SysRef + "'")) + "&ErrorCode='990000'";
 		}
 		#endif
 
-		#if REPEAT // built in CacShareholdersMeetingAttachment.2.cs
+		#if REPEAT // built in CacShareholdersMeetingAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&ErrorCode='990000'", "").Replace("'", "");

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
       }
 
       private string _SysDataSP = "erpCacSharesTransferSearch";
-      #if REPEAT // built in CacSharesTransfer_Search.2.cs
+      #if REPEAT // built in CacSharesTransfer_Search.Criteria.cs
       public string SysDataSP
       {
         private get { return _SysDataSP; }
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
       }
       #endif
 
-      #if REPEAT // built in CacSharesTransfer_Search.2.cs
+      #if REPEAT // built in CacSharesTransfer_Search.Criteria.cs
       public string Search()
       {
         return "exec "+ SysDataSP +

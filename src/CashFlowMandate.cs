@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
 {
 	// CashFlowMandate
 
-	#if REPEAT // built in CashFlowMandate.2.cs
+	#if REPEAT // built in CashFlowMandate.Mapped.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbCashFlowMandate", Schema = "dbo")]
 	#endif
 	public partial class CashFlowMandate
 	{
 
-		#if REPEAT // built in CashFlowMandate.2.cs
+		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		static string _SysDataSP = "spSysBase";
 		#endif
 		public string _ModelName
@@ -92,14 +92,14 @@ namespace ErpWeb.Services.Models
 
 
 		/* end of fields ----------------------------------------------- */
-		#if REPEAT // built in CashFlowMandate.2.cs
+		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
 		}
 		#endif
 
-		#if REPEAT // built in CashFlowMandate.2.cs
+		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\"", "").Replace("'", "").Replace("\r", "\\r");
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		/* Referenced By  ------------------------------------------------------ */
-		#if REPEAT // built in CashFlowMandate.2.cs
+		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalCashFlowMandateFKs(string sqlFilter = "")
 		{
 			return await DTO.CustomerMandateApproval_X("SELECT * FROM tbCustomerMandateApproval WHERE CashFlowMandateFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
 
 		/* references ------------------------------------------------------ */
-		#if REPEAT // built in CashFlowMandate.2.cs
+		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		[ForeignKey("CashFlowFK")]
 		[InverseProperty("CashFlowMandateCashFlowFKs")]
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		private CashFlow _CashFlowCashFlowFK;
 
 
-		#if REPEAT // built in CashFlowMandate.2.cs
+		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		[ForeignKey("CustomerMandateFK")]
 
 		[InverseProperty("CashFlowMandateCustomerMandateFKs")]

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Unique identifier for ChangeOfNameAttachment row.
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Key]
         public int EntryID { get; set; } = 0;
         #endif
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Foreign key to the associated ChangeOfName request.
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Change Of Name")]
         public int ChangeOfNameFK { get; set; } = 0;
         #endif
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// File name of the attachment.
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "File name")]
         public string Filename { get; set; } = null;
         #endif
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Size of the file in bytes.
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs (as int?)
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs (as int?)
         [Display(Name = "File size")]
         public int FileSize { get; set; } = 0;
         #endif
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// MIME type of the uploaded file (e.g., application/pdf).
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "File type")]
         public string MimeType { get; set; } = null;
         #endif
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Additional information or notes about the attachment.
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Additional Information")]
         public string Notes { get; set; } = null;
         #endif
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Integer value representing the type/category of the attachment.
         /// </summary>
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs (as int?)
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs (as int?)
         [Display(Name = "Attachment type")]
         public int AttachmentType { get; set; } = 0;
         #endif

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ChangeOfNameCorporate_Search
     {
-        #if REPEAT // built in ChangeOfNameCorporate_Search.2.cs
+        #if REPEAT // built in ChangeOfNameCorporate_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @ModelName=''ChangeOfNameCorporate'', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))

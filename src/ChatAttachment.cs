@@ -12,18 +12,18 @@ namespace ErpWeb.Services.Models
     /// can be used to directly referance table 
     /// &#97;&#110;&#100; table columns for Query,Report creation
     /// </summary>
-    #if REPEAT // built in ChatAttachment.2.cs
+    #if REPEAT // built in ChatAttachment.Mapped.cs
     [Table("tbChatAttachment", Schema = "dbo")]
     #endif
     public partial class ChatAttachment
     {
-        #if REPEAT // built in ChatAttachment.2.cs
+        #if REPEAT // built in ChatAttachment.Mapped.cs
         public string _ModelName { get { return "ChatAttachment"; } }
         public string _TableName { get { return "tbChatAttachment"; } }
         public string _SelectSQL { get { return "Select * from ChatAttachment "; } }
         #endif
 
-        #if REPEAT // built in ChatAttachment.2.cs
+        #if REPEAT // built in ChatAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int ChatFK { get; set; }
         public string Filename { get; set; }

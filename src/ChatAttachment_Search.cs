@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         {
             return "\"" + (name ?? "").Replace("\"", "\"\"") + "\"";
         }
-        #if REPEAT // built in ChatAttachment.2.cs
+        #if REPEAT // built in ChatAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ChatFK_1 { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in ChatAttachment.2.cs
+        #if REPEAT // built in ChatAttachment.Mapped.cs
         public string Search()
         {
             return "DECLARE @return_value Int "+

@@ -11,73 +11,73 @@ using ErpWeb.Services.Controllers;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models {
-	#if REPEAT // built in ChatLogin.2.cs
+	#if REPEAT // built in ChatLogin.Mapped.cs
 	[Table(name: "tbChatLogin", Schema = "dbo")]
 	#endif
 	public partial class ChatLogin  {
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public ChatLogin() {; }
 		#endif
 		// Properties
 
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public int EntryID { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public int PhoneCountryCodeFK { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public decimal PhoneNumber { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public int ChatUserFK { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public int? UserDeviceFK { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public string DeviceID { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public string WebToken { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public int? CreatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public DateTime? CreatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public int? UpdatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public bool IsDeleted { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public long SysRowVersion { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public string SysRef { get; set; }
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public byte? DeviceCount { get; set; }
 		#endif
 
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models {
 
 
 		// Methods
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public string _ModelName => Sessions.ModelChatLogin;
 		public string _TableName => "tbChatLogin";
 		public string _SelectSQL => ErpWeb.Services.Models.ChatLogin.SelectSQL;
@@ -125,14 +125,14 @@ namespace ErpWeb.Services.Models {
 				"&DeviceCount=" + ((DeviceCount == null) ? "" : DeviceCount + "")  +
 				"&";
 		}
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public string ToStringUrl() {
 			return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "").Replace("'", "");
 		}
 		#endif
 
 		// Navigation properties
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		[ForeignKey("PhoneCountryCodeFK")]
 		[InverseProperty("ChatLoginPhoneCountryCodeFKs")]
 		public virtual AddressCountry AddressCountryPhoneCountryCodeFK { 
@@ -141,73 +141,73 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 		// Collections ChildsFKs
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<GarvaliaAppLock>> GarvaliaAppLockChatLoginFKs(string sqlFilter = "") {
 			return await DTO.GarvaliaAppLock_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactBelongsTos(string sqlFilter = "") {
 			return await DTO.GarvaliaContact_X(" ChatLoginBelongsTo = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueriedBys(string sqlFilter = "") {
 			return await DTO.GarvaliaQuery_X("SELECT * FROM tbGarvaliaQuery WHERE QueriedBy = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<GarvaliaTracking>> GarvaliaTrackingChatLoginFKs(string sqlFilter = "") {
 			return await DTO.GarvaliaTracking_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<GarvaliaVehicle>> GarvaliaVehicleChatLoginFKs(string sqlFilter = "") {
 			return await DTO.GarvaliaVehicle_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<BackupCall>> BackupCallChatLoginFKs(string sqlFilter = "") {
 			return await DTO.BackupCall_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<BackupContact>> BackupContactChatLoginFKs(string sqlFilter = "") {
 			return await DTO.BackupContact_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerChatLoginFKs(string sqlFilter = "") {
 			return await DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<PlayList>> PlayListChatLoginFKs(string sqlFilter = "") {
 			return await DTO.PlayList_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersChatLoginFKs(string sqlFilter = "") {
 			return await DTO.TripPassengers_X("SELECT * FROM tbTripPassengers WHERE ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<TripTicket>> TripTicketChatLoginFKs(string sqlFilter = "") {
 			return await DTO.TripTicket_X("SELECT * FROM tbTripTicket WHERE ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public virtual async Task<ICollection<VideoUpoad>> VideoUpoadChatLoginFKs(string sqlFilter = "") {
 			return await DTO.VideoUpoad_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models {
 
 
 		// Navigation Lists
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		[ForeignKey("ChatUserFK")]
 		[InverseProperty("ChatLoginChatUserFKs")]
 		public virtual ChatUser ChatUserChatUserFK { 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 		// Stored procedure calls
-		#if REPEAT // built in ChatLogin.2.cs
+		#if REPEAT // built in ChatLogin.Mapped.cs
 		public static string SysDataSP { private get; set; } = Sessions.ModelChatLogin;
 		#endif
 

@@ -9,7 +9,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in ChatNotes.2.cs
+	#if REPEAT // built in ChatNotes.Mapped.cs
 	[Table("tbChatNotes", Schema = "dbo")]
 	#endif
     public partial class ChatNotes
@@ -37,14 +37,14 @@ namespace ErpWeb.Services.Models
 			get { return "SELECT row_number() OVER (ORDER BY chatnotespk DESC) AS PrimaryKeyID,* \r\nFROM tbChatNotes "; }
 		}
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&", "<br/>").Replace("=", "=<i>").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("&", "<br/>").Replace("=", "=<i>")
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "Exclude=" + "" + "&EntryID=" + (this.EntryID < 1 ? "" : "" + this.EntryID.ToString() + "") + (this.ChatFK < 1 ? "" : withParents ? "&ChatFK="
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("Parents=0&", "").Replace("Parents=1&", "").Replace("&", "");
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         //Foreign Keys
        Chat _chatChatFK;
-		#if REPEAT // built in ChatNotes.2.cs
+		#if REPEAT // built in ChatNotes.Mapped.cs
 		[InverseProperty("ChatNotesChatFKs")]
 		[ForeignKey("ChatFK")]
 		public virtual Chat ChatChatFK
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
        ChatUser _chatUserNotedBy;
-		#if REPEAT // built in ChatNotes.2.cs
+		#if REPEAT // built in ChatNotes.Mapped.cs
 		[ForeignKey("NotedBy")]
 		[InverseProperty("ChatNotesNotedBys")]
 		public virtual ChatUser ChatUserNotedBy
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public static string RowFirst(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public static string RowLast(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public static string RowPrevious(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ChatNotes.2.cs
+        #if REPEAT // built in ChatNotes.Mapped.cs
         public static string RowNext(int id, string search="")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
-        #if REPEAT // built in ChatNotes_Search.2.cs
+        #if REPEAT // built in ChatNotes_Search.Criteria.cs
         public string Search()
         {
             // Session user and session id always go first. Each filter pair (_1, _2) is added only

@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class ChatParticipant_Search
     {
-        #if REPEAT // built in ChatParticipant_Search.2.cs
+        #if REPEAT // built in ChatParticipant_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "sp_tbChatParticipant";
         #endif
          
-        #if REPEAT // built in ChatParticipant_Search.2.cs
+        #if REPEAT // built in ChatParticipant_Search.Criteria.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? ChatGroupFK_1 { get; set; } = null;

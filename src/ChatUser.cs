@@ -8,12 +8,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in ChatUser.2.cs
+	#if REPEAT // built in ChatUser.Mapped.cs
 	[Table("tbChatUser", Schema="dbo")]
 	#endif
 	public partial class ChatUser
 	{
-		#if REPEAT // built in ChatUser.2.cs (as _NoncorporateNoncorporateFK)
+		#if REPEAT // built in ChatUser.Mapped.cs (as _NoncorporateNoncorporateFK)
 		private Noncorporate _NoncorporateFK;
 		#endif
 
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
 		private static string _SysDataSP = "ZZ_";
-		#if REPEAT // built in ChatUser.2.cs
+		#if REPEAT // built in ChatUser.Mapped.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 	
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 	
-		#if REPEAT // built in ChatUser.2.cs
+		#if REPEAT // built in ChatUser.Mapped.cs
 		public string _SelectSQL {
 			get {
 				return "SELECT * FROM [dbo].[tbChatUser] ";	
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 	
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
-		#if REPEAT // built in ChatUser.2.cs
+		#if REPEAT // built in ChatUser.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&","@").Replace("=","#").Replace("'","");
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 	
 	
 		//—————————————————————————————————————————
-		#if REPEAT // built in ChatUser.2.cs
+		#if REPEAT // built in ChatUser.Mapped.cs
 		public string ToStringUrl()
 		{
 			return  ToStringUrlParameters()
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
 		//—————————————————————————————————————————
-		#if REPEAT // built in ChatUser.2.cs
+		#if REPEAT // built in ChatUser.Mapped.cs
 		public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactContactFKs(string sqlFilter = "")
 		{
 			return await DTO.GarvaliaContact_X("[dbo].[ufnGarvaliaContact__SearchFilter](" + SysUser.Current.EntryID + ", '', 'EntryID=" + this.EntryID + SqlLiteralText(sqlFilter) + "')");
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
 
 		//———————————————————
-		#if REPEAT // built in ChatUser.2.cs
+		#if REPEAT // built in ChatUser.Mapped.cs
 		[InverseProperty("ChatUserNoncorporateFKs")]
 		[ForeignKey("NoncorporateFK")]
 		public virtual Noncorporate NoncorporateNoncorporateFK {

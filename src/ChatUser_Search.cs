@@ -6,12 +6,12 @@ namespace ErpWeb.Services.Models
 {
 	public partial class ChatUser_Search
 	{
-		#if REPEAT // built in ChatUser_Search.2.cs
+		#if REPEAT // built in ChatUser_Search.Criteria.cs
 		public ChatUser_Search() { }
 		#endif
 
 		private string _SysDataSP = "ZZ_";
-		#if REPEAT // built in ChatUser_Search.2.cs
+		#if REPEAT // built in ChatUser_Search.Criteria.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 	

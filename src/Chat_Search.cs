@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         {
             return "\"" + (name ?? "").Replace("\"", "\"\"") + "\"";
         }
-        #if REPEAT // built in Chat_Search.2.cs
+        #if REPEAT // built in Chat_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SentChatFK_1 { get; set; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in Chat_Search.2.cs
+        #if REPEAT // built in Chat_Search.Criteria.cs
         public string Search()
         {
             return "DECLARE @return_value Int "+

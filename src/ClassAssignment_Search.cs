@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ClassAssignment_Search
     {
-        #if REPEAT // built in ClassAssignment_Search.2.cs
+        #if REPEAT // built in ClassAssignment_Search.Criteria.cs
         private string sysDataSP = "[clsSchoolCourse_or_tbSchoolCourse_Sys_0_Sp100]";
         public string SysDataSP
         {
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 	
                     "";
         }
-        #if REPEAT // built in ClassAssignment_Search.2.cs
+        #if REPEAT // built in ClassAssignment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SchoolCourseFK_1 { get; set; }

@@ -18,91 +18,91 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EntryID
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
         /// <summary>
         /// ClassAwardedName
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string ClassAwardedName { get; set; }
         #endif
 
         /// <summary>
         /// AlternativeName
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string AlternativeName { get; set; }
         #endif
 
         /// <summary>
         /// CreatedBy
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
 
         /// <summary>
         /// CreatedOn
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
         /// <summary>
         /// UpdatedBy
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
 
         /// <summary>
         /// UpdatedOn
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
         /// <summary>
         /// IsDeleted
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
         /// <summary>
         /// SysRowVersion
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
         /// <summary>
         /// Name of the data service
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         private static string SysDataSP = "SysDataSet";
         #endif
 
         /// <summary>
         /// _ModelName
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string _ModelName { get { return "ClassAwarded"; } }
         #endif
 
         /// <summary>
         /// _TableName
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string _TableName { get { return "tbClassAwarded"; } }
         #endif
 
         /// <summary>
         /// Select Sql
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string _SelectSQL { get { return "select * FROM tbClassAwarded "; } }
         #endif
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToStringJson
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             // The replace order matters: "&" becomes ", " and ":" becomes ": " before "=" becomes
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         /// Important each NoncorporateQualification has to have this ClassAwarded as its parent/FK/Master/Header
         /// A ClassAwarded can have many  NoncorporateQualificationClassAwardedFK.
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public virtual async Task<ICollection<NoncorporateQualification>> NoncorporateQualificationClassAwardedFKs( string sqlFilter="")
         {
             // sqlFilter goes to Read unchanged and alone decides which rows return. The "as" cast
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         /// Important each Qualification has to have this ClassAwarded as its parent/FK/Master/Header
         /// A ClassAwarded can have many  QualificationClassAwardedFK.
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public virtual async Task<ICollection<Qualification>> QualificationClassAwardedFKs( string sqlFilter="")
         {
             // sqlFilter goes to Read unchanged. The "as" cast yields null when Read's result is
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Url for Data Services
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // User and SessionID become "0" when missing from the session. Paging numbers are
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Url for Data Services
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             // Only session, search and id are sent. All four Row methods produce the same URL for
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Url for Data Services
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             // This URL is the same as RowFirst's for the same id and search.
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Url for Data Services
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             // This URL is the same as RowFirst's for the same id and search.
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Url for Data Services
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             // This URL is the same as RowFirst's for the same id and search.

@@ -12,56 +12,56 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EntryID_1
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public int? EntryID_1 { get; set; }
         #endif
 
         /// <summary>
         /// ClassAwardedName_1
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string ClassAwardedName_1 { get; set; }
         #endif
 
         /// <summary>
         /// AlternativeName_1
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string AlternativeName_1 { get; set; }
         #endif
 
         /// <summary>
         /// EntryID_2
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public int? EntryID_2 { get; set; }
         #endif
 
         /// <summary>
         /// ClassAwardedName_2
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string ClassAwardedName_2 { get; set; }
         #endif
 
         /// <summary>
         /// AlternativeName_2
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string AlternativeName_2 { get; set; }
         #endif
 
         /// <summary>
         /// Name of the data service
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         private string SysDataSP = "SysDataSet";
         #endif
 
         /// <summary>
         /// Search
         /// </summary>
-        #if REPEAT // built in ErpWeb.Services.3.cs
+        #if REPEAT // built in ClassAwarded.Mapped.cs
         public string Search()
         {
             // A null criterion adds no parameter, so a search object with nothing set sends only

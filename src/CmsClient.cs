@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CmsClient.2.cs
+    #if REPEAT // built in CmsClient.Mapped.cs
     [Table(@"tbCmsClient", Schema = @"dbo")]
     #endif
     public partial class CmsClient
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             get { return @"SELECT * FROM [dbo].[fnCmsClient](@UserEntryID, @SessionID)"; }
         }
 
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         public override String ToString() {
             return ToStringUrlParameters().Replace("'NULL'", "NULL").Replace("ID: ", "?ID=").Replace("'", "");
         }
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 + "&_SearchOr=";
         }
 
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         public String ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?ID=", "").Replace("&_SearchOr=", "").Replace("'", "");
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         // Init
         private Customer __CustomerCustomerFK;
         // GET
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("CmsClientCustomerFKs")]
 
@@ -77,19 +77,19 @@ namespace ErpWeb.Services.Models
         #endif
 
         // GET ALL
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsClientFKs(String sqlFilter = "") {
             return await DTO.CmsHtml_XAsync(" WHERE (CmsClientFK = " + this.EntryID + ")" + sqlFilter);
         }
         #endif
         // GET ALL
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         public virtual async Task<ICollection<CmsSite>> CmsSiteCmsClientFKs(String sqlFilter = "") {
             return await DTO.CmsSite_XAsync(" WHERE (CmsClientFK = " + this.EntryID + ")" + sqlFilter);
         }
         #endif
         // GET ALL
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsClientFKs(String sqlFilter = "") {
             return await DTO.CmsValue_XAsync(" WHERE (CmsClientFK = " + this.EntryID + ")" + sqlFilter);
         }
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Metods
-        #if REPEAT // built in CmsClient.2.cs
+        #if REPEAT // built in CmsClient.Mapped.cs
         public static String SysDataSP { private get; set; } = "dbo.spCmsClient";
         #endif
 

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CmsFile.3.cs
+    #if REPEAT // built in CmsFile.Mapped.cs
     [Table(@"tbCmsFile", Schema = @"dbo")]
     #endif
     public partial class CmsFile
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             get { return @"SELECT * FROM [dbo].[fnCmsFile](@UserEntryID, @SessionID)"; }
         }
 
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public override String ToString() {
             return ToStringUrlParameters().Replace("'NULL'", "NULL").Replace("ID: ", "?ID=").Replace("'", "");
         }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public String ToStringUrlParameters(Boolean withParents = false)
         {
             return ""
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public String ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?ID=", "").Replace("&_SearchOr=", "").Replace("'", "");
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         // Init
         private CmsSite __CmsSiteCmsSiteFK;
         // GET
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         [ForeignKey("CmsSiteFK")]
         [InverseProperty("CmsFileCmsSiteFKs")]
         public virtual CmsSite CmsSiteCmsSiteFK
@@ -78,13 +78,13 @@ namespace ErpWeb.Services.Models
         #endif
 
         // GET ALL
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsFileFKs(String sqlFilter = "") {
             return await DTO.CmsHtml_XAsync(" WHERE (CmsFileFK = " + this.EntryID + ")" + sqlFilter);
         }
         #endif
         // GET ALL
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsFileFKs(String sqlFilter = "") {
             return await DTO.CmsValue_XAsync(" WHERE (CmsFileFK = " + this.EntryID + ")" + sqlFilter);
         }
@@ -93,11 +93,11 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Metods
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public static String SysDataSP { private get; set; } = "dbo.spCmsFileLIVE";
         #endif
 
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public static String ALL(String search = "", Int32 pageNo = 1, Int32 pageSize = 25)
             => @"EXEC " + SysDataSP
             + @" @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'"
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             + @",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in CmsFile.3.cs
+        #if REPEAT // built in CmsFile.Mapped.cs
         public static String RowFirst(Int32 id, String search = "")
             => @"EXEC " + SysDataSP
             + @" @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'"

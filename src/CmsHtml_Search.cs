@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         public DateTime? StopDisplay_2 { get; set; }
 
         private string sSysDataSP = "CmsHtmlListSearch";
-        #if REPEAT // built in CmsFile.2.cs
+        #if REPEAT // built in CmsFile.CmsHtml.cs
         public string SysDataSP
         {
             private get { return sSysDataSP; }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in CmsFile.2.cs
+        #if REPEAT // built in CmsFile.CmsHtml.cs
         public string Search()
         {
             return 

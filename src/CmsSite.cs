@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Webite relating to the client's content management system.
     /// </summary>
-	#if REPEAT // built in CmsSite.2.cs
+	#if REPEAT // built in CmsSite.Mapped.cs
 	[Table("tbCmsSite", Schema = "dbo")]
 	#endif
     public partial class CmsSite // TABLE:tbCmsSite
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #region Columns
 
         #region Content Management
-        #if REPEAT // built in CmsSite.2.cs
+        #if REPEAT // built in CmsSite.Mapped.cs
         public int EntryID { get; set; } // garvalia PK
 		public int CmsClientFK { get; set; }
 		public string SiteName { get; set; }
@@ -56,14 +56,14 @@ namespace ErpWeb.Services.Models
         {
             get { return "SELECT * FROM tbCmsSite"; }
         }
-        #if REPEAT // built in CmsSite.2.cs
+        #if REPEAT // built in CmsSite.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("\\", "\\\\").Replace(",", "").Replace("&nbsp;", "");
         }
         #endif
 
-        #if REPEAT // built in CmsSite.2.cs
+        #if REPEAT // built in CmsSite.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace(",", "").Replace("&", @""",""").Replace("=", @""":""").Replace(@""":""" + @""",""", @""":""");
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         CmsClient _CmsClientCmsClientFK = null;
         #region Children
 
-        #if REPEAT // built in CmsSite.2.cs
+        #if REPEAT // built in CmsSite.Mapped.cs
         public virtual async Task<ICollection<CmsFile>> CmsFileCmsSiteFKs(string sqlFilter = "")
         {
             var tableChildren = new CmsFile();

@@ -10,28 +10,28 @@ namespace ErpWeb.Services.Models
     [Table("tbCmsValueAttachment", Schema = "dbo")]
     public partial class CmsValueAttachment
     {
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public CmsValueAttachment() { }
         public string _ModelName { get { return "CmsValueAttachment"; } }
         public string _TableName { get { return "tbCmsValueAttachment"; } }
         public string _SelectSQL { get { return "exec dbo.spCmsValueAttachment_Search"; } }
         #endif
 
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(": -", ":-").Replace(", +", ",+").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public string ToStringJson(bool withParents=true)
         {
             return ToStringUrlParameters(withParents).Replace(": -", ":-").Replace(", +", ",+").Replace("=", ":").Replace("&", ",").Replace("EntryID:", "{\"EntryID\":");
         }
         #endif
 
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents= false)
         {
             return  (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "")
@@ -53,14 +53,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&EntryID:", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         [InverseProperty("CmsValueAttachmentCmsValueFKs")]
         [ForeignKey("CmsValueFK")]
         public virtual CmsValue CmsValueCmsValueFK
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         private CmsValue _CmsValueCmsValueFK;
         #endif
 
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("CmsValueAttachmentAttachmentTypes")]
         public virtual CmsValueAttachmentType CmsValueAttachmentTypeAttachmentType
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Value of SQL Function/Stored Procedure Name that Returns Result-Set.
         /// </summary>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public static string SysDataSP { set; private get; } = "dbo.sp4_CmsValueAttachment_X";
         #endif
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
         /// <param name="pageNo">Page number to return</param>
         /// <param name="pageSize">Number of rows per page</param>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         /// Builds the statement that retrieves the FIRST row, passing id as Param1.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// Builds the statement that retrieves the LAST row, passing id as Param2.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         /// Builds the statement that retrieves the previous row relative to id, passed as Param3.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         /// Builds the statement that retrieves the next row relative to id, passed as Param4.
         /// </summary>
         /// <param name="search">Enter column=value OR param=value pairs e.g surname=*Smith*</param>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP

@@ -5,14 +5,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Value of SQL Function/Stored Procedure Name that Returns Result-Set.
         /// </summary>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public string SysDataSP { set; private get; } = "dbo.sp4_CmsValueAttachment_X";
         #endif
 
         /// <summary>
         /// Builds the exec statement for SysDataSP with the session values and every filter that is set.
         /// </summary>
-        #if REPEAT // built in CmsValueAttachment.2.cs
+        #if REPEAT // built in CmsValueAttachment.Mapped.cs
         public string Search()
         {
             return "exec " + SysDataSP

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     public static partial class Common
     {
 
-#if REPEAT // built in ErpWeb/Services/Shared/GenericCompareOperator.cs
+#if REPEAT // built in ErpWeb/Services/Models/GenericCompareOperator.cs
         public enum GenericCompareOperator
         {
             GreaterThan,

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             return null;
         }
 
-        #if REPEAT // built in CommonBusinessLogic.2.cs
+        #if REPEAT // built in CommonBusinessLogic.LoginUserData.cs
         public static async Task<List<Noncorporate>> CreateNewNoncorporateForLogin(int UserID)
         {
             return null;
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             return null;
         }
 
-        #if REPEAT // built in CommonBusinessLogic.2.cs
+        #if REPEAT // built in CommonBusinessLogic.LoginUserData.cs
         public static async Task<string> GetUserEmail()
         {
             string currentUser = await MyCode.Utils.GetCurrentUser();
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             else return false;
         }
 
-        #if REPEAT // built in CommonBusinessLogic.3.cs
+        #if REPEAT // built in CommonBusinessLogic.CustomerChecks.cs
         public static async Task ValidateCorporate(Corporate cc)
         {
         }
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in CommonBusinessLogic.3.cs
+        #if REPEAT // built in CommonBusinessLogic.CustomerChecks.cs
         public static async Task ValidateCustomer(Customer cc, bool WithBankAccount)
         {
         }
@@ -375,7 +375,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in CommonBusinessLogic.4.cs
+        #if REPEAT // built in CommonBusinessLogic.ContactAndEmployeeChecks.cs
         public static async Task ValidateCustomer(this Customer cc)
         {
         }
@@ -510,7 +510,7 @@ namespace ErpWeb.Services.Models
             return null;
         }
 
-        #if REPEAT // built in CommonBusinessLogic.6.cs
+        #if REPEAT // built in CommonBusinessLogic.EmployeeProfile.cs
         public static async Task<Employee> GetEmployeeForUser(int userId = -1)
         {
 

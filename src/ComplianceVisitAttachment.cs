@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region Model
-    #if REPEAT // built in ComplianceVisitAttachment.2.cs
+    #if REPEAT // built in ComplianceVisitAttachment.Mapped.cs
     [Table("tbComplianceVisitAttachment", Schema = "dbo")]
     #endif
     public partial class ComplianceVisitAttachment
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in ComplianceVisitAttachment.2.cs
+        #if REPEAT // built in ComplianceVisitAttachment.Mapped.cs
         [Display(Name = "Id")]
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -43,19 +43,19 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Filename")]
         public string Filename { get; set; }
 
-        #if REPEAT // built in ComplianceVisitAttachment.2.cs
+        #if REPEAT // built in ComplianceVisitAttachment.Mapped.cs
         [Display(Name = "File Size")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? FileSize { get; set; }
         #endif
 
-        #if REPEAT // built in ComplianceVisitAttachment.2.cs
+        #if REPEAT // built in ComplianceVisitAttachment.Mapped.cs
         [MaxLength(150)]
         [Display(Name = "Mime Type")]
         public string MimeType { get; set; }
         #endif
 
-        #if REPEAT // built in ComplianceVisitAttachment.2.cs
+        #if REPEAT // built in ComplianceVisitAttachment.Mapped.cs
         [MaxLength(150)]
         [Display(Name = "Notes")]
         public string Notes { get; set; }

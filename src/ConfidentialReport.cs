@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Threading.Tasks;
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in ConfidentialReport.2.cs
+    #if REPEAT // built in ConfidentialReport.Mapped.cs
     [Table("tbConfidentialReport", Schema = "dbo")]
     #endif
     public partial class ConfidentialReport
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         private TypeOfConfidentialReport typeOfConfidentialReport;
         private static string _SysDataSP = "[spConfidentialReport_GetData] ";
 
-        #if REPEAT // built in ConfidentialReport.2.cs
+        #if REPEAT // built in ConfidentialReport.Mapped.cs
         public string _ModelName { get { return "ConfidentialReport"; } }
         public string _TableName { get { return "tbConfidentialReport"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbConfidentialReport]"; } }
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ConfidentialReport.2.cs
+        #if REPEAT // built in ConfidentialReport.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @SearchField=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @SearchField=" + Utils.valNull(search) + ", @ColumnNameNoIsSet='EntryID', @Value=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @SearchField=" + Utils.valNull(search) + ", @GreaterThanOrLessThanColumn=-1, @Value=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

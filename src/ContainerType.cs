@@ -14,23 +14,23 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  #if REPEAT // built in ContainerType.2.cs
+  #if REPEAT // built in ContainerType.Mapped.cs
   [Table("tbContainerType", Schema = "dbo")]
   #endif
   public partial class ContainerType
   {
 
 		#region Database Model
-		#if REPEAT // built in ContainerType.2.cs
+		#if REPEAT // built in ContainerType.Mapped.cs
 		static string SysDataSP = "dbo.spContainerType_SysData";
 		#endif
 
-		#if REPEAT // built in ContainerType.2.cs
+		#if REPEAT // built in ContainerType.Mapped.cs
 		[JsonIgnore]
 		public string _ModelName { get { return "ContainerType";  }}
 		#endif
 		
-		#if REPEAT // built in ContainerType.2.cs
+		#if REPEAT // built in ContainerType.Mapped.cs
 		[JsonIgnore]
 		public string _TableName { get { return "tbContainerType"; } }
 		#endif
@@ -193,21 +193,21 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region Converters
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public override string ToString()
     {
       return this.ToStringUrlParameters().Replace("','", "").Replace("?", "").Replace("&", "");      
     }
     #endif
 
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public string ToStringJson(bool withParents = true)
     {
       return ToStringUrlParameters(withParents).Replace("','", "").Replace("?", "").Replace("&", "<>").Replace("=", "&:").Replace("<>", ",");
     }
     #endif
 
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false)
     {      
       return "?"
@@ -226,14 +226,14 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "").Replace("&", "");
     }
     #endif
 
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public async virtual Task<ICollection<ContainerTypeAttachment>> ContainerTypeAttachmentContainerTypeFKs(string sqlFilter = "")
     {
       ICollection<ContainerTypeAttachment> Collection = await DTO.ContainerTypeAttachment.LiveCollection(sqlWhere:"ContainerTypeFK = " + EntryID.ToString(), sqlFilter: sqlFilter);
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public async virtual Task<ICollection<Shipment>> ShipmentContainerTypeFKs(string sqlFilter = "")
     {
       ICollection<Shipment> Collection = await DTO.Shipment.LiveCollection(sqlWhere:"ContainerTypeFK = " + EntryID.ToString(), sqlFilter: sqlFilter);
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region Static Methods
-    #if REPEAT // built in ContainerType.2.cs
+    #if REPEAT // built in ContainerType.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
     public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'FIRST', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'LAST', " + id.ToString(CultureInfo.InvariantCulture); }

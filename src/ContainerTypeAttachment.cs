@@ -13,14 +13,14 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  #if REPEAT // built in ContainerTypeAttachment.2.cs
+  #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
   [Table("tbContainerTypeAttachment", Schema = "dbo")]
   #endif
   public partial class ContainerTypeAttachment
   {
 
 		#region Database Model
-		#if REPEAT // built in ContainerTypeAttachment.2.cs
+		#if REPEAT // built in ContainerTypeAttachment.Mapped.cs
 		static string SysDataSP = "dbo.spContainerTypeAttachment_SysData";
 		#endif
 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 
     #region Converters
 
-    #if REPEAT // built in ContainerTypeAttachment.2.cs
+    #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
     private ContainerType _ContainerTypeContainerTypeFK = null;
     [ForeignKey("ContainerTypeFK")]
     [InverseProperty("ContainerTypeAttachmentContainerTypeFKs")]
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-		#if REPEAT // built in ContainerTypeAttachment.2.cs
+		#if REPEAT // built in ContainerTypeAttachment.Mapped.cs
 		private ContainerTypeAttachmentType _ContainerTypeAttachmentTypeAttachmentType = null;
     [ForeignKey("AttachmentType")]
     [InverseProperty("ContainerTypeAttachmentAttachmentTypes")]
@@ -262,14 +262,14 @@ namespace ErpWeb.Services.Models
     }
 		#endif
 
-    #if REPEAT // built in ContainerTypeAttachment.2.cs
+    #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
     public string ToStringJson(bool withParents = true)
     {
       return ToStringUrlParameters(withParents).Replace("','", "").Replace("?", "").Replace("&", "<>").Replace("=", "&:").Replace("<>", ",");
     }
     #endif
 
-    #if REPEAT // built in ContainerTypeAttachment.2.cs
+    #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false)
     {      
       return "?"
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in ContainerTypeAttachment.2.cs
+    #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "").Replace("&", "");
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region Static Methods
-    #if REPEAT // built in ContainerTypeAttachment.2.cs
+    #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
     public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'FIRST', " + id.ToString(CultureInfo.InvariantCulture); }
     public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 'LAST', " + id.ToString(CultureInfo.InvariantCulture); }

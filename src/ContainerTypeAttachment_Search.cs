@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     public partial class ContainerTypeAttachment_Search
     {
 
-		#if REPEAT // built in ContainerTypeAttachment.2.cs
+		#if REPEAT // built in ContainerTypeAttachment.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? ContainerTypeFK_1 { get; set; }
 		public string Filename_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         private string _SelectSQL = "exec @SQLToRun=@SelectSQL, @wc='tbContainerTypeAttachment_Select'";
 
-        #if REPEAT // built in ContainerTypeAttachment.2.cs
+        #if REPEAT // built in ContainerTypeAttachment.Mapped.cs
         public string Search()
         {
             string search = "";

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
   {
 
     #region Properties
-		#if REPEAT // built in ContainerType.2.cs
+		#if REPEAT // built in ContainerType.Mapped.cs
 		string SysDataSP = "dbo.spContainerType_SysData";
 		#endif
 

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in ContractAward.2.cs
+	#if REPEAT // built in ContractAward.Mapped.cs
 	[Table("tbContractAward", Schema = "dbo")]
 	#endif
 	public partial class ContractAward
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		}
 		#region props
 		
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public int EntryID { get; set; }
 		public int? ParentFK { get; set; }
 		public string ContractName { get; set; }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 		
 		#region foreign key reference properties
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		private ContractAward _ContractAwardParentFK;
 		private ContractAwardType _ContractAwardTypeContractAwardTypeFK;
 		private Customer _CustomerAwardedBy;
@@ -56,20 +56,20 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 		
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public string _ModelName { get { return "ContractAward"; } }
 		public string _TableName { get { return "tbContractAward"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbContractAward ORDER BY EntryID"; } }
 		#endif
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("=", ":").Replace("&", "");
 		}
 		#endif
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public string ToStringJson(Boolean withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":").Replace("&", ", ").Replace("EntryID", "id").Replace("Descr", "text");
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -173,36 +173,36 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		private static string _SysDataSP = "SysData";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @Search=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @Search=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @Search=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in ContractAward.2.cs
+		#if REPEAT // built in ContractAward.Mapped.cs
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @Search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

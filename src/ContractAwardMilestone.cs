@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ContractAwardMilestone.2.cs
+    #if REPEAT // built in ContractAwardMilestone.Mapped.cs
     [Table("tbContractAwardMilestone", Schema = "dbo")]
     #endif
     public partial class ContractAwardMilestone
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public string _ModelName { get { return "ContractAwardMilestone"; } }
         public string _TableName { get { return "tbContractAwardMilestone"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbContractAwardMilestone"; } }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("\r\n", "").Replace("'", "\\'").Replace("&", "\\&");
@@ -48,21 +48,21 @@ namespace ErpWeb.Services.Models
                 + "}";
         }
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<JobContractPayment>> JobContractPaymentContractAwardMilestoneFKs(string sqlFilter = "")
         {
             return DTO.JobContractPayment_X("SELECT * FROM tbJobContractPayment WHERE tbJobContractPayment.ContractAwardMilestoneFK = " + this.EntryID + sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public static string SysDataSP { private get; set; } = "dbo.Erp_API__WMTX_Data";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -70,28 +70,28 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'First', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'Last', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'Previous', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ContractAwardMilestone.2.cs
+        #if REPEAT // built in ContractAwardMilestone.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'Next', " + id.ToString(CultureInfo.InvariantCulture);

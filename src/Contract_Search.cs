@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class Contract_Search
 	{
-		#if REPEAT // built in Contract_Search.2.cs
+		#if REPEAT // built in Contract_Search.Criteria.cs
 		public string Search()
 		{ 
 			return " EXEC " + SysDataSP

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         int? _IncorporationCountry;
 
-        #if REPEAT // built in Corporate.2.cs
+        #if REPEAT // built in Corporate.Children.Births-CorporateIndustryClassification.cs
         static string SysDataSP = Config.SPTableFunPrefix + nameof(Corporate) + "_X";
         #endif
 

@@ -10,20 +10,20 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in CorporateAttachment.2.cs
+#if REPEAT // built in CorporateAttachment.Mapped.cs
 [Table("tbCorporateAttachment",Schema="dbo")]
 #endif
 public partial class CorporateAttachment
 {
 	#region Fields and Properties Declaration
 
-	#if REPEAT // built in CorporateAttachment.2.cs
+	#if REPEAT // built in CorporateAttachment.Mapped.cs
 	public string _ModelName { get { return @"CorporateAttachment"; } }
 	public string _TableName { get { return @"tbCorporateAttachment"; } }
 	public string _SelectSQL { get { return @"XtbSQL(340214)"; } }
 	#endif
 	
-	#if REPEAT // built in CorporateAttachment.2.cs
+	#if REPEAT // built in CorporateAttachment.Mapped.cs
 	public int EntryID { get; set; }
 	public int CorporateFK { get; set; }
 	public string Filename { get; set; }
@@ -41,7 +41,7 @@ public partial class CorporateAttachment
 	#endif
 	public string SysRefTableName { get; set; }
 
-	#if REPEAT // built in CorporateAttachment.2.cs
+	#if REPEAT // built in CorporateAttachment.Mapped.cs
 	private Corporate _CorporateCorporateFK;
 	private CorporateAttachmentType _CorporateAttachmentTypeAttachmentType;
 	#endif

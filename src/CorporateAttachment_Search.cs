@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CorporateAttachment_Search
     {
-        #if REPEAT // built in CorporateAttachment.2.cs
+        #if REPEAT // built in CorporateAttachment.Mapped.cs
         string SysDataSP = "RBg2PG3H86g";
         #endif
 

@@ -10,12 +10,12 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in CorporateFinancial.2.cs
+	#if REPEAT // built in CorporateFinancial.Mapped.cs
 	[Table("tbCorporateFinancial", Schema = "dbo")]
 	#endif
     public partial class CorporateFinancial
 	{
-        #if REPEAT // built in CorporateFinancial.2.cs
+        #if REPEAT // built in CorporateFinancial.Mapped.cs
         private static string SysDataSP = "";
         #endif
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in CorporateFinancial.2.cs
+        #if REPEAT // built in CorporateFinancial.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -89,14 +89,14 @@ namespace ErpWeb.Services.Models
         #endif
         //end _SelectSQL
 
-        #if REPEAT // built in CorporateFinancial.2.cs
+        #if REPEAT // built in CorporateFinancial.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(">=", "=").Replace(";", "&").Replace("\"","");
         }
         #endif
 
-        #if REPEAT // built in CorporateFinancial.2.cs
+        #if REPEAT // built in CorporateFinancial.Mapped.cs
         public string ToStringJson(bool withParents=true)
         {
             return (this.ToStringUrlParameters(withParents)).Replace(">=", "=").Replace(";", "&").Replace("&lt;", "<").Replace("<>", ">").Replace("'","`");
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
 
         //string linking to Url Pagination CRUDL
-        #if REPEAT // built in CorporateFinancial.2.cs
+        #if REPEAT // built in CorporateFinancial.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(";", "").Replace("EntryID=","").Replace("\"","");
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		}
 		//object children
 
-        #if REPEAT // built in CorporateFinancial.2.cs
+        #if REPEAT // built in CorporateFinancial.Mapped.cs
         public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsCorporateFinancialFKs(string sqlFilter="") {
             return await CorporateFinancialDetails.CorporateFinancialDetailss_X("Where _Corporate_Financial_Details.CorporateFinancialFK = " + EntryID.ToString() + " " + sqlFilter);
         }

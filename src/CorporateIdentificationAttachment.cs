@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
 	// tbCorporateIdentificationAttachment
-	#if REPEAT // built in CorporateIdentificationAttachment.2.cs
+	#if REPEAT // built in CorporateIdentificationAttachment.Mapped.cs
 	[Table("tbCorporateIdentificationAttachment", Schema = "dbo")]
 	#endif
 	public partial class CorporateIdentificationAttachment
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
+		#if REPEAT // built in CorporateIdentificationAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ("/" + _TableName + "/CorporateIdentificationAttachment.cshtml?") +
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
+		#if REPEAT // built in CorporateIdentificationAttachment.Mapped.cs
 		public string _ModelName { get { return "CorporateIdentificationAttachment"; } }
 		public string _TableName { get { return "tbCorporateIdentificationAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbCorporateIdentificationAttachment] WHERE "; } }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 				return _CorporateIdentificationCorporateIdentificationFK ?? (_CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM [dbo].[FCorporateIdentification] (" + CorporateIdentificationFK.ToString() + ")").FirstOrDefault());
 			}
 		}
-		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
+		#if REPEAT // built in CorporateIdentificationAttachment.Mapped.cs
 		private CorporateIdentification _CorporateIdentificationCorporateIdentificationFK;
 		#endif
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 				return _CorporateIdentificationAttachmentTypeAttachmentType ?? (_CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM [dbo].[FCorporateIdentificationAttachmentType] (" + AttachmentType.ToString() + ")").FirstOrDefault());
 			}
 		}
-		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
+		#if REPEAT // built in CorporateIdentificationAttachment.Mapped.cs
 		private CorporateIdentificationAttachmentType _CorporateIdentificationAttachmentTypeAttachmentType;
 		#endif
 		#endregion ParentTables

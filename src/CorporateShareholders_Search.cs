@@ -11,11 +11,11 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class CorporateShareholders_Search
     {
-        #if REPEAT // built in CorporateShareholders_Search.2.cs
+        #if REPEAT // built in CorporateShareholders_Search.Criteria.cs
         string SysDataSP = "tbCorporateShareholders" ;
         #endif
 
-        #if REPEAT // built in CorporateShareholders_Search.2.cs
+        #if REPEAT // built in CorporateShareholders_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CorporateFK_1 { get; set; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in CorporateShareholders_Search.2.cs
+        #if REPEAT // built in CorporateShareholders_Search.Criteria.cs
         public string Search()
         {
             // Only non-null bounds are appended, each prefixed with "&", so an all-null search

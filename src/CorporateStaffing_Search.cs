@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in CorporateStaffing_Search.2.cs
+        #if REPEAT // built in CorporateStaffing_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" +

@@ -12,7 +12,7 @@ public partial class Corporate_Search
     public const string _SELECT = "* FROM tbCorporate";
 	#region Private Search Properties
 
-	#if REPEAT // built in Corporate_Search.2.cs
+	#if REPEAT // built in Corporate_Search.Criteria.cs
 	public Int32? EntryID_1 { get; set; }
 	public Int32? EntryID_2 { get; set; }
 	public string CorporateFullName_1 { get; set; }
@@ -59,7 +59,7 @@ public partial class Corporate_Search
 	{
 	}
 	
-    #if REPEAT // built in Corporate_Search.2.cs
+    #if REPEAT // built in Corporate_Search.Criteria.cs
     public string Search()
     {
 		return

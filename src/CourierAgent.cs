@@ -7,7 +7,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CourierAgent.2.cs
+    #if REPEAT // built in CourierAgent.Mapped.cs
     [Table("tbCourierAgent", Schema = "dbo")]
     #endif
     public partial class CourierAgent
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         /// To convert current Model to UrlParameter (Query String).
         /// </summary>
         /// <returns>String.</returns>
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return "&" +
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         /// <returns>
         /// System.String.
         /// </returns>
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace(@"=", "");
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         [InverseProperty("CourierAgentNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         Noncorporate _NoncorporateNoncorporateFK;
         #endif
 
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         [InverseProperty("CourierAgentCoverageStreetFKs")]
         [ForeignKey("CoverageStreetFK")]
         public virtual AddressStreet AddressStreetCoverageStreetFK
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         AddressStreet _AddressStreetCoverageStreetFK;
         #endif
 
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         [InverseProperty("CourierAgentCourierServiceProviderFKs")]
         [ForeignKey("CourierServiceProviderFK")]
         public virtual CourierServiceProvider CourierServiceProviderCourierServiceProviderFK
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         CourierServiceProvider _CourierServiceProviderCourierServiceProviderFK;
         #endif
 
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         [InverseProperty("CourierAgentAgentRoleFKs")]
         [ForeignKey("AgentRoleFK")]
         public virtual AgentRole AgentRoleAgentRoleFK
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         AgentRole _AgentRoleAgentRoleFK;
         #endif
 
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         [InverseProperty("CourierAgentCoverageTownFKs")]
         [ForeignKey("CoverageTownFK")]
         public virtual AddressTown AddressTownCoverageTownFK
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         AddressTown _AddressTownCoverageTownFK;
         #endif
 
-        #if REPEAT // built in CourierAgent.2.cs
+        #if REPEAT // built in CourierAgent.Mapped.cs
         [InverseProperty("CourierAgentCourierCustomerFKs")]
         [ForeignKey("CourierCustomerFK")]
         public virtual CourierCustomer CourierCustomerCourierCustomerFK

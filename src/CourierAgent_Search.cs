@@ -3,11 +3,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class CourierAgent_Search
     {
-        #if REPEAT // built in CourierAgent_Search.2.cs
+        #if REPEAT // built in CourierAgent_Search.Criteria.cs
         string _SysDataSP = @"dbo.CourierAgent_";
         #endif
 
-        #if REPEAT // built in CourierAgent_Search.2.cs
+        #if REPEAT // built in CourierAgent_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         /// To get iRow1 to iRow2 filtered by search attributes.
         /// </summary>
         /// <returns></returns>
-        #if REPEAT // built in CourierAgent_Search.2.cs
+        #if REPEAT // built in CourierAgent_Search.Criteria.cs
         public string Search()
         {
             return SysDataSP + @"X " +

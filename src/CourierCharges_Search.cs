@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models {
     {
         string _sysDataSP = global::A.OTWB.B(220456);
 
-        #if REPEAT // built in CourierCharges_Search.2.cs
+        #if REPEAT // built in CourierCharges_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in CourierCharges_Search.2.cs
+        #if REPEAT // built in CourierCharges_Search.Criteria.cs
         public string Search( ) {
             return  global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +
                 ( !EntryID_1.HasValue ? global::A.OTWB.B(173) : global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull ( EntryID_1.ToString ( ), true ) ) +

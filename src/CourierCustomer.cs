@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in CourierCustomer.2.cs
+	#if REPEAT // built in CourierCustomer.Mapped.cs
 	[Table("tbCourierCustomer", Schema="dbo")]
 	#endif
 	public partial class CourierCustomer
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			get { return "tbCourierCustomer"; }
 		}
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT * FROM tbCourierCustomer WHERE"; }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 				.Replace("&", @"""}");
 		}
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return $"?"
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 				.Replace("?", "");
 		}
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("CourierCustomerCustomerFKs")]
 		public virtual Customer	 CustomerCustomerFK
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		[ForeignKey("ChatLoginFK")]
 		[InverseProperty("CourierCustomerChatLoginFKs")]
 		public virtual ChatLogin	 ChatLoginChatLoginFK
@@ -242,35 +242,35 @@ namespace ErpWeb.Services.Models
 		//
 
 		private static string _secret = "<secret>";
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in CourierCustomer.2.cs
+		#if REPEAT // built in CourierCustomer.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);

@@ -7,12 +7,12 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
 	
-	#if REPEAT // built in CourierCustomerLogin.2.cs
+	#if REPEAT // built in CourierCustomerLogin.Mapped.cs
 	[Table(@"tbCourierCustomerLogin", Schema = "dbo")]
 	#endif
 	public partial class CourierCustomerLogin
 	{
-		#if REPEAT // built in CourierCustomerLogin.2.cs
+		#if REPEAT // built in CourierCustomerLogin.Mapped.cs
 		public string _ModelName => "CourierCustomerLogin";
 		public string _TableName => "tbCourierCustomerLogin";
 		public string _SelectSQL => "select * from dbo.tbCourierCustomerLogin";
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 				.Replace("\", \"", ", ").Replace("\"", "'");
 		}
 
-		#if REPEAT // built in CourierCustomerLogin.2.cs
+		#if REPEAT // built in CourierCustomerLogin.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{" +
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		CourierCustomer _CourierCustomerFK;
 		
 		
-		#if REPEAT // built in CourierCustomerLogin.2.cs
+		#if REPEAT // built in CourierCustomerLogin.Mapped.cs
 		static string SysDataSP = "mc_DataSP";
 		#endif
 		

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CourierCustomer_Search
     { 
-        #if REPEAT // built in CourierCustomer_Search.2.cs
+        #if REPEAT // built in CourierCustomer_Search.Criteria.cs
         private string _SysDataSP = "dbo.spCourierCustomer" ;
         public CourierCustomer_Search() { }  
         public string SysDataSP { 
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 	    
-        #if REPEAT // built in CourierCustomer_Search.2.cs
+        #if REPEAT // built in CourierCustomer_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FullName_1 { get; set; }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
  
 
 
-        #if REPEAT // built in CourierCustomer_Search.2.cs
+        #if REPEAT // built in CourierCustomer_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in CourierEmail.2.cs
+	#if REPEAT // built in CourierEmail.Mapped.cs
 	[Table("tbCourierEmail", Schema="dbo")]
 	#endif
     public partial class CourierEmail {
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
 		#region references
 
-		#if REPEAT // built in CourierEmail.2.cs
+		#if REPEAT // built in CourierEmail.Mapped.cs
 		Customer _CustomerCustomerFK;
 		#endif
 
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
 		private static string _SysDataSP = "CourierEmail_DataSource";
 
-        #if REPEAT // built in CourierEmail.2.cs
+        #if REPEAT // built in CourierEmail.Mapped.cs
         public string _ModelName =>  typeof(CourierEmail).FullName ;
         public string _TableName => typeof(CourierEmail).GetCustomAttributes(typeof(TableAttribute), false).Length > 0 ? ((TableAttribute)typeof(CourierEmail).GetCustomAttributes(typeof(TableAttribute), false)[0]).Name : typeof(CourierEmail).FullName;
         #endif
@@ -87,20 +87,20 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 ";
 
 
-		#if REPEAT // built in CourierEmail.2.cs
+		#if REPEAT // built in CourierEmail.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("{","(").Replace("}",")").Replace("&", "");
 		}
 		#endif
 
-		#if REPEAT // built in CourierEmail.2.cs
+		#if REPEAT // built in CourierEmail.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{","(").Replace("}",")").Replace("CreatedOn=", "OTWTBP").Replace("UpdatedOn=", "OTWTEB").Replace("OTWTBPOTWTEB", "OTWTEBOTWTBP");
 		}
 		#endif
 
-		#if REPEAT // built in CourierEmail.2.cs
+		#if REPEAT // built in CourierEmail.Mapped.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return typeof(CourierEmail).FullName +"&EntryID=" + (EntryID>=1? EntryID.ToString() + "&": "EntryID&") +
@@ -117,7 +117,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 		}
 		#endif
 
-		#if REPEAT // built in CourierEmail.2.cs
+		#if REPEAT // built in CourierEmail.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace(typeof(CourierEmail).FullName ,"").Replace(" ", "").Replace("&", "");
@@ -127,7 +127,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 
 		#region children references
 
-		#if REPEAT // built in CourierEmail.2.cs
+		#if REPEAT // built in CourierEmail.Mapped.cs
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerCourierEmailFKs(string sqlFilter="")
 		{
 			return await DTO.CourierCustomer_X(" tbCourierCustomerCourierEmailFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
@@ -138,7 +138,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 
 		#region parent references
 
-    	#if REPEAT // built in CourierEmail.2.cs
+    	#if REPEAT // built in CourierEmail.Mapped.cs
     	[ForeignKey("CustomerFK")]
         [InverseProperty("CourierEmailCustomerFKs")]
 		public virtual Customer CustomerCustomerFK

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         [DataAnnotations.MaxLength(150)]
         public string Url_1 { get; set; }
 
-        #if REPEAT // built in 181_CourierServiceProvider.cs
+        #if REPEAT // built in CourierServiceProvider.cs
         public string SysDataSP { private get; set; } = "CourierServiceProvider_Search_1";
         #endif
 
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName="CourierCustomerFK_1", ErrorMessage="End value must be greater than or equal to start value", OperatorName=Common.GenericCompareOperator.GreaterThanOrEqual)]
         public int? CourierCustomerFK_2 { get; set; }
 
-        #if REPEAT // built in 181_CourierServiceProvider.cs
+        #if REPEAT // built in CourierServiceProvider.cs
         public string Search()
         {
             return string.Concat(new string[] { "EXEC [SP_REPLACE_ME] ", this.SysDataSP, ", @LoginEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "Int32"), ", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "Int32"), this.EntryID_1.HasValue ? (", @EntryID1=" + Utils.valNull(this.EntryID_1.ToString(), true)) : "", this.EntryID_2.HasValue ? (", @EntryID2=" + Utils.valNull(this.EntryID_2.ToString(), true)) : "", this.CustomerFK_1.HasValue ? (", @CustomerFK1=" + Utils.valNull(this.CustomerFK_1.ToString(), true)) : "", this.CustomerFK_2.HasValue ? (", @CustomerFK2=" + Utils.valNull(this.CustomerFK_2.ToString(), true)) : "", this.CoverageTownFK_1.HasValue ? (", @CoverageTownFK1=" + Utils.valNull(this.CoverageTownFK_1.ToString(), true)) : "", this.CoverageTownFK_2.HasValue ? (", @CoverageTownFK2=" + Utils.valNull(this.CoverageTownFK_2.ToString(), true)) : "", (this.Url_1 == null) ? "" : (", @Url1=" + Utils.valNull(this.Url_1, false)), this.CourierCustomerFK_1.HasValue ? (", @CourierCustomerFK1=" + Utils.valNull(this.CourierCustomerFK_1.ToString(), true)) : "", this.CourierCustomerFK_2.HasValue ? (", @CourierCustomerFK2=" + Utils.valNull(this.CourierCustomerFK_2.ToString(), true)) : "" });

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
     #region Table
 
-    #if REPEAT // built in CourierTeam.2.cs
+    #if REPEAT // built in CourierTeam.Mapped.cs
     [Table("tbCourierTeam", Schema = "dbo")]
     #endif
     public partial class CourierTeam
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         #region Foreign Key Declarations
 
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         private Corporate _CorporateCorporateFK = null;
         #endif
 
@@ -56,28 +56,28 @@ namespace ErpWeb.Services.Models
 
         #region Primary Key
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         public string _ModelName { get { return "CourierTeam"; } }
         public string _TableName { get { return "tbCourierTeam"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbCourierTeam "; } }
         #endif
 
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("?", "").Replace("=", ":").Replace("CourierTeam", "");
         }
         #endif
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&EntryID=" + (EntryID >= 1 ? "" + EntryID + "&" : "") +
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("&", "");
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         #region Proc Calls
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         private static string _SysDataSP = Properties.Settings.Default.ErpDb;
         #endif
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in CourierTeam.2.cs
+        #if REPEAT // built in CourierTeam.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + ReplaceQuote(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture) + "}')";

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class CourseAssignmentResult_Search
     {
-        #if REPEAT // built in CourseAssignmentResult_Search.2.cs
+        #if REPEAT // built in CourseAssignmentResult_Search.Criteria.cs
         public int? EntryID_1 { set; private get; }
         public int? EntryID_2 { set; private get; }
         public int? CourseAssignmentSubmittedFK_1 { set; private get; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         /// Searches the entities using the provided field values
         /// </summary>
         /// <returns>SQL string containing the where clause</returns>
-        #if REPEAT // built in CourseAssignmentResult_Search.2.cs
+        #if REPEAT // built in CourseAssignmentResult_Search.Criteria.cs
         public string Search()
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +

@@ -7,12 +7,12 @@ namespace ErpWeb.Services.Models
 {
     // Entity Model class
 
-    #if REPEAT // built in CourseAttachment.2.cs
+    #if REPEAT // built in CourseAttachment.Mapped.cs
     [Table("tbCourseAttachment", Schema="dbo")]
     #endif
     public partial class CourseAttachment
     {
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int CourseFK { get; set; }
         public string Filename { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         private Course _CourseCourseFK;
         private CourseAttachmentType _CourseAttachmentTypeAttachmentType;
         #endif
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         ///  The name of this model class, which can be used for accessing class attributes from its name.
         /// </summary>
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         public string _ModelName { get { return "CourseAttachment"; } }
         #endif
 
@@ -47,25 +47,25 @@ namespace ErpWeb.Services.Models
         /// <summary>
         ///  The MS SQL Server database source table name
         /// </summary>
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         public string _TableName { get { return "tbCourseAttachment"; } }
         #endif
 
         /// <summary>
         /// Select statement to gain access to this data in Microsoft SQL Server, when combined with conditional query
         /// </summary>
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbCourseAttachment]"; } }
         #endif
 
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "'").Replace("\\", "\\\\").Replace("\r\n", "");
         }
         #endif
 
-        #if REPEAT // built in CourseAttachment.2.cs
+        #if REPEAT // built in CourseAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("\\", "\\\\")

@@ -22,12 +22,12 @@ using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {
-   #if REPEAT // built in CourseProceedings.2.cs
+   #if REPEAT // built in CourseProceedings.Mapped.cs
    [Table("tbCourseProceedings", Schema = "dbo")]
    #endif
     public partial class CourseProceedings 
     {
-        #if REPEAT // built in CourseProceedings.2.cs
+        #if REPEAT // built in CourseProceedings.Mapped.cs
         public string _ModelName { get { return "CourseProceedings"; } }
         public string _TableName { get { return "tbCourseProceedings"; } }
         public string _SelectSQL { get { return "exec " + SysDataSP + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'" + "" + ", @EntryID={0}" + ", @c_EntryID={1}" + ", @c_SessionID={2}" +  "" + ", @CourseSchedulingFK={7}" + ", @TopicName='{8}'" + ", @Summary='{9}'" + ", @ProceedingDate='{15}'; "; } }
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
-        #if REPEAT // built in CourseProceedings.2.cs
+        #if REPEAT // built in CourseProceedings.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
@@ -94,14 +94,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourseProceedings.2.cs
+        #if REPEAT // built in CourseProceedings.Mapped.cs
         public virtual async Task<ICollection<CourseToDoList>> CourseToDoListCourseProceedingsFKs(string sqlFilter = "")
         {
             return await CourseToDoList_X(CourseToDoList._SelectSQL.Replace("{0}","-1") + CourseToDoList.SqlWhereCourseProceedingsFKs(sqlFilter, EntryID));
         }
         #endif
 
-        #if REPEAT // built in CourseProceedings.2.cs
+        #if REPEAT // built in CourseProceedings.Mapped.cs
         [ForeignKey("CourseSchedulingFK"), InverseProperty("CourseProceedingsCourseSchedulingFKs")]
         public virtual CourseScheduling CourseSchedulingCourseSchedulingFK { 
         get 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         } private CourseScheduling _CourseSchedulingCourseSchedulingFK;
         #endif
 
-        #if REPEAT // built in CourseProceedings.2.cs
+        #if REPEAT // built in CourseProceedings.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 )
         {
             return "exec " + SysDataSP

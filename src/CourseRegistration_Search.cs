@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CourseRegistration_Search
     {
-        #if REPEAT // built in CourseRegistration_Search.2.cs
+        #if REPEAT // built in CourseRegistration_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
@@ -25,13 +25,13 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourseRegistration_Search.2.cs
+        #if REPEAT // built in CourseRegistration_Search.Criteria.cs
         public CourseRegistration_Search()
         {
         }
         #endif
 
-        #if REPEAT // built in CourseRegistration_Search.2.cs
+        #if REPEAT // built in CourseRegistration_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CourseSchedulingFK_1 { get; set; }
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         public int? IcePaymentFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in CourseRegistration_Search.2.cs
+        #if REPEAT // built in CourseRegistration_Search.Criteria.cs
         string SysDataSP = "";
         #endif
     }

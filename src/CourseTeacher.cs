@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	using Newtonsoft.Json;
 	using System.Globalization;
 
-	#if REPEAT // built in CourseTeacher.2.cs
+	#if REPEAT // built in CourseTeacher.Mapped.cs
 	[Table("tbCourseTeacher", Schema = "dbo")]
 	#endif
 	public partial class CourseTeacher
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		public CourseTeacher()
 		{
 		}
-		#if REPEAT // built in CourseTeacher.2.cs
+		#if REPEAT // built in CourseTeacher.Mapped.cs
 		public string _ModelName { get { return "CourseTeacher"; } }
 		public string _TableName { get { return "tbCourseTeacher"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbCourseTeacher"; } }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in CourseTeacher.2.cs
+		#if REPEAT // built in CourseTeacher.Mapped.cs
 		[ForeignKey("SchoolCourseFK")]
 		[InverseProperty("CourseTeacherSchoolCourseFKs")]
 		virtual public SchoolCourse SchoolCourseSchoolCourseFK

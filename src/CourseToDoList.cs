@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models{
 /// The table mapping is for the data-annotation attributes. The reads below go through stored
 /// procedures and the view.
 /// </summary>
-#if REPEAT // built in CourseToDoList.2.cs
+#if REPEAT // built in CourseToDoList.Mapped.cs
 [Table("tbCourseToDoList",Schema = "dbo")]
 #endif
 public partial class CourseToDoList    {
@@ -18,7 +18,7 @@ public partial class CourseToDoList    {
   /// This is the stored-procedure name used in every request built below, and it is written inside
   /// brackets as [CourseToDoList].
   /// </summary>
-  #if REPEAT // built in CourseToDoList.2.cs
+  #if REPEAT // built in CourseToDoList.Mapped.cs
   static string SysDataSP = "CourseToDoList";
   public string _ModelName => "CourseToDoList";
   #endif
@@ -215,7 +215,7 @@ public partial class CourseToDoList    {
 /// This is a text swap on the URL form. "?" becomes "{", "&amp;" becomes ",", and "=" becomes ":".
 /// So "?EntryID=5&amp;" turns into "{EntryID:5,". No closing brace is added.
 /// </summary>
-#if REPEAT // built in CourseToDoList.2.cs
+#if REPEAT // built in CourseToDoList.Mapped.cs
 public override string ToString() => 
   ToStringUrlParameters().Replace("?","{").Replace("&",",").Replace("=",":");
 #endif
@@ -224,7 +224,7 @@ public override string ToString() =>
 /// Here withParents defaults to true, unlike ToStringUrlParameters, so the parents are loaded. The
 /// "}" and "," replacements run before "{", so the spaces added for "{" are not doubled.
 /// </summary>
-#if REPEAT // built in CourseToDoList.2.cs
+#if REPEAT // built in CourseToDoList.Mapped.cs
 public string ToStringJson(bool withParents=true) => 
   ToStringUrlParameters(withParents).Replace("?","{").Replace("&",",").Replace("}","  }").Replace(",","  ,").Replace("{","{  ");
 #endif
@@ -235,7 +235,7 @@ public string ToStringJson(bool withParents=true) =>
 /// any "&amp;", "=" or "?" inside FollowUpAction or SysRef goes through unchanged and changes how
 /// the text splits.
 /// </summary>
-#if REPEAT // built in CourseToDoList.2.cs
+#if REPEAT // built in CourseToDoList.Mapped.cs
 public string ToStringUrlParameters(bool withParents=false) =>
   "?"
   + (EntryID < 1 ? "EntryID=null&" : $"EntryID={EntryID}" +"&")
@@ -259,14 +259,14 @@ public string ToStringUrlParameters(bool withParents=false) =>
   /// Removing "&amp;" joins the pairs with no separator, for example
   /// "EntryID=5CourseProceedingsFK=3".
   /// </summary>
-  #if REPEAT // built in CourseToDoList.2.cs
+  #if REPEAT // built in CourseToDoList.Mapped.cs
   public string ToStringUrl() => ToStringUrlParameters().Replace("?","")
   .Replace("&","")
     .Replace("\"","");
   #endif
 
 
-#if REPEAT // built in CourseToDoList.2.cs
+#if REPEAT // built in CourseToDoList.Mapped.cs
 CourseProceedings _CourseProceedingsCourseProceedingsFK;
 [InverseProperty("CourseToDoListCourseProceedingsFKs")]
 [ForeignKey("CourseProceedingsFK")]public virtual CourseProceedings CourseProceedingsCourseProceedingsFK 

@@ -12,20 +12,20 @@ using System.Linq;
 // ReSharper disable InconsistentNaming
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in CourseVenue.2.cs
+	#if REPEAT // built in CourseVenue.Mapped.cs
 	[Table("tbCourseVenue", Schema= "dbo")]
 	#endif
 	public partial class CourseVenue
 	{
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public string _ModelName => OTWB.B(359916);
 	    #endif
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public string _TableName => OTWB.B(359939);
 	    #endif
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public string _SelectSQL => OTWB.B(359966);
 	    #endif
 
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(OTWB.B(10112), OTWB.B(4394)).Replace(OTWB.B(15062), OTWB.B(8419)).Replace(OTWB.B(3788), OTWB.B(11900)).Replace(OTWB.B(15067), OTWB.B(3604)).Replace(OTWB.B(15074), OTWB.B(15079));
         }
 
-        #if REPEAT // built in CourseVenue.2.cs
+        #if REPEAT // built in CourseVenue.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return OTWB.B(8419)
@@ -73,28 +73,28 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace(OTWB.B(8419), "").Replace(OTWB.B(16224), "").Replace(OTWB.B(6461), "");
         }
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public virtual async Task<ICollection<ClassTimetable>> ClassTimetableCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.ClassTimetable_X(string.Concat(OTWB.B(360187), EntryID.ToString(), sqlFilter));
 	    }
 	    #endif
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public virtual async Task<ICollection<CourseScheduling>> CourseSchedulingCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.CourseScheduling_X(string.Concat(OTWB.B(360201), EntryID.ToString(), sqlFilter));
 	    }
 	    #endif
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public virtual async Task<ICollection<CourseTimetable>> CourseTimetableCourseVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.CourseTimetable_X(string.Concat(OTWB.B(360236), EntryID.ToString(), sqlFilter));
 	    }
 	    #endif
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public virtual async Task<ICollection<CourseVenueAvailability>>
 	        CourseVenueAvailabilityCourseVenueFKs(string sqlFilter = "")
 	    {
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 	    }
 	    #endif
 
-	    #if REPEAT // built in CourseVenue.2.cs
+	    #if REPEAT // built in CourseVenue.Mapped.cs
 	    public virtual async Task<ICollection<Meeting>> MeetingMeetingVenueFKs(string sqlFilter = "")
 	    {
 	        return await DTO.Meeting_X(string.Concat(OTWB.B(360765), EntryID.ToString(), sqlFilter));
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         #region Static
 
-        #if REPEAT // built in CourseVenue.2.cs
+        #if REPEAT // built in CourseVenue.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourseVenue.2.cs
+        #if REPEAT // built in CourseVenue.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourseVenue.2.cs
+        #if REPEAT // built in CourseVenue.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourseVenue.2.cs
+        #if REPEAT // built in CourseVenue.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CourseVenue.2.cs
+        #if REPEAT // built in CourseVenue.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) +

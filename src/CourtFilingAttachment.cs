@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     [Table("tbCourtFilingAttachment", Schema = "dbo")]
     public partial class CourtFilingAttachment
     {
-        #if REPEAT // built in CourtFilingAttachment.2.cs
+        #if REPEAT // built in CourtFilingAttachment.Mapped.cs
         private CourtFiling _CourtFilingCourtFilingFK;
         private CourtFilingAttachmentType _CourtFilingAttachmentTypeAttachmentType;
         public string _ModelName { get { return "CourtFilingAttachment"; }}
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 .Replace("|", "&#124;")
                 .Replace("\\",@"&#92;");
         }
-        #if REPEAT // built in CourtFilingAttachment.2.cs
+        #if REPEAT // built in CourtFilingAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) 
         {
             return "?" +

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     //---------Entry Code Start--------//
     //-----------------------------------//
     #region MyClasses - 362518
-    #if REPEAT // built in CourtFilingFee.2.cs
+    #if REPEAT // built in CourtFilingFee.Mapped.cs
     [Table("tbCourtFilingFee", Schema = "dbo")]
     #endif
     public partial class CourtFilingFee
@@ -46,42 +46,42 @@ namespace ErpWeb.Services.Models
         /// 
         /// [Required: True], [DataType: int] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public int CourtFilingFK { get { return _CourtFilingFK; } set { _CourtFilingFK = value; } }
         #endif
 
         /// 
         /// [Required: True], [DataType: decimal] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public decimal AmountDue { get { return _AmountDue; } set { _AmountDue = ROE(value, "AmountDue"); } }
         #endif
 
         /// 
         /// [Required: True], [DataType: DateTime] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public DateTime DueDate { get { return _DueDate; } set { _DueDate = value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: string] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public string WebGUID { get { return _WebGUID; } set { _WebGUID = null == value ? "" : value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: bool] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public bool IsFullyPaid { get { return _IsFullyPaid; } set { _IsFullyPaid = value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         #endif
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         /// Source Table: tbCourtFilingFeePayments
         /// Property: CourtFilingFeeFK
         /// 
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public virtual async Task<ICollection<CourtFilingFeePayments>> CourtFilingFeePaymentsCourtFilingFeeFKs(string sqlFilter = "") { return await MyCode.DTO.CourtFilingFee_CourtFilingFeePaymentsCourtFilingFeeFKs(this, sqlFilter); }
         #endif
         #endregion
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns a paginated sql string with selects all the columns from tbCourtFilingFee
         /// 
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the first row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the last row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the previous row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the next row in a paginated sql string with all the selects from the table tbCourtFilingFee
         /// 
-        #if REPEAT // built in CourtFilingFee.2.cs
+        #if REPEAT // built in CourtFilingFee.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     //---------Entry Code Start--------//
     //-----------------------------------//
     #region MyClasses - 362705
-    #if REPEAT // built in CourtFilingFeePayments.2.cs
+    #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
     [Table("tbCourtFilingFeePayments", Schema = "dbo")]
     #endif
     public partial class CourtFilingFeePayments
@@ -48,70 +48,70 @@ namespace ErpWeb.Services.Models
         /// 
         /// [Required: True], [DataType: int] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public int CourtFilingFeeFK { get { return _CourtFilingFeeFK; } set { _CourtFilingFeeFK = value; } }
         #endif
 
         /// 
         /// [Required: True], [DataType: DateTime] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: DateTime?] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public System.Nullable<DateTime> ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
         #endif
 
         /// 
         /// [Required: True], [DataType: int] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public int BankAccountFK { get { return _BankAccountFK; } set { _BankAccountFK = value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: decimal] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public decimal Amount { get { return _Amount; } set { _Amount = ROE(value, "Amount"); } }
         #endif
 
         /// 
         /// [Required: False], [DataType: string] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public string PaymentRef { get { return _PaymentRef; } set { _PaymentRef = null == value ? "" : value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: string] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public string ReceiptRef { get { return _ReceiptRef; } set { _ReceiptRef = null == value ? "" : value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public System.Nullable<int> CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public System.Nullable<int> PaidBy { get { return _PaidBy; } set { _PaidBy = value; } }
         #endif
 
         /// 
         /// [Required: False], [DataType: int?] , [Key: False], [Identity: False]
         ///         
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         #endif
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee(_SQLFilter.CourtFilingFeeCourtFilingFeeFK + CourtFilingFeeFK.ToString()).Result.FirstOrDefault());
             }
         }
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         private CourtFilingFee _CourtFilingFeeCourtFilingFeeFK;
         #endif
         [ForeignKey("BankAccountFK")]
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(_SQLFilter.BankAccountBankAccountFK + BankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         private BankAccount _BankAccountBankAccountFK;
         #endif
         [InverseProperty("CourtFilingFeePaymentsCurrencyFKs")]
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency(_SQLFilter.CurrencyCurrencyFK + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         private Currency _CurrencyCurrencyFK;
         #endif
         [InverseProperty("CourtFilingFeePaymentsPaidBys")]
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer(_SQLFilter.CustomerPaidBy + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         private Customer _CustomerPaidBy;
         #endif
         #endregion
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns a paginated sql string with selects all the columns from tbCourtFilingFeePayments
         /// 
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the first row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the last row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the previous row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         /// 
         /// Returns the next row in a paginated sql string with all the selects from the table tbCourtFilingFeePayments
         /// 
-        #if REPEAT // built in CourtFilingFeePayments.2.cs
+        #if REPEAT // built in CourtFilingFeePayments.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private decimal? _FilingFee_2;
 		/// <remarks/>
-		#if REPEAT // built in CourtFilingType_Search.2.cs
+		#if REPEAT // built in CourtFilingType_Search.Criteria.cs
 		public decimal? FilingFee_2
 		{
 		   get { return _FilingFee_2; }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _StartDate_2;
 		/// <remarks/>
-		#if REPEAT // built in CourtFilingType_Search.2.cs
+		#if REPEAT // built in CourtFilingType_Search.Criteria.cs
 		public DateTime? StartDate_2
 		{
 		   get { return _StartDate_2; }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _EndDate_2;
 		/// <remarks/>
-		#if REPEAT // built in CourtFilingType_Search.2.cs
+		#if REPEAT // built in CourtFilingType_Search.Criteria.cs
 		public DateTime? EndDate_2
 		{
 		   get { return _EndDate_2; }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 	
 		private string _SysDataSP = "";
 	
-		#if REPEAT // built in CourtFilingType_Search.2.cs
+		#if REPEAT // built in CourtFilingType_Search.Criteria.cs
 		public CourtFilingType_Search() {}
 		public string Search() {
 		return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID ) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID ) + "" + (EntryID_1 == null ? "" : ", @EntryID_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : ", @EntryID_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + "" + (FilingTypeFK_1 == null ? "" : ", @FilingTypeFK_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_1.ToString(), true)) + "" + (FilingTypeFK_2 == null ? "" : ", @FilingTypeFK_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_2.ToString(), true)) + "" + (FilingFee_1 == null ? "" : ", @FilingFee_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(FilingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "" + (FilingFee_2 == null ? "" : ", @FilingFee_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(FilingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "" + (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + "" + (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + "" + (FeeFrequencyFK_1 == null ? "" : ", @FeeFrequencyFK_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true)) + "" + (FeeFrequencyFK_2 == null ? "" : ", @FeeFrequencyFK_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_2.ToString(), true)) + "" + (StartDate_1 == null ? "" : ", @StartDate_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1))) + "" + (StartDate_2 == null ? "" : ", @StartDate_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2))) + "" + (EndDate_1 == null ? "" : ", @EndDate_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))) + "" + (EndDate_2 == null ? "" : ", @EndDate_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2))) + "" + (RevenueFK_1 == null ? "" : ", @RevenueFK_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_1.ToString(), true)) + "" + (RevenueFK_2 == null ? "" : ", @RevenueFK_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true)) + "" + (PostingChartFK_1 == null ? "" : ", @PostingChartFK_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(), true)) + "" + (PostingChartFK_2 == null ? "" : ", @PostingChartFK_2 = "  + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) + "" + (IsRestrictedToLawyers_1 == null ? "" : ", @IsRestrictedToLawyers_1 = "  + ErpWeb.Services.MyCode.Utils.valNull(IsRestrictedToLawyers_1.ToString(), true)) + "";

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	public partial class CpVehicle //Database Model Class
 	{
 		//Class Variables
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		public int EntryID { get; set; }
 		public int PatronFK { get; set; }
 		public string VehicleNumber { get; set; }
@@ -25,23 +25,23 @@ namespace ErpWeb.Services.Models
 		public string SysRef { get; set; }
 		#endif
 
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		private CpPatron _CpPatronPatronFK;
 		#endif
 
 		//Class Properties
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		public string _ModelName { get { return "CpVehicle"; } }
 		public string _TableName { get { return "tbCpVehicle"; } }
 		public string _SelectSQL { get { return "SELECT tbCpVehicle.EntryID, tbCpVehicle.PatronFK, tbCpVehicle.VehicleNumber, tbCpVehicle.VehichleName, tbCpVehicle.SeatingCapacity, tbCpVehicle.CreatedBy, tbCpVehicle.CreatedOn, tbCpVehicle.UpdatedBy, tbCpVehicle.UpdatedOn, tbCpVehicle.IsDeleted, tbCpVehicle.SysRowVersion, tbCpVehicle.SysRef FROM tbCpVehicle "; } } //sysDataMethodMWUpdate - Engineering Version: v1.330
 		#endif
 
 		//Methods
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("&amp;", "&").Replace("?&", "?").Replace("&amp;", "");} //sysMethodToString
 		#endif
 
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		public string ToStringJson(bool withParents = true) { return (ToStringUrlParameters(withParents)).Replace("&amp;", "&").Replace("?&", "?").Replace("\"", "\\\"").Replace("&#39;", "\"").Replace("?&", "");} //sysMethodToStringJson
 		#endif
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 				+ "&#39;");
 		}
 
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&#39;", "").Replace("&amp;", ""));} //sysMethodToStringQuery
 		#endif
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
 
 		//Stored Procedure
-		#if REPEAT // built in CpVehicle.2.cs
+		#if REPEAT // built in CpVehicle.Mapped.cs
 		private static string _SysDataSP = "spCpVehicleMWSelect";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } } //sysDataMethodSP
 		#endif

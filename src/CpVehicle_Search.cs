@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models;
 
 public partial class CpVehicle_Search {
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     private string _SysDataSP = "dtoCpVehicle_Read";
     #endif
     public string SysDataSP
@@ -13,52 +13,52 @@ public partial class CpVehicle_Search {
         set { _SysDataSP = value; }
     }
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _EntryID_1;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _EntryID_2;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _PatronFK_1;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _PatronFK_2;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _VehicleNumber_1;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _VehicleNumber_2;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _VehichleName_1;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _VehichleName_2;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _SeatingCapacity_1;
     #endif
 
-    #if REPEAT // built in CpVehicle_Search.2.cs
+    #if REPEAT // built in CpVehicle_Search.Criteria.cs
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int? _SeatingCapacity_2;
     #endif

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         {
         }
         private string selectSql = "SELECT tbCreditNotesTransaction.EntryID, tbCreditNotesTransaction.Debit, tbCreditNotesTransaction.TransDate, tbCreditNotesTransaction.TransRef, tbCreditNotesTransaction.JobFK, tbCreditNotesTransaction.Amount, tbCreditNotesTransaction.ValueDate, tbCreditNotesTransaction.Credit, tbCreditNotesTransaction.Quantity, tbCreditNotesTransaction.UnitsOfMeasureFK, tbCreditNotesTransaction.PostingChartFK, tbCreditNotesTransaction.Notes, tbCreditNotesTransaction.CreatedBy, tbCreditNotesTransaction.CreatedOn, tbCreditNotesTransaction.UpdatedBy, tbCreditNotesTransaction.UpdatedOn, tbCreditNotesTransaction.IsDeleted, tbCreditNotesTransaction.SysRowVersion, tbCreditNotesTransaction.SysRef FROM   tbCreditNotesTransaction WITH (NOLOCK)";
-        #if REPEAT // built in CreditNotesTransaction_Search.2.cs
+        #if REPEAT // built in CreditNotesTransaction_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + "_CreditNotesTransactionSelect "

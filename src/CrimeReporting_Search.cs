@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int? _LegalProceedingFK_2;
-        #if REPEAT // built in CrimeReporting_Search.2.cs
+        #if REPEAT // built in CrimeReporting_Search.Criteria.cs
         string SysDataSP = "[dbo].[SysData_ia_CrimeReporting_ApiApp_exec]";
         #endif
 

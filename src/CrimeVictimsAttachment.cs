@@ -10,13 +10,13 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CrimeVictimsAttachment.2.cs
+    #if REPEAT // built in CrimeVictimsAttachment.Mapped.cs
     [Table("tbCrimeVictimsAttachment", Schema = "dbo")]
     #endif
    public partial class CrimeVictimsAttachment
    {
         
-        #if REPEAT // built in CrimeVictimsAttachment.2.cs
+        #if REPEAT // built in CrimeVictimsAttachment.Mapped.cs
         public string _ModelName { get { return "CrimeVictimsAttachment"; } }
         public string _TableName { get { return "tbCrimeVictimsAttachment"; } }
         public string _SelectSQL { get { return "select * from dbo.[tbCrimeVictimsAttachmentView]"; } }
@@ -73,12 +73,12 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in CrimeVictimsAttachment.2.cs
+        #if REPEAT // built in CrimeVictimsAttachment.Mapped.cs
         [ForeignKey("CrimeVictimsFK"), InverseProperty("CrimeVictimsAttachmentCrimeVictimsFKs")]
         public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return CrimeVictimsFK < 1 ? null : _crimeVictims ?? (_crimeVictims = DTO.CrimeVictims_X("SELECT * FROM tbCrimeVictims WHERE EntryID = " + CrimeVictimsFK.ToString()).FirstOrDefault()); } }
         #endif
 
-        #if REPEAT // built in CrimeVictimsAttachment.2.cs
+        #if REPEAT // built in CrimeVictimsAttachment.Mapped.cs
         [ForeignKey("AttachmentType"), InverseProperty("CrimeVictimsAttachmentAttachmentTypes")]
         public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _attachmentType ?? (_attachmentType = DTO.CrimeVictimsAttachmentType_X("SELECT * FROM tbCrimeVictimsAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } }
         #endif

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	public partial class CrimeVictimsAttachment_Search
 	{
 		private string _modelName = "CrimeVictimsAttachment_Search";
-        #if REPEAT // built in CrimeVictimsAttachment.2.cs
+        #if REPEAT // built in CrimeVictimsAttachment.Mapped.cs
         public CrimeVictimsAttachment_Search() { }
         #endif
 

@@ -9,39 +9,39 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CsvBankCustomer.2.cs
+    #if REPEAT // built in CsvBankCustomer.Mapped.cs
     [Table("tbCsvBankCustomer", Schema = "dbo")]
     #endif
     public partial class CsvBankCustomer
     {
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public string _ModelName { get { return "CsvBankCustomer"; } }
         public string _TableName { get { return "tbCsvBankCustomer"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwCsvBankCustomers WHERE IsDeleted=0"; } }
         #endif
 
         //==================================================
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public CsvBankCustomer() { }
         #endif
 
         //==================================================
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'null'", "null").Replace("'undefined'", "null").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("'null'", "null").Replace("'undefined'", "null").Replace("&}", "}").Replace("=", "':'").Replace("&", ", ");
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("'", "").Replace("&", "");
@@ -106,35 +106,35 @@ namespace ErpWeb.Services.Models
             set { q_sysDataSP = value; }
         }
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_All', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowFirst', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowLast', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowPrevious', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer.2.cs
+        #if REPEAT // built in CsvBankCustomer.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowNext', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);

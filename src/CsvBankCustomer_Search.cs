@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CsvBankCustomer_Search
     {
-        #if REPEAT // built in CsvBankCustomer_Search.2.cs
+        #if REPEAT // built in CsvBankCustomer_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public string BankName_1 { get; set; }
         public int? CbnCode_1 { get; set; }
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         #endif
         string RC = "Csv_Bank_Customer";
 
-        #if REPEAT // built in CsvBankCustomer_Search.2.cs
+        #if REPEAT // built in CsvBankCustomer_Search.Criteria.cs
         public string SysDataSP { 
             private get {
                 return RC;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CsvBankCustomer_Search.2.cs
+        #if REPEAT // built in CsvBankCustomer_Search.Criteria.cs
         public string Search()
         {
             return (@"EXEC " + SysDataSP + @" 'GET',

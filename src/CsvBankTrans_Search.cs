@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public partial class CsvBankTrans_Search
         {
-          #if REPEAT // built in CsvBankTrans_Search.2.cs
+          #if REPEAT // built in CsvBankTrans_Search.Criteria.cs
           public Nullable<int> EntryID_1 { get; set; }
           public string BankName_1 { get; set; }
           public Nullable<int> CbnCode_1 { get; set; }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
           public string Notes_1 { get; set; }
           #endif
 
-          #if REPEAT // built in CsvBankTrans_Search.2.cs
+          #if REPEAT // built in CsvBankTrans_Search.Criteria.cs
           public Nullable<int> EntryID_2 { get; set; }
           public string BankName_2 { get; set; }
           public Nullable<int> CbnCode_2 { get; set; }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
           public string Notes_2 { get; set; }
           #endif
 
-          #if REPEAT // built in CsvBankTrans_Search.2.cs
+          #if REPEAT // built in CsvBankTrans_Search.Criteria.cs
           public string SysDataSP { private get; set; } = "";
           public string Search()
           {

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CsvCacAffiliates.2.cs
+    #if REPEAT // built in CsvCacAffiliates.Mapped.cs
     [Table("tbCsvCacAffiliates", Schema = "dbo")]
     #endif
     public partial class CsvCacAffiliates
@@ -17,19 +17,19 @@ namespace ErpWeb.Services.Models
         #region Properties
         private static string _SysDataSP = A.OTWB.B(943662);
         /// <summary>	The model name, specially useful for automatic script development.	</summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public string _ModelName { get { return A.OTWB.B(943276); } }
         #endif
         /// <summary>	The sql table name, specially useful for automatic script development.	</summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public string _TableName { get { return A.OTWB.B(943309); } }
         #endif
         /// <summary>	The select statement, specially useful for automatic script development.	</summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public string _SelectSQL { get { return A.OTWB.B(943346); } }
         #endif
 
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public int EntryID { get; set; }
         public int? CsvCacCompanyFK { get; set; }
         public decimal RcNo { get; set; }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 .Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (1 <= EntryID ? A.OTWB.B(15084) + this.EntryID.ToString() + A.OTWB.B(6461) : "")
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 return CsvCacCompanyFK.HasValue ? _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X(A.OTWB.B(943557) + this.CsvCacCompanyFK.ToString()).FirstOrDefault()) : null;
             }
         }
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         private CsvCacCompany _CsvCacCompanyCsvCacCompanyFK;
         #endif
         #endregion Children Lists and Single Parents
@@ -108,14 +108,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The Stored Procedure to Call GetData.
         /// </summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
         /// <summary>
         /// Gets the string to execute the Stored Procedure with All Data
         /// </summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, from the first row
         /// </summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, from the last row
         /// </summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, before the starting row
         /// </summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the string to execute the Stored Procedure with Filters, after the starting row
         /// </summary>
-        #if REPEAT // built in CsvCacAffiliates.2.cs
+        #if REPEAT // built in CsvCacAffiliates.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search)

@@ -7,24 +7,24 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CsvTaxTrans.2.cs
+    #if REPEAT // built in CsvTaxTrans.Mapped.cs
     [Table("tbCsvTaxTrans", Schema = "dbo")]
     #endif
     public partial class CsvTaxTrans
     {
         public CsvTaxTrans() { }
 
-        #if REPEAT // built in CsvTaxTrans.2.cs
+        #if REPEAT // built in CsvTaxTrans.Mapped.cs
         public string _ModelName => "CsvTaxTrans";
         public string _TableName => "tbCsvTaxTrans";
         public string _SelectSQL => "select * from [tbCsvTaxTrans]";
         #endif
 
-        #if REPEAT // built in CsvTaxTrans.2.cs
+        #if REPEAT // built in CsvTaxTrans.Mapped.cs
         public override string ToString() => ToStringUrlParameters().Replace("\"", "").Replace(": ", ":").Replace(",", "");
         #endif
 
-        #if REPEAT // built in CsvTaxTrans.2.cs
+        #if REPEAT // built in CsvTaxTrans.Mapped.cs
         public string ToStringJson(bool withParents = true) =>
             ToStringUrlParameters(withParents).Replace("\"", "").Replace(": ", ":")
             .Replace("{", "{\"").Replace(":", "\":").Replace("}", ",\"_ModelName\":\"CsvTaxTrans\"}");
@@ -57,19 +57,19 @@ namespace ErpWeb.Services.Models
                 "&" + "SysRowVersion=" + SysRowVersion.ToString() + "";
             return url;
         }
-        #if REPEAT // built in CsvTaxTrans.2.cs
+        #if REPEAT // built in CsvTaxTrans.Mapped.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("="+ "", "").Replace(",", "");
         #endif
 
         // --- SP caller ------------------------------------------
-        #if REPEAT // built in CsvTaxTrans.2.cs
+        #if REPEAT // built in CsvTaxTrans.Mapped.cs
         static string sysDataSP = Def.BelrelioSP;
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
         #region======== SP Callers ==============================================
         
-        #if REPEAT // built in CsvTaxTrans.2.cs
+        #if REPEAT // built in CsvTaxTrans.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

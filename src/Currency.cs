@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Simple DTO Model for table [tbCurrency]
     /// </summary>
-    #if REPEAT // built in Currency.2.cs
+    #if REPEAT // built in Currency.Children.BilledPreviousYearsArrears-DonationRequest.cs
     [Table("tbCurrency", Schema = "dbo")]
     #endif
     public partial class Currency

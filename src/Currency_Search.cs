@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Currency_Search
     {
-        #if REPEAT // built in Currency_Search.2.cs
+        #if REPEAT // built in Currency_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public string Code_1 { get; set; }
         public string CurrencyMajor_1 { get; set; }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         public int? AddressCountryFK_2 { get; set; }
         #endif
         
-        #if REPEAT // built in Currency_Search.2.cs
+        #if REPEAT // built in Currency_Search.Criteria.cs
         string SysDataSP = "Currency_Search";
         #endif
 

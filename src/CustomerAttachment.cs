@@ -8,18 +8,18 @@ using System.Net.Http;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
-   #if REPEAT // built in CustomerAttachment.2.cs
+   #if REPEAT // built in CustomerAttachment.Mapped.cs
    [Table("tbCustomerAttachment", Schema = "dbo")]
    #endif
 public partial class CustomerAttachment 
    { 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public string _ModelName => "CustomerAttachment"; 
 public string _TableName => "tbCustomerAttachment"; 
 public string _SelectSQL => "SELECT * FROM dbo.tbCustomerAttachment";
 #endif
 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public int EntryID { get; set; }
 public int CustomerFK { get; set; }
 public string Filename { get; set; }
@@ -37,14 +37,14 @@ public string SysRef { get; set; }
 #endif
 
 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public override string ToString()
 { 
 	return ToStringUrlParameters().Replace("\r\n","<br>").Replace("\r","<br>").Replace("&","");
 } 
 #endif
 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public string ToStringJson(bool withParents = true)
 { 
 	return ToStringUrlParameters(withParents).Replace("\r\n","<br>").Replace("\r","<br>")
@@ -53,7 +53,7 @@ public string ToStringJson(bool withParents = true)
 #endif
 
 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public string ToStringUrlParameters(bool withParents = false)
 { 
 	string parameters = ""
@@ -75,7 +75,7 @@ public string ToStringUrlParameters(bool withParents = false)
 } 
 #endif
 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public string ToStringUrl()
 { 
 	return ToStringUrlParameters().Replace("&","");
@@ -111,7 +111,7 @@ public virtual CustomerAttachmentType CustomerAttachmentTypeAttachmentType
 ///<br /> pageSize -> 1..n
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
@@ -130,7 +130,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public static string RowFirst(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
@@ -147,7 +147,7 @@ public static string RowFirst(int id, string search = "")
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public static string RowLast(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
@@ -164,7 +164,7 @@ public static string RowLast(int id, string search = "")
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public static string RowPrevious(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
@@ -182,7 +182,7 @@ public static string RowPrevious(int id, string search = "")
 ///<br /> search -> search word that includes all fields
 ///<br /><i>returns the SQL query text</i>
 /// </summary> 
-#if REPEAT // built in CustomerAttachment.2.cs
+#if REPEAT // built in CustomerAttachment.Mapped.cs
 public static string RowNext(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"

@@ -15,7 +15,7 @@ using Newtonsoft.Json.Converters;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in CustomerBankAccount.7.cs
+    #if REPEAT // built in CustomerBankAccount.Children.WsElvedorAccountBalance-WsGlobalPayMerchant.cs
     [Table("tbCustomerBankAccount", Schema="dbo")]
     #endif
 	public partial class CustomerBankAccount

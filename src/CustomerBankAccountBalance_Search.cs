@@ -5,11 +5,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class CustomerBankAccountBalance_Search
     {
-        #if REPEAT // built in CustomerBankAccountBalance_Search.2.cs
+        #if REPEAT // built in CustomerBankAccountBalance_Search.Criteria.cs
         string SysDataSP = "SYS_DATA_SCHEMA";
         #endif
 
-        #if REPEAT // built in CustomerBankAccountBalance_Search.2.cs
+        #if REPEAT // built in CustomerBankAccountBalance_Search.Criteria.cs
         public string Search()
         {
             return $@"SET NOCOUNT ON;
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CustomerBankAccountBalance_Search.2.cs
+        #if REPEAT // built in CustomerBankAccountBalance_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }

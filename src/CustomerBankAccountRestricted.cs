@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
   using System.Globalization;
   using ErpWeb.Services.MyCode;
 
-  #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+  #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
   [Table("tbCustomerBankAccountRestricted", Schema="dbo")]
   #endif
   public partial class CustomerBankAccountRestricted
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int _EntryID;
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public int EntryID
     {
       get => _EntryID;
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int _CustomerFK;
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public int CustomerFK
     {
       get => _CustomerFK;
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime _RestrictionStarted;
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public DateTime RestrictionStarted
     {
       get => _RestrictionStarted;
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Notes;
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string Notes
     {
       get => _Notes;
@@ -125,31 +125,31 @@ namespace ErpWeb.Services.Models
       set => _SysRef = value;
     }
 
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string _ModelName => "CustomerBankAccountRestricted";
     #endif
       
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string _TableName => "tbCustomerBankAccountRestricted";
     #endif
       
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string _SelectSQL => "select * from tbCustomerBankAccountRestricted where EntryID = ";
     #endif
       
 
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public override string ToString() => ToStringUrlParameters().Replace("&", "%26").Replace("=", "%3D").Replace("?", "");
     #endif
 
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("&", "%26").Replace("=", "%3D").Replace("?", "").Replace(":", "%3A").Replace(",", "%2C").Replace(" ", "%20");
     #endif
 
     /// <summary>
     /// Returns the object as a URL query string.
     /// </summary>
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false) =>
        "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString()) + "&" +
        (CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&") +
@@ -167,25 +167,25 @@ namespace ErpWeb.Services.Models
        "";
     #endif
 
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
     #endif
 
-      #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+      #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
       [InverseProperty("CustomerBankAccountRestrictedCustomerFKs")]
       [ForeignKey(nameof(CustomerFK))]
       public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + CustomerFK.ToString()).FirstOrDefault()); } }
       #endif
          private Customer _CustomerCustomerFK;
 
-      #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+      #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
       [InverseProperty("CustomerBankAccountRestrictedRestrictionTypeFKs")]
       [ForeignKey(nameof(RestrictionTypeFK))]
       public virtual RestrictionType RestrictionTypeRestrictionTypeFK { get { return RestrictionTypeFK < 1 ? null : _RestrictionTypeRestrictionTypeFK ?? (_RestrictionTypeRestrictionTypeFK = DTO.RestrictionType_X("SELECT * FROM tbRestrictionType WHERE tbRestrictionType.EntryID = " + RestrictionTypeFK.ToString()).FirstOrDefault()); } }
       #endif
          private RestrictionType _RestrictionTypeRestrictionTypeFK;
 
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private static string _SysDataSP = "dbo.usp_ModelCore_CustomerBankAccountRestricted_";
     #endif
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _RestrictionStarted_2;
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public DateTime?  RestrictionStarted_2
     {
       get => _RestrictionStarted_2;
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _RestrictionEnded_2;
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public DateTime?  RestrictionEnded_2
     {
       get => _RestrictionEnded_2;
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Notes_2;
     
-    #if REPEAT // built in CustomerBankAccountRestricted.2.cs
+    #if REPEAT // built in CustomerBankAccountRestricted.Mapped.cs
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private string _SysDataSP = "dbo.usp_ModelCore_CustomerBankAccountRestricted_";
     public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" +
     /*EntryID_1*/ ((EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")) + 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class CustomerBankAccount_Search
     {
 
-        #if REPEAT // built in CustomerBankAccount_Search.2.cs
+        #if REPEAT // built in CustomerBankAccount_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? CustomerFK_1 { get; set; }
         public int? BankNameFK_1 { get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         public int? SettlementAccountFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in CustomerBankAccount_Search.2.cs
+        #if REPEAT // built in CustomerBankAccount_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? CustomerFK_2 { get; set; }
         public int? BankNameFK_2 { get; set; }
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in CustomerBankAccount_Search.2.cs
+        #if REPEAT // built in CustomerBankAccount_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))

@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     #region Model
-    #if REPEAT // built in CustomerFullName.2.cs
+    #if REPEAT // built in CustomerFullName.Mapped.cs
     [Table("tbCustomerFullName", Schema = "dbo")]
     #endif
     public partial class CustomerFullName
@@ -46,23 +46,23 @@ namespace ErpWeb.Services.Models
         long _SysRowVersion;
         #endregion
         static string _SysDataSP = "";
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public string _ModelName { get { return "CustomerFullName"; } } public string _TableName { get { return "tbCustomerFullName"; } } public string _SelectSQL { get { return "SELECT [EntryID],[FullName],[Gender],[Birthdate] FROM [dbo].tbCustomerFullName"; } }
         #endif
 
 
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("CustomerFullName(", "(").Replace("CustomerFullName ", "").Replace(",", ";"); }
         #endif
         
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("CustomerFullName(", "(").Replace("CustomerFullName ", "").Replace("=", ": \"").Replace("),", "}").Replace(")", "\"}");
         }
         #endif
 
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "CustomerFullName("
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         ICollection<CourierCustomer> _CourierCustomerCustomerFullNameFKs;
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public virtual async Task<ICollection<CourierCustomer>> CourierCustomerCustomerFullNameFKs(string sqlFilter = "")
         {
             return _CourierCustomerCustomerFullNameFKs = await CourierCustomer.SelectBy(" [CustomerFullName]=" + EntryID + " " + sqlFilter);
@@ -115,12 +115,12 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Generated SP Wrapper
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)  + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ; }
         #endif
 
-        #if REPEAT // built in CustomerFullName.2.cs
+        #if REPEAT // built in CustomerFullName.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "CustomerFullName.ALL @LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         DateTime? _Birthdate_2;
 
-        #if REPEAT // built in CustomerFullName_Search.2.cs
+        #if REPEAT // built in CustomerFullName_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "";
         #endif
 

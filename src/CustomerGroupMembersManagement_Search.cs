@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CustomerGroupMembersManagement_Search
     {
-        #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
+        #if REPEAT // built in CustomerGroupMembersManagement_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? CustomerGroupMembersFK_1 { get; set; }
         public int? DepartmentFK_1 { get; set; }
@@ -19,12 +19,12 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped_2 { get; set; }
         #endif
 
-        #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
+        #if REPEAT // built in CustomerGroupMembersManagement_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "ErpSys_Default";
         #endif
 
 
-        #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
+        #if REPEAT // built in CustomerGroupMembersManagement_Search.Criteria.cs
         public string Search()
         {
             string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +

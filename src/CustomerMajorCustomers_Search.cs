@@ -3,11 +3,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class CustomerMajorCustomers_Search
     {
-        #if REPEAT // built in CustomerMajorCustomers_Search.2.cs
+        #if REPEAT // built in CustomerMajorCustomers_Search.Criteria.cs
         string SysDataSP = "spSYS_Data";
         #endif
 
-        #if REPEAT // built in CustomerMajorCustomers_Search.2.cs
+        #if REPEAT // built in CustomerMajorCustomers_Search.Criteria.cs
         public string Search()
         {
             return $@"SET NOCOUNT ON;
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in CustomerMajorCustomers_Search.2.cs
+        #if REPEAT // built in CustomerMajorCustomers_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CustomerFK_1 { get; set; }

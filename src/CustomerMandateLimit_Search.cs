@@ -12,67 +12,67 @@ namespace ErpWeb.Services.Models
 	{
 		#region --- Fields ---
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public int? CustomerMandateFK_1 { get; set; }
 		public int? CustomerMandateFK_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public DateTime? StartDate_1 { get; set; }
 		public DateTime? StartDate_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public DateTime? EndDate_1 { get; set; }
 		public DateTime? EndDate_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public decimal? LimitPerTransaction_1 { get; set; }
 		public decimal? LimitPerTransaction_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public decimal? LimitPerDay_1 { get; set; }
 		public decimal? LimitPerDay_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public decimal? LimitPerWeek_1 { get; set; }
 		public decimal? LimitPerWeek_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public decimal? LimitPerMonth_1 { get; set; }
 		public decimal? LimitPerMonth_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public decimal? LimitPerYear_1 { get; set; }
 		public decimal? LimitPerYear_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public int? ApprovedBy_1 { get; set; }
 		public int? ApprovedBy_2 { get; set; }
 		#endif
 
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public DateTime? ApprovedOn_1 { get; set; }
 		public DateTime? ApprovedOn_2 { get; set; }
 		#endif
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
 		private string _SysDataSP = "CustomerMandateLimit_Sys";
 
-		#if REPEAT // built in CustomerMandateLimit_Search.2.cs
+		#if REPEAT // built in CustomerMandateLimit_Search.Criteria.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 

@@ -11,16 +11,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 	/// Maps to dbo.tbCustomerServiceFee. A fee is either ServiceFeeFixed or ServiceFeePercent, and
 	/// either may be null.
 	/// </summary>
-	#if REPEAT // built in CustomerServiceFee.2.cs
+	#if REPEAT // built in CustomerServiceFee.Mapped.cs
 	[Table("tbCustomerServiceFee", Schema = "dbo")]
 	#endif
 	public partial class CustomerServiceFee {
-		#if REPEAT // built in CustomerServiceFee.2.cs
+		#if REPEAT // built in CustomerServiceFee.Mapped.cs
 		public CustomerServiceFee() {
 		}
 		#endif
 
-		#if REPEAT // built in CustomerServiceFee.2.cs
+		#if REPEAT // built in CustomerServiceFee.Mapped.cs
 		public int EntryID { get; set; }
 		public int CustomerFK { get; set; }
 		public int ServiceMenuFK { get; set; }
@@ -42,7 +42,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 /// _ModelName, _TableName and _SelectSQL are fixed strings, so every instance returns the same
 /// values.
 /// </summary>
-#if REPEAT // built in CustomerServiceFee.2.cs
+#if REPEAT // built in CustomerServiceFee.Mapped.cs
 public string _ModelName {
   get {
     return "CustomerServiceFee";
@@ -50,7 +50,7 @@ public string _ModelName {
 }
 #endif
 
-#if REPEAT // built in CustomerServiceFee.2.cs
+#if REPEAT // built in CustomerServiceFee.Mapped.cs
 public string _TableName {
   get {
     return "tbCustomerServiceFee";
@@ -58,7 +58,7 @@ public string _TableName {
 }
 #endif
 
-#if REPEAT // built in CustomerServiceFee.2.cs
+#if REPEAT // built in CustomerServiceFee.Mapped.cs
 public string _SelectSQL {
   get {
     return "select * from view_Orakuneducrmdev_tbCustomerServiceFee";
@@ -70,7 +70,7 @@ public string _SelectSQL {
 		/// Reuses the URL form without parents, turning "&amp;" into ", " and dropping "?" and
 		/// single quotes, so parents are never loaded here.
 		/// </summary>
-		#if REPEAT // built in CustomerServiceFee.2.cs
+		#if REPEAT // built in CustomerServiceFee.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("'", "");
 		}
@@ -139,7 +139,7 @@ public string ToStringJson(bool withParents = true) {
 		private Customer _customerCustomerFK;
 		
 
-		#if REPEAT // built in CustomerServiceFee.2.cs
+		#if REPEAT // built in CustomerServiceFee.Mapped.cs
 		[ForeignKey("ServiceMenuFK")]
 		[InverseProperty("CustomerServiceFeeServiceMenuFKs")]
 		public virtual ServiceMenu ServiceMenuServiceMenuFK {
@@ -160,7 +160,7 @@ public string ToStringJson(bool withParents = true) {
 		/// Static, so a value set here applies to every CustomerServiceFee request string built in
 		/// the process. It can only be read inside the class.
 		/// </summary>
-		#if REPEAT // built in CustomerServiceFee.2.cs
+		#if REPEAT // built in CustomerServiceFee.Mapped.cs
 		public static string SysDataSP {
 			private get {
 				return _SysDataSP;
@@ -175,7 +175,7 @@ public string ToStringJson(bool withParents = true) {
         /// pageNo and pageSize use the invariant culture, so the numbers never pick up locale
         /// separators. The search text goes through valNull.
         /// </summary>
-        #if REPEAT // built in CustomerServiceFee.2.cs
+        #if REPEAT // built in CustomerServiceFee.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "{\"execute\":\"" + SysDataSP +"\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" +  MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -189,21 +189,21 @@ public string ToStringJson(bool withParents = true) {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-1, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        #if REPEAT // built in CustomerServiceFee.2.cs
+        #if REPEAT // built in CustomerServiceFee.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-2, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in CustomerServiceFee.2.cs
+        #if REPEAT // built in CustomerServiceFee.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-3, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in CustomerServiceFee.2.cs
+        #if REPEAT // built in CustomerServiceFee.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\", \"search\":" + MyCode.Utils.valNull(search) + ", \"pageNo\":-4, \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

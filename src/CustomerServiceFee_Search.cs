@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// same procedure.
 	/// </summary>
 	public partial class CustomerServiceFee_Search {
-        	#if REPEAT // built in CustomerServiceFee_Search.2.cs
+        	#if REPEAT // built in CustomerServiceFee_Search.Criteria.cs
         	public CustomerServiceFee_Search()
 		{
 		}
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private string _SysDataSP = global::A.OTWB.B(1209706);
 
-		#if REPEAT // built in CustomerServiceFee_Search.2.cs
+		#if REPEAT // built in CustomerServiceFee_Search.Criteria.cs
 		public string SysDataSP {
 			private get {
 				return _SysDataSP;
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in CustomerServiceFee_Search.2.cs
+		#if REPEAT // built in CustomerServiceFee_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? CustomerFK_1 { get; set; }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		           /// formatted by ToDateString before valNull. The output follows the property
 		           /// order, so adding a filter means adding both its property and its line here.
 		           /// </summary>
-		           #if REPEAT // built in CustomerServiceFee_Search.2.cs
+		           #if REPEAT // built in CustomerServiceFee_Search.Criteria.cs
 		           public string Search() {
             return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\""
                     + (EntryID_1 == null ? "" : (", \"entryID_1\":" + MyCode.Utils.valNull(EntryID_1.ToString(), true)))

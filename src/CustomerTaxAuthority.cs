@@ -14,13 +14,13 @@ namespace ErpWeb.Services.Models
 	[Table(name:"tbCustomerTaxAuthority", Schema = "dbo")]
 	public partial class CustomerTaxAuthority
 	{
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public string _ModelName => "CustomerTaxAuthority"; public string _TableName => "tbCustomerTaxAuthority"; public string _SelectSQL => "[spCRUD_tbCustomerTaxAuthority]";
 		#endif
 
 		/// <summary> Returns contents of the object as a string. </summary>
 		/// <returns> The <see cref="string" />. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public override string ToString() {
 		   return ToStringUrlParameters().Replace("?","").Replace("&","; ").Replace("=", ": ");
 		}
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> The parents are added to the returned value if  withParents id true. </summary>
 		/// <param name="withParents"> The with parents. </param>
 		/// <returns> The <see cref="string" />. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public string ToStringJson(bool withParents = true) {
 			return ToStringUrlParameters(withParents).Replace("?","").Replace("&","，").Replace("\"", "").Replace("{", "").Replace("}","");
 		}
@@ -64,119 +64,119 @@ namespace ErpWeb.Services.Models
 		}
 		/// <summary> Gets a BenefitInKind enumerable object of the values row from BenefitInKind indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A BenefitInKind enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<BenefitInKind>> BenefitInKindCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.BenefitInKind_X($@"SELECT * FROM tbBenefitInKind WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a CustomerTaxAgent enumerable object of the values row from CustomerTaxAgent indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A CustomerTaxAgent enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<CustomerTaxAgent>> CustomerTaxAgentCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.CustomerTaxAgent_X($@"SELECT * FROM tbCustomerTaxAgent WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a CustomerTaxAuthorityAttachment enumerable object of the values row from CustomerTaxAuthorityAttachment indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A CustomerTaxAuthorityAttachment enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachmentCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.CustomerTaxAuthorityAttachment_X($@"SELECT * FROM tbCustomerTaxAuthorityAttachment WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a JobTax enumerable object of the values row from JobTax indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A JobTax enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<JobTax>> JobTaxCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.JobTax_X($@"SELECT * FROM tbJobTax WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a PayrollFiling enumerable object of the values row from PayrollFiling indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A PayrollFiling enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.PayrollFiling_X($@"SELECT * FROM tbPayrollFiling WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxAudit enumerable object of the values row from TaxAudit indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A TaxAudit enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxAudit>> TaxAuditCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxAudit_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxClearance enumerable object of the values row from TaxClearance indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A TaxClearance enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxClearance>> TaxClearanceCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxClearance_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxFiling enumerable object of the values row from TaxFiling indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A TaxFiling enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxFiling>> TaxFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxFiling_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxNotice enumerable object of the values row from TaxNotice indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxNotice enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxNotice>> TaxNoticeCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxNotice_X($@"SELECT * FROM tbTaxNotice WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPayerCategory enumerable object of the values row from TaxPayerCategory indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPayerCategory enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPayerCategory_X($@"SELECT * FROM tbTaxPayerCategory WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentExpected enumerable object of the values row from TaxPaymentExpected indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentExpected enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentExpected_X($@"SELECT * FROM tbTaxPaymentExpected WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentFromAudit enumerable object of the values row from TaxPaymentFromAudit indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentFromAudit enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentFromAudit_X($@"SELECT * FROM tbTaxPaymentFromAudit WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentTrendAnnual enumerable object of the values row from TaxPaymentTrendAnnual indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentTrendAnnual enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentTrendAnnual_X($@"SELECT * FROM tbTaxPaymentTrendAnnual WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentTrendMonthly enumerable object of the values row from TaxPaymentTrendMonthly indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentTrendMonthly enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxPaymentTrendMonthly_X($@"SELECT * FROM tbTaxPaymentTrendMonthly WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxRegistrationProcessing enumerable object of the values row from TaxRegistrationProcessing indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxRegistrationProcessing enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingTaxRegistrationFKs(string sqlFilter = "") {
 			return await DTO.TaxRegistrationProcessing_X($@"SELECT * FROM tbTaxRegistrationProcessing WHERE [TaxRegistrationFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxRegistrationProcessingException enumerable object of the values row from TaxRegistrationProcessingException indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxRegistrationProcessingException enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<TaxRegistrationProcessingException>> TaxRegistrationProcessingExceptionCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.TaxRegistrationProcessingException_X($@"SELECT * FROM tbTaxRegistrationProcessingException WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a VatFiling enumerable object of the values row from VatFiling indexed by the TaxAuthorityFK reference column </summary>
 		/// <returns> A VatFiling enumerable list of object items. </returns>
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		public virtual async Task<ICollection<VatFiling>> VatFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
 			return await DTO.VatFiling_X($@"[TaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 				_CustomerCustomerFK = value;
 			}
 		}
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		private Customer _CustomerCustomerFK;
 		#endif
 		[ForeignKey("TaxAuthorityFK")]
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 				_TaxAuthorityTaxAuthorityFK = value;
 			}
 		}
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		private TaxAuthority _TaxAuthorityTaxAuthorityFK;
 		#endif
 		[ForeignKey("TaxTypeFK")]
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 				_TaxTypeTaxTypeFK = value;
 			}
 		}
-		#if REPEAT // built in CustomerTaxAuthority.2.cs
+		#if REPEAT // built in CustomerTaxAuthority.Mapped.cs
 		private TaxType _TaxTypeTaxTypeFK;
 		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

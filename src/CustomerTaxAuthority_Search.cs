@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CustomerTaxAuthority_Search
     {
-        #if REPEAT // built in CustomerTaxAuthority_Search.2.cs
+        #if REPEAT // built in CustomerTaxAuthority_Search.Criteria.cs
         public Int32? EntryID_1 { get; set; }
         public Int32? CustomerFK_1 { get; set; }
         public Int32? TaxAuthorityFK_1 { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         #endif
         #region base
-        #if REPEAT // built in CustomerTaxAuthority_Search.2.cs
+        #if REPEAT // built in CustomerTaxAuthority_Search.Criteria.cs
         private string _SysDataSP = "vCustomerTaxAuthority";
         #endif
         public string SysDataSP
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in CustomerTaxAuthority_Search.2.cs
+        #if REPEAT // built in CustomerTaxAuthority_Search.Criteria.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP +

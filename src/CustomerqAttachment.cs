@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
 
-    #if REPEAT // built in CustomerqAttachment.2.cs
+    #if REPEAT // built in CustomerqAttachment.Mapped.cs
     [Table("tbCustomerqAttachment", Schema = "dbo")]
     #endif
     public partial class CustomerqAttachment
@@ -19,30 +19,30 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "dbSaaSV53115_PH_Demo.dbo.spEdi @DtoName = '_CustomerqAttachment'";
         #endif
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string _ModelName { get { return "CustomerqAttachment"; } }
         #endif
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string _TableName { get { return "tbCustomerqAttachment"; } }
         #endif
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbCustomerqAttachment"; } }
         #endif
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("§", "&").Replace(":None", "").Replace("\n", "");
         }
         #endif
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("§", "&").Replace(":None", "").Replace("\"", "'").Replace("={", "{").Replace("¼", "\"");
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("}", "").Replace("\n", "");
@@ -160,11 +160,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string SysDataSP { private get; set; } = "dbSaaSV53115_PH_Demo.dbo.spEdi @DtoName = '_CustomerqAttachment'";
         #endif
 
-        #if REPEAT // built in CustomerqAttachment.2.cs
+        #if REPEAT // built in CustomerqAttachment.Mapped.cs
         public string Search()
         {
             return ("" +

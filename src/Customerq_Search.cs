@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Customerq_Search
     {
-        #if REPEAT // built in Customerq_Search.2.cs
+        #if REPEAT // built in Customerq_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "appErpWeb.BasicSignIn";
         #endif
 		
@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in Customerq_Search.2.cs
+        #if REPEAT // built in Customerq_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +

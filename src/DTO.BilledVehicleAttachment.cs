@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
         /// Each row's attachment blob is copied into memory, so the list holds every file in the
         /// result at once.
         /// </summary>
-        #if REPEAT // built in DTO.BilledVehicleAttachment.X.cs
+        #if REPEAT // built in DTO.BilledVehicleAttachment.ByColumnName.cs
         public static List<BilledVehicleAttachment> BilledVehicleAttachment(SqlDataReader reader) {
             var list = new List<BilledVehicleAttachment>();
             while (reader.Read()) {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
         /// except the ID is read with GetString, so those columns must be character types. A
         /// numeric phone column would throw InvalidCastException.
         /// </summary>
-        #if REPEAT // built in DTO.BilledVehicleCustomer.X.cs
+        #if REPEAT // built in DTO.BilledVehicleCustomer.ByColumnName.cs
         public static List<BilledVehicleCustomer> BilledVehicleCustomer(SqlDataReader reader) {
             var list = new List<BilledVehicleCustomer>();
             while (reader.Read()) {

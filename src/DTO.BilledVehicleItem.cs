@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one line-item record per row until Read returns false. An empty set gives an
         /// empty list. All eight columns must be selected.
         /// </summary>
-        #if REPEAT // built in DTO.BilledVehicleItem.X.cs
+        #if REPEAT // built in DTO.BilledVehicleItem.ByColumnName.cs
         public static List<BilledVehicleItem> BilledVehicleItem(SqlDataReader reader) {
             var list = new List<BilledVehicleItem>();
             using (reader)

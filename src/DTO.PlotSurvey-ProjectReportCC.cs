@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="streamReader"></param>
         /// <returns></returns>
-        #if REPEAT // built in DTO.page_9_284.cs
+        #if REPEAT // built in DTO.PollAnswerOption-ProjectReportCC.cs
         public static List<Probate> Probate(SqlDataReader streamReader)
         {
             // ProjectId and ProbateTypeId are read as numbers here, while elsewhere in this class

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row. All three columns must be selected. An empty set gives an
         /// empty list.
         /// </summary>
-        #if REPEAT // built in DTO.VehicleMake.X.cs
+        #if REPEAT // built in DTO.VehicleMake.ByColumnName.cs
         public static List<VehicleMake> VehicleMake(SqlDataReader reader) {
             var list = new List<VehicleMake>();
             while (reader.Read()) {

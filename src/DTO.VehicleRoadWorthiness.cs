@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
         /// empty set gives an empty list. A type mismatch on any row throws, and the rows mapped so
         /// far are lost.
         /// </summary>
-        #if REPEAT // built in DTO.VehicleRoadWorthiness.X.cs
+        #if REPEAT // built in DTO.VehicleRoadWorthiness.ByColumnName.cs
         public static List<VehicleRoadWorthiness> VehicleRoadWorthiness(SqlDataReader reader) {
             var list = new List<VehicleRoadWorthiness>();
             while (reader.Read()) {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Fee rows carry no ID. Records are told apart only by FeeCode, and duplicate codes come
         /// back as separate records.
         /// </summary>
-        #if REPEAT // built in DTO.VehicleRoadWorthinessFee.X.cs
+        #if REPEAT // built in DTO.VehicleRoadWorthinessFee.ByColumnName.cs
         public static List<VehicleRoadWorthinessFee> VehicleRoadWorthinessFee(SqlDataReader reader) {
             var list = new List<VehicleRoadWorthinessFee>();
             while (reader.Read()) {

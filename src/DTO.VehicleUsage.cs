@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row. All three columns must be selected. An empty set gives an
         /// empty list.
         /// </summary>
-        #if REPEAT // built in DTO.VehicleUsage.X.cs
+        #if REPEAT // built in DTO.VehicleUsage.ByColumnName.cs
         public static List<VehicleUsage> VehicleUsage(SqlDataReader reader) {
             var list = new List<VehicleUsage>();
             while (reader.Read()) {

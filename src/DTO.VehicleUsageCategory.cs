@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row. All three columns must be selected, because GetOrdinal throws
         /// on a missing one. An empty set gives an empty list.
         /// </summary>
-        #if REPEAT // built in DTO.VehicleUsageCategory.X.cs
+        #if REPEAT // built in DTO.VehicleUsageCategory.ByColumnName.cs
         public static List<VehicleUsageCategory> VehicleUsageCategory(SqlDataReader reader) {
             var list = new List<VehicleUsageCategory>();
             while (reader.Read()) {

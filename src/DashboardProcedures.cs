@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // DashboardProcedures
-    #if REPEAT // built in DashboardProcedures.2.cs
+    #if REPEAT // built in DashboardProcedures.Mapped.cs
     [Table("tbDashboardProcedures", Schema = "dbo")]
     #endif
     public partial class DashboardProcedures

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class DashboardProcedures_Search 
 	{
-		#if REPEAT // built in DashboardProcedures_Search.2.cs
+		#if REPEAT // built in DashboardProcedures_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? ObjectMenuFK_1 { get; set; }
 		public bool? IsRefreshOnUpdate_1 { get; set; }

@@ -7,20 +7,20 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DataChangeRequestAttachment.2.cs
+    #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
     [Table("tbDataChangeRequestAttachment", Schema = "dbo")]
     #endif
     public partial class DataChangeRequestAttachment
     {
         public DataChangeRequestAttachment() { }
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         public string _ModelName { get { return "DataChangeRequestAttachment"; } }
         public string _TableName { get { return "tbDataChangeRequestAttachment"; } }
         public string _SelectSQL { get { return "SELECT DataChangeRequestAttachment.* FROM tbDataChangeRequestAttachment AS DataChangeRequestAttachment"; } }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&ENTRYID=", ",ID:").Replace("&ENTRYNAME=", ",NAME:").Replace("&", "");
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [Key]
         [Column("EntryID", TypeName = "int")]
         [JsonProperty("EntryID")]
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [Column("DataChangeRequestFK", TypeName = "int")]
         [JsonProperty("DataChangeRequestFK")]
         [Display(Name = "DataChangeRequestFK", Description = "DataChangeRequestAttachmentDataChangeRequestFK")]
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         #endif
         private DataChangeRequest DataChangeRequestDataChangeRequestFK2__internal_field;
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [StringLength(8000)]
         [Column("Filename", TypeName = "nvarchar(4000)")]
         [JsonProperty("Filename")]
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         [JsonProperty("AttachmentType")]
         [Display(Name = "DataChangeRequestAttachmentType", Description = "DataChangeRequestAttachmentAttachmentType")]
         public int? AttachmentType { get; set; }
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty("DataChangeRequestAttachmentAttachmentTypes")]
         public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "CreatedBy", Description = "CreatedByEntryID")]
         public int? CreatedBy { get; set; }
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [Column("CreatedOn", TypeName = "smalldatetime")]
         [JsonProperty("CreatedOn")]
         [Display(Name = "CreatedOn", Description = "CreatedOn")]
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "UpdatedBy", Description = "UpdatedByEntryID")]
         public int? UpdatedBy { get; set; }
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [Column("UpdatedOn", TypeName = "smalldatetime")]
         [JsonProperty("UpdatedOn")]
         [Display(Name = "UpdatedOn", Description = "UpdatedOn")]
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         [JsonProperty("SysRef")]
         [Display(Name = "SysRef", Description = "SysRef")]
         public string SysRef { get; set; }
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachment]";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -176,67 +176,67 @@ namespace ErpWeb.Services.Models
     }
     public partial class DataChangeRequestAttachment_Search
     {
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("EntryID_1")]
         [Display(Name = "EntryID -from-")]
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("EntryID_2")]
         [Display(Name = "EntryID -to-")]
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("DataChangeRequestFK_1")]
         [Display(Name = "DataChangeRequestFK -from-")]
         public int? DataChangeRequestFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("DataChangeRequestFK_2")]
         [Display(Name = "DataChangeRequestFK -to-")]
         public int? DataChangeRequestFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("Filename_1")]
         [Display(Name = "Filename")]
         public string Filename_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("FileSize_1")]
         [Display(Name = "FileSize -from-")]
         public int? FileSize_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("FileSize_2")]
         [Display(Name = "FileSize -to-")]
         public int? FileSize_2 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("MimeType_1")]
         [Display(Name = "MimeType")]
         public string MimeType_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("Notes_1")]
         [Display(Name = "Notes")]
         public string Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("AttachmentType_1")]
         [Display(Name = "AttachmentType -from-")]
         public int? AttachmentType_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestAttachment.2.cs
+        #if REPEAT // built in DataChangeRequestAttachment.Mapped.cs
         [JsonProperty("AttachmentType_2")]
         [Display(Name = "AttachmentType -to-")]
         public int? AttachmentType_2 { get; set; }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class DataChangeRequestUpdate_Search
     {
-        #if REPEAT // built in DataChangeRequestUpdate_Search.2.cs
+        #if REPEAT // built in DataChangeRequestUpdate_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ObjectsFK_1 { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public string NewValue_1 { get; set; }
         #endif
 
-        #if REPEAT // built in DataChangeRequestUpdate_Search.2.cs
+        #if REPEAT // built in DataChangeRequestUpdate_Search.Criteria.cs
         public string SysDataSP { set; private get; } = ReferenceDefaultsSQLServer.SysDataSqlSP;
         #endif
         public string Search()

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Data model for the tbDaysOfWeek table.
 	/// </summary>
-	#if REPEAT // built in DaysOfWeek.2.cs
+	#if REPEAT // built in DaysOfWeek.Mapped.cs
 	[Table("tbDaysOfWeek", Schema = "dbo")]
 	#endif
 	public partial class DaysOfWeek
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///  Data Transfer Object Model Name
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public string _ModelName
 		{
 			get { return "DaysOfWeek"; }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///  SQL Table name
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public string _TableName
 		{
 			get { return "tbDaysOfWeek"; }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///  SQL Select
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT tbDaysOfWeek.* FROM tbDaysOfWeek"; }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Command listing one page of records matching the search.
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@PageNo="}{pageNo.ToString(CultureInfo.InvariantCulture)}{",@PageSize="}{pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Command moving to the first record matching the search.
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowFirst="}{id.ToString(CultureInfo.InvariantCulture)}";
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Command moving to the last record matching the search.
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowLast="}{id.ToString(CultureInfo.InvariantCulture)}";
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Command moving to the record before the given one.
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowPrevious="}{id.ToString(CultureInfo.InvariantCulture)}";
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Command moving to the record after the given one.
 		/// </summary>
-		#if REPEAT // built in DaysOfWeek.2.cs
+		#if REPEAT // built in DaysOfWeek.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowNext="}{id.ToString(CultureInfo.InvariantCulture)}";

@@ -10,19 +10,19 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DealerPlateNumberDetails.2.cs
+    #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
     [Table("tbDealerPlateNumberDetails", Schema="dbo")]
     #endif
     public partial class DealerPlateNumberDetails
     {
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public DealerPlateNumberDetails()
         {
         }
         #endif
 
         //------------------------      
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public string _ModelName { get { return "DealerPlateNumberDetails"; } }
         public string _TableName { get { return "tbDealerPlateNumberDetails"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwDealerPlateNumberDetails"; } }
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 .Replace("Nullable", "")
                 .Replace("Collection`1[", "");
 
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) =>
              "?"
              + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&amp;")
@@ -62,12 +62,12 @@ namespace ErpWeb.Services.Models
              + "";
         #endif
 
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public string ToStringUrl() => this.ToStringUrlParameters().Replace("?", "").Replace("//", "").Replace("&amp;", "");
         #endif
 
         //Navigation properties-------------------        
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public virtual async Task<ICollection<DealerPlateNumberBilling>> DealerPlateNumberBillingDealerPlateNumberDetailsFKs(string sqlFilter = "")
         {
             return (await DTO.DealerPlateNumberBilling_X("SELECT * FROM tbDealerPlateNumberBilling WHERE DealerPlateNumberDetailsFK=" + this.EntryID.ToString() + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "")));
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
  
         //-----------------------                
         //Data API
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         private static string _SysDataSP = "dbo.DealerPlateNumberDetails_ALL";
         public static string SysDataSP { private get { return DealerPlateNumberDetails._SysDataSP; } set { DealerPlateNumberDetails._SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
@@ -101,21 +101,21 @@ namespace ErpWeb.Services.Models
                                        + ", @SelectFirst = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public static string RowLast(int id, string search = "") =>
              "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @SelectLast = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public static string RowPrevious(int id, string search = "") =>
              "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @CurrentIDForRowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         public static string RowNext(int id, string search = "") =>
              "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysRef;
 
-        #if REPEAT // built in DealerPlateNumberDetails.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails.Mapped.cs
         private DealerPlateNumber _DealerPlateNumberDealerPlateNumberFK;
         #endif
     }

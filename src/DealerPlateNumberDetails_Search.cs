@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         }
 
         private string _SysDataSP = "dbo.DealerPlateNumberDetails_ALL";
-        #if REPEAT // built in DealerPlateNumberDetails_Search.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
   
         //---------------------------        
-        #if REPEAT // built in DealerPlateNumberDetails_Search.2.cs
+        #if REPEAT // built in DealerPlateNumberDetails_Search.Criteria.cs
         public string Search() =>            
                  "EXEC " + SysDataSP
                                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         public int? Staff_2 { get; set; }
 
         private string _SysDataSP = "DealerPlateNumber_Ajax";
-        #if REPEAT // built in 000_TablesFKsPKs.cs
+        #if REPEAT // built in DealerPlateNumber.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         #endregion

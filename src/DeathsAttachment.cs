@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DeathsAttachment.2.cs
+    #if REPEAT // built in DeathsAttachment.Mapped.cs
     [Table("tbDeathsAttachment", Schema = "dbo")]
     #endif
     public partial class DeathsAttachment
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             get { return "tbDeathsAttachment"; }
         }
 
-        #if REPEAT // built in DeathsAttachment.2.cs
+        #if REPEAT // built in DeathsAttachment.Mapped.cs
         public string _SelectSQL
         {
             get { return @""; }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         // Methods
 
-        #if REPEAT // built in DeathsAttachment.2.cs
+        #if REPEAT // built in DeathsAttachment.Mapped.cs
         public override string ToString()
         {
             // Rewrites the URL form into loose key/value text: "EntryID=7&Filename=a.pdf&" becomes
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DeathsAttachment.2.cs
+        #if REPEAT // built in DeathsAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             // Turns the URL form into JSON-like text by string replacement alone.
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         /// still emit "Key=". With withParents, a parent is nested in [ ] through its own
         /// ToStringUrlParameters, which triggers its lazy load.
         /// </summary>
-        #if REPEAT // built in DeathsAttachment.2.cs
+        #if REPEAT // built in DeathsAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         // Parents
 
-        #if REPEAT // built in DeathsAttachment.2.cs
+        #if REPEAT // built in DeathsAttachment.Mapped.cs
         [ForeignKey("DeathsFK")]
         [InverseProperty("DeathsAttachmentDeathsFKs")]
         public virtual Deaths DeathsDeathsFK
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DeathsAttachment.2.cs
+        #if REPEAT // built in DeathsAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("DeathsAttachmentAttachmentTypes")]
         public virtual DeathsAttachmentType DeathsAttachmentTypeAttachmentType

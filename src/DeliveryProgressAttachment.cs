@@ -7,7 +7,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DeliveryProgressAttachment.2.cs
+    #if REPEAT // built in DeliveryProgressAttachment.Mapped.cs
     [Table("tbDeliveryProgressAttachment", Schema = "dbo")]
     #endif
     public partial class DeliveryProgressAttachment
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         DeliveryProgress _DeliveryProgressFK_X;
         DeliveryProgressAttachmentType _AttachmentType_X;
 
-        #if REPEAT // built in DeliveryProgressAttachment.2.cs
+        #if REPEAT // built in DeliveryProgressAttachment.Mapped.cs
         public string _ModelName { get { return A.OTWB.B(210852); } }
         public string _TableName { get { return A.OTWB.B(210905); } }
         public string _SelectSQL { get { return A.OTWB.B(210962); } }
@@ -27,14 +27,14 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() { return ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), ""); }
         #endif
 
-        #if REPEAT // built in DeliveryProgressAttachment.2.cs
+        #if REPEAT // built in DeliveryProgressAttachment.Mapped.cs
         [ForeignKey("DeliveryProgressFK"), InverseProperty("DeliveryProgressAttachmentDeliveryProgressFKs")]
         public virtual DeliveryProgress DeliveryProgressDeliveryProgressFK { get { if (DeliveryProgressFK >= 1) { return _DeliveryProgressFK_X ?? (_DeliveryProgressFK_X = DTO.DeliveryProgress_X(A.OTWB.B(211151) + DeliveryProgressFK.ToString()).FirstOrDefault()); } else return null; } }
         [ForeignKey("AttachmentType"), InverseProperty("DeliveryProgressAttachmentAttachmentTypes")]
         public virtual DeliveryProgressAttachmentType DeliveryProgressAttachmentTypeAttachmentType { get { if (AttachmentType.HasValue) { return _AttachmentType_X ?? (_AttachmentType_X = DTO.DeliveryProgressAttachmentType_X(A.OTWB.B(211262) + AttachmentType.ToString()).FirstOrDefault()); } else return null; } }
         #endif
 
-        #if REPEAT // built in DeliveryProgressAttachment.2.cs
+        #if REPEAT // built in DeliveryProgressAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture); }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
     public partial class DeliveryProgressAttachment_Search
     {
-        #if REPEAT // built in DeliveryProgressAttachment.2.cs
+        #if REPEAT // built in DeliveryProgressAttachment.Mapped.cs
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }  string _SysDataSP = A.OTWB.B(211349);
         public string Search() { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (EntryID_1 != null ? A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) : A.OTWB.B(85)) + (EntryID_2 == null ? A.OTWB.B(85) : A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (DeliveryProgressFK_1 == null ? A.OTWB.B(85) : A.OTWB.B(211414) + Utils.valNull(DeliveryProgressFK_1.ToString(), true)) + (DeliveryProgressFK_2 == null ? A.OTWB.B(85) : A.OTWB.B(211467) + Utils.valNull(DeliveryProgressFK_2.ToString(), true)) + (Filename_1 == null ? A.OTWB.B(85) : A.OTWB.B(24225) + Utils.valNull(Filename_1)) + (FileSize_1 == null ? A.OTWB.B(85) : A.OTWB.B(24258) + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? A.OTWB.B(85) : A.OTWB.B(24291) + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? A.OTWB.B(85) : A.OTWB.B(24324) + Utils.valNull(MimeType_1)) + (Notes_1 == null ? A.OTWB.B(85) : A.OTWB.B(17503) + Utils.valNull(Notes_1)) + (AttachmentType_1 == null ? A.OTWB.B(85) : A.OTWB.B(24357) + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? A.OTWB.B(85) : A.OTWB.B(24402) + Utils.valNull(AttachmentType_2.ToString(), true)); }
         #endif

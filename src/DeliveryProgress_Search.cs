@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models {
 	using ErpWeb.Services.Models;
 	
 	public partial class DeliveryProgress_Search {
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } } private string _SysDataSP = "sp_tbDeliveryProgress_MX";
 		public string Search() {
 			return @"exec " + SysDataSP 
@@ -38,83 +38,83 @@ namespace ErpWeb.Services.Models {
 
 		#region schema
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? PickupRequestScheduleFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? PickupRequestScheduleFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? DeliveryActionFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? DeliveryActionFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public DateTime? ActionOn_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public DateTime? ActionOn_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? ActionBy_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? ActionBy_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public decimal? Lat_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public decimal? Lat_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public decimal? Lng_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public decimal? Lng_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? VehicleFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public int? VehicleFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public string Notes_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public string Notes_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public string GoogleStreetName_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in DeliveryProgress_Search.2.cs
+		#if REPEAT // built in DeliveryProgress_Search.Criteria.cs
 		public string GoogleStreetName_2 { get; set; }
 		#endif
 

@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 /// </summary>
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Department.4.cs
+    #if REPEAT // built in Department.Children.PayRollProcessProcessingAction-TaxClearanceProcessingAction.cs
     [Table("tbDepartment", Schema="dbo")]
     #endif
     public partial class Department

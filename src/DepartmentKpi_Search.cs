@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models {
         private String notes_2;
         private string modelName = "DepartmentKpi";
         #endregion
-        #if REPEAT // built in DepartmentKpi_Search.2.cs
+        #if REPEAT // built in DepartmentKpi_Search.Criteria.cs
         public DepartmentKpi_Search() { }
         #endif
         public string Search()

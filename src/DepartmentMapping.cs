@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     #region Model
 
-    #if REPEAT // built in DepartmentMapping.2.cs
+    #if REPEAT // built in DepartmentMapping.Mapped.cs
     [Table("tbDepartmentMapping", Schema = "dbo")]
     #endif
     public partial class DepartmentMapping
@@ -63,14 +63,14 @@ namespace ErpWeb.Services.Models
                 return "select * from tbDepartmentMapping";
             }
         }
-        #if REPEAT // built in DepartmentMapping.2.cs
+        #if REPEAT // built in DepartmentMapping.Mapped.cs
         public override String ToString()
         {
             return ToStringUrlParameters().ToStringConvert().ToStringNoQuotes().ToStringParams();
         }
         #endif
 
-        #if REPEAT // built in DepartmentMapping.2.cs
+        #if REPEAT // built in DepartmentMapping.Mapped.cs
         public String ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).ToStringConvert().ToStringNoQuotes().ToStringParams().ToStringForwardSlash().ToStringCleanParams();

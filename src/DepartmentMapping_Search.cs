@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in DepartmentMapping_Search.2.cs
+        #if REPEAT // built in DepartmentMapping_Search.Criteria.cs
         public string Search()
         {
             string sqlWhere = "@" + "SysDataSP=N'" + SysDataSP + "'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"); // SysData

@@ -9,7 +9,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DepartmentStandardName.2.cs
+    #if REPEAT // built in DepartmentStandardName.Mapped.cs
     [Table("tbDepartmentStandardName", Schema = "dbo")]
     #endif
     public partial class DepartmentStandardName
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("\"", "'").Replace("{", "").Replace(",", ""); // ToString
         } // ToString
 
-        #if REPEAT // built in DepartmentStandardName.2.cs
+        #if REPEAT // built in DepartmentStandardName.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return JsonConvert.SerializeObject(new { EntryID, StandardName, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion }); // ToString
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             return returnValue; // ToString
         } // ToString
 
-        #if REPEAT // built in DepartmentStandardName.2.cs
+        #if REPEAT // built in DepartmentStandardName.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", ""); // ToString
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
         // rows that might reference me  ("childs")
 
-        #if REPEAT // built in DepartmentStandardName.2.cs
+        #if REPEAT // built in DepartmentStandardName.Mapped.cs
         public async virtual Task<System.Collections.Generic.ICollection<DepartmentMapping>> DepartmentMappingDepartmentStandardNameFKs(string sqlFilter = "")
         {
             return null;

@@ -2,15 +2,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class Department_Search
     {
-        #if REPEAT // built in Department_Search.2.cs
+        #if REPEAT // built in Department_Search.Criteria.cs
         public Department_Search() { }
         #endif
 
-        #if REPEAT // built in Department_Search.2.cs
+        #if REPEAT // built in Department_Search.Criteria.cs
         public string SysDataSP { get; set; } = Department.SysDataSP;
         #endif
 
-        #if REPEAT // built in Department_Search.2.cs
+        #if REPEAT // built in Department_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ParentFK_1 { get; set; }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public int? JobFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Department_Search.2.cs
+        #if REPEAT // built in Department_Search.Criteria.cs
         public string Search()
         {
             return

@@ -18,23 +18,23 @@ namespace ErpWeb.Services.Models
 
         #endregion region constructors
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         private DirectLoanRequest _DirectLoanRequestDirectLoanRequestFK;
         private DirectLoanRequestAttachmentType _DirectLoanRequestAttachmentTypeAttachmentType;
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         private static string _SysDataSP = "spx.DirectLoanRequestAttachment";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public string _ModelName { get { return "DirectLoanRequestAttachment"; } }
         public string _TableName { get { return "tbDirectLoanRequestAttachment"; } }
         public string _SelectSQL { get { return "select * from dbo.vDirectLoanRequestAttachment order by 1"; } }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public override string ToString() { return Regex.Replace(ToStringUrlParameters(), @"(?<=(^|\[|\],)\w+):", ":\"").Replace("[", "{").Replace("],", "\","); }
         public string ToStringJson(bool withParents = true) { return Regex.Replace(ToStringUrlParameters(withParents), @"(?<=(^|\[|\],)\w+):", ":\"").Replace("[", "{").Replace("]", "\"}").Replace("{,", "{").Replace(",,", ","); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -58,14 +58,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("[", "").Replace("],", "").Replace("]", "");
         }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #region Parent models
 
         // EntryID: DirectLoanRequestFK -> tbDirectLoanRequest.EntryID
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         [ForeignKey("DirectLoanRequestFK")]
         [InverseProperty("DirectLoanRequestAttachmentDirectLoanRequestFKs")]
         public virtual DirectLoanRequest DirectLoanRequestDirectLoanRequestFK
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         // EntryID: AttachmentType -> tbDirectLoanRequestAttachmentType.EntryID
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("DirectLoanRequestAttachmentAttachmentTypes")]
         public virtual DirectLoanRequestAttachmentType DirectLoanRequestAttachmentTypeAttachmentType

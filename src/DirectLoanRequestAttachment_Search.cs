@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class DirectLoanRequestAttachment_Search
     {
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         private string _SysDataSP = "sp_Main";
         #endif
 
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             
         }
 
-        #if REPEAT // built in DirectLoanRequestAttachment.2.cs
+        #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'select'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     public partial class DirectLoanRequest_Search
     {
         private string _SysDataSP = "spx.DirectLoanRequest_Search";
-        #if REPEAT // built in DirectLoanRequest_Search.2.cs
+        #if REPEAT // built in DirectLoanRequest_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 

@@ -161,26 +161,26 @@ public partial class DiscountType
         set => _SysRowVersion = value;
     }// SysRowVersion Property
 
-    #if REPEAT // built in DiscountType.2.cs
+    #if REPEAT // built in DiscountType.Mapped.cs
     public string _ModelName => "DiscountType";
     #endif
 
-    #if REPEAT // built in DiscountType.2.cs
+    #if REPEAT // built in DiscountType.Mapped.cs
     public string _TableName => "tbDiscountType";
     #endif
 
-    #if REPEAT // built in DiscountType.2.cs
+    #if REPEAT // built in DiscountType.Mapped.cs
     public string _SelectSQL => "Select * From awDiscountType";
     #endif
 
-    #if REPEAT // built in DiscountType.2.cs
+    #if REPEAT // built in DiscountType.Mapped.cs
     private static string SysDataSP = "[DiscountType_Search]";
     #endif
 
     /// <summary>
     /// ToString override
     /// </summary>
-    #if REPEAT // built in DiscountType.2.cs
+    #if REPEAT // built in DiscountType.Mapped.cs
     public override string ToString()
     {
         return this.ToStringUrlParameters().Replace("&quot;", "'").Replace("&amp;", "&").Replace("&", "");
@@ -199,7 +199,7 @@ public partial class DiscountType
     /// <summary>
     /// ToStringUrlParameters
     /// </summary>
-    #if REPEAT // built in DiscountType.2.cs
+    #if REPEAT // built in DiscountType.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return "" +

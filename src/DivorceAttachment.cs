@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in DivorceAttachment.2.cs
+	#if REPEAT // built in DivorceAttachment.Mapped.cs
 	[Table("tbDivorceAttachment", Schema = "dbo")]
 	#endif
 	public partial class DivorceAttachment
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			get { return "SELECT tbDivorceAttachment.* FROM [dbo].[tbDivorceAttachment] tbDivorceAttachment"; ; }
 		}
 
-		#if REPEAT // built in DivorceAttachment.2.cs
+		#if REPEAT // built in DivorceAttachment.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
 		#endif
-		#if REPEAT // built in DivorceAttachment.2.cs
+		#if REPEAT // built in DivorceAttachment.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysDataSP;
 		#endif
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		/// ampersands are all removed, so the result is for display or comparison only and cannot
 		/// be split back into fields.
 		/// </summary>
-		#if REPEAT // built in DivorceAttachment.2.cs
+		#if REPEAT // built in DivorceAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("/", "").Replace("?", "&").Replace("&", "");
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		/// Drops the separators and the X=X marker; for example EntryID 7 with everything else
 		/// empty gives "EntryID=7DivorceFK..." run together.
 		/// </summary>
-		#if REPEAT // built in DivorceAttachment.2.cs
+		#if REPEAT // built in DivorceAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("X=X", "").Replace("&", "");

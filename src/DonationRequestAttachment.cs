@@ -8,18 +8,18 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DonationRequestAttachment.2.cs
+    #if REPEAT // built in DonationRequestAttachment.Mapped.cs
     [Table("tbDonationRequestAttachment", Schema = "dbo")]
     #endif
     public partial class DonationRequestAttachment
     {
-        #if REPEAT // built in DonationRequestAttachment.2.cs
+        #if REPEAT // built in DonationRequestAttachment.Mapped.cs
         public DonationRequestAttachment()
         {
         }
         #endif
 
-        #if REPEAT // built in DonationRequestAttachment.2.cs
+        #if REPEAT // built in DonationRequestAttachment.Mapped.cs
         public string _ModelName { get { return "DonationRequestAttachment"; } }
         public string _TableName { get { return "tbDonationRequestAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbDonationRequestAttachment x"; } }
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private DonationRequest _DonationRequestDonationRequestFK = null;
-        #if REPEAT // built in DonationRequestAttachment.2.cs
+        #if REPEAT // built in DonationRequestAttachment.Mapped.cs
         [InverseProperty("DonationRequestAttachmentDonationRequestFKs")]
         [ForeignKey("DonationRequestFK")]
         public virtual DonationRequest DonationRequestDonationRequestFK
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private DonationRequestAttachmentType _DonationRequestAttachmentTypeAttachmentType = null;
-        #if REPEAT // built in DonationRequestAttachment.2.cs
+        #if REPEAT // built in DonationRequestAttachment.Mapped.cs
         [InverseProperty("DonationRequestAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual DonationRequestAttachmentType DonationRequestAttachmentTypeAttachmentType
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
-        #if REPEAT // built in DonationRequestAttachment.2.cs
+        #if REPEAT // built in DonationRequestAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @EntryID=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

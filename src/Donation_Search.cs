@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Donation_Search
     {
-       #if REPEAT // built in Donation_Search.2.cs
+       #if REPEAT // built in Donation_Search.Criteria.cs
        public string SysDataSP { private get; set; } = "spDonations_";
        #endif
 

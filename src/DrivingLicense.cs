@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DrivingLicense.2.cs
+    #if REPEAT // built in DrivingLicense.Mapped.cs
     [Table("tbDrivingLicense", Schema = "dbo")]
     #endif
     public partial class DrivingLicense
@@ -20,14 +20,14 @@ namespace ErpWeb.Services.Models
         private DrivingLicenseAppn drivingLicenseAppnDrivingLicenseAppnFK;
         private ChatUser chatUserChatUserFK;
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public string _ModelName => "DrivingLicense";
         public string _TableName => "tbDrivingLicense";
         public string _SelectSQL => "SELECT * FROM ViewDrivingLicense WITH (NOLOCK) ";
         #endif
 
         #region " Special Methods "
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("'", "");
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DrivingLicenseFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<DrivingLicenseAttachment>> DrivingLicenseAttachmentDrivingLicenseFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<DrivingLicenseAttachment>().Get<ICollection<DrivingLicenseAttachment>>(@"DrivingLicenseAttachment_X?Where=a.DrivingLicenseFK=" + EntryID + " " + sqlFilter);
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DrivingLicenseFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseDrivingLicenseFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<JobDrivingLicense>().Get<ICollection<JobDrivingLicense>>(@"JobDrivingLicense_X?Where=a.DrivingLicenseFK=" + EntryID + " " + sqlFilter);
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<TrafficViolation>().Get<ICollection<TrafficViolation>>(@"TrafficViolation_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<Trip>> TripDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<Trip>().Get<ICollection<Trip>>(@"Trip_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<TruckRouting>> TruckRoutingDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<TruckRouting>().Get<ICollection<TruckRouting>>(@"TruckRouting_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<VehicleAccidentReportInvolving>().Get<ICollection<VehicleAccidentReportInvolving>>(@"VehicleAccidentReportInvolving_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent keys: DriverFK
         /// </summary>
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public virtual async Task<ICollection<VehicleDriver>> VehicleDriverDriverFKs(string sqlFilter = "")
         {
             return await new ApiManagerOLD<VehicleDriver>().Get<ICollection<VehicleDriver>>(@"VehicleDriver_X?Where=a.DriverFK=" + EntryID + " " + sqlFilter);
@@ -122,43 +122,43 @@ namespace ErpWeb.Services.Models
 
         #region " Parents "
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "NoncorporateFK")]
         [InverseProperty(property: "DrivingLicenseNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X(where: "EntryID=" + NoncorporateFK).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "StateOfIssue")]
         [InverseProperty(property: "DrivingLicenseStateOfIssues")]
         public virtual AddressState AddressStateStateOfIssue => StateOfIssue < 1 ? null : addressStateStateOfIssue ?? (addressStateStateOfIssue = DTO.AddressState_X(where: "EntryID=" + StateOfIssue).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "BillDetailsFK")]
         [InverseProperty(property: "DrivingLicenseBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X(where: "EntryID=" + BillDetailsFK).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "DrivingLicenseClassFK")]
         [InverseProperty(property: "DrivingLicenseDrivingLicenseClassFKs")]
         public virtual DrivingLicenseClass DrivingLicenseClassDrivingLicenseClassFK => DrivingLicenseClassFK == null ? null : drivingLicenseClassDrivingLicenseClassFK ?? (drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X(where: "EntryID=" + DrivingLicenseClassFK).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "DrivingSchoolFK")]
         [InverseProperty(property: "DrivingLicenseDrivingSchoolFKs")]
         public virtual Corporate CorporateDrivingSchoolFK => DrivingSchoolFK == null ? null : corporateDrivingSchoolFK ?? (corporateDrivingSchoolFK = DTO.Corporate_X(where: "EntryID=" + DrivingSchoolFK).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "DrivingLicenseAppnFK")]
         [InverseProperty(property: "DrivingLicenseDrivingLicenseAppnFKs")]
         public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK => DrivingLicenseAppnFK == null ? null : drivingLicenseAppnDrivingLicenseAppnFK ?? (drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X(where: "EntryID=" + DrivingLicenseAppnFK).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         [ForeignKey(name: "ChatUserFK")]
         [InverseProperty(property: "DrivingLicenseChatUserFKs")]
         public virtual ChatUser ChatUserChatUserFK => ChatUserFK == null ? null : chatUserChatUserFK ?? (chatUserChatUserFK = DTO.ChatUser_X(where: "EntryID=" + ChatUserFK).FirstOrDefault());
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region " Get Data "
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@pageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in DrivingLicense.2.cs
+        #if REPEAT // built in DrivingLicense.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

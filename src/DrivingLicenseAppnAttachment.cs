@@ -9,14 +9,14 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
+	#if REPEAT // built in DrivingLicenseAppnAttachment.Mapped.cs
 	[Table(name: "tbDrivingLicenseAppnAttachment", Schema="dbo")]
 	#endif
 	public partial class DrivingLicenseAppnAttachment 
 	{
 		#region Properties
 
-        #if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
+        #if REPEAT // built in DrivingLicenseAppnAttachment.Mapped.cs
         private int _EntryID;public int EntryID{get{ return _EntryID; } set { _EntryID = value; } }
         private int _DrivingLicenseAppnFK;public int DrivingLicenseAppnFK{get{ return _DrivingLicenseAppnFK; } set { _DrivingLicenseAppnFK = value; } }
         private string _Filename;public string Filename{get{ return _Filename; } set { _Filename = value; } }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		
 		#region References
 		
-		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
+		#if REPEAT // built in DrivingLicenseAppnAttachment.Mapped.cs
 		private static string _SysDataSP=MyCode.Consts.SysDataSP;
 		public static string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public static string ALL(string search="",int pageNo=1,int pageSize=25){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_ALL',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
-		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
+		#if REPEAT // built in DrivingLicenseAppnAttachment.Mapped.cs
 		private DrivingLicenseAppn _DrivingLicenseAppnDrivingLicenseAppnFK=null;
 		#endif
 		
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
-		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
+		#if REPEAT // built in DrivingLicenseAppnAttachment.Mapped.cs
 		private DrivingLicenseAppnAttachmentType _DrivingLicenseAppnAttachmentTypeAttachmentType=null;
 		#endif
 		

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in DrivingLicenseClass.2.cs
+    #if REPEAT // built in DrivingLicenseClass.Mapped.cs
     [Table("tbDrivingLicenseClass", Schema = "dbo")]
     #endif
     public partial class DrivingLicenseClass
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public DrivingLicenseClass() {}
 
         #region ModelName and TableName var(s)
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public string _ModelName => "DrivingLicenseClass";
         public string _TableName => "tbDrivingLicenseClass";
         #endif
@@ -24,27 +24,27 @@ namespace ErpWeb.Services.Models
 
         #region Stored Procedure name vars
 
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public string _SelectSQL => "exec " + SysDataSP + " @processing=0, @desiredAction=1, @optionFilter=";
         #endif
 
     #endregion
 
-    #if REPEAT // built in DrivingLicenseClass.2.cs
+    #if REPEAT // built in DrivingLicenseClass.Mapped.cs
     public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", Chars._sysTilda).Replace("&", Chars._sysAmpersand).Replace("&", "");
         }
     #endif
 
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
              return ToStringUrlParameters(withParents).Replace("?", Chars._sysTilda).Replace("&", Chars._sysAmpersand).Replace("=", Chars._sysEqual).Replace("{", Chars._sysOpBraces).Replace("}", Chars._sysClBraces);
         }
         #endif
 
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         #region Values NOT Inlcuded as Foreign key Data, rather these are lists of child records
         #region List of child records i.e DrivingLicense
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public async virtual Task<ICollection<DrivingLicense>> DrivingLicenseDrivingLicenseClassFKs(string sqlFilter = "")
         {
             return await DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE DrivingLicenseClassFK=" + EntryID + sqlFilter);
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region List of child records i.e DrivingLicenseAppn
-        #if REPEAT // built in DrivingLicenseClass.2.cs
+        #if REPEAT // built in DrivingLicenseClass.Mapped.cs
         public async virtual Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnDrivingLicenseClassFKs(string sqlFilter = "")
         {
             return await DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE DrivingLicenseClassFK=" + EntryID + sqlFilter);

@@ -16,12 +16,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in EmailReceived.2.cs
+	#if REPEAT // built in EmailReceived.Mapped.cs
 	[Table("tbEmailReceived", Schema="dbo")]
 	#endif
 	public partial class EmailReceived
 	{
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public string _ModelName { get { return "EmailReceived"; } }
 		public string _TableName { get { return "tbEmailReceived"; } }
 		public string _SelectSQL { get { return "proc_EmailReceivedSelect"; } }
@@ -67,28 +67,28 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
 		private static string _SysDataSP = "proc_EmailReceivedSysData";
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(withParents: false).Replace("='", ":\"").Replace("&", ", ").Replace("'", "\"");
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("='", ":\"").Replace("&", ", ").Replace("=", ":").Replace("'", "\"").Replace("null", "\"\"");
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + (NoncorporateFK < 1 ? "" : (!withParents ? "&NoncorporateFK=" + NoncorporateFK.ToString() : "&NoncorporateFK=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents: withParents))) + "&EmailID=" + (String.IsNullOrEmpty(EmailID) ? "" : EmailID) + "&EmailTo=" + (String.IsNullOrEmpty(EmailTo) ? "" : EmailTo) + "&EmailFrom=" + (String.IsNullOrEmpty(EmailFrom) ? "" : EmailFrom) + "&EmailCc=" + (String.IsNullOrEmpty(EmailCc) ? "" : EmailCc) + "&EmailBcc=" + (String.IsNullOrEmpty(EmailBcc) ? "" : EmailBcc) + "&ReceivedOn=" + (ReceivedOn == null ? "" : ReceivedOn.ToString()) + "&Subject=" + (String.IsNullOrEmpty(Subject) ? "" : Subject) + "&Body=" + (String.IsNullOrEmpty(Body) ? "" : Body) + "&IsPlaintext=" + IsPlaintext.ToString() + "&IsOpened=" + IsOpened.ToString() + (EmailFolderFK == null ? "" : (withParents ? "&EmailFolderFK=" + EmailFolderEmailFolderFK.ToStringUrlParameters(withParents: withParents) : "&EmailFolderFK=" + EmailFolderFK.ToString())) + "&CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&";
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(withParents: false).Replace("&", "").Replace("&", "");
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 			return rst;
 		}
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		private Noncorporate _NoncorporateNoncorporateFK;
 		[ForeignKey("NoncorporateFK"), InverseProperty("EmailReceivedNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		private EmailFolder _EmailFolderEmailFolderFK;
 		[ForeignKey("EmailFolderFK"), InverseProperty("EmailReceivedEmailFolderFKs")]
 		public virtual EmailFolder EmailFolderEmailFolderFK
@@ -156,35 +156,35 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " -1, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " 1, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " -2, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in EmailReceived.2.cs
+		#if REPEAT // built in EmailReceived.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " 2, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

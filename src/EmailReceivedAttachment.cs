@@ -10,7 +10,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EmailReceivedAttachment.2.cs
+    #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
     [Table("tbEmailReceivedAttachment", Schema = "dbo")]
     #endif
     public partial class EmailReceivedAttachment       
@@ -60,21 +60,21 @@ namespace ErpWeb.Services.Models
         { get {return Constants.SQL.SelectEmailReceivedAttachmentSQL;} }
         
         
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(@"?",@"&").Replace("Id=","").Replace("&","");
         }
         #endif
 
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(@"?",@"&").Replace("Id=","").Replace("  "," ").Replace(" ,",",").Replace(", "," ");
         }
         #endif
 
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
 			return @"?" + ((EntryID >= 1) ? ("Id=" + EntryID.ToString() + "&") : "Id=null&") + (EmailReceivedFK < 1 ? "" : ( withParents ? (@"EmailReceived= @" + EmailReceivedEmailReceivedFK.ToStringUrlParameters(withParents) + @" ") : ("EmailReceived=" + EmailReceivedFK.ToString() + "&"))) + (string.IsNullOrEmpty(Filename) ? "Filename=N 'N'&" : @"Filename=""" + Filename + "&") + (!FileSize.HasValue ? "FileSize=null&" : "FileSize=" + FileSize.ToString() + "&") + (string.IsNullOrEmpty(MimeType) ? "MimeType=N 'N'&" : @"MimeType=""" + MimeType + "&") + (string.IsNullOrEmpty(Notes) ? "Notes=N 'N'&" : @"Notes=""" + Notes + "&") + (!AttachmentType.HasValue ? "" : ( withParents ? (@"AttachmentType= @" + EmailReceivedAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + @" ") : ("AttachmentType=" + AttachmentType.ToString() + "&"))) + (!CreatedBy.HasValue ? "CreatedBy=null&" : ("CreatedBy=" + CreatedBy.ToString() + "&")) + (!CreatedOn.HasValue ? "CreatedOn=null&" : ("CreatedOn=" + CreatedOn.ToString() + "&")) + (!UpdatedBy.HasValue ? "UpdatedBy=null&" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) + (!UpdatedOn.HasValue ? "UpdatedOn=null&" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=N 'N'&" : @"SysRef=""" + SysRef + "&") + @"";
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         #endif
         
         
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"?",@"").Replace("&","").Replace("&","");
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         
 
 
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         [InverseProperty("EmailReceivedAttachmentEmailReceivedFKs")]
         [ForeignKey("EmailReceivedFK")]
         public virtual EmailReceived EmailReceivedEmailReceivedFK
@@ -100,12 +100,12 @@ namespace ErpWeb.Services.Models
         }
         #endif
         
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         private EmailReceived _EmailReceivedEmailReceivedFK;
         #endif
 
 
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         [InverseProperty("EmailReceivedAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual EmailReceivedAttachmentType EmailReceivedAttachmentTypeAttachmentType
@@ -114,13 +114,13 @@ namespace ErpWeb.Services.Models
         }
         #endif
         
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         private EmailReceivedAttachmentType _EmailReceivedAttachmentTypeAttachmentType;
         #endif
         
         #region StoreProcedures
 
-        #if REPEAT // built in EmailReceivedAttachment.2.cs
+        #if REPEAT // built in EmailReceivedAttachment.Mapped.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return " "+SysDataSP+@" 'EmailReceivedAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @" , " + MyCode.Utils.valNull(search) + @" , " + pageNo.ToString(CultureInfo.InvariantCulture) + @" , " + pageSize.ToString(CultureInfo.InvariantCulture);

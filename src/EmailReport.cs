@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EmailReport.2.cs
+    #if REPEAT // built in EmailReport.Mapped.cs
     [Table("tbEmailReport", Schema = "dbo")]
     #endif
     public partial class EmailReport
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public const string keyUpdatedOn = "UpdatedOn";
         #region "Model Properties"
 
-        #if REPEAT // built in EmailReport.2.cs
+        #if REPEAT // built in EmailReport.Mapped.cs
         [Column(TypeName = "int")]
         public int EntryID { get; set; }
         [Column(TypeName = "nvarchar(100)")]
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         #endif
         [Column(TypeName = "string")]
         public string SysRef { get; set; }
-        #if REPEAT // built in EmailReport.2.cs
+        #if REPEAT // built in EmailReport.Mapped.cs
         [Column(TypeName = "nvarchar(50)")]
         [StringLength(50, ErrorMessage = "The value exceeds 50 characters"), MaxLength(50), MinLength(0)]
         public string ClientName { get; set; }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         #region "Repository Methods"
 
-        #if REPEAT // built in EmailReport.2.cs
+        #if REPEAT // built in EmailReport.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("undefined", "null").Replace("?&", "?").Replace("null", "");
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(ClassMethod) ? "ClassMethod=&" : "ClassMethod=" + ClassMethod + "&") +
                 "";
         }
-        #if REPEAT // built in EmailReport.2.cs
+        #if REPEAT // built in EmailReport.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("null", "");
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
         #region "Customer Methods"
 
-        #if REPEAT // built in EmailReport.2.cs
+        #if REPEAT // built in EmailReport.Mapped.cs
         private static string _SysDataSP = "exec [dbo].[_App_EmailReport_Controller]";
         public static string SysDataSP { private get { return EmailReport._SysDataSP; } set { EmailReport._SysDataSP = value; } }
         #endif

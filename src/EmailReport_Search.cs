@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Serializable]
     public partial class EmailReport_Search
     {
-        #if REPEAT // built in EmailReport_Search.3.cs
+        #if REPEAT // built in EmailReport_Search.Criteria.cs
         private string _SysDataSP = "exec [dbo].[_App_EmailReport_Controller]";
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
         #endif

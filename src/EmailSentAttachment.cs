@@ -13,78 +13,78 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// There are no comments for EmailSentAttachment in the schema.
 	/// </summary>
-	#if REPEAT // built in EmailSentAttachment.2.cs
+	#if REPEAT // built in EmailSentAttachment.Mapped.cs
 	[Table(@"tbEmailSentAttachment", Schema="dbo")]
 	#endif
 	public partial class EmailSentAttachment
 	{
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int EntryID { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int EmailSentFK { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string Filename { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? FileSize { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string MimeType { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string Notes { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? AttachmentType { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? CreatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public DateTime? CreatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? UpdatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public bool IsDeleted { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public long SysRowVersion { get; set; }
 		#endif
 
 		public string Attachment { get; set; }
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string SysRef { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string _ModelName { get { return "EmailSentAttachment"; } }
 		#endif
 	
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string _TableName { get { return "tbEmailSentAttachment"; } }
 		#endif
 	
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string _SelectSQL
 		{ get {	return
 @"SELECT * FROM dbo.tbEmailSentAttachment
@@ -129,7 +129,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 				"[.EmailSentAttachment.]";
 		}
 		
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string ToStringUrl() { return ToStringUrlParameters(false).Replace("[:EmailSentAttachment:]", "").Replace("[.EmailSentAttachment.]", "").Replace("</br>", ""); }
 		#endif
 	
@@ -168,7 +168,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// </param>
 		/// <param name="pageNo">pageNo=1 returns the first pageSize records.</param>
 		/// <param name="pageSize">pagesize=25 (of 0 ignored, returns all rows)</param>
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 		{
 			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -179,7 +179,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// SP_Data_EmailSentAttachment_X, selects first row w.r.t. id, <paramref name="search"/>
 		/// </summary>
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -190,7 +190,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// SP_Data_EmailSentAttachment_X, selects last row w.r.t. id, <paramref name="search"/>
 		/// </summary>
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public static string RowLast(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -201,7 +201,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// SP_Data_EmailSentAttachment_X, selects previous row w.r.t. id, <paramref name="search"/>
 		/// </summary>
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -212,7 +212,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// SP_Data_EmailSentAttachment_X, selects next row w.r.t. id, <paramref name="search"/>
 		/// </summary>
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public static string RowNext(int id, string search = "") 
 		{
 			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -249,59 +249,59 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 	/// </summary>
 	public partial class EmailSentAttachment_Search
 	{
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? EntryID_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? EmailSentFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? EmailSentFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string Filename_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string Filename_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? FileSize_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? FileSize_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string MimeType_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string MimeType_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string Notes_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public string Notes_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? AttachmentType_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmailSentAttachment.2.cs
+		#if REPEAT // built in EmailSentAttachment.Mapped.cs
 		public int? AttachmentType_2 { get; set; }
 		#endif
 

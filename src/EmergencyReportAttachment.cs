@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	///		Emergency Report Attachment Data Transfer Object (DTO).
 	/// </summary>
-	#if REPEAT // built in EmergencyReportAttachment.2.cs
+	#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 	[Table("tbEmergencyReportAttachment", Schema="dbo")]
 	#endif
 	public partial class EmergencyReportAttachment
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To String Function showing the Model with its main values.
 		/// </summary>
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?","#").Replace("EmergencyReportAttachment","").Replace("&","");
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To String Function showing the Model with its main values formatted JSON.
 		/// </summary>
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?","#").Replace("EmergencyReportAttachment","")
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To String Function showing the Model with its main values and its API call format.
 		/// </summary>
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?","").Replace("&","");
@@ -157,14 +157,14 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		Model name. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public string _ModelName { get { return "EmergencyReportAttachment"; } }
 		#endif
 
 		/// <summary>
 		///		Table name in the database. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public string _TableName { get { return "tbEmergencyReportAttachment"; } }
 		#endif
 
@@ -173,14 +173,14 @@ namespace ErpWeb.Services.Models
 		///		This is a quick way to get all the columns for a table, 
 		///			so you don't have to type all the column names. Later you must edit and remove the columns not needed. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public string _SelectSQL { get { return "SELECT * FROM tbEmergencyReportAttachment"; } }
 		#endif
 
 		/// <summary>
 		///		All records. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To get first record. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To get last record. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To get previous record. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		///		To get next record. 
 		/// </summary> 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmergencyReportAttachment_Search 
     {
-        #if REPEAT // built in EmergencyReportAttachment.2.cs
+        #if REPEAT // built in EmergencyReportAttachment.Mapped.cs
         public string Search()
         {
             return $"EXEC [{SysDataSP?.Replace("]", "]]")}]" +
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 		
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? EmergencyReportFK_1 { get; set; }
 		public string Filename_1 { get; set; }
@@ -43,11 +43,11 @@ namespace ErpWeb.Services.Models
  		public int? AttachmentType_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs (with the SysDataSP it backs)
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs (with the SysDataSP it backs)
 		private string _SysDataSP = $"{MyCode.SystemData.SqlProcPrefix}_Crud_EmergencyReportAttachment_All";
 		#endif
 
-		#if REPEAT // built in EmergencyReportAttachment.2.cs
+		#if REPEAT // built in EmergencyReportAttachment.Mapped.cs
 		public string SysDataSP
 		{
 			get { return _SysDataSP; }

@@ -9,12 +9,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Employee.2.cs
+    #if REPEAT // built in Employee.Mapped.cs
     [Table("tbEmployee", Schema = "dbo")]
     #endif
     public partial class Employee
     {
-        #if REPEAT // built in Employee.2.cs
+        #if REPEAT // built in Employee.Mapped.cs
         public int EntryID { get; set; }
         public string FirstName { get; set; }
         public string MiddleName { get; set; }
@@ -53,13 +53,13 @@ namespace ErpWeb.Services.Models
         public int? ParentFK { get; set; }
         #endif
 
-        #if REPEAT // built in Employee.2.cs
+        #if REPEAT // built in Employee.Mapped.cs
         public string _ModelName => "Employee";
         public string _TableName => "tbEmployee";
         public string _SelectSQL => @"SELECT [EntryID],[FirstName],[MiddleName],[LastName],[TitleFK],[StaffID],[Gender],[BirthDate],[DateEmployed],[DateTerminated],[RankFK],[Notes],[secLevel],[Religion],[BirthTownFK],[StateOfResidenceFK],[UserDataFK],[PencomID],[ProcessingLimit],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef],[NoncorporateFK],[EmployerFK],[ReligionFK],[ExpectedRetirementDate],[RefID],[DateResumed],[DateConfirmed],[FileNo],[EmploymentTypeFK],[ParentFK] FROM [dbo].[" + ErpWeb.Services.MyCode.Config.tbNamePrefix + "Employee]";
         #endif
 
-        #if REPEAT // built in Employee.2.cs
+        #if REPEAT // built in Employee.Mapped.cs
         public override string ToString()
         {
             return (this.ToStringUrlParameters().Replace("&", "TsProp").Replace("?", "TsName"));

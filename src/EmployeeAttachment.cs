@@ -13,32 +13,32 @@ using System.Web.Http;
 
 namespace ErpWeb.Services.Models
 { 
-	#if REPEAT // built in EmployeeAttachment.2.cs
+	#if REPEAT // built in EmployeeAttachment.Mapped.cs
 	[Table("tbEmployeeAttachment", Schema = "dbo")]
 	#endif
     public partial class EmployeeAttachment
     {
 		private Employee _EmployeeEmployeeFK = null;
 		private EmployeeAttachmentType _EmployeeAttachmentTypeAttachmentType = null;
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		private static string _SysDataSP = "tbEmployeeAttachment";
 		#endif
 		
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		public string _ModelName { get { return "EmployeeAttachment"; } }
 		public string _TableName { get { return "tbEmployeeAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbEmployeeAttachment WHERE  "; } }
 		#endif
 
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		public override string ToString() { return ToStringUrlParameters().Replace("?", "&").Replace("EntryID", "id").Replace("&", ""); }
 		#endif
 
-        #if REPEAT // built in EmployeeAttachment.2.cs
+        #if REPEAT // built in EmployeeAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "&").Replace("EntryID", "id").Replace("\\", @"\\").Replace("\"", @"\""").Replace("\n", @"\n"); }
         #endif
         
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -61,11 +61,11 @@ namespace ErpWeb.Services.Models
         }
 		#endif
         
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 		#endif
 		
-        #if REPEAT // built in EmployeeAttachment.2.cs
+        #if REPEAT // built in EmployeeAttachment.Mapped.cs
         [InverseProperty("EmployeeAttachmentEmployeeFKs")]
 		[ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		}  
         #endif
 
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("EmployeeAttachmentAttachmentTypes")]
 		public virtual EmployeeAttachmentType EmployeeAttachmentTypeAttachmentType
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		#endif
 				
 		
-		#if REPEAT // built in EmployeeAttachment.2.cs
+		#if REPEAT // built in EmployeeAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = '"+Utils.GetSessionValue(Sessions.SessionID)+"'" + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); } 
 		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @SearchString = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @SearchString = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeBankAccount_Search
     {
-        #if REPEAT // built in EmployeeBankAccount_Search.2.cs
+        #if REPEAT // built in EmployeeBankAccount_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
         public int? BankNameFK_1 { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public EmployeeBankAccount_Search() { }
 
-        #if REPEAT // built in EmployeeBankAccount_Search.2.cs
+        #if REPEAT // built in EmployeeBankAccount_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))

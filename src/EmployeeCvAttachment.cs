@@ -5,12 +5,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EmployeeCvAttachment.2.cs
+    #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
     [Table("tbEmployeeCvAttachment", Schema = "dbo")]
     #endif
     public partial class EmployeeCvAttachment
     {
-        #if REPEAT // built in EmployeeCvAttachment.2.cs
+        #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int EmployeeCvFK { get; set; }
         public string Filename { get; set; }
@@ -28,16 +28,16 @@ namespace ErpWeb.Services.Models
         #endif
         private EmployeeCv _EmployeeCvFkEmployeeCv;
         private EmployeeCvAttachmentType _AttachmentTypeEmployeeCvAttachmentType;
-        #if REPEAT // built in EmployeeCvAttachment.2.cs
+        #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
         public string _ModelName { get { return "EmployeeCvAttachment"; } }
         public string _TableName { get { return "tbEmployeeCvAttachment"; } }
         #endif
 
-        #if REPEAT // built in EmployeeCvAttachment.2.cs
+        #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
         public string _SelectSQL { get { return @"SELECT * FROM dbo.tbEmployeeCvAttachment"; } }
         #endif
 
-        #if REPEAT // built in EmployeeCvAttachment.2.cs
+        #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\"", "'").Replace("<", "?").Replace("&", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("<", "?").Replace("\\", "\\\\").Replace("}", "}}").Replace("{", "{{"); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -94,11 +94,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in EmployeeCvAttachment.2.cs
+        #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC [dbo].{SysDataSP} 'SelectPaged', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{pageNo},{pageSize}"; }
         #endif
 
-        #if REPEAT // built in EmployeeCvAttachment.2.cs
+        #if REPEAT // built in EmployeeCvAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectFirst', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
         public static string RowLast(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectLast', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
         public static string RowPrevious(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectPrevious', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }

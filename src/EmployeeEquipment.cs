@@ -6,14 +6,14 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		[System.ComponentModel.DataAnnotations.Schema.Table("tbEmployeeEquipment", Schema = "dbo")]
 		#endif
 
 	public partial class EmployeeEquipment
 	{
 		public EmployeeEquipment(){}
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		public int EntryID { get; set; }
 		public int EquipmentFK { get; set; }
 		public int EmployeeFK { get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 		public string _ModelName { get { return "EmployeeEquipment"; } }
 		public string _TableName { get { return "tbEmployeeEquipment"; } }
 		public string _SelectSQL { get { return $"Select {this._TableName}.* From {this._TableName}"; } }
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters().Replace("\r", "").Replace("|", "\r").Replace("&", "");
 		}
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		}		
 		#endif
 			
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		[ForeignKey("EquipmentFK")]
 		[InverseProperty("EmployeeEquipmentEquipmentFKs")]
 		public virtual Equipment EquipmentEquipmentFK
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 			
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("EmployeeEquipmentEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK
@@ -88,12 +88,12 @@ namespace ErpWeb.Services.Models
 
 		#region Display
 			private static String _SysDataSP = "dbo.SysData";
-			#if REPEAT // built in EmployeeEquipment.2.cs
+			#if REPEAT // built in EmployeeEquipment.Mapped.cs
 			public static String SysDataSP { private get { return EmployeeEquipment._SysDataSP; } set { EmployeeEquipment._SysDataSP = value; } }
 			#endif
 		#endregion
 		#region
-			#if REPEAT // built in EmployeeEquipment.2.cs
+			#if REPEAT // built in EmployeeEquipment.Mapped.cs
 			public static String ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "EmployeeEquipment_ALL" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
 			}
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 	}
 	public partial class EmployeeEquipment_Search
 	{
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		public EmployeeEquipment_Search(){}	
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private string _SysDataSP = "dbo.SysData";
-		#if REPEAT // built in EmployeeEquipment.2.cs
+		#if REPEAT // built in EmployeeEquipment.Mapped.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in EmployeeGroupMembers.3.cs
+	#if REPEAT // built in EmployeeGroupMembers.Mapped.cs
 	[Table("tbEmployeeGroupMembers", Schema = "dbo")]
 	#endif
     public partial class EmployeeGroupMembers
@@ -61,21 +61,21 @@ namespace ErpWeb.Services.Models
             get { return "SELECT * FROM [dbo].[vwEmployeeGroupMembers] "; }
         }
 
-        #if REPEAT // built in EmployeeGroupMembers.3.cs
+        #if REPEAT // built in EmployeeGroupMembers.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "&#38;").Replace("?", "&#63;").Replace("'", "");
         }
         #endif
 
-        #if REPEAT // built in EmployeeGroupMembers.3.cs
+        #if REPEAT // built in EmployeeGroupMembers.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "&#38;").Replace("?", "&#63;").Replace("\"", "&#34;").Replace("\'", "&#39;").Replace("\\", "&#92;");
         }
         #endif
 
-        #if REPEAT // built in EmployeeGroupMembers.3.cs
+        #if REPEAT // built in EmployeeGroupMembers.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
 
         #region [Navigation Properties]
-        #if REPEAT // built in EmployeeGroupMembers.2.cs
+        #if REPEAT // built in EmployeeGroupMembers.Navigation.cs
         [ForeignKey("EmployeeFK")]
         [InverseProperty("EmployeeGroupMembersEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent table: tbEmployeeGroup
         /// </summary>
-        #if REPEAT // built in EmployeeGroupMembers.2.cs
+        #if REPEAT // built in EmployeeGroupMembers.Navigation.cs
         [ForeignKey("EmployeeGroupFK")]
         [InverseProperty("EmployeeGroupMembersEmployeeGroupFKs")]
         public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region [Stored SP Name]
-        #if REPEAT // built in EmployeeGroupMembers.3.cs
+        #if REPEAT // built in EmployeeGroupMembers.Mapped.cs
         static string _SysDataSP = "vwEmployeeGroupMembers";
         public static string SysDataSP
         {

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeGroup_Search
     {
-        #if REPEAT // built in EmployeeGroup_Search.2.cs
+        #if REPEAT // built in EmployeeGroup_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? ParentFK_1 { get; set; }
         public string EmployeeGroupName_1 { get; set; }
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public int? UserdataFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in EmployeeGroup_Search.2.cs
+        #if REPEAT // built in EmployeeGroup_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "ErpSys_Default";
         #endif
 

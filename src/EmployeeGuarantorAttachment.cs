@@ -8,19 +8,19 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EmployeeGuarantorAttachment.2.cs
+    #if REPEAT // built in EmployeeGuarantorAttachment.Mapped.cs
     [Table("tbEmployeeGuarantorAttachment", Schema = "dbo")]
     #endif
     public partial class EmployeeGuarantorAttachment
     {
-        #if REPEAT // built in EmployeeGuarantorAttachment.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment.Mapped.cs
         public string _ModelName { get { return "EmployeeGuarantorAttachment"; } }
         public string _TableName { get { return "tbEmployeeGuarantorAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vEmployeeGuarantorAttachment]"; } }
         #endif
         
         // Properties...
-        #if REPEAT // built in EmployeeGuarantorAttachment.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int EmployeeGuarantorFK { get; set; }
         public string Filename { get; set; }
@@ -40,18 +40,18 @@ namespace ErpWeb.Services.Models
         #endif
 
         private static string sysDataSP = "SearchEmployeeGuarantorAttachment";
-        #if REPEAT // built in EmployeeGuarantorAttachment.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment.Mapped.cs
         public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in EmployeeGuarantorAttachment.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("SELECT", "%3CJ%3E").Replace("_[_UID_]_", "%26").Replace("é", "");
         }
         #endif
         
-        #if REPEAT // built in EmployeeGuarantorAttachment.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return (ToStringUrlParameters(withParents).Replace("SELECT", "%3CJ%3E").Replace("_[_UID_]_", "%26").Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\""));

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeGuarantorAttachment_Search
     {
-        #if REPEAT // built in EmployeeGuarantorAttachment_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeGuarantorFK_1 { get; set; }
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private string sysDataSP = "SearchEmployeeGuarantorAttachment";
-        #if REPEAT // built in EmployeeGuarantorAttachment_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment_Search.Criteria.cs
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
         
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
         }
         
-        #if REPEAT // built in EmployeeGuarantorAttachment_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantorAttachment_Search.Criteria.cs
         public string Search()
         {
             return "[dbo].[" + SysDataSP + "]" +

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeGuarantor_Search
     {
-        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantor_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -24,17 +24,17 @@ namespace ErpWeb.Services.Models
         #endif
 
         private string sysDataSP = "SearchEmployeeGuarantor";
-        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantor_Search.Criteria.cs
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
         
-        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantor_Search.Criteria.cs
         public EmployeeGuarantor_Search()
         {
         }
         #endif
         
-        #if REPEAT // built in EmployeeGuarantor_Search.2.cs
+        #if REPEAT // built in EmployeeGuarantor_Search.Criteria.cs
         public string Search()
         {
             return "[dbo].[" + SysDataSP + "]" +

@@ -10,13 +10,13 @@ namespace ErpWeb.Services.Models
 
     public partial class EmployeeNetpay_Search
     {
-        #if REPEAT // built in EmployeeNetpay_Search.2.cs
+        #if REPEAT // built in EmployeeNetpay_Search.Criteria.cs
         public string SysDataSP { set; private get; } = "dbo.EmployeeNetpay_Search";
         #endif
      
 
 
-        #if REPEAT // built in EmployeeNetpay_Search.2.cs
+        #if REPEAT // built in EmployeeNetpay_Search.Criteria.cs
         public string Search()
         {
             var sql = 

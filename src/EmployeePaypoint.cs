@@ -9,14 +9,14 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in EmployeePaypoint.2.cs
+	#if REPEAT // built in EmployeePaypoint.Mapped.cs
 	[Table("tbEmployeePaypoint", Schema = "dbo")]
 	#endif
 	public partial class EmployeePaypoint 
 	{
 		#region Set SysDataSP
 
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		static string SysDataSP = "COMP_sd_14_EmployeePaypoint";
 		#endif
 
@@ -54,11 +54,11 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
 
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		private Employee _EmployeeEmployeeFK;
 		#endif
 
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		private Paypoint _PaypointPaypointFK;
 		#endif
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to JSON.
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to URL Parameters.
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
 		#region Navigation Properties
 
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		[InverseProperty("EmployeePaypointEmployeeFKs")]
 		[ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in EmployeePaypoint.2.cs
+		#if REPEAT // built in EmployeePaypoint.Mapped.cs
 		[InverseProperty("EmployeePaypointPaypointFKs")]
 		[ForeignKey("PaypointFK")]
 		public virtual Paypoint PaypointPaypointFK 

@@ -16,7 +16,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
+    #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.Mapped.cs
     [Table("tbEmployeePreviousWorkHistoryAttachmentType", Schema = "dbo")]
     #endif
     public partial class EmployeePreviousWorkHistoryAttachmentType 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Int64 _SysRowVersion;
         private static string _SysDataSP = "EmployeePreviousWorkHistoryAttachmentType_SysDataSP";
-        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.Mapped.cs
         public string _ModelName { get { return "EmployeePreviousWorkHistoryAttachmentType"; } } 
         public string _TableName { get { return "tbEmployeePreviousWorkHistoryAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbEmployeePreviousWorkHistoryAttachmentType "; } }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Overrides 
-        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\n", "<br />") .Replace("\r", "") .Replace("&", ""); } 
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\n", "<br />").Replace("\r", "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\\\\\\\"", "\\\""); }
         public string ToStringUrlParameters(bool withParents = false) 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         #region Children 
 
-        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.Mapped.cs
         public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.EmployeePreviousWorkHistoryAttachment_X((string.IsNullOrEmpty(sqlFilter) ? "" : "(" + sqlFilter + ") AND ") + "AttachmentType=" + EntryID));
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         #region DataManipulation 
 
-        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.2.cs
+        #if REPEAT // built in EmployeePreviousWorkHistoryAttachmentType.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachmentType' , @pUserFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat) + ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat) + ""; }
         public static string RowFirst(int id, string search = "")

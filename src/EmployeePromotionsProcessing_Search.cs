@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeePromotionsProcessing_Search
     {
-        #if REPEAT // built in EmployeePromotionsProcessing_Search.2.cs
+        #if REPEAT // built in EmployeePromotionsProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeePromotionsFK_1 { get; set; }
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in EmployeePromotionsProcessing_Search.2.cs
+        #if REPEAT // built in EmployeePromotionsProcessing_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + "EmployeePromotionsProcessing_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +

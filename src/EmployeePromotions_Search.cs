@@ -8,11 +8,11 @@ namespace ErpWeb.Services.Models
 {
 	public partial class EmployeePromotions_Search
 	{
-		#if REPEAT // built in EmployeePromotions_Search.2.cs
+		#if REPEAT // built in EmployeePromotions_Search.Criteria.cs
 		private string SysDataSP = "SYS_DATA_SP_PLACEHOLDER";
 		#endif
 
-		#if REPEAT // built in EmployeePromotions_Search.2.cs
+		#if REPEAT // built in EmployeePromotions_Search.Criteria.cs
 		public System.Nullable<int>   EntryID_1 { get; set; }
 		public System.Nullable<int>   EntryID_2 { get; set; }
 		public System.Nullable<int>   EmployeeFK_1 { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		public System.Nullable<byte>   ChangesCount_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in EmployeePromotions_Search.2.cs
+		#if REPEAT // built in EmployeePromotions_Search.Criteria.cs
 		public string Search()
 		{
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Public Properties
-        #if REPEAT // built in EmployeeQuerySanction_Search.2.cs
+        #if REPEAT // built in EmployeeQuerySanction_Search.Criteria.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
         #endif
         #endregion
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public EmployeeQuerySanction_Search() { }
 
         #region Methods
-        #if REPEAT // built in EmployeeQuerySanction_Search.2.cs
+        #if REPEAT // built in EmployeeQuerySanction_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP

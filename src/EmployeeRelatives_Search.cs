@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeRelatives_Search
     {
-        #if REPEAT // built in EmployeeRelatives_Search.2.cs
+        #if REPEAT // built in EmployeeRelatives_Search.Criteria.cs
         public string Search()
         {
             string criteria = SysDataSP + " " + Utils.GetSessionValue<int>(Sessions.UserEntryID) + "," +
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _M = "";
-        #if REPEAT // built in EmployeeRelatives_Search.2.cs
+        #if REPEAT // built in EmployeeRelatives_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class EmployeeSuspended_Search
     {
-        #if REPEAT // built in EmployeeSuspended_Search.2.cs
+        #if REPEAT // built in EmployeeSuspended_Search.Criteria.cs
         public string Search()
         {
                    string criteria = SysDataSP + " " + Utils.GetSessionValue<int>(Sessions.UserEntryID) + "," +
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _M = @"'SearchMode=Custom;'";
-        #if REPEAT // built in EmployeeSuspended_Search.2.cs
+        #if REPEAT // built in EmployeeSuspended_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }

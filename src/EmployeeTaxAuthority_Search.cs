@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     {
         private string strSearch = "";
 
-        #if REPEAT // built in EmployeeTaxAuthority_Search.2.cs
+        #if REPEAT // built in EmployeeTaxAuthority_Search.Criteria.cs
         public EmployeeTaxAuthority_Search() { }
         #endif
 

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+	#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 	[Table("tbEmployeeVehicleAttachment"  , Schema="dbo")]
 	#endif
 	public partial class EmployeeVehicleAttachment
@@ -29,18 +29,18 @@ namespace ErpWeb.Services.Models
 		long _SysRowVersion ;
 		string _SysRef ;
 		string _Search;
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		EmployeeVehicle _EmployeeVehicleEmployeeVehicleFK ;
 		EmployeeVehicleAttachmentType _EmployeeVehicleAttachmentTypeAttachmentType ;
 		#endif
 
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		public string _ModelName { get{ return "EmployeeVehicleAttachment";} }
 		public string _TableName { get{ return "tbEmployeeVehicleAttachment";} }
 		public string _SelectSQL { get{ return "SELECT * FROM dbo.tbEmployeeVehicleAttachment";} }
 		#endif
 
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("?","").Replace("&","&&&&").Replace("=","");
@@ -70,14 +70,14 @@ namespace ErpWeb.Services.Models
 			+ (string.IsNullOrEmpty(this.SysRef) ? "'" : "&SysRef=" + SysRef + "" )
 			+ "'";
 		}
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("?","").Replace("'","").Replace("&","");
 		}
 		#endif
 
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		[ForeignKey("EmployeeVehicleFK")]
 		[InverseProperty("EmployeeVehicleAttachmentEmployeeVehicleFKs")]	
 		public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		//Stored Procedure Wrappers
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		static string _SysDataSP = "DESKTOP_DATA";
 		public static string SysDataSP { get {return _SysDataSP; }set { _SysDataSP = value;} }
 		#endif
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 										+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 										;
 		}
-		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_FIRST', " +Utils.valNull(search)+ ",		"

@@ -16,12 +16,12 @@ using System.Collections;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+    #if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
     [Table("tbEmployeeVehicleAttachmentType", Schema = "dbo")]
     #endif
     public partial class EmployeeVehicleAttachmentType
     {
-		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
 		static string SysDataSP = "z_EmployeeVehicleAttachmentType";
 		#endif
 		
@@ -45,13 +45,13 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private long sysRowVersion;
 
-        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+        #if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
         public string _ModelName { get {return "EmployeeVehicleAttachmentType";} }
         public string _TableName { get {return "tbEmployeeVehicleAttachmentType";} }
         public string _SelectSQL { get {return "SELECT * FROM tbEmployeeVehicleAttachmentType";} }
         #endif
 
-		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
 		[Key]
 		[JsonIgnore]
 		public int EntryID { get { return entryID; } set { if (value != entryID) { entryID = value; } } }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		[Required]
 		[StringLength(50)]
 		public string VehicleAttachmentTypeName { get { return vehicleAttachmentTypeName; } set { if (value != vehicleAttachmentTypeName) { vehicleAttachmentTypeName = value; } } }
-		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
 		public bool IsRequired { get { return isRequired; } set { if (value != isRequired) { isRequired = value; } } }
 		[JsonIgnore]
 		public int? CreatedBy { get { return createdBy; } set { if (value != createdBy) { createdBy = value; } } }
@@ -136,35 +136,35 @@ namespace ErpWeb.Services.Models
 	
 		#region Stored Procedures
 		
-		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+		#if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS FETCH NEXT { pageSize } ROWS ONLY";
 		}
 		#endif
 
-        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+        #if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>={ id }";
         }
         #endif
 
-        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+        #if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<={ id }";
         }
         #endif
 
-        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+        #if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<{ id }";
         }
         #endif
 
-        #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
+        #if REPEAT // built in EmployeeVehicleAttachmentType.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>{ id }";

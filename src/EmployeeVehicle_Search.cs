@@ -22,14 +22,14 @@ namespace ErpWeb.Services.Models
 		DateTime? _EndDate_2 ;
 		string _Search ="";
 
-		#if REPEAT // built in EmployeeVehicle_Search.2.cs
+		#if REPEAT // built in EmployeeVehicle_Search.Criteria.cs
 		public EmployeeVehicle_Search()
 		{
 
 		}
 		#endif
 
-		#if REPEAT // built in EmployeeVehicle_Search.2.cs
+		#if REPEAT // built in EmployeeVehicle_Search.Criteria.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(""

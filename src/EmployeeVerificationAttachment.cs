@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // Table: tbEmployeeVerificationAttachment
-    #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+    #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
     [Table("tbEmployeeVerificationAttachment", Schema = "dbo")]
     #endif
     public partial class EmployeeVerificationAttachment
@@ -59,21 +59,21 @@ namespace ErpWeb.Services.Models
         // Parent: EmployeeVerificationAttachmentType.EntryID (fkEmployeeVerificationAttachment_EmployeeVerificationAttachmentType)
         private EmployeeVerificationAttachmentType __AttachmentType;
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public EmployeeVerificationAttachment()
         {
         }
         #endif
 
         private static string _SysDataSP = "SysData_GetPage";
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string _ModelName { get { return "EmployeeVerificationAttachment"; } }
         public string _TableName { get { return "tbEmployeeVerificationAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbEmployeeVerificationAttachment WITH (NOLOCK) "; } }
         #endif
 
         // Default toString() specially for Json Create/Edit items
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public override string ToString() {
             return (this.ToStringUrlParameters(false))
                 .Replace("| ", "").Replace("|", "")
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             + "|"
             ;
         }
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return (this.ToStringUrlParameters(false))
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         // FK to Parent EmployeeVerification
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         [InverseProperty("EmployeeVerificationAttachmentEmployeeVerificationFKs")]
         [ForeignKey("EmployeeVerificationFK")]
         public virtual EmployeeVerification EmployeeVerificationEmployeeVerificationFK {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         // FK to Parent EmployeeVerificationAttachmentType
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         [InverseProperty("EmployeeVerificationAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual EmployeeVerificationAttachmentType EmployeeVerificationAttachmentTypeAttachmentType {
@@ -146,18 +146,18 @@ namespace ErpWeb.Services.Models
         } // FK Parent
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachment', @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture));
         }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public static string RowFirst(int id, string search="")
         {
             return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachment', @search=" + MyCode.Utils.valNull(search) + ", @FirstID="  + id.ToString(CultureInfo.InvariantCulture));
@@ -179,59 +179,59 @@ namespace ErpWeb.Services.Models
 
         // Properties
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int EntryID { get { return _EntryID ; } set { _EntryID = value;  } } // EntryID (Primary key)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int EmployeeVerificationFK { get { return _EmployeeVerificationFK ; } set { _EmployeeVerificationFK = value;  } } // EmployeeVerificationFK
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string Filename { get { return _Filename ; } set { _Filename = value;  } } // Filename
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? FileSize { get { return _FileSize ; } set { _FileSize = value;  } } // FileSize (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string MimeType { get { return _MimeType ; } set { _MimeType = value;  } } // MimeType (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string Notes { get { return _Notes ; } set { _Notes = value;  } } // Notes (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? AttachmentType { get { return _AttachmentType ; } set { _AttachmentType = value;  } } // AttachmentType (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? CreatedBy { get { return _CreatedBy ; } set { _CreatedBy = value;  } } // CreatedBy (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public DateTime? CreatedOn { get { return _CreatedOn ; } set { _CreatedOn = value;  } } // CreatedOn (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? UpdatedBy { get { return _UpdatedBy ; } set { _UpdatedBy = value;  } } // UpdatedBy (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public DateTime? UpdatedOn { get { return _UpdatedOn ; } set { _UpdatedOn = value;  } } // UpdatedOn (Null able)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public bool IsDeleted { get { return _IsDeleted ; } set { _IsDeleted = value;  } } // isDeleted
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public long SysRowVersion { get { return _SysRowVersion ; } set { _SysRowVersion = value;  } } // SysRowVersion (Row version (timestamp) of the row)
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string SysRef { get { return _SysRef ; } set { _SysRef = value;  } } // SysRef (SysRef: a documentation feature for table rows, used in special circumstances)
         #endif
 
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         }
 
         private string _SysDataSP = "SysData_GetPage";
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
@@ -272,39 +272,39 @@ namespace ErpWeb.Services.Models
         private int? _AttachmentType_1;
         private int? _AttachmentType_2;
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? EntryID_1 { get { return _EntryID_1 ; } set { _EntryID_1 = value;  } }
         public int? EntryID_2 { get { return _EntryID_2 ; } set { _EntryID_2 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? EmployeeVerificationFK_1 { get { return _EmployeeVerificationFK_1 ; } set { _EmployeeVerificationFK_1 = value;  } }
         public int? EmployeeVerificationFK_2 { get { return _EmployeeVerificationFK_2 ; } set { _EmployeeVerificationFK_2 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string Filename_1 { get { return _Filename_1 ; } set { _Filename_1 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? FileSize_1 { get { return _FileSize_1 ; } set { _FileSize_1 = value;  } }
         public int? FileSize_2 { get { return _FileSize_2 ; } set { _FileSize_2 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string MimeType_1 { get { return _MimeType_1 ; } set { _MimeType_1 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string Notes_1 { get { return _Notes_1 ; } set { _Notes_1 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public int? AttachmentType_1 { get { return _AttachmentType_1 ; } set { _AttachmentType_1 = value;  } }
         public int? AttachmentType_2 { get { return _AttachmentType_2 ; } set { _AttachmentType_2 = value;  } }
         #endif
 
-        #if REPEAT // built in EmployeeVerificationAttachment.2.cs
+        #if REPEAT // built in EmployeeVerificationAttachment.Mapped.cs
         public string Search()
         {
             return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public Employee_Search(){}
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? EntryID_1 { get; set; }
 public string FirstName_1 { get; set; }
 public string MiddleName_1 { get; set; }
@@ -43,133 +43,133 @@ public string FileNo_1 { get; set; }
 public int? EmploymentTypeFK_1 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? ParentFK_1 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? EntryID_2 { get; set; }
 #endif
  
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string FirstName_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string MiddleName_2 { get; set; }
 #endif
 
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string LastName_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? TitleFK_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string StaffID_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string Gender_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public DateTime? BirthDate_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public DateTime? DateEmployed_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public DateTime? DateTerminated_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? RankFK_2 { get; set; }
 #endif
  
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string Notes_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public byte? secLevel_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string Religion_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? BirthTownFK_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? StateOfResidenceFK_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? UserDataFK_2 { get; set; }
 #endif
  
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string PencomID_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public decimal? ProcessingLimit_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? NoncorporateFK_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? EmployerFK_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? ReligionFK_2 { get; set; }
 #endif
 
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public DateTime? ExpectedRetirementDate_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string RefID_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public DateTime? DateResumed_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public DateTime? DateConfirmed_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public string FileNo_2 { get; set; }
 #endif
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? EmploymentTypeFK_2 { get; set; }
 #endif
 
 
-#if REPEAT // built in Employee_Search.2.cs
+#if REPEAT // built in Employee_Search.Criteria.cs
 public int? ParentFK_2 { get; set; }
 #endif
 
 private string searchText = "";
 
 
-		#if REPEAT // built in Employee_Search.2.cs
+		#if REPEAT // built in Employee_Search.Criteria.cs
 		public string Search(){
 
 				return 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		#if REPEAT // built in EmploymentApplication_Search.2.cs
+		#if REPEAT // built in EmploymentApplication_Search.Criteria.cs
 		public string Search()
 		{
 			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0")

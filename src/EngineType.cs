@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model for the EngineType table.
     /// </summary>
-    #if REPEAT // built in EngineType.2.cs
+    #if REPEAT // built in EngineType.Mapped.cs
     [Table("tbEngineType", Schema = "dbo")]
     #endif
     public partial class EngineType
@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
 
         #region Model
 
-        #if REPEAT // built in EngineType.2.cs
+        #if REPEAT // built in EngineType.Mapped.cs
         public string _ModelName => "EngineType";
         public string _TableName => "tbEngineType";
         public string _SelectSQL => "SELECT EntryID, EngineTypeName, BuiltBy, YearBuilt, CapacityKwh, CylinderCount, StrokeLength, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM tbEngineType";
         #endif
 
-        #if REPEAT // built in EngineType.2.cs
+        #if REPEAT // built in EngineType.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("EngineType/Save/?", "").Replace("<br>", ",").Replace("&", "");
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         //Return comma separated object variables, to be used for PUT & POST parameters.
         //Include in models in POST operations. When Posting, use lists and not sets (Single objects).
-        #if REPEAT // built in EngineType.2.cs
+        #if REPEAT // built in EngineType.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in EngineType.2.cs
+        #if REPEAT // built in EngineType.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "EngineType/Save/?"
@@ -70,14 +70,14 @@ namespace ErpWeb.Services.Models
         #endif
 
         //Return url string, to be used for HTTP request in razor views.
-        #if REPEAT // built in EngineType.2.cs
+        #if REPEAT // built in EngineType.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("EngineType/Save/?", "").Replace("&", "");
         }
         #endif
 
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		public virtual async Task<ICollection<VesselEngine>> VesselEngineEngineTypeFKs(string sqlFilter = "") {
             return await DataAccess.LoadListAsync<VesselEngine>(VesselEngine.SysObjectsSP(), 
                 SessionHelper.GetUserEntryID(), ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, SecurityToken.GenerateToken()),
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		[ForeignKey("BuiltBy")]        
         [InverseProperty("EngineTypeBuiltBys")]
 		public virtual Corporate CorporateBuiltBy {
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         }
 
 		//SP_SelectAll
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		//SP_SelectFirst
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		//SP_SelectLast
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		//SP_SelectPrevious
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		//SP_SelectNext
-		#if REPEAT // built in EngineType.2.cs
+		#if REPEAT // built in EngineType.Mapped.cs
 		public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);

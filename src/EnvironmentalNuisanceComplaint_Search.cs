@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		#if REPEAT // built in EnvironmentalNuisanceComplaint_Search.2.cs
+		#if REPEAT // built in EnvironmentalNuisanceComplaint_Search.Criteria.cs
 		public string Search()
 		{
 			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))

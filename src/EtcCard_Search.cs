@@ -152,12 +152,12 @@ namespace ErpWeb.Services.Models
 			get;
 			set;
 		}
-		#if REPEAT // built in Models.9.cs
+		#if REPEAT // built in EtcCard_Search-NqrApplication.cs
 		public string SysDataSP { private get; set; } = "sys_Data_2Sap";
 		#endif
 
 
-		#if REPEAT // built in Models.9.cs
+		#if REPEAT // built in EtcCard_Search-NqrApplication.cs
 		public string Search() 
         {
             string mySql = $" exec {this.SysDataSP} 'EtcCard'" + "," + "'" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "','" + (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "',6 " + ((this.EntryID_1.HasValue == true) ? ",'EntryID'," + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") + ((this.EntryID_2.HasValue == true) ? ",'EntryID'," + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "") + ((this.NoncorporateFK_1.HasValue == true) ? ",'NoncorporateFK'," + MyCode.Utils.valNull(this.NoncorporateFK_1.ToString(), true) : "") + ((this.NoncorporateFK_2.HasValue == true) ? ",'NoncorporateFK'," + MyCode.Utils.valNull(this.NoncorporateFK_2.ToString(), true) : "") + ((this.ClientName_1 != null) ? ",'ClientName'," + MyCode.Utils.valNull(this.ClientName_1, false) : "") + ((this.PrintBatch_1 != null) ? ",'PrintBatch'," + MyCode.Utils.valNull(this.PrintBatch_1, false) : "") + ((this.FileUrlFront_1 != null) ? ",'FileUrlFront'," + MyCode.Utils.valNull(this.FileUrlFront_1, false) : "") + ((this.FileUrlBack_1 != null) ? ",'FileUrlBack'," + MyCode.Utils.valNull(this.FileUrlBack_1, false) : "") + ((this.ImageFileLocation_1 != null) ? ",'ImageFileLocation'," + MyCode.Utils.valNull(this.ImageFileLocation_1, false) : "") + ((this.SignatureFileLocation_1 != null) ? ",'SignatureFileLocation'," + MyCode.Utils.valNull(this.SignatureFileLocation_1, false) : "") + ((this.DatePrinted_1.HasValue == true) ? ",'DatePrinted'," + MyCode.Utils.valNull(Utils.ToDateString(this.DatePrinted_1)) : "") + ((this.DatePrinted_2.HasValue == true) ? ",'DatePrinted'," + MyCode.Utils.valNull(Utils.ToDateString(this.DatePrinted_2)) : "") + ((this.AccessCode_1 != null) ? ",'AccessCode'," + MyCode.Utils.valNull(this.AccessCode_1, false) : "");

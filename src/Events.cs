@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Events.2.cs
+    #if REPEAT // built in Events.Mapped.cs
     [Table("tbEvents", Schema = "dbo")]
     #endif
     public partial class Events
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         private long _SysRowVersion;
         private static string _SysDataSP = "zSP_tbEvents";
         
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public string _ModelName => "Events";
         public string _TableName => "tbEvents";
         public string _SelectSQL => "select a.EntryID, a.EventName, a.CreatedBy, a.CreatedOn, a.UpdatedBy, a.UpdatedOn, a.IsDeleted, a.SysRowVersion from dbo.tbEvents a";
@@ -34,14 +34,14 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(false).Replace(Utils.qm, Utils.qmAlt).Replace (Utils.search1,Utils.search1Ctrl).Replace("&", "");
         }
 
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(Utils.qm, Utils.qmAlt).Replace (Utils.search1,Utils.search1Ctrl).Replace ("&", ", ").Replace ("=", ": ").Replace ("'", "@~@");
         }
         #endif
 
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             var s = "?";
@@ -63,34 +63,34 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(false).Replace ("?", "").Replace ("'", "").Replace ("&", "");
         }
 		
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){
             return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
 			return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'first', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'last', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'previous', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Events.2.cs
+        #if REPEAT // built in Events.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'next', " + id.ToString(CultureInfo.InvariantCulture);

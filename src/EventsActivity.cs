@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in EventsActivity.2.cs
+    #if REPEAT // built in EventsActivity.Mapped.cs
     [Table("tbEventsActivity", Schema = "dbo")]
     #endif
     public partial class EventsActivity
@@ -21,14 +21,14 @@ namespace ErpWeb.Services.Models
         private static string _modelName = "EventsActivity";
 
         // Constructor
-        #if REPEAT // built in EventsActivity.2.cs
+        #if REPEAT // built in EventsActivity.Mapped.cs
         public EventsActivity()
         {
         }
         #endif
 
         // Public Functions
-        #if REPEAT // built in EventsActivity.2.cs
+        #if REPEAT // built in EventsActivity.Mapped.cs
         public string _ModelName { get { return "EventsActivity"; } }
         public string _TableName { get { return "tbEventsActivity"; } }
         public string _SelectSQL { get { return "select * from xEventsActivity"; } }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         }
 
         // Returns the object serialized as a URL Parameters
-        #if REPEAT // built in EventsActivity.2.cs
+        #if REPEAT // built in EventsActivity.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         // Returns the URL to GET the object
-        #if REPEAT // built in EventsActivity.2.cs
+        #if REPEAT // built in EventsActivity.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "");

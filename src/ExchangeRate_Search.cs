@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// applies no limit on that side. Dates are sent through ToDateString. Numbers are sent
         /// through valNull with true.
         /// </summary>
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public string Search()
         {
             return
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         /// The _1 and _2 properties form a pair of bounds for the same column. Either one may be
         /// set alone.
         /// </summary>
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public int? EntryID_1 { get; set; }
         public int? CurrencyFK_1 { get; set; }
         public decimal? EquivalentPerUSD_1 { get; set; }

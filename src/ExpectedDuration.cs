@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     [Table("tbExpectedDuration", Schema = "dbo")]
     public partial class ExpectedDuration
 	{
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public int EntryID { get; set; }
         public string ExpectedDurationName { get; set; }
         public int? ExpectedMinutes { get; set; }
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public string _ModelName { get { return "ExpectedDuration"; } }
         public string _TableName { get { return "tbExpectedDuration"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbExpectedDuration]"; } }
         #endif
 
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public override string ToString()
         {
             // Every '&' is removed here, so the parameters run together with no separator, and any
@@ -86,14 +86,14 @@ namespace ErpWeb.Services.Models
 		/// check for null. The extra SQL filter is appended after an '&amp;' following the id. For
 		/// example, id 7 with filter "x" gives "7&amp;x", and an empty filter gives "7&amp;".
 		/// </summary>
-		#if REPEAT // built in ExchangeRate.2.cs
+		#if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<VehicleParking>> VehicleParkingExpectedDurationFKs(string sqlFilter = "")
         {
             return EntryID < 1 ? null : await DTO.VehicleParking_GBy_ExpectedDurationFK("" + EntryID.ToString() + "&" + sqlFilter);
         }
 		#endif
 
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // Every request carries the session user and session id. Page numbers use the
@@ -108,21 +108,21 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public static string RowLast(int id, string search = "")
         {
             return DTO._api_request + SysDataSP + "/RowLast" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
         #endif
 
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public static string RowPrevious(int id, string search = "")
         {
             return DTO._api_request + SysDataSP + "/RowPrevious" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
         #endif
 
-        #if REPEAT // built in ExchangeRate.2.cs
+        #if REPEAT // built in ExchangeRate_Search-ExpectedDuration.cs
         public static string RowNext(int id, string search = "")
         {
             return DTO._api_request + SysDataSP + "/RowNext" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// Each filter is added only when it has a value, and unset fields send nothing. Zero is
         /// still sent for the duration parts. The name is filtered only when non-empty.
         /// </summary>
-        #if REPEAT // built in ExpectedDuration_Search.2.cs
+        #if REPEAT // built in ExpectedDuration_Search.Query.cs
         public string Search()
         {
             return

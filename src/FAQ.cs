@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in FAQ.2.cs
+    #if REPEAT // built in FAQ.Mapped.cs
     [Table("tbFAQ", Schema = "dbo")]
     #endif
     public partial class FAQ
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
-        #if REPEAT // built in FAQ.2.cs
+        #if REPEAT // built in FAQ.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = OTWB.B(8419);
@@ -165,35 +165,35 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in FAQ.2.cs
+        #if REPEAT // built in FAQ.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FAQ.2.cs
+        #if REPEAT // built in FAQ.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FAQ.2.cs
+        #if REPEAT // built in FAQ.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FAQ.2.cs
+        #if REPEAT // built in FAQ.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FAQ.2.cs
+        #if REPEAT // built in FAQ.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);

@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in FareType.2.cs
+    #if REPEAT // built in FareType.Mapped.cs
     [Table("tbFareType", Schema = "dbo")]
     #endif
     public partial class FareType
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         static string _SysDataSP = OTWB.B(416936);
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public string _ModelName
         {
             get
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public string _TableName
         {
             get
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = OTWB.B(8419);
@@ -124,49 +124,49 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public virtual async Task<ICollection<RouteFare>> RouteFareFareTypeFKs(string sqlFilter = "")
         {
             return await DTO.RouteFare_Collection(sqlFilter + OTWB.B(379911) + _EntryID.ToString(), true, true, 1);
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public virtual async Task<ICollection<TripTicket>> TripTicketFareTypeFKs(string sqlFilter = "")
         {
             return await DTO.TripTicket_Collection(sqlFilter + OTWB.B(380872) + _EntryID.ToString(), true, true, 1);
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in FareType.2.cs
+        #if REPEAT // built in FareType.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("'", "").Replace("}", "");
         }
 
-        #if REPEAT // built in FeedbackItem.2.cs
+        #if REPEAT // built in FeedbackItem.Mapped.cs
         [JsonConverter(converterType: typeof(SoftJsonConverter))]
         public int EntryID { get; set; }
         [JsonConverter(converterType: typeof(SoftJsonConverter))]
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public Int64 SysRowVersion { get; set; } = 0;
         #endif
 
-        #if REPEAT // built in FeedbackItem.2.cs
+        #if REPEAT // built in FeedbackItem.Mapped.cs
         public string _ModelName { get { return "FeedbackItem"; } }
         public string _TableName { get { return "dbo.tbFeedbackItem"; } }
         public string _SelectSQL { get { return @" select * from FeedbackItem "; } }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             return await FeedbackItemFK_search.SearchAsync();
         }
 
-        #if REPEAT // built in FeedbackItem.2.cs
+        #if REPEAT // built in FeedbackItem.Mapped.cs
         public static string SysDataSP { private get; set; } = "sp_SysData_353_FeedbackItem";
         #endif
 

@@ -13,12 +13,12 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model for table dbo.tbFilingType
     /// </summary>
-    #if REPEAT // built in FilingType.2.cs
+    #if REPEAT // built in FilingType.Mapped.cs
     [Table("tbFilingType", Schema = "dbo")]
     #endif
     public partial class FilingType
     {
-        #if REPEAT // built in FilingType.2.cs
+        #if REPEAT // built in FilingType.Mapped.cs
         public int EntryID { get; set; }
         public string FilingTypeName { get; set; }
         public int? CreatedBy { get; set; }
@@ -32,25 +32,25 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = @"SELECT tbFilingType.EntryID, tbFilingType.FilingTypeName, tbFilingType.CreatedBy, tbFilingType.CreatedOn, tbFilingType.UpdatedBy, tbFilingType.UpdatedOn, tbFilingType.IsDeleted, tbFilingType.SysRowVersion 
 FROM tbFilingType";
 
-        #if REPEAT // built in FilingType.2.cs
+        #if REPEAT // built in FilingType.Mapped.cs
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in FilingType.2.cs
+        #if REPEAT // built in FilingType.Mapped.cs
         public string _ModelName { get { return "FilingType"; } }
         public string _TableName { get { return "tbFilingType"; } }
         public string _SelectSQL { get { return @"SELECT tbFilingType.EntryID, tbFilingType.FilingTypeName, tbFilingType.CreatedBy, tbFilingType.CreatedOn, tbFilingType.UpdatedBy, tbFilingType.UpdatedOn, tbFilingType.IsDeleted, tbFilingType.SysRowVersion 
 FROM tbFilingType"; } }
         #endif
 
-        #if REPEAT // built in FilingType.2.cs
+        #if REPEAT // built in FilingType.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "");
         }
         #endif
 
-        #if REPEAT // built in FilingType.2.cs
+        #if REPEAT // built in FilingType.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "&amp;").Replace("<", "&lt;").Replace("&apos;", "’").Replace("&quot;", "\"").Replace("\\", "\\\\");
@@ -75,7 +75,7 @@ FROM tbFilingType"; } }
             return u;
         }
 
-        #if REPEAT // built in FilingType.2.cs
+        #if REPEAT // built in FilingType.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters();

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     [Table("tbFinancialItem", Schema = "dbo")]
     public partial class FinancialItem
     {
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public int EntryID { get; set; }
         public string FinancialItemName { get; set; }
         public int? CreatedBy { get; set; }
@@ -30,11 +30,11 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = @"SELECT tbFinancialItem.EntryID, tbFinancialItem.FinancialItemName, tbFinancialItem.CreatedBy, tbFinancialItem.CreatedOn, tbFinancialItem.UpdatedBy, tbFinancialItem.UpdatedOn, tbFinancialItem.IsDeleted, tbFinancialItem.SysRowVersion 
 FROM tbFinancialItem";
 
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public string _ModelName { get { return "FinancialItem"; } }
         public string _TableName { get { return "tbFinancialItem"; } }
         public string _SelectSQL { get { return @"SELECT tbFinancialItem.EntryID, tbFinancialItem.FinancialItemName, tbFinancialItem.CreatedBy, tbFinancialItem.CreatedOn, tbFinancialItem.UpdatedBy, tbFinancialItem.UpdatedOn, tbFinancialItem.IsDeleted, tbFinancialItem.SysRowVersion 
@@ -75,7 +75,7 @@ FROM tbFinancialItem"; } }
         }
 
 
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancialsFinancialItemFKs(string sqlFilter = "")
         {
             CacReturnsFinancials x = new CacReturnsFinancials();
@@ -83,7 +83,7 @@ FROM tbFinancialItem"; } }
         }
         #endif
 
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public virtual async Task<ICollection<ErpWeb.Services.Models.CorporateFinancialDetails>> CorporateFinancialDetailsFinancialItemFKs(string sqlFilter = "")
         {
             CorporateFinancialDetails x = new CorporateFinancialDetails();
@@ -93,7 +93,7 @@ FROM tbFinancialItem"; } }
 
 
         // // For selects - used for [ALL](intPageNo, intPageSize)
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -101,7 +101,7 @@ FROM tbFinancialItem"; } }
         #endif
 
         // // For selects - used for RowFirst, RowLast, RowPrevious, RowNext
-        #if REPEAT // built in FinancialItem.2.cs
+        #if REPEAT // built in FinancialItem.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in FormqAttachment.2.cs
+    #if REPEAT // built in FormqAttachment.Mapped.cs
     [Table("tbFormqAttachment", Schema = "dbo")]
     #endif
     public partial class FormqAttachment
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         private Formq _FormqFormqFK;
         private FormqAttachmentType _FormqAttachmentTypeAttachmentType;
 
-        #if REPEAT // built in FormqAttachment.2.cs
+        #if REPEAT // built in FormqAttachment.Mapped.cs
         public FormqAttachment() { 
         }
         public string _ModelName { get => "Services.Models.FormqAttachment"; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get => "dbo.Services_Model_FormqAttachment"; }
         #endif
 
-        #if REPEAT // built in FormqAttachment.2.cs
+        #if REPEAT // built in FormqAttachment.Mapped.cs
         public override string ToString() {
             return ToStringUrlParameters(false).Replace("ý", "&").Replace("×", "?").Replace("$", "");
             }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in FormqAttachment.2.cs
+        #if REPEAT // built in FormqAttachment.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters(false).Replace("&", "").Replace("$", "").Replace("×", "");
         }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in FormqAttachment.2.cs
+        #if REPEAT // built in FormqAttachment.Mapped.cs
         [ForeignKey("FormqFK"),InverseProperty("FormqAttachmentFormqFKs")]
         public virtual Formq FormqFormqFK{
             get {
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in FormqAttachment.2.cs
+        #if REPEAT // built in FormqAttachment.Mapped.cs
         [ForeignKey("AttachmentType"),InverseProperty("FormqAttachmentAttachmentTypes")]
         public virtual FormqAttachmentType FormqAttachmentTypeAttachmentType{
             get {
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private static string _SysDataSP = "[admp].[Entry_X]";
-        #if REPEAT // built in FormqAttachment.2.cs
+        #if REPEAT // built in FormqAttachment.Mapped.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

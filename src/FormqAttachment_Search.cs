@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         
 
         private string _SysDataSP = "[admp].[Entry_X]";
-        #if REPEAT // built in FormqAttachment_Search.2.cs
+        #if REPEAT // built in FormqAttachment_Search.Criteria.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public   partial class FormqDutyAssessment_Search
     {
-        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
+        #if REPEAT // built in FormqDutyAssessment_Search.Criteria.cs
         public System.Nullable<int> EntryID_1 { get; set; }
         public System.Nullable<int> EntryID_2 { get; set; }
         public System.Nullable<int> FormqFK_1 { get; set; }
@@ -25,17 +25,17 @@ namespace ErpWeb.Services.Models
         public System.Nullable<System.DateTime> ExpectedPaymentDate_2 { get; set; }
         #endif
         
-        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
+        #if REPEAT // built in FormqDutyAssessment_Search.Criteria.cs
         public decimal? DutyAssessed_2 { get; set; }
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
         #endif
 
-        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
+        #if REPEAT // built in FormqDutyAssessment_Search.Criteria.cs
         private string _SysDataSP;
         #endif
 
-        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
+        #if REPEAT // built in FormqDutyAssessment_Search.Criteria.cs
         public string SysDataSP
         {
             private get => _SysDataSP;
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in FormqDutyAssessment_Search.2.cs
+        #if REPEAT // built in FormqDutyAssessment_Search.Criteria.cs
         public string Search()
         {
             return

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
 {
     public   partial class FormqDutyPayment_Search
     {
-        #if REPEAT // built in FormqDutyPayment_Search.2.cs
+        #if REPEAT // built in FormqDutyPayment_Search.Criteria.cs
         public System.Nullable<int> EntryID_1 { get; set; }
         public System.Nullable<int> EntryID_2 { get; set; }
         public System.Nullable<int> FormqDutyAssessmentFK_1 { get; set; }
@@ -18,11 +18,11 @@ namespace ErpWeb.Services.Models
         public System.Nullable<int> PayeeBankAccountFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in FormqDutyPayment_Search.2.cs
+        #if REPEAT // built in FormqDutyPayment_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "spFormqDutyPaymentSelect";
         #endif
 
-        #if REPEAT // built in FormqDutyPayment_Search.2.cs
+        #if REPEAT // built in FormqDutyPayment_Search.Criteria.cs
         public string Search()
         {
             return

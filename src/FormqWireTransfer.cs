@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in FormqWireTransfer.2.cs
+    #if REPEAT // built in FormqWireTransfer.Mapped.cs
     [Table("tbFormqWireTransfer", Schema = "dbo")]
     #endif
     public partial class FormqWireTransfer
@@ -24,11 +24,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Static and shared by every FormqWireTransfer. Only this class can read it.
         /// </summary>
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public static  string SysDataSP { private get; set; } = "spModelsFormqWireTransfer";
         #endif
 
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public string _ModelName { get { return "Formqwiretransfer"; } }
         public string _TableName { get { return "tbFormqWireTransfer"; } }
         public string _SelectSQL { get { return @"select EntryID,FormqFK,TransferDate,Amount,TransferRef,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRef,SysRowVersion from tbFormqWireTransfer"; } }
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&", "");
         }
 
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         [ForeignKey("FormqFK")]
 		[InverseProperty("FormqWireTransferFormqFKs")]
 		public virtual Formq FormqFormqFK 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Same paging query as FormqItems.ALL, but built from this class's SysDataSP.
         /// </summary>
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "?SysDataSP=" + SysDataSP
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         /// The four row-navigation builders differ only in the last key; the id is formatted with
         /// the invariant culture.
         /// </summary>
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in FormqWireTransfer.2.cs
+        #if REPEAT // built in FormqWireTransfer.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "?SysDataSP=" + SysDataSP

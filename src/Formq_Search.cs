@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         
 
-        #if REPEAT // built in Formq_Search.2.cs
+        #if REPEAT // built in Formq_Search.Criteria.cs
         private string _SysDataSP = "[admp].[Entry_X]";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif

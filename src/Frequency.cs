@@ -18,7 +18,7 @@ using Newtonsoft.Json.Converters;
 
 namespace ErpWeb.Services.Models
 { 
-	#if REPEAT // built in Frequency.2.cs
+	#if REPEAT // built in Frequency.Mapped.cs
 	[Table("tbFrequency", Schema = "dbo")]
 	#endif
 	public partial class Frequency
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
        
         #region Entity Members
 
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public int EntryID { get; set; }
         public string FrequencyName { get; set; }
         public int? CreatedBy { get; set; }
@@ -38,14 +38,14 @@ namespace ErpWeb.Services.Models
         /// A boolean rather than nullable, so it always appears in the URL text as "True" or
         /// "False".
         /// </summary>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
         /// <summary>
         /// Written as a plain number in the URL text. Any concurrency use of this column is outside
         /// this class.
         /// </summary>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
@@ -62,15 +62,15 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The three underscore-prefixed properties always return an empty string in this class.
         /// </summary>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public string _ModelName { get { return ""; } }
         #endif
 
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public string _TableName { get { return ""; } }
         #endif
 
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public string _SelectSQL { get { return ""; } }
         #endif
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageNo">Given or current page.</param>
         /// <param name="pageSize">Number of rows on each page.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
         #endif
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'FIRST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'LAST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'PREVIOUS', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">Identity of the current record.</param>
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
-        #if REPEAT // built in Frequency.2.cs
+        #if REPEAT // built in Frequency.Mapped.cs
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'NEXT', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
         #endregion Access to static methods in SysData procs.

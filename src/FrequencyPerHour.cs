@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in FrequencyPerHour.2.cs
+    #if REPEAT // built in FrequencyPerHour.Mapped.cs
     [Table("tbFrequencyPerHour", Schema = "dbo")]
     #endif
     public partial class FrequencyPerHour
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         private Int64 _SysRowVersion;
 
 
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public string _ModelName { get { return "FrequencyPerHour"; } }
         public string _TableName { get { return "tbFrequencyPerHour"; } }
         public string _SelectSQL { get { return "SELECT [EntryID], [FrequencyName], [HoursInterval], [MinuteOfHour], [SecondOfMinute], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [tbFrequencyPerHour] "; } }
@@ -89,12 +89,12 @@ namespace ErpWeb.Services.Models
                 + "&SysRowVersion=" + SysRowVersion.ToString()
                 ;
         }
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("&amp;", ""); }
         #endif
 
 
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerHourFKs(string sqlFilter = "")
         {
             return await Task.Run(() => EmailReportSchedule.SelectWhere(sqlFilter, "ORDER BY tbFrequencyPerHour.[EntryID] OFFSET " + 0 + " ROWS FETCH NEXT " + (25) + " ROWS ONLY", this.EntryID));
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Retrives First record in database by sorting it by Sort Order Decending.
         /// </summary>
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public static string RowFirst(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Retrives Last record in database by sorting it by Sort Order Decending.
         /// </summary>
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public static string RowLast(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Retrives Previoud record from database by sorting it by Sort Order Decending, and retriving the record before specified id (sID).
         /// </summary>
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public static string RowPrevious(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Retrives Next record from database by sorting it by Sort Order Decending, and retriving the record after specified id (sID).
         /// </summary>
-        #if REPEAT // built in FrequencyPerHour.2.cs
+        #if REPEAT // built in FrequencyPerHour.Mapped.cs
         public static string RowNext(Int32 id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);

@@ -8,20 +8,20 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 
-	#if REPEAT // built in FrequencyPerMinute.2.cs
+	#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 	[Table("tbFrequencyPerMinute", Schema = "dbo")]
 	#endif
 	public partial class FrequencyPerMinute
 	{
 
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public string _ModelName { get { return "FrequencyPerMinute"; } }
 		public string _TableName { get { return "tbFrequencyPerMinute"; } }
 		public string _SelectSQL { get { return "Select * from tbFrequencyPerMinute"; } }
 		#endif
 
 
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("^", "'").Replace("__", "/").Replace("&", "");
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 				+ "&_End=1";
 		}
 
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&", "").Replace("_End=1", "").Replace("&", "");
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// The stored procedure all function for this class name. 
 		/// </summary>
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public static string SysDataSP
 		{
 			private get { return _sysDataSP; }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNo">The page no.</param>
 		/// <param name="pageSize">Size of the page.</param>
 		/// <returns></returns>
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public static string ALL
 			(string search = "",
 			int pageNo = 1, int pageSize = 25)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public static string RowFirst
 			(int id, string search = "")
 		{
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public static string RowLast
 			(int id, string search = "")
 		{
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public static string RowPrevious
 			(int id, string search = "")
 		{
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">The identifier.</param>
 		/// <param name="search">The search.</param>
 		/// <returns></returns>
-		#if REPEAT // built in FrequencyPerMinute.2.cs
+		#if REPEAT // built in FrequencyPerMinute.Mapped.cs
 		public static string RowNext
 			(int id, string search = "")
 		{

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// The stored procedure for this class name. 
 		/// </summary>
-		#if REPEAT // built in FrequencyPerMinute_Search.2.cs
+		#if REPEAT // built in FrequencyPerMinute_Search.Criteria.cs
 		public string SysDataSP
 		{
 			private get { return _sysDataSP; }
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		/// Search.
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in FrequencyPerMinute_Search.2.cs
+		#if REPEAT // built in FrequencyPerMinute_Search.Criteria.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +

@@ -6,13 +6,13 @@ using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
 
-	#if REPEAT // built in FrequencyPerMonth.2.cs
+	#if REPEAT // built in FrequencyPerMonth.Mapped.cs
 	[Table("tbFrequencyPerMonth", Schema = "dbo")]
 	#endif
 	public partial class FrequencyPerMonth
 	{
 
-		#if REPEAT // built in FrequencyPerMonth.2.cs
+		#if REPEAT // built in FrequencyPerMonth.Mapped.cs
 		public string _ModelName { get { return "FrequencyPerMonth"; } }
 		public string _TableName { get { return "tbFrequencyPerMonth"; } }
 		public string _SelectSQL { get { return "Select * from tbFrequencyPerMonth"; } }

@@ -9,14 +9,14 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in FsOwner.2.cs
+	#if REPEAT // built in FsOwner.Mapped.cs
 	[Table("tbFsOwner", Schema ="dbo")] 
 	#endif
 	public partial class FsOwner
 	{
         private static string _sysDataSP = StaticValuesAndConstants.SP_FsOwner_Search;
 
-        #if REPEAT // built in FsOwner.2.cs
+        #if REPEAT // built in FsOwner.Mapped.cs
         public string _ModelName { get { return "FsOwner"; } }
         public string _TableName { get { return "tbFsOwner"; } }
         #endif
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Parents
 
-        #if REPEAT // built in FsOwner.2.cs
+        #if REPEAT // built in FsOwner.Mapped.cs
         [ForeignKey("CustomerFK"), InverseProperty("FsOwnerCustomerFKs")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("select * from [dbo].[vwCustomer] where EntryID=" + CustomerFK.ToString()).FirstOrDefault()) : null; } }
         #endif

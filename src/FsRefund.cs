@@ -14,13 +14,13 @@ namespace ErpWeb.Services.Models
     //----------------------------------------------------------------------------------------------------
 
     //----------------------------------------------------------------------------------------------------
-    #if REPEAT // built in FsRefund.2.cs
+    #if REPEAT // built in FsRefund.Mapped.cs
     [Table("tbFsRefund", Schema = "dbo")]
     #endif
     public partial class FsRefund
     {
         //- properties
-        #if REPEAT // built in FsRefund.2.cs
+        #if REPEAT // built in FsRefund.Mapped.cs
         public int EntryID { get; set; }
         public int FsTransFK { get; set; }
         public decimal RefundAmount { get; set; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //-----------------------------------------------------------------------------------------------
-        #if REPEAT // built in FsRefund.2.cs
+        #if REPEAT // built in FsRefund.Mapped.cs
         public string _ModelName { get { return "FsRefund";} }
         public string _TableName { get { return "dbo.tbFsRefund";} }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbFsRefund";} }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         }
 
         //---------------------------------------------------------------------------
-        #if REPEAT // built in FsRefund.2.cs
+        #if REPEAT // built in FsRefund.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
         #endif
 

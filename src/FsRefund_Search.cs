@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     public partial class FsRefund_Search
     {
         //- properties
-        #if REPEAT // built in FsRefund.2.cs
+        #if REPEAT // built in FsRefund.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? FsTransFK_1 { get; set; }
         public decimal? RefundAmount_1 { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
 
         //- constructor
-        #if REPEAT // built in FsRefund.2.cs
+        #if REPEAT // built in FsRefund.Mapped.cs
         public FsRefund_Search() { }
         #endif
 

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
 
         #region Properties
-        #if REPEAT // built in FsTrans_Search.2.cs
+        #if REPEAT // built in FsTrans_Search.Criteria.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public DateTime? TransDate_1 { get; set; } = null;

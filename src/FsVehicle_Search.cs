@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Table variable [tbFsVehicle] declared easy replace object in dynamic sql in stored procedure; Leave empty if none: leave blank, if stored procedure is directly calling the tables.
         /// </summary>
-        #if REPEAT // built in FsVehicle_Search.2.cs
+        #if REPEAT // built in FsVehicle_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "";
         #endif
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns SQL-Fields for selection
         /// </summary>
-        #if REPEAT // built in FsVehicle_Search.2.cs
+        #if REPEAT // built in FsVehicle_Search.Criteria.cs
         public string Search()
         {
 			return string.Concat($"EXEC {SysDataSP}dbo.FsVehicle_SEARCH '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'",

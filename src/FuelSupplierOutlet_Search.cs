@@ -23,12 +23,12 @@ namespace ErpWeb.Services.Models
             return rCon;
         }
 
-        #if REPEAT // built in FuelSupplierOutlet_Search.2.cs
+        #if REPEAT // built in FuelSupplierOutlet_Search.Criteria.cs
         private string SysDataSP = "_Erp_SpringData";
         #endif
 
         // Search Fields
-        #if REPEAT // built in FuelSupplierOutlet_Search.2.cs
+        #if REPEAT // built in FuelSupplierOutlet_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? FuelSupplierFK_1 { get; set; }

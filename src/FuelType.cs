@@ -10,11 +10,11 @@ namespace ErpWeb.Services.Models;
 // ************************************************
 // Model: FuelType
 // ************************************************
-#if REPEAT // built in FuelType.2.cs
+#if REPEAT // built in FuelType.Mapped.cs
 [Table("tbFuelType", Schema = "dbo")]
 #endif
 public partial class FuelType {
-    #if REPEAT // built in FuelType.2.cs
+    #if REPEAT // built in FuelType.Mapped.cs
     public string _SelectSQL => @"Select * from vFuelType";
     public string _ModelName => @"FuelType";
     public string _TableName => @"tbFuelType";
@@ -22,7 +22,7 @@ public partial class FuelType {
 
     #region Public Variables
 
-    #if REPEAT // built in FuelType.2.cs
+    #if REPEAT // built in FuelType.Mapped.cs
     private int _EntryID;
     [Display(Name = "EntryID")]
     public int EntryID { get => _EntryID; set { _EntryID = value; } }
@@ -75,7 +75,7 @@ public partial class FuelType {
         return returnValue;
     }
 
-    #if REPEAT // built in FuelType.2.cs
+    #if REPEAT // built in FuelType.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false) {
         var returnValue = "?" +
             ((EntryID < 1) ? "" : $"EntryID={EntryID}&") +
@@ -101,7 +101,7 @@ public partial class FuelType {
 
     #region Child Models: FK_...
 
-    #if REPEAT // built in FuelType.2.cs
+    #if REPEAT // built in FuelType.Mapped.cs
     public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vFuelVoucherAllocation where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by FuelVoucherAllocationName";

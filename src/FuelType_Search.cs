@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models;
 public partial class FuelType_Search {
     public string SysDataSP { private get; set; } = $"dbo.[spFuelTypeSearch]";
 
-    #if REPEAT // built in FuelType.2.cs
+    #if REPEAT // built in FuelType.Mapped.cs
     public int? EntryID_1 { get; set; } = null;
     public int? EntryID_2 { get; set; } = null;
     public string FuelTypeName_1 { get; set; } = null;

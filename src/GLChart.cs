@@ -16,20 +16,20 @@ namespace ErpWeb.Services.Models
 {
     // This is a simple class that represents the GLChart entity data model.
 
-  	#if REPEAT // built in GLChart.2.cs
+  	#if REPEAT // built in GLChart.Mapped.cs
   	[Table("tbGLChart", Schema = "dbo")]
   	#endif
     public partial class GLChart
     {
         #region Draw data objects
 
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         private GLChart _GLChartParentFK;
         #endif
         private static string _SysDataSP = "dbo.DataUser_Data_v1";
 
         // Define ToString function for record details
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "; ").Replace("=", ": ");
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         // Define Json string for hiddle input data
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "; ").Replace("=", ": ").Replace("- ", "-").Replace(": 2", ":2");
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         // Define string for Url function string
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?EntryID=" + (EntryID < 1 ? "##" : EntryID.ToString()) + 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         #endif
         #endregion
 
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public string _ModelName => $"GL_Chart";
         public string _TableName => $"tbGLChart";
         #endif
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountAccountChartFKs(string sqlFilter = "")
         {
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<AccountTax>> AccountTaxAccountChartFKs(string sqlFilter = "")
         {
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<BankAccount>> BankAccountAccountChartFKs(string sqlFilter = "")
         {
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<Budget>> BudgetAccountChartFKs(string sqlFilter = "")
         {
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<GLChart>> GLChartParentFKs(string sqlFilter = "")
         {
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<GLTrans>> GLTransAccountDebitFKs(string sqlFilter = "")
         {
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<GLTrans>> GLTransAccountCreditFKs(string sqlFilter = "")
         {
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestAccountChartFKs(string sqlFilter = "")
         {
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<PayItem>> PayItemAccountChartFKs(string sqlFilter = "")
         {
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<PostingChart>> PostingChartDebitAccountFKs(string sqlFilter = "")
         {
 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<PostingChart>> PostingChartCreditAccountFKs(string sqlFilter = "")
         {
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<Revenue>> RevenueAccountChartFKs(string sqlFilter = "")
         {
 
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsAccountChartFKs(string sqlFilter = "")
         {
 
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<TaxType>> TaxTypeAccountChartFKs(string sqlFilter = "")
         {
 
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<TransTypeCredit>> TransTypeCreditAccountChartFKs(string sqlFilter = "")
         {
 
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public virtual async Task<ICollection<TransTypeDebit>> TransTypeDebitAccountChartFKs(string sqlFilter = "")
         {
 
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Entity Framework - Navigation property which defines a relationship
         /// </summary>
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("GLChartParentFKs")]
         public virtual GLChart GLChartParentFK
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 
         #region SQL Strings for Stored Procedures
 
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
            ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
            ",@EntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
            ",@EntryID_2 = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in GLChart.2.cs
+        #if REPEAT // built in GLChart.Mapped.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
            ",@EntryID_3 = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-              #if REPEAT // built in GLChart.2.cs
+              #if REPEAT // built in GLChart.Mapped.cs
               public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
            ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +

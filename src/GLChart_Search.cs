@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     // Service dynamic-search class for GLChart
     public partial class GLChart_Search
     {
-        #if REPEAT // built in GLChart_Search.2.cs
+        #if REPEAT // built in GLChart_Search.Criteria.cs
         private string SysDataSP = "";
         #endif
         // Method SEARCH builds full search string for a view called: B_GLCharts

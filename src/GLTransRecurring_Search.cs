@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models {
         public GLTransRecurring_Search() {
         }
         
-        #if REPEAT // built in GLTransRecurring_Search.2.cs
+        #if REPEAT // built in GLTransRecurring_Search.Criteria.cs
         public string Search() {
             return 
             " EXEC "+ SysDataSP + " @Model='GLTransRecurring'" +

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class GarvaliaQuery_Search
     {
-        #if REPEAT // built in GarvaliaQuery_Search.2.cs
+        #if REPEAT // built in GarvaliaQuery_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? QueriedBy_1 { get; set; }
         public int? QueryFor_1 { get; set; }
@@ -24,11 +24,11 @@ namespace ErpWeb.Services.Models
         #endif
       
         private string _SysDataSP = "Search_tbGarvaliaQuery";
-        #if REPEAT // built in GarvaliaQuery_Search.2.cs
+        #if REPEAT // built in GarvaliaQuery_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
       
-        #if REPEAT // built in GarvaliaQuery_Search.2.cs
+        #if REPEAT // built in GarvaliaQuery_Search.Criteria.cs
         public GarvaliaQuery_Search() { }
         public string Search()
         {

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 
-	#if REPEAT // built in GarvaliaVehicle.2.cs
+	#if REPEAT // built in GarvaliaVehicle.Mapped.cs
 	[Table(@"tbGarvaliaVehicle", Schema = @"dbo")]
 	#endif
     public partial class GarvaliaVehicle
@@ -43,41 +43,41 @@ namespace ErpWeb.Services.Models
 		private GarvaliaDevice pvtGarvaliaDevice_GarvaliaDeviceFK;
 
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public GarvaliaVehicle()
         {
         }
         #endif
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public string _ModelName
         {
             get { return @"GarvaliaVehicle"; }
         }
         #endif
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public string _TableName
         {
             get { return @"tbGarvaliaVehicle"; }
         }
         #endif
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public string _SelectSQL
         {
             get { return @"SELECT [EntryID], [PlateNumberFull], [IssuedBy], [GarvaliaDeviceFK], [DateStopped], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [dbo].[tbGarvaliaVehicle]"; }
         }
         #endif
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace(@"'null'", @"''").Replace(@"'NULL'", @"''").Replace(@"None", @"");
         }
         #endif
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
 		    return ToStringUrlParameters(withParents).Replace(@"'null'",@"''").Replace(@"'NULL'",@"''").Replace(@"\'",@"ʼ").Replace("'",@"ʼ").Replace(@"\n","");
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 				@"";
         }
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("'", "");
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
     #region Relationships
 
         // User Code Region [One_To_Many_GarvaliaQuery] Start
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueryFors(string sqlFilter = "")
         {
           var key = new GarvaliaQuery{QueryFor = this.EntryID};
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in GarvaliaVehicle.2.cs
+        #if REPEAT // built in GarvaliaVehicle.Mapped.cs
         public static string SysDataSP { private get; set; } = "dboSysREST.SP_GarvaliaVehicle_X";
         #endif
 

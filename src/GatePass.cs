@@ -7,12 +7,12 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in GatePass.2.cs
+#if REPEAT // built in GatePass.Mapped.cs
 [Table("tbGatePass", Schema = "dbo")]
 #endif
 public partial class GatePass
 {
-#if REPEAT // built in GatePass.2.cs
+#if REPEAT // built in GatePass.Mapped.cs
 private static string SysDataSP = "";
 public int EntryID { get; set; }
 public string GatePassID { get; set; }

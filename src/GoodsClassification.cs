@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 [Table("tbGoodsClassification", Schema = "dbo")]
 public partial class GoodsClassification
 {
-#if REPEAT // built in GoodsClassification.2.cs
+#if REPEAT // built in GoodsClassification.Mapped.cs
 private GoodsClassification _goodsClassificationParentFK;
 private static string SysDataSP = "";
 public int EntryID { get; set; }

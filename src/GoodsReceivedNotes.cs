@@ -9,12 +9,12 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in GoodsReceivedNotes.2.cs
+    #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
     [Table("tbGoodsReceivedNotes", Schema = "dbo")]
     #endif
     public partial class GoodsReceivedNotes
     {
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         private InvoiceDetails _InvoiceDetailsInvoiceDetailsFK;
         private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
         private Employee _EmployeeReceivedBy;
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         private PostingChart _PostingChartPostingChartDepnFK;
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public string _ModelName => "GoodsReceivedNotes";
         public string _TableName => "tbGoodsReceivedNotes";
         public string _SelectSQL => "SELECT * FROM tbGoodsReceivedNotes";
@@ -34,14 +34,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "{\"").Replace("&", "\",\"").Replace("=", "\":\"").Replace("'", "\"}").Replace("%20", " ");
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -83,105 +83,105 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<Equipment>> EquipmentGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.Equipment_EquipmentGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<FADisposals>> FADisposalsGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.FADisposals_FADisposalsGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.GoodsIssuance_GoodsIssuanceGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.GoodsIssuanceAuthorisation_GoodsIssuanceAuthorisationGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachmentGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.GoodsReceivedNotesAttachment_GoodsReceivedNotesAttachmentGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.InvoiceDetails_InvoiceDetailsGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.JobCustomsClearance_JobCustomsClearanceGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<JobSupplies>> JobSuppliesGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.JobSupplies_JobSuppliesGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<MaintenanceSchedule>> MaintenanceScheduleGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.MaintenanceSchedule_MaintenanceScheduleGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.PhysicalVerification_PhysicalVerificationGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<PowerGenerator>> PowerGeneratorGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.PowerGenerator_PowerGeneratorGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<SoftwareLicenseDeployed>> SoftwareLicenseDeployedDeviceFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.SoftwareLicenseDeployed_SoftwareLicenseDeployedDeviceFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<SoftwareLicensePurchased>> SoftwareLicensePurchasedGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.SoftwareLicensePurchased_SoftwareLicensePurchasedGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public virtual async Task<ICollection<VehicleAllocation>> VehicleAllocationGoodsReceivedNotesFKs(string sqlFilter = "")
         {
             return await Task.Run(() => DTO.VehicleAllocation_VehicleAllocationGoodsReceivedNotesFK_GoodsReceivedNote(EntryID));
         }
         #endif
 
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("InvoiceDetailsFK")]
         [InverseProperty("GoodsReceivedNotesInvoiceDetailsFKs")]
         public virtual InvoiceDetails InvoiceDetailsInvoiceDetailsFK => InvoiceDetailsFK.HasValue ? _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + InvoiceDetailsFK.ToString()).FirstOrDefault()) : null;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         public virtual PostingChart PostingChartPostingChartDepnFK => PostingChartDepnFK.HasValue ? _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString()).FirstOrDefault()) : null;
         #endif
         private static string SqlLiteralText(string value) => value?.Replace("'", "''");
-        #if REPEAT // built in GoodsReceivedNotes.2.cs
+        #if REPEAT // built in GoodsReceivedNotes.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','All','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}','{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         public static string RowFirst(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','First','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         public static string RowLast(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','Last','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";

@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in GuestRating.2.cs
+    #if REPEAT // built in GuestRating.Mapped.cs
     [Table("tbGuestRating", Schema = "dbo")]
     #endif
     public partial class GuestRating
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public string _ModelName { get { return "GuestRating"; } }
         public string _TableName { get { return "tbGuestRating"; } }
         public string _SelectSQL { get { return "EntryID, GuestStayFK, GuestRatingItemFK, Rating, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef"; } }
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("new GuestRating(", "").Replace("where=", "(").Replace("&", "");
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Json as string.
         /// </summary>
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("new GuestRating(", "").Replace("where=", "(").Replace("id=", "").Replace(")", "").Replace("{json-old}", "{json-new}");
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("(", "").Replace(")", "").Replace("&", "");
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         private GuestStay _GuestStayGuestStayFK;
         #endif
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         private GuestRatingItem _GuestRatingItemGuestRatingItemFK;
         #endif
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets or sets the stored procedure used to manage the data.
         /// </summary>
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         private static string _SysDataSP = "sysX_DataProcedure";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -126,28 +126,28 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Json=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CMD='First', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Json=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CMD='Last', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Json=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CMD='Previous', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in GuestRating.2.cs
+        #if REPEAT // built in GuestRating.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Json=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CMD='Next', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);

@@ -7,12 +7,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in HealthInsurancePayments.2.cs
+    #if REPEAT // built in HealthInsurancePayments.Mapped.cs
     [Table("tbHealthInsurancePayments", Schema = "dbo")]
     #endif
     public partial class HealthInsurancePayments
     {
-        #if REPEAT // built in HealthInsurancePayments.2.cs
+        #if REPEAT // built in HealthInsurancePayments.Mapped.cs
         private HealthInsurance _HealthInsuranceHealthInsuranceFK;
         private BankAccount _BankAccountBankAccountFK;
         private Currency _CurrencyCurrencyFK;
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in HealthInsurancePayments.2.cs
+        #if REPEAT // built in HealthInsurancePayments.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in HealthInsurancePayments.2.cs
+        #if REPEAT // built in HealthInsurancePayments.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in HealthInsurancePayments.2.cs
+        #if REPEAT // built in HealthInsurancePayments.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in HealthInsurancePayments.2.cs
+        #if REPEAT // built in HealthInsurancePayments.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in HealthInsurancePayments.2.cs
+        #if REPEAT // built in HealthInsurancePayments.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(withParents).Replace($"{System.Environment.NewLine}?", "?").Replace("&", $"{System.Environment.NewLine}&").Replace(" = ", "\": \"").Replace("?", "\"{'").Replace("&", "','");
         }
-        #if REPEAT // built in HospitalVisitsAttachment.2.cs
+        #if REPEAT // built in HospitalVisitsAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "?" +
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     return null;
              }
         }
-        #if REPEAT // built in HospitalVisitsAttachment.2.cs
+        #if REPEAT // built in HospitalVisitsAttachment.Mapped.cs
         private HospitalVisits _HospitalVisitsHospitalVisitsFK;
         #endif
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                     return null;
              }
         }
-        #if REPEAT // built in HospitalVisitsAttachment.2.cs
+        #if REPEAT // built in HospitalVisitsAttachment.Mapped.cs
         private HospitalVisitsAttachmentType _HospitalVisitsAttachmentTypeAttachmentType;
         #endif
         #endregion

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class Hospital_Search
 	{
-		#if REPEAT // built in Hospital_Search.2.cs
+		#if REPEAT // built in Hospital_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? CorporateFK_1 { get; set; }
 		public int? AddressLocationFK_1 { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		/// SP Search command.
 		/// ### This search command includes ALL strings and date columns!
 		/// </summary>
-		#if REPEAT // built in Hospital_Search.2.cs
+		#if REPEAT // built in Hospital_Search.Criteria.cs
 		public string Search()
 		{
 			return			

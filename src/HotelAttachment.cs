@@ -5,14 +5,14 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in HotelAttachment.2.cs
+    #if REPEAT // built in HotelAttachment.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbHotelAttachment", Schema = "dbo")]
     #endif
 public partial class HotelAttachment {
     private Hotel hotelHotelFK;
     private HotelAttachmentType hotelAttachmentTypeAttachmentType;
     private static string sysDataSP = "SYS_DataTSQL_ERP";
-    #if REPEAT // built in HotelAttachment.2.cs
+    #if REPEAT // built in HotelAttachment.Mapped.cs
     public string _ModelName { get { return "HotelAttachment"; } }
     public string _TableName { get { return "tbHotelAttachment"; } }
     public string _SelectSQL { get { return "SELECT * FROM vwHotelAttachment"; } }
@@ -21,13 +21,13 @@ public partial class HotelAttachment {
 //---------------------------------------------------------------//
 // ToJson
 //---------------------------------------------------------------//
-#if REPEAT // built in HotelAttachment.2.cs
+#if REPEAT // built in HotelAttachment.Mapped.cs
 public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", "").Replace("&", ":").Replace("tb", "").Replace("vw", ""); }
 #endif
 //---------------------------------------------------------------//
 // ToStringUrlParameters
 //---------------------------------------------------------------//
-#if REPEAT // built in HotelAttachment.2.cs
+#if REPEAT // built in HotelAttachment.Mapped.cs
 public string ToStringUrlParameters(bool withParents = false)
 {
     return "?"    + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
@@ -50,7 +50,7 @@ public string ToStringUrlParameters(bool withParents = false)
 //---------------------------------------------------------------//
 // ToStringUrl
 //---------------------------------------------------------------//
-#if REPEAT // built in HotelAttachment.2.cs
+#if REPEAT // built in HotelAttachment.Mapped.cs
 public string ToStringUrl()
 {
     return ToStringUrlParameters().Replace("?", "").Replace("&", "");

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in HotelExpense.2.cs
+    #if REPEAT // built in HotelExpense.Mapped.cs
     [Table("tbHotelExpense", Schema = "dbo")]
     #endif
     public partial class HotelExpense
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         #region ModelMetadata
 
-        #if REPEAT // built in HotelExpense.2.cs
+        #if REPEAT // built in HotelExpense.Mapped.cs
         public string _ModelName { get { return "HotelExpense"; } }
         public string _TableName { get { return "tbHotelExpense"; } }
         public string _SelectSQL { get { return "SELECT *, CONVERT(BIT,0) AS _DataSync_IsLocalChanged, CONVERT(BIT,0) AS _DataSync_IsMarkDeleted, CONVERT(BIT,0) AS _DataSync_IsMarkSynced FROM " + _TableName; } }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         private  GLTrans _GLTransGLTransFK;
 
-        #if REPEAT // built in HotelExpense.2.cs
+        #if REPEAT // built in HotelExpense.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("HotelExpenseCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
     // usp_Search_FinEPS_EonHotelManager
     string sysDataSP = "usp_Search_FinEPS_EonHotelManager";
-    #if REPEAT // built in Models.6.cs
+    #if REPEAT // built in WsJalraviaApi_Search-HotelManager.cs
     public string SysDataSP
     {
       private get { return sysDataSP; }

@@ -10,13 +10,13 @@ namespace ErpWeb.Services.Models
     [Table("tbHotelStaysAttachment", Schema = "dbo")]
     public partial class HotelStaysAttachment
     {
-        #if REPEAT // built in HotelStaysAttachment.2.cs
+        #if REPEAT // built in HotelStaysAttachment.Mapped.cs
         public string _ModelName { get { return "HotelStaysAttachment"; } }
         public string _TableName { get { return "tbHotelStaysAttachment"; } }
         public string _SelectSQL { get { return "Select * from [dbo].[vwHotelStaysAttachment]"; } }
         #endif
 
-        #if REPEAT // built in HotelStaysAttachment.2.cs
+        #if REPEAT // built in HotelStaysAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int HotelStaysFK { get; set; }
         public string Filename { get; set; }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in HotelStaysAttachment.2.cs
+        #if REPEAT // built in HotelStaysAttachment.Mapped.cs
         [ForeignKey("HotelStaysFK"), InverseProperty("HotelStaysAttachmentHotelStaysFKs")]
         public virtual HotelStays HotelStaysHotelStaysFK
         {
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         private HotelStays _HotelStaysHotelStaysFK;
         #endif
 
-        #if REPEAT // built in HotelStaysAttachment.2.cs
+        #if REPEAT // built in HotelStaysAttachment.Mapped.cs
         [InverseProperty("HotelStaysAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual HotelStaysAttachmentType HotelStaysAttachmentTypeAttachmentType
         {
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         private HotelStaysAttachmentType _HotelStaysAttachmentTypeAttachmentType;
         #endif
 
-        #if REPEAT // built in HotelStaysAttachment.2.cs
+        #if REPEAT // built in HotelStaysAttachment.Mapped.cs
         private static string _SysDataSP = "[RenraTraAuth]";
         public static string SysDataSP { get { return _SysDataSP; } }
         #endif

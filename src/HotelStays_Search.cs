@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public HotelStays_Search() { }
 
-        #if REPEAT // built in HotelStays_Search.2.cs
+        #if REPEAT // built in HotelStays_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? Hotel_1 { get; set; }

@@ -11,13 +11,13 @@ using System.Collections;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in IceCheck.2.cs
+    #if REPEAT // built in IceCheck.Mapped.cs
     [Table("tbIceCheck", Schema = "dbo")]
     #endif
     public partial class IceCheck
     {
         #region Properties
-        #if REPEAT // built in IceCheck.2.cs
+        #if REPEAT // built in IceCheck.Mapped.cs
         public int EntryID { get; set; }
         public int PaymentModeFK { get; set; }
         public DateTime PaymentDate { get; set; }
@@ -65,13 +65,13 @@ namespace ErpWeb.Services.Models
         #endregion
 
         //Empty Constructor.
-        #if REPEAT // built in IceCheck.2.cs
+        #if REPEAT // built in IceCheck.Mapped.cs
         public IceCheck()
         {
         }
         #endif
 
-        #if REPEAT // built in IceCheck.2.cs
+        #if REPEAT // built in IceCheck.Mapped.cs
         public string _ModelName { get => "IceCheck"; }
         public string _TableName { get => "tbIceCheck"; }
         public string _SelectSQL { get => "Select * from tbIceCheck"; }
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Child Object(s)  
-        #if REPEAT // built in IceCheck.2.cs
+        #if REPEAT // built in IceCheck.Mapped.cs
         public virtual async Task<ICollection<AgentBankingTransactions>> AgentBankingTransactionsIceCheckFKs(string sqlFilter = "")
         {
             if (EntryID <= 0) return new List<AgentBankingTransactions>();
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
 
 
         #region Sys
-        #if REPEAT // built in IceCheck.2.cs
+        #if REPEAT // built in IceCheck.Mapped.cs
         public static string SysDataSP { private get; set; } = "spa_SysData";
         #endif
         public static string ALL(string search="", int pageNo=1, int pageSize=25)

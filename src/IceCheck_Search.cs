@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
    public partial class IceCheck_Search  
     {
-        #if REPEAT // built in IceCheck_Search.2.cs
+        #if REPEAT // built in IceCheck_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? PaymentModeFK_1 { get; set; }
         public DateTime? PaymentDate_1 { get; set; }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         public string Clientname_1 { get; set; }
         #endif
 
-        #if REPEAT // built in IceCheck_Search.2.cs
+        #if REPEAT // built in IceCheck_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? PaymentModeFK_2 { get; set; }
         public DateTime? PaymentDate_2 { get; set; }
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         public string Clientname_2 { get; set; }
         #endif
 
-        #if REPEAT // built in IceCheck_Search.2.cs
+        #if REPEAT // built in IceCheck_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "sp_web_IceCheck_Search "; 
         #endif
 

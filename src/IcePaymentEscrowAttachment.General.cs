@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         #region "Parents"
 
-        #if REPEAT // built in Models.11.cs
+        #if REPEAT // built in IcePaymentEscrowAttachment.Mapped.cs
         [ForeignKey("IcePaymentEscrowFK")]
         [InverseProperty("IcePaymentEscrowAttachmentIcePaymentEscrowFKs")]
         public virtual IcePaymentEscrow IcePaymentEscrowIcePaymentEscrowFK
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Models.11.cs
+        #if REPEAT // built in IcePaymentEscrowAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("IcePaymentEscrowAttachmentAttachmentTypes")]
         public virtual IcePaymentEscrowAttachmentType IcePaymentEscrowAttachmentTypeAttachmentType

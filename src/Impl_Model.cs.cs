@@ -11,26 +11,26 @@ namespace ErpWeb.Services.Models {
 		private PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFKV;
 		private PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentTypeAttachmentTypeV;
 
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public PropertyOwnershipChangeAttachment() {
 		}
 		#endif
 
 
 
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public string _ModelName {
 			get { return "PropertyOwnershipChangeAttachment"; }
 		}
 		#endif
 
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public string _TableName {
 			get { return "tbPropertyOwnershipChangeAttachment"; }
 		}
 		#endif
 
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public string _SelectSQL {
 			get { return "SELECT * FROM tbPropertyOwnershipChangeAttachment"; }
 		}
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models {
 
 
 		/*** ToString(0) - JSON Variables ***/
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("'null'","null").Replace("'',", "null,").Replace("&", "");
 		}
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models {
 		/// <summary>
 		/// Returns Var:Value added with comma at the end
 		/// </summary>
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			string sURL ="";
 			sURL += "{";
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 //parents and children
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		[InverseProperty("PropertyOwnershipChangeAttachmentPropertyOwnershipChangeFKs")]
 		[ForeignKey("PropertyOwnershipChangeFK")]
 		public virtual PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFK {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		[InverseProperty("PropertyOwnershipChangeAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentTypeAttachmentType {

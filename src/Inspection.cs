@@ -13,11 +13,11 @@ namespace ErpWeb.Services.Models
     [Table("tbInspection", Schema = "dbo")]
     public partial class Inspection
     {
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         static string SysDataSP = "webcore.spDataActionQuery";
         #endif
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public string _ModelName { get => "Inspection"; }
         public string _TableName { get => "tbInspection"; }
         public string _SelectSQL { get => "SELECT EntryID, CustomerFK, AddressLocationFK, InspectionTypeFK, DateCoveredStart, DateCoveredEnd, AssignedBy, DateInspectionStarted, DateInspectionEnded, DateReportSubmitted, Notes, BillDetailsFK, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM dbo.tbInspection"; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Primary Key
         /// </summary>
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public int EntryID { get; set; }
         public int CustomerFK { get; set; }
         public int AddressLocationFK { get; set; }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         #region Parents
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         Customer _CustomerCustomerFK;
         #endif
 
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             get => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault());
         }
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         AddressLocation _AddressLocationAddressLocationFK;
         #endif
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
         }
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         InspectionType _InspectionTypeInspectionTypeFK;
         #endif
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             get => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString()).FirstOrDefault());
         }
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         Employee _EmployeeAssignedBy;
         #endif
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString()).FirstOrDefault());
         }
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         BillDetails _BillDetailsBillDetailsFK;
         #endif
 
@@ -149,35 +149,35 @@ namespace ErpWeb.Services.Models
 
         #region Children
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE LastInspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.InspectionAttachment_X("SELECT * FROM tbInspectionAttachment WHERE InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public virtual async Task<ICollection<InspectionTeamAgent>> InspectionTeamAgentInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.InspectionTeamAgent_X("SELECT * FROM tbInspectionTeamAgent WHERE InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.InspectionTeamStaff_X("SELECT * FROM tbInspectionTeamStaff WHERE InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
-        #if REPEAT // built in Inspection.2.cs
+        #if REPEAT // built in Inspection.Mapped.cs
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
             return await Task.FromResult(DTO.NoncorporateLocation_X("SELECT * FROM tbNoncorporateLocation WHERE LastInspectionFK = " + EntryID.ToString() + sqlFilter));

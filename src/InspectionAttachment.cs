@@ -9,7 +9,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InspectionAttachment.2.cs
+    #if REPEAT // built in InspectionAttachment.Mapped.cs
     [Table(@"tbInspectionAttachment", Schema = "dbo")]
     #endif
     public partial class InspectionAttachment
@@ -51,13 +51,13 @@ namespace ErpWeb.Services.Models
 
         #region Model Structure
 
-        #if REPEAT // built in InspectionAttachment.2.cs
+        #if REPEAT // built in InspectionAttachment.Mapped.cs
         public string _ModelName { get { return @"InspectionAttachment"; } }
         public string _TableName { get { return @"tbInspectionAttachment"; } }
         public string _SelectSQL { get { return @"SELECT EntryID,InspectionFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion FROM dbo.tbInspectionAttachment "; } }
         #endif
 
-        #if REPEAT // built in InspectionAttachment.2.cs
+        #if REPEAT // built in InspectionAttachment.Mapped.cs
         public override string ToString() { return this.ToStringUrlParameters(false).Replace(@"'",@"`").Replace(@"&",@""+@";").Replace(@"= NULL",@""); }
         public string ToStringJson(bool withParents=true) { return this.ToStringUrlParameters(withParents).Replace(@"'",@"`").Replace(@"&",@""+@";").Replace(@"= NULL",@"IS NULL").Replace(@":[SPACE]-1,",@":null,").Replace(@"&",@", ").Replace(@"=",@":"); }
         public string ToStringUrlParameters(bool withParents = false)

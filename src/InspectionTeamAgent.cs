@@ -7,12 +7,12 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InspectionTeamAgent.2.cs
+    #if REPEAT // built in InspectionTeamAgent.Mapped.cs
     [Table("tbInspectionTeamAgent", Schema = "dbo")]
     #endif
     public partial class InspectionTeamAgent    // A.K.A. InspectionTeamAgentModel
     {
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         public string _ModelName      { get { return "Services.Models.InspectionTeamAgentModel"; } }
         public string _TableName      { get { return "tbInspectionTeamAgent"; } }
         public string _SelectSQL      { get { return "tbInspectionTeamAgents.* "; } }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         /// "InspectionInspectionFK.", which loads that record from the database. A missing SysRef
         /// adds no ampersand of its own, so the string always ends with one or two ampersands.
         /// </summary>
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         /// gives null without a query. Indexing [0] throws when the query returns no rows, and the
         /// cache is kept even if InspectionFK changes later.
         /// </summary>
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         [InverseProperty("InspectionTeamAgentInspectionFKs")]
         [ForeignKey("InspectionFK")]
         public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK).FirstOrDefault()); } }
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         /// Same lazy load and cache as the inspection, keyed on CustomerFK; an empty result throws
         /// on [0].
         /// </summary>
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         [InverseProperty("InspectionTeamAgentCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(Customer.cSelectSql + CustomerFK).FirstOrDefault()); } }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// Each of the four row-stepping builders passes the current record id under its own
         /// parameter name, which tells the procedure which way to move within the filtered set.
         /// </summary>
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in InspectionTeamAgent.2.cs
+        #if REPEAT // built in InspectionTeamAgent.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Table("tbInspectionTeamStaff", Schema = "dbo")]
     public partial class InspectionTeamStaff    // A.K.A. InspectionTeamStaffModel
     {
-        #if REPEAT // built in InspectionTeamStaff.2.cs
+        #if REPEAT // built in InspectionTeamStaff.Mapped.cs
         public string _ModelName      { get { return "Services.Models.InspectionTeamStaffModel"; } }
         public string _TableName      { get { return "tbInspectionTeamStaff"; } }
         public string _SelectSQL      { get { return "tbInspectionTeamStaffs.* "; } }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         /// withParents triggers database loads for the inspection and the employee, and the string
         /// ends in one or two ampersands, depending on SysRef.
         /// </summary>
-        #if REPEAT // built in InspectionTeamStaff.2.cs
+        #if REPEAT // built in InspectionTeamStaff.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -59,14 +59,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in InspectionTeamStaff.2.cs
+        #if REPEAT // built in InspectionTeamStaff.Mapped.cs
         [ForeignKey("InspectionFK")]
         [InverseProperty("InspectionTeamStaffInspectionFKs")]
         public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK).FirstOrDefault()); } }
         private Inspection _InspectionInspectionFK;
         #endif
 
-        #if REPEAT // built in InspectionTeamStaff.2.cs
+        #if REPEAT // built in InspectionTeamStaff.Mapped.cs
         [InverseProperty("InspectionTeamStaffEmployeeFKs")]
         [ForeignKey("EmployeeFK")]
         public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(Employee.cSelectSql + EmployeeFK).FirstOrDefault()); } }

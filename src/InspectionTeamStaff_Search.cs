@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class InspectionTeamStaff_Search
 	{
-        #if REPEAT // built in InspectionTeamStaff_Search.2.cs
+        #if REPEAT // built in InspectionTeamStaff_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? InspectionFK_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private string _SysDataSP = "";
-        #if REPEAT // built in InspectionTeamStaff_Search.2.cs
+        #if REPEAT // built in InspectionTeamStaff_Search.Criteria.cs
         private string SysDataSP { get { return _SysDataSP; } }
         #endif
 

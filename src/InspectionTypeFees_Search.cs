@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
   public partial class InspectionTypeFees_Search
   {
-    #if REPEAT // built in InspectionTypeFees_Search.2.cs
+    #if REPEAT // built in InspectionTypeFees_Search.Criteria.cs
     public int? EntryID_1 { get; set; }
     public int? InspectionTypeFK_1 { get; set; }
     public decimal? InspectionFee_1 { get; set; }
@@ -28,11 +28,11 @@ namespace ErpWeb.Services.Models
     public int? PostingChartFK_2 { get; set; }
     #endif
 
-    #if REPEAT // built in InspectionTypeFees_Search.2.cs
+    #if REPEAT // built in InspectionTypeFees_Search.Criteria.cs
     private string SysDataSP = "tbInspectionTypeFees";
     #endif
 
-    #if REPEAT // built in InspectionTypeFees_Search.2.cs
+    #if REPEAT // built in InspectionTypeFees_Search.Criteria.cs
     public string Search()
     {
       return ""

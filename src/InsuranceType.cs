@@ -16,12 +16,12 @@ namespace ErpWeb.Services.Models
 	/// <code> InsuranceType._ModelName </code> is value representing model name [InsuranceType]
 	///</Summary>
 	
-	#if REPEAT // built in InsuranceType.2.cs
+	#if REPEAT // built in InsuranceType.Mapped.cs
 	[Table("tbInsuranceType", Schema = "dbo")]
 	#endif
 	public partial class InsuranceType
 	{
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		public int EntryID { get; set; }
 		public string InsuranceTypeName { get; set; }
 		public int? CreatedBy { get; set; }
@@ -32,18 +32,18 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		#endif
 
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		private static string _SysDataSP = "";
 		public static string SysDataSP { get { return _SysDataSP; } }
 		#endif
 
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		public string _ModelName { get { return "InsuranceType"; } }
 		public string _TableName { get { return "tbInsuranceType"; } }
 		public string _SelectSQL { get { return "SELECT * FROM viInsuranceType"; } }
 		#endif
 	
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		public override string ToString(){ return ToStringUrlParameters(false).Replace("+", " ").Replace("%0A", "\n").Replace("&", "\r\n"); }
 		public string ToStringJson(bool withParents = true){ return ToStringUrlParameters(withParents).Replace("+", " ").Replace("%0A", "\n").Replace("=", " :").Replace("\r\n", ",\r\n").Replace("_x003C_BR_x003E_", "\\n"); }
 		public string ToStringUrlParameters(bool withParents = false)
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("_ = _&", "").Replace("&IsDeleted = False", "").Replace("&", "");
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		///<Summary>
 		/// 1:M VehicleInsuranceInsuranceTypeFKs Model.Where(InsuranceTypeFK = EntryID).ToList()
 		///</Summary>
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		public virtual async Task<ICollection<VehicleInsurance>> VehicleInsuranceInsuranceTypeFKs(string sqlFilter = "")
         {
             var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 		///<Summary>
 		/// 1:M VesselInsuranceInsuranceTypeFKs Model.Where(InsuranceTypeFK = EntryID).ToList()
 		///</Summary>
-		#if REPEAT // built in InsuranceType.2.cs
+		#if REPEAT // built in InsuranceType.Mapped.cs
 		public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceInsuranceTypeFKs(string sqlFilter = "")
         {
             var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class InsuranceType_Search
 	{
-        #if REPEAT // built in InsuranceType.2.cs
+        #if REPEAT // built in InsuranceType.Mapped.cs
         public int? EntryID_1 { get; set; }
         public string InsuranceTypeName_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -18,13 +18,13 @@ namespace ErpWeb.Services.Models
         #endif
 
         private string _SysDataSP = "";
-        #if REPEAT // built in InsuranceType.2.cs
+        #if REPEAT // built in InsuranceType.Mapped.cs
         private string SysDataSP { get { return _SysDataSP; } }
         #endif
 
         public InsuranceType_Search() { }
 
-        #if REPEAT // built in InsuranceType.2.cs
+        #if REPEAT // built in InsuranceType.Mapped.cs
         public string Search()
         {
             string sql = ""

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         public Interview_Search() {
         }
 
-        #if REPEAT // built in Interview_Search.2.cs
+        #if REPEAT // built in Interview_Search.Criteria.cs
         public string Search() {
 
             return "EXEC dbo.SR_Get_Interview" + SysDataSP +

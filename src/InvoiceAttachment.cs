@@ -8,12 +8,12 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InvoiceAttachment.2.cs
+    #if REPEAT // built in InvoiceAttachment.Mapped.cs
     [Table("tbInvoiceAttachment", Schema = "dbo")]
     #endif
     public partial class InvoiceAttachment
     {
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         public string _ModelName { get { return "InvoiceAttachment"; } }
         public string _TableName { get { return "tbInvoiceAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM " + _TableName; } }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         private Invoice _InvoiceInvoiceFK;
         private InvoiceAttachmentType _InvoiceAttachmentTypeAttachmentType;
 
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("'null'", "null").Replace("'", "").Replace("&", "");
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string exec = "Exec " + SysDataSP + " @EntryIDUser = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SesssionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         static public string RowFirst(Int32 id, string search = "")
         {
             string exec = "Exec " + SysDataSP + " @EntryIDUser = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SesssionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search = " + MyCode.Utils.valNull(search) + ", @firstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

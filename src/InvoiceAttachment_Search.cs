@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     {
         public InvoiceAttachment_Search() { }
 
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? InvoiceFK_1 { get; set; }
@@ -24,11 +24,11 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _sysDataSP = "SysDataSP";
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         public string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in InvoiceAttachment.2.cs
+        #if REPEAT // built in InvoiceAttachment.Mapped.cs
         public string Search()
         {
             return "[" + SysDataSP + "]UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&" +

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class InvoiceDetails_Search
     {
-        #if REPEAT // built in InvoiceDetails_Search.2.cs
+        #if REPEAT // built in InvoiceDetails_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? InvoiceFK_1 { get; set; }
         public int? InvoiceItemFK_1 { get; set; }
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// UnitPrice_1 and UnitPrice_2 are turned into text with the invariant culture, so 12.5
         /// is written as "12.5" whatever the current culture.
         /// </summary>
-        #if REPEAT // built in InvoiceDetails_Search.2.cs
+        #if REPEAT // built in InvoiceDetails_Search.Criteria.cs
         public decimal? UnitPrice_1 { get; set; }
         public int? Quantity_1 { get; set; }
         public int? UnitsOfMeasureFK_1 { get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// The telephone number is held as an int, so it keeps no leading zeros and is limited to
         /// int range.
         /// </summary>
-        #if REPEAT // built in InvoiceDetails_Search.2.cs
+        #if REPEAT // built in InvoiceDetails_Search.Criteria.cs
         public int? TelephoneNumber_1 { get; set; }
         public int? FuelTypeFK_1 { get; set; }
         public int? GoodsReceivedNotesFK_1 { get; set; }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         public int? JobFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceDetails_Search.2.cs
+        #if REPEAT // built in InvoiceDetails_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? InvoiceFK_2 { get; set; }
         public int? InvoiceItemFK_2 { get; set; }

@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in InvoiceItem.2.cs
+	#if REPEAT // built in InvoiceItem.Mapped.cs
 	[Table("tbInvoiceItem", Schema = "dbo")]
 	#endif
 	public partial class InvoiceItem
@@ -100,27 +100,27 @@ namespace ErpWeb.Services.Models
 		#endregion lookups
 				
 		private static string ModelDefinition = "{\"SortExpression\":\"\",\"SearchExpression\":\"InvoiceItemName LIKE '%####%'\",\"SearchFieldNames\":\"\",\"IncludeRules\":[{\"Name\":\"SchoolFeesScheInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesYeaInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesMainInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesCouInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"SchoolFeesClaInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"RevenueRevenueFK\",\"CustomWhere\":\"\"},{\"Name\":\"UnitsOfMeasureUnitsOfMeasureFK\",\"CustomWhere\":\"\"},{\"Name\":\"BilledStockItemInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"BillingServiceItemBillItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"BillingServicePaymentInstructionInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"BillingServiceRecurringMembersBillItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceDetailsInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemInvoiceItemCategoryFK\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemParentFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemAttachmentInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemDeductionBeneficiaryInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemsWitNoBiddInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoicePaymentInstruInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceRequestDetaInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceRequestQuotInvoiceItemFKs\",\"CustomWhere\":\"\"},{\"Name\":\"PostingChartPostingChartFK\",\"CustomWhere\":\"\"},{\"Name\":\"PatientTreatmentDrugFKs\",\"CustomWhere\":\"\"},{\"Name\":\"PatientCarePharmacyDrugFKs\",\"CustomWhere\":\"\"},{\"Name\":\"PriceCatalogMerchandiseFKs\",\"CustomWhere\":\"\"},{\"Name\":\"InvoiceItemParentFK\",\"CustomWhere\":\"\"},{\"Name\":\"DepartmentDepartmentFK\",\"CustomWhere\":\"\"},{\"Name\":\"NoncorporateBelongsTo\",\"CustomWhere\":\"\"}],\"CustomInclude\":\"\",\"CustomJoin\":\"\",\"DataPagerPageSize\":25,\"GridPageSize\":25,\"MasterKeys\":\"\",\"SelectParameters\":[],\"UpdateParameters\":[],\"DatabaseTableName\":\"tbInvoiceItem\",\"DbContextName\":\"DB_HR\",\"Model1Name\":\"InvoiceItem\",\"Model2Name\":\"InvoiceItem\",\"Action\":\"BC\",\"CreatedOn\":\"2024-02-11 by Super Admin dalnovan\",\"ModifiedOn\":\"2024-02-11 by Super Admin dalnovan\"}";
-		#if REPEAT // built in InvoiceItem.2.cs
+		#if REPEAT // built in InvoiceItem.Mapped.cs
 		public string _ModelName { get { return "InvoiceItem"; } }
 		public string _TableName { get { return "tbInvoiceItem"; } }
 		public string _SelectSQL { get { return "SELECT tbInvoiceItem.* FROM dbo.tbInvoiceItem"; } }
 		#endif
 
-		#if REPEAT // built in InvoiceItem.2.cs
+		#if REPEAT // built in InvoiceItem.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("\"null\"", "").Replace("?&", "?").Replace("&", "");
 		}
 		#endif
 
-		#if REPEAT // built in InvoiceItem.2.cs
+		#if REPEAT // built in InvoiceItem.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("\"null\"", "").Replace("?&", "?").Replace("\"", "'").Replace("&", ",\"").Replace("=", "\":");
 		}
 		#endif
 
-		#if REPEAT // built in InvoiceItem.2.cs
+		#if REPEAT // built in InvoiceItem.Mapped.cs
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return "?" 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in InvoiceItem.2.cs
+		#if REPEAT // built in InvoiceItem.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'," + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @",1,'','" + (pageNo).ToString(CultureInfo.InvariantCulture) + @"','" + (pageSize).ToString(CultureInfo.InvariantCulture);

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _Notes_2;
 
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.2.cs
+		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.Criteria.cs
 		private string _SysDataSP = __c.B(1134275);
 		#endif
 
@@ -103,13 +103,13 @@ namespace ErpWeb.Services.Models
 
 		#region Sys
 
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.2.cs
+		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.Criteria.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		#endif
 
 		#endregion
 
-		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.2.cs
+		#if REPEAT // built in InvoiceItemDeductionBeneficiary_Search.Criteria.cs
 		public string Search()
 		{
 			return __c.B(5722) + SysDataSP + __c.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, __c.B(1525)) + __c.B(16392)

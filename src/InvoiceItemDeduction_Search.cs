@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
-		#if REPEAT // built in InvoiceItemDeduction_Search.2.cs
+		#if REPEAT // built in InvoiceItemDeduction_Search.Criteria.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		#region==============================================================Properties
-		#if REPEAT // built in InvoiceItemDeduction_Search.2.cs
+		#if REPEAT // built in InvoiceItemDeduction_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }		
 		public int? InvoiceItemFK_1 { get; set; }

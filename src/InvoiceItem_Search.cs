@@ -5,139 +5,139 @@ namespace ErpWeb.Services.Models
 {
     public partial class InvoiceItem_Search
     {
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public string InvoiceItemName_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public string DetailSpecification_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? RevenueFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? ReOrderQuantity_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? UnitsOfMeasureFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? InvoiceItemCategoryFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public bool? IsDeduction_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? PostingChartFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? ParentFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? DueDays_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? DepartmentFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? BelongsTo_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public decimal? ParentDiscountRate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public decimal? MinDiscountAmount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? MinDiscountQuantity_1 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public string InvoiceItemName_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public string DetailSpecification_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? RevenueFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? ReOrderQuantity_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? UnitsOfMeasureFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? InvoiceItemCategoryFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public bool? IsDeduction_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? PostingChartFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? ParentFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? DueDays_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? DepartmentFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? BelongsTo_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public decimal? ParentDiscountRate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public decimal? MinDiscountAmount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public int? MinDiscountQuantity_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         string SysDataSP = "spInvoiceItem_List_rs";
         #endif
 
-        #if REPEAT // built in InvoiceItem_Search.2.cs
+        #if REPEAT // built in InvoiceItem_Search.Criteria.cs
         public string Search() => SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 != null ? "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2 != null ? "&EntryID_2$=" + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class InvoiceProcessingAction_Search
     {
-        #if REPEAT // built in InvoiceProcessingAction_Search.2.cs
+        #if REPEAT // built in InvoiceProcessingAction_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -30,11 +30,11 @@ namespace ErpWeb.Services.Models
         public bool? IsRequired_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceProcessingAction_Search.2.cs
+        #if REPEAT // built in InvoiceProcessingAction_Search.Criteria.cs
         public string SysDataSP { get; set; } = "tbInvoiceProcessingActionDropdown";
         #endif
 
-        #if REPEAT // built in InvoiceProcessingAction_Search.2.cs
+        #if REPEAT // built in InvoiceProcessingAction_Search.Criteria.cs
         public string Search()
         {
             return 	"EXEC " + QuoteProcedureName(SysDataSP) + 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class InvoiceProcessing_Search
     {
-        #if REPEAT // built in InvoiceProcessing_Search.2.cs
+        #if REPEAT // built in InvoiceProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? InvoiceFK_1 { get; set; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceProcessing_Search.2.cs
+        #if REPEAT // built in InvoiceProcessing_Search.Criteria.cs
         public string SysDataSP { get; set; } = "tbInvoiceProcessingActionSelectAll";
         #endif
 

@@ -10,12 +10,12 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     [Table("tbInvoiceRequest" ,Schema = "dbo")]
     #endif
     public partial class InvoiceRequest
     {
-        #if REPEAT // built in InvoiceRequest.2.cs
+        #if REPEAT // built in InvoiceRequest.Mapped.cs
         public Int32 EntryID { get; set; }
         public Boolean IsForEmployee { get; set; }
         public String RequestRef { get; set; }
@@ -44,13 +44,13 @@ namespace ErpWeb.Services.Models
 
         #region Model
 
-        #if REPEAT // built in InvoiceRequest.2.cs
+        #if REPEAT // built in InvoiceRequest.Mapped.cs
         public string _ModelName { get { return "InvoiceRequest"; } }
         public string _TableName { get { return "tbInvoiceRequest"; } }
         public string _SelectSQL { get { return "spInvoiceRequest_Select"; } }
         #endif
                 
-        #if REPEAT // built in InvoiceRequest.2.cs
+        #if REPEAT // built in InvoiceRequest.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("InvoiceRequestCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK != null ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null; } }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             Replace("''", "'");
         }
 
-        #if REPEAT // built in InvoiceRequest.2.cs
+        #if REPEAT // built in InvoiceRequest.Mapped.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return ""
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// Returns URL parameters but without '&' at the start
         /// </summary>
         /// <returns></returns>
-        #if REPEAT // built in InvoiceRequest.2.cs
+        #if REPEAT // built in InvoiceRequest.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("''", "").Replace("\"", "");
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::BankPayment::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<BankPayment>> BankPaymentInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.BankPayment_X("SELECT * FROM tbBankPayment WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::BankTransaction::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<BankTransaction>> BankTransactionInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::Invoice::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<Invoice>> InvoiceInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.Invoice_X("SELECT * FROM tbInvoice WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceAdvancePayment::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceAdvancePayment_X("SELECT * FROM tbInvoiceAdvancePayment WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceRequestAttachment::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceRequestAttachment>> InvoiceRequestAttachmentInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestAttachment_X("SELECT * FROM tbInvoiceRequestAttachment WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceRequestDetails::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestDetails_X("SELECT * FROM tbInvoiceRequestDetails WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceRequestLpo::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestLpo_X("SELECT * FROM tbInvoiceRequestLpo WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceRequestProcessing::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceRequestProcessing>> InvoiceRequestProcessingInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestProcessing_X("SELECT * FROM tbInvoiceRequestProcessing WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceRequestProcessingException::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceRequestProcessingException>> InvoiceRequestProcessingExceptionInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestProcessingException_X("SELECT * FROM tbInvoiceRequestProcessingException WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         /// Collection of [::InvoiceRequestQuotes::] records which has property [::InvoiceRequestFK::] equal to this instance [::EntryID::]
     /// </summary>
     /// <param name="sqlFilter">You can use SELECT SQL WHERE, ORDER BY, LIMIT, etc.</param>
-    #if REPEAT // built in InvoiceRequest.2.cs
+    #if REPEAT // built in InvoiceRequest.Mapped.cs
     public async virtual Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesInvoiceRequestFKs(String sqlFilter = "")
         {
             return await DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">String to filter data on call</param>
         /// <param name="pageNo">Currently selected page no</param>
         /// <param name="pageSize">Limit the page no query</param>
-        #if REPEAT // built in InvoiceRequest.2.cs
+        #if REPEAT // built in InvoiceRequest.Mapped.cs
         public static String ALL(String search="",Int32 pageNo=1 ,Int32 pageSize=25)
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," 
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
 
     public partial class InvoiceRequest_Search
     {
-        #if REPEAT // built in InvoiceRequest_Search.cs.__L3-88_.cs
+        #if REPEAT // built in InvoiceRequest_Search.cs
         public Int32? EntryID_1 { get; set; }
         public Boolean? IsForEmployee_1 { get; set; }
         public String RequestRef_1 { get; set; }
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
         /// <param name="Purpose_1">Default: NULL</param>
         /// <param name="ExpectedSettlementDate_1">Default: NULL</param>
         /// <param name="ExpectedSettlementDate_2">Default: NULL</param>
-        #if REPEAT // built in InvoiceRequest_Search.cs.__L3-88_.cs
+        #if REPEAT // built in InvoiceRequest_Search.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ") WHERE 1=1" 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// 1005 - Faturalar - Faturalar Talebi - Belgeler
     /// </summary>
-    #if REPEAT // built in InvoiceRequestAttachment.3.cs
+    #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
     [Table("tbInvoiceRequestAttachment", Schema = "dbo")]
     #endif
     public partial class InvoiceRequestAttachment
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         #region - Properties -
 
-        #if REPEAT // built in InvoiceRequestAttachment.3.cs
+        #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
         public string _ModelName { get { return "InvoiceRequestAttachment"; } }
         public string _TableName { get { return "tbInvoiceRequestAttachment"; } }
         public string _SelectSQL { get { return "SELECT 'InvoiceRequestAttachment' [_ModelName], 'tbInvoiceRequestAttachment' [_TableName], [EntryID], [InvoiceRequestFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] "; } }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         #region - Serialize -
 
-        #if REPEAT // built in InvoiceRequestAttachment.3.cs
+        #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(/*withParents*/ false).Replace("Dictionary<string, object> Parameters = new Dictionary<string, object>{", "{").Replace("[{", "{[").Replace(";", "");
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// For JSON
         /// </summary>
-        #if REPEAT // built in InvoiceRequestAttachment.3.cs
+        #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("Dictionary<string, object> Parameters = new Dictionary<string, object>{", "{").Replace("[{", "{[").Replace("{\"_ModelName\"", "{\"__type\":\"InvoiceRequestAttachment:#ErpWeb.Services.Models\",\"_ModelName\"").Replace("\"_TableName\"", "\"EntryID\"").Replace("\"_SelectSQL\":null,", "");
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Only For URL
         /// </summary>
-        #if REPEAT // built in InvoiceRequestAttachment.3.cs
+        #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(/*withParents*/ false).Replace("Dictionary<string, object> Parameters = new Dictionary<string, object>{", "").Replace("[{", "").Replace(";", "");
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent: [InvoiceRequestFK]-[EntryID] '1005 - Faturalar - Faturalar Talebi' 
         /// </summary>
-        #if REPEAT // built in InvoiceRequestAttachment.3.cs
+        #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
         [InverseProperty("InvoiceRequestAttachmentInvoiceRequestFKs")]
         [ForeignKey("InvoiceRequestFK")]
         public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent: [AttachmentType]-[EntryID] '9005 - Faturalar - Fatura Talebi Ekleri - Tipleri' 
         /// </summary>
-        #if REPEAT // built in InvoiceRequestAttachment.3.cs
+        #if REPEAT // built in InvoiceRequestAttachment.Mapped.cs
         [InverseProperty("InvoiceRequestAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual InvoiceRequestAttachmentType InvoiceRequestAttachmentTypeAttachmentType

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         private string _ModelName = "InvoiceRequestDetails";
 
-        #if REPEAT // built in InvoiceRequestDetails_Search.2.cs
+        #if REPEAT // built in InvoiceRequestDetails_Search.Criteria.cs
         public InvoiceRequestDetails_Search() { }
         #endif
 

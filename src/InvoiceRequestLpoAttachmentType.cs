@@ -5,12 +5,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
+    #if REPEAT // built in InvoiceRequestLpoAttachmentType.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbInvoiceRequestLpoAttachmentType", Schema = "dbo")]
     #endif
     public partial class InvoiceRequestLpoAttachmentType
     {
-        #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.Mapped.cs
         public string _ModelName => "InvoiceRequestLpoAttachmentType";
         public string _TableName => "tbInvoiceRequestLpoAttachmentType";
         #endif
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 ;
 
         }
-        #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region class + grid
 
-        #if REPEAT // built in InvoiceRequestLpoAttachmentType.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachmentType.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec " + SysDataSP + " -1," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + @","

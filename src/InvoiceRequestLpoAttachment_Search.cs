@@ -15,50 +15,50 @@ namespace ErpWeb.Services.Models
             set { P_SysDataSP = value; }
         }
         //-EntryID
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "EntryID\n", Description = "EntryID 1)", Prompt = "EntryID")]
         public int? EntryID_1 { get; set; }
         [Display(Name = "EntryID\n", Description = "EntryID 2)", Prompt = "EntryID")]
         public int? EntryID_2 { get; set; }
         #endif
         //-InvoiceRequestLpoFK
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "InvoiceRequestLpoFK\n", Description = "InvoiceRequestLpoFK 1)", Prompt = "InvoiceRequestLpoFK")]
         public int? InvoiceRequestLpoFK_1 { get; set; }
         [Display(Name = "InvoiceRequestLpoFK\n", Description = "InvoiceRequestLpoFK 2)", Prompt = "InvoiceRequestLpoFK")]
         public int? InvoiceRequestLpoFK_2 { get; set; }
         #endif
         //-Filename
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "Filename\n", Description = "Filename )", Prompt = "Filename")]
         public string Filename_1 { get; set; }
         #endif
         //-FileSize
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "FileSize\n", Description = "FileSize 1)", Prompt = "FileSize")]
         public int? FileSize_1 { get; set; }
         [Display(Name = "FileSize\n", Description = "FileSize 2)", Prompt = "FileSize")]
         public int? FileSize_2 { get; set; }
         #endif
         //-MimeType
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "MimeType\n", Description = "MimeType )", Prompt = "MimeType")]
         public string MimeType_1 { get; set; }
         #endif
         //-Notes
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "Notes\n", Description = "Notes )", Prompt = "Notes")]
         public string Notes_1 { get; set; }
         #endif
         //-AttachmentType
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         [Display(Name = "AttachmentType\n", Description = "AttachmentType 1)", Prompt = "AttachmentType")]
         public int? AttachmentType_1 { get; set; }
         [Display(Name = "AttachmentType\n", Description = "AttachmentType 2)", Prompt = "AttachmentType")]
         public int? AttachmentType_2 { get; set; }
         #endif
 
-        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.2.cs
+        #if REPEAT // built in InvoiceRequestLpoAttachment_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP

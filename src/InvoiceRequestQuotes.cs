@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in InvoiceRequestQuotes.2.cs
+#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 [Table("tbInvoiceRequestQuotes", Schema="dbo")]
 #endif
 public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
@@ -37,27 +37,27 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	private string _SysRef = null;
 	private static string Search_Table = "tbInvoiceRequestQuotes";
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public string _ModelName => "InvoiceRequestQuotes";
 	public string _TableName => "tbInvoiceRequestQuotes";
 	public string _SelectSQL => "SELECT * FROM dbo.tbInvoiceRequestQuotes";
 	#endif
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public override string ToString()
 	{
 		return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
 	}
 	#endif
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public string ToStringJson(bool withParents = true)
 	{
 		return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("?", "").Replace("=", ":").Replace("&", ",");
 	}
 	#endif
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public string ToStringUrlParameters(bool withParents = false)
 	{
     	return "{" +
@@ -84,7 +84,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	}
 	#endif
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public string ToStringUrl()
 	{
 		return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
@@ -94,7 +94,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	// Child Tables
 
 	// tbInvoiceRequestLpo - InvoiceRequestLpoInvoiceRequestQuotesFKs
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestLpo_X($@"SELECT * FROM dbo.tbInvoiceRequestLpo WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
@@ -102,7 +102,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	#endif
 
 	// tbInvoiceRequestQuotesAttachment - InvoiceRequestQuotesAttachmentInvoiceRequestQuotesFKs
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachmentInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesAttachment_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesAttachment WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
@@ -110,7 +110,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	#endif
 
 	// tbInvoiceRequestQuotesDetails - InvoiceRequestQuotesDetailsInvoiceRequestQuotesFKs
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesDetails_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesDetails WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
@@ -118,7 +118,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	#endif
 
 	// tbInvoiceRequestQuotesProcessing - InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesProcessing_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesProcessing WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
@@ -126,7 +126,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	#endif
 
 	// tbInvoiceRequestQuotesRanking - InvoiceRequestQuotesRankingInvoiceRequestQuotesFKs
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public virtual async Task<ICollection<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRankingInvoiceRequestQuotesFKs(string sqlFilter = "")
 	{
 		return await DTO.InvoiceRequestQuotesRanking_X($@"SELECT * FROM dbo.tbInvoiceRequestQuotesRanking WHERE InvoiceRequestQuotesFK = {EntryID.ToString()} {sqlFilter}");
@@ -135,7 +135,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 
 	// Master Tables
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	private InvoiceRequest _InvoiceRequestInvoiceRequestFK;
 	[ForeignKey("InvoiceRequestFK"), InverseProperty("InvoiceRequestQuotesInvoiceRequestFKs")]
 	public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK
@@ -176,7 +176,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 
 	// DTO Methods: ALL, RowFirst, RowLast, RowPrevious, RowNext
 
-	#if REPEAT // built in InvoiceRequestQuotes.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes.Mapped.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
 		return $@"SELECT * FROM {SysDataSP}.{ Utils.GetSessionValue(Sessions.UserEntryID, "1")}.{ Utils.GetSessionValue(Sessions.SessionID, "1")}.{Utils.valNull(search)}.tbInvoiceRequestQuotes ORDER BY EntryID DESC OFFSET {((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture)} ROWS FETCH NEXT {pageSize.ToString(CultureInfo.InvariantCulture)} ROWS ONLY";

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in InvoiceRequestQuotesProcessing_Search.2.cs
+        #if REPEAT // built in InvoiceRequestQuotesProcessing_Search.Criteria.cs
         public string Search()
         {
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
         
-        #if REPEAT // built in InvoiceRequestQuotesRanking_Search.2.cs
+        #if REPEAT // built in InvoiceRequestQuotesRanking_Search.Criteria.cs
         public int? EntryID_1 {
             get;
             set;

@@ -36,7 +36,7 @@ public partial class InvoiceRequestQuotes_Search // InvoiceRequestQuotes
 	private bool? _IsApprovalComplete_2 = null;
 	private string Search_Table = "tbInvoiceRequestQuotes";
 
-	#if REPEAT // built in InvoiceRequestQuotes_Search.2.cs
+	#if REPEAT // built in InvoiceRequestQuotes_Search.Criteria.cs
 	public string Search()
 	{
 		return $@"SELECT * FROM { SysDataSP }.{ Utils.GetSessionValue(Sessions.UserEntryID, "1") }.{ Utils.GetSessionValue(Sessions.SessionID, "1") }{(EntryID_1.HasValue? "." + Utils.valNull(EntryID_1.ToString(), true) : "")}"

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InvoiceSettlementVat.2.cs
+    #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
     [Table("tbInvoiceSettlementVat" , Schema = "dbo")]
     #endif
     public partial class InvoiceSettlementVat
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
 
         #region  _DB_Relations
-    #if REPEAT // built in InvoiceSettlementVat.2.cs
+    #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
     private Invoice _InvoiceInvoiceFK;
     #endif
         [ForeignKey("InvoiceFK")]
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementVat.2.cs
+        #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
         private SettlementType _SettlementTypeSettlementTypeFK;
         #endif
         [ForeignKey("SettlementTypeFK")]
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementVat.2.cs
+        #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
         private CustomerBankAccount _CustomerBankAccountTaxAuthorityBankAccountFK;
         #endif
         [ForeignKey("TaxAuthorityBankAccountFK")]
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementVat.2.cs
+        #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
         private BankPayment _BankPaymentBankPaymentFK;
         #endif
         [ForeignKey("BankPaymentFK")]
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementVat.2.cs
+        #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
         private BankAccount _BankAccountBankAccountFK;
         #endif
         [ForeignKey("BankAccountFK")]
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         
         #region  ✅Table_Read
         static string XSql = " ";
-        #if REPEAT // built in InvoiceSettlementVat.2.cs
+        #if REPEAT // built in InvoiceSettlementVat.Mapped.cs
         public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
         {
             return " EXEC   " + SysDataSP + "          "

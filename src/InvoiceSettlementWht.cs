@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in InvoiceSettlementWht.2.cs
+    #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
     [Table("tbInvoiceSettlementWht" , Schema = "dbo")]
     #endif
     public partial class InvoiceSettlementWht
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 
         #region  _DB_Relations
-    #if REPEAT // built in InvoiceSettlementWht.2.cs
+    #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
     private Invoice _InvoiceInvoiceFK;
     #endif
         [ForeignKey("InvoiceSettlementFK")]
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementWht.2.cs
+        #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
         private SettlementType _SettlementTypeSettlementTypeFK;
         #endif
         [ForeignKey("SettlementTypeFK")]
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementWht.2.cs
+        #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
         private CustomerBankAccount _CustomerBankAccountTaxAuthorityBankAccountFK;
         #endif
         [ForeignKey("TaxAuthorityBankAccountFK")]
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementWht.2.cs
+        #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
         private BankPayment _BankPaymentBankPaymentFK;
         #endif
         [ForeignKey("BankPaymentFK")]
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in InvoiceSettlementWht.2.cs
+        #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
         private BankAccount _BankAccountBankAccountFK;
         #endif
         [ForeignKey("BankAccountFK")]
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         
         #region  ✅Table_Read
         static string XSql = " ";
-        #if REPEAT // built in InvoiceSettlementWht.2.cs
+        #if REPEAT // built in InvoiceSettlementWht.Mapped.cs
         public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
         {
             return " EXEC   " + SysDataSP + "          "

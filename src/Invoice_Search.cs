@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private Nullable<int> _PayableBy_2;
 
-		#if REPEAT // built in Invoice_Search.2.cs
+		#if REPEAT // built in Invoice_Search.Criteria.cs
 		private string _SysDataSP = "[Invoice_SelectSP]";
 		#endif
 		 

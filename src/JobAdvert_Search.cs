@@ -11,11 +11,11 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class JobAdvert_Search
     {
-        #if REPEAT // built in JobAdvert_Search.2.cs
+        #if REPEAT // built in JobAdvert_Search.Criteria.cs
         public JobAdvert_Search() { }
         #endif
 
-        #if REPEAT // built in JobAdvert_Search.2.cs
+        #if REPEAT // built in JobAdvert_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "JobAdvert_Search";
         #endif
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns the EXEC statement with every assigned value passed as a parameter.
         /// </summary>
-        #if REPEAT // built in JobAdvert_Search.2.cs
+        #if REPEAT // built in JobAdvert_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// DTO Method - Get [dbo.sp_erp_data ListSearch]
 		/// </summary>
-		#if REPEAT // built in JobAirfare_Search.2.cs
+		#if REPEAT // built in JobAirfare_Search.Criteria.cs
 		public string Search()
 		{ 
 			return $"exec { SysDataSP } 'ListSearch', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}" +  

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// ErpWeb.Services.Models.JobApplicant POCO (Plain Old CLR Object).
 	/// </summary>
-	#if REPEAT // built in JobApplicant.2.cs
+	#if REPEAT // built in JobApplicant.Mapped.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbJobApplicant", Schema = "dbo")]
 	#endif
 	public partial class JobApplicant
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		private bool _IsDeleted;
 		private long _SysRowVersion;
 		private string _SysRef;
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public string _ModelName { get { return "JobApplicant"; } }
 		public string _TableName { get { return "tbJobApplicant"; } }
 		public string _SelectSQL { get { return "vwJobApplicant"; } }
@@ -96,14 +96,14 @@ namespace ErpWeb.Services.Models
 
 		private static string SP = "sysDataSP";
 
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("?", "&amp;").Replace("&", "&amp;").Replace("\"", "");
 		}
 		#endif
 
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "&amp;").Replace("&", "&amp;").Replace("ExternalID", "externalID").Replace("IsEdit", "isEdit").Replace("WhereParam", "whereParam");
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 				+ "";
 		}
 
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("\"", "");
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<EmploymentApplication>> EmploymentApplicationJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.EmploymentApplication_X("vwEmploymentApplication where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<Expertise>> ExpertiseJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.Expertise_X("vwExpertise where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<JobApplicantAttachment>> JobApplicantAttachmentJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.JobApplicantAttachment_X("SELECT * FROM tbJobApplicantAttachment WHERE JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<JobApplicantEmail>> JobApplicantEmailJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.JobApplicantEmail_X("SELECT * FROM tbJobApplicantEmail WHERE JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<JobApplicantPhone>> JobApplicantPhoneJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.JobApplicantPhone_X("SELECT * FROM tbJobApplicantPhone WHERE JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.NoncorporateWorkHistory_X("vwNoncorporateWorkHistory where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns JobApplicant Collection .
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		public virtual async Task<ICollection<Qualification>> QualificationJobApplicantFKs(string sqlFilter = "")
 		{
 			return DTO.Qualification_X("vwQualification where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns Title
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("TitleFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantTitleFKs")]
 		public virtual Title TitleTitleFK
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns AddressCountry
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("Nationality")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNationalitys")]
 		public virtual AddressCountry AddressCountryNationality
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns Noncorporate
 		/// </summary>
-		#if REPEAT // built in JobApplicant.2.cs
+		#if REPEAT // built in JobApplicant.Mapped.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("NoncorporateFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK

@@ -14,7 +14,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     #region JobApplicantAttachment
-    #if REPEAT // built in JobApplicantAttachment.2.cs
+    #if REPEAT // built in JobApplicantAttachment.Mapped.cs
     [Table("tbJobApplicantAttachment", Schema = "dbo")]
     #endif
     public partial class JobApplicantAttachment
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         private JobApplicantAttachmentType _JobApplicantAttachmentTypeAttachmentType;
         private static string _sysKey = "";
 
-        #if REPEAT // built in JobApplicantAttachment.2.cs
+        #if REPEAT // built in JobApplicantAttachment.Mapped.cs
         public string _ModelName { get { return "JobApplicantAttachment"; } }
         public string _TableName { get { return "tbJobApplicantAttachment"; } }
         public string _SelectSQL { get { return "SELECT T.[EntryID], T.[JobApplicantFK], T.[Filename], T.[FileSize], T.[MimeType], T.[Notes], T.[FileData], T.[AttachmentType], T.[CreatedBy], T.[CreatedOn], T.[UpdatedBy], T.[UpdatedOn], T.[IsDeleted], T.[SysRowVersion], T.[SysRef] FROM dbo.[tbJobApplicantAttachment] AS T"; } }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #endif
         #region ParentsFKs
 
-        #if REPEAT // built in JobApplicantAttachment.2.cs
+        #if REPEAT // built in JobApplicantAttachment.Mapped.cs
         [InverseProperty("JobApplicantAttachmentJobApplicantFKs")]
         [ForeignKey(nameof(JobApplicantFK))]
         public virtual JobApplicant JobApplicantJobApplicantFK
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         #region ChildrenFKs
         #endregion ChildrenFKs
-        #if REPEAT // built in JobApplicantAttachment.2.cs
+        #if REPEAT // built in JobApplicantAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC [dbo].spSysData" + SysDataSP + @"

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             set { this._BirthDate_1 = value; }
         }
 
-        #if REPEAT // built in JobApplicant_Search.2.cs
+        #if REPEAT // built in JobApplicant_Search.Criteria.cs
         public Nullable<DateTime> BirthDate_2
         {
             get { return _BirthDate_2; }

@@ -7,17 +7,17 @@ namespace ErpWeb.Services.Models {
 	{
 		public JobAuditFees_Search() {}
 		
-        #if REPEAT // built in JobAuditFees_Search.2.cs
+        #if REPEAT // built in JobAuditFees_Search.Criteria.cs
         private string _SysDataSP = @"sysdata_s";
         #endif
-        #if REPEAT // built in JobAuditFees_Search.2.cs
+        #if REPEAT // built in JobAuditFees_Search.Criteria.cs
 		public string SysDataSP {
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
         #endif
 		
-		#if REPEAT // built in JobAuditFees_Search.2.cs
+		#if REPEAT // built in JobAuditFees_Search.Criteria.cs
 		public string Search() {
 			return 
 				$@"EXEC {SysDataSP} 18, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}'" + 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _ItemCount_2;
  
-		#if REPEAT // built in JobBankCharges_Search.2.cs
+		#if REPEAT // built in JobBankCharges_Search.Criteria.cs
 		string _SysDataSP = "SysDataSP";
 		#endif
  
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		#if REPEAT // built in JobBankCharges_Search.2.cs
+		#if REPEAT // built in JobBankCharges_Search.Criteria.cs
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")

@@ -177,11 +177,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Stored procedure used for data access.
 		/// </summary>
-		#if REPEAT // built in JobBuildingInsurance_Search.2.cs
+		#if REPEAT // built in JobBuildingInsurance_Search.Criteria.cs
 		private string _SysDataSP = @"sysJobBuildingInsurance_DTO";
 		#endif
 
-		#if REPEAT // built in JobBuildingInsurance_Search.2.cs
+		#if REPEAT // built in JobBuildingInsurance_Search.Criteria.cs
 		public string SysDataSP
 		{
 			set { _SysDataSP = value; }

@@ -9,12 +9,12 @@ namespace ErpWeb.Services.Models
    public   partial class JobDrivingLicense_Search
     {
         #region Properties
-        #if REPEAT // built in JobDrivingLicense_Search.2.cs
+        #if REPEAT // built in JobDrivingLicense_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "ErpDb.SysData";
         #endif
 
         #region Comment 
-        #if REPEAT // built in JobDrivingLicense_Search.2.cs
+        #if REPEAT // built in JobDrivingLicense_Search.Criteria.cs
         public Int32? EntryID_1 { get; set; }
         public Int32? EntryID_2 { get; set; }
         public Int32? JobFK_1 { get; set; }

@@ -9,12 +9,12 @@ namespace ErpWeb.Services.Models
    public   partial class JobEntertainement_Search
     {
         #region Properties
-        #if REPEAT // built in JobEntertainement_Search.2.cs
+        #if REPEAT // built in JobEntertainement_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "ErpDb.SysData";
         #endif
 
         #region Comment 
-        #if REPEAT // built in JobEntertainement_Search.2.cs
+        #if REPEAT // built in JobEntertainement_Search.Criteria.cs
         public Int32? EntryID_1 { get; set; }
         public Int32? EntryID_2 { get; set; }
         public Int32? JobFK_1 { get; set; }

@@ -79,13 +79,13 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _ItemCount_2;
 
-        #if REPEAT // built in JobTelephone_Search.2.cs
+        #if REPEAT // built in JobTelephone_Search.Criteria.cs
         private string _SysDataSP = WebConfigurationManager.AppSettings[Wrf("_DB_CurrentERP_Active")];
         #endif
 
         #endregion
 
-        #if REPEAT // built in JobTelephone_Search.2.cs
+        #if REPEAT // built in JobTelephone_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         #region Search & Paging
 
-        #if REPEAT // built in JobTelephone_Search.2.cs
+        #if REPEAT // built in JobTelephone_Search.Criteria.cs
         public string Search()
         {
             string Search = _SysDataSP + ".[ixdatro_" + "Search_Job" + "Tel" + "eph" + "one]" + " '" + GetSessionValue(Sessions.UserEntryID) + "', '" + GetSessionValue(Sessions.SessionID) + "'"

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class JobTraining_Search
     {
-        #if REPEAT // built in JobTraining_Search.2.cs
+        #if REPEAT // built in JobTraining_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "Trn.pJobTraining";
         #endif
         public string Search()

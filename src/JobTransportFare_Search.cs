@@ -10,12 +10,12 @@ namespace ErpWeb.Services.Models
     public partial class JobTransportFare_Search
     {
         public JobTransportFare_Search() { }
-            #if REPEAT // built in JobTransportFare_Search.2.cs
+            #if REPEAT // built in JobTransportFare_Search.Criteria.cs
             public string SysDataSP { private get; set; } = "sp_dbJobTransportFare_All";
             #endif
 
         #region scalar properties
-        #if REPEAT // built in JobTransportFare_Search.2.cs
+        #if REPEAT // built in JobTransportFare_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? JobFK_1 { get; set; }
         public int? NoncorporateFK_1 { get; set; }

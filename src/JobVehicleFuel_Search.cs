@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
   public partial class JobVehicleFuel_Search
   {
-    #if REPEAT // built in JobVehicleFuel_Search.2.cs
+    #if REPEAT // built in JobVehicleFuel_Search.Criteria.cs
     public int? EntryID_1 { get; set; }
     public int? JobFK_1 { get; set; }
     public int? VehicleFK_1 { get; set; }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     public int? ItemCount_1 { get; set; }
     #endif
 
-    #if REPEAT // built in JobVehicleFuel_Search.2.cs
+    #if REPEAT // built in JobVehicleFuel_Search.Criteria.cs
     public int? EntryID_2 { get; set; }
     public int? JobFK_2 { get; set; }
     public int? VehicleFK_2 { get; set; }
@@ -39,11 +39,11 @@ namespace ErpWeb.Services.Models
     public int? ItemCount_2 { get; set; }
     #endif
 
-    #if REPEAT // built in JobVehicleFuel_Search.2.cs
+    #if REPEAT // built in JobVehicleFuel_Search.Criteria.cs
     public string SysDataSP { private get; set; } = "JobVehicleFuel";
     #endif
 
-    #if REPEAT // built in JobVehicleFuel_Search.2.cs
+    #if REPEAT // built in JobVehicleFuel_Search.Criteria.cs
     public string Search()
     {
       return "EXEC " + SysDataSP

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public JobVehicleLicense_Search() {}
 		
-        #if REPEAT // built in JobVehicleLicense_Search.2.cs
+        #if REPEAT // built in JobVehicleLicense_Search.Criteria.cs
         string _SysDataSP = "spMasterFile";
         public string SysDataSP
         {
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         
-        #if REPEAT // built in JobVehicleLicense_Search.2.cs
+        #if REPEAT // built in JobVehicleLicense_Search.Criteria.cs
         public int? EntryID_1 {get; set;}
         public int? EntryID_2 {get; set;}
         public int? JobFK_1 {get; set;}

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "Sys_Data";
 
-        #if REPEAT // built in JobVehicleMtce_Search.2.cs
+        #if REPEAT // built in JobVehicleMtce_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Search
-        #if REPEAT // built in JobVehicleMtce_Search.2.cs
+        #if REPEAT // built in JobVehicleMtce_Search.Criteria.cs
         public string Search()
         {
             String JSon = "EXEC " + SysDataSP + " @FormId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1");

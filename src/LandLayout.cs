@@ -13,14 +13,14 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in LandLayout.2.cs
+    #if REPEAT // built in LandLayout.Mapped.cs
     [Table("tbLandLayout", Schema = "dbo")]
     #endif
     public partial class LandLayout
     {
         #region Properties 
 
-        #if REPEAT // built in LandLayout.2.cs
+        #if REPEAT // built in LandLayout.Mapped.cs
         public virtual int EntryID { get; set; }
         public virtual string LayoutName { get; set; }
         public virtual decimal? PlotAreaSqFt { get; set; }
@@ -40,11 +40,11 @@ namespace ErpWeb.Services.Models
         public override string ToString() => ToStringUrlParameters().Replace("{{root}}", "?").Replace("{{q}}", "").Replace("{", "");
         #endif
 
-        #if REPEAT // built in LandLayout.2.cs
+        #if REPEAT // built in LandLayout.Mapped.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("{{root}}", "?").Replace("{{q}}", "").Replace("\'", "\"").Replace("False", "false").Replace("True", "true");
         #endif
 
-        #if REPEAT // built in LandLayout.2.cs
+        #if REPEAT // built in LandLayout.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) => "{{root}}" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "{{q}}" + "") + (string.IsNullOrEmpty(LayoutName) ? "LayoutName={{q}}" : "LayoutName=" + LayoutName + "{{q}}") + (PlotAreaSqFt == null ? "PlotAreaSqFt={{q}}" : "PlotAreaSqFt=" + PlotAreaSqFt + "{{q}}") + (PlotAreaSqM == null ? "PlotAreaSqM={{q}}" : "PlotAreaSqM=" + PlotAreaSqM + "{{q}}") + (string.IsNullOrEmpty(FileRef) ? "FileRef={{q}}" : "FileRef=" + FileRef + "{{q}}") + (string.IsNullOrEmpty(Notes) ? "Notes={{q}}" : "Notes=" + Notes + "{{q}}") + (CreatedBy == null ? "CreatedBy={{q}}" : "CreatedBy=" + CreatedBy + "{{q}}") + (CreatedOn == null ? "CreatedOn={{q}}" : "CreatedOn=" + CreatedOn + "{{q}}") + (UpdatedBy == null ? "UpdatedBy={{q}}" : "UpdatedBy=" + UpdatedBy + "{{q}}") + (UpdatedOn == null ? "UpdatedOn={{q}}" : "UpdatedOn=" + UpdatedOn + "{{q}}") + "" + "IsDeleted=" + IsDeleted + "{{q}}" + "" + "SysRowVersion=" + SysRowVersion + "{{end}}";
         public string ToStringUrl() => ToStringUrlParameters().Replace("{{root}}", "").Replace("{{end}}", "").Replace("{{q}}", "");
         #endif
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in LandLayout.2.cs
+        #if REPEAT // built in LandLayout.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  " + Utils.valNull(search) + ",  " + pageNo.ToString(CultureInfo.InvariantCulture) + ",  " + pageSize.ToString(CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  " + Utils.valNull(search) + ",  null,  null, 'first', " + id.ToString(CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " 'tbLandLayout" + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  " + Utils.valNull(search) + ",  null,  null, 'last', " + id.ToString(CultureInfo.InvariantCulture);

@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Maps to dbo.tbLeaveSchedule; one row is a block of leave one employee has scheduled.
 	/// </summary>
-	#if REPEAT // built in LeaveSchedule.2.cs
+	#if REPEAT // built in LeaveSchedule.Mapped.cs
 	[Table("tbLeaveSchedule", Schema="dbo")]
 	#endif
 	public partial class LeaveSchedule
 	{
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public int EntryID { get; set; }
 		public int EmployeeFK { get; set; }
 		public int LeaveTypeFK { get; set; }
@@ -27,14 +27,14 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// A byte, so one schedule entry can cover at most 255 leave days.
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public byte LeaveDays { get; set; }
 		#endif
 		/// <summary>
 		/// Optional; when null no relief staff is loaded and nothing is written for it in the
 		/// parameter string.
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public int? ProposedReliefStaff { get; set; }
 		public string Notes { get; set; }
 		public bool IsApprovalComplete { get; set; }
@@ -55,11 +55,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Static, so changing SysDataSP redirects every LeaveSchedule query in the process.
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		private static string _SysDataSP = "spLeaveSchedule";
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public static string SysDataSP
 		{
 			get { return _SysDataSP; }
@@ -67,21 +67,21 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public string _ModelName { get { return @"LeaveSchedule"; } }
 		public string _TableName { get { return @"tbLeaveSchedule"; } }
 		public string _SelectSQL { get { return @"SELECT tbLeaveSchedule.* FROM tbLeaveSchedule"; } }
 		#endif
 		
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public override string ToString() 
 		{ 
 			return ToStringUrlParameters().Replace("\r", "").Replace("\n", "").Replace("&", ""); 
 		}
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("\r", "").Replace("\n", "").Replace("&amp;", "").Replace("&", "<br>").Replace("\"", "'");
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		/// Same layout as the entitlement model: unset fields add "Name=&amp;".
 		/// ScheduledDate and IsApprovalComplete are always written with their separator.
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&"
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("&", "").Replace("&", "");
@@ -127,28 +127,28 @@ namespace ErpWeb.Services.Models
 		/// These four child loaders ignore sqlFilter and always give a null collection, so callers
 		/// must check for null before use.
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public virtual async Task<ICollection<LeaveScheduleAttachment>> LeaveScheduleAttachmentLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveScheduleProcessingLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public virtual async Task<ICollection<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;
 		}
 		#endif
 
-		#if REPEAT // built in LeaveSchedule.2.cs
+		#if REPEAT // built in LeaveSchedule.Mapped.cs
 		public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveScheduleFKs(string sqlFilter = "")
 		{
 			return null;

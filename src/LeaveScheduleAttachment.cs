@@ -9,14 +9,14 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in LeaveScheduleAttachment.2.cs
+#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 [Table("tbLeaveScheduleAttachment", Schema = "dbo")]
 #endif
 	public partial class LeaveScheduleAttachment
 	{
 		/*== PRIVATE VARIABLE ================================================================================================*/
 
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		private LeaveSchedule _LeaveScheduleLeaveScheduleFK;
 		private LeaveScheduleAttachmentType _LeaveScheduleAttachmentTypeAttachmentType;
 		#endif
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
 		/*== ATTRIBUTE/MODEL ==================================================================================================*/
 
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public string _ModelName { get { return "LeaveScheduleAttachment"; } }
 		public string _TableName { get { return "tbLeaveScheduleAttachment"; } } 
 		public string _SelectSQL { get { return "SELECT 'LeaveScheduleAttachment' _TableName, COALESCE(EntryID,0) EntryID, COALESCE(LeaveScheduleFK,0) LeaveScheduleFK, COALESCE(Filename,'') Filename, COALESCE(FileSize,0) FileSize, COALESCE(MimeType,'') MimeType, COALESCE(Notes,'') Notes, COALESCE(AttachmentType,0) AttachmentType, COALESCE(CreatedBy,0) CreatedBy, CreatedOn, COALESCE(UpdatedBy,0) UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, COALESCE(SysRef,CONVERT(varchar(20), EntryID)) SysRef, (SELECT COUNT(*) FROM tbFileUpload WHERE tbFileUpload.LeaveScheduleAttachmentFK = tbLeaveScheduleAttachment.EntryID )AS UploadCnt  FROM tbLeaveScheduleAttachment"; } }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
 		/*== METHOD ================================================================================================*/
 		
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public override string ToString()
 		{
 			 return ToStringUrlParameters(withParents: false).Replace("'", "\"").Replace("§", ":").Replace(",", "");
@@ -41,14 +41,14 @@ namespace ErpWeb.Services.Models
 		#endif
 
 
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			 return ToStringUrlParameters(withParents).Replace("'", "\"").Replace("§", ":").Replace("null,", "\"\",").Replace("\"\t\"", "\"").Replace("\"t\"", "\"true\"");
 		}
 		#endif
 
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		 {
 			 return  "," + (EntryID < 1 ?"": "'EntryID§" 				+ EntryID.ToString() 				+ ",")
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			 return ToStringUrlParameters(withParents: false).Replace("'", "").Replace(",", "").Replace(",", "");
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
 
 		/*== PARENT EDMX MODEL ================================================================================================*/
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		[ForeignKey("LeaveScheduleFK")]
 		[InverseProperty("LeaveScheduleAttachmentLeaveScheduleFKs")]
 		public virtual LeaveSchedule LeaveScheduleLeaveScheduleFK { 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		/*== PRIVATE VARIABLE ================================================================*/
 		private string _Search = SYSConst.KeyAll;
 
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public LeaveScheduleAttachment_Search()
 		{}
 		#endif
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		
 
 		/*=== METHOD: Search ========================================================================*/
-		#if REPEAT // built in LeaveScheduleAttachment.2.cs
+		#if REPEAT // built in LeaveScheduleAttachment.Mapped.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+","+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 						

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class LeaveScheduleProcessingAction_Search
     {
-        #if REPEAT // built in LeaveScheduleProcessingAction_Search.2.cs
+        #if REPEAT // built in LeaveScheduleProcessingAction_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
         public int? ParentFK_1 { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { get; set; }
         #endif
 
-        #if REPEAT // built in LeaveScheduleProcessingAction_Search.2.cs
+        #if REPEAT // built in LeaveScheduleProcessingAction_Search.Criteria.cs
         public string Search()
         {
             return "exec spRecord_Search 'LeaveScheduleProcessingAction', '" + SysDataSP?.Replace("'", "''") + "',"

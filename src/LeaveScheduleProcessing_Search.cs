@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class LeaveScheduleProcessing_Search
     {
-        #if REPEAT // built in LeaveScheduleProcessing_Search.2.cs
+        #if REPEAT // built in LeaveScheduleProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? LeaveScheduleFK_1 { get; set; }
         public int? LeaveScheduleProcessingActionFK_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { get; set; }
         #endif
 
-        #if REPEAT // built in LeaveScheduleProcessing_Search.2.cs
+        #if REPEAT // built in LeaveScheduleProcessing_Search.Criteria.cs
         public string Search()
         {
             return "exec spRecord_Search 'LeaveScheduleProcessing', '" + SysDataSP?.Replace("'", "''") + "',"

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 	public partial class LeaveSchedule_Search
 	{
-		#if REPEAT // built in LeaveSchedule_Search.2.cs
+		#if REPEAT // built in LeaveSchedule_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? EmployeeFK_1 { get; set; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		/// Instance field, so unlike the model's static one a change here stays with this search
 		/// object.
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule_Search.2.cs
+		#if REPEAT // built in LeaveSchedule_Search.Criteria.cs
 		private string _SysDataSP = "spLeaveSchedule";
 		#endif
 
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 		/// Each non-null filter adds "&amp;Name=value" through Utils.valNull with true; null
 		/// filters are left out. E.g. LeaveDays_1 = 5 only adds "&amp;LeaveDays_1=5".
 		/// </summary>
-		#if REPEAT // built in LeaveSchedule_Search_1_LeaveSchedule.cs
+		#if REPEAT // built in LeaveSchedule_Search.Query.cs
 		public string Search()
 		{
 			return "&DataSP=" + SysDataSP 

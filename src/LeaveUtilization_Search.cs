@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
         string __SearchTable = "tvLeave_Entry";
 
 		
-        #if REPEAT // built in LeaveUtilization_Search.2.cs
+        #if REPEAT // built in LeaveUtilization_Search.Criteria.cs
         public LeaveUtilization_Search() { }
         #endif
 	
-        #if REPEAT // built in LeaveUtilization_Search.2.cs
+        #if REPEAT // built in LeaveUtilization_Search.Criteria.cs
         public string Search()
         {
             string qsrch = "select * from " + SysDataSP + "Search"

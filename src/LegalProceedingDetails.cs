@@ -216,21 +216,21 @@ namespace ErpWeb.Services.Models
 			get { return "tbLegalProceedingDetails";}
 		}
 			
-		#if REPEAT // built in LegalProceedingDetails.2.cs
+		#if REPEAT // built in LegalProceedingDetails.Mapped.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT EntryID, LegalProceedingFK, HearingDate, NextAdjournedDate, IsConcluded, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM dbo.tbLegalProceedingDetails";}
 		}
 		#endif
 
-		#if REPEAT // built in LegalProceedingDetails.2.cs
+		#if REPEAT // built in LegalProceedingDetails.Mapped.cs
 		public override string ToString()
 		{
             return ToStringUrlParameters().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace(")~+~(", "");
 		}
 		#endif
 
-        #if REPEAT // built in LegalProceedingDetails.2.cs
+        #if REPEAT // built in LegalProceedingDetails.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("''", "'").Replace("'", "\\'").Replace("{", "");
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 				;
 		}
 		
-		#if REPEAT // built in LegalProceedingDetails.2.cs
+		#if REPEAT // built in LegalProceedingDetails.Mapped.cs
 		public string ToStringUrl()
 		{
             return ToStringUrlParameters().Replace(")~+~(", "").Replace("~+~(", "").Replace("''", "");
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
 				}
 			}
 		}
-		#if REPEAT // built in LegalProceedingDetails.2.cs
+		#if REPEAT // built in LegalProceedingDetails.Mapped.cs
 		private LegalProceeding _LegalProceedingLegalProceedingFK;
 		#endif
 

@@ -8,16 +8,16 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in LicenseApplication.2.cs
+    #if REPEAT // built in LicenseApplication.Mapped.cs
     [Table("tbLicenseApplication", Schema = "dbo")]
     #endif
     public partial class LicenseApplication
     {
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         private static string _SysDataSP = "";
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public string _ModelName { get { return "LicenseApplication"; } }
         public string _TableName { get { return "tbLicenseApplication"; } }
         #endif
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsPrimaryDoctorFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/HospitalVisits?$filter=PrimaryDoctorFK eq " + EntryID + sqlFilter;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<LicenseApplicationAddress>> LicenseApplicationAddressLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationAddress?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<LicenseApplicationAttachment>> LicenseApplicationAttachmentLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationAttachment?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<LicenseApplicationOfficers>> LicenseApplicationOfficersLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationOfficers?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationProcessing?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<LicenseApplicationProcessingException>> LicenseApplicationProcessingExceptionLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseApplicationProcessingException?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         public virtual async Task<ICollection<LicenseRevocation>> LicenseRevocationLicenseApplicationFKs(string sqlFilter = "")
         {
             string url = MyConfig.OdataUrl + "/LicenseRevocation?$filter=LicenseApplicationFK eq " + EntryID + sqlFilter;
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.LicensedCustomer __LicensedCustomerLicensedCustomerFK;
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationLicensedCustomerFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("LicensedCustomerFK")]
         public virtual ErpWeb.Services.Models.LicensedCustomer LicensedCustomerLicensedCustomerFK
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.Employee __EmployeeApprovedBy;
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationApprovedBys")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ApprovedBy")]
         public virtual ErpWeb.Services.Models.Employee EmployeeApprovedBy
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.MembershipCorporate __MembershipCorporateProfessionalMembershipCorporateFK;
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ProfessionalMembershipCorporateFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationProfessionalMembershipCorporateFKs")]
         public virtual ErpWeb.Services.Models.MembershipCorporate MembershipCorporateProfessionalMembershipCorporateFK
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.MembershipNoncorporate __MembershipNoncorporateProfessionalMembershipNoncorporateFK;
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationProfessionalMembershipNoncorporateFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ProfessionalMembershipNoncorporateFK")]
         public virtual ErpWeb.Services.Models.MembershipNoncorporate MembershipNoncorporateProfessionalMembershipNoncorporateFK
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.BillDetails __BillDetailsBillDetailsFK;
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationBillDetailsFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BillDetailsFK")]
         public virtual ErpWeb.Services.Models.BillDetails BillDetailsBillDetailsFK
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models
 
     private ErpWeb.Services.Models.Customer __CustomerApplicantFK;
 
-        #if REPEAT // built in LicenseApplication.2.cs
+        #if REPEAT // built in LicenseApplication.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ApplicantFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicenseApplicationApplicantFKs")]
         public virtual ErpWeb.Services.Models.Customer CustomerApplicantFK

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	#region LicenseApplicationAttachment
-	#if REPEAT // built in LicenseApplicationAttachment.2.cs
+	#if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
 	[Table("tbLicenseApplicationAttachment", Schema = "dbo")]
 	#endif
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         private bool _IsDeleted;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private long _SysRowVersion;
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _SysDataSP;
         #endif
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Model
-		#if REPEAT // built in LicenseApplicationAttachment.2.cs
+		#if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
 		public string _ModelName { get { return "LicenseApplicationAttachment"; } }
 		public string _TableName { get { return "tbLicenseApplicationAttachment"; } }
 		#endif
@@ -88,14 +88,14 @@ namespace ErpWeb.Services.Models
 		#endregion
 
         #region ToString()
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "");
         }
         #endif
 
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "/").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 $"";
         }
 
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "");
@@ -133,11 +133,11 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Declared Field Getter
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         private LicenseApplication _LicenseApplicationLicenseApplicationFK;
         #endif
 
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         [ForeignKey("LicenseApplicationFK")]
         [InverseProperty("LicenseApplicationAttachmentLicenseApplicationFKs")]
         public virtual LicenseApplication LicenseApplicationLicenseApplicationFK
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         private LicenseApplicationAttachmentType _LicenseApplicationAttachmentTypeAttachmentType;
         #endif
 
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("LicenseApplicationAttachmentAttachmentTypes")]
         public virtual LicenseApplicationAttachmentType LicenseApplicationAttachmentTypeAttachmentType
@@ -257,13 +257,13 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _AttachmentType_2;
 
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         private string _SysDataSP = "LicenseApplicationAttachment_SP";
         #endif
         #endregion
 
         #region Constructor
-        #if REPEAT // built in LicenseApplicationAttachment.2.cs
+        #if REPEAT // built in LicenseApplicationAttachment.Mapped.cs
         public LicenseApplicationAttachment_Search()
         {
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
-        #if REPEAT // built in LicenseApplicationProcessing_Search.2.cs
+        #if REPEAT // built in LicenseApplicationProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? LicenseApplicationFK_1 { get; set; }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	public partial class LicenseApplication_Search
 	{
 		// ---------------------------------------------------------------------------------------
-		#if REPEAT // built in LicenseApplication_Search.2.cs (its Search calls its own SysDataSP)
+		#if REPEAT // built in LicenseApplication_Search.Criteria.cs (its Search calls its own SysDataSP)
 		public string Search()
 		{
 			string s = "exec " + ErpWeb.Services.Models.LicenseApplication.SysDataSP +
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		// ---------------------------------------------------------------------------------------
-		#if REPEAT // built in LicenseApplication_Search.2.cs
+		#if REPEAT // built in LicenseApplication_Search.Criteria.cs
 		private int? EntryID_1 { get; set; }
 		private int? EntryID_2 { get; set; }
 		private int? LicensedCustomerFK_1 { get; set; }

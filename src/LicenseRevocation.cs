@@ -9,7 +9,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Base_123_LicenseRevocation.cs
+    #if REPEAT // built in LicenseRevocation.Mapped.cs
     [Table("tbLicenseRevocation", Schema = "dbo")]
     #endif
     public partial class LicenseRevocation 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
 
-        #if REPEAT // built in Base_123_LicenseRevocation.cs
+        #if REPEAT // built in LicenseRevocation.Mapped.cs
         public string _ModelName => "LicenseRevocation";
         public string _TableName => "tbLicenseRevocation";
         public string _SelectSQL => "SELECT * FROM tbLicenseRevocation";
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
-        #if REPEAT // built in Base_123_LicenseRevocation.cs
+        #if REPEAT // built in LicenseRevocation.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string urlAppend =
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Base_123_LicenseRevocation.cs
+        #if REPEAT // built in LicenseRevocation.Mapped.cs
         public string ToStringUrl()
         {
             string urlAppend = this.ToStringUrlParameters(false);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Base_123_LicenseRevocation.cs
+        #if REPEAT // built in LicenseRevocation.Mapped.cs
         [InverseProperty("LicenseRevocationLicenseApplicationFKs")]
         [ForeignKey("LicenseApplicationFK")]
         public virtual LicenseApplication LicenseApplicationLicenseApplicationFK => LicenseApplicationFK >= 1 ? _LicenseApplicationFK ?? (_LicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK).FirstOrDefault()) : null;

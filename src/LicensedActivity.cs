@@ -15,30 +15,30 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Contextual Base Model for LicensedActivity
 	/// </summary>
-    #if REPEAT // built in LicensedActivity.2.cs
+    #if REPEAT // built in LicensedActivity.Mapped.cs
     [Table("tbLicensedActivity", Schema = "dbo")]
     #endif
 	public partial class LicensedActivity
 	{
-		#if REPEAT // built in LicensedActivity.2.cs
+		#if REPEAT // built in LicensedActivity.Mapped.cs
 		private LicensedActivityType _LicensedActivityTypeLicensedActivityTypeFK;
 		private LicensedCustomer _LicensedCustomerLicensedCustomerFK;
 		#endif
 
-		#if REPEAT // built in LicensedActivity.2.cs
+		#if REPEAT // built in LicensedActivity.Mapped.cs
 		public  String _ModelName    { get {   return "LicensedActivity" ;}}
 		public  String _TableName    { get {   return "tbLicensedActivity";} }
 		public  String _SelectSQL    { get {   return "SELECT * FROM tbLicensedActivity";}}
 		#endif
 
-		#if REPEAT // built in LicensedActivity.2.cs
+		#if REPEAT // built in LicensedActivity.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace(", ", "&").Replace(" = ", "=").Replace(";", "");
 		}
 		#endif
 		
-		#if REPEAT // built in LicensedActivity.2.cs
+		#if REPEAT // built in LicensedActivity.Mapped.cs
 		public string ToStringJson(bool withParents=true)
 		{
 			return ToStringUrlParameters(withParents).Replace(", ", "&").Replace(" = ", "=").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "");
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Navigational properties to children entities
 		/// </summary>
-		#if REPEAT // built in LicensedActivity.2.cs
+		#if REPEAT // built in LicensedActivity.Mapped.cs
 		public virtual async Task<ICollection<LicensedActivityAttachment>> LicensedActivityAttachmentLicensedActivityFKs(string sqlFilter = "")
 		{
 		    if (string.IsNullOrEmpty(sqlFilter)) 

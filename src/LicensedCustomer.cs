@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using global::ErpWeb.Services.MyCode;
 	#endregion    
-    #if REPEAT // built in LicensedCustomer.2.cs
+    #if REPEAT // built in LicensedCustomer.Mapped.cs
     [Table("tbLicensedCustomer", Schema = "dbo")]
     #endif
     public partial class LicensedCustomer 
@@ -25,14 +25,14 @@ namespace ErpWeb.Services.Models
         #region Client Data Layer
 
         #region ToString
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public override string ToString()
         {
             return ToStringUrlParameters().Replace("filter_operator_fk", "op").Replace("filter_operatorString", "opn").Replace("&", "~");
         }
 		#endif
         
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("filter_operator_fk", "op").Replace("filter_operatorString", "opn").Replace("filter_dummyID", "opr").Replace("&", "~").Replace("=", ":");
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(result);
         }
 
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("~i:0'unknown'~p:2", "").Replace("xy", "").Replace("&", "");
@@ -104,67 +104,67 @@ namespace ErpWeb.Services.Models
 
         #region Includes
 
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.Affidavit>> AffidavitCommissionerForOaths(string sqlFilter = "") => await AffidavitCommissionerForOathsDAO.AffidavitCommissionerForOaths(this, sqlFilter);
         #endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.ApplicantCounsel>> ApplicantCounselCounselFKs(string sqlFilter = "") => await ApplicantCounselCounselFKDAO.ApplicantCounselCounselFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.BailRequest>> BailRequestRequestingCounsels(string sqlFilter = "") => await BailRequestRequestingCounselDAO.BailRequestRequestingCounsels(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.BoreHole>> BoreHoleDrilledByFKs(string sqlFilter = "") => await BoreHoleDrilledByFKDAO.BoreHoleDrilledByFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.CacNameReservationAppn>> CacNameReservationAppnApplicantFKs(string sqlFilter = "") => await CacNameReservationAppnApplicantFKDAO.CacNameReservationAppnApplicantFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.CacRegistrationAppn>> CacRegistrationAppnApplicantFKs(string sqlFilter = "") => await CacRegistrationAppnApplicantFKDAO.CacRegistrationAppnApplicantFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.Contract>> ContractCertifiedBys(string sqlFilter = "") => await ContractCertifiedByDAO.ContractCertifiedBys(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.CourtFiling>> CourtFilingCertifiedBys(string sqlFilter = "") => await CourtFilingCertifiedByDAO.CourtFilingCertifiedBys(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.CustomerTaxAgent>> CustomerTaxAgentTaxAgentFKs(string sqlFilter = "") => await CustomerTaxAgentTaxAgentFKDAO.CustomerTaxAgentTaxAgentFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.DefendantCounsel>> DefendantCounselCounselFKs(string sqlFilter = "") => await DefendantCounselCounselFKDAO.DefendantCounselCounselFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.LicenseApplication>> LicenseApplicationLicensedCustomerFKs(string sqlFilter = "") => await LicenseApplicationLicensedCustomerFKDAO.LicenseApplicationLicensedCustomerFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.LocationServiceProvider>> LocationServiceProviderServiceProviderFKs(string sqlFilter = "") => await LocationServiceProviderServiceProviderFKDAO.LocationServiceProviderServiceProviderFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.PropertyInsurance>> PropertyInsuranceInsuranceCompanys(string sqlFilter = "") => await PropertyInsuranceInsuranceCompanyDAO.PropertyInsuranceInsuranceCompanys(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.TaxAuditTeamAgent>> TaxAuditTeamAgentAgents(string sqlFilter = "") => await TaxAuditTeamAgentAgentDAO.TaxAuditTeamAgentAgents(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.TelecomMast>> TelecomMastErectedByFKs(string sqlFilter = "") => await TelecomMastErectedByFKDAO.TelecomMastErectedByFKs(this, sqlFilter);
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<global::ErpWeb.Services.Models.VehicleInspection>> VehicleInspectionInspectionGarages(string sqlFilter = "") => await VehicleInspectionInspectionGarageDAO.VehicleInspectionInspectionGarages(this, sqlFilter);
 		#endif
 
@@ -176,19 +176,19 @@ namespace ErpWeb.Services.Models
         private global::ErpWeb.Services.Models.LicensedActivityType _licensedActivityType;
         private global::ErpWeb.Services.Models.AddressTown _activityLocation;
 
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         [ForeignKey("CustomerFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicensedCustomerCustomerFKs")]
 		public virtual Customer CustomerCustomerFK => CustomerFK >= 1 ? _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()) : null;
         #endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		[ForeignKey("LicensedActivityTypeFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicensedCustomerLicensedActivityTypeFKs")]
 		public virtual LicensedActivityType LicensedActivityTypeLicensedActivityTypeFK => LicensedActivityTypeFK >= 1 ? _licensedActivityType ?? (_licensedActivityType = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + LicensedActivityTypeFK.ToString()).FirstOrDefault()) : null;
 		#endif
 
-		#if REPEAT // built in LicensedCustomer.2.cs
+		#if REPEAT // built in LicensedCustomer.Mapped.cs
 		[ForeignKey("ActivityLocationFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicensedCustomerActivityLocationFKs")]
 		public virtual AddressTown AddressTownActivityLocationFK => ActivityLocationFK.HasValue ? _activityLocation ?? (_activityLocation = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + ActivityLocationFK.ToString()).FirstOrDefault()) : null;
@@ -197,35 +197,35 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @stmtTopRows = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "' , @stmtOrderBy = default , @p2 = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = 2 , @_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in LicensedCustomer.2.cs
+        #if REPEAT // built in LicensedCustomer.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = 2 , @_ID=" + id.ToString(CultureInfo.InvariantCulture);

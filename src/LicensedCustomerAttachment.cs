@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in Models.10.cs
+	#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 	[Table("tbLicensedCustomerAttachment", Schema = "dbo")]
 	#endif
 	public partial class LicensedCustomerAttachment
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 		/// Builds a paged list call. The numbers use invariant culture so the digits never depend
 		/// on the thread culture. For example, page 2 of 25 ends with ", pageNo:2, pageSize:25".
 		/// </summary>
-		#if REPEAT // built in Models.10.cs
+		#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 		public static  string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", pageNo:" + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize:" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		/// The four Row* builders differ only in the final key: first, last, previous or next. That
 		/// key tells the procedure which way to move from record id within the same search.
 		/// </summary>
-		#if REPEAT // built in Models.10.cs
+		#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 		public static  string RowFirst(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", first:" + id.ToString(CultureInfo.InvariantCulture);
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in Models.10.cs
+		#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 		public static  string RowLast(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", last:" + id.ToString(CultureInfo.InvariantCulture);
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in Models.10.cs
+		#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 		public static  string RowPrevious(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", previous:" + id.ToString(CultureInfo.InvariantCulture);
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in Models.10.cs
+		#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 		public static  string RowNext(int id, string search = "")
 		{
 			return "SysDataSP:" + SysDataSP + ", UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", next:" + id.ToString(CultureInfo.InvariantCulture);

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		/// was set. Unset values go through valNull, so the procedure receives every key on every
 		/// call.
 		/// </summary>
-		#if REPEAT // built in LicensedCustomerAttachment_Search.2.cs
+		#if REPEAT // built in LicensedCustomerAttachment_Search.Criteria.cs
 		public  string Search()
 		{
 			// The flag passed to valNull is true for numeric fields and false for text fields such

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		/// Builds the call description for this filter. Only criteria that have a value are added,
 		/// so an empty filter sends just the procedure and the session pair.
 		/// </summary>
-		#if REPEAT // built in Models.10.cs
+		#if REPEAT // built in LicensedCustomer_Search-LicensedCustomerAttachment.cs
 		public  string Search()
 		{
 			// The _1/_2 pairs appear to be the two ends of a range. Numbers go through valNull

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 	public partial class LinkBook_Search
 	{
 
-		#if REPEAT // built in LinkBook_Search.2.cs
+		#if REPEAT // built in LinkBook_Search.Criteria.cs
 		public string Search()
 		{
 		    return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 

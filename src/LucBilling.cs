@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
   /// <summary>
   /// Model <see cref="LucBilling"/> Entity
   /// </summary>
-  #if REPEAT // built in LucBilling.2.cs
+  #if REPEAT // built in LucBilling.Mapped.cs
   [Table("tbLucBilling", Schema = "dbo")]
   #endif
   public partial class LucBilling
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
     /// Gets or sets <see cref="LucBilling"/> RecordID
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int EntryID { get; set; }
     #endif
 
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> LucChargeFK
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int LucChargeFK { get; set; }
     #endif
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> AmountDue
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public decimal AmountDue { get; set; }
     #endif
 
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> DueDate
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public DateTime DueDate { get; set; }
     #endif
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> WebGUID
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public string WebGUID { get; set; }
     #endif
 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> IsFullyPaid
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public bool IsFullyPaid { get; set; }
     #endif
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> CreatedBy
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int? CreatedBy { get; set; }
     #endif
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> CreatedOn
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public DateTime? CreatedOn { get; set; }
     #endif
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> UpdatedBy
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int? UpdatedBy { get; set; }
     #endif
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> UpdatedOn
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public DateTime? UpdatedOn { get; set; }
     #endif
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> IsDeleted
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public bool IsDeleted { get; set; }
     #endif
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> SysRowVersion
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public long SysRowVersion { get; set; }
     #endif
 
@@ -120,13 +120,13 @@ namespace ErpWeb.Services.Models
     /// Get or Sets <see cref="LucBilling"/> SysRef
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public string SysRef { get; set; }
     #endif
 
     private static string _sysDataSP = "";
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     [DebuggerStepThrough]
 
     /// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
     /// Declare Relationship to <see cref="LucCharge"/> Model
     /// </summary>
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     [ForeignKey("LucChargeFK")]
     [InverseProperty("LucBillingLucChargeFKs")]
     public virtual LucCharge LucChargeLucChargeFK { get => _lucChargeLucChargeFK ??= DTO.LucCharge(@"SELECT A.* FROM [dbo].[tbLucCharge] A WHERE A.EntryId = " + this.LucChargeFK.ToString()).Result.FirstOrDefault(); }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
 
     private LucCharge _lucChargeLucChargeFK;
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "EXEC [dbo].[pErpGetListing] @SysDataSP='" + SysDataSP + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@Sessions='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);

@@ -16,51 +16,51 @@ namespace ErpWeb.Services.Models
       //Do not delete or change the constructor
 		}
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int? EntryID_1 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int? EntryID_2 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int? LucChargeFK_1 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public int? LucChargeFK_2 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public decimal? AmountDue_1 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public decimal? AmountDue_2 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public DateTime? DueDate_1 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public DateTime? DueDate_2 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public string WebGUID_1 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public string WebGUID_2 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public bool? IsFullyPaid_1 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in LucBilling.2.cs
+    #if REPEAT // built in LucBilling.Mapped.cs
     public bool? IsFullyPaid_2 { get; set; } = null;
     #endif
 

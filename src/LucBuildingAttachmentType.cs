@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 
-	#if REPEAT // built in LucBuildingAttachmentType.2.cs
+	#if REPEAT // built in LucBuildingAttachmentType.Mapped.cs
 	[Table("tbLucBuildingAttachmentType", Schema="dbo")]
 	#endif
 	public partial class LucBuildingAttachmentType 
@@ -39,13 +39,13 @@ namespace ErpWeb.Services.Models
 
 		private static string _TableSelectAll = $"select {Globals.Globals.TableSelectTopThousand}{Globals.Globals.LucModule}.tbLucBuildingAttachmentType.*{Globals.Globals.TableSelectAllVirtualColumns} from {Globals.Globals.LucModule}.tbLucBuildingAttachmentType WITH (READPAST)";
 
-		#if REPEAT // built in LucBuildingAttachmentType.2.cs
+		#if REPEAT // built in LucBuildingAttachmentType.Mapped.cs
 		public string _ModelName { get { return "LucBuildingAttachmentType"; }}
         public string _TableName { get { return @"LucBuildingAttachmentType"; }}
         public string _SelectSQL { get { return _TableSelectAll; }}
 		#endif
 
-		#if REPEAT // built in LucBuildingAttachmentType.2.cs
+		#if REPEAT // built in LucBuildingAttachmentType.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", "/").Replace("EntryID", "id").Replace("=", "/");
@@ -64,14 +64,14 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in LucBuildingAttachmentType.2.cs
+		#if REPEAT // built in LucBuildingAttachmentType.Mapped.cs
 		public virtual async Task<ICollection<LucBuildingAttachment>> LucBuildingAttachmentAttachmentTypes(string sqlFilter ="")
 		{
 			return await DTO.LucBuildingAttachment_Fill_By_AttachmentTypeFK(sqlFilter + " and LucBuildingAttachmentTypeFK=" + this.EntryID);
 		}
 		#endif
 
-		#if REPEAT // built in LucBuildingAttachmentType.2.cs
+		#if REPEAT // built in LucBuildingAttachmentType.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";}
 		public static string RowFirst(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},0,0, {id.ToString(CultureInfo.InvariantCulture)}";}
 		public static string RowLast(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},0,0, 0.1, {id.ToString(CultureInfo.InvariantCulture)}";}

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		DateTime _CreatedOn;
 		public DateTime CreatedOn
 		{
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		int? _BankAccountFK;
 		public int? BankAccountFK
 		{
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		DateTime? _TransDate;
 		public DateTime? TransDate
 		{
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " "
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " "
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " "
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in LucPayments.2.cs
+		#if REPEAT // built in LucPayments.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " "

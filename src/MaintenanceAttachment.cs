@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 	#region Search
 	public partial class MaintenanceAttachment_Search
 	{
-		#if REPEAT // built in MaintenanceAttachment.2.cs
+		#if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? MaintenanceFK_1 { get; set; }
@@ -164,11 +164,11 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private string _SysDataSP = "SysData";
-		#if REPEAT // built in MaintenanceAttachment.2.cs
+		#if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		#endif
 
-		#if REPEAT // built in MaintenanceAttachment.2.cs
+		#if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
 		public string Search()
 		{
 			return

@@ -11,7 +11,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in MaintenanceAttachment.2.cs
+    #if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
     [Table("tbMaintenanceAttachmentType", Schema = "dbo")]
     #endif
     public partial class MaintenanceAttachmentType
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "spddwf163";
         
-        #if REPEAT // built in MaintenanceAttachment.2.cs
+        #if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
         public string _ModelName { get { return "MaintenanceAttachmentType"; } }
         public string _TableName { get { return "dbo.tbMaintenanceAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT [EntryID], [MaintenanceAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbMaintenanceAttachmentType]"; } }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
 			return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("?", "").Replace("=", ":").Replace("&", ",").Replace("[true]", "true");
         }
-        #if REPEAT // built in MaintenanceAttachment.2.cs
+        #if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + (string.IsNullOrEmpty(MaintenanceAttachmentTypeName) ? "" : "MaintenanceAttachmentTypeName=" + MaintenanceAttachmentTypeName + "&") + "IsRequired=" + IsRequired + "&" + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&") + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&") + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "&") + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "&";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
         #region Models
         /* SELECT : [dbo].[tbMaintenanceAttachment].[MaintenanceAttachmentTypeFK] */
-        #if REPEAT // built in MaintenanceAttachment.2.cs
+        #if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
         public virtual async Task<ICollection<MaintenanceAttachment>> MaintenanceAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await MaintenanceAttachment.MaintenanceAttachmentTypeMaintenanceAttachmentTypeFKs(this.EntryID, sqlFilter);
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-NEXT', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        #if REPEAT // built in MaintenanceAttachment.2.cs
+        #if REPEAT // built in MaintenanceAttachment_Search-MaintenanceAttachmentType.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         #endregion

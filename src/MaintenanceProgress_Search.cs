@@ -18,13 +18,13 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Set the Name of the Database SP that handles this model.
 		/// </summary>
-		#if REPEAT // built in MaintenanceProgress_Search.2.cs
+		#if REPEAT // built in MaintenanceProgress_Search.Criteria.cs
 		public string SysDataSP { private get { return sysDataSP; }  set { sysDataSP = value;  } }
 		#endif
 
 		private static string QuoteName(string name) { return "[" + (name ?? "").Replace("]", "]]") + "]"; }
 
-		#if REPEAT // built in MaintenanceProgress_Search.2.cs
+		#if REPEAT // built in MaintenanceProgress_Search.Criteria.cs
 		public System.Int32? EntryID_1 { get; set; }
 		public System.Int32? EntryID_2 { get; set; }
 		public System.Int32? MaintenanceFK_1 { get; set; }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// Range search form for maintenance jobs. Each field has a start (_1) and end (_2) value,
         /// and the attributes mirror Maintenance.
         /// </summary>
-        #if REPEAT // built in Maintenance_Search.2.cs
+        #if REPEAT // built in Maintenance_Search.Fields.cs
         public Maintenance_Search() { }
         #endif
 

@@ -12,11 +12,11 @@ namespace ErpWeb.Services.Models
     public partial class MedicalHospitalFee_Search
     {
 
-        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
+        #if REPEAT // built in MedicalHospitalFee_Search.Criteria.cs
         public MedicalHospitalFee_Search() { }
         #endif
 
-        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
+        #if REPEAT // built in MedicalHospitalFee_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? MedicalHospitalFK_1 { get; set; }
         public int? InvoiceItemFK_1 { get; set; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped_1 { get; set; }
         #endif
 
-        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
+        #if REPEAT // built in MedicalHospitalFee_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? MedicalHospitalFK_2 { get; set; }
         public int? InvoiceItemFK_2 { get; set; }
@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped_2 { get; set; }
         #endif
 
-        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
+        #if REPEAT // built in MedicalHospitalFee_Search.Criteria.cs
         private string sysDataSP = "sp_MedicalHospitalFee_Search";
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in MedicalHospitalFee_Search.2.cs
+        #if REPEAT // built in MedicalHospitalFee_Search.Criteria.cs
         public string Search()
         {
             return

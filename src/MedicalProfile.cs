@@ -4,19 +4,19 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
-  #if REPEAT // built in MedicalProfile.2.cs
+  #if REPEAT // built in MedicalProfile.Mapped.cs
   [Table("tbMedicalProfile", Schema = "dbo")]
   #endif
   public partial class MedicalProfile {
     #region Properties
-    #if REPEAT // built in MedicalProfile.2.cs
+    #if REPEAT // built in MedicalProfile.Mapped.cs
     public string _ModelName { get { return "MedicalProfile"; } }
     public string _TableName { get { return "tbMedicalProfile"; } }
     #endif
     public string _SelectSQL { get { return $"" +
       $"" +
       ""; } }
-    #if REPEAT // built in MedicalProfile.2.cs
+    #if REPEAT // built in MedicalProfile.Mapped.cs
     public override string ToString() { return ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", ""); }
     public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\"", "\\\""); }
     public string ToStringUrlParameters(bool withParents = false) { return $"{{" +
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models {
     #endif
     #endregion
     #region Includes
-    #if REPEAT // built in MedicalProfile.2.cs
+    #if REPEAT // built in MedicalProfile.Mapped.cs
     private Noncorporate _NoncorporateNoncorporateFK;
     private MedicalItem _MedicalItemMedicalItemFK;
     #endif
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models {
       } }
     #endregion
     #region UI Access
-    #if REPEAT // built in MedicalProfile.2.cs
+    #if REPEAT // built in MedicalProfile.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +

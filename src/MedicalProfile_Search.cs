@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
         }//Ctor
 
-        #if REPEAT // built in MedicalProfile_Search.2.cs
+        #if REPEAT // built in MedicalProfile_Search.Criteria.cs
         public string Search()
         {
             return "EXECUTE " + this.SysDataSP + " 'MedicalProfile_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + (!this.EntryID_1.HasValue ? "" : (", @EntryID_1= "+MyCode.Utils.valNull(this.EntryID_1.ToString(), true))) + (!this.EntryID_2.HasValue ? "" : (", @EntryID_2= "+MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) + (!this.NoncorporateFK_1.HasValue ? "" : (", @MemberFK_1= "+MyCode.Utils.valNull(this.NoncorporateFK_1.ToString(), true))) + (!this.NoncorporateFK_2.HasValue ? "" : (", @MemberFK_2= "+MyCode.Utils.valNull(this.NoncorporateFK_2.ToString(), true))) + (!this.MedicalItemFK_1.HasValue ? "" : (", @MedicalItemFK_1= "+MyCode.Utils.valNull(this.MedicalItemFK_1.ToString(), true))) + (!this.MedicalItemFK_2.HasValue ? "" : (", @MedicalItemFK_2= "+MyCode.Utils.valNull(this.MedicalItemFK_2.ToString(), true))) + (!this.EntryDate_1.HasValue ? "" : (", @EntryDate_1="+MyCode.Utils.valNull(MyCode.Utils.ToDateString((System.DateTime?)this.EntryDate_1)))) + (!this.EntryDate_2.HasValue ? "" : (", @EntryDate_2="+MyCode.Utils.valNull(MyCode.Utils.ToDateString((System.DateTime?)this.EntryDate_2)))) + (this.Notes_1 == null ? "" : ", @Notes_1=" + MyCode.Utils.valNull(this.Notes_1, false))

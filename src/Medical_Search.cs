@@ -3,7 +3,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
   public partial class Medical_Search {
     #region Properties
-    #if REPEAT // built in Medical_Search.2.cs
+    #if REPEAT // built in Medical_Search.Criteria.cs
     public int? EntryID_1 { get; set; }
     public int? EntryID_2 { get; set; }
     public int? EmployeeFK_1 { get; set; }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     ///     - &quot;(optional) &quot;Noncorporate&quot; MeetingAuthorisedByFK&quot; via property: NoncorporateAuthorisedBy/AuthorisedBy/EntryID&quot;&lt;br/&gt;
     ///     - &quot;(optional) &quot;Frequency&quot; MeetingFrequencyFK&quot; via property: FrequencyFrequencyFK/FrequencyFK/EntryID&quot;
     /// </summary>
-    #if REPEAT // built in Meeting.2.cs
+    #if REPEAT // built in Meeting.Mapped.cs
     [Table("tbMeeting", Schema = "dbo")]
     #endif
     public partial class Meeting {
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         private Noncorporate _cAuthorisedBy;
         private Frequency _cFrequencyFK;
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public string _ModelName => "Meeting";
         public string _TableName => "tbMeeting";
         #endif
@@ -47,14 +47,14 @@ namespace ErpWeb.Services.Models
 
         #region Schema (* generated class - not to be modified *)
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("CorporateFK"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int CorporateFK { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("EntryID"), Required]
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 
@@ -69,144 +69,144 @@ namespace ErpWeb.Services.Models
         public int? Proxies { get; set; }
         public bool? Valid { get; set; }
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("ParentFK")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? ParentFK { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("MeetingVenueFK"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int MeetingVenueFK { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("MeetingObjective"), StringLength(255)]
 
         public string MeetingObjective { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("MeetingDate", TypeName = "date"), Required]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime MeetingDate { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("ConvenedBy"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int ConvenedBy { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("AuthorisedBy")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? AuthorisedBy { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("ExpectedDurationMinutes"), Required]
 
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public short? ExpectedDurationMinutes { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("RemindParticipants"), Required]
 
         [JsonConverter(typeof(JsonConverterBOOL))]
         public bool RemindParticipants { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("PriorReminderHours")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public byte? PriorReminderHours { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("PriorVenueReservationHours")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public byte? PriorVenueReservationHours { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("FrequencyFK")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? FrequencyFK { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("ActualCommencement", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? ActualCommencement { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("ActualDurationMinutes")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public short? ActualDurationMinutes { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("Cancellation", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? Cancellation { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("CancellationReason"), StringLength(255)]
 
         public string CancellationReason { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("CreatedBy")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("CreatedOn", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("UpdatedBy")]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("UpdatedOn", TypeName = "datetime")]
 
         [JsonConverter(typeof(JsonConverterDateTime))]
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("IsDeleted"), Required]
 
         [JsonConverter(typeof(JsonConverterBOOL))]
         public bool IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("SysRowVersion"), Required]
         [Timestamp]
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [Column("SysRef"), StringLength(25)]
 
         public string SysRef { get; set; }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 
         #region Parent Referential Integrity
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [ForeignKey("CorporateFK"), InverseProperty("MeetingCorporateFKs")]
         public virtual Corporate CorporateCorporateFK => ((CorporateFK < 1)
             ? null
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [ForeignKey("ParentFK"), InverseProperty("MeetingParentFKs")]
         public virtual Meeting MeetingParentFK => ((ParentFK == null)
             ? null
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [ForeignKey("MeetingVenueFK"), InverseProperty("MeetingMeetingVenueFKs")]
         public virtual CourseVenue CourseVenueMeetingVenueFK => ((MeetingVenueFK < 1)
             ? null
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [ForeignKey("ConvenedBy"), InverseProperty("MeetingConvenedBys")]
         public virtual Noncorporate NoncorporateConvenedBy => ((ConvenedBy < 1)
             ? null
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [ForeignKey("AuthorisedBy"), InverseProperty("MeetingAuthorisedBys")]
         public virtual Noncorporate NoncorporateAuthorisedBy => ((AuthorisedBy == null)
             ? null
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         [ForeignKey("FrequencyFK"), InverseProperty("MeetingFrequencyFKs")]
         public virtual Frequency FrequencyFrequencyFK => ((FrequencyFK == null)
             ? null
@@ -266,35 +266,35 @@ namespace ErpWeb.Services.Models
 
         #region Child Referential Integrity
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public virtual async Task<ICollection<Meeting>> MeetingParentFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<Meeting>() : (await DTO.Meeting_X(Meeting.SelectSQLSearch + " AND ParentFK IN(" + EntryID + ") " + sqlFilter, true));
         }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public virtual async Task<ICollection<MeetingAgenda>> MeetingAgendaMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingAgenda>() : (await DTO.MeetingAgenda_X(MeetingAgenda.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public virtual async Task<ICollection<MeetingAttachment>> MeetingAttachmentMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingAttachment>() : (await DTO.MeetingAttachment_X(MeetingAttachment.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public virtual async Task<ICollection<MeetingParticipant>> MeetingParticipantMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingParticipant>() : (await DTO.MeetingParticipant_X(MeetingParticipant.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
         }
         #endif
 
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public virtual async Task<ICollection<MeetingResource>> MeetingResourceMeetingFKs(string sqlFilter = "") {
 
             return (SysRowVersion < 0) ? new List<MeetingResource>() : (await DTO.MeetingResource_X(MeetingResource.SelectSQLSearch + " AND MeetingFK IN(" + EntryID + ") " + sqlFilter, true));
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&", ", ")
                 .Replace("=", ": ");
         }
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
 
             return "" +
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
         ///  Æ Table &quot;Meeting&quot; Entire row fields Url Parameter serialization without the class name, nor row id
         /// </summary>
         /// <returns>All fields Parameters without name or id</returns>
-        #if REPEAT // built in Meeting.2.cs
+        #if REPEAT // built in Meeting.Mapped.cs
         public string ToStringUrl() {
 
             return ToStringUrlParameters(false).Replace("?EntryID=", "").Replace("&", "");

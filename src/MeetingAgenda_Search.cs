@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			private string _FollowUpResult_2;
 			private string _SysDataSP = "API_SYS_Load_Data"; // name of sp
-			#if REPEAT // built in MeetingAgenda_Search.2.cs
+			#if REPEAT // built in MeetingAgenda_Search.Criteria.cs
 			public string SysDataSP { set{_SysDataSP = value;} private get{ return _SysDataSP;} }
 			#endif
 

@@ -10,7 +10,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-		#if REPEAT // built in MeetingAttachment.2.cs
+		#if REPEAT // built in MeetingAttachment.Mapped.cs
 		[Table("tbMeetingAttachment", Schema = "dbo")]
 		#endif
 		public partial class MeetingAttachment
@@ -49,27 +49,27 @@ namespace ErpWeb.Services.Models
 			private Meeting _MyMeetingMeetingFK;
 			private MeetingAttachmentType _MyMeetingAttachmentTypeAttachmentType;
 
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			public string _ModelName { get { return "MeetingAttachment"; } }
 			public string _TableName { get { return "tbMeetingAttachment"; } }
 			public string _SelectSQL { get { return "SELECT * FROM tbMeetingAttachment WITH (NOLOCK)"; } }
 			#endif
 
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			public override string ToString()
 			{
 				return this.ToStringUrlParameters(false).Replace("Model=MeetingAttachment&", "MeetingAttachment =new MeetingAttachment{ ").Replace("&", ",").Replace("&", "");
 			}
 			#endif
 
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			public string ToStringJson(bool withParents = true)
 			{
 				return this.ToStringUrlParameters(withParents).Replace("Model=MeetingAttachment&", "MeetingAttachment =new MeetingAttachment{ ").Replace("&", ",").Replace("=", " = ").Replace("Prop: ", "Prop: \"").Replace("<BR>", " ,");
 			}
 			#endif
 
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			public string ToStringUrlParameters(bool withParents = false)
 			{
 				return
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			}
 			#endif
 
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			public string ToStringUrl()
 			{
 				return this.ToStringUrlParameters(false).Replace("Model=MeetingAttachment&", "").Replace("&", "");
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			#endif
 
 
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			[ForeignKey("MeetingFK")]
 			[InverseProperty("MeetingAttachmentMeetingFKs")]
 			public virtual Meeting MeetingMeetingFK{
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
 
 			private static string _SysDataSP = "API_SYS_Load_Data"; // name of sp
-			#if REPEAT // built in MeetingAttachment.2.cs
+			#if REPEAT // built in MeetingAttachment.Mapped.cs
 			public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
 			#endif
 

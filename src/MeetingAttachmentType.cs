@@ -8,11 +8,11 @@ using System.Net.Http;
 using System.Web;
 namespace ErpWeb.Services.Models {
     /// <summary>MeetingAttachmentType stores information about MeetingAttachmentType</summary>
-    #if REPEAT // built in MeetingAttachmentType.2.cs
+    #if REPEAT // built in MeetingAttachmentType.Mapped.cs
     [Table("tbMeetingAttachmentType", Schema = "dbo")]
     #endif
     public partial class MeetingAttachmentType {
-        #if REPEAT // built in MeetingAttachmentType.2.cs
+        #if REPEAT // built in MeetingAttachmentType.Mapped.cs
         public MeetingAttachmentType() { }
         #endif
 
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
                              return "[dbo].[tbMeetingAttachmentType]";
                          }
                  }
-        #if REPEAT // built in MeetingAttachmentType.2.cs
+        #if REPEAT // built in MeetingAttachmentType.Mapped.cs
         public   string _SelectSQL {
                      get {
                              return "SELECT tbMeetingAttachmentType.* FROM [dbo].[tbMeetingAttachmentType]";
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models {
                    // "++" as "%2B%2B". A single "+" is left as it is.
                    return ToStringUrlParameters(withParents).Replace("&", "%26").Replace("/", "%2F").Replace("?", "%3F").Replace("=", "%3D").Replace("++","%2B%2B");
                }
-        #if REPEAT // built in MeetingAttachmentType.2.cs
+        #if REPEAT // built in MeetingAttachmentType.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
                         // Fields are joined with "/" in column order, and the consumer must read
                         // them in the same order. EntryID below 1 is sent as 0. Strings and dates
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models {
         /// This is static, so a change affects every caller of ALL and the Row methods on this
         /// type.
         /// </summary>
-        #if REPEAT // built in MeetingAttachmentType.2.cs
+        #if REPEAT // built in MeetingAttachmentType.Mapped.cs
         public   static string SysDataSP { private get; set; } = "[dbo].[sysdata_dev]";
         #endif
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
         /// The page numbers are formatted with the invariant culture, so the digits do not depend
         /// on the server's culture. An empty search is passed through valNull.
         /// </summary>
-        #if REPEAT // built in MeetingAttachmentType.2.cs
+        #if REPEAT // built in MeetingAttachmentType.Mapped.cs
         public   static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
                          return "@SysDataSP=" + SysDataSP
                                 + "&@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models {
         /// The procedure name is an instance property here. The static one on MeetingAttachmentType
         /// is a separate value.
         /// </summary>
-        #if REPEAT // built in MeetingAttachmentType_Search.2.cs
+        #if REPEAT // built in MeetingAttachmentType_Search.Criteria.cs
         public   string SysDataSP { private get; set; } = "[dbo].[sysdata_dev]";
         #endif
         public   string Search()
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models {
                                 + (EntryID_1.HasValue ? "&@EntryID_1=" + EntryID_1.ToString().valNull(true) : "") + (EntryID_2.HasValue ? "&@EntryID_2=" + EntryID_2.ToString().valNull(true) : "") + (MeetingAttachmentTypeName_1 != null ? "&@MeetingAttachmentTypeName_1=" + MeetingAttachmentTypeName_1.valNull() : "") + (IsRequired_1.HasValue ? "&@IsRequired_1=" + IsRequired_1.ToString().valNull(true) : "");
                 }
 
-        #if REPEAT // built in MeetingAttachmentType_Search.2.cs
+        #if REPEAT // built in MeetingAttachmentType_Search.Criteria.cs
         public   int? EntryID_1   { get; set; }
         public   int? EntryID_2   { get; set; }
         public   string MeetingAttachmentTypeName_1   { get; set; }

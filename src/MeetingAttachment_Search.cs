@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models {
 
     /// <summary>MeetingAttachment_Search stores info about searching through MeetingAttachment</summary>
     public partial class MeetingAttachment_Search {
-        #if REPEAT // built in MeetingAttachment_Search.2.cs
+        #if REPEAT // built in MeetingAttachment_Search.Criteria.cs
         public MeetingAttachment_Search() { }
         #endif
 
@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
         /// The private getter keeps the procedure name write-only from outside; it is only read
         /// while building the search string.
         /// </summary>
-        #if REPEAT // built in MeetingAttachment_Search.2.cs
+        #if REPEAT // built in MeetingAttachment_Search.Criteria.cs
         public   string SysDataSP { private get; set; } = "[dbo].[sysdata_dev]";
         #endif
         /// <summary>
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
         /// at all. The _1 and _2 suffixes are passed through as separate parameters, so their
         /// meaning is up to the stored procedure.
         /// </summary>
-        #if REPEAT // built in MeetingAttachment_Search.2.cs
+        #if REPEAT // built in MeetingAttachment_Search.Criteria.cs
         public   string Search()
                  {
                      // The string always opens with the procedure name, then the session user and
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
                 }
         #endif
 
-        #if REPEAT // built in MeetingAttachment_Search.2.cs
+        #if REPEAT // built in MeetingAttachment_Search.Criteria.cs
         public   int? EntryID_1   { get; set; }
         public   int? EntryID_2   { get; set; }
         public   int? MeetingFK_1   { get; set; }

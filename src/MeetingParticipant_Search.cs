@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     {
 
         private string _SysDataSP = "a2488a81e31bb6e09ee23b49751e532b24b8eb73";
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
@@ -45,107 +45,107 @@ namespace ErpWeb.Services.Models
         #region Fileds
 
         private int? _EntryID_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         #endif
 
         private int? _EntryID_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         #endif
 
         private int? _MeetingFK_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? MeetingFK_1 { get { return _MeetingFK_1; } set { _MeetingFK_1 = value; } }
         #endif
 
         private int? _MeetingFK_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? MeetingFK_2 { get { return _MeetingFK_2; } set { _MeetingFK_2 = value; } }
         #endif
 
         private int? _ParticipantFK_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? ParticipantFK_1 { get { return _ParticipantFK_1; } set { _ParticipantFK_1 = value; } }
         #endif
 
         private int? _ParticipantFK_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? ParticipantFK_2 { get { return _ParticipantFK_2; } set { _ParticipantFK_2 = value; } }
         #endif
 
         private int? _EmployerFK_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? EmployerFK_1 { get { return _EmployerFK_1; } set { _EmployerFK_1 = value; } }
         #endif
 
         private int? _EmployerFK_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? EmployerFK_2 { get { return _EmployerFK_2; } set { _EmployerFK_2 = value; } }
         #endif
 
         private int? _DesignationFK_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? DesignationFK_1 { get { return _DesignationFK_1; } set { _DesignationFK_1 = value; } }
         #endif
 
         private int? _DesignationFK_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? DesignationFK_2 { get { return _DesignationFK_2; } set { _DesignationFK_2 = value; } }
         #endif
 
         private byte? _PriorConfirmationHours_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public byte? PriorConfirmationHours_1 { get { return _PriorConfirmationHours_1; } set { _PriorConfirmationHours_1 = value; } }
         #endif
 
         private byte? _PriorConfirmationHours_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public byte? PriorConfirmationHours_2 { get { return _PriorConfirmationHours_2; } set { _PriorConfirmationHours_2 = value; } }
         #endif
 
         private DateTime? _Confirmation_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public DateTime? Confirmation_1 { get { return _Confirmation_1; } set { _Confirmation_1 = value; } }
         #endif
 
         private DateTime? _Confirmation_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public DateTime? Confirmation_2 { get { return _Confirmation_2; } set { _Confirmation_2 = value; } }
         #endif
 
         private int? _ReceptionistFK_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? ReceptionistFK_1 { get { return _ReceptionistFK_1; } set { _ReceptionistFK_1 = value; } }
         #endif
 
         private int? _ReceptionistFK_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public int? ReceptionistFK_2 { get { return _ReceptionistFK_2; } set { _ReceptionistFK_2 = value; } }
         #endif
 
         private DateTime? _ArrivalTime_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public DateTime? ArrivalTime_1 { get { return _ArrivalTime_1; } set { _ArrivalTime_1 = value; } }
         #endif
 
         private DateTime? _ArrivalTime_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public DateTime? ArrivalTime_2 { get { return _ArrivalTime_2; } set { _ArrivalTime_2 = value; } }
         #endif
 
         private string _TagId_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public string TagId_1 { get { return _TagId_1; } set { _TagId_1 = value; } }
         #endif
 
         private DateTime? _ExitTime_1;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public DateTime? ExitTime_1 { get { return _ExitTime_1; } set { _ExitTime_1 = value; } }
         #endif
 
         private DateTime? _ExitTime_2;
-        #if REPEAT // built in MeetingParticipant_Search.2.cs
+        #if REPEAT // built in MeetingParticipant_Search.Criteria.cs
         public DateTime? ExitTime_2 { get { return _ExitTime_2; } set { _ExitTime_2 = value; } }
         #endif
 

@@ -9,14 +9,14 @@ namespace ErpWeb.Services.Models
     public partial class MeetingResource_Search
     {
         #region Constructors
-        #if REPEAT // built in MeetingResource_Search.2.cs
+        #if REPEAT // built in MeetingResource_Search.Criteria.cs
         public MeetingResource_Search() { }
         #endif
         #endregion
 
         #region Search Specifics
         private string _SysDataSP = Constants.SP_KEYWORD_PREFIX + "SysData";
-        #if REPEAT // built in MeetingResource_Search.2.cs
+        #if REPEAT // built in MeetingResource_Search.Criteria.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 

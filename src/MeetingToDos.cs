@@ -6,12 +6,12 @@ using ErpWeb.Services.MyCode;
 using System.Diagnostics;
 
 namespace ErpWeb.Services.Models {
-	#if REPEAT // built in MeetingToDos.2.cs
+	#if REPEAT // built in MeetingToDos.Mapped.cs
 	[Table("tbMeetingToDos", Schema="dbo")]
 	#endif
 	public partial class MeetingToDos {
 	
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public string _ModelName    { get { return "MeetingToDos"; } }
 		public string _TableName    { get { return "tbMeetingToDos"; } }		
 		public string _SelectSQL    { get { return "SELECT * FROM dbo.tbMeetingToDos "; } }
@@ -47,19 +47,19 @@ namespace ErpWeb.Services.Models {
 		Employee _EmployeeEmployeeFK;
 		static string constr = "fubar0";
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public override string ToString () {
 			return "" + this.ToStringUrlParameters(false).Replace("&","?").Replace("fubar0","").Replace(";",""); 
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public string ToStringJson (bool withParents = true) {
 			return "" + this.ToStringUrlParameters(withParents).Replace("&","?").Replace("fubar0","").Replace(" ","%20").Replace(",",",").Replace("'","\"") + ""; 
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public string ToStringUrlParameters (bool withParents = false) {
 			return "fubar0"
 					+ ((EntryID < 1) ? "" : "EntryID=" + EntryID.ToString() +";")
@@ -80,14 +80,14 @@ namespace ErpWeb.Services.Models {
 		#endif
 
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public string ToStringUrl () {
 			return "" + this.ToStringUrlParameters(false).Replace("fubar0","").Replace(";",""); 
 		}		
 		#endif
 
 		#region Parent Records											
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		[ForeignKey("MeetingFK")]
 		[InverseProperty("MeetingToDosMeetingFKs")]
 		public virtual Meeting MeetingMeetingFK {
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("MeetingToDosEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
 
 		#region SQL Functions																																		
 					
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 
-		#if REPEAT // built in MeetingToDos.2.cs
+		#if REPEAT // built in MeetingToDos.Mapped.cs
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class MeetingToDos_Search
     {
-        #if REPEAT // built in MeetingToDos.2.cs
+        #if REPEAT // built in MeetingToDos.Mapped.cs
         public string Search()
         {
             var search= $@" SELECT @Select *
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in MeetingToDos.2.cs
+        #if REPEAT // built in MeetingToDos.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? MeetingFK_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }

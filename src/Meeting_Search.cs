@@ -3,11 +3,11 @@ using System.Web.UI.WebControls;
 namespace ErpWeb.Services.Models {
 	public partial class Meeting_Search {
 
-		#if REPEAT // built in Meeting_Search.2.cs
+		#if REPEAT // built in Meeting_Search.Criteria.cs
 		private string _SysDataSP = "";
 		#endif
 
-		#if REPEAT // built in Meeting_Search.2.cs
+		#if REPEAT // built in Meeting_Search.Criteria.cs
 		public string Search() {
 			string t = SysDataSP + "dbo.sp_Meeting_SearchResults "
 			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))

@@ -17,7 +17,7 @@ using System.Net.NetworkInformation;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in MembershipCategoryType.2.cs
+    #if REPEAT // built in MembershipCategoryType.Mapped.cs
     [Table("tbMembershipCategoryType", Schema = "dbo")]
     #endif
     public partial class MembershipCategoryType
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         private long _SysRowVersion;
         private static String _SysData = "";
 
-        #if REPEAT // built in MembershipCategoryType.2.cs
+        #if REPEAT // built in MembershipCategoryType.Mapped.cs
         public String _ModelName => "MembershipCategoryType";
         public String _TableName => "tbMembershipCategoryType";
         public String _SelectSQL => $"SELECT * FROM tbMembershipCategoryType";
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in MembershipCategoryType.2.cs
+        #if REPEAT // built in MembershipCategoryType.Mapped.cs
         public virtual async Task<ICollection<MembershipCategory>> MembershipCategoryMembershipCategoryTypeFKs(string sqlFilter = "")
         {
             String sql = $"{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(sqlFilter)}" +
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in MembershipCategoryType.2.cs
+        #if REPEAT // built in MembershipCategoryType.Mapped.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) => $"SELECT * FROM fsMembershipCategoryType{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         public static String RowFirst(int id, String search = "") => $"SELECT * FROM fsMembershipCategoryType_RowFirst{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowLast(int id, String search = "") => $"SELECT * FROM fsMembershipCategoryType_RowLast{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "";
 
         // FK_tbMembershipCorporateBillingPayments_tbMembershipCorporateBilling
-        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
+        #if REPEAT // built in MembershipCorporateBillingPayments.Mapped.cs
         private MembershipCorporateBilling _MembershipCorporateBillingMembershipCorporateBillingFK = null;
         #endif
         [ForeignKey("MembershipCorporateBillingFK")]
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
 
         // FK_tbMembershipCorporateBillingPayments_tbBankAccount
-        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
+        #if REPEAT // built in MembershipCorporateBillingPayments.Mapped.cs
         private BankAccount _BankAccountBankAccountFK = null;
         #endif
         [ForeignKey("BankAccountFK")]
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
 
         // FK_tbMembershipCorporateBillingPayments_tbCurrency
-        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
+        #if REPEAT // built in MembershipCorporateBillingPayments.Mapped.cs
         private Currency _CurrencyCurrencyFK = null;
         #endif
         [ForeignKey("CurrencyFK")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in MembershipCorporateBillingPayments.2.cs
+        #if REPEAT // built in MembershipCorporateBillingPayments.Mapped.cs
         private Customer _CustomerPaidBy = null;
         #endif
         [ForeignKey("PaidBy")]

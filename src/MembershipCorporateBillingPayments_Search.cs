@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class MembershipCorporateBillingPayments_Search
     {
-        #if REPEAT // built in MembershipCorporateBillingPayments_Search.2.cs
+        #if REPEAT // built in MembershipCorporateBillingPayments_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? MembershipCorporateBillingFK_1 { get; set; }
         public DateTime? TransDate_1 { get; set; }

@@ -12,59 +12,59 @@ namespace ErpWeb.Services.Models
 	{	
 		#region Main columns
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public int? MembershipNoncorporateBillingFK_1 { get; set; }
 		public int? MembershipNoncorporateBillingFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public DateTime? TransDate_1 { get; set; }
 		public DateTime? TransDate_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public DateTime? ValueDate_1 { get; set; }
 		public DateTime? ValueDate_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public int? BankAccountFK_1 { get; set; }
 		public int? BankAccountFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public decimal? Amount_1 { get; set; }
 		public decimal? Amount_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public string PaymentRef_1 { get; set; }
 		public string PaymentRef_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public string ReceiptRef_1 { get; set; }
 		public string ReceiptRef_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public int? CurrencyFK_1 { get; set; }
 		public int? CurrencyFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		public int? PaidBy_1 { get; set; }
 		public int? PaidBy_2 { get; set; }
 		#endif
 
 		#endregion
 
-		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.2.cs
+		#if REPEAT // built in MembershipNoncorporateBillingPayments_Search.Criteria.cs
 		private string SysDataSP = "spSysData_MembershipNoncorporateBillingPayments";
 		#endif
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class MembershipNoncorporate_Search
     {
-        #if REPEAT // built in MembershipNoncorporate_Search.2.cs
+        #if REPEAT // built in MembershipNoncorporate_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? MemberNoncorporateFK_1 { get; set; }
         public int? AssociationFK_1 { get; set; }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         /// Search. Returns the SQL scripts. Use it on db.Database.SqlQuery 
         /// </summary>
         /// <returns></returns>
-        #if REPEAT // built in MembershipNoncorporate_Search.2.cs
+        #if REPEAT // built in MembershipNoncorporate_Search.Criteria.cs
         public string Search()
         {
             string s;

@@ -8,19 +8,19 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in MenuRole.2.cs
+	#if REPEAT // built in MenuRole.Mapped.cs
 	[Table("tbMenuRole", Schema = "dbo")]
 	#endif
 	public partial class MenuRole
 	{
 		#region Main columns
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public int EntryID { get; set; }
 		public string MenuRoleName { get; set; }
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int? UpdatedBy { get; set; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		// sys
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		#endif
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 		#region Collection Relationships
 
 		// ICollection
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public virtual async Task<ICollection<MenuAssign>> MenuAssignMenuRoleFKs(string sqlFilter = "")
 		{
 			return await Models.MenuAssign.FromSqlAsync($@"EXEC {SysDataSP} " +
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
 		#region Model properties
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		private static string SysDataSP = "spSysData_MenuRole";
 		#endif
 
@@ -66,35 +66,35 @@ namespace ErpWeb.Services.Models
 
 		#region SearchAll
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @ForceRowFK = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @LastRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @PreviousRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @NextRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

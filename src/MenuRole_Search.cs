@@ -8,17 +8,17 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 	public partial class MenuRole_Search
 	{	
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		public string MenuRoleName_1 { get; set; }
 		public string MenuRoleName_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in MenuRole.2.cs
+		#if REPEAT // built in MenuRole.Mapped.cs
 		private string SysDataSP = "spSysData_MenuRole";
 		#endif
 

@@ -109,18 +109,18 @@ namespace ErpWeb.Services.Models
         ///<summary>
         ///Constructor
         ///</summary>
-        #if REPEAT // built in MergeRequestNoncorporate_Search.2.cs
+        #if REPEAT // built in MergeRequestNoncorporate_Search.Criteria.cs
         public MergeRequestNoncorporate_Search() { }
         #endif
         #region 0.2. Database SysDataSP enabled to update the stored procedure name for all 
-        #if REPEAT // built in MergeRequestNoncorporate_Search.2.cs
+        #if REPEAT // built in MergeRequestNoncorporate_Search.Criteria.cs
         public string SysDataSP { private get { return W; } set { W = value; } }
         #endif
         ///<summary>
         ///Function: Search
         ///Purpose: to render all set search parameters into the stored procedure call
         ///</summary>
-        #if REPEAT // built in MergeRequestNoncorporate_Search.2.cs
+        #if REPEAT // built in MergeRequestNoncorporate_Search.Criteria.cs
         public string Search() => "EXEC " + SysDataSP + " '[#Search]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1.HasValue ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), Quotes: true)) : "") + (EntryID_2.HasValue ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), Quotes: true)) : "") + (OldNoncorporateFullName_1 != null ? (",@OldNoncorporateFullName_1=" + Utils.valNull(OldNoncorporateFullName_1, Quotes: false)) : "") + (NewNoncorporateFullName_1 != null ? (",@NewNoncorporateFullName_1=" + Utils.valNull(NewNoncorporateFullName_1, Quotes: false)) : "") + (OldEntryId_1.HasValue ? (",@OldEntryId_1=" + Utils.valNull(OldEntryId_1.ToString(), Quotes: true)) : "") + (OldEntryId_2.HasValue ? (",@OldEntryId_2=" + Utils.valNull(OldEntryId_2.ToString(), Quotes: true)) : "") + (NewEntryId_1.HasValue ? (",@NewEntryId_1=" + Utils.valNull(NewEntryId_1.ToString(), Quotes: true)) : "") + (NewEntryId_2.HasValue ? (",@NewEntryId_2=" + Utils.valNull(NewEntryId_2.ToString(), Quotes: true)) : "") + (ReasonForMerge_1 != null ? (",@ReasonForMerge_1=" + Utils.valNull(ReasonForMerge_1, Quotes: false)) : "") + (ReviewedBy_1.HasValue ? (",@ReviewedBy_1=" + Utils.valNull(ReviewedBy_1.ToString(), Quotes: true)) : "") + (ReviewedBy_2.HasValue ? (",@ReviewedBy_2=" + Utils.valNull(ReviewedBy_2.ToString(), Quotes: true)) : "") + (ReviewedOn_1.HasValue ? (",@ReviewedOn_1=" + Utils.valNull(Utils.ToDateString(ReviewedOn_1))) : "") + (ReviewedOn_2.HasValue ? (",@ReviewedOn_2=" + Utils.valNull(Utils.ToDateString(ReviewedOn_2))) : "") + (ApprovedBy_1.HasValue ? (",@ApprovedBy_1=" + Utils.valNull(ApprovedBy_1.ToString(), Quotes: true)) : "") + (ApprovedBy_2.HasValue ? (",@ApprovedBy_2=" + Utils.valNull(ApprovedBy_2.ToString(), Quotes: true)) : "") + (ApprovedOn_1.HasValue ? (",@ApprovedOn_1=" + Utils.valNull(Utils.ToDateString(ApprovedOn_1))) : "") + (ApprovedOn_2.HasValue ? (",@ApprovedOn_2=" + Utils.valNull(Utils.ToDateString(ApprovedOn_2))) : "") + (EmployeeQueriesFK_1.HasValue ? (",@EmployeeQueriesFK_1=" + Utils.valNull(EmployeeQueriesFK_1.ToString(), Quotes: true)) : "") + (EmployeeQueriesFK_2.HasValue ? (",@EmployeeQueriesFK_2=" + Utils.valNull(EmployeeQueriesFK_2.ToString(), Quotes: true)) : "");
         #endif
         #endregion 0.2.

@@ -6,12 +6,12 @@ namespace ErpWeb.Services.Models
 {
     public partial class MergeRequestOthers_Search
     {
-        #if REPEAT // built in MergeRequestOthers_Search.2.cs
+        #if REPEAT // built in MergeRequestOthers_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "prSelectMergeRequestOthersJSON";
         #endif
 
 
-        #if REPEAT // built in MergeRequestOthers_Search.2.cs
+        #if REPEAT // built in MergeRequestOthers_Search.Criteria.cs
         public string Search()
         {
             return "Exec "
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in MergeRequestOthers_Search.2.cs
+        #if REPEAT // built in MergeRequestOthers_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ObjectsFK_1 { get; set; }

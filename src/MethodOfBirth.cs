@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in MethodOfBirth.2.cs
+    #if REPEAT // built in MethodOfBirth.Mapped.cs
     [Table("tbMethodOfBirth", Schema = "dbo")]
     #endif
     public partial class MethodOfBirth
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -73,14 +73,14 @@ namespace ErpWeb.Services.Models
 
         #region Method
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", ",").Replace("=", ":").Replace("'", "");
         }
         #endif
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ",").Replace("=", ":").Replace("\\", "").Replace("C#", "String").Replace("Nothing", "null");
@@ -105,14 +105,14 @@ namespace ErpWeb.Services.Models
             return string.Concat(x);
         }
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("'", "");
         }
         #endif
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public async virtual Task<ICollection<Births>> BirthsMethodOfBirthFKs(string sqlFilter = "")
         {
             return await Births.SelectAsync(Births._SelectSQL + " inner join [tbMethodOfBirth] on [tbMethodOfBirth].[EntryID] = [tbBirths].[MethodOfBirthFK] where [tbMethodOfBirth].[EntryID] = " + EntryID.ToString() + " " + sqlFilter);
@@ -121,35 +121,35 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowFirstWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowLastWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowPreviousWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in MethodOfBirth.2.cs
+        #if REPEAT // built in MethodOfBirth.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowNextWhere=" + id.ToString(CultureInfo.InvariantCulture);

@@ -5,17 +5,17 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in MissingPersonReportAttachment.2.cs
+    #if REPEAT // built in MissingPersonReportAttachment.Mapped.cs
     [Table("tbMissingPersonReportAttachment", Schema = "dbo")]
     #endif
     public partial class MissingPersonReportAttachment
     {
         private static string sysDataSP = "spGridSearch_MissingPersonReportAttachment";
-        #if REPEAT // built in MissingPersonReportAttachment.2.cs
+        #if REPEAT // built in MissingPersonReportAttachment.Mapped.cs
         public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in MissingPersonReportAttachment.2.cs
+        #if REPEAT // built in MissingPersonReportAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int MissingPersonReportFK { get; set; }
         public string Filename { get; set; }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string FileContent { get; set; }
 
-        #if REPEAT // built in MissingPersonReportAttachment.2.cs
+        #if REPEAT // built in MissingPersonReportAttachment.Mapped.cs
         public string _ModelName { get { return "MissingPersonReportAttachment"; } }
         public string _TableName { get { return "tbMissingPersonReportAttachment"; } }
         public string _SelectSQL { get { return "[dbo].[spGridSearch_MissingPersonReportAttachment]"; } }

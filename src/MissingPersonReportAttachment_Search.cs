@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     {
         private string sysDataSP = "spGridSearch_MissingPersonReportAttachment";
 
-        #if REPEAT // built in MissingPersonReportAttachment_Search.2.cs
+        #if REPEAT // built in MissingPersonReportAttachment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? MissingPersonReportFK_1 { get; set; }

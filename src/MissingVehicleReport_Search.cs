@@ -43,14 +43,14 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _RecoveryDate_2;
 
-        #if REPEAT // built in MissingVehicleReport_Search.2.cs
+        #if REPEAT // built in MissingVehicleReport_Search.Criteria.cs
         private string _SysDataSP = "spMissingVehicleReport";
         #endif
 
         #endregion
         #region Supporting Members
 
-        #if REPEAT // built in MissingVehicleReport_Search.2.cs
+        #if REPEAT // built in MissingVehicleReport_Search.Criteria.cs
         public string Search()
         {
             return SysDataSP + " '*','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +

@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
 {
     #region Maintenance_Search
     public partial class Maintenance_Search {
-	    #if REPEAT // built in Maintenance_Search.2.cs
+	    #if REPEAT // built in Maintenance_Search.Fields.cs
 	    public Maintenance_Search(){}
 	    public string SysDataSP { set; private get; } = "dbo.Sys_Data";
 	    #endif
 	    #region Fields To Filter
 
-	    #if REPEAT // built in Maintenance_Search.2.cs
+	    #if REPEAT // built in Maintenance_Search.Fields.cs
 	    private int? _EntryID_1;
 	    private int? _EntryID_2;
 	    private int? _ChatUserFK_1;

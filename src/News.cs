@@ -168,7 +168,7 @@ public partial class News
     /// The strings used in the report.
     /// </returns>
 
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public override String ToString()
     {
         return ToStringUrlParameters().Replace("\r\n", "<br>").Replace("|", "&#124;").Replace("&", "");
@@ -182,7 +182,7 @@ public partial class News
     /// The strings used in the report.
     /// </returns>
 
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("\r\n", "<br>").Replace("|", "&#124;").Replace("&", "").Replace("\\\"", " cm ").Replace("\t", "    ").Replace("\\", @"\\");
@@ -196,7 +196,7 @@ public partial class News
     /// The strings used in the report.
     /// </returns>
 
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return "" + (EntryID >= 1 ? "EntryID=" + EntryID + "&" : "")
@@ -232,7 +232,7 @@ public partial class News
     /// <summary>
     /// Returns the name of the object instance. Assumes you have UrlParameters prepared
     /// </summary>
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters().Replace("&&", "").Replace("&", "");
@@ -247,7 +247,7 @@ public partial class News
     #region Getters
 
 
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     [ForeignKey("NewsMenuFK"), InverseProperty("NewsNewsMenuFKs")]
     public virtual NewsMenu NewsMenuNewsMenuFK
     {
@@ -258,7 +258,7 @@ public partial class News
     }
     #endif
 
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     [ForeignKey("NoncorporateFK"), InverseProperty("NewsNoncorporateFKs")]
     public virtual Noncorporate NoncorporateNoncorporateFK
     {
@@ -278,7 +278,7 @@ public partial class News
     /// <returns>
     /// Return collection reference of type NewsAttachment
     /// </returns>
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentNewsFKs(string sqlFilter = "")
     {
         return await DTO.SQLHelper.GetAll<NewsAttachment>(DTO.NewsAttachment_X($"SELECT * FROM tbNewsAttachment WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsAttachment>(" where 1=2");
@@ -293,7 +293,7 @@ public partial class News
     /// <returns>
     /// Return collection reference of type NewsComment
     /// </returns>
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public virtual async Task<ICollection<NewsComment>> NewsCommentNewsFKs(string sqlFilter = "")
     {
         return await DTO.SQLHelper.GetAll<NewsComment>(DTO.NewsComment_X($"SELECT * FROM tbNewsComment WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsComment>(" where 1=2");
@@ -308,7 +308,7 @@ public partial class News
     /// <returns>
     /// Return collection reference of type NewsGroup
     /// </returns>
-    #if REPEAT // built in News.2.cs
+    #if REPEAT // built in News.Mapped.cs
     public virtual async Task<ICollection<NewsGroup>> NewsGroupNewsFKs(string sqlFilter = "")
     {
         return await DTO.SQLHelper.GetAll<NewsGroup>(DTO.NewsGroup_X($"SELECT * FROM tbNewsGroup WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsGroup>(" where 1=2");

@@ -7,12 +7,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 
-#if REPEAT // built in NewsAttachment.2.cs
+#if REPEAT // built in NewsAttachment.Mapped.cs
 [Table("tbNewsAttachment", Schema="dbo")]
 #endif
 public partial class NewsAttachment
 {
-    #if REPEAT // built in NewsAttachment.2.cs
+    #if REPEAT // built in NewsAttachment.Mapped.cs
     private static string _SysDataSP = "dbo.sp";
     #endif
 
@@ -38,14 +38,14 @@ public partial class NewsAttachment
         }
     }
 
-    #if REPEAT // built in NewsAttachment.2.cs
+    #if REPEAT // built in NewsAttachment.Mapped.cs
     public override string ToString()
     {
         return ToStringUrlParameters(false).Replace("&", "").Replace("?", ";").Replace("=", "");
     }
     #endif
 
-    #if REPEAT // built in NewsAttachment.2.cs
+    #if REPEAT // built in NewsAttachment.Mapped.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("&", "").Replace("?", ";").Replace("{", "").Replace("=", ":").Replace("}", ",");
@@ -74,14 +74,14 @@ public partial class NewsAttachment
             + "";
     }
 
-    #if REPEAT // built in NewsAttachment.2.cs
+    #if REPEAT // built in NewsAttachment.Mapped.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
     }
     #endif
 
-    #if REPEAT // built in NewsAttachment.2.cs
+    #if REPEAT // built in NewsAttachment.Mapped.cs
     private News _NewsNewsFK;
     [ForeignKey("NewsFK"), InverseProperty("NewsAttachmentNewsFKs")]
     public virtual News NewsNewsFK
@@ -95,7 +95,7 @@ public partial class NewsAttachment
     }
     #endif
 
-    #if REPEAT // built in NewsAttachment.2.cs
+    #if REPEAT // built in NewsAttachment.Mapped.cs
     private NewsAttachmentType _NewsAttachmentTypeAttachmentType;
     [ForeignKey("AttachmentType"), InverseProperty("NewsAttachmentAttachmentTypes")]
     public virtual NewsAttachmentType NewsAttachmentTypeAttachmentType

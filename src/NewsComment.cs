@@ -11,21 +11,21 @@ using ErpWeb.Services.Models;
     
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in NewsComment.2.cs
+    #if REPEAT // built in NewsComment.Mapped.cs
     [Table("tbNewsComment", Schema = "dbo")]
     #endif
     public partial class NewsComment
     {    
         
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string _ModelName                    	            { get { return "NewsComment"; } }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string _TableName         			                { get { return "dbo.tbNewsComment"; } }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string _SelectSQL            	                    { get { return "SELECT * FROM dbo_NewsComment_ALL()"; } }
         #endif
 
@@ -76,26 +76,26 @@ namespace ErpWeb.Services.Models
 
         private News _NewsFK1;
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         private static string _SysDataSP = " Search_DB ";
         #endif
 
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&&", "&").Replace("&&", "");
         }
         #endif
       
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&&", "&").Replace("&EntryID", "{EntryID").Replace("&&", "&").Replace("&}", "}");
         }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("}", "").Replace("&&", "");
         }
@@ -144,31 +144,31 @@ namespace ErpWeb.Services.Models
         }
         
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @Action='NewsComment_ALL'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         #endif
         
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowFirst'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowLast'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowPrevious'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowNext'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
@@ -224,13 +224,13 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = " Search_DB ";
     
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public NewsComment_Search()
         {
         }
         #endif
         
-        #if REPEAT // built in NewsComment.2.cs
+        #if REPEAT // built in NewsComment.Mapped.cs
         public string Search() { return "EXEC " + SysDataSP + " @Action='NewsComment_Search'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ 

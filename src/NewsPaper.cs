@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models {
-  #if REPEAT // built in NewsPaper.2.cs
+  #if REPEAT // built in NewsPaper.Mapped.cs
   [Table("tbNewsPaper", Schema = "dbo")]
   #endif
   public partial class NewsPaper {
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models {
     #endregion
     #region public properties
 
-    #if REPEAT // built in NewsPaper.2.cs
+    #if REPEAT // built in NewsPaper.Mapped.cs
     public string _ModelName { get { return "NewsPaper"; } }
     public string _TableName { get { return "tbNewsPaper"; } }
     public string _SelectSQL { get { return "exec [dbo].[_DataIu-NewsPaper] @O=1, @P=-451"; } }
@@ -44,13 +44,13 @@ namespace ErpWeb.Services.Models {
     #region object model methods
 
 
-    #if REPEAT // built in NewsPaper.2.cs
+    #if REPEAT // built in NewsPaper.Mapped.cs
     public override string ToString() {
       return ToStringUrlParameters().Replace("ModelName=NewsPaper&", "").Replace("ID{key}=0", "ModelName=NewsPaper").Replace("{key}", "");
     }
     #endif
 
-    #if REPEAT // built in NewsPaper.2.cs
+    #if REPEAT // built in NewsPaper.Mapped.cs
     public string ToStringJson(bool withParents = true) {
       return ToStringUrlParameters(withParents).Replace("ModelName=NewsPaper&", "").Replace("ID{key}=0", "ModelName=NewsPaper").Replace("&", ",").Replace("ID{param}", "ID").Replace("%3f", "?");
     }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
         + "&";
     }
 
-    #if REPEAT // built in NewsPaper.2.cs
+    #if REPEAT // built in NewsPaper.Mapped.cs
     public string ToStringUrl() {
       return ToStringUrlParameters().Replace("ModelName=NewsPaper", "").Replace("&", "").Replace("{key}", "");
     }
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
     #endregion
     #region child collections
 
-    #if REPEAT // built in NewsPaper.2.cs
+    #if REPEAT // built in NewsPaper.Mapped.cs
     [InverseProperty("NewsPaperPublishers")]
     [ForeignKey("Publisher")]
     public virtual Corporate CorporatePublisher { 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models {
     public static string SysDataSP {
        private get { return _SysDataSP;} set { _SysDataSP = value;}
     }
-    #if REPEAT // built in NewsPaper.2.cs
+    #if REPEAT // built in NewsPaper.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     public static string RowFirst(int id, string search = "") { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=-2,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     public static string RowLast(int id, string search = "") { return "exec " + _SysDataSP + " @O=1" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=-3,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
 
-    #if REPEAT // built in NfcCard.3.cs
+    #if REPEAT // built in NfcCard.Mapped.cs
     [Table("tbNfcCard", Schema = "dbo")]
     #endif
     public partial class NfcCard
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         private CustomerPhone _customerPhone;
         private static string _sysDataSP = "dbo.sql_cri_data_select_html_sp";
 
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         public string _ModelName { get { return "NfcCard"; } }
         public string _TableName { get { return "tbNfcCard"; } }
         public string _SelectSQL { get { return " select * from dbo.vw_NfcCard "; } }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         // ------------------------------------------------------------------------
         // Help methods
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace("\n", " ").Replace("\"", "'").Replace("null", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\n", " ").Replace("\"", "'").Replace("null, ", "\"\", ").Replace(": null", ": \"\"").Replace(",null", ",\"\""); }
         #endif
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         + ""
         ;
         }
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("entryID=", "").Replace("&", "").Replace("null", "");
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// CustomerCustomerFK is a Declarative WORM property
         /// </summary> 
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         [ForeignKey("CustomerFK")]
         [InverseProperty("NfcCardCustomerFKs")]
         public virtual Customer CustomerCustomerFK
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// CurrencyCurrencyFK is a Declarative WORM property
         /// </summary> 
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("NfcCardCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// UserDeviceUserDeviceFK is a Declarative WORM property
         /// </summary> 
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         [ForeignKey("UserDeviceFK")]
         [InverseProperty("NfcCardUserDeviceFKs")]
         public virtual UserDevice UserDeviceUserDeviceFK
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// CustomerPhoneCustomerPhoneFK is a Declarative WORM property
         /// </summary> 
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         [ForeignKey("CustomerPhoneFK")]
         [InverseProperty("NfcCardCustomerPhoneFKs")]
         public virtual CustomerPhone CustomerPhoneCustomerPhoneFK
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                    + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                    + "";
         }
-        #if REPEAT // built in NfcCard.3.cs
+        #if REPEAT // built in NfcCard.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
-	#if REPEAT // built in Models.2.cs
+	#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 	[Table("tbNfcCardAttachment", Schema="dbo")]
 	#endif
 	public partial class NfcCardAttachment 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		//
 		//Foreign Keys
 		//
-		#if REPEAT // built in Models.2.cs
+		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 		private NfcCard _NfcCardNfcCardFK;
 		#endif
 		[ForeignKey("NfcCardFK"), InverseProperty("NfcCardAttachmentNfcCardFKs")]
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in Models.2.cs
+		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 		private NfcCardAttachmentType _NfcCardAttachmentTypeAttachmentType;
 		#endif
 		[ForeignKey("AttachmentType"), InverseProperty("NfcCardAttachmentAttachmentTypes")]
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 			get { return "tbNfcCardAttachment"; }
 		}
 
-		#if REPEAT // built in Models.2.cs
+		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 		public string _SelectSQL
 		{
 			get { return "SELECT EntryID, NfcCardFK, Filename, FileSize, MimeType, Notes, AttachmentType, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM tbNfcCardAttachment"; }
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 				.Replace("&", "\",\"")
 				.Replace("?", "\"");
 		}
-		#if REPEAT // built in Models.2.cs
+		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
 
     public partial class NfcCardAttachment_Search 
 	{
-		#if REPEAT // built in Models.2.cs
+		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 		public NfcCardAttachment_Search()
 		{
 		}
@@ -492,7 +492,7 @@ namespace ErpWeb.Services.Models
 
 
 		public string SysDataSP { private get; set; } = "pr_NfcCardAttachment_Search 'AND 1=1'";
-		#if REPEAT // built in Models.2.cs
+		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs
 		public string Search()
 		{
 			return SysDataSP + " "

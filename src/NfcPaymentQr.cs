@@ -6,13 +6,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in NfcPaymentQr.2.cs
+	#if REPEAT // built in NfcPaymentQr.Mapped.cs
 	[Table("tbNfcPaymentQr", Schema="dbo")]
 	#endif
 	public partial class NfcPaymentQr
 	{
 		//Constructors
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		public NfcPaymentQr()
 		{
 		}
@@ -21,15 +21,15 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		public string _ModelName { get{ return "NfcPaymentQr"; } }
 		#endif
 
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		public string _TableName	{ get{ return "tbNfcPaymentQr"; } }
 		#endif
 
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		public string _SelectSQL{ get{ return "SELECT * FROM [dbo].[vwNfcPaymentQr]"; } }
 		#endif
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		///		Returns the current object's properties in a url like parameter list, for example: Name=Value&Name2=Value2&Name3=Value3&...&NameN=ValueN
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
 
 		//FKs
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		private NfcCard _NfcCardPayingCardFK;
 		#endif
 		/// <summary>
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		/// Here null means no receiving card, unlike the paying side, which treats values below 1
 		/// as none.
 		/// </summary>
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		private NfcCard _NfcCardReceivingCardFK;
 		#endif
 		[ForeignKey(nameof(ReceivingCardFK))]
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		/// procedure named in all later ALL and Row* strings, including those built for other
 		/// requests.
 		/// </summary>
-		#if REPEAT // built in NfcPaymentQr.2.cs
+		#if REPEAT // built in NfcPaymentQr.Mapped.cs
 		static string _SysDataSP = "NfcPaymentQr_SL";
 		public static string SysDataSP {
 		private	get{ return _SysDataSP; }

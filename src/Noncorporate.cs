@@ -34,26 +34,26 @@ namespace ErpWeb.Services.Models
 
         private static string _sysDataKey = global::A.OTWB.B(507094);
 
-        #if REPEAT // built in Noncorporate.2.cs
+        #if REPEAT // built in Noncorporate.Mapped.cs
         public string _ModelName => global::A.OTWB.B(506487);
         #endif
 
-        #if REPEAT // built in Noncorporate.2.cs
+        #if REPEAT // built in Noncorporate.Mapped.cs
         public string _TableName => global::A.OTWB.B(506512);
         #endif
 
-        #if REPEAT // built in Noncorporate.2.cs
+        #if REPEAT // built in Noncorporate.Mapped.cs
         public string _SelectSQL => global::A.OTWB.B(506541);
         #endif
 
-        #if REPEAT // built in Noncorporate.2.cs
+        #if REPEAT // built in Noncorporate.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), "");
         }
         #endif
 
-        #if REPEAT // built in Noncorporate.2.cs
+        #if REPEAT // built in Noncorporate.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(3788), global::A.OTWB.B(11900)).Replace(global::A.OTWB.B(15067), global::A.OTWB.B(3604)).Replace(global::A.OTWB.B(15074), global::A.OTWB.B(15079));
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(obj);
         }
 
-        #if REPEAT // built in Noncorporate.2.cs
+        #if REPEAT // built in Noncorporate.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(global::A.OTWB.B(8419), "").Replace(global::A.OTWB.B(16224), "").Replace(global::A.OTWB.B(6461), "");

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Methods
-        #if REPEAT // built in NoncorporateAttachment_Search.2.cs
+        #if REPEAT // built in NoncorporateAttachment_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + @".Noncorporateattachment_Select @pSessionID="   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)

@@ -13,18 +13,18 @@ using System.Web.Security;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
+    #if REPEAT // built in NoncorporateIdentificationAttachment.Mapped.cs
     [Table("tbNoncorporateIdentificationAttachment", Schema = "dbo")]
     #endif
     public partial class NoncorporateIdentificationAttachment
     {
-        #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
+        #if REPEAT // built in NoncorporateIdentificationAttachment.Mapped.cs
         private NoncorporateIdentification _NoncorporateIdentificationNoncorporateIdentificationFK;
         private NoncorporateIdentificationAttachmentType _NoncorporateIdentificationAttachmentTypeAttachmentType;
         private static string SysDataSP = A.OTWB.B(509156);
         #endif
 
-        #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
+        #if REPEAT // built in NoncorporateIdentificationAttachment.Mapped.cs
         public string _ModelName { get { return A.OTWB.B(508650); } }
         public string _TableName { get { return A.OTWB.B(508723); } }
         public string _SelectSQL { get { return A.OTWB.B(508800); } }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in NoncorporateIdentificationAttachment.2.cs
+        #if REPEAT // built in NoncorporateIdentificationAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture); }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
    {
       private string procedurePrefix = "";
 
-      #if REPEAT // built in NoncorporateIdentification_Search.2.cs
+      #if REPEAT // built in NoncorporateIdentification_Search.Criteria.cs
       public NoncorporateIdentification_Search()
       {
       }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
          return sql;
       }
 
-      #if REPEAT // built in NoncorporateIdentification_Search.2.cs
+      #if REPEAT // built in NoncorporateIdentification_Search.Criteria.cs
       public int? EntryID_1 { get; set; }
       public int? EntryID_2 { get; set; }
       public int? NoncorporateFK_1 { get; set; }

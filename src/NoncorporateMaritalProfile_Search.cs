@@ -38,75 +38,75 @@ namespace ErpWeb.Services.Models
 		}
 		#region Attributes
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? NoncorporateFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? NoncorporateFK_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? MaritalStatusFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? MaritalStatusFK_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public DateTime? EffectiveDate_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public DateTime? EffectiveDate_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public string Notes_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public string Notes_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? SpouseFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? SpouseFK_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? ChangeOfNameFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? ChangeOfNameFK_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? WeddingFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? WeddingFK_2 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? DivorceFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in NoncorporateMaritalProfile_Search.2.cs
+		#if REPEAT // built in NoncorporateMaritalProfile_Search.Criteria.cs
 		public int? DivorceFK_2 { get; set; }
 		#endif
 		

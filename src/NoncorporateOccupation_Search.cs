@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class NoncorporateOccupation_Search
     {
-        #if REPEAT // built in NoncorporateOccupation_Search.2.cs
+        #if REPEAT // built in NoncorporateOccupation_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NoncorporateFK_1 { get; set; }
@@ -26,11 +26,11 @@ namespace ErpWeb.Services.Models
 
         private string sysDataSP = "[dbo].[uspFetchNoncorporateOccupation]";
 
-        #if REPEAT // built in NoncorporateOccupation_Search.2.cs
+        #if REPEAT // built in NoncorporateOccupation_Search.Criteria.cs
         public String SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in NoncorporateOccupation_Search.2.cs
+        #if REPEAT // built in NoncorporateOccupation_Search.Criteria.cs
         public string Search() => $@"EXEC { SysDataSP } @SessionUserFK = { Utils.GetSessionValue<int>(Sessions.UserEntryID) }, @SessionID = { Utils.GetSessionValue<int>(Sessions.SessionID, 0) }" +
                                   (EntryID_1.HasValue ? $", @EntryID_1 = { Utils.valNull(EntryID_1.ToString(), true) }" : "") +
                                   (EntryID_2.HasValue ? $", @EntryID_2 = { Utils.valNull(EntryID_2.ToString(), true) }" : "") +

@@ -8,12 +8,12 @@ using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+    #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
     [Table("tbNoncorporatePassportAttachment", Schema = "dbo")]
     #endif
     public partial class NoncorporatePassportAttachment
     {
-        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+        #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
         public NoncorporatePassportAttachment() { }
         private static string _SysDataSP = OTWB.B(925100);
         public string _ModelName { get { return OTWB.B(924599); } }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+        #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false)
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+        #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+        #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return OTWB.B(8419) + (EntryID < 1 ? OTWB.B(15109) : OTWB.B(15084) + EntryID.ToString() + OTWB.B(6461))
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+        #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
     public partial class NoncorporatePassportAttachment_Search
     {
-        #if REPEAT // built in NoncorporatePassportAttachment.2.cs
+        #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs
         public NoncorporatePassportAttachment_Search() { }
         private string _SysDataSP = OTWB.B(925100);
         #endif

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     using static Common;
 
 
-    #if REPEAT // built in _3_Feed_3-Basic-Nonstaff.cs
+    #if REPEAT // built in NoncorporateType.Navigation.cs
     [Table("tbNoncorporateType", Schema = "dbo")]
     #endif
     public partial class NoncorporateType
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbNoncorporateType"; } }
         public string _SelectSQL { get { return "select * from dbo.viwNoncorporateType"; } }
 
-        #if REPEAT // built in _3_Feed_3-Basic-Nonstaff.cs
+        #if REPEAT // built in NoncorporateType.Navigation.cs
         private Models.NoncorporateType _NoncorporateTypeParentFK; [InverseProperty("NoncorporateTypeParentFKs")] [ForeignKey("ParentFK")]     public virtual Models.NoncorporateType NoncorporateTypeParentFK   { get { return _ParentFK     == null ? null : _NoncorporateTypeParentFK  = _NoncorporateTypeParentFK  ?? DTO.NoncorporateType_X( "  " + _SelectSQL + " where EntryID = " + _ParentFK.ToString()).FirstOrDefault() ; } }
         private Models.Employee _EmployeeAcctOfficer; [InverseProperty("NoncorporateTypeAcctOfficers")] [ForeignKey("AcctOfficer")]           public virtual Models.Employee EmployeeAcctOfficer                { get { return _AcctOfficer   == null ? null : _EmployeeAcctOfficer       = _EmployeeAcctOfficer       ?? DTO.Employee_X("  " + Employee._SelectSQL + " where EntryID = " + _AcctOfficer.ToString()).FirstOrDefault(); } }
         #endif

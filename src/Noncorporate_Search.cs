@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Noncorporate_Search
     {
-        #if REPEAT // built in Noncorporate_Search.2.cs
+        #if REPEAT // built in Noncorporate_Search.Criteria.cs
         private string SysDataSP = "Noncorporate_SEARCH";
         #endif
 

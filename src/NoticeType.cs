@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in _3_Feed_3-Basic-Notice.cs
+    #if REPEAT // built in NoticeType.Fields.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbNoticeType", Schema="dbo")]
     #endif
     public partial class NoticeType

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class Notification_Search
     {
-        #if REPEAT // built in Notification_Search.2.cs
+        #if REPEAT // built in Notification_Search.Criteria.cs
         string _SysDataSP = $@"{{# data sp #}}";
         #endif
 

@@ -10,12 +10,12 @@ namespace ErpWeb.Services.Models
 	using ErpWeb.Services.MyCode;
 	using System.Globalization;
     
-    #if REPEAT // built in Models.9.cs
+    #if REPEAT // built in EtcCard_Search-NqrApplication.cs
     [Table("tbNqrApplication", Schema = "dbo")]
     #endif
     public partial class NqrApplication
     {
-        #if REPEAT // built in Models.9.cs
+        #if REPEAT // built in EtcCard_Search-NqrApplication.cs
         public NqrApplication()
         {
 		}
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef {get;set;}
         
-        #if REPEAT // built in Models.9.cs
+        #if REPEAT // built in EtcCard_Search-NqrApplication.cs
         public string _ModelName{get{return "dbo.NqrApplication";}}
         public string _TableName{get{return "dbo.tbNqrApplication";}}
         public string _SelectSQL{get{return "SELECT * FROM tbNqrApplication";}}
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string st = ToStringUrlParameters().Replace("?", "").Replace("=", ":").Replace("DateTime:", "");
             return st;
         }
-        #if REPEAT // built in Models.9.cs
+        #if REPEAT // built in EtcCard_Search-NqrApplication.cs
         public string ToStringJson(bool withParents = true)
         {
             string st = ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":").Replace("DateTime:", "").Replace("{", "").Replace("}", "");
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             }
 	    }
 	
-        #if REPEAT // built in Models.9.cs
+        #if REPEAT // built in EtcCard_Search-NqrApplication.cs
         private static string _SysDataSP = "NqrApplication_CRUD";
         public static string SysDataSP
         {
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "CustomerFK_1")]
         public int? CustomerFK_2 { get; set; }
 
-        #if REPEAT // built in Models.9.cs
+        #if REPEAT // built in EtcCard_Search-NqrApplication.cs
         private string _SysDataSP = "NqrApplication_CRUD";
         public string SysDataSP
         {

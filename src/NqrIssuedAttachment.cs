@@ -7,12 +7,12 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in NqrIssuedAttachment.2.cs
+    #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
     [Table("tbNqrIssuedAttachment", Schema = "dbo")]
     #endif
     public partial class NqrIssuedAttachment
     {
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int NqrIssuedFK { get; set; }
         public string Filename { get; set; }
@@ -29,12 +29,12 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         private NqrIssued _NqrIssuedNqrIssuedFK;
         private NqrIssuedAttachmentType _NqrIssuedAttachmentTypeAttachmentType;
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public string _ModelName
         {
             get
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public string _TableName
         {
             get
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -64,14 +64,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().ToString().Replace("\"", "'").Replace("@", "").Replace("{", "");
         }
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("@", "").Replace("{", "").Replace(":", ":\"").Replace(",", "\",");
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             return val;
         }
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().ToString().Replace("@", "").Replace("}", "").Replace("{", "");
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in NqrIssuedAttachment.2.cs
+        #if REPEAT // built in NqrIssuedAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "dbo.pErpDataService";
         #endif
 

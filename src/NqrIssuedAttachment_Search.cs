@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class NqrIssuedAttachment_Search
     {
-        #if REPEAT // built in NqrIssuedAttachment_Search.2.cs
+        #if REPEAT // built in NqrIssuedAttachment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NqrIssuedFK_1 { get; set; }
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
         #endif
 
-        #if REPEAT // built in NqrIssuedAttachment_Search.2.cs
+        #if REPEAT // built in NqrIssuedAttachment_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.pErpDataService";
         #endif
 

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class NqrIssued_Search
     {
-        #if REPEAT // built in NqrIssued_Search.2.cs
+        #if REPEAT // built in NqrIssued_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? NqrApplicationFK_1 { get; set; }
@@ -35,12 +35,12 @@ namespace ErpWeb.Services.Models
         public int? BankNameFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in NqrIssued_Search.2.cs
+        #if REPEAT // built in NqrIssued_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.pErpDataService";
         #endif
 
 
-        #if REPEAT // built in NqrIssued_Search.2.cs
+        #if REPEAT // built in NqrIssued_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP

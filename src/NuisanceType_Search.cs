@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in NuisanceType_Search.2.cs
+        #if REPEAT // built in NuisanceType_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string NuisanceTypeName_1 { get; set; }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public int? PostingChartFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in NuisanceType_Search.2.cs
+        #if REPEAT // built in NuisanceType_Search.Criteria.cs
         private string SysDataSP = "SP_NuisanceType_Search";
         #endif
     }

@@ -8,14 +8,14 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in ObjectMenu.2.cs
+	#if REPEAT // built in ObjectMenu.Mapped.cs
 	[Table("tbObjectMenu", Schema = "dbo")]
 	#endif
 	public partial class ObjectMenu
 	{
 
       
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         public string _ModelName => "ObjectMenu"; 
         public string _TableName => "tbObjectMenu"; 
         public string _SelectSQL => "Select ObjectMenu.* FROM tbObjectMenu as ObjectMenu" +
@@ -24,14 +24,14 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         public override string ToString() // JSON format
         {
             return ToStringUrlParameters().Replace("\":\"", "\":").Replace("\",\"", ",\"").Replace("\"}", "}");
         }
         #endif
 
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         public string ToStringJson(bool withParents = true)  
         {
             return 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
 
         #region For EF, the One of many models -> List of dependent child models
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         public virtual async Task<ICollection<DashboardProcedures>> DashboardProceduresObjectMenuFKs(string sqlFilter = "")
         {
              List<DashboardProcedures> _DashboardProceduresObjectMenuFKs = DTO.DashboardProcedures_X("SELECT DashboardProcedures.* FROM tbDashboardProcedures as DashboardProcedures WHERE ObjectMenuFK = \"" + EntryID + "\"" + sqlFilter);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         #region For EF, the One parent models
 
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         public int EntryID { get; set; } // Primary key
         public int ObjectsFK { get; set; }
         public string MenuName { get; set; }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         private Objects _ObjectsObjectsFK;
         #endif
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
                 }
             }
         }
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         private Category _CategoryCategoryFK;
         #endif
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
         #region SSP METHODS _ static calls  
 
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)                        => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +                           " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "")                                              => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "")                                               => "Select " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
   
         #endregion SSP METHODS _ STATIC CALLS  
 
-        #if REPEAT // built in ObjectMenu.2.cs
+        #if REPEAT // built in ObjectMenu.Mapped.cs
         private static string SysDataSP = "SP_ObjectMenu";
         #endif
 

@@ -138,13 +138,13 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SqlAction_1 field
-        #if REPEAT // built in ObjectMenu_Search.2.cs
+        #if REPEAT // built in ObjectMenu_Search.Criteria.cs
         private string _sqlAction_1;
         #endif
         #endregion
 
         #region SqlAction_2 field
-        #if REPEAT // built in ObjectMenu_Search.2.cs
+        #if REPEAT // built in ObjectMenu_Search.Criteria.cs
         private string _sqlAction_2;
         #endif
         #endregion
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Search
-        #if REPEAT // built in ObjectMenu_Search.2.cs
+        #if REPEAT // built in ObjectMenu_Search.Criteria.cs
         public string Search()
         {
             return SysDataSP

@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 using System.Net.Http;
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in Objects.2.cs
+#if REPEAT // built in Objects.Mapped.cs
 [Table("tbObjects", Schema = "dbo")]
 #endif
 public partial class Objects
@@ -19,7 +19,7 @@ public partial class Objects
 		/// These names feed generic code that works from the model and table names. They must match
 		/// the Table attribute on the class.
 		/// </summary>
-		#if REPEAT // built in Objects.2.cs
+		#if REPEAT // built in Objects.Mapped.cs
 		public string _ModelName { get { return "Objects"; } }
 		public string _TableName { get { return "tbObjects"; } }
 		public string _SelectSQL { get { return "Select * from tbObjects"; } } 

@@ -12,13 +12,13 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     //Ref: Occupation /////////////////////////////////
-    #if REPEAT // built in Occupation.2.cs
+    #if REPEAT // built in Occupation.Mapped.cs
     [Table("tbOccupation", Schema = "dbo")]
     #endif
     public partial class Occupation
     {
         #region Properties
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public int EntryID { get; set; }
         public string OccupationName { get; set; }
         public int? CreatedBy { get; set; }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
         #region NavigationProperties
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public virtual async Task<ICollection<NoncorporateOccupation>> NoncorporateOccupationOccupationFKs(string sqlFilter = "") => await DTO.NoncorporateOccupation_X($@"SELECT * FROM tbNoncorporateOccupation WHERE [OccupationFK] = {EntryID}" + sqlFilter);
         #endif
         #endregion
@@ -40,13 +40,13 @@ namespace ErpWeb.Services.Models
         #region Persistance
 
         private static string sysDataSP = "[dbo].[uspFetchOccupation]";
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public String _ModelName { get { return "Occupation"; } }
         public String _TableName => $@"[dbo].[tbOccupation]";
         public String _SelectSQL => $@"Select * from " + _TableName;
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $@"exec " + SysDataSP + $@" @SessionUserFK = "
                     + Utils.GetSessionValue<int>(Sessions.UserEntryID) + $@", @SessionID = " + Utils.GetSessionValue<int>(Sessions.SessionID) + $@","
                     + $@"@Search = " + (Utils.valNull(search)) + $@","
@@ -54,28 +54,28 @@ namespace ErpWeb.Services.Models
                     + $@"@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public static string RowFirst(int id, string search = "") => $@"exec " + SysDataSP + $@" @SessionUserFK = "
                     + Utils.GetSessionValue<int>(Sessions.UserEntryID) + $@", @SessionID = " + Utils.GetSessionValue<int>(Sessions.SessionID) + $@","
                     + $@"@Search = " + (Utils.valNull(search)) + $@","
                     + $@"@PageFirstEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public static string RowLast(int id, string search = "") => $@"exec " + SysDataSP + $@" @SessionUserFK = "
                     + Utils.GetSessionValue<int>(Sessions.UserEntryID) + $@", @SessionID = " + Utils.GetSessionValue<int>(Sessions.SessionID) + $@","
                     + $@"@Search = " + (Utils.valNull(search)) + $@","
                     + $@"@PageLastEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public static string RowPrevious(int id, string search = "") => $@"exec " + SysDataSP + $@" @SessionUserFK = "
                     + Utils.GetSessionValue<int>(Sessions.UserEntryID) + $@", @SessionID = " + Utils.GetSessionValue<int>(Sessions.SessionID) + $@","
                     + $@"@Search = " + (Utils.valNull(search)) + $@","
                     + $@"@PagePreviousEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public static string RowNext(int id, string search = "") => $@"exec " + SysDataSP + $@" @SessionUserFK = "
                     + Utils.GetSessionValue<int>(Sessions.UserEntryID) + $@", @SessionID = " + Utils.GetSessionValue<int>(Sessions.SessionID) + $@","
                     + $@"@Search = " + (Utils.valNull(search)) + $@","
@@ -87,15 +87,15 @@ namespace ErpWeb.Services.Models
 
         #region ToString
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public override string ToString() => ToStringUrlParameters().Replace("\"", @"").Replace("?", @"&").Replace("'", @"");
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("\"", @"").Replace("?", @"&").Replace("{iReF}", "child").Replace("child0&", "").Replace(@": &", @": null");
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
                 => "?"
                 + (EntryID >= 1 ? $"EntryID={EntryID}&" : $"EntryID=null&")
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 + $"&{{iReF}}iReF={{iReF}}";
         #endif
 
-        #if REPEAT // built in Occupation.2.cs
+        #if REPEAT // built in Occupation.Mapped.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("{iReF}", "").Replace("&", "");
         #endif
         #endregion ToString

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Callers can set this but not read it back. Only Search() reads it.
         /// </summary>
-        #if REPEAT // built in OnlineJobItem_Search.2.cs
+        #if REPEAT // built in OnlineJobItem_Search.Criteria.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
         #endif
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         /// SessionID and EntryID_1. Session values are read at call time, so each call reflects the
         /// current session.
         /// </summary>
-        #if REPEAT // built in OnlineJobItem_Search.2.cs
+        #if REPEAT // built in OnlineJobItem_Search.Criteria.cs
         public string Search()
         {
             return "{\"Search\": \"" + SysDataSP + "\"" +
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in OnlineJobItem_Search.2.cs
+        #if REPEAT // built in OnlineJobItem_Search.Criteria.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> OnlineJobFK_1 { get; set; }

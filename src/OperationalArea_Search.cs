@@ -5,24 +5,24 @@ namespace ErpWeb.Services.Models
     public partial class OperationalArea_Search
     {
 
-        #if REPEAT // built in OperationalArea_Search.2.cs
+        #if REPEAT // built in OperationalArea_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in OperationalArea_Search.2.cs
+        #if REPEAT // built in OperationalArea_Search.Criteria.cs
         public string OperationalAreaName_1 { get; set; }
         #endif
 
-        #if REPEAT // built in OperationalArea_Search.2.cs
+        #if REPEAT // built in OperationalArea_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in OperationalArea_Search.2.cs
+        #if REPEAT // built in OperationalArea_Search.Criteria.cs
         public string OperationalAreaName_2 { get; set; }
         #endif
         
         private string _SPName = "sp00_OperationalAreaAction";
-        #if REPEAT // built in OperationalArea_Search.2.cs
+        #if REPEAT // built in OperationalArea_Search.Criteria.cs
         public string SysDataSP { private get { return _SPName; } set { _SPName = value; } }
         #endif
         public string Search()

@@ -8,14 +8,14 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in OtherExpense.2.cs
+	#if REPEAT // built in OtherExpense.Mapped.cs
 	[Table("tbOtherExpense", Schema = "dbo")]
 	#endif
 	public partial class OtherExpense
 	{
 		#region ===============================================================  COLUMNS
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		private GLTrans? _GLTransGLTransFK;
 		private Currency? _CurrencyCurrencyFK;
 		private Employee? _EmployeeEmployeeFK;
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		private Job? _JobJobFK;
 		#endif
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		[ForeignKeyAttribute("GLTransFK")]
 		[InverseProperty("OtherExpenseGLTransFKs")]
 		public virtual GLTrans GLTransGLTransFK
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		[ForeignKeyAttribute("CurrencyFK")]
 		[InverseProperty("OtherExpenseCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		[ForeignKeyAttribute("EmployeeFK")]
 		[InverseProperty("OtherExpenseEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		[ForeignKeyAttribute("SupplierFK")]
 		[InverseProperty("OtherExpenseSupplierFKs")]
 		public virtual Customer CustomerSupplierFK
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		[ForeignKeyAttribute("JobFK")]
 		[InverseProperty("OtherExpenseJobFKs")]
 		public virtual Job JobJobFK
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		public string _ModelName => "OtherExpense";
 		public string _TableName => "tbOtherExpense";
 		public string _SelectSQL => $"";
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
 		#region  =========================================== SELECT came from table's StoreProcedures
 
-		#if REPEAT // built in OtherExpense.2.cs
+		#if REPEAT // built in OtherExpense.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"addsys.{SysDataSP} @p0, @p1 `userEntryID`:`{GetSessionValue(Sessions.UserEntryID)}`, `userSessionID`:`{GetSessionValue(Sessions.SessionID)}`, `search`:`{valNull(search)}`, `pageNo`:`{pageNo.ToString(CultureInfo.InvariantCulture)}`, `pageSize`:`{pageSize.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowFirst(int id, string search = "") => $"addsys.{SysDataSP} @p0, @p1 `userEntryID`:`{GetSessionValue(Sessions.UserEntryID)}`, `userSessionID`:`{GetSessionValue(Sessions.SessionID)}`, `search`:`{valNull(search)}`, `EntryFirst`:`{id.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowLast(int id, string search = "") => $"addsys.{SysDataSP} @p0, @p1 `userEntryID`:`{GetSessionValue(Sessions.UserEntryID)}`, `userSessionID`:`{GetSessionValue(Sessions.SessionID)}`, `search`:`{valNull(search)}`, `EntryLast`:`{id.ToString(CultureInfo.InvariantCulture)}";

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
     }
     **/
 
-    #if REPEAT // built in ParkingLocation.2.cs
+    #if REPEAT // built in ParkingLocation.Mapped.cs
     [Table("tbParkingLocation", Schema="dbo")]
     #endif
     public partial class ParkingLocation
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public int AddressLocationFK { get; set; }
         #endif
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public int ParkingCapacity { get; set; }
         #endif
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public bool IsToiletAvailable { get; set; }
         #endif
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public bool IsRestaurantAvailable { get; set; }
         #endif
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public bool IsShoppingAvailable { get; set; }
         #endif
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public bool IsFuelStation { get; set; }
         #endif
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"date\"}"
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public DateTime? ClosingDate { get; set; }
         #endif
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"time\"}"
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public DateTime? ClosingTime { get; set; }
         #endif
 
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"datetime\"}"
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
 
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
             "_Properties": "{\"Format\":\"datetime\"}"
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         [JsonIgnore]
         public long SysRowVersion { get; set; }
         #endif
@@ -385,7 +385,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
@@ -514,7 +514,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingAttendant>> ParkingAttendantParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingAttendant_X(ParkingAttendant.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingLocationAttachment>> ParkingLocationAttachmentParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingLocationAttachment_X(ParkingLocationAttachment.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -564,7 +564,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingLocationOwner_X(ParkingLocationOwner.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -589,7 +589,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingLocationSplit>> ParkingLocationSplitParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingLocationSplit_X(ParkingLocationSplit.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -614,7 +614,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingReservation>> ParkingReservationParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingReservation_X(ParkingReservation.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -639,7 +639,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoverageParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.ParkingZoneCoverage_X(ParkingZoneCoverage.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -664,7 +664,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.VehicleParking_X(VehicleParking.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
@@ -689,7 +689,7 @@ namespace ErpWeb.Services.Models
             "_Properties": ""
         }
         **/
-        #if REPEAT // built in ParkingLocation.2.cs
+        #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateParkingLocationFKs(string sqlFilter = "")
         {
             return await DTO.VehicleParkingRate_X(VehicleParkingRate.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));

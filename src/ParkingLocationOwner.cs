@@ -7,12 +7,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in ParkingLocationOwner.2.cs
+	#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 	[Table("tbParkingLocationOwner", Schema="dbo")]
 	#endif
 	public partial class ParkingLocationOwner
 	{
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public int EntryID { get; set; }
 		public int ParkingLocationFK { get; set; }
 		public int OwnerManager { get; set; }
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
 		private Customer _CustomerOwnerManager;
 
 		private static string _quotename = "[ParkingLocationOwner]";
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public string _ModelName { get { return "ParkingLocationOwner"; } }
 		public string _TableName { get { return "[dbo].[tbParkingLocationOwner]"; } }
 public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationOwner]"; }}
 		#endif
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "}").Replace("}],", "");
@@ -54,7 +54,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 					.Replace("=", ":");
 		}
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			 return "{"
@@ -73,7 +73,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(withParents: false).Replace("[{", "").Replace("}],", "").Replace("}]", "").Replace("{", "").Replace("}", "");
@@ -105,35 +105,35 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		}
 
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -143,7 +143,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 
 	public partial class ParkingLocationOwner_Search
 	{
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? ParkingLocationFK_1 { get; set; }
@@ -158,7 +158,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 
 		private string _quotename = "ParkingLocationOwner_Search";
 
-		#if REPEAT // built in ParkingLocationOwner.2.cs
+		#if REPEAT // built in ParkingLocationOwner.Mapped.cs
 		public string Search()
 		{
 			return 			"EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))

@@ -6,12 +6,12 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ParkingLocationSplit.2.cs
+    #if REPEAT // built in ParkingLocationSplit.Mapped.cs
     [Table("tbParkingLocationSplit", Schema = "dbo")]
     #endif
     public partial class ParkingLocationSplit
     {
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public ParkingLocationSplit()
         {
         }
@@ -40,21 +40,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 						
-		#if REPEAT // built in ParkingLocationSplit.2.cs
+		#if REPEAT // built in ParkingLocationSplit.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("{", "[").Replace("}", "]").Replace(";", "");
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit.2.cs
+		#if REPEAT // built in ParkingLocationSplit.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("{", "[").Replace("}", "]").Replace("\"]", "\"").Replace("[\"", "\"").Replace("@strt", "\"");
 		}
 		#endif
 						
-		#if REPEAT // built in ParkingLocationSplit.2.cs
+		#if REPEAT // built in ParkingLocationSplit.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{"
@@ -78,14 +78,14 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 						
-		#if REPEAT // built in ParkingLocationSplit.2.cs
+		#if REPEAT // built in ParkingLocationSplit.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", "");					
 		}
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit.2.cs
+		#if REPEAT // built in ParkingLocationSplit.Mapped.cs
 		[InverseProperty("ParkingLocationSplitParkingLocationFKs")]
 		[ForeignKey("ParkingLocationFK")]
 		public virtual ParkingLocation ParkingLocationParkingLocationFK
@@ -98,39 +98,39 @@ namespace ErpWeb.Services.Models
 		#endif
 		private ParkingLocation _ParkingLocationParkingLocationFK;
 
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public static string SysDataSP { private get; set; } = "";
         #endif
 
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public static string ALL(String search = "", int pageNo = 1,  int pageSize = 25)
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ALL @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public static string RowFirst(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_FIRST @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public static string RowLast(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_LAST @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public static string RowPrevious(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_PREVIOUS @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in ParkingLocationSplit.2.cs
+        #if REPEAT // built in ParkingLocationSplit.Mapped.cs
         public static string RowNext(int id, String search = "")
         {
 			return  "exec "+ SysDataSP + "Pag_ParkingLocationSplit_ROW_NEXT @UserLogged = " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", @Search = N"+Utils.valNull(search)+", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -9,71 +9,71 @@ namespace ErpWeb.Services.Models
 {
     public partial class ParkingLocationSplit_Search
     {
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public int? EntryID_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public int? EntryID_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public int? ParkingLocationFK_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public int? ParkingLocationFK_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentAttendant_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentAttendant_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentOwner_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentOwner_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentPlatform_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentPlatform_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentOthers_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public decimal? PercentOthers_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public DateTime? StartDate_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public DateTime? StartDate_2 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public DateTime? EndDate_1 {set; get; }
 		#endif
 
-		#if REPEAT // built in ParkingLocationSplit_Search.2.cs
+		#if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
 		public DateTime? EndDate_2 {set; get; }
 		#endif
 
-        #if REPEAT // built in ParkingLocationSplit_Search.2.cs
+        #if REPEAT // built in ParkingLocationSplit_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "";
         #endif
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class PayGradeAmount_Search
 	{
-		#if REPEAT // built in PayGradeAmount_Search.2.cs
+		#if REPEAT // built in PayGradeAmount_Search.Criteria.cs
 		public string Search()
 		{
 			string S = "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'";

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         private static string _DboSchema = @"dbo";
 
-        #if REPEAT // built in PayGradeEmployee.2.cs
+        #if REPEAT // built in PayGradeEmployee.Mapped.cs
         public int EntryID { get; set; }
         public int EmployeeFK { get; set; }
         public int PayGradeFK { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
-        #if REPEAT // built in PayGradeEmployee.2.cs
+        #if REPEAT // built in PayGradeEmployee.Mapped.cs
         public int? PayItemFK { get; set; }
         public int? EmployeePromotionsFK { get; set; }
         #endif
@@ -192,7 +192,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
 
     public partial class PayGradeEmployee_Search
     {
-        #if REPEAT // built in PayGradeEmployee.2.cs
+        #if REPEAT // built in PayGradeEmployee.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_1 { get; set; }
@@ -211,7 +211,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
         public int? EmployeePromotionsFK_2 { get; set; }
         #endif
         private string _DboSchema = @"dbo";
-        #if REPEAT // built in PayGradeEmployee.2.cs
+        #if REPEAT // built in PayGradeEmployee.Mapped.cs
         public string Search()
         {
             return

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class PayGradeEntitlementUtilised_Search
     {
-        #if REPEAT // built in PayGradeEntitlementUtilised_Search.2.cs
+        #if REPEAT // built in PayGradeEntitlementUtilised_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PayGradeEntitlementFK_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         #endif
         private string modelName ="PayGradeEntitlementUtilised";
 
-        #if REPEAT // built in PayGradeEntitlementUtilised_Search.2.cs
+        #if REPEAT // built in PayGradeEntitlementUtilised_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Search'" +

@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
 
-	#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+	#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 	[Table("tbPayHistoryPreviousYearsArrears", Schema = "dbo")]
 	#endif
 	public partial class PayHistoryPreviousYearsArrears
@@ -65,56 +65,56 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// EmployeeEmployeeFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private Employee _EmployeeEmployeeFK;
 		#endif
 
 		/// <summary>
 		/// PayItemPayItemFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private PayItem _PayItemPayItemFK;
 		#endif
 
 		/// <summary>
 		/// CurrencyCurrencyFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private Currency _CurrencyCurrencyFK;
 		#endif
 
 		/// <summary>
 		/// CustomerBankAccountCustomerBankAccountFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
 		#endif
 
 		/// <summary>
 		/// CustomerDeductionBeneficiaryFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private Customer _CustomerDeductionBeneficiaryFK;
 		#endif
 
 		/// <summary>
 		/// CustomerBankAccountDeductionBeneficiaryAccountFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private CustomerBankAccount _CustomerBankAccountDeductionBeneficiaryAccountFK;
 		#endif
 
 		/// <summary>
 		/// PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private PayItemDeductionBeneficiary _PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK;
 		#endif
 
 		/// <summary>
 		/// PayItemSchedulePayItemScheduleFK
 		/// </summary>
-		#if REPEAT // built in PayHistoryPreviousYearsArrears.2.cs
+		#if REPEAT // built in PayHistoryPreviousYearsArrears.Mapped.cs
 		private PayItemSchedule _PayItemSchedulePayItemScheduleFK;
 		#endif
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         /// Lower bounds of the filter pairs. Each property here pairs with the same-named _2
         /// property below, and each is passed as its own stored-procedure argument.
         /// </summary>
-        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.2.cs
+        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EmployeeFK_1 { get; set; }
         public int? PayItemFK_1 { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// Upper bounds, the second half of each pair. Any of these may be set without its _1
         /// partner, since every one is checked for null on its own.
         /// </summary>
-        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.2.cs
+        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? EmployeeFK_2 { get; set; }
         public int? PayItemFK_2 { get; set; }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// ID and session ID from the session on every call, so it must run within a request that
         /// has them.
         /// </summary>
-        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.2.cs
+        #if REPEAT // built in PayHistoryPreviousYearsArrears_Search.Criteria.cs
         public string Search()
         {
            // Only non-null filters become named arguments, so an unset filter leaves the

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PayHistoryStaging.2.cs
+    #if REPEAT // built in PayHistoryStaging.Mapped.cs
     [Table("tbPayHistoryStaging", Schema = "dbo")]
     #endif
     public partial class PayHistoryStaging
@@ -15,27 +15,27 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Written as 0 when below 1, so a new, unsaved row still renders an EntryID segment.
         /// </summary>
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int EntryID { get; set; }
         #endif
         #endregion EntryID
         #region PayItemFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int PayItemFK { get; set; }
         #endif
         #endregion PayItemFK
         #region Amount
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public decimal Amount { get; set; }
         #endif
         #endregion Amount
         #region EmployeeFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int EmployeeFK { get; set; }
         #endif
         #endregion EmployeeFK
         #region PayGradeFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int PayGradeFK { get; set; }
         #endif
         #endregion PayGradeFK
@@ -43,37 +43,37 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Plain int here, while the search filter uses short and byte for year and month.
         /// </summary>
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int pYear { get; set; }
         #endif
         #endregion pYear
         #region pMonth
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int pMonth { get; set; }
         #endif
         #endregion pMonth
         #region DeductionBeneficiaryAccountFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? DeductionBeneficiaryAccountFK { get; set; }
         #endif
         #endregion DeductionBeneficiaryAccountFK
         #region PayGradeAmountFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? PayGradeAmountFK { get; set; }
         #endif
         #endregion PayGradeAmountFK
         #region PayItemDeductionBeneficiaryFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? PayItemDeductionBeneficiaryFK { get; set; }
         #endif
         #endregion PayItemDeductionBeneficiaryFK
         #region PayItemScheduleFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? PayItemScheduleFK { get; set; }
         #endif
         #endregion PayItemScheduleFK
         #region PayGradeEmployeeFK
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? PayGradeEmployeeFK { get; set; }
         #endif
         #endregion PayGradeEmployeeFK
@@ -81,37 +81,37 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Non-nullable, yet the rendering skips it when below 1, like the other required keys.
         /// </summary>
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int EmployeeStagingFK { get; set; }
         #endif
         #endregion EmployeeStagingFK
         #region CreatedBy
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
         #endregion CreatedBy
         #region CreatedOn
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
         #endregion CreatedOn
         #region UpdatedBy
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
         #endregion UpdatedBy
         #region UpdatedOn
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
         #endregion UpdatedOn
         #region IsDeleted
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
         #endregion IsDeleted
         #region SysRowVersion
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
         #endregion SysRowVersion
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// Rendered as "null" when empty, so an empty string and a null value cannot be told apart
         /// in the URL text.
         /// </summary>
-        #if REPEAT // built in PayHistoryStaging.2.cs
+        #if REPEAT // built in PayHistoryStaging.Mapped.cs
         public string SysRef { get; set; }
         #endif
         #endregion SysRef

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models {
     public partial class PayHistory_Search {
-        #if REPEAT // built in PayHistory_Search.2.cs
+        #if REPEAT // built in PayHistory_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? PayItemFK_1 { get; set; }
         public decimal? Amount_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
         public int? PayGradeEmployeeFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PayHistory_Search.2.cs
+        #if REPEAT // built in PayHistory_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? PayItemFK_2 { get; set; }
         public decimal? Amount_2 { get; set; }

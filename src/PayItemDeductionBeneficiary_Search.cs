@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
         }
         private string _sysDataSP = "spWsPayItemDeductionBeneficiary_Search";
-        #if REPEAT // built in PayItemDeductionBeneficiary_Search.2.cs
+        #if REPEAT // built in PayItemDeductionBeneficiary_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         public string Search()
         {

@@ -15,13 +15,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models 
 {
-    #if REPEAT // built in PayRollProcess.2.cs
+    #if REPEAT // built in PayRollProcess.Mapped.cs
     [Table("tbPayRollProcess", Schema = "dbo")]
     #endif
     public partial class PayRollProcess     
     {
 		
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public string _ModelName { get { return "PayRollProcess"; } } 
         public string _TableName { get { return "tbPayRollProcess"; } } 
         public string _SelectSQL { get { return "Select * from [VPayRollProcess]"; } } 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
 
 		int _EntryID;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="EntryID")]
 		public int EntryID
 		{ get { return _EntryID; } set {if (_EntryID != value) { _EntryID = value; NotifyPropertyChanged("EntryID"); }}}
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		
 
 		string _PayRollProcessName;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="PayRoll ProcessName")]
 		public string PayRollProcessName
 		{ get { return _PayRollProcessName; } set {if (_PayRollProcessName != value) { _PayRollProcessName = value; NotifyPropertyChanged("PayRollProcessName"); }}}
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		
 
 		short _pYear;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="PayRoll Year")]
 		public short pYear
 		{ get { return _pYear; } set {if (_pYear != value) { _pYear = value; NotifyPropertyChanged("pYear"); }}}
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		
 
 		byte _pMonth;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="PayRoll Month")]
 		public byte pMonth
 		{ get { return _pMonth; } set {if (_pMonth != value) { _pMonth = value; NotifyPropertyChanged("pMonth"); }}}
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		
 
 		bool _IsClosed;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="Is PayRoll Closed")]
 		public bool IsClosed
 		{ get { return _IsClosed; } set {if (_IsClosed != value) { _IsClosed = value; NotifyPropertyChanged("IsClosed"); }}}
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 		
 
 		DateTime? _ClosedDate;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="Closed Date")]
 		public DateTime? ClosedDate
 		{ get { return _ClosedDate; } set {if (_ClosedDate != value) { _ClosedDate = value; NotifyPropertyChanged("ClosedDate"); }}}
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		
 
 		int? _CreatedBy;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="Created By")]
 		public int? CreatedBy
 		{ get { return _CreatedBy; } set {if (_CreatedBy != value) { _CreatedBy = value; NotifyPropertyChanged("CreatedBy"); }}}
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		
 
 		DateTime? _CreatedOn;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="CreatedOn")]
 		public DateTime? CreatedOn
 		{ get { return _CreatedOn; } set {if (_CreatedOn != value) { _CreatedOn = value; NotifyPropertyChanged("CreatedOn"); }}}
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		
 
 		int? _UpdatedBy;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="Updated By")]
 		public int? UpdatedBy
 		{ get { return _UpdatedBy; } set {if (_UpdatedBy != value) { _UpdatedBy = value; NotifyPropertyChanged("UpdatedBy"); }}}
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		
 
 		DateTime? _UpdatedOn;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="Updated On")]
 		public DateTime? UpdatedOn
 		{ get { return _UpdatedOn; } set {if (_UpdatedOn != value) { _UpdatedOn = value; NotifyPropertyChanged("UpdatedOn"); }}}
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		
 
 		bool _IsDeleted;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="IsDeleted")]
 		public bool IsDeleted
 		{ get { return _IsDeleted; } set {if (_IsDeleted != value) { _IsDeleted = value; NotifyPropertyChanged("IsDeleted"); }}}
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 		
 
 		long _SysRowVersion;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="SysRowVersion")]
 		public long SysRowVersion
 		{ get { return _SysRowVersion; } set {if (_SysRowVersion != value) { _SysRowVersion = value; NotifyPropertyChanged("SysRowVersion"); }}}
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		
 
 		int? _DepartmentFK;
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         [ForeignKey("DepartmentDepartmentFK")]
 		[Display(Name="Department")]
 		public int? DepartmentFK
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		
 
 		string _SysRef;
-		#if REPEAT // built in PayRollProcess.2.cs
+		#if REPEAT // built in PayRollProcess.Mapped.cs
 		[Display(Name="SysRef")]
 		public string SysRef
 		{ get { return _SysRef; } set {if (_SysRef != value) { _SysRef = value; NotifyPropertyChanged("SysRef"); }}}
@@ -145,21 +145,21 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "&").Replace("Id=", "");
         }
         #endif
      
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&").Replace("&", "\", \"").Replace("Id=", "{\"Id\":\"").Replace("amp;", "");
         }
         #endif
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("NA=NA", "").Replace("&", "");
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 
 
         /// BankPayment_PayRollProcessFKs
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<BankPayment>> BankPaymentPayrollProcessFKs(string sqlFilter = "")
         {
 			var sql = BankPayment._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         #endif
 		
 		/// BankTransaction_PayrollProcessFKs
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<BankTransaction>> BankTransactionPayrollProcessFKs(string sqlFilter = "")
         {
 			var sql = BankTransaction._SelectSQL + " where PayrollProcessFK = " + this.EntryID.ToString();
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         #endif
 		
 		/// PayHistory_PayRollProcessFKs
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayHistory>> PayHistoryPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayHistory._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         #endif
 		
 		/// PayRollProcessDetails_PayRollProcessFKs
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayRollProcessDetails>> PayRollProcessDetailsPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = new PayRollProcessDetails()._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         #endif
 		
 		/// PayRollProcessProcessing_PayRollProcessFKs
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayRollProcessProcessing._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         #endif
 		
 		/// PayRollProcessProcessingException_PayRollProcessFKs
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayRollProcessProcessingException>> PayRollProcessProcessingExceptionPayRollProcessFKs(string sqlFilter = "")
         {
 			var sql = PayRollProcessProcessingException._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 
 
 		/// Department (DepartmentFK)
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         [ForeignKey("DepartmentFK")]
         [InverseProperty("PayRollProcessDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " "
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + " "
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP + " "
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP + " "
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcess.2.cs
+        #if REPEAT // built in PayRollProcess.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP + " "

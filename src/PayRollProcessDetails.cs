@@ -12,12 +12,12 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PayRollProcessDetails.2.cs
+    #if REPEAT // built in PayRollProcessDetails.Mapped.cs
     [Table("tbPayRollProcessDetails", Schema = "dbo")]
     #endif
     public partial class PayRollProcessDetails
     {
-        #if REPEAT // built in PayRollProcessDetails.2.cs
+        #if REPEAT // built in PayRollProcessDetails.Mapped.cs
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int EntryID { get; set; } = 0;
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int PayRollProcessFK { get; set; } = 0;
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public int ReviewedBy { get; set; } = 0;
@@ -33,11 +33,11 @@ namespace ErpWeb.Services.Models
         [field: DebuggerBrowsable(DebuggerBrowsableState.Never)] public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in PayRollProcessDetails.2.cs
+        #if REPEAT // built in PayRollProcessDetails.Mapped.cs
         private static string SysDataSP = @"fPayRollProcessDetails";
         #endif
 
-        #if REPEAT // built in PayRollProcessDetails.2.cs
+        #if REPEAT // built in PayRollProcessDetails.Mapped.cs
         public string _ModelName { get { return @"PayRollProcessDetails"; } }
         public string _TableName { get { return @"pPayRollProcessDetails"; } }
         public string _SelectSQL { get { return @"SELECT * FROM vPayRollProcessDetails"; } }
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         private PayRollProcess n_PayRollProcessPayRollProcessFK = null;
 
-        #if REPEAT // built in PayRollProcessDetails.2.cs
+        #if REPEAT // built in PayRollProcessDetails.Mapped.cs
         [ForeignKey("PayRollProcessFK"), InverseProperty("PayRollProcessDetailsPayRollProcessFKs")]
         public virtual PayRollProcess PayRollProcessPayRollProcessFK
         {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
         private UserData n_UserDataReviewedBy = null;
 
-        #if REPEAT // built in PayRollProcessDetails.2.cs
+        #if REPEAT // built in PayRollProcessDetails.Mapped.cs
         [ForeignKey("ReviewedBy"), InverseProperty("PayRollProcessDetailsReviewedBys")]
         public virtual UserData UserDataReviewedBy
         {
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcessDetails.2.cs
+        #if REPEAT // built in PayRollProcessDetails.Mapped.cs
         public static string
             ALL(string search="", int pageNo=1, int pageSize=25)
         { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," + MyCode.Utils.valNull(search) + @"," + pageNo.ToString(CultureInfo.InvariantCulture) + @"," + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }

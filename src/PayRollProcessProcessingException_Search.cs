@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 		
-		#if REPEAT // built in PayRollProcessProcessingException_Search.2.cs
+		#if REPEAT // built in PayRollProcessProcessingException_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "";
 		#endif
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class PayRollProcessProcessing_Search
     {
-        #if REPEAT // built in PayRollProcessProcessing_Search.2.cs
+        #if REPEAT // built in PayRollProcessProcessing_Search.Criteria.cs
         private string _SysDataSP = "[dbo].[psmSysGridData]";
         public string SysDataSP
         {
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcessProcessing_Search.2.cs
+        #if REPEAT // built in PayRollProcessProcessing_Search.Criteria.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @rUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayRollProcessProcessing_Search.2.cs
+        #if REPEAT // built in PayRollProcessProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PayRollProcessFK_1 { get; set; }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		int? _EntryID_1;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="EntryID_1")]
 		public int? EntryID_1
 		{ get { return _EntryID_1; } set {if (_EntryID_1 != value) { _EntryID_1 = value; NotifyPropertyChanged("EntryID_1"); }}}
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		
 
 		int? _EntryID_2;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="EntryID_2")]
 		public int? EntryID_2
 		{ get { return _EntryID_2; } set {if (_EntryID_2 != value) { _EntryID_2 = value; NotifyPropertyChanged("EntryID_2"); }}}
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 		
 
 		string _PayRollProcessName_1;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="PayRoll ProcessName")]
 		public string PayRollProcessName_1
 		{ get { return _PayRollProcessName_1; } set {if (_PayRollProcessName_1 != value) { _PayRollProcessName_1 = value; NotifyPropertyChanged("PayRollProcessName_1"); }}}
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		
 
 		string _PayRollProcessName_2;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="PayRoll ProcessName_2")]
 		public string PayRollProcessName_2
 		{ get { return _PayRollProcessName_2; } set {if (_PayRollProcessName_2 != value) { _PayRollProcessName_2 = value; NotifyPropertyChanged("PayRollProcessName_2"); }}}
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		
 
 		short? _pYear_1;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="PayRoll Year_1")]
 		public short? pYear_1
 		{ get { return _pYear_1; } set {if (_pYear_1 != value) { _pYear_1 = value; NotifyPropertyChanged("pYear_1"); }}}
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		
 
 		short? _pYear_2;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="PayRoll Year_2")]
 		public short? pYear_2
 		{ get { return _pYear_2; } set {if (_pYear_2 != value) { _pYear_2 = value; NotifyPropertyChanged("pYear_2"); }}}
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		
 
 		byte? _pMonth_1;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="PayRoll Month_1")]
 		public byte? pMonth_1
 		{ get { return _pMonth_1; } set {if (_pMonth_1 != value) { _pMonth_1 = value; NotifyPropertyChanged("pMonth_1"); }}}
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		
 
 		byte? _pMonth_2;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="PayRoll Month_2")]
 		public byte? pMonth_2
 		{ get { return _pMonth_2; } set {if (_pMonth_2 != value) { _pMonth_2 = value; NotifyPropertyChanged("pMonth_2"); }}}
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		
 
 		DateTime? _ClosedDate_1;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="Closed Date_1")]
 		public DateTime? ClosedDate_1
 		{ get { return _ClosedDate_1; } set {if (_ClosedDate_1 != value) { _ClosedDate_1 = value; NotifyPropertyChanged("ClosedDate_1"); }}}
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		
 
 		DateTime? _ClosedDate_2;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="Closed Date_2")]
 		public DateTime? ClosedDate_2
 		{ get { return _ClosedDate_2; } set {if (_ClosedDate_2 != value) { _ClosedDate_2 = value; NotifyPropertyChanged("ClosedDate_2"); }}}
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		
 
 		int? _DepartmentFK_1;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="Department_1")]
 		public int? DepartmentFK_1
 		{ get { return _DepartmentFK_1; } set {if (_DepartmentFK_1 != value) { _DepartmentFK_1 = value; NotifyPropertyChanged("DepartmentFK_1"); }}}
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		
 
 		int? _DepartmentFK_2;
-		#if REPEAT // built in PayRollProcess_Search.2.cs
+		#if REPEAT // built in PayRollProcess_Search.Criteria.cs
 		[Display(Name="Department_2")]
 		public int? DepartmentFK_2
 		{ get { return _DepartmentFK_2; } set {if (_DepartmentFK_2 != value) { _DepartmentFK_2 = value; NotifyPropertyChanged("DepartmentFK_2"); }}}

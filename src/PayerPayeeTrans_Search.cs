@@ -7,13 +7,13 @@ namespace ErpWeb.Services.Models
     public partial class PayerPayeeTrans_Search
 
     {
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string SysDataSP { private get; set; } = MyCode.Utils.GetSysDataSP;
         #endif
         #region Columns
 
         int? _EntryID_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? EntryID_1
         {
             get { return _EntryID_1; }
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _EntryID_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? EntryID_2
         {
             get { return _EntryID_2; }
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _DebitAccount_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? DebitAccount_1
         {
             get { return _DebitAccount_1; }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _DebitAccount_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? DebitAccount_2
         {
             get { return _DebitAccount_2; }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _CreditAccount_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? CreditAccount_1
         {
             get { return _CreditAccount_1; }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _CreditAccount_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? CreditAccount_2
         {
             get { return _CreditAccount_2; }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         decimal? _Amount_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public decimal? Amount_1
         {
             get { return _Amount_1; }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         decimal? _Amount_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public decimal? Amount_2
         {
             get { return _Amount_2; }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _PaymentReference_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string PaymentReference_1
         {
             get { return _PaymentReference_1; }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _Narration_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string Narration_1
         {
             get { return _Narration_1; }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _VerificationCode_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string VerificationCode_1
         {
             get { return _VerificationCode_1; }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateVerificationCodeSent_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateVerificationCodeSent_1
         {
             get { return _DateVerificationCodeSent_1; }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateVerificationCodeSent_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateVerificationCodeSent_2
         {
             get { return _DateVerificationCodeSent_2; }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateCodeVerified_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateCodeVerified_1
         {
             get { return _DateCodeVerified_1; }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateCodeVerified_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateCodeVerified_2
         {
             get { return _DateCodeVerified_2; }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _CodeVerifiedBy_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? CodeVerifiedBy_1
         {
             get { return _CodeVerifiedBy_1; }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _CodeVerifiedBy_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? CodeVerifiedBy_2
         {
             get { return _CodeVerifiedBy_2; }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         byte? _VerificationCount_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public byte? VerificationCount_1
         {
             get { return _VerificationCount_1; }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         byte? _VerificationCount_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public byte? VerificationCount_2
         {
             get { return _VerificationCount_2; }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _PaymentGatewayFK_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? PaymentGatewayFK_1
         {
             get { return _PaymentGatewayFK_1; }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _PaymentGatewayFK_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? PaymentGatewayFK_2
         {
             get { return _PaymentGatewayFK_2; }
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _GatewayReference_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string GatewayReference_1
         {
             get { return _GatewayReference_1; }
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateRequested_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateRequested_1
         {
             get { return _DateRequested_1; }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateRequested_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateRequested_2
         {
             get { return _DateRequested_2; }
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateCompleted_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateCompleted_1
         {
             get { return _DateCompleted_1; }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         DateTime? _DateCompleted_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public DateTime? DateCompleted_2
         {
             get { return _DateCompleted_2; }
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         bool? _CompletedOk_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public bool? CompletedOk_1
         {
             get { return _CompletedOk_1; }
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _IcePaymentFK_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? IcePaymentFK_1
         {
             get { return _IcePaymentFK_1; }
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _IcePaymentFK_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? IcePaymentFK_2
         {
             get { return _IcePaymentFK_2; }
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _Clientname_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string Clientname_1
         {
             get { return _Clientname_1; }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _IppFundingAccountFK_1;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? IppFundingAccountFK_1
         {
             get { return _IppFundingAccountFK_1; }
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         int? _IppFundingAccountFK_2;
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public int? IppFundingAccountFK_2
         {
             get { return _IppFundingAccountFK_2; }
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in PayerPayeeTrans_Search.2.cs
+        #if REPEAT // built in PayerPayeeTrans_Search.Criteria.cs
         public string Search()
         {
             return "SET NOCOUNT ON;" +

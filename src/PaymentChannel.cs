@@ -13,17 +13,17 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in PaymentChannel.2.cs
+	#if REPEAT // built in PaymentChannel.Mapped.cs
 	[Table("tbPaymentChannel", Schema="dbo")]
 	#endif
 	public partial class PaymentChannel
 	{
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public string _ModelName { get { return "PaymentChannel"; } }
         public string _TableName { get { return "clPaymentChannel"; } }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public string _SelectSQL { get { return "exec ksp_Accounting_Banking_PaymentChannel_Row"; } }
         public override string ToString()
         {
@@ -31,14 +31,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", " ").Replace("&", ",").Replace("%20", " ").Replace("%27", "''").Replace("%3B", ";");
         }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -55,14 +55,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&PaymentChannel", "&").Replace("=", ":'");
         }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public virtual async Task<ICollection<BankDeposit>> BankDepositSendingChannelFKs(string sqlFilter = "")
         {
             BankDeposit_Controller ChildController = new BankDeposit_Controller();
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public virtual async Task<ICollection<IceCheck>> IceCheckPaymentModeFKs(string sqlFilter = "")
         {
             IceCheck_Controller ChildController = new IceCheck_Controller();
@@ -80,13 +80,13 @@ namespace ErpWeb.Services.Models
 
         private static string sysDataSP = "ksp_Accounting_Banking_PaymentChannel_Search";
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
         #region Fields
 
-		#if REPEAT // built in PaymentChannel.2.cs
+		#if REPEAT // built in PaymentChannel.Mapped.cs
 		public int EntryID { get; set; }
 		public string PaymentChannelName { get; set; }
 		public int? CreatedBy { get; set; }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         
         #endregion
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class PaymentChannel_Search
 	{
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public string Search()
         {
             return "exec " + SysDataSP +
@@ -25,11 +25,11 @@ namespace ErpWeb.Services.Models
 
         private string sysDataSP = "ksp_Accounting_Banking_PaymentChannel_Search";
 
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
         
-        #if REPEAT // built in PaymentChannel.2.cs
+        #if REPEAT // built in PaymentChannel.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string PaymentChannelName_1 { get; set; }

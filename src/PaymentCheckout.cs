@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents a data object for the data model PaymentCheckout.
     /// </summary>
-    #if REPEAT // built in PaymentCheckout.2.cs
+    #if REPEAT // built in PaymentCheckout.Mapped.cs
     [Table("tbPaymentCheckout", Schema = "dbo")]
     #endif
     public partial class PaymentCheckout

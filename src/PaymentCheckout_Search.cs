@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
-        #if REPEAT // built in PaymentCheckout_Search.2.cs
+        #if REPEAT // built in PaymentCheckout_Search.Criteria.cs
         public int? EntryID_2 {
             get;
             set;
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
-        #if REPEAT // built in PaymentCheckout_Search.2.cs
+        #if REPEAT // built in PaymentCheckout_Search.Criteria.cs
         public int? UserDataFK_2 {
             get;
             set;
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             get;
             set;
         }
-        #if REPEAT // built in PaymentCheckout_Search.2.cs
+        #if REPEAT // built in PaymentCheckout_Search.Criteria.cs
         public decimal? Amount_1 {
             get;
             set;

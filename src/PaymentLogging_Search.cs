@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in PaymentLogging_Search.2.cs
+        #if REPEAT // built in PaymentLogging_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Action=\"PaymentLogging_Search\", " +

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		#region Set SysDataSP
 
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		static string SysDataSP = "COMP_sd_9_Paypoint";
 		#endif
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to JSON.
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <param name="withParents"></param>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "")
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		/// Method for Conversion This to URL Parameters.
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
 		#region Fill / Refill Navigation Properties EmployeePaypointPaypointFKs
 
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<EmployeePaypoint>> EmployeePaypointPaypointFKs(string sqlFilter = "")
 		{
 			return string.IsNullOrEmpty(sqlFilter) ? 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageNo"></param>
 		/// <param name="pageSize"></param>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Exec " + SysDataSP +
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		/// <returns></returns>
-		#if REPEAT // built in Paypoint.2.cs
+		#if REPEAT // built in Paypoint.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Exec " + SysDataSP +

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Model: PayrollFilingAttachment
 	/// </summary>
-	#if REPEAT // built in PayrollFilingAttachment.2.cs
+	#if REPEAT // built in PayrollFilingAttachment.Mapped.cs
 	[Table("tbPayrollFilingAttachment", Schema="dbo")]
 	#endif
 	public partial class PayrollFilingAttachment // tbPayrollFilingAttachment
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		private string _Form;
 
 		// Foreign keys
-		#if REPEAT // built in PayrollFilingAttachment.2.cs
+		#if REPEAT // built in PayrollFilingAttachment.Mapped.cs
 		private	PayrollFiling _PayrollFilingPayrollFilingFK;
 		private	PayrollFilingAttachmentType _PayrollFilingAttachmentTypeAttachmentType;
 		#endif
@@ -63,21 +63,21 @@ namespace ErpWeb.Services.Models
 
 		#region Model
 
-		#if REPEAT // built in PayrollFilingAttachment.2.cs
+		#if REPEAT // built in PayrollFilingAttachment.Mapped.cs
 		public string _ModelName 	
 		{ 	
 			get { return "PayrollFilingAttachment"; }
 		}
 		#endif
 
-		#if REPEAT // built in PayrollFilingAttachment.2.cs
+		#if REPEAT // built in PayrollFilingAttachment.Mapped.cs
 		public string _TableName
 		{ 	
 			get { return "tbPayrollFilingAttachment"; }
 		}
 		#endif
 
-		#if REPEAT // built in PayrollFilingAttachment.2.cs
+		#if REPEAT // built in PayrollFilingAttachment.Mapped.cs
 		public string _SelectSQL
 		{ 	
 			get { return "SELECT * FROM tbPayrollFilingAttachment"; }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToString - returns a string that is used in URL parameters (leaves null's out)
         /// </summary>
-        #if REPEAT // built in PayrollFilingAttachment.2.cs
+        #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("\"", "'").Replace("{", "{").Replace(",", "");
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// ToStringUrlParameters - returns a string that is used in URL parameters (leaves null's out)
 		/// Useful to call when writing Active Views and javascript controls that require query parameters when using this object		/// 
         /// </summary>
-        #if REPEAT // built in PayrollFilingAttachment.2.cs
+        #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return (
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToStringURL - returns a string that is used in URL parameters (leaves null's out)
         /// </summary>
-        #if REPEAT // built in PayrollFilingAttachment.2.cs
+        #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-	    #if REPEAT // built in PayrollFilingAttachment.2.cs
+	    #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
 	    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         }
 	    #endif
 
-        #if REPEAT // built in PayrollFilingAttachment.2.cs
+        #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayrollFilingAttachment.2.cs
+        #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PayrollFilingAttachment.2.cs
+        #if REPEAT // built in PayrollFilingAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +

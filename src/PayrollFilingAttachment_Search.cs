@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Constructor: PayrollFilingAttachment_Search
 		/// </summary>
-		#if REPEAT // built in PayrollFilingAttachment_Search.2.cs
+		#if REPEAT // built in PayrollFilingAttachment_Search.Criteria.cs
 		public PayrollFilingAttachment_Search()
         {
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         
 		#region Methods
 
-        #if REPEAT // built in PayrollFilingAttachment_Search.2.cs
+        #if REPEAT // built in PayrollFilingAttachment_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @Command='search_PayrollFilingAttachment', " +

@@ -13,12 +13,12 @@ using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models
 {
-   #if REPEAT // built in PayrollFilingPayment.2.cs
+   #if REPEAT // built in PayrollFilingPayment.Mapped.cs
    [Table("tbPayrollFilingPayment", Schema = "dbo")]
    #endif
    public partial class PayrollFilingPayment
    {
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       public int EntryID { get; set; }
       public int PayrollFilingFK { get; set; }
       public decimal AmountPaid { get; set; }
@@ -34,24 +34,24 @@ namespace ErpWeb.Services.Models
       public string SysRef { get; set; }
       #endif
 
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       private static string SysDataSP = "";
       #endif
    
       // Belongs To Parents: 
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       [InverseProperty("PayrollFilingPaymentPayrollFilingFKs")]
       [ForeignKey("PayrollFilingFK")] 
       public virtual PayrollFiling PayrollFilingPayrollFilingFK => _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling($"SELECT * FROM tbPayrollFiling WHERE EntryID = {PayrollFilingFK}").Result.FirstOrDefault()); 
       #endif
       private PayrollFiling _PayrollFiling; 
 
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
          => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}"; 
       #endif
 
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       public static string RowFirst(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 
       public static string RowLast(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 
       public static string RowPrevious(int id, string search = "")  => $"Exec {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}, {search.valNull()}, {id.ToString(CultureInfo.InvariantCulture)}"; 

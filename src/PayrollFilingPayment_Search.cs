@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
    public partial class PayrollFilingPayment_Search
    {
       // DIRECT PROPERTIES
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       int? EntryID_1 {get; set;}
       int? EntryID_2 {get; set;}
       int? PayrollFilingFK_1 {get; set;}
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
       string ReceiptRef_2 {get; set;}
       #endif
 
-      #if REPEAT // built in PayrollFilingPayment.2.cs
+      #if REPEAT // built in PayrollFilingPayment.Mapped.cs
       private string SysDataSP = "";
       #endif
 

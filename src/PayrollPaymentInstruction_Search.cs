@@ -5,7 +5,7 @@ using System.Web;
 namespace ErpWeb.Services.Models {
 public partial class PayrollPaymentInstruction_Search
 {
-#if REPEAT // built in PayrollPaymentInstruction_Search.2.cs
+#if REPEAT // built in PayrollPaymentInstruction_Search.Criteria.cs
 public int? EntryID_1 { get; set; }
 public int? EmployeeFK_1 { get; set; }
 public int? PayItemFK_1 { get; set; }
@@ -34,12 +34,12 @@ public decimal? PayeeAmountPercent_2 { get; set; }
 public decimal? PayeeAmountFixed_2 { get; set; }
 #endif
 #region SysData
-#if REPEAT // built in PayrollPaymentInstruction_Search.2.cs
+#if REPEAT // built in PayrollPaymentInstruction_Search.Criteria.cs
 public string SysDataSP { private get; set; } = "App_PayrollPaymentInstruction";
 #endif
 #endregion
 public PayrollPaymentInstruction_Search() {}
-#if REPEAT // built in PayrollPaymentInstruction_Search.2.cs
+#if REPEAT // built in PayrollPaymentInstruction_Search.Criteria.cs
 public string Search() { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
 (!EntryID_1.HasValue ? "" : @", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
 		#region Properties
 
-		#if REPEAT // built in PayrollServicePayment_Search.2.cs
+		#if REPEAT // built in PayrollServicePayment_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "dbo.psPayrollServicePayment_X";
 		#endif
 
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
 		#region Search
 
-		#if REPEAT // built in PayrollServicePayment_Search.2.cs
+		#if REPEAT // built in PayrollServicePayment_Search.Criteria.cs
 		public string Search()
 		{
 			return @"EXEC " + SysDataSP + 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class PayrollServiceRecurringMembers_Search
     {
-        #if REPEAT // built in PayrollServiceRecurringMembers_Search.2.cs
+        #if REPEAT // built in PayrollServiceRecurringMembers_Search.Criteria.cs
         private string _SysDataSP = "spvPayrollServiceRecurringMember";
         #endif
         public string SysDataSP
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             set { this._SysDataSP = value; }
         }
 
-        #if REPEAT // built in PayrollServiceRecurringMembers_Search.2.cs
+        #if REPEAT // built in PayrollServiceRecurringMembers_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + 

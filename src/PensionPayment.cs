@@ -8,11 +8,11 @@ using System.Runtime.CompilerServices;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models{
-	#if REPEAT // built in PensionPayment.2.cs
+	#if REPEAT // built in PensionPayment.Mapped.cs
 	[Table("tbPensionPayment", Schema = "dbo")]
 	#endif
 	public partial class PensionPayment {
-		#if REPEAT // built in PensionPayment.2.cs
+		#if REPEAT // built in PensionPayment.Mapped.cs
 		public string _ModelName { get { return "PensionPayment"; } }
 		public string _TableName { get { return "tbPensionPayment"; } }
 		public string _SelectSQL { get { return _sql_select; } }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private global::System.Boolean _IsDeleted;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private global::System.Int64 _SysRowVersion;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private global::System.String _SysRef;
-		#if REPEAT // built in PensionPayment.2.cs
+		#if REPEAT // built in PensionPayment.Mapped.cs
 		public override string ToString() {return ToStringUrlParameters(withParents: false).Replace("%2f", "/").Replace("%3d", "=").Replace("#", ""); }
 		public string ToStringJson(Boolean withParents=true) { return ToStringUrlParameters(withParents: withParents).Replace("%2f", "/").Replace("%3d", "=").Replace("{", "%7b").Replace("}", "%7d").Replace("\"", "%22"); }
 		public string ToStringUrlParameters(Boolean withParents = false) {
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models{
 		public virtual Pensioner PensionerPensionerFK { get { return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X($" AND Pensioner.EntryID = " + (PensionerFK)).FirstOrDefault()); } }
 		#endif
 
-		#if REPEAT // built in PensionPayment.2.cs
+		#if REPEAT // built in PensionPayment.Mapped.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25){ return "SELECT * FROM " + SysDataSP +"UI_PensionPayments WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [Block] OFFSET FORMAT((("+pageNo.ToString(CultureInfo.InvariantCulture)+" - 1) * "+pageSize.ToString(CultureInfo.InvariantCulture); }
 		public static string RowFirst(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_PensionPayments WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] ASC OFFSET "+id.ToString(CultureInfo.InvariantCulture); }
 		public static string RowLast(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_PensionPayments WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] OFFSET "+id.ToString(CultureInfo.InvariantCulture);}

@@ -10,59 +10,59 @@ namespace ErpWeb.Services.Models
     {
         #region declarations
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public int? PensionerFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public short? pYear_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public byte? pMonth_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public DateTime? DueDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public DateTime? PaidDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public string PaymentRef_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public int? PensionerFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public short? pYear_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public byte? pMonth_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public DateTime? DueDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public DateTime? PaidDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public string PaymentRef_2 { get; set; }
         #endif
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             // default constructor
         }
 
-        #if REPEAT // built in PensionPayment_Search.2.cs
+        #if REPEAT // built in PensionPayment_Search.Criteria.cs
         public string Search()
         {
             return SysDataSP  

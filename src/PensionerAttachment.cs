@@ -8,33 +8,33 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Pensioner Attachments
     /// </summary>
-    #if REPEAT // built in PensionerAttachment.2.cs
+    #if REPEAT // built in PensionerAttachment.Mapped.cs
     [Table("tbPensionerAttachment", Schema = "dbo")]
     #endif
     public partial class PensionerAttachment
     {
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public string _ModelName { get { return "PensionerAttachment"; } }
         public string _TableName { get { return "tbPensionerAttachment"; } }
         public string _SelectSQL { get { return "SELECT tb.* FROM tbPensionerAttachment tb"; } }
         #endif
 
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(((char)9).ToString(), "").Replace(((char)13).ToString(), "&").Replace(((char)10).ToString(), "");
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(((char)9).ToString(), "").Replace(((char)13).ToString(), "&").Replace(((char)10).ToString(), "").Replace((char)34, '\'').Replace(((char)14).ToString(), @"");
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" +
@@ -58,14 +58,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"&", "").Replace(@"&", "").Replace(@"&", "");
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         private Pensioner _PensionerPensionerFK;
         [ForeignKey("PensionerFK")]
         [InverseProperty("PensionerAttachmentPensionerFKs")]
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private PensionerAttachmentType _PensionerAttachmentTypeAttachmentType;
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("PensionerAttachmentAttachmentTypes")]
         public virtual PensionerAttachmentType PensionerAttachmentTypeAttachmentType
@@ -92,35 +92,35 @@ namespace ErpWeb.Services.Models
         #endif
 
         #region SP Main
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@FirstId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@LastId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PreviousId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@NextId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class PensionerAttachment_Search
     {
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PensionerFK_1 { get; set; }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PensionerAttachment.2.cs
+        #if REPEAT // built in PensionerAttachment.Mapped.cs
         public string Search()
         {
             return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +

@@ -7,36 +7,36 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PensionerVerificationAttachment.2.cs
+    #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
     [Table("tbPensionerVerificationAttachment", Schema = "dbo")]
     #endif
     public partial class PensionerVerificationAttachment
     {
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         private static string SysDataSP = @"tsPensionerVerificationAttachment_Select";
         #endif
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public string _ModelName { get { return "PensionerVerificationAttachment"; } }
         public string _TableName { get { return "tbPensionerVerificationAttachment"; } }
         public string _SelectSQL { get { return "[dbo].[tsPensionerVerificationAttachment_Select]"; } }
         #endif
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("|", "&").Replace("?[", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("|", "&").Replace("?[", "").Replace("=", ":").Replace(@"""]","\"}").Replace(@"""","\"");
         }
         #endif
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $@"?["
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?[", "").Replace("&]", "").Replace("&", "");
@@ -69,19 +69,19 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// pk
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
         /// <summary>
         /// FK
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public int PensionerVerificationFK { get; set; }
         #endif
 
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         private PensionerVerification _PensionerVerificationPensionerVerificationFK; // not same name as property.
         #endif
         [ForeignKey(nameof(PensionerVerificationFK))]
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Filename
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         [MaxLength(255)]
         public string Filename { get; set; }
         #endif
@@ -106,14 +106,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// FileSize
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public int? FileSize { get; set; }
         #endif
 
         /// <summary>
         /// MimeType
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         [MaxLength(255)]
         public string MimeType { get; set; }
         #endif
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notes
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         [MaxLength(300)]
         public string Notes { get; set; }
         #endif
@@ -129,12 +129,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// FK
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public int? AttachmentType { get; set; }
         #endif
 
 
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         private PensionerVerificationAttachmentType _PensionerVerificationAttachmentTypeAttachmentType; // not same name as property.
         #endif
         [ForeignKey(nameof(AttachmentType))]
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// created_by
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// created_on
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// updated_by
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// updated_on
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// is_deleted
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// sys_row_version
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// sys_ref
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
@@ -209,35 +209,35 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Data Service Procedure
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public static string RowLast(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
         /// Data Service Procedure 
         /// </summary>
-        #if REPEAT // built in PensionerVerificationAttachment.2.cs
+        #if REPEAT // built in PensionerVerificationAttachment.Mapped.cs
         public static string RowNext(int id, string search = "") { return $@"exec [{SysDataSP}]" + $@" '?[" + "EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
     }

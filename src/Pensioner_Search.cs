@@ -9,67 +9,67 @@ namespace ErpWeb.Services.Models
     public partial class Pensioner_Search
     {
         #region declarations
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? NoncorporateFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? AgencyLastWorkedFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public DateTime? RetirementDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public DateTime? DateStopped_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? PensionGroupFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? CustomerBankAccountFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public string PencomID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? NoncorporateFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? AgencyLastWorkedFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public DateTime? RetirementDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public DateTime? DateStopped_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? PensionGroupFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public int? CustomerBankAccountFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Pensioner_Search.2.cs
+        #if REPEAT // built in Pensioner_Search.Criteria.cs
         public string PencomID_2 { get; set; }
         #endif
 

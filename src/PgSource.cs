@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     #region Database
     #pragma warning disable 1591
 
-    #if REPEAT // built in PgSource.2.cs
+    #if REPEAT // built in PgSource.Mapped.cs
     [Table("tbPgSource", Schema = "dbo")]
     #endif
     public partial class PgSource
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         #region Generated Properties 
 
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public int EntryID { get; set; }
         public string Id { get; set; }
         public string Type { get; set; }
@@ -69,11 +69,11 @@ namespace ErpWeb.Services.Models
         #endif
 
         static string sys_data_sp = "PgSource";
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public static string SysDataSP { private get { return sys_data_sp; } set { sys_data_sp = value; } }
         #endif
 
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public string _ModelName { get { return "PgSource"; } }
         public string _TableName { get { return "tbPgSource"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbPgSource "; } }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "`").Replace(": null", ": \"\"").Replace("]", "");
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                                                      .Replace("EntryID:", "Id:");
         }
 
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "["
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary> Returns Only the Properties of the object
         /// </summary>
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public string ToStringUrl()
         { return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("\"", ""); }
         #endif
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in PgSource.2.cs
+        #if REPEAT // built in PgSource.Mapped.cs
         public virtual async Task<ICollection<PgPayment>> PgPaymentPgSourceFKs(string sqlFilter = "")
         { return await PgPayment.PgPaymentPgSourceFKs(this.EntryID, sqlFilter); }
         #endif

@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class PgSource_Search
     {
-        #if REPEAT // built in PgSource_Search.2.cs
+        #if REPEAT // built in PgSource_Search.Criteria.cs
         private string _SysDataSP = "";
         #endif
 
@@ -13,11 +13,11 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in PgSource_Search.2.cs
+        #if REPEAT // built in PgSource_Search.Criteria.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 
-        #if REPEAT // built in PgSource_Search.2.cs
+        #if REPEAT // built in PgSource_Search.Criteria.cs
         public string Search()
         {
             return "" + SysDataSP

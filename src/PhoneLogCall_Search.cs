@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
             this.SysDataSP = "PhoneLogCall_SelectAll";
         }
         
-        #if REPEAT // built in PhoneLogCall_Search.2.cs
+        #if REPEAT // built in PhoneLogCall_Search.Criteria.cs
         public string SysDataSP { private get; set; }
         #endif
         

@@ -8,11 +8,11 @@ namespace ErpWeb.Services.Models
             this.SysDataSP = "PhoneLogSms_SelectAll";
         }
         
-        #if REPEAT // built in PhoneLogSms_Search.2.cs
+        #if REPEAT // built in PhoneLogSms_Search.Criteria.cs
         public string SysDataSP { private get; set; }
         #endif
         
-        #if REPEAT // built in PhoneLogSms_Search.2.cs
+        #if REPEAT // built in PhoneLogSms_Search.Criteria.cs
         public string Search()
         {
             return ("\r\nexec " + (this.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ("" + (this.EntryID_1.HasValue ? ("," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) : "") + (this.EntryID_2.HasValue ? ("," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) : "") + 

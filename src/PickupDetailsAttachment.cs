@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
-		#if REPEAT // built in PickupDetailsAttachment.2.cs
+		#if REPEAT // built in PickupDetailsAttachment.Mapped.cs
 		[Table("tbPickupDetailsAttachment", Schema = "dbo")]
 		#endif
 	public partial class PickupDetailsAttachment
@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 		private PickupDetails pickupDetails;
 		private PickupDetailsAttachmentType pickupDetailsAttachmentType;
 		private static string sysDataSP = A.OTWB.B(213925);
-				#if REPEAT // built in PickupDetailsAttachment.2.cs
+				#if REPEAT // built in PickupDetailsAttachment.Mapped.cs
 				public string _ModelName {
 			get {
 				return A.OTWB.B(213657);

@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 
 	public partial class PickupDetailsExtra_Search
 	{
-		#if REPEAT // built in PickupDetailsExtra_Search.2.cs
+		#if REPEAT // built in PickupDetailsExtra_Search.Criteria.cs
 		public PickupDetailsExtra_Search() { }
 		#endif
 
@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 			set { this._SysDataSP = value; }
 		}
-		#if REPEAT // built in PickupDetailsExtra_Search.2.cs
+		#if REPEAT // built in PickupDetailsExtra_Search.Criteria.cs
 		public string Search()
 		{
 			return "EXEC dbo."

@@ -14,18 +14,18 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models  
 {
     #region PickupRequest
-    #if REPEAT // built in PickupRequest.2.cs
+    #if REPEAT // built in PickupRequest.Mapped.cs
     [Table("tbPickupRequest", Schema="dbo")]
     #endif
     public  partial class PickupRequest
     {		
         #region Properties
 
-        #if REPEAT // built in PickupRequest.2.cs
+        #if REPEAT // built in PickupRequest.Mapped.cs
         private static string SysDataSP = "erp.ui_q";
         #endif
 
-        #if REPEAT // built in PickupRequest.2.cs
+        #if REPEAT // built in PickupRequest.Mapped.cs
         public int EntryID { get; set; }
         public int CourierCustomerFK { get; set; }
         public DateTime RequestedOn { get; set; }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         #region ToString
 
-        #if REPEAT // built in PickupRequest.2.cs
+        #if REPEAT // built in PickupRequest.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("=null", "=\"\"").Replace("\"null\"", "\"\"").Replace("+", "");
@@ -179,7 +179,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
 
         #region Get Rows
         // returns all records
-        #if REPEAT // built in PickupRequest.2.cs
+        #if REPEAT // built in PickupRequest.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "

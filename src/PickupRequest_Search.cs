@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         #region Properties
 
-        #if REPEAT // built in PickupRequest_Search.2.cs
+        #if REPEAT // built in PickupRequest_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? CourierCustomerFK_1 { get; set; }
         public DateTime? RequestedOn_1 { get; set; }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in PickupRequest_Search.2.cs
+        #if REPEAT // built in PickupRequest_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "erp.ui_q";
         #endif
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
-        #if REPEAT // built in PickupRequest_Search.2.cs
+        #if REPEAT // built in PickupRequest_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " " 

@@ -11,7 +11,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PickupSchedule.2.cs
+    #if REPEAT // built in PickupSchedule.Mapped.cs
     [Table("tbPickupSchedule", Schema = "dbo")]
     #endif
     public partial class PickupSchedule 
@@ -28,14 +28,14 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private long _SysRowVersion;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private byte? _StartMinute;
 
-        #if REPEAT // built in PickupSchedule.2.cs
+        #if REPEAT // built in PickupSchedule.Mapped.cs
         public string _ModelName { get { return "PSC"; } }
         public string _TableName { get { return "tbPickupSchedule"; } }
         public string _SelectSQL { get { return @"SELECT tbPickupSchedule.EntryID, tbPickupSchedule.ScheduleName, tbPickupSchedule.StartTime, tbPickupSchedule.EndTime, tbPickupSchedule.CreatedBy, tbPickupSchedule.CreatedOn, tbPickupSchedule.UpdatedBy, tbPickupSchedule.UpdatedOn, tbPickupSchedule.IsDeleted, tbPickupSchedule.SysRowVersion, tbPickupSchedule.StartMinute  
                                           FROM dbo.tbPickupSchedule"; } }
         #endif
 
-        #if REPEAT // built in PickupSchedule.2.cs
+        #if REPEAT // built in PickupSchedule.Mapped.cs
         public override string ToString() { return ToStringUrlParameters(false).Replace(", ", ",").Replace("?", "").Replace("&", "");  }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace(", ", ",").Replace("?", "").Replace("~", "\\").Replace("&", "$").Replace("=", ":");  }
         public string ToStringUrlParameters(bool withParents = false)
@@ -56,11 +56,11 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PickupSchedule.2.cs
+        #if REPEAT // built in PickupSchedule.Mapped.cs
         private static string SysDataSP { get; set; } = "spLINQSelect";
         #endif
 
-        #if REPEAT // built in PickupSchedule.2.cs
+        #if REPEAT // built in PickupSchedule.Mapped.cs
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
         public virtual async System.Threading.Tasks.Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupDetailsFrequency_X("SELECT * FROM tbPickupDetailsFrequency WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
         public virtual async System.Threading.Tasks.Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 + ", @RowStart = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @RowEnd = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        #if REPEAT // built in PickupSchedule.2.cs
+        #if REPEAT // built in PickupSchedule.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @searchStr = " + Utils.valNull(search) + ", @RowStart = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @searchStr = " + Utils.valNull(search) + ", @RowEnd = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @searchStr = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
     private static string QuoteProcName(string name) => "[" + name?.Replace("]", "]]") + "]";
 
-    #if REPEAT // built in PickupSchedule_Search.2.cs
+    #if REPEAT // built in PickupSchedule_Search.Criteria.cs
     public string Search() =>
     "exec " + QuoteProcName(SysDataSP) + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + "," + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
     (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) + 

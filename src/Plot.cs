@@ -7,12 +7,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Plot.2.cs
+    #if REPEAT // built in Plot.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbPlot", Schema = "dbo")]
     #endif
     public partial class Plot
     {
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public int EntryID { get; set; }
         public int LandLayoutFK { get; set; }
         public string PlotNo { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         private LandLayout _landlayout;
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public string _ModelName => nameof(Plot);
         public string _TableName => "tbPlot";
         public string _SelectSQL => "select * from tbPlot";
@@ -44,12 +44,12 @@ namespace ErpWeb.Services.Models
          => ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public string ToStringJson(bool withParents = true)
         => ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace(",", "&").Replace(":", "=").Replace("\\", "/");
         #endif
     
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public string ToStringUrlParameters(Boolean withParents = false)
             => "{"
 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
@@ -72,29 +72,29 @@ namespace ErpWeb.Services.Models
 + "}";
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public string ToStringUrl()
             => ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public virtual async Task<ICollection<AddressBuilding>> AddressBuildingPlotFKs(string sqlFilter = "")
             => await DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<AddressLocation>> AddressLocationPlotFKs(string sqlFilter = "")
             => await DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public virtual async Task<ICollection<Building>> BuildingPlotFKs(string sqlFilter = "")
             => await DTO.Building_X("SELECT * FROM tbBuilding WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public virtual async Task<ICollection<LandFeeHeader>> LandFeeHeaderPlotFKs(string sqlFilter = "")
             => await DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentPlotFKs(string sqlFilter = "")
             => await DTO.PlotAttachment_X("SELECT * FROM tbPlotAttachment WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotEncumberance>> PlotEncumberancePlotFKs(string sqlFilter = "")
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         #region Extended Properties
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("LandLayoutFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("PlotLandLayoutFKs")]
         public virtual LandLayout LandLayoutLandLayoutFK
@@ -122,35 +122,35 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SP
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         private static String SysDataSP = "dbo.SysData 'Plot'";
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",@QSearch=" + Utils.valNull(search) + ",@QPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@QPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public static String RowFirst(int id, string search = "")
             => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",@QSearch=" + Utils.valNull(search) + ",@QRowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public static String RowLast(int id, string search = "")
             => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",@QSearch=" + Utils.valNull(search) + ",@QRowLast=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public static String RowPrevious(int id, string search = "")
             => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",@QSearch=" + Utils.valNull(search) + ",@QRowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Plot.2.cs
+        #if REPEAT // built in Plot.Mapped.cs
         public static String RowNext(int id, string search = "")
             => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
                 + ",@QSearch=" + Utils.valNull(search) + ",@QRowNext=" + id.ToString(CultureInfo.InvariantCulture);

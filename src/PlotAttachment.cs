@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     #region Model
 
-    #if REPEAT // built in PlotAttachment.2.cs
+    #if REPEAT // built in PlotAttachment.Mapped.cs
     [Table("tbPlotAttachment", Schema = "dbo")]
     #endif
     public partial class PlotAttachment
@@ -17,25 +17,25 @@ namespace ErpWeb.Services.Models
         private PlotAttachmentType _attachmentType;
         private static string _sysDataSP = @"";
 
-        #if REPEAT // built in PlotAttachment.2.cs
+        #if REPEAT // built in PlotAttachment.Mapped.cs
         public string _ModelName => "PlotAttachment";
         public string _TableName => "tbPlotAttachment";
         public string _SelectSQL => "SELECT * FROM [dbo].[tbPlotAttachment] ";
         #endif
 
-        #if REPEAT // built in PlotAttachment.2.cs
+        #if REPEAT // built in PlotAttachment.Mapped.cs
         public override string ToString()
             => ToStringUrlParameters().Replace(@"	", @"\t").Replace(@"
 ", @"\r\n").Replace(@"""", @"");
         #endif
 
-        #if REPEAT // built in PlotAttachment.2.cs
+        #if REPEAT // built in PlotAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
                => ToStringUrlParameters(withParents).Replace(@"	", @"\t").Replace(@"
 ", @"\r\n").Replace(@"""", @"\""").Replace(@"Infinity", @"""""").Replace(@"NaN", @"""""");
         #endif
 
-        #if REPEAT // built in PlotAttachment.2.cs
+        #if REPEAT // built in PlotAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
                => @"" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + @"")
                 + (PlotFK < 1 ? "" : withParents ? "PlotPlotFK={" + PlotPlotFK.ToStringUrlParameters(withParents) + "}" : "PlotFK=" + PlotFK.ToString() + @"")
@@ -53,14 +53,14 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + @"") + "";
         #endif
 
-        #if REPEAT // built in PlotAttachment.2.cs
+        #if REPEAT // built in PlotAttachment.Mapped.cs
         public string ToStringUrl() => ToStringUrlParameters();
         [ForeignKey("PlotFK")]
         [InverseProperty("PlotAttachmentPlotFKs")]
         public virtual Plot PlotPlotFK => PlotFK < 1 ? null : _plot ?? (_plot = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString()).FirstOrDefault());
         #endif
 
-        #if REPEAT // built in PlotAttachment.2.cs
+        #if REPEAT // built in PlotAttachment.Mapped.cs
         [InverseProperty("PlotAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual PlotAttachmentType PlotAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _attachmentType ?? (_attachmentType = DTO.PlotAttachmentType_X("SELECT * FROM tbPlotAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());

@@ -7,7 +7,7 @@ using System.Linq;
 namespace ErpWeb.Services.Models
 {
     //The model class for the generated c# class PlotBuildingFinancing from table tbPlotBuildingFinancing
-    #if REPEAT // built in PlotBuildingFinancing.2.cs
+    #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
     [Table("tbPlotBuildingFinancing", Schema = "dbo")]
     #endif
     public partial class PlotBuildingFinancing
@@ -15,13 +15,13 @@ namespace ErpWeb.Services.Models
         private PlotBuilding _PlotBuildingFK;
         private Customer _FinancingSourceFK;
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public PlotBuildingFinancing()
         {
         }
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public string _ModelName { get { return nameof(PlotBuildingFinancing); } }
         public string _TableName { get { return "tbPlotBuildingFinancing"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbPlotBuildingFinancing"; } }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
 
         //Prepare the url parameters
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string urlParams = "?" +
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             return _u.Replace("&", "");
         }
         //A foreign key field for a table
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         [ForeignKey("PlotBuildingFK")]
         [InverseProperty("PlotBuildingFinancingPlotBuildingFKs")] //InverseProperty-PK table has access to child table so can be used to change icollection variable names
         public virtual PlotBuilding PlotBuildingPlotBuildingFK
@@ -87,39 +87,39 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public static string SysDataSP { private get; set; } = "pPlotBuildingFinancing";
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchValue=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchValue=" + Utils.valNull(search) + ", @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchValue=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchValue=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in PlotBuildingFinancing.2.cs
+        #if REPEAT // built in PlotBuildingFinancing.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchValue=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

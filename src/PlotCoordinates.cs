@@ -15,7 +15,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PlotCoordinates.2.cs
+    #if REPEAT // built in PlotCoordinates.Mapped.cs
     [Table("tbPlotCoordinates", Schema = "dbo")]
     #endif
     public partial class PlotCoordinates
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         private PlotSurvey __PlotSurveyPlotSurveyFK;
         private static string _StaticModelName = A.OTWB.B(543994);
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public string _ModelName { get { return A.OTWB.B(543787); } }
         public string _TableName { get { return A.OTWB.B(543818); } }
         public string _SelectSQL { get { return A.OTWB.B(543853); } }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
         }
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) +
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         #region Queries
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         private string _ModelName = A.OTWB.B(543994);
 
-        #if REPEAT // built in PlotCoordinates.2.cs
+        #if REPEAT // built in PlotCoordinates.Mapped.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +

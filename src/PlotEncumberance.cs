@@ -14,101 +14,101 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PlotEncumberance.2.cs
+    #if REPEAT // built in PlotEncumberance.Mapped.cs
     [Table("tbPlotEncumberance", Schema = "dbo")]
     #endif
 	public partial class PlotEncumberance
     {
 		static string siteLV = "";
 
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		public string _ModelName { get { return "PlotEncumberance"; } }
 		public string _TableName { get { return "tbPlotEncumberance"; } }
 		public string _SelectSQL { get { return "tbPlotEncumberance_Select"; } }
 		#endif
 
 		#region Class data members and properties
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int EntryID {get; set;} = -1;
 		#endif
 		
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int PlotFK {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int ChargeTypeFK {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime ChargedDate {get; set;} = DateTime.Now;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? ExpiryDate {get; set;} = null;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime DateSubmitted {get; set;} = DateTime.Now;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? DateCompleted {get; set;} = null;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public string Notes {get; set;}
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? BillDetailsFK {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int Applicant {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? CreatedBy {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? CreatedOn {get; set;} = null;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? UpdatedBy {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public DateTime? UpdatedOn {get; set;} = null;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool IsDeleted {get; set;} = false;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public long SysRowVersion {get; set;} = -1;
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public string SysRef {get; set;}
 		#endif
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		}
 		
 		ChargeType _ChargeTypeChargeTypeFK;
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[ForeignKey("ChargeTypeFK")]
 		[InverseProperty("PlotEncumberanceChargeTypeFKs")]
 		public virtual ChargeType ChargeTypeChargeTypeFK
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		BillDetails _BillDetailsBillDetailsFK;
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("PlotEncumberanceBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		Customer _CustomerApplicant;
-		#if REPEAT // built in PlotEncumberance.2.cs
+		#if REPEAT // built in PlotEncumberance.Mapped.cs
 		[ForeignKey("Applicant")]
 		[InverseProperty("PlotEncumberanceApplicants")]
 		public virtual Customer CustomerApplicant
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 
         #region Children ...
         
-#if REPEAT // built in PlotEncumberance.2.cs
+#if REPEAT // built in PlotEncumberance.Mapped.cs
 		public virtual async Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			// siteLV is static, so this write is shared by every instance and request; it is
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		}
 #endif
 
-#if REPEAT // built in PlotEncumberance.2.cs
+#if REPEAT // built in PlotEncumberance.Mapped.cs
 		public virtual async Task<ICollection<PlotEncumberanceDetails>> PlotEncumberanceDetailsPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			siteLV = "";
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 		}
 #endif
 
-#if REPEAT // built in PlotEncumberance.2.cs
+#if REPEAT // built in PlotEncumberance.Mapped.cs
 		public virtual async Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			siteLV = "";
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 		}
 #endif
 
-#if REPEAT // built in PlotEncumberance.2.cs
+#if REPEAT // built in PlotEncumberance.Mapped.cs
 		public virtual async Task<ICollection<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingExceptionPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			siteLV = "";

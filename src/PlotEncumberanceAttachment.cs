@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /* PlotEncumberanceAttachment Model */
-	#if REPEAT // built in PlotEncumberanceAttachment.2.cs
+	#if REPEAT // built in PlotEncumberanceAttachment.Mapped.cs
 	[Table("tbPlotEncumberanceAttachment", Schema = "dbo")]
 	#endif
     public partial class PlotEncumberanceAttachment 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
 		// model meta data
 		private static string _modelName = "PlotEncumberanceAttachment";
-		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
+		#if REPEAT // built in PlotEncumberanceAttachment.Mapped.cs
 		public string _ModelName    { get { return "PlotEncumberanceAttachment"; } } 
 		public string _TableName    { get { return "tbPlotEncumberanceAttachment"; } }
 		public string _SelectSQL    { get { return "SELECT *  FROM  tbPlotEncumberanceAttachment"; } }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
 
 		#region Search
-		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
+		#if REPEAT // built in PlotEncumberanceAttachment.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",0,0,"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 
 		#region Model Search
 
-		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
+		#if REPEAT // built in PlotEncumberanceAttachment.Mapped.cs
 		public string Search()
 		{
 			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
 
     // PlotOwnerShipAttachment
-    #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+    #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
     [Table("tbPlotOwnerShipAttachment", Schema = "dbo")]
     #endif
     public partial class PlotOwnerShipAttachment
@@ -16,27 +16,27 @@ namespace ErpWeb.Services.Models
         private PlotOwnerShipAttachmentType _attachmentType;
         private static string _sysDataSPName = "";
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         public string _ModelName { get { return "PlotOwnerShipAttachment"; } }
         public string _TableName {  get { return "tbPlotOwnerShipAttachment"; } }
         public string _SelectSQL{ get { return "select * from tbPlotOwnerShipAttachment"; } }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&amp;", "&").Replace("&ent=PlotOwnerShipAttachment", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&ent=PlotOwnerShipAttachment", "").Replace("<|br|>", "\t").Replace("%2c%20", "%2c ").Replace("%7c", "|");
         }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {            
             return ""
@@ -60,14 +60,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("&", "").Replace("&ent=PlotOwnerShipAttachment", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         [ForeignKey("PlotOwnerShipFK")]
         [InverseProperty("PlotOwnerShipAttachmentPlotOwnerShipFKs")]
         public virtual PlotOwnerShip PlotOwnerShipPlotOwnerShipFK
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipAttachment.2.cs
+        #if REPEAT // built in PlotOwnerShipAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("PlotOwnerShipAttachmentAttachmentTypes")]
         public virtual PlotOwnerShipAttachmentType PlotOwnerShipAttachmentTypeAttachmentType

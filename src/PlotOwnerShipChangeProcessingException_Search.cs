@@ -13,12 +13,12 @@ namespace ErpWeb.Services.Models
         public PlotOwnerShipChangeProcessingException_Search()
         { }
 
-        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.2.cs
+        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.Criteria.cs
         private string _SysDataSP = "spSysData2";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.2.cs
+        #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @SysAction='PlotOwnerShipChangeProcessingException_SEARCH', @SysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     public partial class PlotOwnerShipChangeProcessing_Search
     {
         private string m_SysDataSP = "spSysQueryV1";
-        #if REPEAT // built in PlotOwnerShipChangeProcessing_Search.2.cs
+        #if REPEAT // built in PlotOwnerShipChangeProcessing_Search.Criteria.cs
         public string SysDataSP { private get { return m_SysDataSP; } set { m_SysDataSP = value; } }
         #endif
 
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_Notes_2;
 
-        #if REPEAT // built in PlotOwnerShipChangeProcessing_Search.2.cs
+        #if REPEAT // built in PlotOwnerShipChangeProcessing_Search.Criteria.cs
         public string Search()
         {
             return " select * from " + SysDataSP +"(" +

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         #region Search Params
 #pragma warning disable 1591
         private string _someRandomValue = "task_id";
-        #if REPEAT // built in PlotOwnerShip_Search.2.cs
+        #if REPEAT // built in PlotOwnerShip_Search.Criteria.cs
         public PlotOwnerShip_Search() { }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 #pragma warning restore 1591
         #endregion
 
-        #if REPEAT // built in PlotOwnerShip_Search.2.cs
+        #if REPEAT // built in PlotOwnerShip_Search.Criteria.cs
         public string Search()
         {
 		    string qry = "Exec " + SysDataSP + " @ModelName = 'PlotOwnerShip'," +

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "_E09A_PlotOwnershipByRelatives_";
         
-        #if REPEAT // built in PlotOwnershipByRelatives_Search.2.cs
+        #if REPEAT // built in PlotOwnershipByRelatives_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return CheckProcedureName(_SysDataSP); }
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             throw new System.ArgumentException("Invalid stored procedure name.", "SysDataSP");
         }
 
-        #if REPEAT // built in PlotOwnershipByRelatives_Search.2.cs
+        #if REPEAT // built in PlotOwnershipByRelatives_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PlotOwnershipChangeFK_1 { get; set; }

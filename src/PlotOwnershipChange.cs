@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public string _TableName => "tbPlotOwnershipChange";
         public string _SelectSQL => @"SELECT EntryID,PlotFK,DateSubmitted,DateCompleted,Notes,BillDetailsFK,Applicant,OwnershipChangeTypeFK,TenorStartDate,TenorEndDate,ConsiderationAmount,PropertyUsageFK,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef,RentalRateFK,CurrencyFK
  FROM tbPlotOwnershipChange";
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public override string ToString() => ToStringUrlParameters().Replace(@"PlotOwnershipChange?", "").Replace(@"PlotOwnershipChangeRowTitle?", "").Replace(@"&", "");
         #endif
 
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                     : "&CurrencyFK=" + this.CurrencyFK + @"&"))                
                 + "PlotOwnershipChangeRowTitle=";
 
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace(@"PlotOwnershipChange?", "").Replace("PlotOwnershipChangeRowTitle=", "").Replace(@"&", "");
         #endif
         #endregion methods
@@ -506,24 +506,24 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "F', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "l', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "p', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
-        #if REPEAT // built in Search.2.cs
+        #if REPEAT // built in PlotEncumberanceDetails_Search-PlotOwnershipChange.cs
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "n', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
         #endregion Sys Data table SP

@@ -17,12 +17,12 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PlotSurvey.2.cs
+    #if REPEAT // built in PlotSurvey.Mapped.cs
     [Table("tbPlotSurvey", Schema = "dbo")]
     #endif
     public partial class PlotSurvey
     {
-        #if REPEAT // built in PlotSurvey.2.cs
+        #if REPEAT // built in PlotSurvey.Mapped.cs
         public string _ModelName { get { return "PlotSurvey";}}
         public string _TableName { get { return "tbPlotSurvey";}}
         public string _SelectSQL { get { return "SELECT * FROM [tbPlotSurvey] WHERE ";} }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("\"", "");
         }
 
-        #if REPEAT // built in PlotSurvey.2.cs
+        #if REPEAT // built in PlotSurvey.Mapped.cs
         public async virtual Task<ICollection<LandSurveyors>> LandSurveyorsPlotSurveyFKs(string sqlFilter = "")
         {
             ICollection<LandSurveyors> list = await DTO.LandSurveyors_List("SELECT * FROM [tbLandSurveyors] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotSurvey.2.cs
+        #if REPEAT // built in PlotSurvey.Mapped.cs
         public async virtual Task<ICollection<PlotCoordinates>> PlotCoordinatesPlotSurveyFKs(string sqlFilter = "")
         {
             ICollection<PlotCoordinates> list = await DTO.PlotCoordinates_List("SELECT * FROM [tbPlotCoordinates] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotSurvey.2.cs
+        #if REPEAT // built in PlotSurvey.Mapped.cs
         public async virtual Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentPlotSurveyFKs(string sqlFilter = "")
         {
             ICollection<PlotSurveyAttachment> list = await DTO.PlotSurveyAttachment_List("SELECT * FROM [tbPlotSurveyAttachment] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");

@@ -5,32 +5,32 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PlotSurveyAttachment.2.cs
+    #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
     [Table("tbPlotSurveyAttachment", Schema = "dbo")]
     #endif
     public partial class PlotSurveyAttachment
     {
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         private PlotSurvey _PlotSurveyPlotSurveyFK;
         public string _ModelName { get { return "PlotSurveyAttachment"; } }
         public string _TableName { get { return "tbPlotSurveyAttachment"; } }
         #endif
 
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         public string _SelectSQL { get { return SELECT_PlotSurveyAttachment.SQL; } }
         #endif
 
 
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         public override System.String ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("?", "#").Replace("&amp;", "");
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?", "#").Replace("&", ",").Replace("\"=\"", "\":\"").Replace("#", "{\"");
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("?", "").Replace("&amp;", "");
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         #region "Parents"
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         [InverseProperty("PlotSurveyAttachmentPlotSurveyFKs")]
         [ForeignKey("PlotSurveyFK")]
         public virtual PlotSurvey PlotSurveyPlotSurveyFK
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         private PlotSurveyAttachmentType _PlotSurveyAttachmentTypeAttachmentType;
         [InverseProperty("PlotSurveyAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
@@ -110,14 +110,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment.2.cs
+        #if REPEAT // built in PlotSurveyAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowFirst" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";

@@ -8,35 +8,35 @@ namespace ErpWeb.Services.Models
 {
 
 
-    #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+    #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
     [Table("tbPlotSurveyAttachmentType", Schema = "dbo")]
     #endif
     public partial class PlotSurveyAttachmentType
     {
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public string _ModelName { get { return "PlotSurveyAttachmentType"; } }
         public string _TableName { get { return "tbPlotSurveyAttachmentType"; } }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public string _SelectSQL { get { return SELECT_PlotSurveyAttachmentType.SQL; } }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public override System.String ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("?", "#").Replace("&amp;", "");
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("&amp;", "\",\"").Replace("?", "{\"") + "\"}";
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string result = "?"
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("?", "").Replace("&amp;", "");
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
         #region "Childs"
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public virtual async Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await DTO.PlotSurveyAttachment_X("SELECT * FROM tbPlotSurveyAttachment WHERE AttachmentType=" + EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter) + "");
@@ -81,14 +81,14 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'," + "" + Utils.valNull(search) + "," + "RowFirst" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";

@@ -7,17 +7,17 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName { get; set; } = "PlotSurveyAttachmentType_Search";
 
-        #if REPEAT // built in PlotSurveyAttachmentType_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType_Search.Criteria.cs
         public string PlotSurveyAttachmentTypeName_1 { get; set; }
         public string PlotSurveyAttachmentTypeName_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachmentType_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType_Search.Criteria.cs
         public bool? IsRequired_1 { get; set; }
         public bool? IsRequired_2 { get; set; }
         #endif
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public PlotSurveyAttachmentType_Search() { }
 
-        #if REPEAT // built in PlotSurveyAttachmentType_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachmentType_Search.Criteria.cs
         public string Search()
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +

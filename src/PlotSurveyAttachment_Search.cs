@@ -7,37 +7,37 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName { get; set; } = "PlotSurveyAttachment_Search";
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public int? PlotSurveyFK_1 { get; set; }
         public int? PlotSurveyFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public string Filename_1 { get; set; }
         public string Filename_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public int? FileSize_1 { get; set; }
         public int? FileSize_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public string MimeType_1 { get; set; }
         public string MimeType_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public string Notes_1 { get; set; }
         public string Notes_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public int? AttachmentType_1 { get; set; }
         public int? AttachmentType_2 { get; set; }
         #endif
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public PlotSurveyAttachment_Search() { }
 
-        #if REPEAT // built in PlotSurveyAttachment_Search.2.cs
+        #if REPEAT // built in PlotSurveyAttachment_Search.Criteria.cs
         public string Search()
         {
             return "exec " + Consts.SysDataSP + " @UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         private bool? _IsGPSComplete_2 = null;
         #endregion
         
-        #if REPEAT // built in PlotSurvey_Search.2.cs
+        #if REPEAT // built in PlotSurvey_Search.Criteria.cs
         public PlotSurvey_Search()
         {
         }
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             get { return this._SurveyDate_1; }
             set { this._SurveyDate_1 = value; }
         }
-        #if REPEAT // built in PlotSurvey_Search.2.cs
+        #if REPEAT // built in PlotSurvey_Search.Criteria.cs
         public DateTime? SurveyDate_2
         {
             get { return this._SurveyDate_2; }

@@ -9,18 +9,18 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in Poll.2.cs
+	#if REPEAT // built in Poll.Mapped.cs
 	[Table("tbPoll", Schema="dbo")]
 	#endif
     public partial class Poll
     {
-        #if REPEAT // built in Poll.2.cs
+        #if REPEAT // built in Poll.Mapped.cs
         public string _ModelName => "Poll";
         public string _TableName => "tbPoll";
         public string _SelectSQL => "SELECT * FROM [dbo].tbPoll";
         #endif
 
-        #if REPEAT // built in Poll.2.cs
+        #if REPEAT // built in Poll.Mapped.cs
         public override string ToString() => ToStringUrlParameters().Replace(@" ", "%20").Replace(@"#", "%23").Replace(@"&", "");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace(@" ", "%20").Replace(@"#", "%23").Replace(@"%20?", "?").Replace(@"%20&", "&").Replace(@"null", @"");
         public string ToStringUrlParameters(bool withParents = false) => "#" + (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "&" : "") + (string.IsNullOrEmpty(PollName) ? "" : "&PollName=" + PollName + "&") + "&StartDate=" + StartDate.ToString() + "&" + (!EndDate.HasValue ? "" : "&EndDate=" + EndDate.ToString() + "&") + (!CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy.ToString() + "&") + (!CreatedOn.HasValue ? "" : "&CreatedOn=" + CreatedOn.ToString() + "&") + (!UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy.ToString() + "&") + (!UpdatedOn.HasValue ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "&") + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString();
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 				return context.PollQuestions.SqlQuery(" SELECT * FROM tbPollQuestion WHERE IsDeleted<>1 AND PollFK = " + EntryID +" "+ sqlFilter + " ORDER BY EntryID", new object[0]).ToList();
 			}
 		}
-		#if REPEAT // built in Poll.2.cs
+		#if REPEAT // built in Poll.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class Poll_Search
     {
-        #if REPEAT // built in Poll.2.cs
+        #if REPEAT // built in Poll.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string PollName_1 { get; set; }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         public string SearchString { get; set; }
 
         public Poll_Search() { }
-        #if REPEAT // built in Poll.2.cs
+        #if REPEAT // built in Poll.Mapped.cs
         public string Search()
         {
             string returnString = "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "'";

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Gets or sets the SysDataSP attribute.
 		/// </summary>
-		#if REPEAT // built in PostingAuthorisation_Search.2.cs
+		#if REPEAT // built in PostingAuthorisation_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "vw_PostingAuthorisation";
 		#endif
 
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		/// Converts The Current Object to Usable Search Request.
 		/// </summary>
 		/// <returns>The Object Search Request.</returns>
-		#if REPEAT // built in PostingAuthorisation_Search.2.cs
+		#if REPEAT // built in PostingAuthorisation_Search.Criteria.cs
 		public string Search()
 		{
 			// Each filter is added only when its field is non-null, so a range is made of a _1 and

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
+    #if REPEAT // built in ProbateAssetsBankAccountsDistribution.TextAndNavigation.cs
     [Table("tbProbateAssetsBankAccountsDistribution", Schema = "dbo")]
     #endif
     public partial class ProbateAssetsBankAccountsDistribution
@@ -82,13 +82,13 @@ namespace ErpWeb.Services.Models
         private ProbateAssetsBankAccounts _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK;
         private ProbateRelatives _ProbateRelativesProbateRelativesFK;
 
-        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.TextAndNavigation.cs
         public string _ModelName { get { return "ProbateAssetsBankAccountsDistribution"; } }
         public string _TableName { get { return "dbo.tbProbateAssetsBankAccountsDistribution"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbProbateAssetsBankAccountsDistribution] AS self "; } }
         #endif
 
-        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.TextAndNavigation.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"", "'").Replace(",}", "}").Replace("&", "");
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 ;
             return retVal;
         }
-        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.TextAndNavigation.cs
         [ForeignKey("ProbateAssetsBankAccountsFK")]
         [InverseProperty("ProbateAssetsBankAccountsDistributionProbateAssetsBankAccountsFKs")]
         public virtual ProbateAssetsBankAccounts ProbateAssetsBankAccountsProbateAssetsBankAccountsFK
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private static string _SysDataSP = "dbo.SysData";
-        #if REPEAT // built in ProbateAssetsBankAccounts.2.cs
+        #if REPEAT // built in ProbateAssetsBankAccountsDistribution.TextAndNavigation.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 

@@ -8,7 +8,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     #region "Table ProbateAssetsBuildingDistribution"
-    #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+    #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
     [Table("tbProbateAssetsBuildingDistribution", Schema = "dbo")]
     #endif
     public partial class ProbateAssetsBuildingDistribution
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// Parents are included by default here, unlike ToStringUrlParameters; each parent is
         /// loaded on demand, so this can query the database once per parent not yet cached.
         /// </summary>
-        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents:withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(3788), A.OTWB.B(11900)).Replace(A.OTWB.B(15067), A.OTWB.B(3604)).Replace(A.OTWB.B(15074), A.OTWB.B(15079));
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         /// EntryID, AmountDue and the nullable audit fields still emit an entry when unset, so the
         /// field set stays fixed.
         /// </summary>
-        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (EntryID < 1 ? A.OTWB.B(15109) : A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461)) +
@@ -83,14 +83,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Strips the wrapping and separator text so only the bare parameter list remains.
         /// </summary>
-        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace(A.OTWB.B(8419), "").Replace(A.OTWB.B(16224), "").Replace(A.OTWB.B(6461), "");
         }
         #endif
 
-        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
         [InverseProperty("ProbateAssetsBuildingDistributionProbateAssetsBuildingFKs")]
         [ForeignKey("ProbateAssetsBuildingFK")]
         public virtual ProbateAssetsBuilding ProbateAssetsBuildingProbateAssetsBuildingFK
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
         [ForeignKey("ProbateRelativesFK")]
         [InverseProperty("ProbateAssetsBuildingDistributionProbateRelativesFKs")]
         public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// Page number and size use the invariant culture so the call text does not vary with the
         /// server locale; for example, page 2 of 25 sends 2 and 25.
         /// </summary>
-        #if REPEAT // built in ProbateAssetsBuildingDistribution.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +

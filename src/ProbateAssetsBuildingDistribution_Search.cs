@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         /// Default procedure for this search; the value is the same one the Distribution model uses
         /// by default.
         /// </summary>
-        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.Criteria.cs
         string _SysDataSP = A.OTWB.B(1392355);
         #endif
 
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// range bound is optional on its own, so for example AmountDue_1 alone filters from one
         /// side only.
         /// </summary>
-        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.2.cs
+        #if REPEAT // built in ProbateAssetsBuildingDistribution_Search.Criteria.cs
         public string Search()
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +

@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
-        #if REPEAT // built in ProbateAssetsMovableItemsDistribution_Search.2.cs
+        #if REPEAT // built in ProbateAssetsMovableItemsDistribution_Search.Criteria.cs
         public string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
         #endif
 
         #endregion
 
-        #if REPEAT // built in ProbateAssetsMovableItemsDistribution_Search.2.cs
+        #if REPEAT // built in ProbateAssetsMovableItemsDistribution_Search.Criteria.cs
         public string Search()
         {
             var fldEntryID_1 = EntryID_1.HasValue ? Constant.And + "EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";

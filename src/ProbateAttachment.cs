@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
     /// <summary>Métodos y propiedades de la instancia</summary>
-    #if REPEAT // built in ProbateAttachment.2.cs
+    #if REPEAT // built in ProbateAttachment.Mapped.cs
     [Table("tbProbateAttachment", Schema = "dbo")]
     #endif
     public partial class ProbateAttachment
@@ -21,59 +21,59 @@ namespace ErpWeb.Services.Models
 
 #region PROPERTIES
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public int ProbateFK { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string Filename { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public System.Nullable<int> FileSize { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string MimeType { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string Notes { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public System.Nullable<int> AttachmentType { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public System.Nullable<int> CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public System.Nullable<DateTime> CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public System.Nullable<int> UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public System.Nullable<DateTime> UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
         private ProbateAttachmentType _attachmentType;
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         private static string SysDataSP = "";
         #endif
 
@@ -119,15 +119,15 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string _ModelName { get { return "ProbateAttachment"; } }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string _TableName { get { return "tbProbateAttachment"; } }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string _SelectSQL { get { return "Select * from " + _TableName; } }
         #endif
 
@@ -135,15 +135,15 @@ namespace ErpWeb.Services.Models
 
 #region METHODS
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public override string ToString() { return this.ToStringUrlParameters().Replace("\"","'").Replace("&lt;", "<").Replace("\"", ""); }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("&lt;", "<").Replace("&#x2F;", "/").Replace("\\r", "\\\\r").Replace("&amp;", "\\u0026"); }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
              return "{"
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("{","").Replace("}","").Replace("\"","");
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
         /*(virtual) Lookups go straigth to the database financing the more effitient way to load the relationships */
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateAttachmentFKs(string sqlFilter = "")
         {
             return await DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
@@ -240,19 +240,19 @@ namespace ErpWeb.Services.Models
             ;
         }
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in ProbateAttachment.2.cs
+        #if REPEAT // built in ProbateAttachment.Mapped.cs
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 

@@ -8,12 +8,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ProbateAttachmentType.2.cs
+    #if REPEAT // built in ProbateAttachmentType.Mapped.cs
     [Table("tbProbateAttachmentType", Schema = "dbo")]
     #endif
     public partial class ProbateAttachmentType
     {
-        #if REPEAT // built in ProbateAttachmentType.2.cs
+        #if REPEAT // built in ProbateAttachmentType.Mapped.cs
         public int EntryID { get; set; } = 0;
         public string ProbateAttachmentTypeName { get; set; }
         public bool IsRequired { get; set; } = false;
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return strUrl;
         }
 
-        #if REPEAT // built in ProbateAttachmentType.2.cs
+        #if REPEAT // built in ProbateAttachmentType.Mapped.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.ProbateAttachment>> ProbateAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await ProbateAttachment_Rep.GetBy(new ErpWeb.Services.Models.ProbateAttachment_Search() { ProbateAttachmentTypeID_1 = this.EntryID, ProbateAttachmentTypeID_2 = 0 });

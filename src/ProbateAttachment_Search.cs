@@ -9,51 +9,51 @@ namespace ErpWeb.Services.Models
 
 #region PROPERTIES
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> ProbateFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> ProbateFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public string Filename_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> FileSize_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> FileSize_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public string MimeType_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public string Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> AttachmentType_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         public System.Nullable<int> AttachmentType_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ProbateAttachment_Search.2.cs
+        #if REPEAT // built in ProbateAttachment_Search.Criteria.cs
         private string SysDataSP = "";
         #endif
 

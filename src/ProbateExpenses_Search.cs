@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Returns "SELECT ... from ProbateExpenses WHERE ..." data, by Fields.
 		/// </summary>
-		#if REPEAT // built in ProbateExpenses_Search.2.cs
+		#if REPEAT // built in ProbateExpenses_Search.Criteria.cs
 		public string Search()
 		{
 			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"

@@ -7,12 +7,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+    #if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
     [Table("tbProbateLiabilitiesDistribution" , Schema="dbo")]
     #endif
     public partial class ProbateLiabilitiesDistribution
     {
-        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+        #if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
         public int EntryID { get; set; }
 public int ProbateLiabilitiesFK { get; set; }
 public int ProbateRelativesFK { get; set; }
@@ -28,7 +28,7 @@ public string SysRef { get; set; }
 private ProbateLiabilities probateLiabilities;
 private ProbateRelatives probateRelatives;
 
-        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+        #if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
         public ProbateLiabilitiesDistribution(){}
         #endif
         private static string sysDataSP = "vwProbateLiabilitiesDistribution";
@@ -50,7 +50,7 @@ get {
 }
 }
 #region Generate ToString Functions
-        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+        #if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "@").Replace("&", " , ").Replace("EntryID=", "");
@@ -77,7 +77,7 @@ get {
 + (string.IsNullOrEmpty(this.SysRef) ? "&SysRef='" + "'" : "&SysRef='" + this.SysRef + "'")
 + "&";
         }
-        #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+        #if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("EntryID=", "");
@@ -85,7 +85,7 @@ get {
         #endif
 #endregion
 #region Referenced Entities
-            #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+            #if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
             [ForeignKey("ProbateLiabilitiesFK")]
             [InverseProperty("ProbateLiabilitiesDistributionProbateLiabilitiesFKs")]
             public virtual ProbateLiabilities ProbateLiabilitiesProbateLiabilitiesFK
@@ -115,7 +115,7 @@ private get { return sysDataSP; }
 set { sysDataSP=value;}
 }
  
-#if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
+#if REPEAT // built in ProbateLiabilitiesDistribution.Mapped.cs
 public static string ALL(string search = "", int pageNo = 1 , int pageSize = 25)
 {
  return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @RowNoLast=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ProbateLiabilities_Search 
     {
-        #if REPEAT // built in ProbateLiabilities_Search.2.cs
+        #if REPEAT // built in ProbateLiabilities_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
 public int? ProbateFK_1 { get; set; }
 public int? OwedTo_1 { get; set; }
@@ -31,7 +31,7 @@ private string sysDataSP = "vwProbateLiabilities_Search";
 private get { return sysDataSP; }
 set { sysDataSP=value; }
 }
-         #if REPEAT // built in ProbateLiabilities_Search.2.cs
+         #if REPEAT // built in ProbateLiabilities_Search.Criteria.cs
          public string Search()
         {
              return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ProbateParty_Search
     {
-        #if REPEAT // built in ProbateParty_Search.2.cs
+        #if REPEAT // built in ProbateParty_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "Development.pProbateParty";
         #endif
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		#region valuables
 		#endregion valuables
 		#region datalist
-        #if REPEAT // built in ProbateRelatives_Search.2.cs
+        #if REPEAT // built in ProbateRelatives_Search.Criteria.cs
         public string SysDataSP { private get; set; } = @"S1_p";
         #endif
         #endregion datalist

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         public int VesselRegisterAppnProcessingActionProcessingActionFKsPageRows { get; set; }
 
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         public int EntryID { get; set; }
         public string ProcessingActionName { get; set; }
         public int? CreatedBy { get; set; }
@@ -69,25 +69,25 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         public string _ModelName { get { return "ProcessingAction"; } }
         public string _TableName { get { return "tbProcessingAction"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbProcessingAction"; } }
         #endif
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "?").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "?").Replace("string.Empty", "\"\"").Replace("{", "(").Replace("}", ")");
         }
         #endif
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" +
                 (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : string.Empty) + 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
@@ -567,7 +567,7 @@ namespace ErpWeb.Services.Models
 
         #region Extras
 
-        #if REPEAT // built in ProcessingAction.2.cs
+        #if REPEAT // built in ProcessingAction.Mapped.cs
         static string SysDataSP = ErpWeb.Services.MyCode.myResources.DBEntDbOwner + ".spSysData";
         #endif
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
 		 string _SelectSQL = "";
 		 
-		 #if REPEAT // built in ProcessingAction_Search.2.cs
+		 #if REPEAT // built in ProcessingAction_Search.Criteria.cs
 		 public ProcessingAction_Search()
 		 {
 		     
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// builds the stored procedure call with the session values and the set search parameters
         /// </summary>
-        #if REPEAT // built in ProcessingAction_Search.2.cs
+        #if REPEAT // built in ProcessingAction_Search.Criteria.cs
         public string Search()
         {
 		string sqlFilter = "";

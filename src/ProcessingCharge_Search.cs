@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 ///
     public partial class ProcessingCharge_Search
     {
-		#if REPEAT // built in ProcessingCharge_Search.2.cs
+		#if REPEAT // built in ProcessingCharge_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "SysData_BM"; 
 		public string Search()
 		{
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             [DebuggerStepThrough]
             get { return this._EntryID_1; } set { this._EntryID_1 = value; }
         }
-        #if REPEAT // built in ProcessingCharge_Search.2.cs
+        #if REPEAT // built in ProcessingCharge_Search.Criteria.cs
         public Int32? EntryID_2                                 {
             [DebuggerStepThrough]
             get { return this._EntryID_2; } set { this._EntryID_2 = value; }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             [DebuggerStepThrough]
             get { return this._DebitAccountFK_1; } set { this._DebitAccountFK_1 = value; }
         }
-        #if REPEAT // built in ProcessingCharge_Search.2.cs
+        #if REPEAT // built in ProcessingCharge_Search.Criteria.cs
         public Int32? DebitAccountFK_2                                 {
             [DebuggerStepThrough]
             get { return this._DebitAccountFK_2; } set { this._DebitAccountFK_2 = value; }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             [DebuggerStepThrough]
             get { return this._TransactionReference_1; } set { this._TransactionReference_1 = value; }
         }
-        #if REPEAT // built in ProcessingCharge_Search.2.cs
+        #if REPEAT // built in ProcessingCharge_Search.Criteria.cs
         public Decimal? TotalDebitAmount_1                                 {
             [DebuggerStepThrough]
             get { return this._TotalDebitAmount_1; } set { this._TotalDebitAmount_1 = value; }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             [DebuggerStepThrough]
             get { return this._ProcessingChargeAccountFK_1; } set { this._ProcessingChargeAccountFK_1 = value; }
         }
-        #if REPEAT // built in ProcessingCharge_Search.2.cs
+        #if REPEAT // built in ProcessingCharge_Search.Criteria.cs
         public Int32? ProcessingChargeAccountFK_2                                 {
             [DebuggerStepThrough]
             get { return this._ProcessingChargeAccountFK_2; } set { this._ProcessingChargeAccountFK_2 = value; }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             [DebuggerStepThrough]
             get { return this._BankTransactionFK_1; } set { this._BankTransactionFK_1 = value; }
         }
-        #if REPEAT // built in ProcessingCharge_Search.2.cs
+        #if REPEAT // built in ProcessingCharge_Search.Criteria.cs
         public Int32? BankTransactionFK_2                                 {
             [DebuggerStepThrough]
             get { return this._BankTransactionFK_2; } set { this._BankTransactionFK_2 = value; }

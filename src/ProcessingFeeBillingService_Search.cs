@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// Every field is nullable; a null field adds nothing to the call text, so only the filters
         /// that were set are sent.
         /// </summary>
-        #if REPEAT // built in ProcessingFeeBillingService_Search.2.cs
+        #if REPEAT // built in ProcessingFeeBillingService_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? BillingServicePaymentInstructionFK_1 { get; set; }
         public decimal? ProcessingFeePercent_1 { get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// IsAggregatorCharge_1 is sent by Search; IsAggregatorCharge_2 is never read there.
         /// </summary>
-        #if REPEAT // built in ProcessingFeeBillingService_Search.2.cs
+        #if REPEAT // built in ProcessingFeeBillingService_Search.Criteria.cs
         public bool? IsAggregatorCharge_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? BillingServicePaymentInstructionFK_2 { get; set; }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// ProcessingFeeBillingService.
         /// </summary>
         private string _sysDataSP = "spSysData";
-        #if REPEAT // built in ProcessingFeeBillingService_Search.2.cs
+        #if REPEAT // built in ProcessingFeeBillingService_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
         public ProcessingFeeBillingService_Search() {}

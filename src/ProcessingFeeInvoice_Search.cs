@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// XSP used for public string Search() calls within this class
 		/// </summary>
-		#if REPEAT // built in ProcessingFeeInvoice_Search.2.cs
+		#if REPEAT // built in ProcessingFeeInvoice_Search.Criteria.cs
 		public string SysDataSP 
 		{
 			private get {return _systemDataSP;}
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Runs the search and returns the SQL as a string any table alias is []
 		/// </summary>
-		#if REPEAT // built in ProcessingFeeInvoice_Search.2.cs
+		#if REPEAT // built in ProcessingFeeInvoice_Search.Criteria.cs
 		public string Search()
 		{
 			return ""	

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region Data Fields
         // **************************************************
 
-        #if REPEAT // built in ProjectStaffing_Search.2.cs
+        #if REPEAT // built in ProjectStaffing_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _ProjectFK_1;
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         #endif
         private string _ModelName = "ProjectStaffing";
 
-        #if REPEAT // built in ProjectStaffing_Search.2.cs
+        #if REPEAT // built in ProjectStaffing_Search.Criteria.cs
         public string Search()
         {
             // range_search_do_not_include_cols: IsDeleted, SysRowVersion, SysRef

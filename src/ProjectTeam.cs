@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
 {
     #region ProjectTeam
 
-    #if REPEAT // built in Services.3.cs
+    #if REPEAT // built in ProjectTeam-SentChat.cs
     [Table("tbProjectTeam", Schema = "dbo")]
     #endif
     public partial class ProjectTeam
     {
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         public ProjectTeam() { }
         #endif
         [DatabaseGenerated(DatabaseGeneratedOption.Identity), Key]
@@ -67,15 +67,15 @@ namespace ErpWeb.Services.Models
         [Display( Name = "Sys Ref"), MaxLength(150)]
         public string SysRef { get; set; }
 
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         public string _ModelName { get { return "ProjectTeam"; } }
         #endif
 
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         public string _TableName { get { return "tbProjectTeam"; } }
         #endif
 
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         public string _SelectSQL { get { return "select tbProjectTeam.* , tbCustomerTeam.[Name] as tbCustomerTeam_Name"; } }
         #endif
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         #region Parents
 
         #region Customer
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         [InverseProperty("ProjectTeamTeamFKs"), ForeignKey("TeamFK")]
         public virtual Customer CustomerTeamFK
         {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         #endregion Customer
 
         #region Noncorporate
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         [InverseProperty("ProjectTeamTeamMemberFKs"), ForeignKey("TeamMemberFK")]
         public virtual Noncorporate NoncorporateTeamMemberFK
         {
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
             #region StructProc
 
-                #if REPEAT // built in Services.3.cs
+                #if REPEAT // built in ProjectTeam-SentChat.cs
                 public static string SysDataSP { private get; set; } = "ProjectTeam";
                 #endif
 
@@ -277,11 +277,11 @@ namespace ErpWeb.Services.Models
 
         #endregion Search Properites
 
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         public string SysDataSP { private get; set; } = "ProjectTeam";
         #endif
 
-        #if REPEAT // built in Services.3.cs
+        #if REPEAT // built in ProjectTeam-SentChat.cs
         public string Search()
         {
             return 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public  partial class Project_Search 
     {
-        #if REPEAT // built in Project_Search.2.cs
+        #if REPEAT // built in Project_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public string ProjectName_1 { get; set; }
         public int? ParentFK_1 { get; set; }
@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
         public int? TeamLeadFK_1 { get; set; }
         #endif
         public string Description_1 { get; set; }
-        #if REPEAT // built in Project_Search.2.cs
+        #if REPEAT // built in Project_Search.Criteria.cs
         public int? Client_1 { get; set; }
         public int? DepartmentFK_1 { get; set; }
         public int? BillingFrequencyFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Project_Search.2.cs
+        #if REPEAT // built in Project_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public string ProjectName_2 { get; set; }
         public int? ParentFK_2 { get; set; }
@@ -36,17 +36,17 @@ namespace ErpWeb.Services.Models
         public int? TeamLeadFK_2 { get; set; }
         #endif
         public string Description_2 { get; set; }
-        #if REPEAT // built in Project_Search.2.cs
+        #if REPEAT // built in Project_Search.Criteria.cs
         public int? Client_2 { get; set; }
         public int? DepartmentFK_2 { get; set; }
         public int? BillingFrequencyFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Project_Search.2.cs
+        #if REPEAT // built in Project_Search.Criteria.cs
         private string SysDataSP = "tbProject_Search";
         #endif
 
-        #if REPEAT // built in Project_Search.2.cs
+        #if REPEAT // built in Project_Search.Criteria.cs
         public string Search()
         {
 

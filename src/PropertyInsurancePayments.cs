@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in PropertyInsurancePayments.2.cs
+    #if REPEAT // built in PropertyInsurancePayments.Mapped.cs
     [Table("tbPropertyInsurancePayments", Schema = "dbo")]
     #endif
     public partial class PropertyInsurancePayments
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         } //ALL
 
-        #if REPEAT // built in PropertyInsurancePayments.2.cs
+        #if REPEAT // built in PropertyInsurancePayments.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         } //RowFirst
         #endif
 
-        #if REPEAT // built in PropertyInsurancePayments.2.cs
+        #if REPEAT // built in PropertyInsurancePayments.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         } //RowLast
         #endif
 
-        #if REPEAT // built in PropertyInsurancePayments.2.cs
+        #if REPEAT // built in PropertyInsurancePayments.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         } //RowPrevious
         #endif
 
-        #if REPEAT // built in PropertyInsurancePayments.2.cs
+        #if REPEAT // built in PropertyInsurancePayments.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
-		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeAttachment.Mapped.cs
 		public string Search() {
             string sSearch = "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID='"+ Utils.GetSessionValue(Sessions.SessionID) + "'";
 			sSearch += EntryID_1.HasValue? ", @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true): "";

@@ -9,63 +9,63 @@ namespace ErpWeb.Services.Models
     using System.Web;
     using System;
 
-    #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+    #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
     [Table("tbPropertyOwnershipChangeFrom", Schema = "dbo")]
     #endif
     public partial class PropertyOwnershipChangeFrom
     {
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public int PropertyOwnershipChange { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public int OwnerFK { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public decimal? OwnershipInterestPercent { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         private Customer _CustomerOwnerFK;
         #endif
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PropertyOwnershipChangeFrom"/> class.
         /// </summary>
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public PropertyOwnershipChangeFrom()
         {
         }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the model.
         /// </summary>
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public string _ModelName { get { return "PropertyOwnershipChangeFrom"; } }
         #endif
 
@@ -84,21 +84,21 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the table.
         /// </summary>
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public string _TableName { get { return "tbPropertyOwnershipChangeFrom"; } }
         #endif
 
         /// <summary>
         /// Select statement for the rows that are not deleted.
         /// </summary>
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPropertyOwnershipChangeFrom] WHERE (isnull(IsDeleted, 0) = 0)"; } }
         #endif
  
         /// <summary>
         /// ToString
         /// </summary>
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("%26", "&").Replace("%3F", "?").Replace(";", "");
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ToStringJson
         /// </summary>
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("%26", "&").Replace("%3F", "?").Replace("%27", "\'").Replace("%25", "%").Replace("\'null\'", "null");
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// ToStringUrlParameters
 		/// </summary>
-		#if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
             return "?" + 
@@ -140,14 +140,14 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// ToStringUrl
 		/// </summary>
-		#if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+		#if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
 		public string ToStringUrl()
 		{
             return this.ToStringUrlParameters().Replace("?", "").Replace("%3F", "").Replace(";", "");
 		}
 		#endif
 
-        #if REPEAT // built in PropertyOwnershipChangeFrom.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeFrom.Mapped.cs
         [ForeignKey("OwnerFK")]
         [InverseProperty("PropertyOwnershipChangeFromOwnerFKs")]
         public virtual Customer CustomerOwnerFK

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public PropertyOwnershipChangeProcessing_Search() { }
 
         /// <summary>Custom string for the stored procedure name or SQL query.</summary>
-        #if REPEAT // built in PropertyOwnershipChangeProcessing_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChangeProcessing_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "spMvcPropertyOwnershipChangeProcessingGetData";
         #endif
 

@@ -12,22 +12,22 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class PropertyOwnershipChange_Search
     {
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Entry ID From")]
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Entry ID To")]
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Property From")]
         public int? PropertyFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Property To")]
         public int? PropertyFK_2 { get; set; }
         #endif
@@ -60,22 +60,22 @@ namespace ErpWeb.Services.Models
         [DisplayName("Notes")]
         public string Notes_1 { get; set; }
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Bill N° From")]
         public int? BillDetailsFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Bill N° To")]
         public int? BillDetailsFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Applicant From")]
         public int? Applicant_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Applicant To")]
         public int? Applicant_2 { get; set; }
         #endif
@@ -83,28 +83,28 @@ namespace ErpWeb.Services.Models
         [DisplayName("Our Ref")]
         public string SysRef_1 { get; set; }
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Amount From")]
         public decimal? ConsiderationAmount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Amount To")]
         public decimal? ConsiderationAmount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Currency From")]
         public int? CurrencyFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         [DisplayName("Currency To")]
         public int? CurrencyFK_2 { get; set; }
         #endif
 
         // Stored Procedure
-        #if REPEAT // built in PropertyOwnershipChange_Search.2.cs
+        #if REPEAT // built in PropertyOwnershipChange_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "st_sysData_13_1";
         #endif
         public string Search()

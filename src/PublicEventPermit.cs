@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-  #if REPEAT // built in PublicEventPermit.2.cs
+  #if REPEAT // built in PublicEventPermit.Mapped.cs
   [System.ComponentModel.DataAnnotations.Schema. Table ("tbPublicEventPermit", Schema= "dbo")] 
   #endif
   public partial class PublicEventPermit
@@ -98,13 +98,13 @@ namespace ErpWeb.Services.Models
     Customer customerApplicant;
     public PublicEventPermit() { }
 		
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public string _ModelName => "PublicEventPermit";
     public string _TableName => "tbPublicEventPermit"; 
     public string _SelectSQL => "SELECT * FROM dbo.tbPublicEventPermit";
     #endif
 
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public override string ToString()=> ToStringUrlParameters().Replace("\":"," = ").Replace("\"","?").Replace("&","");
     public string ToStringJson(bool withParents=true) => ToStringUrlParameters(withParents).Replace("\":"," = ").Replace("\"","?").Replace("'", @"""").Replace("\"\"\"", "\"").Replace(@"\\", @"\");
     public string ToStringUrlParameters(bool withParents=false)
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
     #endif
 
 		
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public virtual async Task<System.Collections.Generic.ICollection<PublicEventPermitAttachment>> PublicEventPermitAttachmentPublicEventPermitFKs(string sqlFilter = "")
     {
       
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
     
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public virtual async Task<System.Collections.Generic.ICollection<PublicEventPermitProcessing>> PublicEventPermitProcessingPublicEventPermitFKs(string sqlFilter = "")
     {
       
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
     
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public virtual async Task<System.Collections.Generic.ICollection<PublicEventPermitProcessingException>> PublicEventPermitProcessingExceptionPublicEventPermitFKs(string sqlFilter = "")
     {
       
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
     #endif
     
 
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitEventTypeFKs")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("EventTypeFK")]
     public virtual EventType EventTypeEventTypeFK
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitAddressLocationFKs")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("AddressLocationFK")]
     public virtual AddressLocation AddressLocationAddressLocationFK
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitBillDetailsFKs")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("BillDetailsFK")]
     public virtual BillDetails BillDetailsBillDetailsFK
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema. InverseProperty("PublicEventPermitApplicants")]
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("Applicant")]
     public virtual Customer CustomerApplicant
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
       set { sysDataSP = value; }
     }
         
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public static string ALL(string search = "", int pageNo=1, int pageSize=25) => "EXEC " + SysDataSP +
            " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
            ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     #endif
     
-    #if REPEAT // built in PublicEventPermit.2.cs
+    #if REPEAT // built in PublicEventPermit.Mapped.cs
     public static string RowFirst(int id,  string search = "") => "EXEC " + SysDataSP +
 			 " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +
 			 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") +

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
 
         #region Methods
-        #if REPEAT // built in PublicEventPermitProcessingException_Search.2.cs
+        #if REPEAT // built in PublicEventPermitProcessingException_Search.Criteria.cs
         public String Search()
         {
             return "exec " + SysDataSP + " " +

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class PublicEventPermitProcessing_Search
     {
         #region Parameters
-        #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
+        #if REPEAT // built in PublicEventPermitProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? PublicEventPermitFK_1 { get; set; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         #endif
         private string _sysDataSP = "sp_PublicEvent";
-        #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
+        #if REPEAT // built in PublicEventPermitProcessing_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _sysDataSP; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         #endregion
-        #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
+        #if REPEAT // built in PublicEventPermitProcessing_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'Search'" +

@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class PublicEventPermit_Search
     {
-        #if REPEAT // built in PublicEventPermit_Search.2.cs
+        #if REPEAT // built in PublicEventPermit_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "eprp";
         #endif
 
-		#if REPEAT // built in PublicEventPermit_Search.2.cs
+		#if REPEAT // built in PublicEventPermit_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public string EventName_1 { get; set; }

@@ -6,11 +6,11 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
 	
-	#if REPEAT // built in QualificationAttachmentType.2.cs
+	#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 	[Table("tbQualificationAttachmentType", Schema="dbo")]
 	#endif
 	public partial class QualificationAttachmentType {
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public int EntryID { get; set; }
 		public string QualificationAttachmentTypeName { get; set; }
 		public Boolean IsRequired { get; set; }
@@ -38,13 +38,13 @@ namespace ErpWeb.Services.Models {
 			get { return "select * from dbo.tbQualificationAttachmentType"; }
 		}
 	
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("ERP.Models.", "").Replace("_value=", "").Replace("&", "");
 		}
 		#endif
 		
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public string ToStringJson(bool withParents=true) {
 			return ToStringUrlParameters(withParents).Replace("ERP.Models.", "").Replace("_value=", "").Replace("=", ":").Replace("Parameters:", "\"Parameters\":").Replace(" _ClassNameWithAssemblyName: \"ERP.Models.ServicePlan\"", "\"_ClassNameWithAssemblyName\":\"ERP.Models.QualificationAttachmentType\"");
 		}
@@ -69,51 +69,51 @@ namespace ErpWeb.Services.Models {
 				"&_ClassNameWithAssemblyName=ERP.Models.QualificationAttachmentType";
 		}
 	
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public string ToStringUrl() {
 			return ToStringUrlParameters().Replace("Parameters", "").Replace("&_ClassNameWithAssemblyName=ERP.Models.QualificationAttachmentType", "").Replace("&", "");
 		}
 		#endif
 	
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public virtual async Task<ICollection<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachmentAttachmentTypes(string sqlFilter="") {
 			return await DTO.NoncorporateQualificationAttachment_X("select * from dbo.vNoncorporateQualificationAttachmentAttachmentType where " + "QualificationAttachmentTypeEntryID" + "=" + this.EntryID.ToString() + (sqlFilter.Trim() == "" || sqlFilter.Trim().ToLower().StartsWith("order by") ? " " : " AND ") + sqlFilter);
 		}
 		#endif
 		 
 		 
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public virtual async Task<ICollection<QualificationAttachment>> QualificationAttachmentAttachmentTypes(string sqlFilter="") {
 			return await DTO.QualificationAttachment_X("select * from dbo.vQualificationAttachmentAttachmentType where " + "QualificationAttachmentTypeEntryID" + "=" + this.EntryID.ToString() + (sqlFilter.Trim() == "" || sqlFilter.Trim().ToLower().StartsWith("order by") ? " " : " AND ") + sqlFilter);
 		}
 		#endif
 		 
 		 
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
 			return "EXEC " + SysDataSP + " @_sysUserName= " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" + ", @_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public static string RowFirst(int id, string search="") {
 			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public static string RowLast(int id, string search="") {
 			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public static string RowPrevious(int id, string search="") {
 			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
-		#if REPEAT // built in QualificationAttachmentType.2.cs
+		#if REPEAT // built in QualificationAttachmentType.Mapped.cs
 		public static string RowNext(int id, string search="") {
 			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

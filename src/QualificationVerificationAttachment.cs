@@ -75,20 +75,20 @@ namespace ErpWeb.Services.Models
 
         public string Base64Data { get; set; }
 
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         public string _ModelName { get { return "QualificationVerificationAttachment"; } }
         public string _TableName { get { return "tbQualificationVerificationAttachment"; } }
         public string _SelectSQL { get { return "dbo.QualificationVerificationAttachment_X "; } }
         #endif
 
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         public override string ToString()
             {
             return this.ToStringUrlParameters(false).Replace("?", "").Replace("%20", "_").Replace("&", "");
             }
         #endif
 
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         public string ToStringJson(bool withParents = true)
             {
             return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("%20", "_").Replace("{", "(").Replace("}", ")").Replace("[", "(");
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 ;
             }
 
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         [ForeignKey(nameof(QualificationVerificationFK))]
         [InverseProperty("QualificationVerificationAttachmentQualificationVerificationFKs")]
         public virtual QualificationVerification QualificationVerificationQualificationVerificationFK
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         private QualificationVerification _QualificationVerificationQualificationVerificationFK;
         #endif
 
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty("QualificationVerificationAttachmentAttachmentTypes")]
         public virtual QualificationVerificationAttachmentType QualificationVerificationAttachmentTypeAttachmentType

@@ -16,23 +16,23 @@ namespace ErpWeb.Services.Models
         private DateTime? _UpdatedOn;
         private bool _IsDeleted;
         private long _SysRowVersion;
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         private static string SysDataSP { get; set; } = "proc_SysDATA_";
         #endif
 
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         public string _ModelName => @"QualificationVerificationAttachmentType";
         #endif
 
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         public string _TableName => @"tbQualificationVerificationAttachmentType";
         #endif
 
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         public string _SelectSQL => @"SELECT [EntryID], [QualificationVerificationAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].tbQualificationVerificationAttachmentType";
         #endif
 
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(",", "").Replace("%20", " ").Replace(@"%2F", "");
@@ -62,14 +62,14 @@ namespace ErpWeb.Services.Models
                 $""        ;
         }
 
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("%22", "");
         }
         #endif
 
-        #if REPEAT // built in QualificationVerificationAttachmentType.2.cs
+        #if REPEAT // built in QualificationVerificationAttachmentType.Mapped.cs
         public virtual async Task<ICollection<QualificationVerificationAttachment>> QualificationVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)

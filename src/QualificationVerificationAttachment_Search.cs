@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		public int? AttachmentType_2 { get; set; }
         private string sysDataSP = "pErp0001k2340000_Search"; 
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }	
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         public string Search()
         {
             return ("EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +

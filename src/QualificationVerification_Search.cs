@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         public string SysDataSP { private get; set; } = "dbo.QualificationVerification_Search";
-        #if REPEAT // built in QualificationVerification.2.cs
+        #if REPEAT // built in QualificationVerification_Search-QualificationVerificationAttachment.cs
         public string Search()
             {
             return

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
   using System.Threading.Tasks;
   using static ErpWeb.Services.MyCode.Utils;
 
-  #if REPEAT // built in QuestionBankAttachmentType.2.cs
+  #if REPEAT // built in QuestionBankAttachmentType.Mapped.cs
   [Table("tbQuestionBankAttachmentType", Schema = "dbo")]
   #endif
   public partial class QuestionBankAttachmentType
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         " tbQuestionBankAttachmentType";
       }
     }
-    #if REPEAT // built in QuestionBankAttachmentType.2.cs
+    #if REPEAT // built in QuestionBankAttachmentType.Mapped.cs
     public override string ToString() =>
       ToStringUrlParameters().Replace(@"""", "'").Replace(@"};", "").Replace("{", "");
     public string ToStringJson(bool withParents = true) =>

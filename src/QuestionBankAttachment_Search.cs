@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public QuestionBankAttachment_Search()
     {
     }
-    #if REPEAT // built in QuestionBankAttachment_Search.2.cs
+    #if REPEAT // built in QuestionBankAttachment_Search.Criteria.cs
     public string SysDataSP { private get; set; } = "dbo.sp_QuestionBankAttachment_Data";
     public string Search() => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}" +
       ((EntryID_1 != null) ? $",'[EntryID] >= " + valNull(EntryID_1.ToString(), true) : "") +

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Rank.2.cs
+    #if REPEAT // built in Rank.Mapped.cs
     [Table("tbRank", Schema = "dbo")]
     #endif
     public partial class Rank
@@ -22,24 +22,24 @@ namespace ErpWeb.Services.Models
         private string _SysRef;
         private string _Abbrev;
         private int? _Seniority;
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         private Cadre _CadreCadreFK;
         private static string SysDataSP { get; set; } = "proc_SysDATA_";
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public string _ModelName => @"Rank";
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public string _TableName => @"tbRank";
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public string _SelectSQL => @"SELECT [EntryID], [RankName], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [CadreFK], [SysRef], [Abbrev], [Seniority] FROM [dbo].tbRank";
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(",", "").Replace("%20", " ").Replace(@"%2F", "");
@@ -72,14 +72,14 @@ namespace ErpWeb.Services.Models
                 $""        ;
         }
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("%22", "");
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestRequestForRanks(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<AttendanceType>> AttendanceTypeRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteriaRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<Deployment>> DeploymentRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<Employee>> EmployeeRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsFromRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsToRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         public virtual async Task<ICollection<PayGrade>> PayGradeRankFKs(string sqlFilter = "")
         {
             return string.IsNullOrEmpty(sqlFilter)
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Rank.2.cs
+        #if REPEAT // built in Rank.Mapped.cs
         [ForeignKey("CadreFK")]
         [InverseProperty("RankCadreFKs")]
         public virtual Cadre CadreCadreFK => CadreFK == null ? null : _CadreCadreFK ?? (_CadreCadreFK = DTO.Cadre_X($"{_getEntryID}={CadreFK.ToString()}").FirstOrDefault());

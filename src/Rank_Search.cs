@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class Rank_Search
     {
 
-        #if REPEAT // built in Rank_Search.2.cs
+        #if REPEAT // built in Rank_Search.Criteria.cs
         public string Search()
         {
             string sqlSource = " SELECT " + SysDataSP

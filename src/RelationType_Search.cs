@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class RelationType_Search
     {
 
-        #if REPEAT // built in RelationType_Search.2.cs
+        #if REPEAT // built in RelationType_Search.Criteria.cs
         public string Search()
         {
             string sqlSource = " SELECT " + SysDataSP

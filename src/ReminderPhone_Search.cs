@@ -8,15 +8,15 @@ namespace ErpWeb.Services.Models
     /* Search */
     public partial class ReminderPhone_Search
     {
-        #if REPEAT // built in ReminderPhone.2.cs
+        #if REPEAT // built in ReminderPhone.Mapped.cs
         public ReminderPhone_Search() { }
         #endif
         private string _SysDataSP = nameof(Sys.System.tbReminderPhone_PERI); 
-        #if REPEAT // built in ReminderPhone.2.cs
+        #if REPEAT // built in ReminderPhone.Mapped.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
     
-        #if REPEAT // built in ReminderPhone.2.cs
+        #if REPEAT // built in ReminderPhone.Mapped.cs
         public string Search()
         {
             return "EXEC dbo." + SysDataSP + "_Search" +

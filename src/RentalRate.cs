@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in RentalRate.2.cs
+    #if REPEAT // built in RentalRate.Mapped.cs
     [Table("tbRentalRate", Schema = "dbo")]
     #endif
     public partial class RentalRate
@@ -17,27 +17,27 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public string _ModelName { get { return "RentalRate"; } }
         public string _TableName { get { return "tbRentalRate"; } }
         public string _SelectSQL { get { return "select RentalRateEntryID,RentalRateName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion from dbo.tbRentalRate"; } }
         #endif
 
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\":", "\"' : ").Replace("\",", "', \"").Replace("/", "");
         }
         #endif
 
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\":", "\"' : ").Replace("\",", "', \"").Replace("\",", "\", \"").Replace("null,", "null || \"\",").Replace("false,", "false || 0,");
         }
         #endif
 
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string sSearch = "/";
@@ -53,14 +53,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("/", "").Replace("?_", "").Replace("/", "");
         }
         #endif
 
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangeRentalRateFKs(string sqlFilter = "")
         {
             return await PlotOwnershipChange.SelectWhere("RentalRateEntryID = " + this.EntryID.ToString(CultureInfo.InvariantCulture) + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private static string _SysDataSP = "sp_RentalRate";
-        #if REPEAT // built in RentalRate.2.cs
+        #if REPEAT // built in RentalRate.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

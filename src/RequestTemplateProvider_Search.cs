@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion //c'tor
 
-        #if REPEAT // built in RequestTemplateProvider_Search.2.cs
+        #if REPEAT // built in RequestTemplateProvider_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "uspSysData_Providers";
         #endif
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			get { return _SentToProvider_1; }
 		}
 		private DateTime? _SentToProvider_2;
-		#if REPEAT // built in RequestTemplateProvider_Search.2.cs
+		#if REPEAT // built in RequestTemplateProvider_Search.Criteria.cs
 		public DateTime? SentToProvider_2
 		{
 			set { _SentToProvider_2 = value; }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 			get { return _AcceptedByProvider_1; }
 		}
 		private DateTime? _AcceptedByProvider_2;
-		#if REPEAT // built in RequestTemplateProvider_Search.2.cs
+		#if REPEAT // built in RequestTemplateProvider_Search.Criteria.cs
 		public DateTime? AcceptedByProvider_2
 		{
 			set { _AcceptedByProvider_2 = value; }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 			get { return _RequestCompleted_1; }
 		}
 		private DateTime? _RequestCompleted_2;
-		#if REPEAT // built in RequestTemplateProvider_Search.2.cs
+		#if REPEAT // built in RequestTemplateProvider_Search.Criteria.cs
 		public DateTime? RequestCompleted_2
 		{
 			set { _RequestCompleted_2 = value; }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// Search created from the above properties.
         /// </summary>
         /// <returns>the EXEC statement for the search procedure.</returns>
-        #if REPEAT // built in RequestTemplateProvider_Search.2.cs
+        #if REPEAT // built in RequestTemplateProvider_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + 

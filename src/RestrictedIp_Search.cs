@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
     //*************************************************************************
     public partial class RestrictedIp_Search
     {
-        #if REPEAT // built in RestrictedIp_Search.2.cs
+        #if REPEAT // built in RestrictedIp_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "SysData";
         #endif
 
-        #if REPEAT // built in RestrictedIp_Search.2.cs
+        #if REPEAT // built in RestrictedIp_Search.Criteria.cs
         public string Search()
         {
             return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))

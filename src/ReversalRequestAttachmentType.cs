@@ -9,13 +9,13 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ReversalRequestAttachment.2.cs
+    #if REPEAT // built in ReversalRequestAttachment_Search-ReversalRequestAttachmentType.cs
     [Table("tbReversalRequestAttachmentType", Schema = "dbo")]
     #endif
     public partial class ReversalRequestAttachmentType
     {
         static string _tableName = "ReversalRequestAttachmentType";
-        #if REPEAT // built in ReversalRequestAttachment.2.cs
+        #if REPEAT // built in ReversalRequestAttachment_Search-ReversalRequestAttachmentType.cs
         public string _ModelName
         {
             get { return "ReversalRequestAttachmentType"; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return
                 ToStringUrlParameters(withParents: false).Replace("&", "⊡⊶⊷⊶").Replace("?", "de-qm").Replace("tbErpWeb.Services.Models.", "");
         }
-        #if REPEAT // built in ReversalRequestAttachment.2.cs
+        #if REPEAT // built in ReversalRequestAttachment_Search-ReversalRequestAttachmentType.cs
         public string ToStringJson(bool withParents = true)
         {
             return
@@ -68,14 +68,14 @@ namespace ErpWeb.Services.Models
         #endif
 
         #region Inverse References
-        #if REPEAT // built in ReversalRequestAttachment.2.cs
+        #if REPEAT // built in ReversalRequestAttachment_Search-ReversalRequestAttachmentType.cs
         public virtual async Task<ICollection<ReversalRequestAttachment>> ReversalRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await DTO.ReversalRequestAttachment_X($"{sqlFilter} AttachmentType={EntryID}");
         }
         #endif
         #endregion
-        #if REPEAT // built in ReversalRequestAttachment.2.cs
+        #if REPEAT // built in ReversalRequestAttachment_Search-ReversalRequestAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + _SearchSP +

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ReversalRequestProcessingAction_Search
     {
-        #if REPEAT // built in ReversalRequestProcessingAction_Search.2.cs
+        #if REPEAT // built in ReversalRequestProcessingAction_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public bool? IsRequired_2 { get; set; }
         #endif
     
-        #if REPEAT // built in ReversalRequestProcessingAction_Search.2.cs
+        #if REPEAT // built in ReversalRequestProcessingAction_Search.Criteria.cs
         private string SysDataSP = "GetReversalRequestProcessingActions";
         #endif
     

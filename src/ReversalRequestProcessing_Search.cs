@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class ReversalRequestProcessing_Search
     {
-        #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
+        #if REPEAT // built in ReversalRequestProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ReversalRequestFK_1 { get; set; }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
         #endif
     
-        #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
+        #if REPEAT // built in ReversalRequestProcessing_Search.Criteria.cs
         private string SysDataSP = "GetReversalRequestProcessings";
         #endif
     
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
     
         }
     
-        #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
+        #if REPEAT // built in ReversalRequestProcessing_Search.Criteria.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString()))

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 	// Route
 	public partial class Route_Search
 	{
-		#if REPEAT // built in Route_Search.2.cs
+		#if REPEAT // built in Route_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public string RouteName_1 { get; set; }
 		public int? StartLocation_1 { get; set; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private string _SysDataSP = "dbo.spRoute";
-		#if REPEAT // built in Route_Search.2.cs
+		#if REPEAT // built in Route_Search.Criteria.cs
 		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 			return string.Join(".", parts);
 		}
 
-		#if REPEAT // built in Route_Search.2.cs
+		#if REPEAT // built in Route_Search.Criteria.cs
 		public string Search() {
 			return "EXEC " + QuoteProcedureName(SysDataSP) + " 'Load'," +
 			        (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +

@@ -6,12 +6,12 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
 namespace ErpWeb.Services.Models {
 	// ░░░ ░░░░░░░░░░░░░ ░░░  SalesTaxPayment  ░░░ ░░░░░░░░░░░░░ ░░░
-	#if REPEAT // built in SalesTaxPayment.2.cs
+	#if REPEAT // built in SalesTaxPayment.Mapped.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbSalesTaxPayment", Schema="dbo")]
 	#endif
 	public partial class SalesTaxPayment {			// SalesTaxPayment
 
-		#if REPEAT // built in SalesTaxPayment.2.cs
+		#if REPEAT // built in SalesTaxPayment.Mapped.cs
 		public int EntryID			{get; set;}
 		public int VatFilingFK			{get; set;}
 		public decimal AmountPaid			{get; set;}
@@ -42,7 +42,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 
 		VatFiling vatFilingVatFilingFK;
 
-		#if REPEAT // built in SalesTaxPayment.2.cs
+		#if REPEAT // built in SalesTaxPayment.Mapped.cs
 		[ForeignKey("VatFilingFK")]
 		[InverseProperty("SalesTaxPaymentVatFilingFKs")]
 		public virtual VatFiling VatFilingVatFilingFK {
@@ -65,31 +65,31 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 		
 		static string Connection = Sessions.ConnectionString();
 
-		#if REPEAT // built in SalesTaxPayment.2.cs
+		#if REPEAT // built in SalesTaxPayment.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
 			return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , "+ pageNo.ToString(CultureInfo.InvariantCulture) +", "+ pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-        #if REPEAT // built in SalesTaxPayment.2.cs
+        #if REPEAT // built in SalesTaxPayment.Mapped.cs
         public static string RowFirst(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 0, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in SalesTaxPayment.2.cs
+        #if REPEAT // built in SalesTaxPayment.Mapped.cs
         public static string RowLast(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 2, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in SalesTaxPayment.2.cs
+        #if REPEAT // built in SalesTaxPayment.Mapped.cs
         public static string RowPrevious(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 3, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in SalesTaxPayment.2.cs
+        #if REPEAT // built in SalesTaxPayment.Mapped.cs
         public static string RowNext(int id, string search="") {
             return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 4, "+ id.ToString(CultureInfo.InvariantCulture);
         }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///  School Admissions Attachment Entity Model
     /// </summary>
-    #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+    #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
     [Table("tbSchoolAdmissionsAttachment", Schema = "dbo")]
     #endif
     public partial class SchoolAdmissionsAttachment
@@ -17,20 +17,20 @@ namespace ErpWeb.Services.Models
         private SchoolAdmissionsAttachmentType SchoolAdmissionsAttachmentTypeAttachmentType_;
         private static string _sysDataSP = A.OTWB.B(580896);
 
-        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+        #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
         public string _ModelName => A.OTWB.B(580399);
         public string _TableName => A.OTWB.B(580452);
         public string _SelectSQL => A.OTWB.B(580509);
         #endif
 
-        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+        #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419)).Replace(A.OTWB.B(6461), "");
         }
         #endif
 
-        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+        #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(A.OTWB.B(10112), A.OTWB.B(4394)).Replace(A.OTWB.B(15062), A.OTWB.B(8419))
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+        #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return A.OTWB.B(8419) + (EntryID < 1 ? A.OTWB.B(15109) : A.OTWB.B(15084) + EntryID.ToString() + A.OTWB.B(6461)) +
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+        #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
         [ForeignKey("SchoolAdmissionsFK")]
         [InverseProperty("SchoolAdmissionsAttachmentSchoolAdmissionsFKs")]
         public virtual SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in SchoolAdmissionsAttachment.2.cs
+        #if REPEAT // built in SchoolAdmissionsAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

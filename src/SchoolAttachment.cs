@@ -10,12 +10,12 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in SchoolAttachment.2.cs
+    #if REPEAT // built in SchoolAttachment.Mapped.cs
     [Table("tbSchoolAttachment", Schema = "dbo")]
     #endif
     public partial class SchoolAttachment
     {
-        #if REPEAT // built in SchoolAttachment.2.cs
+        #if REPEAT // built in SchoolAttachment.Mapped.cs
         public string _ModelName { get { return "SchoolAttachment"; } }
         public string _TableName { get { return "tbSchoolAttachment"; } }
         public string _SelectSQL { get { return @"SELECT * FROM " + _TableName + " "; } }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         #region Class to string
 
-        #if REPEAT // built in SchoolAttachment.2.cs
+        #if REPEAT // built in SchoolAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("new ErpWebApi.", "").Replace("ErpWebApi.", "?").Replace("&", "");
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         ///     Stored Procedure that execute search and paging. 
         ///     Important: Not recommended to use in production, for initial development porpuses or SysAdmin only
         /// </summary>
-        #if REPEAT // built in SchoolAttachment.2.cs
+        #if REPEAT // built in SchoolAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "SchoolAttachment_Search";
         #endif
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 /// table     : tbSchoolCertificateIssued
 /// Primary Key : EntryID
 /// </summary>
-	#if REPEAT // built in SchoolCertificateIssued.2.cs
+	#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 	[Table("tbSchoolCertificateIssued", Schema="dbo")]
 	#endif
 	public partial class SchoolCertificateIssued
@@ -40,21 +40,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("100.001", ":").Replace("123.001", "$").Replace("\"null\"", ""); //Because of auto=decimal notation, use $
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("100.001", ":").Replace("123.001", "$").Replace("123.003", "\"").Replace("123.002", "\\n").Replace("\"null\"", "null"); //Because of auto=decimal notation, use $
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{" +
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\",", "");
@@ -108,13 +108,13 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private String _SysRef;
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		private static string _SysDataSP = "SchoolCertificateIssued";
 		#endif
 
 		#region one to many - SchoolCertificateIssuedAttachmentSchoolCertificateIssuedFKs
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public virtual async Task<ICollection<SchoolCertificateIssuedAttachment>> SchoolCertificateIssuedAttachmentSchoolCertificateIssuedFKs(string sqlFilter = "") 
 		{
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		
 		#region many to one - SchoolAdmissionsSchoolAdmissionsFK
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		SchoolAdmissions _SchoolAdmissionsSchoolAdmissionsFK;
 		#endif
 		[ForeignKey("SchoolAdmissionsFK")]
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
 		#region many to one - CertificateTypes767up
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		CertificateType _CertificateTypeCertificateTypeFK;
 		#endif
 		[InverseProperty("SchoolCertificateIssuedCertificateTypeFKs")]
@@ -168,35 +168,35 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'FIRST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'LAST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'PREVIOUS', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'NEXT', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);;

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 /// table     : tbSchoolCertificateIssuedAttachment
 /// Primary Key : EntryID
 /// </summary>
-	#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+	#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 	[Table("tbSchoolCertificateIssuedAttachment", Schema="dbo")]
 	#endif
 	public partial class SchoolCertificateIssuedAttachment
@@ -38,14 +38,14 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters().Replace("100.001", ":").Replace("123.001", "$").Replace("\"null\"", ""); //Because of auto=decimal notation, use $
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("100.001", ":").Replace("123.001", "$").Replace("123.003", "\"").Replace("123.002", "\\n").Replace("\"null\"", "null").Replace(",}", "}"); //Because of auto=decimal notation, use $
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 				"}";
 		}
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\",", "");
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
 		#region - many to one - SchoolCertificateIssuedSchoolCertificateIssuedFK
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		SchoolCertificateIssued _SchoolCertificateIssuedSchoolCertificateIssuedFK;
 		[ForeignKey("SchoolCertificateIssuedFK")]
 		[InverseProperty("SchoolCertificateIssuedAttachmentSchoolCertificateIssuedFKs")]
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
 		#region - many to one - SchoolCertificateIssuedAttachmentTypes568up
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		SchoolCertificateIssuedAttachmentType _SchoolCertificateIssuedAttachmentTypeAttachmentType;
 		[InverseProperty("SchoolCertificateIssuedAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
@@ -160,35 +160,35 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'FIRST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'LAST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'PREVIOUS', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+		#if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'NEXT', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);;

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class SchoolCertificateIssuedAttachment_Search
     {
-        #if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
+        #if REPEAT // built in SchoolCertificateIssuedAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? SchoolCertificateIssuedFK_1 { get; set; }

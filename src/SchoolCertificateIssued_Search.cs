@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? _DateIssued_2; // for range
 
-		#if REPEAT // built in SchoolCertificateIssued.2.cs
+		#if REPEAT // built in SchoolCertificateIssued.Mapped.cs
 		private string _SysDataSP = "SchoolCertificateIssued";
 		#endif
 

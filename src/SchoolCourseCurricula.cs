@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 {
     // SchoolCourseCurricula
 
-    #if REPEAT // built in SchoolCourseCurricula.2.cs
+    #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
     [Table("tbSchoolCourseCurricula", Schema = "dbo")]
     #endif
     public partial class SchoolCourseCurricula
@@ -30,11 +30,11 @@ namespace ErpWeb.Services.Models
             
         }
         
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         static string _SysDataSP = "efm.SysData_tbSchoolCourseCurricula";
         #endif
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -44,15 +44,15 @@ namespace ErpWeb.Services.Models
         
         #region Model
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public string _ModelName { get { return "SchoolCourseCurricula"; } }
         #endif
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public string _TableName { get { return "tbSchoolCourseCurricula"; } }
         #endif
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM [tbSchoolCourseCurricula]"; } }
         #endif
 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         
         #region ParentFKs
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         [ForeignKey("SchoolCourseFK")]
         [InverseProperty("SchoolCourseCurriculaSchoolCourseFKs")]
         public virtual SchoolCourse SchoolCourseSchoolCourseFK
@@ -82,28 +82,28 @@ namespace ErpWeb.Services.Models
 
         #region Strings
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&","\n").Replace("'","").Replace("=","");
         }
         #endif
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
              return ToStringUrlParameters(withParents).Replace("&","\n").Replace("'","").Replace("\n",",").Replace(" : ",":").Replace(" ,",",");
         }
         #endif
 
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + (EntryID < 1 ? "EntryID=&" : "EntryID="+EntryID+"&") + (SchoolCourseFK    < 1 ? ""     : withParents ? "SchoolCourseSchoolCourseFK="+SchoolCourseSchoolCourseFK.ToStringUrlParameters(withParents)+"&" : "SchoolCourseFK="+SchoolCourseFK+"&") + (String.IsNullOrEmpty(Subject)      ? "Subject=&"      : "Subject='"+Subject+"'&") + (CreatedBy         == null ? "CreatedBy=&"   : "CreatedBy="+CreatedBy+"&") + (CreatedOn        == null ? "CreatedOn=&"   : "CreatedOn="+CreatedOn+"&") + (UpdatedBy         == null ? "UpdatedBy=&"   : "UpdatedBy="+UpdatedBy+"&") + (UpdatedOn        == null ? "UpdatedOn=&"   : "UpdatedOn="+UpdatedOn+"&") + "IsDeleted="+IsDeleted+"&" + "SysRowVersion="+SysRowVersion+"&" + (String.IsNullOrEmpty(SysRef)         ? "SysRef=&"         : "SysRef='"+SysRef+"'&") + "";
         }
         #endif
         
-        #if REPEAT // built in SchoolCourseCurricula.2.cs
+        #if REPEAT // built in SchoolCourseCurricula.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&","").Replace("'","");

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class SchoolFeesCourse_Search
     {
-        #if REPEAT // built in SchoolFeesCourse_Search.2.cs
+        #if REPEAT // built in SchoolFeesCourse_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? SchoolCourseFK_1 { get; set; }
         public int? BillItemFK_1 { get; set; }
@@ -27,11 +27,11 @@ namespace ErpWeb.Services.Models
         public bool? OncePerAcademicPeriod_2 { get; set; }
         #endif
 
-        #if REPEAT // built in SchoolFeesCourse_Search.2.cs
+        #if REPEAT // built in SchoolFeesCourse_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "BSysData";
         #endif
         
-        #if REPEAT // built in SchoolFeesCourse_Search.2.cs
+        #if REPEAT // built in SchoolFeesCourse_Search.Criteria.cs
         public string Search() =>
             "SchoolFeesCourse_SearchFirstRow " + SysDataSP + @",
             @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',

@@ -11,7 +11,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     ///<summary>Item charged to a student regularly in addition to regular term fees e.g. busing, lunches etc.</summary>
-    #if REPEAT // built in SchoolFeesScheduled.2.cs
+    #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
     [Table("tbSchoolFeesScheduled", Schema = "dbo")]
     #endif
     public partial class SchoolFeesScheduled
@@ -53,36 +53,36 @@ namespace ErpWeb.Services.Models
         private StudentRegistration _StudentRegistrationStudentFK;
         private InvoiceItem _InvoiceItemBillItemFK;
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string _ModelName { get { return "SchoolFeesScheduled"; } }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string _TableName { get { return "tbSchoolFeesScheduled"; } }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM vw_tbSchoolFeesScheduled"; } }
         #endif
         #endregion
 
         #region ToString
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&quot;", "'").Replace("__CRLF__", "\n").Replace("=&", "");
         }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&quot;", "'").Replace("__CRLF__", "\n").Replace("=&", "=").Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
         }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("&quot;", "").Replace("=&", "");
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         #region Methods
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         [ForeignKey("StudentFK")]
         [InverseProperty("SchoolFeesScheduledStudentFKs")]
         public virtual StudentRegistration StudentRegistrationStudentFK
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         [ForeignKey("BillItemFK")]
         [InverseProperty("SchoolFeesScheduledBillItemFKs")]
         public virtual InvoiceItem InvoiceItemBillItemFK
@@ -145,11 +145,11 @@ namespace ErpWeb.Services.Models
         #region Web API QUERIES
         //Data Stored Procedure
         private static string _SysDataSP = "st_tbSchoolFeesScheduledData";
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public static string SysDataSP { private get { return SchoolFeesScheduled._SysDataSP; } set { SchoolFeesScheduled._SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=0" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         private DateTime? _DateDue_2;
 
         private string _SysDataSP = "st_tbSchoolFeesScheduledData";
-        #if REPEAT // built in SchoolFeesScheduled.2.cs
+        #if REPEAT // built in SchoolFeesScheduled.Mapped.cs
         public string SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
         #endif
         #endregion

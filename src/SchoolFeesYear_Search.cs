@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         //---------------------------------------------------------------//
         private string sysDataSP = "SYS_DataTSQL_ERP";
-        #if REPEAT // built in SchoolFeesYear_Search.2.cs
+        #if REPEAT // built in SchoolFeesYear_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }

@@ -16,26 +16,26 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Class that represents the table dbo.tbSchoolTimetable
 	/// </summary>
-	#if REPEAT // built in SchoolTimetable.2.cs
+	#if REPEAT // built in SchoolTimetable.Mapped.cs
 	[Table("tbSchoolTimetable", Schema = "dbo")]
 	#endif
 	public partial class SchoolTimetable
 	{
 		// Primitives
 
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public SchoolTimetable() { }
 		#endif
 
 		private static string _SysDataSP = "SELECT";
 
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public string _ModelName => "SchoolTimetable"; // Model Name
 		public string _TableName => "tbSchoolTimetable"; // Table Name
 		public string _SelectSQL => "SELECT * FROM dbo.tbSchoolTimetable"; // Select Statement
 		#endif
 
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public override string ToString() => ToStringUrlParameters().Replace("SchoolTimetable.", "").Replace("Erp.BO.", "").Replace("&", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("SchoolTimetable.", "").Replace("Erp.BO.", "").Replace(".AspNetUsers", "").Replace("string", "String").Replace("System.", "");
 		public string ToStringUrlParameters(bool withParents = false) => "?" +
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		/// Return the ClassTimetableSchoolTimetableFKs
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public virtual async Task<ICollection<ClassTimetable>> ClassTimetableSchoolTimetableFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbClassTimetable] dbo.tbClassTimetable as [ClassTimetable] on [ClassTimetable].[SchoolTimetableFK] = [SchoolTimetable].[EntryID]
 			await DTO.ClassTimetable_X("Select * FROM dbo.tbClassTimetable Where SchoolTimetableFK = " + EntryID.ToString() + AndFilter(sqlFilter));
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		/// Return the CourseTimetableSchoolTimetableFKs
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public virtual async Task<ICollection<CourseTimetable>> CourseTimetableSchoolTimetableFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbCourseTimetable] dbo.tbCourseTimetable as [CourseTimetable] on [CourseTimetable].[SchoolTimetableFK] = [SchoolTimetable].[EntryID]
 			await DTO.CourseTimetable_X("Select * FROM dbo.tbCourseTimetable Where SchoolTimetableFK = " + EntryID.ToString() + AndFilter(sqlFilter));
@@ -106,11 +106,11 @@ namespace ErpWeb.Services.Models
 
 		#region SPs
 
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		#endif
 
-		#if REPEAT // built in SchoolTimetable.2.cs
+		#if REPEAT // built in SchoolTimetable.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @Action='All', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @Action='First', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @Action='Last', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 {
     // SchoolYear
 
-    #if REPEAT // built in SchoolYear.2.cs
+    #if REPEAT // built in SchoolYear.Mapped.cs
     [Table("tbSchoolYear", Schema = "dbo")]
     #endif
     public partial class SchoolYear
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         
         static string _SysDataSP = "efm.SysData_tbSchoolYear";
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -44,15 +44,15 @@ namespace ErpWeb.Services.Models
         
         #region Model
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public string _ModelName { get { return "SchoolYear"; } }
         #endif
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public string _TableName { get { return "tbSchoolYear"; } }
         #endif
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public string _SelectSQL { get { return "SELECT * FROM [tbSchoolYear]"; } }
         #endif
 
@@ -92,28 +92,28 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ChildFKs
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<SchoolClass>> SchoolClassSchoolYearFKs(string sqlFilter = "")
         {
             return DTO.SchoolClass_X(("SchoolYearFK = " + this.EntryID) +  (sqlFilter==""?"":" AND (" + sqlFilter + ")"))?.ToList();
         }
         #endif
         
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<SchoolYear>> SchoolYearParentFKs(string sqlFilter = "")
         {
             return DTO.SchoolYear_X(("ParentFK = " + this.EntryID) +  (sqlFilter==""?"":" AND (" + sqlFilter + ")"))?.ToList();
         }
         #endif
         
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<SchoolYearCurricula>> SchoolYearCurriculaSchoolYearFKs(string sqlFilter = "")
         {
             return DTO.SchoolYearCurricula_X(("SchoolYearFK = " + this.EntryID) +  (sqlFilter==""?"":" AND (" + sqlFilter + ")"))?.ToList();
         }
         #endif
         
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<StudentRegistration>> StudentRegistrationSchoolYearFKs(string sqlFilter = "")
         {
             return DTO.StudentRegistration_X(("SchoolYearFK = " + this.EntryID) +  (sqlFilter==""?"":" AND (" + sqlFilter + ")"))?.ToList();
@@ -124,28 +124,28 @@ namespace ErpWeb.Services.Models
 
         #region Strings
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&","\n").Replace("'","").Replace("=","");
         }
         #endif
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
              return ToStringUrlParameters(withParents).Replace("&","\n").Replace("'","").Replace("\n",",").Replace(" : ",":").Replace(" ,",",");
         }
         #endif
 
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + (EntryID < 1 ? "EntryID=&" : "EntryID="+EntryID+"&") + (SchoolFK    < 1 ? ""     : withParents ? "SchoolSchoolFK="+SchoolSchoolFK.ToStringUrlParameters(withParents)+"&" : "SchoolFK="+SchoolFK+"&") + (String.IsNullOrEmpty(SchoolYearName)      ? "SchoolYearName=&"      : "SchoolYearName='"+SchoolYearName+"'&") + (ParentFK    == null ? ""     : withParents ? "SchoolYearParentFK="+SchoolYearParentFK.ToStringUrlParameters(withParents)+"&" : "ParentFK="+ParentFK+"&") + (ExpectedEntryAge      == null ? "ExpectedEntryAge=&"   : "ExpectedEntryAge="+ExpectedEntryAge+"&") + (ExpectedDurationMonths        < 1 ? "ExpectedDurationMonths=&"     : "ExpectedDurationMonths="+ExpectedDurationMonths+"&") + (StudentCapacity         < 1 ? "StudentCapacity=&"   : "StudentCapacity="+StudentCapacity+"&") + (SemesterRegistrationFee      == null ? "SemesterRegistrationFee=&"   : "SemesterRegistrationFee="+SemesterRegistrationFee+"&") + (AnnualRegistrationFee      == null ? "AnnualRegistrationFee=&"   : "AnnualRegistrationFee="+AnnualRegistrationFee+"&") + (GraduationFee      == null ? "GraduationFee=&"   : "GraduationFee="+GraduationFee+"&") + (ApplicationFee      == null ? "ApplicationFee=&"   : "ApplicationFee="+ApplicationFee+"&") + (CreatedBy         == null ? "CreatedBy=&"   : "CreatedBy="+CreatedBy+"&") + (CreatedOn        == null ? "CreatedOn=&"   : "CreatedOn="+CreatedOn+"&") + (UpdatedBy         == null ? "UpdatedBy=&"   : "UpdatedBy="+UpdatedBy+"&") + (UpdatedOn        == null ? "UpdatedOn=&"   : "UpdatedOn="+UpdatedOn+"&") + "IsDeleted="+IsDeleted+"&" + "SysRowVersion="+SysRowVersion+"&" + (String.IsNullOrEmpty(SysRef)         ? "SysRef=&"         : "SysRef='"+SysRef+"'&") + "";
         }
         #endif
         
-        #if REPEAT // built in SchoolYear.2.cs
+        #if REPEAT // built in SchoolYear.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&","").Replace("'","");

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
-        #if REPEAT // built in SchoolYear_Search.2.cs
+        #if REPEAT // built in SchoolYear_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string SchoolYearName_1 { get; set; }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         public decimal? ApplicationFee_2 { get; set; }
         #endif
 
-        #if REPEAT // built in SchoolYear_Search.2.cs
+        #if REPEAT // built in SchoolYear_Search.Criteria.cs
         public string Search()
         {
             return @"Exec " + SysDataSP

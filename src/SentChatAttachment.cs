@@ -5,27 +5,27 @@ namespace ErpWeb.Services.Models {
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 	
-    #if REPEAT // built in SentChatAttachment.2.cs
+    #if REPEAT // built in SentChatAttachment.Mapped.cs
     [Table("tbSentChatAttachment",Schema="dbo")]
     #endif
     public partial class SentChatAttachment {
         private SentChat SentChatFK_cache;
         private SentChatAttachmentType AttachmentTypeSentChatAttachmentType_cache;
 
-        #if REPEAT // built in SentChatAttachment.2.cs
+        #if REPEAT // built in SentChatAttachment.Mapped.cs
         public SentChatAttachment() {
         }
         #endif
 		
-        #if REPEAT // built in SentChatAttachment.2.cs
+        #if REPEAT // built in SentChatAttachment.Mapped.cs
         public string _ModelName { get { return "SentChatAttachment"; } }
         #endif
 
-        #if REPEAT // built in SentChatAttachment.2.cs
+        #if REPEAT // built in SentChatAttachment.Mapped.cs
         public string _TableName { get { return "tbSentChatAttachment"; } }
         #endif
 
-        #if REPEAT // built in SentChatAttachment.2.cs
+        #if REPEAT // built in SentChatAttachment.Mapped.cs
         public string _SelectSQL { get { return @"SELECT tbSentChatAttachment.* FROM tbSentChatAttachment "; } }
         public override string ToString() {
             return ToStringUrlParameters().Replace("&", "|amp;").Replace("=", "|eq;").Replace("?", "");
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
 
-        #if REPEAT // built in SentChatAttachment.2.cs
+        #if REPEAT // built in SentChatAttachment.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("?", "").Replace("|amp;", "");
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models {
         public virtual SentChatAttachmentType SentChatAttachmentTypeAttachmentType { get { return !AttachmentType.HasValue ? null : AttachmentTypeSentChatAttachmentType_cache == null ? AttachmentTypeSentChatAttachmentType_cache = (DTO.SentChatAttachmentType_X("SELECT * FROM tbSentChatAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : AttachmentTypeSentChatAttachmentType_cache; } }
         #endif
 
-        #if REPEAT // built in SentChatAttachment.2.cs
+        #if REPEAT // built in SentChatAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "sp_tbSentChatAttachment";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models {
     public partial class SentChat_Search {
         private string _sysDataSP = "sp_tbSentChat";
 
-        #if REPEAT // built in SentChat_Search.2.cs
+        #if REPEAT // built in SentChat_Search.Criteria.cs
         public SentChat_Search() {
         }
         #endif
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models {
             set { _sysDataSP = value; }
         }
 
-        #if REPEAT // built in SentChat_Search.2.cs
+        #if REPEAT // built in SentChat_Search.Criteria.cs
         public string Search() {
             return "exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))

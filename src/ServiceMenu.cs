@@ -5,12 +5,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ErpWebServices.2.cs
+    #if REPEAT // built in ServiceMenu-SmsLog.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbServiceMenu", Schema = "dbo")]
     #endif
     public partial class ServiceMenu
     {
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Id")]
         [System.ComponentModel.DataAnnotations.Key]
 		[System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
@@ -18,52 +18,52 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.MaxLength(150)]
         [System.ComponentModel.DataAnnotations.Display(Name = "Service Menu Name")]
         public string ServiceMenuName { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Created By")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Created On")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Updated By")]
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Display(Name = "Updated On")]
         [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
         #endif
 
-		#if REPEAT // built in ErpWebServices.2.cs
+		#if REPEAT // built in ServiceMenu-SmsLog.cs
 		[System.Web.Mvc.HiddenInput]
         [System.ComponentModel.DataAnnotations.Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
 		#endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         public string _ModelName { get { return "ServiceMenu"; } }
         public string _TableName { get { return "tbServiceMenu"; } }
         public string _SelectSQL { get { return "spSelect_tbServiceMenu"; } }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         public static string SysDataSP { private get; set; } = "wb_spBrowseServiceMenuTableData";
         #endif
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in AddressTypes.2.cs
+    #if REPEAT // built in AddressTypes.Mapped.cs
     [Table(@"tbAddressTypes", Schema = @"dbo")]
     #endif
     public partial class AddressTypes
@@ -41,37 +41,37 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private long _SysRowVersion;
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         private static string _SysDataSP = @"spAddressTypes ";
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public string _ModelName { get { return @"AddressTypes"; } }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public string _TableName { get { return @"tbAddressTypes"; } }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public string _SelectSQL { get { return @"SELECT [tbAddressTypes].* FROM [tbAddressTypes] "; } }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", "");
         }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("{EntryID=", "{").Replace(@"""", @"\""").Replace("\r", "").Replace("\n", "");
         }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return @"{"
@@ -87,14 +87,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"{", "").Replace(@"}", "").Replace(@"""", "");
         }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressTypesFKs(string sqlFilter = "")
         {
             var AddressBookCustomers = await DTO.AddressBookCustomer_X(@"
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressTypesFKs(string sqlFilter = "")
         {
             var AddressBookEmployees = await DTO.AddressBookEmployee_X(@"
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in AddressTypes.2.cs
+        #if REPEAT // built in AddressTypes.Mapped.cs
         public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressTypesFKs(string sqlFilter = "")
         {
             var AddressBookUsers = await DTO.AddressBookUser_X(@"

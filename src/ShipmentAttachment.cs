@@ -6,71 +6,71 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in ShipmentAttachment.2.cs
+    #if REPEAT // built in ShipmentAttachment.Mapped.cs
     [Table("tbShipmentAttachment", Schema = "dbo")]
     #endif
     public partial class ShipmentAttachment
     {
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string _ModelName { get { return "ShipmentAttachment"; } }
         public string _TableName { get { return "tbShipmentAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.[fnc_tbShipmentAttachment]('0', '', '')"; } }
         #endif
         #region properties
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public int ShipmentFK { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string Filename { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public int? FileSize { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string MimeType { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string Notes { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public int? AttachmentType { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
@@ -82,21 +82,21 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region overriden
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("Models.", "").Replace("tb", "").Replace(",", "");
         }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string ToStringJson(bool withParents=true)
         {
             return this.ToStringUrlParameters(withParents).Replace("Models.", "").Replace("tb", "").Replace("}", "").Replace("[", "").Replace("]", "");
         }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "{"
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Parent
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         [ForeignKey("ShipmentFK")]
         [InverseProperty("ShipmentAttachmentShipmentFKs")]
         public virtual Shipment ShipmentShipmentFK 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("ShipmentAttachmentAttachmentTypes")]
         public virtual ShipmentAttachmentType ShipmentAttachmentTypeAttachmentType 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #region Functions
-        #if REPEAT // built in ShipmentAttachment.2.cs
+        #if REPEAT // built in ShipmentAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 

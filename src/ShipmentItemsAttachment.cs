@@ -10,12 +10,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 { 
-	#if REPEAT // built in ShipmentItemsAttachment.2.cs
+	#if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
 	[Table("tbShipmentItemsAttachment", Schema="dbo")]
 	#endif
 	public partial class ShipmentItemsAttachment 
 	{
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         public int EntryID { get; set; }
        public int ShipmentItemsFK { get; set; }
        public string Filename { get; set; }
@@ -36,21 +36,21 @@ namespace ErpWeb.Services.Models
        ShipmentItemsAttachmentType _shipmentitemsattachmenttypeAttachmentType;
        private static string util = "ShipmentItemsAttachment";
 
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         public string _ModelName { get { return "ShipmentItemsAttachment"; } }
         public string _TableName { get { return "tbShipmentItemsAttachment"; } }
         public string _SelectSQL { get { return "select * from dbShipmentItemsAttachment"; } }
         #endif
 
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         public override string ToString() => ToStringUrlParameters().Replace("ShipmentItemsAttachment?", "").Replace("ShipmentItemsAttachment", "").Replace("&", ",");
         #endif
 
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("ShipmentItemsAttachment?", "{").Replace("ShipmentItemsAttachment", "}").Replace("&", ",").Replace("=", ":").Replace("{,", "{");
         #endif
 
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) =>               
             "ShipmentItemsAttachment?" +
             ((EntryID < 1) ? "" : "EntryID=" + EntryID.ToString() + "&") +
@@ -66,13 +66,13 @@ namespace ErpWeb.Services.Models
             "ShipmentItemsAttachment";
         #endif
 
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("ShipmentItemsAttachment?", "").Replace("ShipmentItemsAttachment", "").Replace("&", "");
         #endif
 
         #region Child Tables / Lists
 
-        #if REPEAT // built in ShipmentItemsAttachment.2.cs
+        #if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
         [ForeignKey("ShipmentItemsFK")]
         [InverseProperty("ShipmentItemsAttachmentShipmentItemsFKs")]
         public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK < 1) ? null : _shipmentitemsShipmentItemsFK ?? (_shipmentitemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString()).FirstOrDefault()); } }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	public partial class ShipmentItemsAttachment_Search
 	{
 
-		#if REPEAT // built in ShipmentItemsAttachment.2.cs
+		#if REPEAT // built in ShipmentItemsAttachment.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? ShipmentItemsFK_1 { get; set; }
 		public string Filename_1 { get; set; }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     public partial class ShipmentItemsCharges_Search
     {
 
-        #if REPEAT // built in ShipmentItemsCharges_Search.2.cs
+        #if REPEAT // built in ShipmentItemsCharges_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ShipmentItemsFK_1 { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in ShipmentItemsCharges_Search.2.cs
+        #if REPEAT // built in ShipmentItemsCharges_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + QuoteProcedureName(SysDataSP) + " @SysMode='Search'" +

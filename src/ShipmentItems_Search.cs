@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 	public partial class ShipmentItems_Search
 	{
 
-		#if REPEAT // built in ShipmentItems_Search.2.cs
+		#if REPEAT // built in ShipmentItems_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public string ItemDescription_1 { get; set; }
 		public int? GoodsClassificationFK_1 { get; set; }

@@ -13,13 +13,13 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ShipmentTracking.2.cs
+    #if REPEAT // built in ShipmentTracking.Mapped.cs
     [Table("tbShipmentTracking", Schema = "dbo")]
     #endif
     public partial class ShipmentTracking
     {
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public int EntryID { get; set; }
         public int ShipmentFK { get; set; }
         public int AddressLocationFK { get; set; }
@@ -37,45 +37,45 @@ namespace ErpWeb.Services.Models
         private Shipment _ShipmentShipmentFK;
         private AddressLocation _AddressLocationAddressLocationFK;
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         [InverseProperty("ShipmentTrackingShipmentFKs")]
         [ForeignKey("ShipmentFK")]
         public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE tbShipment.EntryID=" + ShipmentFK.ToString()).FirstOrDefault()) : null; } }
         #endif
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         [InverseProperty("ShipmentTrackingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
         public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE tbAddressLocation.EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()) : null; } }
         #endif
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public string _ModelName { get { return "ShipmentTrackPoint"; } }
         public string _TableName { get { return "tbShipmentTracking"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbShipmentTracking"; } }
         #endif
 
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public static string SysDataSP { get; set; } = "tbShipmentTracking";
         #endif
 
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "§").Replace("=", "¶").Replace("?", "");
         }
         #endif
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "§").Replace("=", "¶").Replace("%", "_g_").Replace("'", "").Replace("\"", "");
         }
         #endif
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in ShipmentTracking.2.cs
+        #if REPEAT // built in ShipmentTracking.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class ShipmentTracking_Search
     {
       
-        #if REPEAT // built in ShipmentTracking_Search.2.cs
+        #if REPEAT // built in ShipmentTracking_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ShipmentFK_1 { get; set; }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     public partial class Shipment_Search
     {
         #region properties
-        #if REPEAT // built in Shipment_Search.2.cs
+        #if REPEAT // built in Shipment_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ContainerTypeFK_1 { get; set; }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         #endif
         #endregion
         string SelectData = "dbo.[sp_data_Shipment]";
-        #if REPEAT // built in Shipment_Search.2.cs
+        #if REPEAT // built in Shipment_Search.Criteria.cs
         public string Search()
         {
             string _sql= "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")

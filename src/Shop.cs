@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>MODEL Model</summary>
-    #if REPEAT // built in Shop.2.cs
+    #if REPEAT // built in Shop.Mapped.cs
     [Table("tbShop", Schema = "dbo")]
     #endif
     public partial class Shop
@@ -18,23 +18,23 @@ namespace ErpWeb.Services.Models
 		#region Constructors
 
 
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public string _ModelName { get { return "Shop"; } } 
         public string _TableName { get { return "tbShop"; } } 
         public string _SelectSQL { get { return "Shops.Shop_L"; } }  //List with inner table
         #endif
 
         /// <summary>Default constructor.</summary>
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public Shop() {}
         #endif
 
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("+", "%2b").Replace("& ", "&amp ").Replace("?",""); }
         #endif
 
         //JSON does not like quotes and dashes
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public string ToStringJson(bool withParents = true) { 
             return ToStringUrlParameters(withParents).Replace("+", "%2b").Replace("& ", "&amp ")
                                                      .Replace("\"", "&quot;").Replace("\'","&#39;")
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         //string format: every property is encapsulated in this object 
         //withParents: Include External Row Data
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
 
             return              "?" +
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         //Simple string, without parents or row marks: ?,&,=.
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?","").Replace("&",""); }
         #endif
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         //Tables and dataSets related to current MODEL
         //External Data: Load non cached but complete row with items objects. sqlFilter: "Attribute=Value&queryFrom"
         //Related ShopLocation
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public virtual async Task<ICollection<ShopLocation>> ShopLocationShopFKs(string sqlFilter = "")
         {
             return await DTO.ShopLocation_XList("Access=L&ShopFK=" + EntryID +""+ (sqlFilter.Trim() == ""?"":"&"+sqlFilter) );
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         #region External Data - Data Set
 
         // Change this to your stored procedure name, or use string parameter
-        #if REPEAT // built in Shop.2.cs
+        #if REPEAT // built in Shop.Mapped.cs
         public static string SysDataSP { private get; set; } = "SYSDATAMAN_DML";
         #endif
 

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ShopLocation.2.cs
+    #if REPEAT // built in ShopLocation.Mapped.cs
     [Table("tbShopLocation", Schema = "dbo")]
     #endif
     public partial class ShopLocation
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #region Models
 
         #region _Properties
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public string _ModelName
         {
             get
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
         #region oneToMany models
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopAttendant>> ShopAttendantShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopAttendant where ShopLocationFK={EntryID} " +
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopEmail>> ShopEmailShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopEmail where ShopLocationFK={EntryID} " +
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopLocationAttachment>> ShopLocationAttachmentShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopLocationAttachment where ShopLocationFK={EntryID} " +
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopPhone>> ShopPhoneShopLocationFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_ShopPhone where ShopLocationFK={EntryID} " +
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<SparepartPrice>> SparepartPriceSellerFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_SparepartPrice where SellerFK={EntryID} " +
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<SparepartTrans>> SparepartTransSellerFKs(string sqlFilter = "")
         {
             var sql = $"select * from vw_SparepartTrans where ShopFK={EntryID} " +
@@ -199,14 +199,14 @@ namespace ErpWeb.Services.Models
 
         #region ManyToOne models
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         private Shop _ShopShopFK;
         private CourierAddress _CourierAddressShopAddress;
         private ChatUser _ChatUserShopManager;
         private NqrIssued _NqrIssuedNqrIssuedFK;
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         [ForeignKey("ShopFK")]
         [InverseProperty("ShopLocationShopFKs")]
         public virtual Shop ShopShopFK {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         [ForeignKey("ShopAddress")]
         [InverseProperty("ShopLocationShopAddresss")]
         public virtual CourierAddress CourierAddressShopAddress {
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         [ForeignKey("ShopManager")]
         [InverseProperty("ShopLocationShopManagers")]
         public virtual ChatUser ChatUserShopManager {
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         [ForeignKey("NqrIssuedFK")]
         [InverseProperty("ShopLocationNqrIssuedFKs")]
         public virtual NqrIssued NqrIssuedNqrIssuedFK {
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 
         #region CRUD functions: Create, Read(X), Update, Delete
         static string _SysDataSP = $"[sp_tbShopLocation_Select]";
-        #if REPEAT // built in ShopLocation.2.cs
+        #if REPEAT // built in ShopLocation.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 

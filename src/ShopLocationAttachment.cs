@@ -5,13 +5,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ShopLocationAttachment.2.cs
+    #if REPEAT // built in ShopLocationAttachment.Mapped.cs
     [Table("tbShopLocationAttachment", Schema = "dbo")]
     #endif
     public partial class ShopLocationAttachment
     {
         public ShopLocationAttachment() { }
-        #if REPEAT // built in ShopLocationAttachment.2.cs
+        #if REPEAT // built in ShopLocationAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "sysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in ShopLocationAttachment.2.cs
+        #if REPEAT // built in ShopLocationAttachment.Mapped.cs
         public string _ModelName { get { return "ShopLocationAttachment"; } }
         public string _TableName { get { return "tbShopLocationAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbShopLocationAttachment]"; } }
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocationAttachment.2.cs
+        #if REPEAT // built in ShopLocationAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("%2525", "%25").Replace("%252f", "?").Replace("'", "\\'").Replace("%27", "'").Replace("--", "==");
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                         SysRef + "&") +
                     "#end";
         }
-        #if REPEAT // built in ShopLocationAttachment.2.cs
+        #if REPEAT // built in ShopLocationAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("#end", "").Replace("&", "");
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString()).FirstOrDefault()) : null;
             }
         }
-        #if REPEAT // built in ShopLocationAttachment.2.cs
+        #if REPEAT // built in ShopLocationAttachment.Mapped.cs
         ShopLocation _ShopLocationShopLocationFK;
         #endif
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X("SELECT * FROM tbShopLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
-        #if REPEAT // built in ShopLocationAttachment.2.cs
+        #if REPEAT // built in ShopLocationAttachment.Mapped.cs
         ShopLocationAttachmentType _ShopLocationAttachmentTypeAttachmentType;
         #endif
 

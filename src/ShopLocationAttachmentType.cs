@@ -6,12 +6,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ShopLocationAttachmentType.2.cs
+    #if REPEAT // built in ShopLocationAttachmentType.Mapped.cs
     [Table("tbShopLocationAttachmentType", Schema = "dbo")]
     #endif
     public partial class ShopLocationAttachmentType
     {
-        #if REPEAT // built in ShopLocationAttachmentType.2.cs
+        #if REPEAT // built in ShopLocationAttachmentType.Mapped.cs
         public ShopLocationAttachmentType() { }
         public static string SysDataSP { private get; set; } = "sysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in ShopLocationAttachmentType.2.cs
+        #if REPEAT // built in ShopLocationAttachmentType.Mapped.cs
         public string _ModelName { get { return "ShopLocationAttachmentType"; } }
         public string _TableName { get { return "tbShopLocationAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbShopLocationAttachmentType]"; } }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in ShopLocationAttachmentType.2.cs
+        #if REPEAT // built in ShopLocationAttachmentType.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("%2525", "%25").Replace("%252f", "?").Replace("'", "\\'").Replace("%27", "'").Replace("--", "==");
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                     "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                     "#end";
         }
-        #if REPEAT // built in ShopLocationAttachmentType.2.cs
+        #if REPEAT // built in ShopLocationAttachmentType.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("#end", "").Replace("&", "");
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 
         #region FKBack
-        #if REPEAT // built in ShopLocationAttachmentType.2.cs
+        #if REPEAT // built in ShopLocationAttachmentType.Mapped.cs
         public virtual async Task<ICollection<Services.Models.ShopLocationAttachment>> ShopLocationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await Services.DTO.ShopLocationAttachment_X((!string.IsNullOrEmpty(sqlFilter) ? sqlFilter : "WHERE x.AttachmentType=" + EntryID.ToString()));

@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models
     public partial class ShopLocation_Search
     {
         string _SysDataSP = $"[sp_tbShopLocation_Select]";
-        #if REPEAT // built in ShopLocation_Search.2.cs
+        #if REPEAT // built in ShopLocation_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in ShopLocation_Search.2.cs
+        #if REPEAT // built in ShopLocation_Search.Criteria.cs
         public string Search()
         {
             return

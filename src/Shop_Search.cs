@@ -12,14 +12,14 @@ namespace ErpWeb.Services.Models
         public Shop_Search()
         {
         }
-        #if REPEAT // built in Shop_Search.2.cs
+        #if REPEAT // built in Shop_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "spSET_tbShopEXT ";
         #endif
 
         /// <summary>
         /// Builds the procedure call with its SQL-like filter conditions.
         /// </summary>
-        #if REPEAT // built in Shop_Search.2.cs
+        #if REPEAT // built in Shop_Search.Criteria.cs
         public string Search()
         {
             string search = "EXEC [" + SysDataSP.Trim() + "] @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));

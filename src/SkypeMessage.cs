@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Skype Message
     /// </summary>
-    #if REPEAT // built in SkypeMessage.2.cs
+    #if REPEAT // built in SkypeMessage.Mapped.cs
     [Table("tbSkypeMessage", Schema = "dbo")]
     #endif
     public partial class SkypeMessage
     {
         #region Primitive properties
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         public string _ModelName { get { return "SkypeMessage"; } }
         public string _TableName { get { return "tbSkypeMessage"; } }
         public string _SelectSQL { get { return "usp_tbSkypeMessage_Virtual_Select" + "";} }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         string SysRef_;
         #endregion
 
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace("=", "");
@@ -118,21 +118,21 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         SkypeTopic _SkypeTopicSkypeTopicFK;
         #endif
 
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeMessageSkypeTopicFKs")]
         public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=" + SkypeTopicFK).FirstOrDefault()); } }
         #endif
 
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         SkypeUser _SkypeUserPostedBy;
         #endif
 
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         [InverseProperty("SkypeMessagePostedBys")]
         [ForeignKey("PostedBy")]
         public virtual SkypeUser SkypeUserPostedBy { get { return PostedBy<1 ? null : _SkypeUserPostedBy ?? (_SkypeUserPostedBy = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID=" + PostedBy).FirstOrDefault()); } }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #region Static Methods
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         static string SysDataSP = "usp_tbSkypeMessage_Virtual_Select";
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         int? MessagesID_2_;
         #endregion
 
-        #if REPEAT // built in SkypeMessage.2.cs
+        #if REPEAT // built in SkypeMessage.Mapped.cs
         string SysDataSP = "usp_tbSkypeMessage_Virtual_Select";
         #endif
         public SkypeMessage_Search() { }

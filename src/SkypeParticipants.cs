@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Skype Participants
     /// </summary>
-    #if REPEAT // built in SkypeParticipants.2.cs
+    #if REPEAT // built in SkypeParticipants.Mapped.cs
     [Table("tbSkypeParticipants", Schema = "dbo")]
     #endif
     public partial class SkypeParticipants
     {
         #region Primitive properties
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         public string _ModelName { get { return "SkypeParticipants"; } }
         public string _TableName { get { return "tbSkypeParticipants"; } }
         public string _SelectSQL { get { return "usp_tbSkypeParticipants_Virtual_Select" + "";} }
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         string SysRef_;
         #endregion
 
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("&", ", ").Replace("=", "");
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
@@ -116,21 +116,21 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         SkypeTopic _SkypeTopicSkypeTopicFK;
         #endif
 
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeParticipantsSkypeTopicFKs")]
         public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=" + SkypeTopicFK).FirstOrDefault()); } }
         #endif
 
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         SkypeUser _SkypeUserSkypeUserFK;
         #endif
 
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         [InverseProperty("SkypeParticipantsSkypeUserFKs")]
         [ForeignKey("SkypeUserFK")]
         public virtual SkypeUser SkypeUserSkypeUserFK { get { return SkypeUserFK<1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID=" + SkypeUserFK).FirstOrDefault()); } }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #region Static Methods
-        #if REPEAT // built in SkypeParticipants.2.cs
+        #if REPEAT // built in SkypeParticipants.Mapped.cs
         static string SysDataSP = "usp_tbSkypeParticipants_Virtual_Select";
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
 private string _sysDataSP = "";
 
-        #if REPEAT // built in SkypeParticipants_Search.2.cs
+        #if REPEAT // built in SkypeParticipants_Search.Criteria.cs
         public SkypeParticipants_Search()
         {
         }

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in SkypeTopic.2.cs
+    #if REPEAT // built in SkypeTopic.Mapped.cs
     [Table(name:"tbSkypeTopic", Schema="dbo")]
     #endif
     public partial class SkypeTopic  { // tbSkypeTopic
@@ -18,7 +18,7 @@ private SkypeUser _skypeUserStartedBy;
 
 private static string _sysDataSP = "";
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public  string _ModelName { get { return "SkypeTopic"; } } // SkypeTopic
         public  string _TableName { get { return "tbSkypeTopic"; } } // dbo.tbSkypeTopic
         public  string _SelectSQL { get { return "SELECT * FROM dbo.tbSkypeTopic WHERE `SkypeTopicID` "; } } // dbo.tbSkypeTopic
@@ -71,7 +71,7 @@ private static string _sysDataSP = "";
 
 
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public string ToStringUrl() { return this.ToStringUrlParameters()
         .Replace(", EntryID", "")
         .Replace("'","")
@@ -79,12 +79,12 @@ private static string _sysDataSP = "";
         #endif
 
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public virtual async Task<ICollection<SkypeMessage>> SkypeMessageSkypeTopicFKs(string sqlFilter = "") { return await SkypeMessage.SelectWhere("WHERE (`SkypeTopicFK` = " + EntryID + ")" + " " + sqlFilter.Trim()); }
         public virtual async Task<ICollection<SkypeParticipants>> SkypeParticipantsSkypeTopicFKs(string sqlFilter = "") { return await SkypeParticipants.SelectWhere("WHERE (`SkypeTopicFK` = " + EntryID + ")" + " " + sqlFilter.Trim()); }
         #endif
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         [ForeignKey("StartedBy")] // tbSkypeTopic ,  tbSkypeUser
         [InverseProperty("SkypeTopicStartedBys")]
         public virtual SkypeUser SkypeUserStartedBy { get  { return (this.StartedBy < 1) ? null : this._skypeUserStartedBy = this._skypeUserStartedBy ?? DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + this.StartedBy).FirstOrDefault(); }  }
@@ -93,23 +93,23 @@ private static string _sysDataSP = "";
 
 
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public static string ALL(string search = "",int pageNo=1,int pageSize=25) { return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public static string RowFirst(int id,string search = "") { return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public static string RowLast(int id,string search = "") { return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @pre = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public static string RowPrevious(int id,string search = "") { return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @pre = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public static string RowNext(int id,string search = "") { return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @nxt = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 

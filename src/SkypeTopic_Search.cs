@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
 private string _sysDataSP = "";
 
-        #if REPEAT // built in SkypeTopic.2.cs
+        #if REPEAT // built in SkypeTopic.Mapped.cs
         public SkypeTopic_Search()
         {
         }

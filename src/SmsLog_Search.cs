@@ -10,58 +10,58 @@ namespace ErpWeb.Services.Models
     public partial class SmsLog_Search
     {
         // Start Number Range
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "DestinationNumber")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode = true)]
         public decimal? DestinationNumber_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "MsgCount")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? MsgCount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "SourceAdress")]
         [MaxLength(50)]
         public string SourceAdress_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "MsgContent")]
         [MaxLength(800)]
         public string MsgContent_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "SvcAccount")]
         [MaxLength(500)]
         public string SvcAccount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "ResponseCode")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Int16? ResponseCode_1 { get; set; }
         #endif
 
         // End Number Range
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "DestinationNumber")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode = true)]
@@ -69,32 +69,32 @@ namespace ErpWeb.Services.Models
         public decimal? DestinationNumber_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "MsgCount")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "MsgCount_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? MsgCount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "SourceAdress")]
         [MaxLength(50)]
         public string SourceAdress_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "MsgContent")]
         [MaxLength(800)]
         public string MsgContent_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "SvcAccount")]
         [MaxLength(500)]
         public string SvcAccount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         [Display(Name = "ResponseCode")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "ResponseCode_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private string _sysDataSP = "KMHR.sp_OA_SmsLog_Search";
-        #if REPEAT // built in ErpWebServices.2.cs
+        #if REPEAT // built in ServiceMenu-SmsLog.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 

@@ -6,11 +6,11 @@ namespace ErpWeb.Services.Models
 	{
 		private string _SysDataSP = "Sys_SC_GetDataFor" + (@"SocialMediaAccount");
 		public SocialMediaAccount_Search(){ }
-		#if REPEAT // built in SocialMediaAccount_Search.2.cs
+		#if REPEAT // built in SocialMediaAccount_Search.Criteria.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value;}
 		#endif
 
-		#if REPEAT // built in SocialMediaAccount_Search.2.cs
+		#if REPEAT // built in SocialMediaAccount_Search.Criteria.cs
 		public string Search()
 		{
 			string Txt =

@@ -8,7 +8,7 @@ using _Sv = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in SocialMediaTalneViotachment.2.cs
+	#if REPEAT // built in SocialMediaTalneViotachment.Mapped.cs
 	[Table("tbSocialMediaTalneViotachment", Schema="dbo")]
 	#endif
 	public partial class SocialMediaTalneViotachment
@@ -16,15 +16,15 @@ namespace ErpWeb.Services.Models
 		private SocialMediaAccount _SocialMediaAccountSocialMediaAccountFK;
 		private SocialMediaTalneViotachmentType _SocialMediaTalneViotachmentTypeAttachmentType;
 
-		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
+		#if REPEAT // built in SocialMediaTalneViotachment.Mapped.cs
 		public SocialMediaTalneViotachment(){ }
 		#endif
 		private static string	_SysDataSP= "Sys_SC_GetDataFor" + (@"SocialMediaTalneViotachment");
-		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
+		#if REPEAT // built in SocialMediaTalneViotachment.Mapped.cs
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value;}
 		#endif
 
-		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
+		#if REPEAT // built in SocialMediaTalneViotachment.Mapped.cs
 		public string _ModelName { get { return "SocialMediaTalneViotachment"; } }
 		public string _TableName { get { return "tbSocialMediaTalneViotachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbSocialMediaTalneViotachment"; } }

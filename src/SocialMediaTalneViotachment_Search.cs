@@ -5,12 +5,12 @@ namespace ErpWeb.Services.Models
 	public partial class SocialMediaTalneViotachment_Search
 	{
 		private string _SysDataSP = "Sys_SC_GetDataFor" + (@"SocialMediaTalneViotachment");
-		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
+		#if REPEAT // built in SocialMediaTalneViotachment.Mapped.cs
 		public SocialMediaTalneViotachment_Search(){ }
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value;}
 		#endif
 
-		#if REPEAT // built in SocialMediaTalneViotachment.2.cs
+		#if REPEAT // built in SocialMediaTalneViotachment.Mapped.cs
 		public string Search()
 		{
 			string Txt =

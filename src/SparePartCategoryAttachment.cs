@@ -8,7 +8,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-	#if REPEAT // built in SparePartCategoryAttachment.2.cs
+	#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 	[Table(name:"tbSparePartCategoryAttachment", Schema="dbo")]
 	#endif
 	public partial class  SparePartCategoryAttachment {
@@ -28,12 +28,12 @@ namespace ErpWeb.Services.Models {
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private string _SysRef;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private string _Data;
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		public SparePartCategoryAttachment() {
 		}
 		#endif
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		private static string _sysDataSP = "usp_tbSparePartCategoryAttachment";
 		public static string SysDataSP {
 			private get { return _sysDataSP; }
@@ -41,25 +41,25 @@ namespace ErpWeb.Services.Models {
 		}
 		#endif
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		public string _ModelName {
 			get { return "SparePartCategoryAttachment"; }
 		}
 		#endif
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		public string _TableName {
 			get { return "tbSparePartCategoryAttachment"; }
 		}
 		#endif
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		public string _SelectSQL {
 			get { return "Select * From [dbo].[tbSparePartCategoryAttachment] with(NoLock)"; }
 		}
 		#endif
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&nbsp;", " ").Replace("<br/>", "");
 		}
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
 		
 		// ModelAssociations
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		[InverseProperty("SparePartCategoryAttachmentSparePartCategoryFKs")]
 		[ForeignKey("SparePartCategoryFK")]
 		public virtual SparePartCategory SparePartCategorySparePartCategoryFK {
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
 		private SparePartCategory _SparePartCategorySparePartCategoryFK;
 		#endif
 		
-		#if REPEAT // built in SparePartCategoryAttachment.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment.Mapped.cs
 		[InverseProperty("SparePartCategoryAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual SparePartCategoryAttachmentType SparePartCategoryAttachmentTypeAttachmentType {

@@ -22,13 +22,13 @@ namespace ErpWeb.Services.Models {
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int? _AttachmentType_1;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int? _AttachmentType_2;
 		
-		#if REPEAT // built in SparePartCategoryAttachment_Search.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment_Search.Criteria.cs
 		public SparePartCategoryAttachment_Search() {
 		}
 		#endif
 		
 		private string _sysDataSP = "usp_tbSparePartCategoryAttachment";
-		#if REPEAT // built in SparePartCategoryAttachment_Search.2.cs
+		#if REPEAT // built in SparePartCategoryAttachment_Search.Criteria.cs
 		public string SysDataSP {
 			private get { return _sysDataSP; }
 			set { _sysDataSP = value; }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
-        #if REPEAT // built in Sparepart_Search.2.cs
+        #if REPEAT // built in Sparepart_Search.Criteria.cs
         public string Search()
         {
             return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class SqlChangeRequest_Search
     {
-        #if REPEAT // built in SqlChangeRequest_Search.2.cs
+        #if REPEAT // built in SqlChangeRequest_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? RequestedBy_1 { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         /// schema parts.
         /// </summary>
         private string sysDataSP = "ApiData_Select";
-        #if REPEAT // built in SqlChangeRequest_Search.2.cs
+        #if REPEAT // built in SqlChangeRequest_Search.Criteria.cs
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
         public string Search()

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-#if REPEAT // built in StaffActivityReport.2.cs
+#if REPEAT // built in StaffActivityReport.Mapped.cs
 [Table("tbStaffActivityReport", Schema="dbo")]
 #endif
 public partial class StaffActivityReport
@@ -19,7 +19,7 @@ public partial class StaffActivityReport
 
     #region Properties
 
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     public int EntryID {get; set;}
     public int EmployeeFk {get; set;}
     public int FrequencyFK {get; set;}
@@ -39,7 +39,7 @@ public partial class StaffActivityReport
     public int? DeploymentFK {get; set;}
     #endif
 
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     private ErpWeb.Services.Models.Employee _EmployeeEmployeeFk;
     private ErpWeb.Services.Models.Frequency _FrequencyFrequencyFK;
     private ErpWeb.Services.Models.AddressLocation _AddressLocationAddressLocationFK;
@@ -47,7 +47,7 @@ public partial class StaffActivityReport
     private ErpWeb.Services.Models.Deployment _DeploymentDeploymentFK;
     #endif
 
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     private static string SysDataSP = "spStaffActivityReport";
     #endif
 
@@ -70,7 +70,7 @@ public partial class StaffActivityReport
         }
     }
 
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     public override string ToString()
     {
         return ToStringUrlParameters().Replace(@"&", @"{{~et~}}").Replace(@"+", @"{{~pl~}}").Replace(@"\", "");
@@ -104,14 +104,14 @@ public partial class StaffActivityReport
         res += "&BatchID=";
         return res;
     }
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     public string ToStringUrl()
     {
         return ToStringUrlParameters().Replace("&", "").Replace("&BatchID=", "").Replace(@"\", "");
     }
     #endif
 
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     public virtual async Task<ICollection<ErpWeb.Services.Models.StaffActivityReportAttachment>> StaffActivityReportAttachmentStaffActivityReportFKs(string sqlFilter = "")
     {
         return await DTO.StaffActivityReportAttachment_X("SELECT * FROM tbStaffActivityReportAttachment T WHERE T.StaffActivityReportFK=" + EntryID +  "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " " + sqlFilter));
@@ -126,7 +126,7 @@ public partial class StaffActivityReport
     }
     #endif
 
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     [ForeignKey("EmployeeFk")]
     [InverseProperty("StaffActivityReportEmployeeFks")]
     public virtual ErpWeb.Services.Models.Employee EmployeeEmployeeFk
@@ -178,7 +178,7 @@ public partial class StaffActivityReport
     #endregion
 
     #region RowAccess
-    #if REPEAT // built in StaffActivityReport.2.cs
+    #if REPEAT // built in StaffActivityReport.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
         return "EXEC " + SysDataSP + " @TableName=\"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", @EmployeeEntryID=\"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", @SessionID=\"" + Utils.valNull(search) + "\", @Search=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageNo=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in StaffActivityReportAttachment.2.cs
+    #if REPEAT // built in StaffActivityReportAttachment.Mapped.cs
     [Table("tbStaffActivityReportAttachment", Schema = "dbo")]
     #endif
     public partial class StaffActivityReportAttachment
@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         private StaffActivityReport _StaffActivityReportStaffActivityReportFK;
         private StaffActivityReportAttachmentType _StaffActivityReportAttachmentTypeAttachmentType;
         private static string _SearchSQL = global::A.OTWB.B(594486);
-        #if REPEAT // built in StaffActivityReportAttachment.2.cs
+        #if REPEAT // built in StaffActivityReportAttachment.Mapped.cs
         public string _ModelName { get { return global::A.OTWB.B(593947); } }
         public string _TableName { get { return global::A.OTWB.B(594006); } }
         public string _SelectSQL { get { return global::A.OTWB.B(594069); } }

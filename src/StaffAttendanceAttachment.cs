@@ -13,12 +13,12 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 { 
-    #if REPEAT // built in StaffAttendanceAttachment.2.cs
+    #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
     [Table("tbStaffAttendanceAttachment", Schema = "dbo")]
     #endif
     public partial class StaffAttendanceAttachment 
     {
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int StaffAttendanceFK { get; set; }
         public string Filename { get; set; }
@@ -34,37 +34,37 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         #endif
         public string SysRefUserFilter { get; set; }
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         private StaffAttendance _StaffAttendanceStaffAttendanceFK; 
         private StaffAttendanceAttachmentType _StaffAttendanceAttachmentTypeAttachmentType; 
         #endif
         private static string __T = "StaffAttendanceAttachment";
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public string _ModelName { get { return "StaffAttendanceAttachment"; } }
         public string _TableName { get { return "tbStaffAttendanceAttachment"; } }
         public string _SelectSQL { get { return "SELECT [EntryID],[StaffAttendanceFK],[Filename],[FileSize],[MimeType],[Notes],[AttachmentType],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM tbStaffAttendanceAttachment"; } } 
         #endif
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("\"", "'").Replace("{", "").Replace("}", "").Replace(",", "");
         }
         #endif
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{", "").Replace("}", "").Replace(":", ":").Replace(",", ",").Replace("'", "");
         }
         #endif
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "{" +  
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
     public partial class StaffAttendanceAttachment_Search
     {
-        #if REPEAT // built in StaffAttendanceAttachment.2.cs
+        #if REPEAT // built in StaffAttendanceAttachment.Mapped.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> StaffAttendanceFK_1 { get; set; }
         public string Filename_1 { get; set; }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 		string SelectSQL = "select EntryID, TagId, DeviceID, NfcCardFK, UserDeviceFK, GoogleStreetName, Lat, Lng, EntryTime, ExitTime, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef from tbStaffAttendance";
 
-        #if REPEAT // built in StaffAttendance_Search.2.cs
+        #if REPEAT // built in StaffAttendance_Search.Criteria.cs
         public StaffAttendance_Search()
         {
 		 }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         #region Fields
 
 
-        #if REPEAT // built in StaffAttendance_Search.2.cs
+        #if REPEAT // built in StaffAttendance_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string TagId_1 { get; set; }
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in StaffAttendance_Search.2.cs
+        #if REPEAT // built in StaffAttendance_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +

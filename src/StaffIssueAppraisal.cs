@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json; //Manage Json Requests
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in StaffIssueAppraisal.2.cs
+    #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
     [Table("tbStaffIssueAppraisal", Schema = "dbo")]
     #endif
     public partial class StaffIssueAppraisal
@@ -25,12 +25,12 @@ namespace ErpWeb.Services.Models
         }
         private StaffIssueAssignment _staffIssueAssignmentStaffIssueAssignmentFK;
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public StaffIssueAppraisal()
         { }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public string _ModelName { get { return "StaffIssueAppraisal"; } }
         public string _TableName { get { return "tbStaffIssueAppraisal"; } }
         #endif
@@ -42,21 +42,21 @@ namespace ErpWeb.Services.Models
             }
         }
                     
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&quot;", "\"").Replace("<CurlyL>", "{").Replace("\"", "");
         }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&quot;", "\"").Replace("<CurlyL>", "{").Replace("&#39;", "'").Replace("<At>", "@").Replace("<br/>", Environment.NewLine);
         }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", ""); }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         [ForeignKey("StaffIssueAssignmentFK")]
         [InverseProperty("StaffIssueAppraisalStaffIssueAssignmentFKs")]
         public virtual StaffIssueAssignment StaffIssueAssignmentStaffIssueAssignmentFK { //StaffIssueAssignmentFK
@@ -95,11 +95,11 @@ namespace ErpWeb.Services.Models
 
 
         static string sysData_SP = "StaffIssueAppraisal_SYSData";
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public static string SysDataSP { set { sysData_SP = value; } private get { return sysData_SP; } }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StaffIssueAppraisal.2.cs
+        #if REPEAT // built in StaffIssueAppraisal.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +

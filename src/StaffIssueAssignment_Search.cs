@@ -13,7 +13,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
         public partial class StaffIssueAssignment_Search 
         {
-            #if REPEAT // built in StaffIssueAssignment_Search.2.cs
+            #if REPEAT // built in StaffIssueAssignment_Search.Criteria.cs
             public int? EntryID_1 { get; set; }
             public int? EntryID_2 { get; set; }
             public int? StaffReportIssuesFK_1 { get; set; }
@@ -34,7 +34,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
             string _SysDataSP = "SysDataSP_web";
 
-            #if REPEAT // built in StaffIssueAssignment_Search.2.cs
+            #if REPEAT // built in StaffIssueAssignment_Search.Criteria.cs
             public string SysDataSP
             {
                 private get { return _SysDataSP; }

@@ -7,18 +7,18 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+    #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
     [Table("tbStaffIssueProgressAttachment", Schema = "dbo")]
     #endif
     public partial class StaffIssueProgressAttachment
     {
-        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+        #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
         public string _ModelName { get { return "StaffIssueProgressAttachment"; } }
         public string _TableName { get { return "tbStaffIssueProgressAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwStaffIssueProgressAttachment"; } }
         #endif
 
-        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+        #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("%3d", "");
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+        #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&","").Replace("%3d","");
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             }
         }
         private StaffIssueProgressAttachmentType _StaffIssueProgressAttachmentType;
-        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+        #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
         public static string SysDataSP { private get; set; } = "dbo.spStaffIssueProgressAttachment_X";
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class StaffIssueProgressAttachment_Search
     {
-        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+        #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
         public string SysDataSP { private get; set; } = "dbo.spStaffIssueProgressAttachment_X";
         #endif
 
-        #if REPEAT // built in StaffIssueProgressAttachment.2.cs
+        #if REPEAT // built in StaffIssueProgressAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StaffIssueProgressFK_1 { get; set; }

@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class StaffIssueProgress_Search
     {
-        #if REPEAT // built in StaffIssueProgress_Search.2.cs
+        #if REPEAT // built in StaffIssueProgress_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.spStaffIssueProgress_X";
         #endif
 
-        #if REPEAT // built in StaffIssueProgress_Search.2.cs
+        #if REPEAT // built in StaffIssueProgress_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StaffIssueAssignmentFK_1 { get; set; }

@@ -8,141 +8,141 @@ namespace ErpWeb.Services.Models
 {
     public partial class StaffLoanDetail_Search
     {
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _EntryID_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _StaffLoanRequestFK_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _Amount_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _CurrencyFK_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _PeriodicRepmtAmount_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _InterestRate_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _RepmtFrequencyFK_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? _LoanStartDate_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? _RepmtStartDate_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _PostingChartPrincipalFK_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _PostingChartInterestFK_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _Notes_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _LoanTenorMonths_1;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _EntryID_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _StaffLoanRequestFK_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _Amount_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _CurrencyFK_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _PeriodicRepmtAmount_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _InterestRate_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _RepmtFrequencyFK_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? _LoanStartDate_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? _RepmtStartDate_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _PostingChartPrincipalFK_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _PostingChartInterestFK_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _Notes_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _LoanTenorMonths_2;
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         public string SysDataSP { get; set; } = "[spTbStaffLoanDetail]";
         #endif
 
-        #if REPEAT // built in StaffLoanDetail_Search.2.cs
+        #if REPEAT // built in StaffLoanDetail_Search.Criteria.cs
         public string Search()
         {
             return string.Concat(new string[31]

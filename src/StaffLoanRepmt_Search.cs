@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         /// Names the stored-procedure data service. It is always the first pair in the string
         /// Search returns, so any change here changes which procedure the query is sent to.
         /// </summary>
-        #if REPEAT // built in StaffLoanRepmt_Search.2.cs
+        #if REPEAT // built in StaffLoanRepmt_Search.SysDataSP.cs
         private string SysDataSP = "StaffLoanRepmt";
         #endif
 

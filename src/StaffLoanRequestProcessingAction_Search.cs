@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class StaffLoanRequestProcessingAction_Search
     {
-        #if REPEAT // built in StaffLoanRequestProcessingAction_Search.2.cs
+        #if REPEAT // built in StaffLoanRequestProcessingAction_Search.Criteria.cs
         public Nullable<int> EntryID_1 { get; set; }
         public Nullable<int> EntryID_2 { get; set; }
         public Nullable<int> ProcessingActionFK_1 { get; set; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         public StaffLoanRequestProcessingAction_Search() { }
-        #if REPEAT // built in StaffLoanRequestProcessingAction_Search.2.cs
+        #if REPEAT // built in StaffLoanRequestProcessingAction_Search.Criteria.cs
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +

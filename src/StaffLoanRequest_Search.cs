@@ -59,11 +59,11 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _RepmtCount_2 ;
 		string _SysDataSP = "exec [Svc.StaffLoanRequestSearchAdvBySessionID]";
 		
-		#if REPEAT // built in StaffLoanRequest_Search.2.cs
+		#if REPEAT // built in StaffLoanRequest_Search.Criteria.cs
 		public StaffLoanRequest_Search() { }
 		#endif
 		
-		#if REPEAT // built in StaffLoanRequest_Search.2.cs
+		#if REPEAT // built in StaffLoanRequest_Search.Criteria.cs
 		public string Search()
 		{
 			return SysDataSP

@@ -5,12 +5,12 @@ using System;
 namespace ErpWeb.Services.Models
 {
     // row class
-    #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+    #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbStaffReportIssuesAttachment", Schema = "dbo")]
     #endif
     public partial class StaffReportIssuesAttachment
     {
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         public StaffReportIssuesAttachment() {}
         #endif
 
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         private Models.StaffReportIssuesAttachmentType _StaffReportIssuesAttachmentType;
 
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         private static string _SysDataSP = "note";
         public string _ModelName { get { return "StaffReportIssuesAttachment"; } }
         public string _TableName { get { return "tbStaffReportIssuesAttachment"; } }
@@ -50,14 +50,14 @@ namespace ErpWeb.Services.Models
             }
         }
         // ToString
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("/StaffReportIssuesAttachment/", "").Replace("params:?", "").Replace("&", "");
         }
         #endif
         // ToStringJson
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("/StaffReportIssuesAttachment/", "").Replace("params:?", "").Replace("&amp;", "&").Replace("=", ": ").Replace(" ", "%20");
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             return rtn;
         }
         // ToStringUrl
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("/StaffReportIssuesAttachment", "").Replace("?", "").Replace("&", "");
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 return _SysDataSP;
             }
         }
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
     {
         public StaffReportIssuesAttachment_Search() { }
 
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         private string _SysDataSP = "note";
         #endif
         public string SysDataSP
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in StaffReportIssuesAttachment.2.cs
+        #if REPEAT // built in StaffReportIssuesAttachment.Mapped.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2.HasValue) ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + ((StaffReportIssuesFK_1.HasValue) ? ", @StaffReportIssuesFK_1 = " + MyCode.Utils.valNull(StaffReportIssuesFK_1.ToString(), true) : "") + ((StaffReportIssuesFK_2.HasValue) ? ", @StaffReportIssuesFK_2 = " + MyCode.Utils.valNull(StaffReportIssuesFK_2.ToString(), true) : "") + ((Filename_1 != null) ? ", @Filename_1 = " + MyCode.Utils.valNull(Filename_1, false) : "") + ((FileSize_1.HasValue) ? ", @FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") + ((FileSize_2.HasValue) ? ", @FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") + ((MimeType_1 != null) ? ", @MimeType_1 = " + MyCode.Utils.valNull(MimeType_1, false) : "") + ((Notes_1 != null) ? ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1, false) : "") + ((AttachmentType_1.HasValue) ? ", @AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") + ((AttachmentType_2.HasValue) ? ", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");

@@ -8,11 +8,11 @@ namespace ErpWeb.Services.Models
 {
 	public partial class StaffReportIssues_Search
 	{
-		#if REPEAT // built in StaffReportIssues_Search.2.cs
+		#if REPEAT // built in StaffReportIssues_Search.Criteria.cs
 		private string SysDataSP = "\"EntryID\":" ;
 		#endif
 
-		#if REPEAT // built in StaffReportIssues_Search.2.cs
+		#if REPEAT // built in StaffReportIssues_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? ParentFK_1 { get; set; }
 		public int? StaffActivityReportFK_1 { get; set; }
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 		public string IssueSummary_1 { get; set; }
 		#endif
 		public string ResolutionDetails_1 { get; set; }
-		#if REPEAT // built in StaffReportIssues_Search.2.cs
+		#if REPEAT // built in StaffReportIssues_Search.Criteria.cs
 		public bool? IsResolved_1 { get; set; }
 		public DateTime? DateResolved_1 { get; set; }
 		public int? ReportedBy_1 { get; set; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 		public string IssueSummary_2 { get; set; }
 		#endif
 		public string ResolutionDetails_2 { get; set; }
-		#if REPEAT // built in StaffReportIssues_Search.2.cs
+		#if REPEAT // built in StaffReportIssues_Search.Criteria.cs
 		public bool? IsResolved_2 { get; set; }
 		public DateTime? DateResolved_2 { get; set; }
 		public int? ReportedBy_2 { get; set; }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in StaffReportIssues_Search.2.cs
+		#if REPEAT // built in StaffReportIssues_Search.Criteria.cs
 		public string Search() {
 			return  "[Admin].[Sp_SysData] @Data =" + SysDataSP +
                     ", @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     {
         public StampDutyPayments_Search() { }
 
-        #if REPEAT // built in StampDutyPayments_Search.2.cs
+        #if REPEAT // built in StampDutyPayments_Search.Criteria.cs
         public string Search()
         {
             return 

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        #if REPEAT // built in StampDuty_Search.2.cs
+        #if REPEAT // built in StampDuty_Search.Criteria.cs
         private string _SysDataSP = "STAMPDUTY_SYSDATA_SP";
         #endif
     }

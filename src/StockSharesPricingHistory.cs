@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in StockSharesPricingHistory.2.cs
+	#if REPEAT // built in StockSharesPricingHistory.Mapped.cs
 	[Table("tbStockSharesPricingHistory", Schema = "dbo")]
 	#endif
 	public partial class StockSharesPricingHistory
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 		#region "  members  "
 
-		#if REPEAT // built in StockSharesPricingHistory.2.cs
+		#if REPEAT // built in StockSharesPricingHistory.Mapped.cs
 		public string _ModelName { get { return @"StockSharesPricingHistory"; } }
 		public string _TableName { get { return @"tbStockSharesPricingHistory"; } }
 		public string _SelectSQL { get { return @"SELECT * FROM [dbo].[tbStockSharesPricingHistory]"; } }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         #region "  --Secuence--  "
 
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public override string ToString()
         {
             return 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + (EntryID < 1 ? "EntryID=undefined" : "EntryID=" + EntryID.ToString() + "")
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 	public partial class StockSharesPricingHistory_Search
 	{
         #region Properties
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StockSharesFK_1 { get; set; }
@@ -20,11 +20,11 @@ namespace ErpWeb.Services.Models
         #endif
         #endregion
 
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public StockSharesPricingHistory_Search() { }
         #endif
 
-        #if REPEAT // built in StockSharesPricingHistory.2.cs
+        #if REPEAT // built in StockSharesPricingHistory.Mapped.cs
         public string Search()
         {
             return "EXEC" + " " + SysDataSP + " " + "\"StockSharesPricingHistory\", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +

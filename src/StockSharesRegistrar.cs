@@ -25,13 +25,13 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// This is the Database Table model class (Read/Write)
 	/// </summary>
-    #if REPEAT // built in StockSharesRegistrar.2.cs
+    #if REPEAT // built in StockSharesRegistrar.Mapped.cs
     [Table("tbStockSharesRegistrar", Schema = "dbo")]
     #endif
 	public partial class StockSharesRegistrar // Table as Model Name
     {
         #region Database Properties
-        #if REPEAT // built in StockSharesRegistrar.2.cs
+        #if REPEAT // built in StockSharesRegistrar.Mapped.cs
         public int EntryID { get; set; }
         public int StockSharesFK { get; set; }
         public int? RegistrarFK { get; set; }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Properties
-        #if REPEAT // built in StockSharesRegistrar.2.cs
+        #if REPEAT // built in StockSharesRegistrar.Mapped.cs
         public string _ModelName { get { return "StockSharesRegistrar"; } }
         public string _TableName { get { return "tbStockSharesRegistrar"; } }
         public string _SelectSQL { get { return "SELECT * FROM " + "[dbo].[tbStockSharesRegistrar]" + ""; } }
@@ -58,14 +58,14 @@ namespace ErpWeb.Services.Models
 
         #region Methodss
         #region CRUD methods support
-        #if REPEAT // built in StockSharesRegistrar.2.cs
+        #if REPEAT // built in StockSharesRegistrar.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("x=", "").Replace("Model.StockSharesRegistrar=", "x=").Replace("~", "");
         }
         #endif
 
-        #if REPEAT // built in StockSharesRegistrar.2.cs
+        #if REPEAT // built in StockSharesRegistrar.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("x=", "").Replace("Model.StockSharesRegistrar=", "x=").Replace("Model.StockShares=t", "beginstocksharest").Replace("Model.Corporater=", "").Replace("Model.Registrar=", "");
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 							"|";
         }
 
-        #if REPEAT // built in StockSharesRegistrar.2.cs
+        #if REPEAT // built in StockSharesRegistrar.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("x=", "").Replace("|", "").Replace("~", "");
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         private StockShares stockSharesStockSharesFK;
         private Corporate corporateRegistrarFK;
 
-        #if REPEAT // built in StockSharesRegistrar.2.cs
+        #if REPEAT // built in StockSharesRegistrar.Mapped.cs
         [InverseProperty ( "StockSharesRegistrarStockSharesFKs" )]
         [ForeignKey ( "StockSharesFK" )]
         public virtual StockShares StockSharesStockSharesFK { get { return StockSharesFK < 1 ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString()).FirstOrDefault()); } }

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 	public partial class StockSharesRegistrar_Search
 	{
         #region Properties
-        #if REPEAT // built in StockSharesRegistrar_Search.2.cs
+        #if REPEAT // built in StockSharesRegistrar_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StockSharesFK_1 { get; set; }
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public StockSharesRegistrar_Search() { }
 
-        #if REPEAT // built in StockSharesRegistrar_Search.2.cs
+        #if REPEAT // built in StockSharesRegistrar_Search.Criteria.cs
         public string Search()
         {
             return "EXEC" + " " + SysDataSP + " " + "\"StockSharesRegistrar\", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +

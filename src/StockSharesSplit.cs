@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in StockSharesSplit.2.cs
+    #if REPEAT // built in StockSharesSplit.Mapped.cs
     [Table(@"tbStockSharesSplit", Schema = "dbo")]
     #endif
     public partial class StockSharesSplit
@@ -22,13 +22,13 @@ namespace ErpWeb.Services.Models
 
         #region ToString
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public string _ModelName => @"StockSharesSplit";
         public string _TableName => @"tbStockSharesSplit";
         public string _SelectSQL => @"select * from tbStockSharesSplit";
         #endif
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace(@"""", "");
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 .Replace("}", @"""}");
         }
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         #region Virtuals and SQL Helper
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public virtual Task<ICollection<StockSharesHolding>>
             StockSharesHoldingStockSharesSplitFKs(string sqlFilter = "")
         {
@@ -76,11 +76,11 @@ namespace ErpWeb.Services.Models
 
         #region Foreign Keys
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         private StockShares _StockSharesStockSharesFK;
         #endif
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         [ForeignKey("StockSharesFK")]
         [InverseProperty("StockSharesSplitStockSharesFKs")]
         public virtual StockShares StockSharesStockSharesFK => StockSharesFK < 1
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         #region Procedures (user defined)
 
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? StockSharesFK_1 { get; set; }
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
         #region Search
 
-        #if REPEAT // built in StockSharesSplit.2.cs
+        #if REPEAT // built in StockSharesSplit.Mapped.cs
         public string Search()
         {
             return

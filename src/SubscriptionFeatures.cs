@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     // ************************************************************************************
 
-    #if REPEAT // built in SubscriptionFeatures.2.cs
+    #if REPEAT // built in SubscriptionFeatures.Mapped.cs
     [Table("tbSubscriptionFeatures", Schema = "dbo")]
     #endif
     public partial class SubscriptionFeatures
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Model Info
         #region Model Info
-        #if REPEAT // built in SubscriptionFeatures.2.cs
+        #if REPEAT // built in SubscriptionFeatures.Mapped.cs
         public string _ModelName => "SubscriptionFeatures";
         public string _TableName => "tbSubscriptionFeatures";
         public string _SelectSQL => "dbo.spSubscriptionFeatures_ALL";
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region ToString
         #region ToString
-        #if REPEAT // built in SubscriptionFeatures.2.cs
+        #if REPEAT // built in SubscriptionFeatures.Mapped.cs
         public override string ToString() => ToStringUrlParameters().Replace(@"}?",@"}").Replace(@"?undefined",@"").Replace("&undefined","");
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace(@"}?",@"}").Replace(@"?undefined",@"").Replace(@"""",@"'").Replace(@"?",@"{").Replace(@"&",@",");
         public string ToStringUrlParameters(bool withParents = false)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         #region Children
         #region Children
         // Lazy Children
-        #if REPEAT // built in SubscriptionFeatures.2.cs
+        #if REPEAT // built in SubscriptionFeatures.Mapped.cs
         public virtual async Task<ICollection<SubscriptionServiceFeatures>> SubscriptionServiceFeaturesSubscriptionFeaturesFKs(string sqlFilter = "")
         {
             ControllersHub Ctx = new ControllersHub();
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         #region Sql
         #region Sql
         private static string _SysDataSP = Sessions.DefaultSysDataSP;
-        #if REPEAT // built in SubscriptionFeatures.2.cs
+        #if REPEAT // built in SubscriptionFeatures.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

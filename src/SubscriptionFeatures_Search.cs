@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
-		#if REPEAT // built in SubscriptionFeatures_Search.2.cs
+		#if REPEAT // built in SubscriptionFeatures_Search.Criteria.cs
 		public string Search()
 		{
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 		}
 		
 		string _SysDataSP = "dbo.tbSubscriptionPayment_S";
-		#if REPEAT // built in SubscriptionPayment_Search.2.cs
+		#if REPEAT // built in SubscriptionPayment_Search.Criteria.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }

@@ -8,13 +8,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class SubscriptionSubscribers_Search
     {
-        #if REPEAT // built in SubscriptionSubscribers_Search.2.cs
+        #if REPEAT // built in SubscriptionSubscribers_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "SubscriptionSubscribers";
         #endif
 
         #region Variables
 
-        #if REPEAT // built in SubscriptionSubscribers_Search.2.cs
+        #if REPEAT // built in SubscriptionSubscribers_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? CustomerFK_1 { get; set; }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// ORM class for table\View 'tbSupportAttachment'
     /// </summary>
-    #if REPEAT // built in SupportAttachment.2.cs
+    #if REPEAT // built in SupportAttachment.Mapped.cs
     [Table("tbSupportAttachment", Schema = "dbo")]
     #endif
     public partial class SupportAttachment
@@ -20,78 +20,78 @@ namespace ErpWeb.Services.Models
         private static string _BaseSelectSQL = @"SELECT ";
 
         #region Fields and Properties
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
         #endif
         private int _EntryID;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public int SupportFK { get { return _SupportFK; } set { _SupportFK = value; } }
         #endif
         private int _SupportFK;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string Filename { get { return _Filename; } set { _Filename = value; } }
         #endif
         private string _Filename;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public Int32? FileSize { get { return _FileSize; } set { _FileSize = value; } }
         #endif
         private Int32? _FileSize;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string MimeType { get { return _MimeType; } set { _MimeType = value; } }
         #endif
         private string _MimeType;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string Notes { get { return _Notes; } set { _Notes = value; } }
         #endif
         private string _Notes;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public Int32? AttachmentType { get { return _AttachmentType; } set { _AttachmentType = value; } }
         #endif
         private Int32? _AttachmentType;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         #endif
         private Int32? _CreatedBy;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
         #endif
         private DateTime? _CreatedOn;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         #endif
         private Int32? _UpdatedBy;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         #endif
         private DateTime? _UpdatedOn;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         #endif
         private bool _IsDeleted;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         #endif
         private long _SysRowVersion;
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
         #endif
         private string _SysRef;
 
         #endregion
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string _ModelName { get { return "SupportAttachment"; } }
         public string _TableName { get { return "tbSupportAttachment"; } }
         private Support _SupportSupportFK;
@@ -99,14 +99,14 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return "Select SupportAttachment.* FROM (SELECT EntryID,SupportFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef from  " + _TableName + ")SupportAttachment "; } }
         #endif
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public override String ToString()
         {
             return this.ToStringUrlParameters(false).Replace("\\", "\\\\").Replace("\"", "?").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("\"", "?").Replace(":\"", ":").Replace("\",", ",").Replace("?", "{");
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="withParents"></param>
         /// <returns></returns>
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             var overridable = "?" + $@"{(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")}"
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent Properties for foreign Keys
         /// </summary>
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         [ForeignKey("SupportFK")]
         [InverseProperty("SupportAttachmentSupportFKs")]
         public virtual Support SupportSupportFK
@@ -171,35 +171,35 @@ namespace ErpWeb.Services.Models
 
         #region static
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in SupportAttachment.2.cs
+        #if REPEAT // built in SupportAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";

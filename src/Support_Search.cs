@@ -16,168 +16,168 @@ namespace ErpWeb.Services.Models
         #region Fields and Properties
         // Search Properties
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         #endif
         private Int32? _EntryID_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
         #endif
         private Int32? _EntryID_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ReportedBy_1 { get { return _ReportedBy_1; } set { _ReportedBy_1 = value; } }
         #endif
         private Int32? _ReportedBy_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ReportedBy_2 { get { return _ReportedBy_2; } set { _ReportedBy_2 = value; } }
         #endif
         private Int32? _ReportedBy_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? CustomerAffectedFK_1 { get { return _CustomerAffectedFK_1; } set { _CustomerAffectedFK_1 = value; } }
         #endif
         private Int32? _CustomerAffectedFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? CustomerAffectedFK_2 { get { return _CustomerAffectedFK_2; } set { _CustomerAffectedFK_2 = value; } }
         #endif
         private Int32? _CustomerAffectedFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? IssueCategoryFK_1 { get { return _IssueCategoryFK_1; } set { _IssueCategoryFK_1 = value; } }
         #endif
         private Int32? _IssueCategoryFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? IssueCategoryFK_2 { get { return _IssueCategoryFK_2; } set { _IssueCategoryFK_2 = value; } }
         #endif
         private Int32? _IssueCategoryFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public String IssueSummary_1 { get { return _IssueSummary_1; } set { _IssueSummary_1 = value; } }
         #endif
         private String _IssueSummary_1;
 
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ParentFK_1 { get { return _ParentFK_1; } set { _ParentFK_1 = value; } }
         #endif
         private Int32? _ParentFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ParentFK_2 { get { return _ParentFK_2; } set { _ParentFK_2 = value; } }
         #endif
         private Int32? _ParentFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? PriorityFK_1 { get { return _PriorityFK_1; } set { _PriorityFK_1 = value; } }
         #endif
         private Int32? _PriorityFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? PriorityFK_2 { get { return _PriorityFK_2; } set { _PriorityFK_2 = value; } }
         #endif
         private Int32? _PriorityFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ChatGroupFK_1 { get { return _ChatGroupFK_1; } set { _ChatGroupFK_1 = value; } }
         #endif
         private Int32? _ChatGroupFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ChatGroupFK_2 { get { return _ChatGroupFK_2; } set { _ChatGroupFK_2 = value; } }
         #endif
         private Int32? _ChatGroupFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public DateTime? DateResolved_1 { get { return _DateResolved_1; } set { _DateResolved_1 = value; } }
         #endif
         private DateTime? _DateResolved_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public DateTime? DateResolved_2 { get { return _DateResolved_2; } set { _DateResolved_2 = value; } }
         #endif
         private DateTime? _DateResolved_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ReviewedByFK_1 { get { return _ReviewedByFK_1; } set { _ReviewedByFK_1 = value; } }
         #endif
         private Int32? _ReviewedByFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ReviewedByFK_2 { get { return _ReviewedByFK_2; } set { _ReviewedByFK_2 = value; } }
         #endif
         private Int32? _ReviewedByFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public DateTime? DateReviewed_1 { get { return _DateReviewed_1; } set { _DateReviewed_1 = value; } }
         #endif
         private DateTime? _DateReviewed_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public DateTime? DateReviewed_2 { get { return _DateReviewed_2; } set { _DateReviewed_2 = value; } }
         #endif
         private DateTime? _DateReviewed_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ConfirmedBy_1 { get { return _ConfirmedBy_1; } set { _ConfirmedBy_1 = value; } }
         #endif
         private Int32? _ConfirmedBy_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ConfirmedBy_2 { get { return _ConfirmedBy_2; } set { _ConfirmedBy_2 = value; } }
         #endif
         private Int32? _ConfirmedBy_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public DateTime? DateConfirmed_1 { get { return _DateConfirmed_1; } set { _DateConfirmed_1 = value; } }
         #endif
         private DateTime? _DateConfirmed_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public DateTime? DateConfirmed_2 { get { return _DateConfirmed_2; } set { _DateConfirmed_2 = value; } }
         #endif
         private DateTime? _DateConfirmed_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ProjectFK_1 { get { return _ProjectFK_1; } set { _ProjectFK_1 = value; } }
         #endif
         private Int32? _ProjectFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ProjectFK_2 { get { return _ProjectFK_2; } set { _ProjectFK_2 = value; } }
         #endif
         private Int32? _ProjectFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? AddressLocationFK_1 { get { return _AddressLocationFK_1; } set { _AddressLocationFK_1 = value; } }
         #endif
         private Int32? _AddressLocationFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? AddressLocationFK_2 { get { return _AddressLocationFK_2; } set { _AddressLocationFK_2 = value; } }
         #endif
         private Int32? _AddressLocationFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ClientFK_1 { get { return _ClientFK_1; } set { _ClientFK_1 = value; } }
         #endif
         private Int32? _ClientFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? ClientFK_2 { get { return _ClientFK_2; } set { _ClientFK_2 = value; } }
         #endif
         private Int32? _ClientFK_2;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? BillDetailsFK_1 { get { return _BillDetailsFK_1; } set { _BillDetailsFK_1 = value; } }
         #endif
         private Int32? _BillDetailsFK_1;
 
-        #if REPEAT // built in Support_Search.2.cs
+        #if REPEAT // built in Support_Search.Criteria.cs
         public Int32? BillDetailsFK_2 { get { return _BillDetailsFK_2; } set { _BillDetailsFK_2 = value; } }
         #endif
         private Int32? _BillDetailsFK_2;

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         private long sysRowVersion;
         private static string sqlSource = OTWB.B(614914);
 
-        #if REPEAT // built in SysMail.2.cs
+        #if REPEAT // built in SysMail.Mapped.cs
         public string _ModelName { get { return OTWB.B(614580); } }
         public string _TableName { get { return OTWB.B(614595); } }
         public string _SelectSQL { get { return OTWB.B(614614); } }

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
 
         }
-        #if REPEAT // built in SysMail_Search.2.cs
+        #if REPEAT // built in SysMail_Search.Criteria.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))

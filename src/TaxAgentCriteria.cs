@@ -6,14 +6,14 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxAgentCriteria.2.cs
+    #if REPEAT // built in TaxAgentCriteria.Mapped.cs
     [Table("tbTaxAgentCriteria", Schema = "dbo")]
     #endif
     public partial class TaxAgentCriteria
     {
         #region db Table Details
 
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public string _ModelName { get { return "TaxAgentCriteria"; } }
         public string _TableName { get { return "tbTaxAgentCriteria"; } }
         public string _SelectSQL { get { return @"SELECT [EntryID] ,[CriteriaName] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] FROM [dbo].[tbTaxAgentCriteria]"; } }
@@ -23,15 +23,15 @@ namespace ErpWeb.Services.Models
 
         #region Controller Urls
 
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\"", "\\\"").Replace("?", "").Replace("&", ""); }
         #endif
         /// Json url string of this entry.
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\"", "\\\"").Replace("?", "").Replace("\r", "<br/>").Replace("~", "'").Replace("%E2%80%9C", "&allquot;"); }
         #endif
         /// urlParameters for the website address of this entry. Including foreign key fields objects. To Show User nice words in textboxes.
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -47,19 +47,19 @@ namespace ErpWeb.Services.Models
         }
         #endif
         /// URL-friendly string.
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         #endif
         #endregion
 
         #region Children foreign keys
 
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public virtual async Task<System.Collections.Generic.ICollection<TaxAgentRating>> TaxAgentRatingCriteriaFKs(string sqlFilter = "") { return await DTO.TaxAgentRating_X("SELECT * FROM tbTaxAgentRating WHERE [tbTaxAgentRating].[CriteriaFK] = " + EntryID + (sqlFilter ==""? "" : " AND (" + sqlFilter +")")); }
         #endif
         #endregion
 
-        #if REPEAT // built in TaxAgentCriteria.2.cs
+        #if REPEAT // built in TaxAgentCriteria.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec "+ SysDataSP +" "

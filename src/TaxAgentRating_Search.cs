@@ -42,11 +42,11 @@ namespace ErpWeb.Services.Models
 
         private string _Sort = "";
 
-        #if REPEAT // built in TaxAgentRating_Search.2.cs
+        #if REPEAT // built in TaxAgentRating_Search.Criteria.cs
         public TaxAgentRating_Search() { }
         #endif
 
-        // The pieces of the search call, as the sibling _Search classes write them (ApplicationSubmittedProcessingException_Search.2.cs).
+        // The pieces of the search call, as the sibling _Search classes write them (ApplicationSubmittedProcessingException_Search.Criteria.cs).
         private const string _ModelSearchInitialize = " exec ";
         private const string _UserEntryID = " @UserEntryID=";
         private const string _SessionID = ", @SessionID=";

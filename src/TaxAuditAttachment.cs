@@ -8,33 +8,33 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxAuditAttachment.2.cs
+    #if REPEAT // built in TaxAuditAttachment.Mapped.cs
     [Table("tbTaxAuditAttachment", Schema = "dbo")]
     #endif
     public partial class TaxAuditAttachment
     {
-        #if REPEAT // built in TaxAuditAttachment.2.cs
+        #if REPEAT // built in TaxAuditAttachment.Mapped.cs
         public string _ModelName { get { return "TaxAuditAttachment"; } }
         public string _TableName { get { return "tbTaxAuditAttachment"; } }
         public string _SelectSQL { get { return "select * from [dbo].[vTaxAuditAttachment]"; } }
         #endif
         private static string sTable = "tbTaxAuditAttachment";
 
-        #if REPEAT // built in TaxAuditAttachment.2.cs
+        #if REPEAT // built in TaxAuditAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("Table", "").Replace("ExtensionData", "").Replace(",", "");
         }
         #endif
 
-        #if REPEAT // built in TaxAuditAttachment.2.cs
+        #if REPEAT // built in TaxAuditAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("Table", "").Replace("ExtensionData", "").Replace("True", "true").Replace("False", "false").Replace("\t", ",");
         }
         #endif
 
-        #if REPEAT // built in TaxAuditAttachment.2.cs
+        #if REPEAT // built in TaxAuditAttachment.Mapped.cs
         public string ToStringUrlParameters(
          bool withParents = false
         )
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxAuditAttachment.2.cs
+        #if REPEAT // built in TaxAuditAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("TaxAuditFK=", "").Replace("TaxAuditFK=,", "").Replace(",", "");

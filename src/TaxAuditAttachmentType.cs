@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     public partial class TaxAuditAttachmentType
     {
     	
-    	#if REPEAT // built in TaxAuditAttachmentType.2.cs
+    	#if REPEAT // built in TaxAuditAttachmentType.PropertiesAndQueries.cs
     	public int EntryID { get; set; }
     	public string TaxAuditAttachmentTypeName { get; set; }
     	public bool IsRequired { get; set; }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         #region " _ / Search /_ "
         
-        #if REPEAT // built in TaxAuditAttachmentType.2.cs
+        #if REPEAT // built in TaxAuditAttachmentType.PropertiesAndQueries.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) // Search All:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         
         private string ModelName = ErpWeb.Services.MyCode.Utils.sTableTaxAuditAttachment;
 
-        #if REPEAT // built in TaxAuditAttachment_Search.2.cs
+        #if REPEAT // built in TaxAuditAttachment_Search.Criteria.cs
         public TaxAuditAttachment_Search() { }
         #endif
 

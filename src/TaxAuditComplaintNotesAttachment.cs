@@ -5,7 +5,7 @@ using System.Linq;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+    #if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
     [Table("tbTaxAuditComplaintNotesAttachment", Schema="dbo")]
     #endif
     public partial class TaxAuditComplaintNotesAttachment
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 			get { return " [tbTaxAuditComplaintNotesAttachment].* from [tbTaxAuditComplaintNotesAttachment]"; }
 		}
 		
-        #if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+        #if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace("&", "&?p=").Replace("{}", "{::}").Replace(",", "");
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 .Replace("{::}", "\"\":\"\"");
         }
 		
-        #if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+        #if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 .Replace("&", "");
         }
 
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		private TaxAuditComplaintNotes _TaxAuditComplaintNotesTaxAuditComplaintNotesFK;
 		[ForeignKey("TaxAuditComplaintNotesFK")]
 		[InverseProperty("TaxAuditComplaintNotesAttachmentTaxAuditComplaintNotesFKs")]
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		private TaxAuditComplaintNotesAttachmentType _TaxAuditComplaintNotesAttachmentTypeAttachmentType;
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("TaxAuditComplaintNotesAttachmentAttachmentTypes")]
@@ -126,31 +126,31 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Action='All', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);		}
 		#endif
 
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		public static string RowFirst(int id, string search="")
 			{
 				return "EXEC " + SysDataSP + " @Action='First', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 		#endif
 
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		public static string RowLast(int id, string search="")
 			{
 				return "EXEC " + SysDataSP + " @Action='Last', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 		#endif
 
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search="")
 			{
 				return "EXEC " + SysDataSP + " @Action='Previous', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 		#endif
 
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		public static string RowNext(int id, string search="")
 			{
 				return "EXEC " + SysDataSP + " @Action='Next', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxAuditComplaintNotesAttachment_Search
     {
-		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
+		#if REPEAT // built in TaxAuditComplaintNotesAttachment.Mapped.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +

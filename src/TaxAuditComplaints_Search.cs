@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxAuditComplaints_Search
     {
-        #if REPEAT // built in TaxAuditComplaints_Search.2.cs
+        #if REPEAT // built in TaxAuditComplaints_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? TaxAuditFK_1 { get; set; }
         public int? TaxAuditComplaintTypeFK_1 { get; set; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
 		private string searchVersion = "SearchExtV1";
 		
-		#if REPEAT // built in TaxAuditComplaints_Search.2.cs
+		#if REPEAT // built in TaxAuditComplaints_Search.Criteria.cs
 		public TaxAuditComplaints_Search()
         {
         }

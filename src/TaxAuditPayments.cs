@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	[Table("tbTaxAuditPayments",Schema="dbo")]
 	public partial class TaxAuditPayments
 	{
-		#if REPEAT // built in TaxAuditPayments.2.cs
+		#if REPEAT // built in TaxAuditPayments.Mapped.cs
 		private static string SysDataSP = "spTaxAuditPayments_SysData";
 		#endif
 		#region Columns
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region Children
-        #if REPEAT // built in TaxAuditPayments.2.cs
+        #if REPEAT // built in TaxAuditPayments.Mapped.cs
         [DebuggerStepThrough]
         public virtual async Task<ICollection<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiariesTaxAuditPaymentsFKs(string sqlFilter="")
         {

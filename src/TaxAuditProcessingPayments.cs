@@ -9,21 +9,21 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+	#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 	[Table("tbTaxAuditProcessingPayments", Schema = "dbo")]
 	#endif
 	public partial class TaxAuditProcessingPayments
 	{
-		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+		#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 		private static string _SysDataSP = "spEntries_TaxAuditProcessingPayments";
 		#endif
 
-		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+		#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 		public async virtual Task<ICollection<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs(string sqlFilter = "") => await DTExec.Table<TaxAuditProcessingPaymentsBeneficiaries>($"SELECT * FROM tbTaxAuditProcessingPaymentsBeneficiaries x WHERE {sqlFilter}");
 		#endif
 
 		private TaxAuditProcessing _TaxAuditProcessingFK;
-		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+		#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 		[ForeignKey("TaxAuditProcessingFK")]
 		[InverseProperty("TaxAuditProcessingPaymentsTaxAuditProcessingFKs")]
 		public virtual TaxAuditProcessing TaxAuditProcessingTaxAuditProcessingFK {
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private Currency _CurrencyFK;
-		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+		#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 		[InverseProperty("TaxAuditProcessingPaymentsCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
 		public virtual Currency CurrencyCurrencyFK {
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private BankAccount _BankAccountFK;
-		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+		#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 		[ForeignKey("BankAccountFK")]
 		[InverseProperty("TaxAuditProcessingPaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK {
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private Customer _PaidBy;
-		#if REPEAT // built in TaxAuditProcessingPayments.2.cs
+		#if REPEAT // built in TaxAuditProcessingPayments.Mapped.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("TaxAuditProcessingPaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy {

@@ -6,17 +6,17 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
+	#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.Mapped.cs
 	[Table("tbTaxAuditProcessingPaymentsBeneficiaries", Schema = "dbo")]
 	#endif
 	public partial class TaxAuditProcessingPaymentsBeneficiaries
 	{
 		private static string _SysDataSP = "spEntries_TaxAuditProcessingPaymentsBeneficiaries";
 
-		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.Mapped.cs
 		private TaxAuditProcessingPayments _TaxAuditProcessingPaymentsFK;
 		#endif
-		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.Mapped.cs
 		[ForeignKey("TaxAuditProcessingPaymentsFK")]
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs")]
 		public virtual TaxAuditProcessingPayments TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK {
@@ -26,10 +26,10 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.Mapped.cs
 		private TaxPayer _Beneficiary;
 		#endif
-		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.2.cs
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.Mapped.cs
 		[ForeignKey("Beneficiary")]
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesBeneficiarys")]
 		public virtual TaxPayer TaxPayerBeneficiary {

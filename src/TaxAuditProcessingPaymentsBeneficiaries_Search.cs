@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		public TaxAuditProcessingPaymentsBeneficiaries_Search() {
 		}
 
-		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries_Search.2.cs
+		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries_Search.Criteria.cs
 		public string Search() {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public TaxAudit_Search() { }
 
-        #if REPEAT // built in TaxAudit_Search.2.cs
+        #if REPEAT // built in TaxAudit_Search.Criteria.cs
         public string Search()
         {
             return ""

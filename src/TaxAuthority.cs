@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
 
-    #if REPEAT // built in TaxAuthority.2.cs
+    #if REPEAT // built in TaxAuthority.Mapped.cs
     [Table("tbTaxAuthority", Schema = "dbo")]
     #endif
     public partial class TaxAuthority
@@ -13,72 +13,72 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EntryID: Primary Key
         /// </summary>
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public string TaxAuthorityName { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int AddressCountryFK { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int? AddressStateFK { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int? AddressTownFK { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public int? CorporateFK { get; set; }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         private AddressCountry _AddressCountryAddressCountryFK;
         private AddressState _AddressStateAddressStateFK;
         private AddressTown _AddressTownAddressTownFK;
         private Corporate _CorporateCorporateFK;
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public string _ModelName => "TaxAuthority";
         public string _TableName => "tbTaxAuthority";
         public string _SelectSQL => "SELECT * FROM vTaxAuthority";
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "&").Replace("/TaxAuthorityController/", "");
@@ -94,14 +94,14 @@ namespace ErpWeb.Services.Models
                 .Replace("^", "}");
         }
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $"?{(EntryID >= 1 ? "EntryID=" + EntryID + "&amp;" : "EntryID=-1&amp;")}{(string.IsNullOrEmpty(TaxAuthorityName) ? "TaxAuthorityName=&amp;" : "TaxAuthorityName=" + TaxAuthorityName + "&amp;")}{(AddressCountryFK < 1 ? "" : (withParents ? "AddressCountryAddressCountryFK=" + AddressCountryAddressCountryFK.ToStringUrlParameters(withParents) + "&amp;" : "AddressCountryFK=" + AddressCountryFK + "&amp;"))}{(AddressStateFK == null ? "" : (withParents ? "AddressStateAddressStateFK=" + AddressStateAddressStateFK.ToStringUrlParameters(withParents) + "&amp;" : "AddressStateFK=" + AddressStateFK + "&amp;"))}{(AddressTownFK == null ? "" : (withParents ? "AddressTownAddressTownFK=" + AddressTownAddressTownFK.ToStringUrlParameters(withParents) + "&amp;" : "AddressTownFK=" + AddressTownFK + "&amp;"))}{(CreatedBy == null ? "CreatedBy=&amp;" : "CreatedBy=" + CreatedBy + "&amp;")}{(CreatedOn == null ? "CreatedOn=&amp;" : "CreatedOn=" + CreatedOn + "&amp;")}{(UpdatedBy == null ? "UpdatedBy=&amp;" : "UpdatedBy=" + UpdatedBy + "&amp;")}{(UpdatedOn == null ? "UpdatedOn=&amp;" : "UpdatedOn=" + UpdatedOn + "&amp;")}IsDeleted=&amp;IsDeleted={IsDeleted}&amp;SysRowVersion=&amp;SysRowVersion={SysRowVersion}&amp;{(string.IsNullOrEmpty(SysRef) ? "SysRef=&amp;" : "SysRef=" + SysRef + "&amp;")}{(CorporateFK == null ? "" : (withParents ? "CorporateCorporateFK=" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "&amp;" : "CorporateFK=" + CorporateFK + "&amp;"))}";
         }
         #endif
 
-        #if REPEAT // built in TaxAuthority.2.cs
+        #if REPEAT // built in TaxAuthority.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "");

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TaxClassification.2.cs
+	#if REPEAT // built in TaxClassification.Mapped.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbTaxClassification", Schema = "dbo")]
 	#endif
 	public partial class TaxClassification
@@ -58,14 +58,14 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string  _SysRef;
 
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		private TaxClassification _TaxClassificationParentFK;
 		#endif
 
 		private static string _SysDataSP = "";
 		
 		//.....................INTERNAL....................
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public string _ModelName
 		{
 		    get { return nameof(TaxClassification);}
@@ -80,14 +80,14 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("=", "");
 		}
 		#endif
 		
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&entryid=", "~").Replace("?entryid=", "").Replace("\"", @"\""").Replace("&", "\",\"").Replace("?", "{\"");
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationTaxClassificationFKs(string sqlFilter="")
 		{	
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 				
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationTaxClassificationFKs(string sqlFilter="")
 		{	
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 				
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
 		public virtual async Task<ICollection<TaxClassification>> TaxClassificationParentFKs(string sqlFilter="")
 		{	
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 				
 		
 		//.....................PUBLIC FOREIGN KEYS EXPANDED HEADERS....................
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxClassificationParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxClassification TaxClassificationParentFK
 		{
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		
 		//.....................PUBLIC STATIC METHODS....................
 		// Get Many To Client	
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		// Get To Client	
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public static string RowFirst(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		// Get To Client	
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public static string RowLast(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		// Get To Client	
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public static string RowPrevious(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		// Get To Client	
-		#if REPEAT // built in TaxClassification.2.cs
+		#if REPEAT // built in TaxClassification.Mapped.cs
 		public static string RowNext(int id, string search="")
 		{
 			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);

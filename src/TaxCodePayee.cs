@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
         #pragma warning disable CS1591
 
-    #if REPEAT // built in TaxCodePayee.2.cs
+    #if REPEAT // built in TaxCodePayee.Mapped.cs
     [Table("tbTaxCodePayee", Schema = "dbo")]
     #endif
     public partial class TaxCodePayee
@@ -22,23 +22,23 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in TaxCodePayee.2.cs
+        #if REPEAT // built in TaxCodePayee.Mapped.cs
         public string _ModelName { get { return "TaxCodePayee"; } }
         public string _TableName { get { return "tbTaxCodePayee"; } }
         public string _SelectSQL { get { return "select * from vTaxCodePayee "; } }
         public static string SysDataSP { private get; set; } = "";
         #endif
 
-        #if REPEAT // built in TaxCodePayee.2.cs
+        #if REPEAT // built in TaxCodePayee.Mapped.cs
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayee.2.cs
+        #if REPEAT // built in TaxCodePayee.Mapped.cs
         public int TaxCodePayerFK { get; set; }
         #endif
 
 
-        #if REPEAT // built in TaxCodePayee.2.cs
+        #if REPEAT // built in TaxCodePayee.Mapped.cs
         public int PayeeFK { get; set; }
         #endif
 
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public string oxLockState { get; set; }
 
-        #if REPEAT // built in TaxCodePayee.2.cs
+        #if REPEAT // built in TaxCodePayee.Mapped.cs
         private TaxCodePayer _TaxCodePayerTaxCodePayerFK;
         [ForeignKey("TaxCodePayerFK")]
         [InverseProperty("TaxCodePayeeTaxCodePayerFKs")]
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxCodePayee.2.cs
+        #if REPEAT // built in TaxCodePayee.Mapped.cs
         private Customer _CustomerPayeeFK;
         [InverseProperty("TaxCodePayeePayeeFKs")]
         [ForeignKey("PayeeFK")]

@@ -14,19 +14,19 @@ namespace ErpWeb.Services.Models
 
         public partial class TaxCodePayee_Search
         {
-          #if REPEAT // built in TaxCodePayee_Search.2.cs
+          #if REPEAT // built in TaxCodePayee_Search.Criteria.cs
           public Nullable<int> EntryID_1 { get; set; }
           public Nullable<int> TaxCodePayerFK_1 { get; set; }
           public Nullable<int> PayeeFK_1 { get; set; }
           #endif
 
-          #if REPEAT // built in TaxCodePayee_Search.2.cs
+          #if REPEAT // built in TaxCodePayee_Search.Criteria.cs
           public Nullable<int> EntryID_2 { get; set; }
           public Nullable<int> TaxCodePayerFK_2 { get; set; }
           public Nullable<int> PayeeFK_2 { get; set; }
           #endif
 
-          #if REPEAT // built in TaxCodePayee_Search.2.cs
+          #if REPEAT // built in TaxCodePayee_Search.Criteria.cs
           public string SysDataSP { private get; set; } = "";
           #endif
           public string Search()

@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxCodePayer.2.cs
+    #if REPEAT // built in TaxCodePayer.Mapped.cs
     [Table("tbTaxCodePayer", Schema = "dbo")]
     #endif
     public partial class TaxCodePayer
@@ -24,14 +24,14 @@ namespace ErpWeb.Services.Models
 
         // ### Template Properties and Methods START ###
 
-        #if REPEAT // built in TaxCodePayer.2.cs
+        #if REPEAT // built in TaxCodePayer.Mapped.cs
         private Customer _CustomerPayerFK;
         private TaxTransType _TaxTransTypeTaxTransTypeFK;
         private Employee _EmployeeReviewedBy;
         private Employee _EmployeeApprovedBy;
         #endif
 
-        #if REPEAT // built in TaxCodePayer.2.cs
+        #if REPEAT // built in TaxCodePayer.Mapped.cs
         public string _ModelName { get { return "TaxCodePayer"; } }
         public string _TableName { get { return "tbTaxCodePayer"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbTaxCodePayer "; } }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         // ### Template Properties and Methods END ###
 
         // ### Transaction Method START ###
-        #if REPEAT // built in TaxCodePayer.2.cs
+        #if REPEAT // built in TaxCodePayer.Mapped.cs
         public static string SysDataSP { private get; set; } = "[sds_o_Sys_Data_R_104]";
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

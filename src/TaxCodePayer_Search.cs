@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public string SysDataSP { private get; set; } = "[sds_o_Sys_Data_R_104]";
         public string Search()
         {
@@ -27,67 +27,67 @@ namespace ErpWeb.Services.Models
         #endif
         // ### Advanced Search Properties and Methods START ###
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? PayerFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? PayerFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? TaxTransTypeFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? TaxTransTypeFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public string TaxCode_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public string TaxCode_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? ReviewedBy_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? ReviewedBy_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public DateTime? ReviewedOn_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public DateTime? ReviewedOn_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? ApprovedBy_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public int? ApprovedBy_2 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public DateTime? ApprovedOn_1 { get; set; }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public DateTime? ApprovedOn_2 { get; set; }
         #endif
 

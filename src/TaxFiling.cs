@@ -8,12 +8,12 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TaxFiling.2.cs
+	#if REPEAT // built in TaxFiling.Mapped.cs
 	[Table("tbTaxFiling", Schema = "dbo")]
 	#endif
 	public partial class TaxFiling
 	{
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public virtual int EntryID { get; set; }
 		public virtual int CustomerTaxAuthorityFK { get; set; }
 		public virtual int FilingTypeFK { get; set; }
@@ -36,38 +36,38 @@ namespace ErpWeb.Services.Models
 		private CustomerTaxAuthority _CustomerTaxAuthority;
 		private FilingType _FilingType;
 		private TaxClearance _TaxClearance;
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		private static string SysDataSP = "";
 		#endif
 
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public string _ModelName { get { return "TaxFiling"; } }
 		public string _TableName { get { return "tbTaxFiling"; } }
 		public string _SelectSQL { get { return "SELECT * FROM vTaxFiling "; } }
 		#endif
 
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&op=", ":").Replace("&f=", ",").Replace("&EntryDeleted=", "");
 		}
 		#endif
 
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("&op=", ":").Replace("&f=", ",").Replace(",{", "{").Replace("{,", "{").Replace(",,", ",");
 		}
 		#endif
 
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&EntryID=" + (EntryID < 1 ? "NULL" : "" + EntryID + "")  + "" + (CustomerTaxAuthorityFK < 1 ? "" : (!withParents ? "&CustomerTaxAuthorityFK=" + CustomerTaxAuthorityFK + "" : "&CustomerTaxAuthorityCustomerTaxAuthorityFK=" + CustomerTaxAuthorityCustomerTaxAuthorityFK.ToStringUrlParameters(withParents) + "&EntryDeleted_FK_CustomerTaxAuthority=false"))  + "" + (FilingTypeFK < 1 ? "" : (!withParents ? "&FilingTypeFK=" + FilingTypeFK + "" : "&FilingTypeFilingTypeFK=" + FilingTypeFilingTypeFK.ToStringUrlParameters(withParents) + "&EntryDeleted_FK_FilingType=false"))  + "&PeriodCoveredStart=" + PeriodCoveredStart + "&PeriodCoveredEnd=" + PeriodCoveredEnd + "" + (FilingDueDate == null ? "&FilingDueDate=NULL" : "&FilingDueDate=" + FilingDueDate + "") + "&ActualFilingDate=" + ActualFilingDate + "" + (CreatedBy == null ? "&CreatedBy=NULL" : "&CreatedBy=" + CreatedBy + "") + (CreatedOn == null ? "&CreatedOn=NULL" : "&CreatedOn=" + CreatedOn + "") + (UpdatedBy == null ? "&UpdatedBy=NULL" : "&UpdatedBy=" + UpdatedBy + "") + (UpdatedOn == null ? "&UpdatedOn=NULL" : "&UpdatedOn=" + UpdatedOn + "") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "" + (string.IsNullOrEmpty(SysRef) ? "&SysRef=NULL" : "&SysRef=" + SysRef + "") + (TaxClearanceFK == null ? "" : (!withParents ? "&TaxClearanceFK=" + TaxClearanceFK + "" : "&TaxClearanceTaxClearanceFK=" + TaxClearanceTaxClearanceFK.ToStringUrlParameters(withParents) + "&EntryDeleted_FK_TaxClearance=false"))  + "" + (string.IsNullOrEmpty(AssessmentReference) ? "&AssessmentReference=NULL" : "&AssessmentReference=" + AssessmentReference + "") + (string.IsNullOrEmpty(Notes) ? "&Notes=NULL" : "&Notes=" + Notes + "") + "&EntryDeleted=";
 		}
 		#endif
 
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&EntryID=NULL", "").Replace("&EntryDeleted=", "").Replace("&op=", "");
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 
-		#if REPEAT // built in TaxFiling.2.cs
+		#if REPEAT // built in TaxFiling.Mapped.cs
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TaxFilingAttachment>> TaxFilingAttachmentTaxFilingFKs(string sqlFilter = "")
 		{
 			return await DataAccess.LoadDependentsFromDB< TaxFilingAttachment>(this, "vTaxFilingAttachment", "TaxFilingFK=" + EntryID, sqlFilter);
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-        #if REPEAT // built in TaxFiling.2.cs
+        #if REPEAT // built in TaxFiling.Mapped.cs
         [InverseProperty("TaxFilingCustomerTaxAuthorityFKs")]
         [ForeignKey("CustomerTaxAuthorityFK")]
         public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { get { return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthority ?? (_CustomerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK).FirstOrDefault()) : null; } }

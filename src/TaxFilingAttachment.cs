@@ -6,12 +6,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxFilingAttachment.2.cs
+    #if REPEAT // built in TaxFilingAttachment.Mapped.cs
     [Table("tbTaxFilingAttachment", Schema = "dbo")]
     #endif
     public partial class TaxFilingAttachment
     {
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public string _ModelName { get { return "TaxFilingAttachment"; } }
         public string _TableName { get { return "tbTaxFilingAttachment"; } }
         #endif
@@ -42,7 +42,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
  left join ""tbTaxFilingAttachmentType"" ""azTaxFilingAttachmentType"" on ""azTaxFilingAttachmentType"".""EntryID"" =""TaxFilingAttachment"".""AttachmentType"" 
 ";
 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int TaxFilingFK { get; set; }
         public string Filename { get; set; }
@@ -63,7 +63,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         
         #region Conversions
 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("=null&", "=&").Replace("{}", "{[recursed]}").Replace("&amp;", "&");
@@ -107,7 +107,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
             );
         }
 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("=&", "").Replace("&amp;", "");
@@ -119,14 +119,14 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         #region Navigation
 
         TaxFiling taxFilingTaxFilingFK; 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         [InverseProperty("TaxFilingAttachmentTaxFilingFKs")]
         [ForeignKey("TaxFilingFK")]
         public virtual TaxFiling TaxFilingTaxFilingFK { get { return (TaxFilingFK >= 1) ? taxFilingTaxFilingFK = taxFilingTaxFilingFK == null ? DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID= " + TaxFilingFK.ToString()).FirstOrDefault() : taxFilingTaxFilingFK : null; } }
         #endif
 
         TaxFilingAttachmentType taxFilingAttachmentTypeAttachmentType; 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         [InverseProperty("TaxFilingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual TaxFilingAttachmentType TaxFilingAttachmentTypeAttachmentType { get { return (AttachmentType != null) ? taxFilingAttachmentTypeAttachmentType = taxFilingAttachmentTypeAttachmentType == null ? DTO.TaxFilingAttachmentType_X("SELECT * FROM tbTaxFilingAttachmentType WHERE EntryID= " + AttachmentType.ToString()).FirstOrDefault() : taxFilingAttachmentTypeAttachmentType : null; } }
@@ -136,21 +136,21 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         #region SQL
 
 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @pageNo={pageNo}, @pageSize={pageSize}");
         }
         #endif
 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @command=""first"", @id={id}");
         }
         #endif
 
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @command=""last"", @id={id}");
@@ -169,7 +169,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
     }
     public partial class TaxFilingAttachment_Search
     {
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? TaxFilingFK_1 { get; set; }
@@ -202,7 +202,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
 
 
         #region SQL
-        #if REPEAT // built in TaxFilingAttachment.2.cs
+        #if REPEAT // built in TaxFilingAttachment.Mapped.cs
         public string Search()
         {
             return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}")

@@ -10,19 +10,19 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     /// <summary><i>Source: [tbTaxFilingsProcessingPaymentsBeneficiaries] [Table]</i></summary>
-    #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+    #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
     [Table("tbTaxFilingsProcessingPaymentsBeneficiaries", Schema = "dbo")]
     #endif
     public partial class TaxFilingsProcessingPaymentsBeneficiaries
     {
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         private TaxFilingProcessingPayments _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
         private TaxPayer _TaxPayerBeneficiary;
         #endif
         private static string _SysDataSP = "dbo.tbTaxFilingsProcessingPaymentsBeneficiaries";
 
         /// <summary>Source: tbTaxFilingsProcessingPaymentsBeneficiaries.TaxFilingProcessingPaymentsFK (nullable:False)</summary>
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         [ForeignKey("TaxFilingProcessingPaymentsFK")]
         [InverseProperty("TaxFilingsProcessingPaymentsBeneficiariesTaxFilingProcessingPaymentsFKs")]
         public virtual TaxFilingProcessingPayments TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>Source: tbTaxFilingsProcessingPaymentsBeneficiaries.Beneficiary (nullable:False)</summary>
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         [ForeignKey("Beneficiary")]
         [InverseProperty("TaxFilingsProcessingPaymentsBeneficiariesBeneficiarys")]
         public virtual TaxPayer TaxPayerBeneficiary
@@ -49,35 +49,35 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         public TaxFilingsProcessingPaymentsBeneficiaries_Search()
         {
         }
-        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.2.cs
+        #if REPEAT // built in TaxFilingsProcessingPaymentsBeneficiaries.Mapped.cs
         public string Search()
         {
             return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 

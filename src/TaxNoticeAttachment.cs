@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TaxNoticeAttachment.2.cs
+	#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 	[Table("tbTaxNoticeAttachment", Schema = "dbo")]
 	#endif
 	public partial class TaxNoticeAttachment 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region Public Properties
-		#if REPEAT // built in TaxNoticeAttachment.2.cs
+		#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
 		public int TaxNoticeFK { get { return _TaxNoticeFK; } set { _TaxNoticeFK = value; } }
 		public string Filename { get { return _Filename; } set { _Filename = value; } }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		#endregion
 
-		#if REPEAT // built in TaxNoticeAttachment.2.cs
+		#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 		public string _ModelName { get { return "TaxNoticeAttachment"; } }		
 		public string _TableName { get { return "tbTaxNoticeAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbTaxNoticeAttachment "; } }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             ;
             return returnStr;
         }
-        #if REPEAT // built in TaxNoticeAttachment.2.cs
+        #if REPEAT // built in TaxNoticeAttachment.Mapped.cs
         public string ToStringUrl()
         {
             string returnStr = ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
@@ -141,14 +141,14 @@ namespace ErpWeb.Services.Models
 
 		#region Many to One (Parents)
 		private TaxNotice _TaxNoticeTaxNoticeFK;
-        #if REPEAT // built in TaxNoticeAttachment.2.cs
+        #if REPEAT // built in TaxNoticeAttachment.Mapped.cs
         [ForeignKey("TaxNoticeFK")]
         [InverseProperty("TaxNoticeAttachmentTaxNoticeFKs")]
         public virtual TaxNotice TaxNoticeTaxNoticeFK { get { if (TaxNoticeFK < 1) return null; else return _TaxNoticeTaxNoticeFK = _TaxNoticeTaxNoticeFK ?? DTO.TaxNotice_X("SELECT * FROM tbTaxNotice WHERE EntryID=" + TaxNoticeFK.ToString()).FirstOrDefault(); } }
         #endif
 		        
 				private TaxNoticeAttachmentType _TaxNoticeAttachmentTypeAttachmentType;
-        #if REPEAT // built in TaxNoticeAttachment.2.cs
+        #if REPEAT // built in TaxNoticeAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("TaxNoticeAttachmentAttachmentTypes")]
         public virtual TaxNoticeAttachmentType TaxNoticeAttachmentTypeAttachmentType { get { if ((!AttachmentType.HasValue)) return null; else return _TaxNoticeAttachmentTypeAttachmentType = _TaxNoticeAttachmentTypeAttachmentType ?? DTO.TaxNoticeAttachmentType_X("SELECT * FROM tbTaxNoticeAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault(); } }		
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 	#region Utils For All Models (SQL Parameters)
-	#if REPEAT // built in TaxNoticeAttachment.2.cs
+	#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return " SELECT * FROM dbo." + 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		}
 	#endif
 
-		#if REPEAT // built in TaxNoticeAttachment.2.cs
+		#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in TaxNoticeAttachment.2.cs
+		#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in TaxNoticeAttachment.2.cs
+		#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in TaxNoticeAttachment.2.cs
+		#if REPEAT // built in TaxNoticeAttachment.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return " SELECT * FROM dbo." + 

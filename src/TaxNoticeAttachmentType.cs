@@ -31,27 +31,27 @@ namespace ErpWeb.Services.Models
         private Int64 _SysRowVersion;
 
 
-        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
+        #if REPEAT // built in TaxNoticeAttachmentType.Mapped.cs
         static string _SysDataSP = "sp_TaxNoticeAttachmentType";
         #endif
 
-        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
+        #if REPEAT // built in TaxNoticeAttachmentType.Mapped.cs
         public string _ModelName { get { return "TaxNoticeAttachmentType"; } }
         public string _TableName { get { return "tbTaxNoticeAttachmentType"; } }
         #endif
 
-        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
+        #if REPEAT // built in TaxNoticeAttachmentType.Mapped.cs
         public string _SelectSQL { get { return "SELECT EntryID, TaxNoticeAttachmentTypeName, IsRequired, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion FROM dbo.tbTaxNoticeAttachmentType"; } }
         #endif
 
-        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
+        #if REPEAT // built in TaxNoticeAttachmentType.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "").Replace(",", "");
         }
         #endif
 
-        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
+        #if REPEAT // built in TaxNoticeAttachmentType.Mapped.cs
         public string ToStringJson( bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "").Replace("\"_TaxNoticeAttachmentAttachmentTypeListCount\":0,", "").Replace("\"isExpanded\":false,", "").Replace("\"ErpRuleValidationElementCount\":0,", "");
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 .Replace(",", "") ;
         }
 
-        #if REPEAT // built in TaxNoticeAttachmentType.2.cs
+        #if REPEAT // built in TaxNoticeAttachmentType.Mapped.cs
         public virtual async Task<ICollection<TaxNoticeAttachment>> TaxNoticeAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return await TaxNoticeAttachment.FetchData(-1

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	public partial class TaxNoticeAttachment_Search 
 	{
 		#region Constants & DataMembers
-				#if REPEAT // built in TaxNoticeAttachment_Search.2.cs
+				#if REPEAT // built in TaxNoticeAttachment_Search.Criteria.cs
 				private int? _EntryID_1;
 				private int? _EntryID_2;
 				private int? _TaxNoticeFK_1;
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 		private string _SQL = "";
 		#endregion
 		#region Public Properties
-						#if REPEAT // built in TaxNoticeAttachment_Search.2.cs
+						#if REPEAT // built in TaxNoticeAttachment_Search.Criteria.cs
 						public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 						public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 						public int? TaxNoticeFK_1 { get { return _TaxNoticeFK_1; } set { _TaxNoticeFK_1 = value; } }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 						#endif
 		#endregion  
 		#region Public Methods
-		#if REPEAT // built in TaxNoticeAttachment_Search.2.cs
+		#if REPEAT // built in TaxNoticeAttachment_Search.Criteria.cs
 		public string Search()
 		{
 			return " SELECT * FROM dbo." + 

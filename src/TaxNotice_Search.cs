@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		private string _SQL = "";
 		#endregion
 		#region Public Properties
-						#if REPEAT // built in TaxNotice_Search.2.cs
+						#if REPEAT // built in TaxNotice_Search.Criteria.cs
 						public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 						public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 						public int? CustomerTaxAuthorityFK_1 { get { return _CustomerTaxAuthorityFK_1; } set { _CustomerTaxAuthorityFK_1 = value; } }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         /// Each child accessor creates a new controller and queries again on every call, with no
         /// caching as the parent has. sqlFilter is passed through unchanged.
         /// </summary>
-        #if REPEAT // built in TaxPayer.2.cs
+        #if REPEAT // built in TaxPayer.Mapped.cs
         public virtual async Task<ICollection<BenefitInKind>> BenefitInKindTaxPayerFKs(string sqlFilter = "")
         {
             List<BenefitInKind> result = await new TaxPayerAPIController().GetChildren_BenefitInKinds(this, sqlFilter);

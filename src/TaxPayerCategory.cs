@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Caches the parent tax authority after its first lookup.
         /// </summary>
-        #if REPEAT // built in TaxPayerCategory.2.cs
+        #if REPEAT // built in TaxPayerCategory.Mapped.cs
         private CustomerTaxAuthority _CustomerTaxAuthorityCustomerTaxAuthorityFK;
         #endif
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in TaxPayerCategory.2.cs
+        #if REPEAT // built in TaxPayerCategory.Mapped.cs
         [ForeignKey("TaxCategoryFK")]
         [InverseProperty("TaxPayerCategoryTaxCategoryFKs")]
         public virtual TaxCategory TaxCategoryTaxCategoryFK

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxPayerIdentification.2.cs
+    #if REPEAT // built in TaxPayerIdentification.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxPayerIdentification", Schema = "dbo")]
     #endif
     public partial class TaxPayerIdentification
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// CRLF, then the user and session parameters. For example, pageNo 2 and pageSize 25 end
         /// the text with "&amp;_PageNo=2&amp;_PageSize=25".
         /// </summary>
-        #if REPEAT // built in TaxPayerIdentification.2.cs
+        #if REPEAT // built in TaxPayerIdentification.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // The invariant culture keeps page numbers free of locale digits or signs, so the
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// Requests the first row for the current search. The id is sent as "_RowFirst", and the
         /// session values must already be set.
         /// </summary>
-        #if REPEAT // built in TaxPayerIdentification.2.cs
+        #if REPEAT // built in TaxPayerIdentification.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// Requests the last row for the current search. It uses the same header and session prefix
         /// as ALL.
         /// </summary>
-        #if REPEAT // built in TaxPayerIdentification.2.cs
+        #if REPEAT // built in TaxPayerIdentification.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         /// Requests the row before id within the filtered set. Keep the search text the same as the
         /// list's search so navigation stays inside it.
         /// </summary>
-        #if REPEAT // built in TaxPayerIdentification.2.cs
+        #if REPEAT // built in TaxPayerIdentification.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// Requests the row after id within the filtered set, using the same search text as the
         /// list.
         /// </summary>
-        #if REPEAT // built in TaxPayerIdentification.2.cs
+        #if REPEAT // built in TaxPayerIdentification.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +

@@ -6,30 +6,30 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxRate.2.cs
+    #if REPEAT // built in TaxRate.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxRate", Schema = "dbo")]
     #endif
     public partial class TaxRate
     {
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         private TaxType _TaxTypeTaxTypeFK;
         #endif
 
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         private TaxAuthority _TaxAuthorityTaxAuthorityFK;
         #endif
 
         #region TaxRate
 
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         public string _ModelName { get { return "TaxRate"; } }
         #endif
 
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         public string _TableName { get { return "tbTaxRate"; } }
         #endif
 
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         public string _SelectSQL { get { return "Exec sp.TaxRate"; } }
         #endif
 
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         /// "TaxRate". The "&amp;&amp;" join left between fields is dropped. For example, EntryID 5
         /// yields text that starts "TaxRate_EntryID=5".
         /// </summary>
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters (false).Replace("&TaxRate", "TaxRate").Replace("TaxRate?", "TaxRate&").Replace("&&", "");
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         /// By default this expands each parent into its own parameter string, which triggers the
         /// lazy parent lookups. SysRef and retValue are then joined with commas instead of "&amp;".
         /// </summary>
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters (withParents).Replace("&TaxRate", "TaxRate").Replace("TaxRate?", "TaxRate&").Replace("&SysRef", ",SysRef").Replace("&retValue", ",retValue").Replace("&&", "");
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
     /// This is parent to table TaxRate
     /// with 1-to-1 multiplicity
     /// </summary>
-    #if REPEAT // built in TaxRate.2.cs
+    #if REPEAT // built in TaxRate.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxRateTaxTypeFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TaxTypeFK")]
         public virtual TaxType TaxTypeTaxTypeFK
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// This is parent to table TaxRate
         /// with 1-to-1 multiplicity
         /// </summary>
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TaxAuthorityFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxRateTaxAuthorityFKs")]
         public virtual TaxAuthority TaxAuthorityTaxAuthorityFK
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         /// This uses the same request layout as the other models. Only the stored procedure and the
         /// session values decide which table is read.
         /// </summary>
-#if REPEAT // built in TaxRate.2.cs
+#if REPEAT // built in TaxRate.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         }
 #endif
 
-#if REPEAT // built in TaxRate.2.cs
+#if REPEAT // built in TaxRate.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         }
 #endif
 
-#if REPEAT // built in TaxRate.2.cs
+#if REPEAT // built in TaxRate.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         }
 #endif
 
-#if REPEAT // built in TaxRate.2.cs
+#if REPEAT // built in TaxRate.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         }
 #endif
 
-#if REPEAT // built in TaxRate.2.cs
+#if REPEAT // built in TaxRate.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +

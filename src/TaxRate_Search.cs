@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in TaxRate.2.cs
+        #if REPEAT // built in TaxRate.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? TaxTypeFK_1 { get; set; }
         public int? TaxAuthorityFK_1 { get; set; }

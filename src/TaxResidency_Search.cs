@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxResidency_Search
     {
-        #if REPEAT // built in TaxResidency_Search.2.cs
+        #if REPEAT // built in TaxResidency_Search.Criteria.cs
         public string Search()
         {
             return "exec "+ SysDataSP +" "

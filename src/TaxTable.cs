@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TaxTable.2.cs
+	#if REPEAT // built in TaxTable.Mapped.cs
 	[Table("tbTaxTable", Schema = "dbo")]
 	#endif
 	public partial class TaxTable
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
 		private static string PK = "EntryID";
 
-		#if REPEAT // built in TaxTable.2.cs
+		#if REPEAT // built in TaxTable.Mapped.cs
 		public string _ModelName { get { return "TaxTable"; } }
 		public string _TableName { get { return "tbTaxTable"; } }
 		#endif
@@ -64,14 +64,14 @@ namespace ErpWeb.Services.Models
 					, [tbTaxTable].[SysRowVersion]
 					FROM [tbTaxTable]" ; } }
 
-		#if REPEAT // built in TaxTable.2.cs
+		#if REPEAT // built in TaxTable.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("%", "%25").Replace("&", "%26").Replace("=", "");
 		}
 		#endif
 
-		#if REPEAT // built in TaxTable.2.cs
+		#if REPEAT // built in TaxTable.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("%", "%25").Replace("&", "%26").Replace("=", "").Replace("\"", "\\\"").Replace("\r\n", "<br />").Replace("\n", "<br />");
@@ -97,14 +97,14 @@ namespace ErpWeb.Services.Models
 			;
 		}
 
-		#if REPEAT // built in TaxTable.2.cs
+		#if REPEAT // built in TaxTable.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("&", "").Replace("EntryID=", "");
 		}
 		#endif
 
-		#if REPEAT // built in TaxTable.2.cs
+		#if REPEAT // built in TaxTable.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + ".TaxTableALL @AppID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in TaxTable.2.cs
+		#if REPEAT // built in TaxTable.Mapped.cs
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + ".TaxTableALL @AppID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 

@@ -10,7 +10,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxTransCode.2.cs
+    #if REPEAT // built in TaxTransCode.Mapped.cs
     [Table("tbTaxTransCode", Schema = "dbo")]
     #endif
     public partial class TaxTransCode
@@ -48,15 +48,15 @@ namespace ErpWeb.Services.Models
 
         #region --[ Model Description ]--
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public string _ModelName { get { return "TaxTransCode"; } }
         #endif
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public string _TableName { get { return "tbTaxTransCode"; } }
         #endif
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public string _SelectSQL { get { return "SELECT [tbTaxTransCode].* FROM [dbo].[tbTaxTransCode] "; } }
         #endif
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_All\", " +
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_First\", " +
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Last\", " +
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Previous\", " +
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TaxTransCode.2.cs
+        #if REPEAT // built in TaxTransCode.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Action=\"TaxTransCode_Next\", " +

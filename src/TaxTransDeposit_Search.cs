@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Search model for TaxTransDeposit
 		/// </summary>
-        #if REPEAT // built in TaxTransDeposit_Search.2.cs
+        #if REPEAT // built in TaxTransDeposit_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Mode='Search',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) 

@@ -11,12 +11,12 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// ADDITIONAL
-	#if REPEAT // built in TaxTransPayeeNuban.2.cs
+	#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 	[Table("tbTaxTransPayeeNuban", Schema = "dbo")]
 	#endif
 	public partial class TaxTransPayeeNuban
 	{
-		#if REPEAT // built in TaxTransPayeeNuban.2.cs
+		#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 		public TaxTransPayeeNuban() { } 		// CONSTRUCTOR
 		private static string _SysDataSP = "dbo.spxTaxTransPayeeNuban_X";
 		#endif
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters().Replace("?", "").Replace("&", ";").Replace(",", "");
 		}
 
-		#if REPEAT // built in TaxTransPayeeNuban.2.cs
+		#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ";").Replace("\"", "&quot;").Replace("'", "&#39;").Replace("<", "&lt;");
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 			;
 		}
 
-		#if REPEAT // built in TaxTransPayeeNuban.2.cs
+		#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace(",", "");
@@ -76,18 +76,18 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		// RELATIONSHIPS ============================================================================================
-		#if REPEAT // built in TaxTransPayeeNuban.2.cs
+		#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 		public virtual async Task<ICollection<TaxTransDeposit>> TaxTransDepositTaxTransPayeeNubanFKs(string sqlFilter="")
 		{
 			return Task.Run(()=>DTO.TaxTransDeposit_X("SELECT * FROM tbTaxTransDeposit WHERE TaxTransPayeeNubanFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
 		#endif
 
-		#if REPEAT // built in TaxTransPayeeNuban.2.cs
+		#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 		private TaxTransPayee _TaxTransPayeeTaxTransPayeeFK;
 		#endif
 
-		#if REPEAT // built in TaxTransPayeeNuban.2.cs
+		#if REPEAT // built in TaxTransPayeeNuban.Mapped.cs
 		[ForeignKey("TaxTransPayeeFK"), InverseProperty("TaxTransPayeeNubanTaxTransPayeeFKs")]
 		public virtual TaxTransPayee TaxTransPayeeTaxTransPayeeFK 
 		{ 

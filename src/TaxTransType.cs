@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TaxCodePayer.3.cs
+    #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
     [Table("tbTaxTransType", Schema = "dbo")]
     #endif
     public partial class TaxTransType
@@ -23,13 +23,13 @@ namespace ErpWeb.Services.Models
 
         // ### Template Properties and Methods START ###
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public string _ModelName { get { return "TaxTransType"; } }
         public string _TableName { get { return "tbTaxTransType"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbTaxTransType "; } }
         #endif
 
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public async virtual System.Threading.Tasks.Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransTypeFKs(string sqlFilter = "")
         {
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         // ### Template Properties and Methods END ###
 
         // ### Transaction Method START ###
-        #if REPEAT // built in TaxCodePayer.3.cs
+        #if REPEAT // built in TaxCodePayer_Search-TaxTransType.cs
         public static string SysDataSP { private get; set; } = "[sds_o_Sys_Data_R_104]";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

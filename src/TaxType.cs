@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
   /// <summary>
   /// There are no comments for TaxType in the schema.
   /// </summary>
-  #if REPEAT // built in TaxType.2.cs
+  #if REPEAT // built in TaxType.Mapped.cs
   [Table("tbTaxType", Schema="dbo")]
   #endif
   public partial class TaxType
   {
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public string _ModelName => "TaxType";
     public string _TableName => "tbTaxType";
     public string _SelectSQL => "select * from [dbo].[vTaxTypes]";
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// All parameters in URL format that are required for HTTP GET and POST calls.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public string ToStringUrl()
     {
       return this.ToStringUrlParameters(withParents:false).Replace("{","").Replace("'","").Replace("}","");
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  AccountTax records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<AccountTax>> AccountTaxTaxTypeFKs (string sqlFilter = "")
     {
       List<AccountTax> accounttaxs = await DTO.AccountTax_X("SELECT * FROM tbAccountTax WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  BillItemTax records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<BillItemTax>> BillItemTaxTaxTypeFKs (string sqlFilter = "")
     {
       List<BillItemTax> billitemtaxs = await DTO.BillItemTax_X("SELECT * FROM tbBillItemTax WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  CustomerTaxAuthority records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<CustomerTaxAuthority>> CustomerTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
       List<CustomerTaxAuthority> customertaxauthoritys = await DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  EmployeeTaxAuthority records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
       List<EmployeeTaxAuthority> employeetaxauthoritys = await DTO.EmployeeTaxAuthority_X("SELECT * FROM tbEmployeeTaxAuthority WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  JobTax records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<JobTax>> JobTaxTaxTypeFKs (string sqlFilter = "")
     {
       List<JobTax> jobtaxs = await DTO.JobTax_X("SELECT * FROM tbJobTax WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentExpected records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentExpected> taxpaymentexpecteds = await DTO.TaxPaymentExpected_X("SELECT * FROM tbTaxPaymentExpected WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentFromAudit records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentFromAudit> taxpaymentfromaudits = await DTO.TaxPaymentFromAudit_X("SELECT * FROM tbTaxPaymentFromAudit WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentTrendAnnual records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentTrendAnnual> taxpaymenttrendannuals = await DTO.TaxPaymentTrendAnnual_X("SELECT * FROM tbTaxPaymentTrendAnnual WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxPaymentTrendMonthly records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxPaymentTrendMonthly> taxpaymenttrendmonthlys = await DTO.TaxPaymentTrendMonthly_X("SELECT * FROM tbTaxPaymentTrendMonthly WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxRate records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<TaxRate>> TaxRateTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxRate> taxrates = await DTO.TaxRate_X("SELECT * FROM tbTaxRate WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  TaxRemittanceAccount records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountTaxTypeFKs (string sqlFilter = "")
     {
       List<TaxRemittanceAccount> taxremittanceaccounts = await DTO.TaxRemittanceAccount_X("SELECT * FROM tbTaxRemittanceAccount WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
     /// <returns>
     /// A list of  UserTaxAuthority records that belong to this TaxType record.
     /// </returns>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     public virtual async Task<ICollection<UserTaxAuthority>> UserTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
       List<UserTaxAuthority> usertaxauthoritys = await DTO.UserTaxAuthority_X("SELECT * FROM tbUserTaxAuthority WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// dbo.tbTaxType (PaymentFrequencyFK) via InverseProperty TaxTypePaymentFrequencyFKs des dbo.tbFrequency (EntryID).
     /// </summary>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     [ForeignKey("PaymentFrequencyFK")]
     [InverseProperty("TaxTypePaymentFrequencyFKs")]
     public virtual Frequency FrequencyPaymentFrequencyFK
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// dbo.tbTaxType (AccountChartFK) via InverseProperty TaxTypeAccountChartFKs des dbo.tbGLChart (EntryID).
     /// </summary>
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     [ForeignKey("AccountChartFK")]
     [InverseProperty("TaxTypeAccountChartFKs")]
     public virtual GLChart GLChartAccountChartFK
@@ -405,11 +405,11 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private bool _IsPaidToFederal;
 
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     private Frequency _FrequencyPaymentFrequencyFK;
     #endif
 
-    #if REPEAT // built in TaxType.2.cs
+    #if REPEAT // built in TaxType.Mapped.cs
     private GLChart _GLChartAccountChartFK;
     #endif
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private bool? _IsPaidToFederal_2;
 
-    #if REPEAT // built in TaxType_Search.2.cs
+    #if REPEAT // built in TaxType_Search.Criteria.cs
     public string Search()
     {
       return "SET NOCOUNT ON " + SysDataSP + " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +

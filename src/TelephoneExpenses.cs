@@ -7,19 +7,19 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TelephoneExpenses.2.cs
+    #if REPEAT // built in TelephoneExpenses.Mapped.cs
     [Table("tbTelephoneExpenses", Schema = "dbo")]
     #endif
     public partial class TelephoneExpenses
     {
-        #if REPEAT // built in TelephoneExpenses.2.cs
+        #if REPEAT // built in TelephoneExpenses.Mapped.cs
         public string _ModelName{ get { return "TelephoneExpenses"; } }
         public string _TableName { get { return "vTelephoneExpenses"; } }
         public string _SelectSQL { get { return "SELECT * FROM vTelephoneExpenses"; } }
         #endif
         private static string _Description = "";
         #region parents
-        #if REPEAT // built in TelephoneExpenses.2.cs
+        #if REPEAT // built in TelephoneExpenses.Mapped.cs
         private GLTrans _GLTransGLTransFK;
         [ForeignKey("GLTransFK")]
         [InverseProperty("TelephoneExpensesGLTransFKs")]
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         #endregion parents
-        #if REPEAT // built in TelephoneExpenses.2.cs
+        #if REPEAT // built in TelephoneExpenses.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @TableName='vTelephoneExpenses',@Search=" + valNull(search) + ", @PageNo=" + pageNo.ToString() + ", @PageSize=" + pageSize.ToString();
         public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @TableName='vTelephoneExpenses',@Search=" + valNull(search) + ", @PageActionFlag='F', @PK=" + id.ToString();
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @TableName='vTelephoneExpenses',@Search=" + valNull(search) + ", @PageActionFlag='L', @PK=" + id.ToString();

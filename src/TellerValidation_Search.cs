@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     {
         private string sysDataSP = OTWB.B(180203);
 
-        #if REPEAT // built in TellerValidation_Search.2.cs
+        #if REPEAT // built in TellerValidation_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }

@@ -36,7 +36,7 @@ private bool? _IsAdmin_2;//less or equal to
 
 #endregion
 private string _SysDataSP = "[CE_WebApp]";
-#if REPEAT // built in Teller_Search.2.cs
+#if REPEAT // built in Teller_Search.Criteria.cs
 public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 #endif
 

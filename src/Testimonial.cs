@@ -8,11 +8,11 @@ namespace ErpWeb.Services.Models;
 // ************************************************
 // Model: Testimonial
 // ************************************************
-#if REPEAT // built in Testimonial.2.cs
+#if REPEAT // built in Testimonial.Mapped.cs
 [Table("tbTestimonial", Schema = "dbo")]
 #endif
 public partial class Testimonial {
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     public string _SelectSQL => @"Select * from vTestimonial";
     public string _ModelName => @"Testimonial";
     public string _TableName => @"tbTestimonial";
@@ -20,85 +20,85 @@ public partial class Testimonial {
 
     #region Public Variables
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private int _EntryID;
     [Display(Name = "EntryID")]
     public int EntryID { get => _EntryID; set { _EntryID = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _FullName;
     [Display(Name = "FullName")]
     public string FullName { get => _FullName; set { _FullName = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _CompanyName;
     [Display(Name = "CompanyName")]
     public string CompanyName { get => _CompanyName; set { _CompanyName = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _CorporateTitle;
     [Display(Name = "CorporateTitle")]
     public string CorporateTitle { get => _CorporateTitle; set { _CorporateTitle = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _CommentsHeader;
     [Display(Name = "CommentsHeader")]
     public string CommentsHeader { get => _CommentsHeader; set { _CommentsHeader = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _CommentsBody;
     [Display(Name = "CommentsBody")]
     public string CommentsBody { get => _CommentsBody; set { _CommentsBody = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _EmailAddress;
     [Display(Name = "EmailAddress")]
     public string EmailAddress { get => _EmailAddress; set { _EmailAddress = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private string _ipAddress;
     [Display(Name = "ipAddress")]
     public string ipAddress { get => _ipAddress; set { _ipAddress = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private int? _CreatedBy;
     [Display(Name = "CreatedBy")]
     public int? CreatedBy { get => _CreatedBy; set { _CreatedBy = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private DateTime? _CreatedOn;
     [Display(Name = "CreatedOn")]
     public DateTime? CreatedOn { get => _CreatedOn; set { _CreatedOn = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private int? _UpdatedBy;
     [Display(Name = "UpdatedBy")]
     public int? UpdatedBy { get => _UpdatedBy; set { _UpdatedBy = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private DateTime? _UpdatedOn;
     [Display(Name = "UpdatedOn")]
     public DateTime? UpdatedOn { get => _UpdatedOn; set { _UpdatedOn = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private bool _IsDeleted;
     [Display(Name = "IsDeleted")]
     public bool IsDeleted { get => _IsDeleted; set { _IsDeleted = value; } }
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     private long _SysRowVersion;
     [Display(Name = "SysRowVersion")]
     public long SysRowVersion { get => _SysRowVersion; set { _SysRowVersion = value; } }
@@ -123,7 +123,7 @@ public partial class Testimonial {
         return returnValue;
     }
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false) {
         var returnValue = "?" +
             ((EntryID < 1) ? "" : $"EntryID={EntryID}&") +
@@ -154,11 +154,11 @@ public partial class Testimonial {
     }
 
     #region Search tbTestimonial
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     public static string SysDataSP { get; set; } = "dbo.[spTestimonialSearch]";
     #endif
 
-    #if REPEAT // built in Testimonial.2.cs
+    #if REPEAT // built in Testimonial.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return $"exec {SysDataSP} " +
             $"@UserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', " +

@@ -1,11 +1,11 @@
 namespace ErpWeb.Services.Models;
 
 public partial class Testimonial_Search {
-    #if REPEAT // built in Testimonial_Search.2.cs
+    #if REPEAT // built in Testimonial_Search.Criteria.cs
     public string SysDataSP { private get; set; } = $"dbo.[spTestimonialSearch]";
     #endif
 
-    #if REPEAT // built in Testimonial_Search.2.cs
+    #if REPEAT // built in Testimonial_Search.Criteria.cs
     public int? EntryID_1 { get; set; } = null;
     public int? EntryID_2 { get; set; } = null;
     public string FullName_1 { get; set; } = null;
@@ -24,7 +24,7 @@ public partial class Testimonial_Search {
     public string ipAddress_2 { get; set; } = null;
     #endif
 
-    #if REPEAT // built in Testimonial_Search.2.cs
+    #if REPEAT // built in Testimonial_Search.Criteria.cs
     public string Search() {
         var returnValue = $"exec {SysDataSP} " +
             $"@UserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', " +

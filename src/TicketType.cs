@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TicketType.2.cs
+    #if REPEAT // built in TicketType.Mapped.cs
     [Table("tbTicketType", Schema="dbo")]
     #endif
     public partial class TicketType
@@ -37,14 +37,14 @@ namespace ErpWeb.Services.Models
         private static string SelectSQL = "SELECT T.ticketTypeENT, T.ticketTypeNam, T.createdBy, T.createdOn, T.updatedBy, T.updatedOn, T.isDeleted, T.sysRowVersion FROM dbo.tbTicketType T WITH (NOLOCK) ";
 
         #region Properties
-        #if REPEAT // built in TicketType.2.cs
+        #if REPEAT // built in TicketType.Mapped.cs
         public string _ModelName { get { return "TicketType"; } }
         public string _TableName { get { return "dbo.tbTicketType"; } }
         public string _SelectSQL { get { return "SELECT T.ticketTypeENT, T.ticketTypeNam, T.createdBy, T.createdOn, T.updatedBy, T.updatedOn, T.isDeleted, T.sysRowVersion FROM dbo.tbTicketType T WITH (NOLOCK) "; } }
         #endif
         #endregion Properties
 
-        #if REPEAT // built in TicketType.2.cs
+        #if REPEAT // built in TicketType.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace("\r", "<br/>").Replace("\n", "").Replace("\"", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("\r", "<br/>").Replace("\n", "").Replace("\\", "<br/>").Replace("'", "&apos; ").Replace("\" ", "&quot "); }
         public string ToStringUrlParameters(bool withParents = false)
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 
         #region exec_sp
 
-        #if REPEAT // built in TicketType.2.cs
+        #if REPEAT // built in TicketType.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
         public static string RowFirst (int id, string search = "")
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
 
         private string SelectSQL = "SELECT T.ticketTypeENT, T.ticketTypeNam, T.createdBy, T.createdOn, T.updatedBy, T.updatedOn, T.isDeleted, T.sysRowVersion FROM dbo.tbTicketType T WITH (NOLOCK) ";
 
-        #if REPEAT // built in TicketType.2.cs
+        #if REPEAT // built in TicketType.Mapped.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"

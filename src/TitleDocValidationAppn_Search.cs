@@ -16,11 +16,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in TitleDocValidationAppn_Search.2.cs
+        #if REPEAT // built in TitleDocValidationAppn_Search.Criteria.cs
         private string _SysDataSP = "asp_Data";
         #endif
 
-        #if REPEAT // built in TitleDocValidationAppn_Search.2.cs
+        #if REPEAT // built in TitleDocValidationAppn_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }

@@ -4,12 +4,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in TodoChatAttachment.2.cs
+	#if REPEAT // built in TodoChatAttachment.Mapped.cs
 	[Table("tbTodoChatAttachment", Schema = "dbo")]
 	#endif
 	public partial class TodoChatAttachment
 	{
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public int EntryID { get; set; }
         public int TodoChatFK { get; set; }
         public string Filename { get; set; }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string FilePath { get; set; }
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public string _ModelName { get { return "TodoChatAttachment"; } }
         public string _TableName { get { return "dbo.tbTodoChatAttachment"; } }
         #endif
@@ -41,14 +41,14 @@ FROM       dbo.tbTodoChatAttachment
             }
         }
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("amp;","").Replace("secret=","").Replace("&","");
         }
         #endif
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
 return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=", "")
@@ -56,7 +56,7 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
         }
         #endif
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
@@ -78,14 +78,14 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
         }
         #endif
         
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         [ForeignKey("TodoChatFK")]
         [InverseProperty("TodoChatAttachmentTodoChatFKs")]
         public virtual TodoChat TodoChatTodoChatFK
@@ -95,7 +95,7 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
 private TodoChat _TodoChatTodoChatFK;
         #endif
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         [InverseProperty("TodoChatAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual TodoChatAttachmentType TodoChatAttachmentTypeAttachmentType
@@ -106,7 +106,7 @@ private TodoChatAttachmentType _TodoChatAttachmentTypeAttachmentType;
         private static string SysDataSP = "tb";
         #endif
 
-        #if REPEAT // built in TodoChatAttachment.2.cs
+        #if REPEAT // built in TodoChatAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {
 return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models {
     public partial class TodoChatAttachment_Search
     {
         public TodoChatAttachment_Search() {}
-        #if REPEAT // built in TodoChatAttachment_Search.2.cs
+        #if REPEAT // built in TodoChatAttachment_Search.Criteria.cs
         private string _SysDataSP = "[dbo].[spTodoChatAttachment_Search]";
         public string SysDataSP
         {
@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
 
-        #if REPEAT // built in TodoChatAttachment_Search.2.cs
+        #if REPEAT // built in TodoChatAttachment_Search.Criteria.cs
         public string Search() {
             return $"SQL:EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'" +
                 $"{(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}" +

@@ -5,14 +5,14 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TodoGroup.3.cs
+    #if REPEAT // built in TodoGroup.Mapped.cs
     [Table("tbTodoGroup", Schema = "dbo")]
     #endif
     public partial class TodoGroup
     {
         private static string _SysDataSP = "[dbo].[spTodoGroup_Search]";
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public string _ModelName { get { return "TodoGroup"; } }
         public string _TableName { get { return "tbTodoGroup"; } }
         public string _SelectSQL { get { return Settings.SelectQuery + "tbTodoGroup.*" + Settings.FromQuery + "tbTodoGroup"; } }
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         #region ChatUserChatUserFK - "TodoGroupChatUserFKs"
 
         private ChatUser _ChatUserFK_ChatUser;
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         [ForeignKey("ChatUserFK")]
         [InverseProperty("TodoGroupChatUserFKs")]
         public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK <1?null: _ChatUserFK_ChatUser ?? (_ChatUserFK_ChatUser = ErpWeb.Services.Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE tbChatUser.EntryID=" + ChatUserFK.ToString()).FirstOrDefault()); } }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         #region TodoGroupMemberTodoGroupFKs - "TodoGroupMemberTodoGroupFKs"
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public virtual async Task<System.Collections.Generic.ICollection<TodoGroupMember>> TodoGroupMemberTodoGroupFKs(string sqlFilter="")
         {
             System.Collections.Generic.ICollection<TodoGroupMember> data_ICollection_TodoGroupMember_TodoGroupFKs = await DTO.TodoGroupMember_X("SELECT TodoGroupMember.* from TodoGroupMember WHERE TodoGroupMember.TodoGroupFK=" + EntryID + " " + sqlFilter);
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         #region TodoSharedSharedGroups - "TodoSharedSharedGroups"
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public virtual async Task<System.Collections.Generic.ICollection<TodoShared>> TodoSharedSharedGroups(string sqlFilter="")
         {
             System.Collections.Generic.ICollection<TodoShared> data_ICollection_TodoShared_SharedGroups = await DTO.TodoShared_X("SELECT TodoShared.* from TodoShared WHERE TodoShared.SharedGroup=" + EntryID + " " + sqlFilter);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
         #endregion "relations"
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public override string ToString()
         {
             return this.ToStringUrlParameters(false).Replace("?","").Replace("&","<br />").Replace("&","");
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 .Replace("	", @"\t");
         }
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "?"
@@ -94,21 +94,21 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-		#if REPEAT // built in TodoGroup.3.cs
+		#if REPEAT // built in TodoGroup.Mapped.cs
 		public string ToStringUrl()
         {
             return this.ToStringUrlParameters(false).Replace("?","").Replace("CreatedOn=&", "").Replace("&","");
         }
 		#endif
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public static string ALL(string search = "",int pageNo = 1,int pageSize = 25)
         {
             return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TodoGroup.3.cs
+        #if REPEAT // built in TodoGroup.Mapped.cs
         public static string RowFirst(int id,string search = "")
         {
             return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@FirstEntryID="+id.ToString(CultureInfo.InvariantCulture);

@@ -6,12 +6,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TodoRecurring.2.cs
+    #if REPEAT // built in TodoRecurring.Mapped.cs
     [Table("tbTodoRecurring", Schema = "dbo")]
     #endif
     public partial class TodoRecurring
     {
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public int EntryID { get; set; }
         public int TodoFK { get; set; }
         public int FrequencyFK { get; set; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 .Replace("true", "-1")
             ;
         }
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{ "
@@ -91,35 +91,35 @@ namespace ErpWeb.Services.Models
          }
          Frequency _FrequencyFrequencyFK_X;
  
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         #endif
       
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'First','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
       
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Last','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
       
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Prev','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
       
-        #if REPEAT // built in TodoRecurring.2.cs
+        #if REPEAT // built in TodoRecurring.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Next','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";

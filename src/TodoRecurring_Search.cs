@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TodoRecurring_Search // Model class for: TodoRecurring
     {
-        #if REPEAT // built in TodoRecurring_Search.2.cs
+        #if REPEAT // built in TodoRecurring_Search.Criteria.cs
         public String SysDataSP { private get; set; } = "spApi_TodoRecurring";
         #endif
 

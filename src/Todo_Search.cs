@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class Todo_Search
 	{
-		#if REPEAT // built in Todo_Search.2.cs
+		#if REPEAT // built in Todo_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "SysData";
 		#endif
 		public string Search()

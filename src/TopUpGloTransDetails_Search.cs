@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in TopUpGloTransDetails_Search.2.cs
+        #if REPEAT // built in TopUpGloTransDetails_Search.Criteria.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? TopUpGloTransFK_1 { get; set; } = null;
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string ResultMessage_1 { get; set; } = null;
         public string ResultMessage_2 { get; set; } = null;
-        #if REPEAT // built in TopUpGloTransDetails_Search.2.cs
+        #if REPEAT // built in TopUpGloTransDetails_Search.Criteria.cs
         public decimal? SenderAccountBalance_1 { get; set; } = null;
         public decimal? SenderAccountBalance_2 { get; set; } = null;
         public string status_1 { get; set; } = null;

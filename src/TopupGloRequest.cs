@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for TopupGloRequest in the schema.
     /// </summary>
-    #if REPEAT // built in TopupGloRequest.2.cs
+    #if REPEAT // built in TopupGloRequest.Mapped.cs
     [Table("tbTopupGloRequest", Schema = "dbo")]
     #endif
     public partial class TopupGloRequest
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters.Replace("?", "{").Replace("{, ", "{").Replace("\"", "");
         }
 
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             string ToStringUrlParameters = this.ToStringUrlParameters(withParents);
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Table Info:
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public string _ModelName { get { return "TopupGloRequest"; } }
         public string _TableName { get { return "tbTopupGloRequest"; } }
         public string _SelectSQL { get { return "select * from tbTopupGloRequest"; } }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         #region Methods - SP
 
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             // can use SQLBuilder or any SQL library please make sure to respect security when writing your SQL Statements
@@ -94,28 +94,28 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_First {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Last {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Previous {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
-        #if REPEAT // built in TopupGloRequest.2.cs
+        #if REPEAT // built in TopupGloRequest.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";

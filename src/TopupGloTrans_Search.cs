@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// SysDataSP has a private getter, so callers can set it but only Search reads it back. It
         /// defaults to "MyERP" until a caller replaces it.
         /// </summary>
-        #if REPEAT // built in TopupGloTrans_Search.2.cs
+        #if REPEAT // built in TopupGloTrans_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysdatasP; }

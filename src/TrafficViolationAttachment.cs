@@ -7,7 +7,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TrafficViolationAttachment.2.cs
+    #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
     [Table(@"tbTrafficViolationAttachment", Schema = @"dbo")]
     #endif
     public partial class TrafficViolationAttachment
@@ -45,34 +45,34 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         string _SyncGuid;
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public string _ModelName { get { return "TrafficViolationAttachment"; } }
         public string _TableName { get { return "tbTrafficViolationAttachment"; } }
         public string _SelectSQL { get { return "select tbTrafficViolationAttachment.* from tbTrafficViolationAttachment WITH (NOLOCK) "; } }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", Environment.NewLine).Replace("?", "").Replace("=", "");
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
            return ToStringUrlParameters(withParents).Replace("&", Environment.NewLine).Replace("?", "").Replace("=", ":").Replace("'", @"""").Replace("null", "\"\"");
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" + (TrafficViolationFK < 1 ? "" : (!withParents ? "TrafficViolationFK=" + TrafficViolationFK.ToString() + "&" : "TrafficViolationTrafficViolationFK=" + TrafficViolationTrafficViolationFK.ToStringUrlParameters(withParents) + "&")) + "Filename=" + (String.IsNullOrEmpty(Filename) ? "" : Filename) + "&" + "FileSize=" + (!FileSize.HasValue ? "" : FileSize.ToString()) + "&" + "MimeType=" + (String.IsNullOrEmpty(MimeType) ? "" : MimeType) + "&" + "Notes=" + (String.IsNullOrEmpty(Notes) ? "" : Notes) + "&" + (!AttachmentType.HasValue ? "" : (withParents ? "TrafficViolationAttachmentTypeAttachmentType=" + TrafficViolationAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&")) + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&" + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&" + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&" + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") + "";
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         [ForeignKey(@"TrafficViolationFK")]
         [InverseProperty(@"TrafficViolationAttachmentTrafficViolationFKs")]
         public virtual TrafficViolation TrafficViolationTrafficViolationFK
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         [ForeignKey(@"AttachmentType")]
         [InverseProperty(@"TrafficViolationAttachmentAttachmentTypes")]
         public virtual TrafficViolationAttachmentType TrafficViolationAttachmentTypeAttachmentType
@@ -116,39 +116,39 @@ namespace ErpWeb.Services.Models
 
         #region Action
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         static string SysDataSP = "sp_TrafficViolationAttachment";
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
              return "exec " + SysDataSP + " @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in TrafficViolationAttachment.2.cs
+        #if REPEAT // built in TrafficViolationAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -11,16 +11,16 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in TrafficViolationPayments.2.cs
+    #if REPEAT // built in TrafficViolationPayments.Mapped.cs
     [Table("tbTrafficViolationPayments", Schema = "dbo")]
     #endif
     public partial class TrafficViolationPayments
     {
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         static string SysDataSP = "SYSDATA_TRAFFICVIOLATIONPAYMENTS";
         #endif
         #region "Properties"
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         public int EntryID { get; set; }
         public int TrafficViolationFK { get; set; }
         public DateTime TransDate { get; set; }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string Notes { get; set; }
 
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         [ForeignKey("TrafficViolationFK")]
         [InverseProperty("TrafficViolationPaymentsTrafficViolationFKs")]
         public virtual TrafficViolation TrafficViolationTrafficViolationFK
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #endif
         TrafficViolation _TrafficViolationTrafficViolationFK;
 
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("TrafficViolationPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         #endif
         BankAccount _BankAccountBankAccountFK;
 
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("TrafficViolationPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         #endif
         Currency _CurrencyCurrencyFK;
 
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         [ForeignKey("PaidBy")]
         [InverseProperty("TrafficViolationPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         Customer _CustomerPaidBy;
         #endregion
         #region "Parameters"
-        #if REPEAT // built in TrafficViolationPayments.2.cs
+        #if REPEAT // built in TrafficViolationPayments.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"dbo.{SysDataSP}_SP '{{'\"Parameters\"':[{{'\"Name\"':'\"UserEntryID\"','\"Value\"':'{Utils.GetSessionValue(Sessions.UserEntryID)}'}},{{'\"Name\"':'\"SessionID\"','\"Value\"':'{Utils.GetSessionValue(Sessions.SessionID)}'}},{{'\"Name\"':'\"_Search\"','\"Value\"':'{Utils.valNull(search)}'}},{{'\"Name\"':'\"_PageNo\"','\"Value\"':'{pageNo}'}},{{'\"Name\"':'\"_PageSize\"','\"Value\"':'{pageSize}";

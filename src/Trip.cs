@@ -12,91 +12,91 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in Trip.2.cs
+	#if REPEAT // built in Trip.Mapped.cs
 	[Table("tbTrip", Schema = "dbo")]
 	#endif
 	public partial class Trip
 	{
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public int EntryID { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public int RouteFK { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public int VehicleFK { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public DateTime StartTime { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public int DriverFK { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public DateTime? EndTime { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public DateTime? EstimatedStartTime { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public DateTime? EstimatedEndTime { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public decimal? EstimatedDistance { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public decimal? ActualDistance { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public int? CreatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public DateTime? CreatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public int? UpdatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public bool IsDeleted { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public long SysRowVersion { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public string SysRef { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public decimal? EstimatedFare { get; set; }
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public decimal? ActualFare { get; set; }
 		#endif
 
 		#region Inner Model Handles
 
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		[ForeignKey("RouteFK")]
 		[InverseProperty("TripRouteFKs")]
 		public virtual Route RouteRouteFK
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		private Route _RouteRouteFK;
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		[InverseProperty("TripVehicleFKs")]
 		[ForeignKey("VehicleFK")]
 		public virtual Vehicle VehicleVehicleFK
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		private Vehicle _VehicleVehicleFK;
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		[InverseProperty("TripDriverFKs")]
 		[ForeignKey("DriverFK")]
 		public virtual DrivingLicense DrivingLicenseDriverFK
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 		#region Model Generation Additon 
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public string _ModelName => "Trip";
 		public string _TableName => "tbTrip";
 		#endif
@@ -174,21 +174,21 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace(":null", $":\"null\"").Replace("?\u0026", $"?").Replace("\u0026\u0026", $"&");
 		}
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return ToStringUrlParameters(withParents).Replace(":null", $":\"null\"").Replace("?\u0026", $"?").Replace("&&", "&").Replace("&\"", $"\"").Replace("\":\"", $"\": ");
 		}
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ("?"
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// OneToMany: Trip.EntryID => TripPassengers.TripFK
 		/// </summary>
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersTripFKs(string sqlFilter = "")
 		{
 			var _ = await DTO.TripPassengers_X($" and Row._TripFK=({EntryID}) {sqlFilter}");
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// OneToMany: Trip.EntryID => TripRating.TripFK
 		/// </summary>
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public virtual async Task<ICollection<TripRating>> TripRatingTripFKs(string sqlFilter = "")
 		{
 			var _ = await DTO.TripRating_X($" and Row._TripFK=({EntryID}) {sqlFilter}");
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// OneToMany: Trip.EntryID => TripTicket.TripFK
 		/// </summary>
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public virtual async Task<ICollection<TripTicket>> TripTicketTripFKs(string sqlFilter = "")
 		{
 			var _ = await DTO.TripTicket_X($" and Row._TripFK=({EntryID}) {sqlFilter}");
@@ -262,14 +262,14 @@ namespace ErpWeb.Services.Models
 		#region SysDataSP_Wrapper_Methods
 
 		private static string _SysDataSP = "SysDataSP";
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public static string SysDataSP => _SysDataSP;
 		#endif
 
 		/// <summary>
 		/// SysDataSP Wrapper SP:- [dbo].[spf_Trips_Select] Pager!
 		/// </summary>
-		#if REPEAT // built in Trip.2.cs
+		#if REPEAT // built in Trip.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " 'spf_Trips_Select', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search= " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		private string _sysDataSP = "";
 		public TripTicket_Search() {}
-		#if REPEAT // built in TripTicket_Search.2.cs
+		#if REPEAT // built in TripTicket_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? TripFK_1 { get; set; }

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class TruckRouting_Search
     {
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         private string SysDataSP = "spTruckRouting";
         #endif
 
@@ -13,73 +13,73 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// FILTER: EntryID (number)
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
         /// <summary>
         /// FILTER: EntryID (number)
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
         /// <summary>
         /// FILTER: WasteTruckFK
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? WasteTruckFK_1 { get; set; }
         #endif
         /// <summary>
         /// FILTER: WasteTruckFK
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? WasteTruckFK_2 { get; set; }
         #endif
         /// <summary>
         /// FILTER: AddressStreetFK
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? AddressStreetFK_1 { get; set; }
         #endif
         /// <summary>
         /// FILTER: AddressStreetFK
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? AddressStreetFK_2 { get; set; }
         #endif
         /// <summary>
         /// FILTER: ArrivalDateTime (Date/Time)
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public DateTime? ArrivalDateTime_1 { get; set; }
         #endif
         /// <summary>
         /// FILTER: ArrivalDateTime (Date/Time)
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public DateTime? ArrivalDateTime_2 { get; set; }
         #endif
         /// <summary>
         /// FILTER: DepartureDateTime (Date/Time)
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public DateTime? DepartureDateTime_1 { get; set; }
         #endif
         /// <summary>
         /// FILTER: DepartureDateTime (Date/Time)
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public DateTime? DepartureDateTime_2 { get; set; }
         #endif
         /// <summary>
         /// FILTER: DriverFK
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? DriverFK_1 { get; set; }
         #endif
         /// <summary>
         /// FILTER: DriverFK
         /// </summary>
-        #if REPEAT // built in TruckRouting_Search.2.cs
+        #if REPEAT // built in TruckRouting_Search.Criteria.cs
         public int? DriverFK_2 { get; set; }
         #endif
 

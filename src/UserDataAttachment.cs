@@ -10,20 +10,20 @@ namespace ErpWeb.Services.Models {
 	/// <summary>
 	/// Maps to dbo.tbUserDataAttachment, while _TableName reports the name without the "tb" prefix.
 	/// </summary>
-	#if REPEAT // built in UserDataAttachment.2.cs
+	#if REPEAT // built in UserDataAttachment.Mapped.cs
 	[Table("tbUserDataAttachment", Schema = "dbo")]
 	#endif
 	public partial class UserDataAttachment {
     
 		
-		#if REPEAT // built in UserDataAttachment.2.cs
+		#if REPEAT // built in UserDataAttachment.Mapped.cs
 		public String _ModelName { get { return "UserDataAttachment"; } }
 		public String _TableName { get { return "UserDataAttachment"; } }  
 		public string _SelectSQL { get { return "SELECT * FROM tbUserDataAttachment"; } }
 		#endif
 
 		// Properties
-		#if REPEAT // built in UserDataAttachment.2.cs
+		#if REPEAT // built in UserDataAttachment.Mapped.cs
 		public int EntryID { get; set; } // Primary Key
 		public int UserDataFK { get; set; }
 		public string Filename { get; set; }
@@ -42,23 +42,23 @@ namespace ErpWeb.Services.Models {
 		public string SysHashCheckSum { get; set; }
 
         // Link to Parents
-        #if REPEAT // built in UserDataAttachment.2.cs
+        #if REPEAT // built in UserDataAttachment.Mapped.cs
         private UserData _UserDataUserDataFK;
         #endif
         /// <summary>
         /// These backing fields cache the lazily loaded parents. They are never reset when
         /// UserDataFK or AttachmentType changes afterwards.
         /// </summary>
-        #if REPEAT // built in UserDataAttachment.2.cs
+        #if REPEAT // built in UserDataAttachment.Mapped.cs
         private UserDataAttachmentType _UserDataAttachmentTypeAttachmentType;
         #endif
 
-        #if REPEAT // built in UserDataAttachment.2.cs
+        #if REPEAT // built in UserDataAttachment.Mapped.cs
         private static string SysDataSP = "";
         #endif
 
 
-	  	#if REPEAT // built in UserDataAttachment.2.cs
+	  	#if REPEAT // built in UserDataAttachment.Mapped.cs
 	  	public override string ToString() { 
 			// Turns "&amp;" back into "&" and removes every "?". That includes any "?" inside
 			// Filename, MimeType or SysRef, not only the leading one.
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models {
         /// written. With withParents, the parent's own string, starting with its "?", is inlined in
         /// place of the key, for example "?EntryID=3&amp;amp;?EntryID=7&amp;amp;...".
         /// </summary>
-        #if REPEAT // built in UserDataAttachment.2.cs
+        #if REPEAT // built in UserDataAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
             string url =
                 "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&amp;")
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
 		/// Removing "amp;" turns each "&amp;amp;" into "&amp;". It would also strip the text "amp;"
 		/// from inside a value.
 		/// </summary>
-		#if REPEAT // built in UserDataAttachment.2.cs
+		#if REPEAT // built in UserDataAttachment.Mapped.cs
 		public string ToStringUrl() { 
 			return ToStringUrlParameters().Replace("?", "").Replace("amp;", "").Replace("&quot;", "");
 		}
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
 
         // Link to Parents
 
-        #if REPEAT // built in UserDataAttachment.2.cs
+        #if REPEAT // built in UserDataAttachment.Mapped.cs
         [ForeignKey("UserDataFK")]
         [InverseProperty("UserDataAttachmentUserDataFKs")]
         public virtual UserData UserDataUserDataFK {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models {
         /// AttachmentType is nullable, so an attachment may have no type. The getter below then
         /// returns null without a lookup.
         /// </summary>
-        #if REPEAT // built in UserDataAttachment.2.cs
+        #if REPEAT // built in UserDataAttachment.Mapped.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("UserDataAttachmentAttachmentTypes")]
         public virtual UserDataAttachmentType UserDataAttachmentTypeAttachmentType {

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "pUserDataAttachment_Browser";
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
-        #if REPEAT // built in Services.2.cs
+        #if REPEAT // built in UserDataAttachment_Search-UserDataAttachmentType.cs
         public string Search()
         {
             return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +

@@ -12,14 +12,14 @@ namespace ErpWeb.Services.Models {
     public partial class UserData_Search {
       // Search
 
-			#if REPEAT // built in UserData_Search.2.cs
+			#if REPEAT // built in UserData_Search.Criteria.cs
 			public int? EntryID_1 { get; set; }
 			#endif
 			/// <summary>
 			/// The _1/_2 pairs on numeric and date fields look like range bounds, but the receiving
 			/// side decides how each pair is matched.
 			/// </summary>
-			#if REPEAT // built in UserData_Search.2.cs
+			#if REPEAT // built in UserData_Search.Criteria.cs
 			public int? EntryID_2 { get; set; }
 			public string Email_1 { get; set; }
 			public string FirstName_1 { get; set; }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
       /// <summary>
       /// The SP value heads every query string this class builds, before the session values.
       /// </summary>
-      #if REPEAT // built in UserData_Search.2.cs
+      #if REPEAT // built in UserData_Search.Criteria.cs
       private string SysDataSP = "";
       #endif
       // /Search

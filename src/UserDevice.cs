@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
 	using ErpWeb.Services.MyCode;
 	using Newtonsoft.Json;
 
-	#if REPEAT // built in UserDevice.2.cs
+	#if REPEAT // built in UserDevice.Mapped.cs
 	[Table("tbUserDevice", Schema="dbo")]
 	#endif
 	public partial class UserDevice
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models {
 			return urlstr;
 		}
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public int EntryID { get; set; }
 		public int CustomerFK { get; set; }
 		public string DeviceID { get; set; }
@@ -156,77 +156,77 @@ namespace ErpWeb.Services.Models {
 			}
 		}
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<BalanceCheck>> BalanceCheckUserDeviceFKs(string sqlFilter = "")
 		{
 			return await BalanceCheck.UserDeviceFK_BalanceCheck(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<ChatLogin>> ChatLoginUserDeviceFKs(string sqlFilter = "")
 		{
 			return await ChatLogin.UserDeviceFK_ChatLogin(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<NfcCard>> NfcCardUserDeviceFKs(string sqlFilter = "")
 		{
 			return await NfcCard.UserDeviceFK_NfcCard(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<NfcCollection>> NfcCollectionUserDeviceFKs(string sqlFilter = "")
 		{
 			return await NfcCollection.UserDeviceFK_NfcCollection(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<NfcPayment>> NfcPaymentUserDeviceFKs(string sqlFilter = "")
 		{
 			return await NfcPayment.UserDeviceFK_NfcPayment(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<StaffAttendance>> StaffAttendanceUserDeviceFKs(string sqlFilter = "")
 		{
 			return await StaffAttendance.UserDeviceFK_StaffAttendance(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<UserDeviceApp>> UserDeviceAppUserDeviceFKs(string sqlFilter = "")
 		{
 			return await UserDeviceApp.UserDeviceFK_UserDeviceApp(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<UserDeviceMotion>> UserDeviceMotionUserDeviceFKs(string sqlFilter = "")
 		{
 			return await UserDeviceMotion.UserDeviceFK_UserDeviceMotion(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<UserDeviceNotice>> UserDeviceNoticeSenderDeviceFKs(string sqlFilter = "")
 		{
 			return await UserDeviceNotice.SenderDeviceFK_UserDeviceNotice(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<UserDeviceToken>> UserDeviceTokenUserDeviceFKs(string sqlFilter = "")
 		{
 			return await UserDeviceToken.UserDeviceFK_UserDeviceToken(this.EntryID, sqlFilter);
 		}
 		#endif
 
-		#if REPEAT // built in UserDevice.2.cs
+		#if REPEAT // built in UserDevice.Mapped.cs
 		public virtual async Task<ICollection<Visitor>> VisitorUserDeviceFKs(string sqlFilter = "")
 		{
 			return await Visitor.UserDeviceFK_Visitor(this.EntryID, sqlFilter);

@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-  #if REPEAT // built in UserDeviceApp.2.cs
+  #if REPEAT // built in UserDeviceApp.Mapped.cs
   [Table("tbUserDeviceApp", Schema = "dbo")]
   #endif
   public partial class UserDeviceApp
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public UserDeviceApp()
     {
     }
-    #if REPEAT // built in UserDeviceApp.2.cs
+    #if REPEAT // built in UserDeviceApp.Mapped.cs
     public string _ModelName { get { return "UserDeviceApp"; } }
     public string _TableName { get { return "tbUserDeviceApp"; } }
     public string _SelectSQL { get { return "<select sql>"; } }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
       return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
     }
     //navigation
-    #if REPEAT // built in UserDeviceApp.2.cs
+    #if REPEAT // built in UserDeviceApp.Mapped.cs
     private UserDevice _UserDeviceUserDeviceFK;
     private MobileApp _MobileAppMobileAppFK;
     #endif

@@ -9,111 +9,111 @@ namespace ErpWeb.Services.Models
         #region Model
         public UserDeviceNotice_Search() { }
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "sp_data";
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Entry ID")]
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Entry ID")]
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "User Device Token")]
         public int? UserDeviceTokenFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "User Device Token")]
         public int? UserDeviceTokenFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Message To Device")]
         public string MessageToDevice_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Scheduled Delivery Date")]
         public DateTime? ScheduledDeliveryDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Scheduled Delivery Date")]
         public DateTime? ScheduledDeliveryDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Actual Delivery Date")]
         public DateTime? ActualDeliveryDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Actual Delivery Date")]
         public DateTime? ActualDeliveryDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Response Date")]
         public DateTime? ResponseDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Response Date")]
         public DateTime? ResponseDate_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Response From Device")]
         public string ResponseFromDevice_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Response Count")]
         public int? ResponseCount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Response Count")]
         public int? ResponseCount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Mobile App")]
         public int? MobileAppFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Mobile App")]
         public int? MobileAppFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Sender Device")]
         public int? SenderDeviceFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Sender Device")]
         public int? SenderDeviceFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Sender Notes")]
         public string SenderNotes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Sender Processed Date")]
         public DateTime? SenderProcessedDate_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserDeviceNotice_Search.2.cs
+        #if REPEAT // built in UserDeviceNotice_Search.Criteria.cs
         [Display(Name = "Sender Processed Date")]
         public DateTime? SenderProcessedDate_2 { get; set; }
         #endif

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class UserSession_Search
     {
-        #if REPEAT // built in UserSession_Search.2.cs
+        #if REPEAT // built in UserSession_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public string ipAddress_1 { get; set; }
         public int? UserDataFK_1 { get; set; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public int? ACLRoleFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserSession_Search.2.cs
+        #if REPEAT // built in UserSession_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public string ipAddress_2 { get; set; }
         public int? UserDataFK_2 { get; set; }

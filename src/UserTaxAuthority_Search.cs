@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class UserTaxAuthority_Search
     {
-        #if REPEAT // built in UserTaxAuthority_Search.2.cs
+        #if REPEAT // built in UserTaxAuthority_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? UserDataFK_1 { get; set; }
         public int? TaxAuthorityFK_1 { get; set; }
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public string TaxID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in UserTaxAuthority_Search.2.cs
+        #if REPEAT // built in UserTaxAuthority_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? UserDataFK_2 { get; set; }
         public int? TaxAuthorityFK_2 { get; set; }

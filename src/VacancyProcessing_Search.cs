@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
         public VacancyProcessing_Search() { }
         #endregion
 
-        #if REPEAT // built in VacancyProcessing_Search.2.cs
+        #if REPEAT // built in VacancyProcessing_Search.Criteria.cs
         public string Search()
         {
             return $"EXEC [dbo].[{SysDataSP}_Select] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))

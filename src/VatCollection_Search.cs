@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in VatCollection_Search.2.cs
+        #if REPEAT // built in VatCollection_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP +

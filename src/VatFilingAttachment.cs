@@ -7,11 +7,11 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VatFilingAttachment.2.cs
+    #if REPEAT // built in VatFilingAttachment.Mapped.cs
     [Table("tbVatFilingAttachment", Schema = "dbo")]
     #endif
     public partial class VatFilingAttachment {
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		private VatFiling _VatFilingVatFilingFK;
 		private VatFilingAttachmentType _VatFilingAttachmentTypeAttachmentType;
 		private static string SysDataSP = "VatFilingAttachment-List";
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 		public string _SelectSQL {
 		    get {return "SELECT * FROM dbo.tbVatFilingAttachment";}
 		}
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public override String ToString() {
 			return ToStringUrlParameters(withParents: false).Replace("https://", "{!HTTPS").Replace("http://", "{!HTTP").Replace("&", "");
 		}
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 			concat += "";
 			return concat;
 		}
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public string ToStringUrl() {
 			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace(",", "");
 		}
@@ -76,34 +76,34 @@ namespace ErpWeb.Services.Models
 
 		
 		//Search
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public static String ALL(string search ="", int pageNo = 1, int pageSize = 25) {
 			return "Exec SysDataSP @Action='" + SysDataSP + "',@varUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,null)+",@varSessionID="+Utils.GetSessionValue(Sessions.SessionID,null)+",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 		
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public static String RowFirst(int id,string search =""){
 			return "Exec SysDataSP @Action='" + SysDataSP + "',@varUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,null)+",@varSessionID="+Utils.GetSessionValue(Sessions.SessionID,null)+",@Search=" + Utils.valNull(search) + ",@FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public static String RowLast(int id, string search =""){
 			return "Exec SysDataSP @Action='" + SysDataSP + "',@varUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,null)+",@varSessionID="+Utils.GetSessionValue(Sessions.SessionID,null)+",@Search=" + Utils.valNull(search) + ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public static String RowPrevious(int id, string search =""){
 			return "Exec SysDataSP @Action='" + SysDataSP + "',@varUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,null)+",@varSessionID="+Utils.GetSessionValue(Sessions.SessionID,null)+",@Search=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public static String RowNext(int id, string search =""){ 
 			return "Exec SysDataSP @Action='" + SysDataSP + "',@varUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,null)+",@varSessionID="+Utils.GetSessionValue(Sessions.SessionID,null)+",@Search=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
     }
 
     public partial class VatFilingAttachment_Search {
-		#if REPEAT // built in VatFilingAttachment.2.cs
+		#if REPEAT // built in VatFilingAttachment.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? VatFilingFK_1 { get; set; }

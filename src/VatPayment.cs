@@ -10,7 +10,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in VatPayment.2.cs
+	#if REPEAT // built in VatPayment.Mapped.cs
 	[Table("tbVatPayment", Schema = "dbo")]
 	#endif
 	public partial class VatPayment
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		private VatFiling vatFilingVatFilingFK;
 		private static string sysDataSP = "VatPaymentData";
 
-		#if REPEAT // built in VatPayment.2.cs
+		#if REPEAT // built in VatPayment.Mapped.cs
 		[StringLength(36)]
 		public string EntryID { get; set; }
 		#endif
@@ -28,13 +28,13 @@ namespace ErpWeb.Services.Models
 		public System.DateTime EntryByWeb { get; set; } = DateTime.Now;
 		[Required]
 		public System.DateTime EntryDate { get; set; } = DateTime.Now;
-		#if REPEAT // built in VatPayment.2.cs
+		#if REPEAT // built in VatPayment.Mapped.cs
 		[StringLength(36)]
 		[ForeignKey(nameof(VatFilingVatFilingFK))]
 		[DisplayName("Vat Filing - FK")]
 		public string VatFilingFK { get; set; }
 		#endif
-		#if REPEAT // built in VatPayment.2.cs
+		#if REPEAT // built in VatPayment.Mapped.cs
 		[DisplayName("Amount Paid")]
 		[Required]
 		public decimal AmountPaid { get; set; }
@@ -126,15 +126,15 @@ namespace ErpWeb.Services.Models
 	{
 		private string sysDataSP = "VatPaymentData";
 
-		#if REPEAT // built in VatPayment.2.cs
+		#if REPEAT // built in VatPayment.Mapped.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		#endif
-		#if REPEAT // built in VatPayment.2.cs
+		#if REPEAT // built in VatPayment.Mapped.cs
 		public string VatFilingFK_1 { get; set; }
 		public string VatFilingFK_2 { get; set; }
 		#endif
-		#if REPEAT // built in VatPayment.2.cs
+		#if REPEAT // built in VatPayment.Mapped.cs
 		public decimal? AmountPaid_1 { get; set; }
 		public decimal? AmountPaid_2 { get; set; }
 		public System.DateTime? PaymentDate_1 { get; set; }

@@ -11,68 +11,68 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// VehicleAlert
-	#if REPEAT // built in VehicleAlert.2.cs
+	#if REPEAT // built in VehicleAlert.Mapped.cs
 	[Table("tbVehicleAlert", Schema = "dbo")]
 	#endif
 	public partial class VehicleAlert
 	{
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public int EntryID { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public int VehicleFK { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public int AlertTypeFK { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public DateTime DateRaised { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public DateTime? DateCleared { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public string AlertDetails { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public int? CreatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public DateTime? CreatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public int? UpdatedBy { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public bool IsDeleted { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public long SysRowVersion { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public string SysRef { get; set; }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public string _ModelName { get { return "VehicleAlert"; } }
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public string _TableName { get { return "tbVehicleAlert"; } }
 		#endif
 
@@ -95,14 +95,14 @@ namespace ErpWeb.Services.Models
 			"; } }
 
 		// Override ToString
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(false).Replace("&quot;", "\"").Replace("%23", "+").Replace("&aacute;", "");
 		}
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&quot;", "\"").Replace("%23", " ").Replace("&aacute;", @"\").Replace("&nbsp;", "&").Replace("&nbsp2;", "/");
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		// Used for Urls and controls
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("+", "").Replace("&", "").Replace("&quot;", "");
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		// VehicleVehicleFK, relationship many-to-one
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		[ForeignKey("VehicleFK")]
 		[InverseProperty("VehicleAlertVehicleFKs")]
 		public virtual Vehicle VehicleVehicleFK
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		private Vehicle _VehicleVehicleFK;
 
 		// AlertTypeAlertTypeFK, relationship many-to-one
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		[ForeignKey("AlertTypeFK")]
 		[InverseProperty("VehicleAlertAlertTypeFKs")]
 		public virtual AlertType AlertTypeAlertTypeFK
@@ -168,11 +168,11 @@ namespace ErpWeb.Services.Models
 
 		// Stored Procedures
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		private static string _SysDataSP = "System_data_Model_SP";
 		#endif
 
-		#if REPEAT // built in VehicleAlert.2.cs
+		#if REPEAT // built in VehicleAlert.Mapped.cs
 		public static string SysDataSP
 		{
 			private get {return _SysDataSP; }

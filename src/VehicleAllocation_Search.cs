@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		#if REPEAT // built in VehicleAllocation_Search.2.cs
+		#if REPEAT // built in VehicleAllocation_Search.Criteria.cs
 		public string Search() {
 		return "EXEC " + SysDataSP +
 			" @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleAttachment.2.cs
+    #if REPEAT // built in VehicleAttachment.Mapped.cs
     [Table("tbVehicleAttachment", Schema = "dbo")]
     #endif
     public partial class VehicleAttachment
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 + ""
             ;
         }
-        #if REPEAT // built in VehicleAttachment.2.cs
+        #if REPEAT // built in VehicleAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "");
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 return AttachmentType != null ? _VehicleAttachmentTypeAttachmentType : null;
             }
         }
-        #if REPEAT // built in VehicleAttachment.2.cs
+        #if REPEAT // built in VehicleAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";

@@ -12,13 +12,13 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleHackneyAttachment.2.cs
+    #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
     [Table("tbVehicleHackneyAttachment", Schema = "dbo")]
     #endif
     public partial class VehicleHackneyAttachment
     {
         static string _SysDataSP = "sptbVehicleHackneyAttachment";
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 
@@ -26,27 +26,27 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public string _ModelName { get { return "VehicleHackneyAttachment"; } }
         public string _TableName { get { return "tbVehicleHackneyAttachment"; } }
         public string _SelectSQL { get { return SELECT_SQL; } }
         #endif
 
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(",", ".").Replace("?", "").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace(",", ".").Replace("?", "").Replace("^^", "\"").Replace("%20", " ").Replace("^null", "null");
         }
         #endif
 
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -97,19 +97,19 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #region SQL
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         static string SELECT_SQL = InvalidateCommand + @" ";
         #endif
         #endregion
         #region Read
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " '" + GetSessionValue(Sessions.UserEntryID) + "', @EntryID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'First' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
     public partial class VehicleHackneyAttachment_Search
     {
         string _SysDataSP = "sptbVehicleHackneyAttachment";
-        #if REPEAT // built in VehicleHackneyAttachment.2.cs
+        #if REPEAT // built in VehicleHackneyAttachment.Mapped.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
         public string Search()

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
         public VehicleInspectionAttachment_Search()
         {
         }
-        #if REPEAT // built in VehicleInspectionAttachment.2.cs
+        #if REPEAT // built in VehicleInspectionAttachment.Mapped.cs
         public string Search() => "EXEC [dbo].[VehicleInspectionAttachment_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'"
                         + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
                         + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		private string sysDataSP = "Models.VehicleInspectionPayments_Data";
 		#endregion
 
-		#if REPEAT // built in VehicleInspectionPayments_Search.2.cs
+		#if REPEAT // built in VehicleInspectionPayments_Search.Criteria.cs
 		public VehicleInspectionPayments_Search() { }
 		#endif
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 		public VehicleInspection_Search() {}
 
 
-		#if REPEAT // built in VehicleInspection_Search.2.cs
+		#if REPEAT // built in VehicleInspection_Search.Criteria.cs
 		public string Search()
 		{
 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }" +

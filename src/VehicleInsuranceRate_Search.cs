@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class VehicleInsuranceRate_Search
 	{
-		#if REPEAT // built in VehicleInsuranceRate_Search.2.cs
+		#if REPEAT // built in VehicleInsuranceRate_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? InsuranceCompany_1 { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private string _SysDataSP = "modVehicleInsuranceRate";
 
-		#if REPEAT // built in VehicleInsuranceRate_Search.2.cs
+		#if REPEAT // built in VehicleInsuranceRate_Search.Criteria.cs
 		public VehicleInsuranceRate_Search()
 		{
 		}
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 			set { _SysDataSP = value; }
 		}
 
-		#if REPEAT // built in VehicleInsuranceRate_Search.2.cs
+		#if REPEAT // built in VehicleInsuranceRate_Search.Criteria.cs
 		public string Search()
 		{
 			// Parameters are passed by name, so the order of the filters here need not match the

@@ -10,21 +10,21 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+    #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
     [Table("tbVehicleLicenseFeeAttachment", Schema="dbo")]
     #endif
     public partial class VehicleLicenseFeeAttachment
     {
         private static string _AppDataSourceID = "E83F6EEA-62C6-42D7-A7C8-F4E884614B4C";
 
-        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+        #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
         public string _ModelName { get { return "VehicleLicenseFeeAttachment"; } }
         public string _TableName { get { return "tbVehicleLicenseFeeAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbVehicleLicenseFeeAttachment"; } }
         #endif
 
         #region FK
-        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+        #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
         private VehicleLicenseFee _VehicleLicenseFeeVehicleLicenseFeeFK;
         #endif
         [ForeignKey("VehicleLicenseFeeFK")]
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 return this._VehicleLicenseFeeVehicleLicenseFeeFK;
             }
         }
-        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+        #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
         private VehicleLicenseFeeAttachmentType _VehicleLicenseFeeAttachmentTypeAttachmentType;
         #endif
         [ForeignKey("AttachmentType")]
@@ -57,14 +57,14 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Actions
 
-        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+        #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+        #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @TopRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
+        #if REPEAT // built in VehicleLicenseFeeAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @RowNext = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

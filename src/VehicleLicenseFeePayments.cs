@@ -45,17 +45,17 @@ private Boolean _IsDeleted;
 private Int64 _SysRowVersion;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 private String _ModelName;
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		private VehicleLicenseFee _VehicleLicenseFeeVehicleLicenseFeeFK = null;
 		private BankAccount _BankAccountBankAccountFK = null;
 		#endif
 		
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		private Currency _CurrencyCurrencyFK = null;
 		private Customer _CustomerPaidBy = null;
 		#endif
 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		private static string SysDataSP = "";
 		#endif
 
@@ -63,7 +63,7 @@ private String _ModelName;
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("VehicleLicenseFeeVehicleLicenseFeeFK")
 		/// </summary> 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		[InverseProperty("VehicleLicenseFeePaymentsVehicleLicenseFeeFKs")]
 		[ForeignKey("VehicleLicenseFeeFK")]
 		public virtual VehicleLicenseFee VehicleLicenseFeeVehicleLicenseFeeFK
@@ -77,7 +77,7 @@ private String _ModelName;
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("BankAccountBankAccountFK")
 		/// </summary> 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		[ForeignKey("BankAccountFK")]
 		[InverseProperty("VehicleLicenseFeePaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK
@@ -91,7 +91,7 @@ private String _ModelName;
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("CurrencyCurrencyFK")
 		/// </summary> 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleLicenseFeePaymentsCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
@@ -105,7 +105,7 @@ private String _ModelName;
 		/// <summary>
 		///		For lazy loading include it using VehicleLicenseFeePaymentss.Include("CustomerPaidBy")
 		/// </summary> 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("VehicleLicenseFeePaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy
@@ -118,35 +118,35 @@ private String _ModelName;
 		#endif
 
 		
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'," +Utils.valNull(search) +"," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")}";
 		}
 		#endif
 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")}";
 		}
 		#endif
 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")}";
 		}
 		#endif
 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")}";
 		}
 		#endif
 
-		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
+		#if REPEAT // built in VehicleLicenseFeePayments.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")}";

@@ -15,13 +15,13 @@ namespace ErpWeb.Services.Models;
 
 	public partial class VehicleLicenseFee_Search
 	{
-	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
+	    #if REPEAT // built in VehicleLicenseFee_Search.Criteria.cs
 	    public VehicleLicenseFee_Search (){
 	    }
 	    #endif
 	    
 		
-		#if REPEAT // built in VehicleLicenseFee_Search.2.cs
+		#if REPEAT // built in VehicleLicenseFee_Search.Criteria.cs
 		public string Search() {
 			return $"{ SysDataSP }[tbVehicleLicenseFeeSearch]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}"
 			+ $"{(EntryID_1.HasValue ? " and A.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(),true) : "")}"
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models;
 		}
 		#endif
 		#region Integer.
-	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
+	    #if REPEAT // built in VehicleLicenseFee_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public int? EntryID_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models;
 		#endregion Integer
 
 		#region Decimal.
-	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
+	    #if REPEAT // built in VehicleLicenseFee_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public decimal? LicenseFee_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models;
 		#endregion Decimal
 
 		#region DateTime.
-	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
+	    #if REPEAT // built in VehicleLicenseFee_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public DateTime? StartDate_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models;
 		#endregion DateTime
     
 		#region String.
-	    #if REPEAT // built in VehicleLicenseFee_Search.2.cs
+	    #if REPEAT // built in VehicleLicenseFee_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 	    public string SysDataSP {get;set;} = "sp";
 	    #endif

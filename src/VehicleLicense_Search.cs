@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models;
 	    }
 	    
 		
-		#if REPEAT // built in VehicleLicense_Search.2.cs
+		#if REPEAT // built in VehicleLicense_Search.Criteria.cs
 		public string Search() {
 			return $"{ SysDataSP }[tbVehicleLicenseSearch]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}"
 			+ $"{(EntryID_1.HasValue ? " and A.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(),true) : "")}"
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models;
 		}
 		#endif
 		#region Integer.
-	    #if REPEAT // built in VehicleLicense_Search.2.cs
+	    #if REPEAT // built in VehicleLicense_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public int? EntryID_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models;
 		#endregion Integer
 
 		#region DateTime.
-	    #if REPEAT // built in VehicleLicense_Search.2.cs
+	    #if REPEAT // built in VehicleLicense_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public DateTime? LicenseStartDate_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models;
 		#endregion DateTime
     
 		#region String.
-	    #if REPEAT // built in VehicleLicense_Search.2.cs
+	    #if REPEAT // built in VehicleLicense_Search.Criteria.cs
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public string LicenseNumber_1 {get; set;}
 	    [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+    #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
     [Table("tbVehicleOvernightParkingFeeAttachment", Schema = "dbo")]
     #endif
     public partial class VehicleOvernightParkingFeeAttachment
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the parent table for VehicleOvernightParkingFeeFK.
         /// </summary>
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         [ForeignKey("VehicleOvernightParkingFeeFK")]
         [InverseProperty("VehicleOvernightParkingFeeAttachmentVehicleOvernightParkingFeeFKs")]
         public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the parent table for AttachmentType.
         /// </summary>
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         [InverseProperty("VehicleOvernightParkingFeeAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual VehicleOvernightParkingFeeAAttachmentType VehicleOvernightParkingFeeAAttachmentTypeAttachmentType
@@ -38,35 +38,35 @@ namespace ErpWeb.Services.Models
         #endif
         VehicleOvernightParkingFeeAAttachmentType _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType;
 
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeeAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+    #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
     [Table("tbVehicleOvernightParkingFeePayments", Schema = "dbo")]
     #endif
     public partial class VehicleOvernightParkingFeePayments
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the parent table for VehicleOvernightParkingFeeFK.
         /// </summary>
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         [ForeignKey("VehicleOvernightParkingFeeFK")]
         [InverseProperty("VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs")]
         public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the parent table for BankAccountFK.
         /// </summary>
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("VehicleOvernightParkingFeePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the parent table for CurrencyFK.
         /// </summary>
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleOvernightParkingFeePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the parent table for PaidBy.
         /// </summary>
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         [InverseProperty("VehicleOvernightParkingFeePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
@@ -64,35 +64,35 @@ namespace ErpWeb.Services.Models
         Customer _CustomerPaidBy;
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOvernightParkingFeePayments.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "VehicleOvernightParkingFeePayments_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);

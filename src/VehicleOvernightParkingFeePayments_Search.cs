@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         string _SqlSP = "EXEC [zfn_VehicleOvernightParkingFeePaymentsSearch]";
 
-        #if REPEAT // built in VehicleOvernightParkingFeePayments_Search.2.cs
+        #if REPEAT // built in VehicleOvernightParkingFeePayments_Search.Criteria.cs
         public string Search()
         {
             return $"{_SqlSP} '{SysDataSP}', '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'," +

@@ -9,12 +9,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+	#if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
 	[Table("tbVehicleOwnershipChangeFeePayments", Schema = "dbo")]
 	#endif
 	public partial class VehicleOwnershipChangeFeePayments
 	{
-		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
 		private VehicleOwnershipChangeFee _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK;
 		private BankAccount _BankAccountBankAccountFK;
 		private Currency _CurrencyCurrencyFK;
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
 		[ForeignKey("BankAccountFK")]
 		[InverseProperty("VehicleOwnershipChangeFeePaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK { 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         }
 		#endif
 
-		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleOwnershipChangeFeePaymentsCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK { 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         }
 		#endif
 
-		#if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+		#if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
 		[ForeignKey("PaidBy")]
 		[InverseProperty("VehicleOwnershipChangeFeePaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy { 
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         /// are written with the invariant culture, so they stay plain digits under any UI culture.
         /// With the defaults, the request asks for page 1 with 25 rows.
         /// </summary>
-        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIB + pageNo.ToString(CultureInfo.InvariantCulture) + Constants.cPARIC + pageSize.ToString(CultureInfo.InvariantCulture);    
@@ -107,21 +107,21 @@ namespace ErpWeb.Services.Models
         /// differ only in the key placed before id. That key tells the back end which way to step
         /// from the row with this id inside the search result.
         /// </summary>
-        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
         public static string RowFirst (int id, string search = "")
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIId + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
         public static string RowLast (int id, string search = "")
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIId + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
         public static string RowPrevious (int id, string search = "")
         {
             // The search text is passed again on each step, so stepping stays within the rows the
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
+        #if REPEAT // built in VehicleOwnershipChangeFeePayments.Mapped.cs
         public static string RowNext (int id, string search = "")
         {
             return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIVId + id.ToString(CultureInfo.InvariantCulture);

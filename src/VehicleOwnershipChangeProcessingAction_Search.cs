@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
-        #if REPEAT // built in VehicleOwnershipChangeProcessingAction_Search.2.cs
+        #if REPEAT // built in VehicleOwnershipChangeProcessingAction_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProcessingActionFK_1 { get; set; }

@@ -7,26 +7,26 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleParkingAttachment.2.cs
+    #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
     [Table("tbVehicleParkingAttachment", Schema = "dbo")]
     #endif
     public partial class VehicleParkingAttachment
     {
         #region Model Properties
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public string _ModelName => "vehicleParkingAttachment";
         #endif
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public string _TableName => "tbVehicleParkingAttachment";
         #endif
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public string _SelectSQL => DTO.SelectSQL_Default(typeof(VehicleParkingAttachment));
         #endif
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&VehicleParkingFK=,", "&").Replace("AttachmentType=", "&").Replace("!", "");
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                                                        .Replace("tureey!", "&VehicleParkingVehicleParkingFK=").Replace("&!", ",{");
         }
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&EntryID=" + (this.EntryID < 1 ? ",!!," : EntryID + "!") + "&VehicleParkingFK=" + (this.VehicleParkingFK < 1 ? "," : withParents == false ? VehicleParkingFK + "!" : "tureey!!" + this.VehicleParkingVehicleParkingFK.ToStringUrlParameters(withParents) + "tureey!") + "&Filename=" + (string.IsNullOrEmpty(this.Filename) ? "," : Filename + "!") + "&FileSize=" + (this.FileSize == null ? "," : FileSize + "!") + "&MimeType=" + (string.IsNullOrEmpty(this.MimeType) ? "," : MimeType + "!") + "&Notes=" + (string.IsNullOrEmpty(this.Notes) ? "," : Notes + "!") + "&AttachmentType=" + (this.AttachmentType == null ? "" : withParents == false ? AttachmentType + "!" : "tureet!!" + this.VehicleParkingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "tureey!") + "&CreatedBy=" + (this.CreatedBy == null ? "," : CreatedBy + "!") + "&CreatedOn=" + (this.CreatedOn == null ? "," : CreatedOn + "!") + "&UpdatedBy=" + (this.UpdatedBy == null ? "," : UpdatedBy + "!") + "&UpdatedOn=" + (this.UpdatedOn == null ? "," : UpdatedOn + "!") + "&IsDeleted=false,"
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("!", "");
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         #region Navigation properties
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         private VehicleParking _VehicleParkingVehicleParkingFK;
         [ForeignKey("VehicleParkingFK")]
         [InverseProperty("VehicleParkingAttachmentVehicleParkingFKs")]
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         private VehicleParkingAttachmentType _VehicleParkingAttachmentTypeAttachmentType;
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleParkingAttachmentAttachmentTypes")]
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
 
         #region SelectCommands
-        #if REPEAT // built in VehicleParkingAttachment.2.cs
+        #if REPEAT // built in VehicleParkingAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @ModelName='vehicleParkingAttachment', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Web.UI;
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in VehicleParkingFee.2.cs
+	#if REPEAT // built in VehicleParkingFee.Mapped.cs
 	[Table("tbVehicleParkingFee", Schema = "dbo")]
 	#endif
 	public partial class VehicleParkingFee

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Web.UI;
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in VehicleParkingPayments.2.cs
+	#if REPEAT // built in VehicleParkingPayments.Mapped.cs
 	[Table("tbVehicleParkingPayments", Schema = "dbo")]
 	#endif
 	public partial class VehicleParkingPayments

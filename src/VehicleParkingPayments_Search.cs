@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	{
 		private string permissionResources = "";
 
-		#if REPEAT // built in VehicleParkingPayments_Search.2.cs
+		#if REPEAT // built in VehicleParkingPayments_Search.Criteria.cs
 		public VehicleParkingPayments_Search()
 		{
 		}

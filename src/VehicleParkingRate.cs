@@ -12,7 +12,7 @@ using Globalization = System.Globalization;
 //VehicleParkingRate
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VehicleParkingRate.2.cs
+    #if REPEAT // built in VehicleParkingRate.Mapped.cs
     [Table("tbVehicleParkingRate", Schema ="dbo")]
     #endif
     public partial class VehicleParkingRate  
@@ -27,11 +27,11 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private int _vehicleClassFK; //VehicleClassFK
          
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         private  VehicleClass _vehicleClass; 
         #endif
          
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         private  ParkingLocation _parkingLocation; 
         #endif
          
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _daysOfWeekFK; //DaysOfWeekFK
          
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         private  DaysOfWeek _daysOfWeek; 
         #endif
          
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _currencyFK; //CurrencyFK
          
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         private  Currency _currency; 
         #endif
          
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private System.Nullable<int>  _postingChartFK; //PostingChartFK
          
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         private  PostingChart _postingChart; 
         #endif
          
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         #endregion
         
         #region Schema
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         public string _ModelName { get { return "VehicleParkingRateModel"; } }
         public string _TableName { get { return "VehicleParkingRate"; } }
         public string _SelectSQL { get { return Sql; } }
@@ -219,31 +219,31 @@ namespace ErpWeb.Services.Models
         #endregion
         
         #region Foreign Keys to this model
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         [ForeignKey("VehicleClassFK")]
         [InverseProperty("VehicleParkingRateVehicleClassFKs")]
         public virtual VehicleClass VehicleClassVehicleClassFK { get { return (this.VehicleClassFK < 1 ) ? null : (_vehicleClass == null ? _vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID=" + VehicleClassFK).FirstOrDefault(): _vehicleClass); }  }
         #endif
 
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         [ForeignKey("ParkingLocationFK")]
         [InverseProperty("VehicleParkingRateParkingLocationFKs")]
         public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return (this.ParkingLocationFK < 1 ) ? null : (_parkingLocation == null ? _parkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK).FirstOrDefault(): _parkingLocation); }  }
         #endif
 
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         [ForeignKey("DaysOfWeekFK")]
         [InverseProperty("VehicleParkingRateDaysOfWeekFKs")]
         public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK { get { return (!this.DaysOfWeekFK.HasValue ) ? null : (_daysOfWeek == null ? _daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE EntryID=" + DaysOfWeekFK).FirstOrDefault(): _daysOfWeek); }  }
         #endif
 
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleParkingRateCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { get { return (!this.CurrencyFK.HasValue ) ? null : (_currency == null ? _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault(): _currency); }  }
         #endif
 
-        #if REPEAT // built in VehicleParkingRate.2.cs
+        #if REPEAT // built in VehicleParkingRate.Mapped.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("VehicleParkingRatePostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK { get { return (!this.PostingChartFK.HasValue ) ? null : (_postingChart == null ? _postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK).FirstOrDefault(): _postingChart); }  }

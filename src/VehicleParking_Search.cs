@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
     /// prepaid vehicle. Changing this order changes which value the procedure receives in each
     /// position.
     /// </summary>
-    #if REPEAT // built in 756.Search.cs
+    #if REPEAT // built in VehicleParking_Search.Query.cs
     public string Search()
     {
       // A null bound adds an empty string. This method puts no comma between bound values, so any

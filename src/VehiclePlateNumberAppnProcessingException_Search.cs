@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 	public partial class VehiclePlateNumberAppnProcessingException_Search 
 	{ 
         private string __SysDataSP = "[cmd].[cm_SysData]";
-        #if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+        #if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
         public string SysDataSP {private get{return __SysDataSP;} set{__SysDataSP = value;}}
 		public string Search()
 		{
@@ -16,51 +16,51 @@ namespace ErpWeb.Services.Models
         #endif
 		//Properties: SearchParameters1
 		//Mapped to 'EntryID_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.Int32> EntryID_1 {get; set;}
 		#endif
 		//Mapped to 'EntryID_2'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.Int32> EntryID_2 {get; set;}
 		#endif
 		//Mapped to 'VehiclePlateNumberAppnFK_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.Int32> VehiclePlateNumberAppnFK_1 {get; set;}
 		#endif
 		//Mapped to 'VehiclePlateNumberAppnFK_2'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.Int32> VehiclePlateNumberAppnFK_2 {get; set;}
 		#endif
 		//Mapped to 'ExceptionTypeFK_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.Int32> ExceptionTypeFK_1 {get; set;}
 		#endif
 		//Mapped to 'ExceptionTypeFK_2'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.Int32> ExceptionTypeFK_2 {get; set;}
 		#endif
 		//Mapped to 'DateRaised_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.DateTime> DateRaised_1 {get; set;}
 		#endif
 		//Mapped to 'DateRaised_2'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.DateTime> DateRaised_2 {get; set;}
 		#endif
 		//Mapped to 'DateResolved_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.DateTime> DateResolved_1 {get; set;}
 		#endif
 		//Mapped to 'DateResolved_2'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.Nullable<System.DateTime> DateResolved_2 {get; set;}
 		#endif
 		//Mapped to 'ExceptionNotes_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.String ExceptionNotes_1 {get; set;}
 		#endif
 		//Mapped to 'ResolutionNotes_1'
-		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VehiclePlateNumberAppnProcessingException_Search.Criteria.cs
 		public System.String ResolutionNotes_1 {get; set;}
 		#endif
 	}

@@ -22,11 +22,11 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Outside code can set this but not read it. Only Search reads it, as the SP_Models value.
 		/// </summary>
-		#if REPEAT // built in VehicleRegistrationRate_Search.2.cs
+		#if REPEAT // built in VehicleRegistrationRate_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "dbo.sp_tbVehicleRegistrationRates_API";
 		#endif
 	
-		#if REPEAT // built in VehicleRegistrationRate_Search.2.cs
+		#if REPEAT // built in VehicleRegistrationRate_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? RegisterCompanyFK_1 { get; set; }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 		/// parameters. Amounts use decimal.ToString, so the decimal separator follows the current
 		/// culture.
 		/// </summary>
-		#if REPEAT // built in VehicleRegistrationRate_Search.2.cs
+		#if REPEAT // built in VehicleRegistrationRate_Search.Criteria.cs
 		public string Search()
 		{
 			return $@"SP_Models='{SysDataSP}'" + 

@@ -18,11 +18,11 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 	public partial class VehicleRegistration_Search
 	{
-		#if REPEAT // built in VehicleRegistration_Search.2.cs
+		#if REPEAT // built in VehicleRegistration_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "dbo.sp_tbVehicleRegistrations_API";
 		#endif
 	
-		#if REPEAT // built in VehicleRegistration_Search.2.cs
+		#if REPEAT // built in VehicleRegistration_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? VehicleFK_1 { get; set; }
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		/// Text filter. Unlike the nullable number and date filters, it is skipped only when null,
 		/// so an empty string is still sent as a parameter.
 		/// </summary>
-		#if REPEAT // built in VehicleRegistration_Search.2.cs
+		#if REPEAT // built in VehicleRegistration_Search.Criteria.cs
 		public string RegistrationNumber_1 { get; set; } 
 		public string RegistrationNumber_2 { get; set; }
 		public int? BillDetailsFK_1 { get; set; }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		/// valNull's flag true, and the registration number with the flag false. An unset filter
 		/// adds nothing, so the procedure sees no parameter at all rather than an empty one.
 		/// </summary>
-		#if REPEAT // built in VehicleRegistration_Search.2.cs
+		#if REPEAT // built in VehicleRegistration_Search.Criteria.cs
 		public string Search()
 		{
 			return $@"SP_Models='{SysDataSP}'" + 

@@ -10,11 +10,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class Vehicle_Search
 	{
-		#if REPEAT // built in Vehicle_Search.2.cs
+		#if REPEAT // built in Vehicle_Search.Criteria.cs
 		string SysDataSP = "con8";
 		#endif
 		
-		#if REPEAT // built in Vehicle_Search.2.cs
+		#if REPEAT // built in Vehicle_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public string ChassisNumber_1 { get; set; }
 		public string TagID_1 { get; set; }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		public int? ParentFK_1 { get; set; }
 		#endif
 		
-		#if REPEAT // built in Vehicle_Search.2.cs
+		#if REPEAT // built in Vehicle_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		public string ChassisNumber_2 { get; set; }
 		public string TagID_2 { get; set; }

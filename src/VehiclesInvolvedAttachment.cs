@@ -3,20 +3,20 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
  
 namespace ErpWeb.Services.Models {
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [Table("tbVehiclesInvolvedAttachment", Schema="dbo")]
    #endif
    public partial class VehiclesInvolvedAttachment {
    
-    #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+    #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
     public string _ModelName      { get { return A.OTWB.B(677549); } }
     #endif
 
-    #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+    #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
     public string _TableName      { get { return A.OTWB.B(677602); } }
     #endif
 
-    #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+    #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
     public string _SelectSQL      { get { return A.OTWB.B(677659); } }
     #endif
 
@@ -24,72 +24,72 @@ namespace ErpWeb.Services.Models {
         
     #region model
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int _EntryID;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int _VehiclesInvolvedFK;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _Filename;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _FileSize;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _MimeType;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _Notes;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _AttachmentType;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _CreatedBy;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    DateTime? _CreatedOn;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    int? _UpdatedBy;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    DateTime? _UpdatedOn;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    bool _IsDeleted;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    long _SysRowVersion;  
    #endif
 
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    string _SysRef;  
    #endif
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
    ///<summary>
    /// VehiclesInvolved
    ///</summary>
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [ForeignKey("VehiclesInvolvedFK")]
    [InverseProperty("VehiclesInvolvedAttachmentVehiclesInvolvedFKs")]
    public virtual VehiclesInvolved VehiclesInvolvedVehiclesInvolvedFK {
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models {
    ///<summary>
    /// VehiclesInvolvedAttachmentType
    ///</summary>
-   #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+   #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
    [ForeignKey("AttachmentType")]
    [InverseProperty("VehiclesInvolvedAttachmentAttachmentTypes")]
    public virtual VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentTypeAttachmentType {
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
                 A.OTWB.B(16224);
         }
         
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace(A.OTWB.B(8419), A.OTWB.B(4394)).Replace(A.OTWB.B(16224), A.OTWB.B(4394)).Replace(A.OTWB.B(6461), A.OTWB.B(4394));

@@ -12,63 +12,63 @@ namespace ErpWeb.Services.Models
     public partial class VehiclesInvolvedAttachment_Search
     { 
         ///<summary>Attachment database PK field. VehiclesInvolvedAttachmentEntryID Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> EntryID_1 { get; set; }
         #endif
         ///<summary>Attachment database PK field. VehiclesInvolvedAttachmentEntryID Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> EntryID_2 { get; set; }
         #endif
         ///<summary>VehiclesInvolved  database FK field. VehiclesInvolvedFK Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> VehiclesInvolvedFK_1 { get; set; }
         #endif
         ///<summary>VehiclesInvolved  database FK field. VehiclesInvolvedFK Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> VehiclesInvolvedFK_2 { get; set; }
         #endif
         ///<summary>Filename VAR_CHAR database field. Filename Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string Filename_1 { get; set; }
         #endif
         ///<summary>Filename VAR_CHAR database field. Filename Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string Filename_2 { get; set; }
         #endif
         ///<summary>Size INT database field. FileSize Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> FileSize_1 { get; set; }
         #endif
         ///<summary>Size INT database field. FileSize Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> FileSize_2 { get; set; }
         #endif
         ///<summary>MimeType VAR_CHAR database field. MimeType Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string MimeType_1 { get; set; }
         #endif
         ///<summary>MimeType VAR_CHAR database field. MimeType Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string MimeType_2 { get; set; }
         #endif
         ///<summary> VAR_CHAR database field. Notes Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string Notes_1 { get; set; }
         #endif
         ///<summary> VAR_CHAR database field. Notes Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public string Notes_2 { get; set; }
         #endif
         ///<summary>VehiclesInvolvedAttachmentType  database FK field. VehiclesInvolvedAttachmentTypeFK Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> AttachmentType_1 { get; set; }
         #endif
         ///<summary>VehiclesInvolvedAttachmentType  database FK field. VehiclesInvolvedAttachmentTypeFK Table: tbVehiclesInvolvedAttachment</summary>
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         public Nullable<int> AttachmentType_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VehiclesInvolvedAttachment.2.cs
+        #if REPEAT // built in VehiclesInvolvedAttachment.Mapped.cs
         private string SysDataSP = "";
         #endif
 

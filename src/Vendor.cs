@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using System.Threading.Tasks;
 
-    #if REPEAT // built in Vendor.2.cs
+    #if REPEAT // built in Vendor.Mapped.cs
     [Table("tbVendor", Schema = "dbo")]
     #endif
     public partial class Vendor
     { 
-        #if REPEAT // built in Vendor.2.cs
+        #if REPEAT // built in Vendor.Mapped.cs
         [Required][Key][Display(Name = "")][DataType(DataTypeExt.PK)][ColumnAttributeDox(Description = "VendorPK database PK field. SlotUnique; part of composite index.  VendorFK database FK field. Key. SlotUnique; part of composite index.  EntryID INT database field. Key; unique; part of composite index. ")] public int EntryID { get; set; }
         [Required()][Display(Name = "Customer")][ForeignKey("Customers")][ColumnAttributeDox(Description = "CustomerFK INT. Required= True; Indexed= True; Foreign Key Lookup: Customer.CustomerBizName;")] public int CustomerFK { get; set; }
         [Required()][Display(Name = "Approving Date")][DataType(DataTypeExt.CreatedDate)][ColumnAttributeDox(Description = "DateApproved Date of Vendor approval by administrator. Required= True; Default = DateTime.Today;")] public System.DateTime DateApproved { get; set; } = DateTime.Parse($"{DateTime.Today.ToString(Utils.DateFormatASPNETMVC)}");
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         private Customer CustomerCustomerFKBackingField;
-        #if REPEAT // built in Vendor.2.cs
+        #if REPEAT // built in Vendor.Mapped.cs
         private static string SysDataSP = "";
         #endif
 
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             get { return "SELECT  A.* FROM  tbVendor AS A ";
         }
         }
-        #if REPEAT // built in Vendor.2.cs
+        #if REPEAT // built in Vendor.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "ξ").Replace("?", "ǂ").Replace("\"", "");
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Vendor.2.cs
+        #if REPEAT // built in Vendor.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>Gets the Customer that is assigned to this model</summary>
-        #if REPEAT // built in Vendor.2.cs
+        #if REPEAT // built in Vendor.Mapped.cs
         [InverseProperty("VendorCustomerFKs")][ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         {

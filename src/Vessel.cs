@@ -6,7 +6,7 @@ using System.Linq;using System.Globalization;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in Vessel.2.cs
+    #if REPEAT // built in Vessel.Mapped.cs
     [Table("tbVessel", Schema = "dbo")]
     #endif
     public partial class Vessel
@@ -16,12 +16,12 @@ namespace ErpWeb.Services.Models
 			 
 		  
 		}
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public static string SysDataSP { private get; set; } = Resources.Chambers.SysDataSP ;
 		#endif
 		#region Properties
 
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public string _ModelName { get { return "Vessel"; } }
 		public string _TableName { get { return "tbVessel"; } }
 		public string _SelectSQL { get { return @"SELECT [Vessel].* FROM [dbo].[tbVessel] AS Vessel"; } }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 					.Replace("true,", "true}")
 					;
 		}
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return $"Vessel{(EntryID<1 ? "" : $"ID{EntryID},")}" + 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselAttachmentVesselFKs("myVesselAttachmentFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselAttachment>> VesselAttachmentVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselAttachment_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselClassificationVesselFKs("myVesselClassificationFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselClassification>> VesselClassificationVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselClassification_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselCrewVesselFKs("myVesselCrewFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselCrew>> VesselCrewVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselCrew_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselEngineVesselFKs("myVesselEngineFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselEngine>> VesselEngineVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselEngine_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselFlagVesselFKs("myVesselFlagFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselFlag>> VesselFlagVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselFlag_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselInsuranceVesselFKs("myVesselInsuranceFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselInsurance_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselNameVesselFKs("myVesselNameFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselName>> VesselNameVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselName_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselNameAppnVesselFKs("myVesselNameAppnFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselNameAppn>> VesselNameAppnVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselNameAppn_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselOperationVesselFKs("myVesselOperationFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselOperation>> VesselOperationVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselOperation_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 		/// db.VesselRegisterVesselFKs("myVesselRegisterFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselRegister>> VesselRegisterVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselRegister_X($"({sqlFilter})&VesselFK{EntryID}");
@@ -201,14 +201,14 @@ namespace ErpWeb.Services.Models
 		/// db.VesselRegisterAppnVesselFKs("myVesselRegisterAppnFilter")
 		/// </example>
 		/// <summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public virtual async Task<ICollection<VesselRegisterAppn>> VesselRegisterAppnVesselFKs(string sqlFilter = "")
 		{
 			return await DTO.VesselRegisterAppn_X($"({sqlFilter})&VesselFK{EntryID}");
 		}
 		#endif
 		private VesselType _vesselType { get; set; } = null;
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		[ForeignKey("VesselTypeFK")]
 		[InverseProperty("VesselVesselTypeFKs")]
 		public virtual VesselType VesselTypeVesselTypeFK
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		private Corporate _corporateBuiltBy { get; set; } = null;
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		[ForeignKey("BuiltBy")]
 		[InverseProperty("VesselBuiltBys")]
 		public virtual Corporate CorporateBuiltBy
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		private VesselMaterial _vesselMaterial { get; set; } = null;
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		[ForeignKey("VesselMaterialFK")]
 		[InverseProperty("VesselVesselMaterialFKs")]
 		public virtual VesselMaterial VesselMaterialVesselMaterialFK
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// SELECT * FROM search list
 		/// </summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// for [-] skip button in [search-form]
 		/// </summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,1,{id.ToString(CultureInfo.InvariantCulture)}";
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// for [+] skip button in [search-form]
 		/// </summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,-1,{id.ToString(CultureInfo.InvariantCulture)}";
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// for [<] skip button in [search-form]
 		/// </summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,-2,{id.ToString(CultureInfo.InvariantCulture)}";
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// for [>] skip button in [search-form]
 		/// </summary>
-		#if REPEAT // built in Vessel.2.cs
+		#if REPEAT // built in Vessel.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,2,{id.ToString(CultureInfo.InvariantCulture)}";

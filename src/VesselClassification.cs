@@ -10,12 +10,12 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Classification of a Vessel (Table: tbVesselClassification)
     /// </summary>
-    #if REPEAT // built in VesselClassification.2.cs
+    #if REPEAT // built in VesselClassification.Mapped.cs
     [Table("tbVesselClassification", Schema = "dbo")]
     #endif
     public partial class VesselClassification
     {
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         private Vessel _VesselVesselFK;
         private VesselClass _VesselClassVesselClassFK;
         #endif
@@ -28,35 +28,35 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Model_Name>
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public string _ModelName =>   nameof(VesselClassification);
         #endif
 
         /// <summary>
         /// Table_or_View_Name>
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public string _TableName =>   nameof(VesselClassification);
         #endif
 
         /// <summary>
         /// SQL for Select Operations>
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
         /// <summary>
         /// SQL for Select Operations>
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public string _SelectSQL => _SysDataSP;
         #endif
 
         /// <summary>
         /// Overridden ToString(): Will generate the set of all properties with values (if not empty)
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("\"","'").Replace("?","").Replace("<br>",""); 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         /// string for Json structure. 
         /// <para>Param withParents: if true, includes the set of default navigational result set</para>
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("?", "").Replace("&","\",\"").Replace("=","\":\""); 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Will generate the set of all properties, if not empty, as the UrlParameter string
         /// </summary>
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?","").Replace("<br>","").Replace("<br>","");

@@ -12,13 +12,13 @@ namespace ErpWeb.Services.Models
     {
         public VesselClassification_Search() { }
 
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public string SysDataSP { private get; set; } = "usp_VesselClassification";
         #endif
 
         #region =============================== Filter functions example ==========================================
 
-        #if REPEAT // built in VesselClassification.2.cs
+        #if REPEAT // built in VesselClassification.Mapped.cs
         public int? EntryID_1 { get; set; } /// Just EntryIDs greater than or equal to this value
         public int? EntryID_2 { get; set; } /// Just EntryIDs less than or equal to this value
         public int? VesselFK_1 { get; set; } /// Just VesselFKs greater than or equal to this value

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         public int VesselCrewCertificationFK { get { return _VesselCrewCertificationFK; } set { _VesselCrewCertificationFK = value; } }
 
         // Columns of the list that VesselCrewCertification.VesselCrewCertificationAttachmentVesselCrewCertificationFKs reads
-        // (Models.3.cs): the display text of the foreign keys, the attachment and whether it is a picture.
+        // (VesselCrew_Search-VesselCrewCertification.cs): the display text of the foreign keys, the attachment and whether it is a picture.
         [NotMapped] public string VesselCrewCertificationFkData { get; set; }
         [NotMapped] public string AttachmentTypeFkData { get; set; }
         [NotMapped] public int AttachmentFK { get; set; }

@@ -11,13 +11,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+    #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
     [Table("tbVesselCrewCertificationAttachmentType", Schema = "dbo")]
     #endif
     public partial class VesselCrewCertificationAttachmentType // table: tbVesselCrewCertificationAttachmentType
     {
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public static string SysDataSP { private get; set; } = "pgVesselCrewCertificationAttachmentTypeRows";
         #endif
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public VesselCrewCertificationAttachmentType()
         {
         }
@@ -61,13 +61,13 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public string _ModelName { get { return "VesselCrewCertificationAttachmentType"; } }
         public string _TableName { get { return "tbVesselCrewCertificationAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbVesselCrewCertificationAttachmentType"; } }
         #endif
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", String.Empty).Replace("EntryID=", "Id=").Replace("?", String.Empty);
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") +
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                 $"{sqlFilter}"));
         }
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * " +
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * " +
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * " +
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * " +
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselCrewCertificationAttachmentType.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachmentType.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * " +

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class VesselCrewCertificationAttachment_Search
     {
 
-        #if REPEAT // built in VesselCrewCertificationAttachment_Search.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachment_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "pgVesselCrewCertificationAttachmentRows";
         #endif
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in VesselCrewCertificationAttachment_Search.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachment_Search.Criteria.cs
         public VesselCrewCertificationAttachment_Search()
         {
         }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in VesselCrewCertificationAttachment_Search.2.cs
+        #if REPEAT // built in VesselCrewCertificationAttachment_Search.Criteria.cs
         public string Search()
         {
             return "SELECT * " +

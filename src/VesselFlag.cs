@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VesselFlag.2.cs
+    #if REPEAT // built in VesselFlag.Mapped.cs
     [Table("tbVesselFlag", Schema = "dbo")]
     #endif
     public partial class VesselFlag
@@ -52,17 +52,17 @@ namespace ErpWeb.Services.Models
 		private string _SysRef;
 		#endregion Prop
 		
-		#if REPEAT // built in VesselFlag.2.cs
+		#if REPEAT // built in VesselFlag.Mapped.cs
 		private Vessel _VesselVesselFK = null;
 		private AddressCountry _AddressCountryFlagFK = null;
         public VesselFlag() { }
 		#endif
 
-		#if REPEAT // built in VesselFlag.2.cs
+		#if REPEAT // built in VesselFlag.Mapped.cs
 		private static string _SysDataSP = @"dbo.S_SP_SELECT_ERP_SELECT_SP_FOR_API";
 		#endif
 
-		#if REPEAT // built in VesselFlag.2.cs
+		#if REPEAT // built in VesselFlag.Mapped.cs
 		public string _ModelName => "VesselFlag";
 		public string _TableName => "tbVesselFlag";
 		public string _SelectSQL => "SELECT tbVesselFlag.* FROM dbo.tbVesselFlag ";
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
 
         /// <returns>URL formated parameters of the <see cref="VesselFlag"/> object.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("'", "''").Replace("=&", "=null&").Replace("=", "");
@@ -78,12 +78,12 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <returns>JSON formated parameters of the <see cref="VesselFlag"/> object.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("'", "''").Replace("=&", "=null&").Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "{\"");
         #endif
 
         /// <returns>VesselFlag object URL formated parameters.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" + "?" + (EntryID<1? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
@@ -103,18 +103,18 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary> Returns the <see cref="VesselFlag"/> object without default values.</summary>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         #endif
 
-		#if REPEAT // built in VesselFlag.2.cs
+		#if REPEAT // built in VesselFlag.Mapped.cs
 		public async virtual System.Threading.Tasks.Task<ICollection<VesselFlagAttachment>> VesselFlagAttachmentVesselFlagFKs(string sqlFilter = "")
         {
             return await DTO.VesselFlagAttachment_FK_VesselFlagFK(EntryID.ToString(), sqlFilter);
         }
 		#endif
 		
-		#if REPEAT // built in VesselFlag.2.cs
+		#if REPEAT // built in VesselFlag.Mapped.cs
 		[ForeignKey("VesselFK")]
         [InverseProperty("VesselFlagVesselFKs")]
         public virtual Vessel VesselVesselFK
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         }
 		#endif
 		
-		#if REPEAT // built in VesselFlag.2.cs
+		#if REPEAT // built in VesselFlag.Mapped.cs
 		[ForeignKey("FlagFK")]
         [InverseProperty("VesselFlagFlagFKs")]
         public virtual AddressCountry AddressCountryFlagFK
@@ -148,36 +148,36 @@ namespace ErpWeb.Services.Models
         /// <para>0) Propriété utilisée lors de l'appel des Stored Procedure Select_Rows</para>
         /// </remarks>
         /// <example>[VesselFlag.SysDataSP ="MyDataBase.dbo.MyProcedure"]</example>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
         /// <returns>All rows of the EntryDate <see cref="VesselFlag"/> fields.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
 
         /// <returns>First row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public static string RowFirst(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         /// <returns>Last row of the EntryDate <see cref="VesselFlag"/> fields.</returns> 
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public static string RowLast(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
    
         /// <returns>Previous row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public static string RowPrevious(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
         /// <returns>Next row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
-        #if REPEAT // built in VesselFlag.2.cs
+        #if REPEAT // built in VesselFlag.Mapped.cs
         public static string RowNext(int id, string search = "") =>
             @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif

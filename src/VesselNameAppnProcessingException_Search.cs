@@ -10,42 +10,42 @@ namespace ErpWeb.Services.Models
 		#region "Persisted properties"
 
 		int? _EntryID_1;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Common.IsRequired("EntryID_1 is required")]
 		[Display(Name="EntryID_1")]
 		public int? EntryID_1 { get { return this._EntryID_1; } set { this._EntryID_1 = value; } }
 		#endif
 
 		int? _VesselNameAppnExceptions_2;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Common.IsRequired("EntryID_2 is required")]
 		[Display(Name="EntryID_2")]
 		public int? EntryID_2 { get { return this._VesselNameAppnExceptions_2; } set { this._VesselNameAppnExceptions_2 = value; } }
 		#endif
 
 		int? _VesselNameAppn_FK_1;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Common.IsRequired("VesselNameAppnFK_1 is required")]
 		[Display(Name="VesselNameAppnFK_1")]
 		public int? VesselNameAppnFK_1 { get { return this._VesselNameAppn_FK_1; } set { this._VesselNameAppn_FK_1 = value; } }
 		#endif
 
 		int? _VesselNameAppn_FK_2;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Common.IsRequired("VesselNameAppnFK_2 is required")]
 		[Display(Name="VesselNameAppnFK_2")]
 		public int? VesselNameAppnFK_2 { get { return this._VesselNameAppn_FK_2; } set { this._VesselNameAppn_FK_2 = value; } }
 		#endif
 
 		int? _ExceptionType_FK_1;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Common.IsRequired("ExceptionTypeFK_1 is required")]
 		[Display(Name="ExceptionTypeFK_1")]
 		public int? ExceptionTypeFK_1 { get { return this._ExceptionType_FK_1; } set { this._ExceptionType_FK_1 = value; } }
 		#endif
 
 		int? _ExceptionType_FK_2;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Common.IsRequired("ExceptionTypeFK_2 is required")]
 		[Display(Name="ExceptionTypeFK_2")]
 		public int? ExceptionTypeFK_2 { get { return this._ExceptionType_FK_2; } set { this._ExceptionType_FK_2 = value; } }
@@ -72,13 +72,13 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateResolved_2 { get { return this._DateResolved_2; } set { this._DateResolved_2 = value; } }
 
 		string _ExceptionNotes_1;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Display(Name="ExceptionNotes_1")]
 		public string ExceptionNotes_1 { get { return this._ExceptionNotes_1; } set { this._ExceptionNotes_1 = value; } }
 		#endif
 
 		string _ResolutionNotes_1;
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		[Display(Name="ResolutionNotes_1")]
 		public string ResolutionNotes_1 { get { return this._ResolutionNotes_1; } set { this._ResolutionNotes_1 = value; } }
 		#endif
@@ -89,12 +89,12 @@ namespace ErpWeb.Services.Models
 		#region "Standard Code"
 
 
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "sputilGlobalEXTENDED";
 		#endif
 
 
-		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
+		#if REPEAT // built in VesselNameAppnProcessingException_Search.Criteria.cs
 		public string Search() { return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ (this.EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") 
 						+ (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) 

@@ -12,11 +12,11 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-        #if REPEAT // built in VesselNameAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselNameAppnProcessing_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "SPahVesselNameAppnProcessing";
         #endif
 
-        #if REPEAT // built in VesselNameAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselNameAppnProcessing_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP

@@ -116,18 +116,18 @@ namespace ErpWeb.Services.Models
 
         #region "SQL"
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public string _ModelName { get { return "VesselOperations"; } }
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public string _TableName { get { return "tbVesselOperation"; } }
         #endif
 
         /// <summary>
         /// Optional SQL SELECT override
         /// </summary>
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public string _SelectSQL
         {
             get
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 .Replace("=", " : ").Replace("%97", "-").Replace("%94", "");
         }
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("$$END$$", "").Replace("&", "");
@@ -182,11 +182,11 @@ namespace ErpWeb.Services.Models
 
         #region "Data Layer"
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public static string SysDataSP { private get; set; } = "sputilGlobalEXTENDED";
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in VesselOperation.2.cs
+        #if REPEAT // built in VesselOperation.TextAndQueries.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","

@@ -12,11 +12,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of SP to use for Select, List & Search 
         /// </summary>
-        #if REPEAT // built in VesselOwnershipAppnProcessingAction_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessingAction_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessingAction_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessingAction_Search.Criteria.cs
         public string Search()
         {
             return

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         //
         // Summary:
         //     DefaultSysDataSP
-        #if REPEAT // built in VesselOwnershipAppnProcessingException_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessingException_Search.Criteria.cs
         public string SysDataSP { private get { return _DefaultSysDataSP; } set { _DefaultSysDataSP = value; } }
         #endif
         #endregion

@@ -9,65 +9,65 @@ namespace ErpWeb.Services.Models
     {
         private string sysDataSP = "SysDataSP";
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public VesselOwnershipAppnProcessing_Search()
         {
         }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? VesselOwnershipAppnFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? VesselOwnershipAppnProcessingActionFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? ActionBy_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public DateTime? DateStarted_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public DateTime? DateCompleted_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public string Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? VesselOwnershipAppnFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? VesselOwnershipAppnProcessingActionFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public int? ActionBy_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public DateTime? DateStarted_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public DateTime? DateCompleted_2 { get; set; }
         #endif
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public string Notes_2 { get; set; }
         #endif
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 this.sysDataSP = value;
         }
 
-        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.2.cs
+        #if REPEAT // built in VesselOwnershipAppnProcessing_Search.Criteria.cs
         public string Search()
         {
             string[] parts = new string[] { $"EXEC {this.SysDataSP} N`VesselOwnershipAppnProcessing`,`{Utils.GetSessionValue(Sessions.UserEntryID, "1")}`,`{Utils.GetSessionValue(Sessions.SessionID, "1")}",

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 [Bind(Exclude = "SysDataSP")]
 public partial class VesselOwnership_Search
     {
-        #if REPEAT // built in VesselOwnership_Search.2.cs
+        #if REPEAT // built in VesselOwnership_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? VesselRegisterFK_1 { get; set; }
@@ -25,7 +25,7 @@ public partial class VesselOwnership_Search
         public int? VesselOwnershipAppnFK_2 { get; set; }
         #endif
         private string sysDataSP = "[usp_VesselOwnership_Search]";
-        #if REPEAT // built in VesselOwnership_Search.2.cs
+        #if REPEAT // built in VesselOwnership_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return sysDataSP; }

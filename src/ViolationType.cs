@@ -12,12 +12,12 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in VendorCard_Search.2.cs
+    #if REPEAT // built in VendorCard_Search-ViolationType.cs
     [Table("tbViolationType", Schema = "dbo")]
     #endif
     public partial class ViolationType
     {
-        #if REPEAT // built in VendorCard_Search.2.cs
+        #if REPEAT // built in VendorCard_Search-ViolationType.cs
         public string _ModelName => "ViolationType";
         public string _TableName => "tbViolationType";
         #endif
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 +" WHERE (tbViolationType.IsDeleted=0) ";
 
         #region Properties
-        #if REPEAT // built in VendorCard_Search.2.cs
+        #if REPEAT // built in VendorCard_Search-ViolationType.cs
         [AllowHtml]
 		[Key]
 		[Editable(true)]
@@ -38,43 +38,43 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public string ViolationTypeName { get; set; }
 		#endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public Nullable<int> CreatedBy { get; set; }
 		#endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public Nullable<DateTime> CreatedOn { get; set; }
 		#endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public Nullable<int> UpdatedBy { get; set; }
 		#endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public Nullable<DateTime> UpdatedOn { get; set; }
 		#endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public bool IsDeleted { get; set; }
 		#endif
 
 
-		#if REPEAT // built in VendorCard_Search.2.cs
+		#if REPEAT // built in VendorCard_Search-ViolationType.cs
 		[AllowHtml]
 		public long SysRowVersion { get; set; }
 		#endif
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
 		#region AsyncChilds
 
-        #if REPEAT // built in VendorCard_Search.2.cs
+        #if REPEAT // built in VendorCard_Search-ViolationType.cs
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationViolationTypeFKs(string sqlFilter="")
         {
             var crudStrings = cSql.CRUD_Strings(sqlFilter.ToString(), this, "ViolationTypeFK", true);

@@ -63,26 +63,26 @@ public partial class VisitorAttachment
 
     private static string sysDataSPField = "EntryID";
 
-    #if REPEAT // built in VisitorAttachment.2.cs
+    #if REPEAT // built in VisitorAttachment.Mapped.cs
     public string _ModelName => "VisitorAttachment";
     #endif
 
-    #if REPEAT // built in VisitorAttachment.2.cs
+    #if REPEAT // built in VisitorAttachment.Mapped.cs
     public string _TableName => "tbVisitorAttachment";
     #endif
 
-    #if REPEAT // built in VisitorAttachment.2.cs
+    #if REPEAT // built in VisitorAttachment.Mapped.cs
     public string _SelectSQL => "select * from dbo.fnVisitorAttachment(@SessionID,@UserEntryID)";
     #endif
 
-    #if REPEAT // built in VisitorAttachment.2.cs
+    #if REPEAT // built in VisitorAttachment.Mapped.cs
     public override string ToString()
     {
         return ToStringUrlParameters().Replace("{", "(").Replace("}", ")").Replace("\"", "");
     }
     #endif
 
-    #if REPEAT // built in VisitorAttachment.2.cs
+    #if REPEAT // built in VisitorAttachment.Mapped.cs
     public string ToStringJson(bool withParents = true)
     {
         return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace("'", "\\'").Replace("\r\n", " ").Replace("\n", " ");
@@ -111,7 +111,7 @@ public partial class VisitorAttachment
             ;
     }
 
-    #if REPEAT // built in VisitorAttachment.2.cs
+    #if REPEAT // built in VisitorAttachment.Mapped.cs
     public string ToStringUrl()
     {
         return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");

@@ -9,18 +9,18 @@ using SCHEME = System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in VisitorFeedbackAttachment.2.cs
+	#if REPEAT // built in VisitorFeedbackAttachment.Mapped.cs
 	[Table("tbVisitorFeedbackAttachment", Schema = "dbo")]
 	#endif
 	public partial class VisitorFeedbackAttachment {
 		private VisitorFeedback mVisitorFeedbackVisitorFeedbackFK;
 		private VisitorFeedbackAttachmentType mVisitorFeedbackAttachmentTypeAttachmentType;
 
-		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
+		#if REPEAT // built in VisitorFeedbackAttachment.Mapped.cs
 		public VisitorFeedbackAttachment() { }
 		#endif
 
-		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
+		#if REPEAT // built in VisitorFeedbackAttachment.Mapped.cs
 		public string _ModelName { get { return "VisitorFeedbackAttachment"; } }
 		public string _TableName { get { return "tbVisitorFeedbackAttachment"; } }
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbVisitorFeedbackAttachment "; } }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
 		#region [ OverRidies ]
 
-		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
+		#if REPEAT // built in VisitorFeedbackAttachment.Mapped.cs
 		public override string ToString() {
 			return this.ToStringUrlParameters(false).Replace("&", "<br>").Replace("?", "").Replace(";", "")  ;
 			}
@@ -57,14 +57,14 @@ namespace ErpWeb.Services.Models
 			}
 		#endif
 
-		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
+		#if REPEAT // built in VisitorFeedbackAttachment.Mapped.cs
 		public string ToStringUrl() {
 			return this.ToStringUrlParameters(false).Replace("?", "").Replace(";", "");
 			}
 		#endif
 			#endregion
 		#region [ Objects / Parents ]
-		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
+		#if REPEAT // built in VisitorFeedbackAttachment.Mapped.cs
 		[InverseProperty("VisitorFeedbackAttachmentVisitorFeedbackFKs")]
 		[ForeignKey(nameof(VisitorFeedbackFK))]
 		public virtual VisitorFeedback VisitorFeedbackVisitorFeedbackFK {

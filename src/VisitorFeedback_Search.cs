@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 
 
         #region SP
-        #if REPEAT // built in VisitorFeedback_Search.2.cs
+        #if REPEAT // built in VisitorFeedback_Search.Criteria.cs
         public string SysDataSP { private get; set; } = Constants.SqlAPP_ + "VisitorFeedback_X";
         #endif
         #endregion SP

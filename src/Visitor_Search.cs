@@ -100,7 +100,7 @@ public partial class Visitor_Search
 
     private string sysDataSPField = Visitor.SysDataSP;
 
-        #if REPEAT // built in Visitor_Search.2.cs
+        #if REPEAT // built in Visitor_Search.Criteria.cs
         public string Search()
     {
         return $"EXEC {SysDataSP}" 

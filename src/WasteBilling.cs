@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Table tbWasteBilling PK is EntryID.
 	/// </summary>
-	#if REPEAT // built in WasteBilling.2.cs
+	#if REPEAT // built in WasteBilling.Mapped.cs
 	[Table("tbWasteBilling", Schema = "dbo")]
 	#endif
 	public partial class WasteBilling
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Foreign keys where this table is the parent.
 		/// </summary>
-		#if REPEAT // built in WasteBilling.2.cs
+		#if REPEAT // built in WasteBilling.Mapped.cs
 		private WasteCharge _WasteChargeWasteChargeFK;
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("WasteChargeFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("WasteBillingWasteChargeFKs")]
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in WasteBilling.2.cs
+		#if REPEAT // built in WasteBilling.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);

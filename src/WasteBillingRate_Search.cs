@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WasteBillingRate_Search
     {
-        #if REPEAT // built in WasteBillingRate_Search.2.cs
+        #if REPEAT // built in WasteBillingRate_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? AddressStreetFk_1 { get; set; }
         public int? PropertyUsageFK_1 { get; set; }
@@ -29,12 +29,12 @@ namespace ErpWeb.Services.Models
         #endif
 
         string _SysDataSP = "";
-        #if REPEAT // built in WasteBillingRate_Search.2.cs
+        #if REPEAT // built in WasteBillingRate_Search.Criteria.cs
         public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
         public WasteBillingRate_Search() { }
-        #if REPEAT // built in WasteBillingRate_Search.2.cs
+        #if REPEAT // built in WasteBillingRate_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " "

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WasteCharge_Search
     {
-        #if REPEAT // built in WasteCharge_Search.2.cs
+        #if REPEAT // built in WasteCharge_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? AddressLocationFK_1 { get; set; }
         public int? OccupantFK_1 { get; set; }
@@ -32,12 +32,12 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WasteCharge_Search.2.cs
+        #if REPEAT // built in WasteCharge_Search.Criteria.cs
         string _SysDataSP = "";
         public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WasteCharge_Search.2.cs
+        #if REPEAT // built in WasteCharge_Search.Criteria.cs
         public WasteCharge_Search() { }
         public string Search()
         {

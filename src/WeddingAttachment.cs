@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WeddingAttachment.2.cs
+    #if REPEAT // built in WeddingAttachment.Mapped.cs
     [Table("tbWeddingAttachment", Schema = "dbo")]
     #endif
     public partial class WeddingAttachment
@@ -28,32 +28,32 @@ namespace ErpWeb.Services.Models
             SysRowVersion,
             SysRef
         }
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         private Wedding _WeddingWeddingFK;
         private WeddingAttachmentType _WeddingAttachmentTypeAttachmentType;
         #endif
 
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         public string _ModelName {get { return "WeddingAttachment"; }}
         public string _TableName {get { return "tbWeddingAttachment"; }}
         public string _SelectSQL {get { return @"SELECT tbWeddingAttachment.* FROM tbWeddingAttachment "; }}
         #endif
 
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(((char)26) + "WeddingAttachment" + ((char)26) + "", ((char)26) + "WeddingAttachments" + ((char)26) + "").Replace(((char)26) + "ErpWeb.Services" + ((char)26) + ".", "").Replace("ErpWeb.Services.Models.", "");
         }
         #endif
 
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         public string ToStringJson(bool withParents=true)
         {
             return ToStringUrlParameters(withParents).Replace(((char)26) + "WeddingAttachment" + ((char)26) + "", ((char)26) + "WeddingAttachments" + ((char)26) + "").Replace(((char)26) + "ErpWeb.Services" + ((char)26) + ".", "").Replace("True", "true").Replace("False", "false").Replace("false,", "");
         }
         #endif
 
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
             return ((char)26) + "" +
@@ -80,13 +80,13 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         [ForeignKey("WeddingFK")]
         [InverseProperty("WeddingAttachmentWeddingFKs")]
         public virtual Wedding WeddingWeddingFK { get { return WeddingFK >= 1 ?  _WeddingWeddingFK ?? (_WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE tbWedding.EntryID="+WeddingFK.ToString()).FirstOrDefault()) : null; } }
         #endif
         
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         [InverseProperty("WeddingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual WeddingAttachmentType WeddingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ?  _WeddingAttachmentTypeAttachmentType ?? (_WeddingAttachmentTypeAttachmentType = DTO.WeddingAttachmentType_X("SELECT * FROM tbWeddingAttachmentType WHERE tbWeddingAttachmentType.EntryID="+AttachmentType.ToString()).FirstOrDefault()) : null; } }
@@ -144,7 +144,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
     {
         public WeddingAttachment_Search() { }
         
-        #if REPEAT // built in WeddingAttachment.2.cs
+        #if REPEAT // built in WeddingAttachment.Mapped.cs
         public string Search() {
             return @"
 EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))

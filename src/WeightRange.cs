@@ -12,35 +12,35 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-  #if REPEAT // built in WeightRange.2.cs
+  #if REPEAT // built in WeightRange.Mapped.cs
   [Table("tbWeightRange", Schema = "dbo")]
   #endif
   public partial class WeightRange {
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public string _ModelName { get { return "WeightRange"; } }  
     public string _TableName { get { return "tbWeightRange"; } }  
     public string _SelectSQL { get { return "select * from [tbWeightRange]"; } }
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     static string _SysDataSP = "tbWeightRangeSearch";
     #endif
 
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public override string ToString() {
       return ToStringUrlParameters().Replace(",", "_").Replace("$", "-").Replace(",", "");
     }
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public string ToStringJson(bool withParents = true) {
       return ToStringUrlParameters(withParents).Replace(",", "_").Replace("$", "-").Replace("\"", "\\\"").Replace("\t", " ").Replace("\n", " "); ;
     }
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false)
      => ""
      + "$" + ((EntryID < 1) ? "" : ", @EntryID = " + EntryID.ToString() + ",")
@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
      + "";
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public string ToStringUrl() => ToStringUrlParameters().Replace("$", "").Replace(" = ","").Replace(",", ""); 
     #endif
 
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "") {
       return await MyEntitySQLDB<int, PickupDetailsExtra, PickupDetailsExtraMapper>.FindBySqlAsync(STT.con, new PickupDetailsExtra()._SelectSQL +
         " AND WeightRangeFK = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
     }
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
      + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public static string RowFirst(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public static string RowLast(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public static string RowPrevious(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
     #endif
 
-    #if REPEAT // built in WeightRange.2.cs
+    #if REPEAT // built in WeightRange.Mapped.cs
     public static string RowNext(int id, string search = "")
      => "exec [" + _SysDataSP + "] " 
      + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + ", " 

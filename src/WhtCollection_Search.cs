@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         #region ++ SysData ++
 
         private string SysDataSP_ = "";
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
         #endif
         #endregion ++ SysData ++
@@ -19,99 +19,99 @@ namespace ErpWeb.Services.Models
         #region ++ Properties ++
         // ++ Field properties ++
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? CollectedBy_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? CollectedBy_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? CollectedFrom_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? CollectedFrom_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public DateTime? DateCollected_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public DateTime? DateCollected_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? TransCount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? TransCount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? CurrencyFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? CurrencyFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public decimal? WhtAmount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public decimal? WhtAmount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public decimal? PrincipalAmount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public decimal? PrincipalAmount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public decimal? TransactionAmount_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public decimal? TransactionAmount_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? TransactionSourceFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? TransactionSourceFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? WhtRemittanceFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public int? WhtRemittanceFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public string Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WhtCollection_Search.2.cs
+        #if REPEAT // built in WhtCollection_Search.Criteria.cs
         public string Notes_2 { get; set; }
         #endif
         

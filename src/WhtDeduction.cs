@@ -9,13 +9,13 @@ namespace ErpWeb.Services.Models
       using ErpWeb.Services.MyCode;
       using ErpWeb.Services.MyCode.Model;
 
-      #if REPEAT // built in WhtDeduction.2.cs
+      #if REPEAT // built in WhtDeduction.Mapped.cs
       [Table("tbWhtDeduction", Schema = "dbo")]
       #endif
       public partial class WhtDeduction
       {
           #region Table columns
-          #if REPEAT // built in WhtDeduction.2.cs
+          #if REPEAT // built in WhtDeduction.Mapped.cs
           public int EntryID { get; set; }
           public int TaxPayer { get; set; }
           public int StateOfResidence { get; set; }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
           private AddressState _AddressStateStateOfResidence;
           private Currency _CurrencyCurrencyFK;
 
-          #if REPEAT // built in WhtDeduction.2.cs
+          #if REPEAT // built in WhtDeduction.Mapped.cs
           [InverseProperty("WhtDeductionTaxPayers")]
           [ForeignKey("TaxPayer")]
           public virtual Customer CustomerTaxPayer
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                   .Replace("}", "%7d")
                   .Replace("^", "%5e");
           }
-          #if REPEAT // built in WhtDeduction.2.cs
+          #if REPEAT // built in WhtDeduction.Mapped.cs
           public string ToStringUrlParameters(bool withParents = false)
           {
               return "<<" + (EntryID < 1 ? "" : "EntryID=" + EntryID + ";") + (TaxPayer < 1 ? "" : withParents ? "TaxPayer!(" + CustomerTaxPayer.ToStringUrlParameters(withParents) + ");" : "TaxPayer=" + TaxPayer + ";") + (StateOfResidence < 1 ? "" : withParents ? "StateOfResidence!(" + AddressStateStateOfResidence.ToStringUrlParameters(withParents) + ");" : "StateOfResidence=" + StateOfResidence + ";") + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyFK!(" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ");" : "CurrencyFK=" + CurrencyFK + ";") + "DateDeducted=" + DateDeducted + ";" + (!CreatedBy.HasValue ? "CreatedBy=();" : "CreatedBy=" + CreatedBy + ";") + (!CreatedOn.HasValue ? "CreatedOn=();" : "CreatedOn=" + CreatedOn + ";") + (!UpdatedBy.HasValue ? "UpdatedBy=();" : "UpdatedBy=" + UpdatedBy + ";") + (!UpdatedOn.HasValue ? "UpdatedOn=();" : "UpdatedOn=" + UpdatedOn + ";") + "IsDeleted=" + IsDeleted + ";" + "SysRowVersion=" + SysRowVersion + ";" + (string.IsNullOrEmpty(SysRef) ? "SysRef=();" : "SysRef=" + SysRef + ";") + (string.IsNullOrEmpty(Reference) ? "Reference=();" : "Reference=" + Reference + ";") + (string.IsNullOrEmpty(Notes) ? "Notes=();" : "Notes=" + Notes + ";") + ">>";
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
           #endregion
 
           #region Try catch messages
-          #if REPEAT // built in WhtDeduction.2.cs
+          #if REPEAT // built in WhtDeduction.Mapped.cs
           public static string SysDataSP { private get; set; } = "tbl_WhtDeduction_List";
           public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
           {

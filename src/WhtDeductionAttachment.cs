@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         private WhtDeduction _EXTENSION_WhtDeductionFK;
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         [ForeignKey("WhtDeductionFK")] 
         [InverseProperty("WhtDeductionAttachmentWhtDeductionFKs")]
         public virtual WhtDeduction WhtDeductionWhtDeductionFK
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
                 private WhtDeductionAttachmentType _EXTENSION_AttachmentType;
 
-        			#if REPEAT // built in WhtDeductionAttachment.2.cs
+        			#if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         			[InverseProperty("WhtDeductionAttachmentAttachmentTypes")] 
                     [ForeignKey("AttachmentType")] 
                     public virtual WhtDeductionAttachmentType WhtDeductionAttachmentTypeAttachmentType
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         #region SysData CONFIG...
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public string _ModelName { get { return "WhtDeductionAttachment"; } }
         public string _TableName { get { return "tbWhtDeductionAttachment"; } }
         public string _SelectSQL { get { return "  sp_WhtDeductionAttachment_Header "; } }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         #region ToString() and ToStringUrl()
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public override String ToString()
         {
             return ToStringUrlParameters(false).Replace("\\", "☺").Replace("&", "☻").Replace("?", "");
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("\\", "☺").Replace("&", "☻").Replace("?", "").Replace("/", "☺☺")
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Creates a parameters for opening the edit page with a selected row
         /// </summary>
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "");
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         #region Querying - WhtDeductionAttachment Rows via SP
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture));
@@ -193,28 +193,28 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
         #endif
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
         #endif
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP+ " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));
         }
         #endif
 
-        #if REPEAT // built in WhtDeductionAttachment.2.cs
+        #if REPEAT // built in WhtDeductionAttachment.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
                 return ("EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture));

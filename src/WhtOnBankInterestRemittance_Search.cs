@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public WhtOnBankInterestRemittance_Search()
         {
         }
-        #if REPEAT // built in WhtOnBankInterestRemittance_Search.2.cs
+        #if REPEAT // built in WhtOnBankInterestRemittance_Search.Criteria.cs
         public string Search()
         {
             return ""

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
 
         }
-        #if REPEAT // built in WhtOnBankInterest_Search.2.cs
+        #if REPEAT // built in WhtOnBankInterest_Search.Criteria.cs
         public string Search()
         {
             return ""

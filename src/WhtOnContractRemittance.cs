@@ -10,7 +10,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in WhtOnContractRemittance.2.cs
+	#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbWhtOnContractRemittance", Schema = "dbo")]
 	#endif
 	public partial class WhtOnContractRemittance
@@ -73,19 +73,19 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in WhtOnContractRemittance.2.cs
+		#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 		private WhtOnContract _WhtOnContractWhtOnContractFK;
 		#endif
 
-		#if REPEAT // built in WhtOnContractRemittance.2.cs
+		#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 		private Currency _CurrencyCurrencyFK;
 		#endif
 
-		#if REPEAT // built in WhtOnContractRemittance.2.cs
+		#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 		private BankAccount _BankAccountBankAccountFK;
 		#endif
 
-		#if REPEAT // built in WhtOnContractRemittance.2.cs
+		#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 		private Customer _CustomerPaidBy;
 		#endif
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 
-		#if REPEAT // built in WhtOnContractRemittance.2.cs
+		#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnContractRemittance_BrowseSearch', @Search={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnContractRemittance_BrowseSearch', @Search={Utils.valNull(search)}, @ToPrevious={id.ToString(CultureInfo.InvariantCulture)}";
 
 		}
-		#if REPEAT // built in WhtOnContractRemittance.2.cs
+		#if REPEAT // built in WhtOnContractRemittance.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnContractRemittance_BrowseSearch', @Search={Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 
 		public WhtOnContractRemittance_Search() { }
-		#if REPEAT // built in WhtOnContractRemittance_Search.2.cs
+		#if REPEAT // built in WhtOnContractRemittance_Search.Criteria.cs
 		public string Search()
 		{
 

@@ -7,12 +7,12 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WhtOnDividendRemittance.2.cs
+    #if REPEAT // built in WhtOnDividendRemittance.Mapped.cs
     [Table("tbWhtOnDividendRemittance", Schema="dbo")]
     #endif
     public partial class WhtOnDividendRemittance
     {
-        #if REPEAT // built in WhtOnDividendRemittance.2.cs
+        #if REPEAT // built in WhtOnDividendRemittance.Mapped.cs
         public int EntryID { get; set; }
         public int WhtOnDividendFK { get; set; }
         public int TaxAuthorityFK { get; set; }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedDate { get; set; }
         public int? ModifiedBy { get; set; }
         public DateTime? ModifiedDate { get; set; }
-        #if REPEAT // built in WhtOnDividendRemittance.2.cs
+        #if REPEAT // built in WhtOnDividendRemittance.Mapped.cs
         public bool IsDeleted { get; set; }
         #endif
         public long ID { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         private BankAccount _BankAccount;
         private Customer _Customer;
 
-        #if REPEAT // built in WhtOnDividendRemittance.2.cs
+        #if REPEAT // built in WhtOnDividendRemittance.Mapped.cs
         private static string SysDataSP = "spWhtOnDividendRemittance";
         public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesWhtOnDividendRemittanceFKs(string sqlFilter = "")
         {

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WhtOnRentRemittance_Search
     {
-        #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
+        #if REPEAT // built in WhtOnRentRemittance_Search.Criteria.cs
         public int? EntryID_1 { get; set; } = null;
         public int? EntryID_2 { get; set; } = null;
         public int? WhtOnRentFK_1 { get; set; } = null;
@@ -30,12 +30,12 @@ namespace ErpWeb.Services.Models
         public int? PaidBy_2 { get; set; } = null;
         #endif
 
-        #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
+        #if REPEAT // built in WhtOnRentRemittance_Search.Criteria.cs
         private string SysDataSP = "sp01_Data_JSON";
         #endif
         ///<summary>Search
         /// </summary>
-        #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
+        #if REPEAT // built in WhtOnRentRemittance_Search.Criteria.cs
         public string Search()
         {
             string _Search = "EXEC " + SysDataSP + " '', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// omitted rather than sent as null. The session parameters come first without a trailing
         /// separator, so each optional bound carries its own leading "&amp;amp;".
         /// </summary>
-        #if REPEAT // built in WhtOnRent_Search.2.cs
+        #if REPEAT // built in WhtOnRent_Search.Criteria.cs
         public string Search() { return
              "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +

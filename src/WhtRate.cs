@@ -10,18 +10,18 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in WhtRate.2.cs
+	#if REPEAT // built in WhtRate.Mapped.cs
 	[Table("tbWhtRate", Schema = "dbo")]
 	#endif
 	public partial class WhtRate
 	{
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public WhtRate()
 		{
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public int EntryID { get; set; }
 		public int WhtTypeFK { get; set; }
 		public decimal AppliedRate { get; set; }
@@ -37,46 +37,46 @@ namespace ErpWeb.Services.Models
 		public bool IsCorporate { get; set; }
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		private WhtType _WhtTypeWhtTypeFK;
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public string _ModelName
 		{
 			get { return "WhtRate"; }
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public string _TableName
 		{
 			get { return "tbWhtRate"; }
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public string _SelectSQL
 		{
 			get { return "sp_EntryWhtRate"; }
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&", ", ").Replace("=",": ").Replace("/", "");
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=",": ").Replace("true", "True").Replace("false", "False").Replace("\\", "");
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "/"
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in WhtRate.2.cs
+		#if REPEAT // built in WhtRate.Mapped.cs
 		public string ToStringUrl()
 		{
 			return this.ToStringUrlParameters(false).Replace("/","").Replace("IsCorporate=true" ,"").Replace("&", "");

@@ -11,11 +11,11 @@ namespace ErpWeb.Services.Models
 {
     public  partial class WhtRemittance_Search
     {
-        #if REPEAT // built in WhtRemittance_Search.2.cs
+        #if REPEAT // built in WhtRemittance_Search.Criteria.cs
         public  string SysDataSP { private get; set; } = "SP_WhtRemittance";
         #endif
         #region " METHODS SEARCH(),  __RowNo "
-        #if REPEAT // built in WhtRemittance_Search.2.cs
+        #if REPEAT // built in WhtRemittance_Search.Criteria.cs
         public string Search() => $"EXEC {SysDataSP} "+
         $"@xParam1={Utils.GetSessionValue(Sessions.UserEntryID)}, "+
         $"@xParam2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +

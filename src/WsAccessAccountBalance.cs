@@ -7,12 +7,12 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsAccessAccountBalance.2.cs
+    #if REPEAT // built in WsAccessAccountBalance.Mapped.cs
     [Table("tbWsAccessAccountBalance", Schema = "dbo")]
     #endif
     public partial class WsAccessAccountBalance
     {
-        #if REPEAT // built in WsAccessAccountBalance.2.cs
+        #if REPEAT // built in WsAccessAccountBalance.Mapped.cs
         public WsAccessAccountBalance() { }
         #endif
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// "∆" becomes "=" and every "&amp;" is removed, so the fields run together with no
         /// separator.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountBalance.2.cs
+        #if REPEAT // built in WsAccessAccountBalance.Mapped.cs
         public override String ToString()
         {
             return this.ToStringUrlParameters().Replace("Id=&", "v=4&").Replace("∆", "=").Replace("&", "");
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             + ("");
         }
 
-        #if REPEAT // built in WsAccessAccountBalance.2.cs
+        #if REPEAT // built in WsAccessAccountBalance.Mapped.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("&", "").Replace("=&", "");
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         /// page size in ps. With pageNo 3 and pageSize 25 the text ends "&amp;sp=3&amp;ps=25".
         /// Invariant culture keeps the numbers free of group separators in any locale.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountBalance.2.cs
+        #if REPEAT // built in WsAccessAccountBalance.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&sp=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&ps=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         /// The row navigation methods share the same prefix and search text. They differ only in
         /// the key that carries id: F for first, L for last, P for previous and N for next.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountBalance.2.cs
+        #if REPEAT // built in WsAccessAccountBalance.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&F=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsAccessAccountBalance_Search
     {
-        #if REPEAT // built in WsAccessAccountBalance_Search.2.cs
+        #if REPEAT // built in WsAccessAccountBalance_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsAccessAuthorizationTokenFK_1 { get; set; }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsAccessAccountBalance_Search.2.cs
+        #if REPEAT // built in WsAccessAccountBalance_Search.Criteria.cs
         public string Search()
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +

@@ -10,14 +10,14 @@ namespace ErpWeb.Services.Models
     /// Transaction of an account statement. It represents the 
     /// database table [dbo].[WsAccessAccountStmtTrans].
     /// </summary>
-    #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+    #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
     [Table("tbWsAccessAccountStmtTrans", Schema = "dbo")]
     #endif
     public partial class WsAccessAccountStmtTrans
     {
         #region Constructor and Properties
 
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         public int EntryID { get; set; }
         public int WsAccessAccountStmtFK { get; set; }
         public string TrnRefNo { get; set; }
@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
         public decimal? CrClosingBalance { get; set; }
         #endif
 
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         private WsAccessAccountStmt _WsAccessAccountStmtWsAccessAccountStmtFK;
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;
         #endif
 
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         public string _ModelName => "WsAccessAccountStmtTrans";
         public string _TableName => "[dbo].[WsAccessAccountStmtTrans]";
         public string _SelectSQL => "SELECT * FROM [dbo].[WsAccessAccountStmtTrans]";
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Converts to text formatted string.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         public override string ToString() => ToStringUrlParameters()
             .Replace(",\"WsAccessAccountStmtFK\":\"\"", ",\"WsAccessAccountStmtFK\":{}")
             .Replace(",\"TransPartyBankAccountFK\":\"\"", ",\"TransPartyBankAccountFK\":{}")
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Converts to URL formatted string.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         public string ToStringUrl() => ToStringUrlParameters().Replace("{", "").Replace("?", "").Replace("}", "");
         #endif
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent FK of column WsAccessAccountStmtFK.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         [ForeignKey("WsAccessAccountStmtFK")]
         [InverseProperty("WsAccessAccountStmtTransWsAccessAccountStmtFKs")]
         public virtual WsAccessAccountStmt WsAccessAccountStmtWsAccessAccountStmtFK
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent FK of column TransPartyBankAccountFK.
         /// </summary>
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         [ForeignKey("TransPartyBankAccountFK")]
         [InverseProperty("WsAccessAccountStmtTransTransPartyBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         /// Name of the data source used by the query builders below.
         /// </summary>
         static string _SysDataSP = "sp_WsAccessAccountStmtTrans";
-        #if REPEAT // built in WsAccessAccountStmtTrans.2.cs
+        #if REPEAT // built in WsAccessAccountStmtTrans.Mapped.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "" +
             "EXEC " + SysDataSP + " 'A',"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") +"," 

@@ -9,11 +9,11 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class WsAccessAccountStmt_Search
     {
-        #if REPEAT // built in WsAccessAccountStmt_Search.2.cs
+        #if REPEAT // built in WsAccessAccountStmt_Search.Criteria.cs
         public string SysDataSP { private get; set; } = ErpWeb.Services.Models.WsAccessAccountStmt._SysDataSP;
         #endif
 
-        #if REPEAT // built in WsAccessAccountStmt_Search.2.cs
+        #if REPEAT // built in WsAccessAccountStmt_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsAccessAuthorizationTokenFK_1 { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public string ResponseDesc_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsAccessAccountStmt_Search.2.cs
+        #if REPEAT // built in WsAccessAccountStmt_Search.Criteria.cs
         public string Search() => "" +
             "{" +
             "\"_search_fields\":" +

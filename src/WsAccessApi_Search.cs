@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
 
         //Search Property
-        #if REPEAT // built in WsAccessApi_Search.2.cs
+        #if REPEAT // built in WsAccessApi_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.spSysDataII";
         public string Search() 
         {

@@ -8,12 +8,12 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
 #pragma warning disable 1591
 
-    #if REPEAT // built in WsBankAccountBalance.2.cs
+    #if REPEAT // built in WsBankAccountBalance.Mapped.cs
     [Table("tbWsBankAccountBalance", Schema = "dbo")]
     #endif
     public partial class WsBankAccountBalance {
         #region Properties
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public int EntryID { get; set; }
         public int WsBankApiFK { get; set; }
         public string BatchId { get; set; }
@@ -54,18 +54,18 @@ namespace ErpWeb.Services.Models {
 
         #region Properties - Stored Procedure
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         private static string sysDataSP = Utils.sysDataSP;
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public static string SysDataSP {
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public string _ModelName { get { return "WsBankAccountBalance"; } }
         public string _TableName { get { return "tbWsBankAccountBalance"; } }
         public string _SelectSQL { get { return "SELECT * FROM vwWsBankAccountBalance"; } }
@@ -74,19 +74,19 @@ namespace ErpWeb.Services.Models {
 
         #region ToString_Overrides
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public override string ToString() {
             return ToStringUrlParameters().Replace("%22", "'").Replace("%5C", "\\").Replace("00000000000", "");
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public string ToStringJson(bool withParents = true) {
             return ToStringUrlParameters(withParents).Replace("%22", "'").Replace("%5C", "\\").Replace("\"", "\\\"").Replace("%5C%22", "%22").Replace("&quo;", "\"");
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public string ToStringUrlParameters(Boolean withParents = false) {
             return "<<" +
             (this.EntryID >= 1 ? "&EntryID=" + this.EntryID.ToString() + "" : "&EntryID=") +
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("<<", "").Replace("<", "").Replace("&", "");
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models {
 
         #region Navigation Properties
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         [ForeignKey("WsBankApiFK")]
         [InverseProperty("WsBankAccountBalanceWsBankApiFKs")]
         public virtual WsBankApi WsBankApiWsBankApiFK {
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         [InverseProperty("WsBankAccountBalanceSenderFKs")]
         [ForeignKey("SenderFK")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK {
@@ -145,31 +145,31 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         #region Methods
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public static string RowFirst(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public static string RowLast(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public static string RowPrevious(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
-        #if REPEAT // built in WsBankAccountBalance.2.cs
+        #if REPEAT // built in WsBankAccountBalance.Mapped.cs
         public static string RowNext(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

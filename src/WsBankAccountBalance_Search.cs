@@ -6,13 +6,13 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsBankAccountBalance_Search
 	{
-		#if REPEAT // built in WsBankAccountBalance_Search.2.cs
+		#if REPEAT // built in WsBankAccountBalance_Search.Criteria.cs
 		string _SysDataSP = "[dbo].[z_Spy_WsBankAccountBalance]";
 		#endif
 
 		#region Model Properties
 
-		#if REPEAT // built in WsBankAccountBalance_Search.2.cs
+		#if REPEAT // built in WsBankAccountBalance_Search.Criteria.cs
 		public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		#endif
 

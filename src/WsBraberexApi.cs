@@ -18,7 +18,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	// tbWsBraberexApi
-	#if REPEAT // built in WsBraberexApi.2.cs
+	#if REPEAT // built in WsBraberexApi.Mapped.cs
 	[Table("tbWsBraberexApi", Schema= "dbo" )]
 	#endif
 	public partial class WsBraberexApi
@@ -27,12 +27,12 @@ namespace ErpWeb.Services.Models
 		{
 		}
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[Key]
 		public int EntryID {get;set;}
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public string FunctionName {get; set;}
 		public string HttpEndPoint {get; set;}
 		public string HttpMethod {get; set;}
@@ -42,12 +42,12 @@ namespace ErpWeb.Services.Models
 		public string XmlRootOut {get; set;}
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[Editable(false)]
 		public string Notes {get; set;}
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public string HttpResponseEndPoint {get; set;}
 		public int? CreatedBy {get; set;}
 		public DateTime? CreatedOn {get; set;}
@@ -55,27 +55,27 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn {get; set;}
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[Editable(false)]
 		public bool IsDeleted {get; set;}
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[Editable(false)]
 		public long SysRowVersion {get; set;}
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[NotMapped]
 		public string _ModelName { get { return "WsBraberexApi"; } }
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[NotMapped]
 		public string _TableName { get { return "tbWsBraberexApi"; } }
 		#endif
 		
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		[NotMapped]
 		public string _SelectSQL { get { return "Select * From [dbo].tbWsBraberexApi"; } }
 		#endif
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		static string _SysDataSP = "Ws.spApis";
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public static string SysDataSP
 		{
 			private get { return _SysDataSP; }
@@ -150,35 +150,35 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1= " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@EntryID2= " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in WsBraberexApi.2.cs
+		#if REPEAT // built in WsBraberexApi.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);

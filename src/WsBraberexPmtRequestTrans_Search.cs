@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
 
         #region Search variables
         private string _SysDataSP = "tbWsBraberexPmtRequestTrans_X";
-        #if REPEAT // built in WsBraberexPmtRequestTrans_Search.2.cs
+        #if REPEAT // built in WsBraberexPmtRequestTrans_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public int? EntryID_1{get;set;}
         public int? EntryID_2{get;set;}
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models {
             }
             return String.Join(".", parts);
         }
-        #if REPEAT // built in WsBraberexPmtRequestTrans_Search.2.cs
+        #if REPEAT // built in WsBraberexPmtRequestTrans_Search.Criteria.cs
         public string Search(){return "EXEC " + QuoteProcName(SysDataSP) + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
         + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(),true))
         + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(),true))

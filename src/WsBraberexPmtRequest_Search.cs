@@ -11,83 +11,83 @@ namespace ErpWeb.Services.Models {
 		    set { _SysDataSP = value; }
 	    }
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? EntryID_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? EntryID_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? WsBraberexApiFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? WsBraberexApiFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string ReqDirection_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string ReqAction_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string ReqId_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string terminalId_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string transactionID_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string companyName_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string EncryptedPin_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public decimal? Amount_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public decimal? Amount_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string ReferenceId_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string SenderName_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string EndPoint_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string Terminalcard_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? SenderFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? SenderFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? totalFailed_1 {get; set;}
 
 	    public int? totalFailed_2 {get; set;}
@@ -97,87 +97,87 @@ namespace ErpWeb.Services.Models {
 	    public int? totalSuccess_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string error_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public string message_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public DateTime? DateConfirmed_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public DateTime? DateConfirmed_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? CustomerMandateFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? CustomerMandateFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public decimal? ProcessingCharge_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public decimal? ProcessingCharge_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? ProcessingBankAccountFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? ProcessingBankAccountFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public decimal? AggregatorCharge_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public decimal? AggregatorCharge_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? AggregatorBankAccountFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? AggregatorBankAccountFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? IppFundingAccountFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? IppFundingAccountFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? IceCheckFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? IceCheckFK_2 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? IcePaymentFK_1 {get; set;}
 	    #endif
 
-	    #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+	    #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
 	    public int? IcePaymentFK_2 {get; set;}
 	    #endif
 
-        #if REPEAT // built in WsBraberexPmtRequest_Search.2.cs
+        #if REPEAT // built in WsBraberexPmtRequest_Search.Criteria.cs
         private string _SysDataSP = "sysdata.spSearchSubEtransactpmt";
         public string Search() {
             string search = string.Empty;

@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
         private System.Nullable<Decimal> _Credit_2;
         private System.String _SysDataSP = "WsBrarerexAccountStmtTrans";
 
-        #if REPEAT // built in WsBrarerexAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsBrarerexAccountStmtTrans_Search.Criteria.cs
         public System.String SysDataSP { private get { return this._SysDataSP; } set { this._SysDataSP = value; } }
         #endif
 
         #region Fields Search
-            #if REPEAT // built in WsBrarerexAccountStmtTrans_Search.2.cs
+            #if REPEAT // built in WsBrarerexAccountStmtTrans_Search.Criteria.cs
             public System.Nullable<Decimal> Debit_1 { get { return this._Debit_1; } set { this._Debit_1 = value; } }
             public System.Nullable<Decimal> Debit_2 { get { return this._Debit_2; } set { this._Debit_2 = value; } }
             public System.Nullable<Decimal> Credit_1 { get { return this._Credit_1; } set { this._Credit_1 = value; } }

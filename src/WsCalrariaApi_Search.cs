@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The getter is private, so the procedure name is only read here while building the query.
         /// </summary>
-        #if REPEAT // built in WsCalrariaApi_Search.2.cs
+        #if REPEAT // built in WsCalrariaApi_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         public string Search()

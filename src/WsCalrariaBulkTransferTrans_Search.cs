@@ -18,11 +18,11 @@ namespace ErpWeb.Services.Models
         /// The procedure name can be replaced by callers but is read only by Search, so each
         /// instance may target a different selection procedure.
         /// </summary>
-        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.2.cs
+        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.Criteria.cs
         string _SysDataSP = "ErpWeb.sp_Select"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.2.cs
+        #if REPEAT // built in WsCalrariaBulkTransferTrans_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsCalrariaBulkTransferFK_1 { get; set; }

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     public WsCalrariaBulkTransfer_Search()
     {
     }
-    #if REPEAT // built in WsCalrariaBulkTransfer_Search.2.cs
+    #if REPEAT // built in WsCalrariaBulkTransfer_Search.Criteria.cs
     string _SysDataSP = "dbo.SELECT";
     public string SysDataSP { private get { return _SysDataSP; } set { this._SysDataSP = value; } }
     public string Search()

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         private string _SysDataSP = "[Erp.WsCalrariaGetBalance_Search]";
 
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string SysDataSP
         {
             set { _SysDataSP = value; }
@@ -34,218 +34,218 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// EntryID Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
         /// <summary>
         /// WsCalrariaApiFK Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public int? WsCalrariaApiFK_1 { get; set; }
         #endif
         /// <summary>
         /// AppId Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AppId_1 { get; set; }
         #endif
         /// <summary>
         /// AppKey Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AppKey_1 { get; set; }
         #endif
         /// <summary>
         /// AccountNumber Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AccountNumber_1 { get; set; }
         #endif
         /// <summary>
         /// BalanceDate Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public DateTime? BalanceDate_1 { get; set; }
         #endif
         /// <summary>
         /// StatusCode Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string StatusCode_1 { get; set; }
         #endif
         /// <summary>
         /// StatusMessage Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string StatusMessage_1 { get; set; }
         #endif
         /// <summary>
         /// DrAvailableBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? DrAvailableBalance_1 { get; set; }
         #endif
         /// <summary>
         /// AccountName Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AccountName_1 { get; set; }
         #endif
         /// <summary>
         /// Nuban Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string Nuban_1 { get; set; }
         #endif
         /// <summary>
         /// BankSortCode Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string BankSortCode_1 { get; set; }
         #endif
         /// <summary>
         /// AccountCurrency Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AccountCurrency_1 { get; set; }
         #endif
         /// <summary>
         /// DateOfBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public DateTime? DateOfBalance_1 { get; set; }
         #endif
         /// <summary>
         /// CustomerBankAccountFK Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public int? CustomerBankAccountFK_1 { get; set; }
         #endif
         /// <summary>
         /// CrAvailableBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? CrAvailableBalance_1 { get; set; }
         #endif
         /// <summary>
         /// DrBookBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? DrBookBalance_1 { get; set; }
         #endif
         /// <summary>
         /// CrBookBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? CrBookBalance_1 { get; set; }
         #endif
 
         /// <summary>
         /// EntryID Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
         /// <summary>
         /// WsCalrariaApiFK Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public int? WsCalrariaApiFK_2 { get; set; }
         #endif
         /// <summary>
         /// AppId Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AppId_2 { get; set; }
         #endif
         /// <summary>
         /// AppKey Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AppKey_2 { get; set; }
         #endif
         /// <summary>
         /// AccountNumber Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AccountNumber_2 { get; set; }
         #endif
         /// <summary>
         /// BalanceDate Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public DateTime? BalanceDate_2 { get; set; }
         #endif
         /// <summary>
         /// StatusCode Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string StatusCode_2 { get; set; }
         #endif
         /// <summary>
         /// StatusMessage Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string StatusMessage_2 { get; set; }
         #endif
         /// <summary>
         /// DrAvailableBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? DrAvailableBalance_2 { get; set; }
         #endif
         /// <summary>
         /// AccountName Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AccountName_2 { get; set; }
         #endif
         /// <summary>
         /// Nuban Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string Nuban_2 { get; set; }
         #endif
         /// <summary>
         /// BankSortCode Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string BankSortCode_2 { get; set; }
         #endif
         /// <summary>
         /// AccountCurrency Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public string AccountCurrency_2 { get; set; }
         #endif
         /// <summary>
         /// DateOfBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public DateTime? DateOfBalance_2 { get; set; }
         #endif
         /// <summary>
         /// CustomerBankAccountFK Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public int? CustomerBankAccountFK_2 { get; set; }
         #endif
         /// <summary>
         /// CrAvailableBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? CrAvailableBalance_2 { get; set; }
         #endif
         /// <summary>
         /// DrBookBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? DrBookBalance_2 { get; set; }
         #endif
         /// <summary>
         /// CrBookBalance Property
         /// </summary>
-        #if REPEAT // built in WsCalrariaGetBalance_Search.2.cs
+        #if REPEAT // built in WsCalrariaGetBalance_Search.Criteria.cs
         public decimal? CrBookBalance_2 { get; set; }
         #endif
 

@@ -9,11 +9,11 @@ namespace ErpWeb.Services.Models
   public partial class WsCalrariaGetStatement_Search
   {
 
-    #if REPEAT // built in WsCalrariaGetStatement_Search.2.cs
+    #if REPEAT // built in WsCalrariaGetStatement_Search.Criteria.cs
     public string SysDataSP { private get; set; } = "procbtLocalAreaUnitWeb";
     #endif
 
-    #if REPEAT // built in WsCalrariaGetStatement_Search.2.cs
+    #if REPEAT // built in WsCalrariaGetStatement_Search.Criteria.cs
     public int? EntryID_1{ get; set; }
     public int? EntryID_2{ get; set; }
     public int? WsCalrariaApiFK_1{ get; set; }

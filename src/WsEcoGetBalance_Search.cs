@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
 	private String _SysDataSP = "dbo.WsEcoGetBalance_X";
 
-	#if REPEAT // built in WsEcoGetBalance_Search.2.cs
+	#if REPEAT // built in WsEcoGetBalance_Search.Criteria.cs
 	public String SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 	public String Search()
 	{

@@ -9,12 +9,12 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsElvedorAccountBalance.2.cs
+    #if REPEAT // built in WsElvedorAccountBalance.Mapped.cs
     [Table("tbWsElvedorAccountBalance", Schema = "dbo")]
     #endif
     public partial class WsElvedorAccountBalance
     {
-        #if REPEAT // built in WsElvedorAccountBalance.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance.Mapped.cs
         public WsElvedorAccountBalance() { }
         #endif
 
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
 
         private static string _SysDataSP = "dtp_WsElvedorAccountBalance_";
-        #if REPEAT // built in WsElvedorAccountBalance.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string _ModelName { get { return nameof(WsElvedorAccountBalance); } }
         public string _TableName { get { return "tbWsElvedorAccountBalance"; } }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Represents the parent WsElvedorApi.EntryID field
         /// </summary>
-        #if REPEAT // built in WsElvedorAccountBalance.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance.Mapped.cs
         [ForeignKey("WsElvedorApiFK"), InverseProperty("WsElvedorAccountBalanceWsElvedorApiFKs")]
         public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null : (_WsElvedorApiFK_EntryID_WsElvedorApi == null ? _WsElvedorApiFK_EntryID_WsElvedorApi = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault() : _WsElvedorApiFK_EntryID_WsElvedorApi); } }
         #endif
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Represents the parent CustomerBankAccount.EntryID field
         /// </summary>
-        #if REPEAT // built in WsElvedorAccountBalance.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance.Mapped.cs
         [ForeignKey("SenderFK"), InverseProperty("WsElvedorAccountBalanceSenderFKs")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK { get { return SenderFK < 1 ? null : (_SenderFK_EntryID_CustomerBankAccount == null ? _SenderFK_EntryID_CustomerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault() : _SenderFK_EntryID_CustomerBankAccount); } }
         #endif

@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsElvedorAccountBalance_Search
     {
-        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance_Search.Criteria.cs
         public WsElvedorAccountBalance_Search()
         {
         }
         #endif
 
-        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsElvedorApiFK_1 { get; set; }
         public string BatchId_1 { get; set; }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         public decimal? CrAvailBal_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? WsElvedorApiFK_2 { get; set; }
         public string BatchId_2 { get; set; }
@@ -57,12 +57,12 @@ namespace ErpWeb.Services.Models
         public decimal? CrAvailBal_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance_Search.Criteria.cs
         string _SysDataSP = "WsElvedorAccountBalanceAll";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsElvedorAccountBalance_Search.2.cs
+        #if REPEAT // built in WsElvedorAccountBalance_Search.Criteria.cs
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @SearchValue = N'', @Orderby = N'', @PageNo = 1, @PageSize = 10000, @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"

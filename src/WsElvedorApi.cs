@@ -417,70 +417,70 @@ FROM tbWsElvedorApi AS this
 
         #region Children
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalanceWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorAccountBalance>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAllWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorAccountBalanceAll>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmtWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorAccountStmt>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorApiUploadFile>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorGetAccountInElvedor>> WsElvedorGetAccountInElvedorWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorGetAccountInElvedor>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOtherWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorGetAccountInOther>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorUploadFileJson>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileTokenWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorUploadFileToken>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorUploadFileXml>(x => x.WsElvedorApi = this, sqlFilter);
         }
         #endif
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         public virtual async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateTokenWsElvedorApiFKs(string sqlFilter = "")
         {
             return await MyApp.GetChildsAsync<WsElvedorValidateToken>(x => x.WsElvedorApi = this, sqlFilter);
@@ -492,7 +492,7 @@ FROM tbWsElvedorApi AS this
 
         #region Custom Events / Methods
 
-        #if REPEAT // built in WsElvedorApi.2.cs
+        #if REPEAT // built in WsElvedorApi.Children.cs
         static string _SysDataSP = "Usr.pr_rptWsElvedorApi";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		public string AccountName_2 { get; set; }
 
 
-		#if REPEAT // built in 01_GetAccountInElvedor.cs
+		#if REPEAT // built in WsElvedorGetAccountInElvedor.Mapped.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in 01_GetAccountInElvedor.cs
+		#if REPEAT // built in WsElvedorGetAccountInElvedor.Mapped.cs
 		public string Search()
 		{
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + (!EntryID_1.HasValue? "":OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue? "":OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!WsElvedorApiFK_1.HasValue? "":OTWB.B(1017234) + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true)) + (!WsElvedorApiFK_2.HasValue? "":OTWB.B(1017271) + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_2.ToString(), true)) + (AccountNumber_1 == null? "":OTWB.B(274096) + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false)) + (Hash_1 == null? "":OTWB.B(1034541) + ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false)) + (Responsecode_1 == null? "":OTWB.B(1034566) + ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false)) + (Responsedesc_1 == null? "":OTWB.B(1034607) + ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false)) + (AccountName_1 == null? "":OTWB.B(273983) + ErpWeb.Services.MyCode.Utils.valNull(AccountName_1, false));

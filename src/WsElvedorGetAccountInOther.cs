@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     #region CS
 
 
-    #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
+    #if REPEAT // built in WsElvedorGetAccountInOther.Mapped.cs
     [Table("tbWsElvedorGetAccountInOther", Schema = "dbo")]
     #endif
     public partial class WsElvedorGetAccountInOther
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         //===================================== Default\LINQ
 
 
-        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
+        #if REPEAT // built in WsElvedorGetAccountInOther.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "§").Replace("?", "$").Replace(Constants.vbCrLf, "");
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
+        #if REPEAT // built in WsElvedorGetAccountInOther.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "§").Replace("?", "$").Replace("=", "µ").Replace("#", "º").Replace(Constants.vbCrLf, "");
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
+        #if REPEAT // built in WsElvedorGetAccountInOther.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("§", "").Replace("&", "");
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             private get { return sysDataSP; }
             set { sysDataSP = value; }
         }
-        #if REPEAT // built in WsElvedorGetAccountInOther.2.cs
+        #if REPEAT // built in WsElvedorGetAccountInOther.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);

@@ -5,11 +5,11 @@ namespace ErpWeb.Services.Models
     
     public partial class WsElvedorPayApi_Search
     {
-		#if REPEAT // built in WsElvedorPayApi_Search.2.cs
+		#if REPEAT // built in WsElvedorPayApi_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "srvCPS_Sys_GetData";
 		#endif
 		
-		#if REPEAT // built in WsElvedorPayApi_Search.2.cs
+		#if REPEAT // built in WsElvedorPayApi_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public string FunctionName_1 { get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 		public string HttpResponseEndPoint_2 { get; set; }
 		#endif
 
-        #if REPEAT // built in WsElvedorPayApi_Search.2.cs
+        #if REPEAT // built in WsElvedorPayApi_Search.Criteria.cs
         public string Search()
         {
             return "execute " + this.SysDataSP

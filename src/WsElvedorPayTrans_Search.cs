@@ -13,123 +13,123 @@ namespace ErpWeb.Services.Models
     {
         #pragma warning disable 1591
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? WsElvedorPayMerchantFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? PayingCustomerFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string TransRef_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public decimal? TransAmount_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? CurrencyFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public DateTime? TransDate_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? PaymentMethodFK_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string PaymentStatus_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public DateTime? LastStatusCheckDate_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string Narration_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string Display_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string PaymentStatusRef_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string ResponseDescription_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string ResponseCode_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? WsElvedorPayMerchantFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? PayingCustomerFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string TransRef_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public decimal? TransAmount_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? CurrencyFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public DateTime? TransDate_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public int? PaymentMethodFK_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string PaymentStatus_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public DateTime? LastStatusCheckDate_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string Narration_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string Display_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string PaymentStatusRef_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string ResponseDescription_2 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsElvedorPayTrans_Search.2.cs
+		#if REPEAT // built in WsElvedorPayTrans_Search.Criteria.cs
 		public string ResponseCode_2 { get; set; }
 		#endif
 

@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsElvedorTransactionRequery_Search
     {
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.spWsElvedorTransactionRequeryData";
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Search()
         {
             return " " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
@@ -33,47 +33,47 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public int? WsElvedorUploadFileTokenTransFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public int? WsElvedorUploadFileTokenTransFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string TransRef_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Customer_id_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Username_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Password_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Hash_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Responsecode_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
+        #if REPEAT // built in WsElvedorTransactionRequery_Search.Criteria.cs
         public string Responsedesc_1 { get; set; }
         #endif
 

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class WsElvedorUploadFileJsonTrans_Search
     {
         private string _sysDataSP = "dbo.sp_WsElvedorUploadFileJsonTranssELVEDOR_Select";
-        #if REPEAT // built in WsElvedorUploadFileJsonTrans_Search.2.cs
+        #if REPEAT // built in WsElvedorUploadFileJsonTrans_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 

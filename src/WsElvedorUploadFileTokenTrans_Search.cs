@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsElvedorUploadFileTokenTrans_Search
     {
-        #if REPEAT // built in WsElvedorUploadFileTokenTrans_Search.2.cs
+        #if REPEAT // built in WsElvedorUploadFileTokenTrans_Search.Criteria.cs
         public WsElvedorUploadFileTokenTrans_Search() { }
         #endif
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
 
         string _SysDataSP = "spWsElvedorUploadFileTokenTrans_Get";
-        #if REPEAT // built in WsElvedorUploadFileTokenTrans_Search.2.cs
+        #if REPEAT // built in WsElvedorUploadFileTokenTrans_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }

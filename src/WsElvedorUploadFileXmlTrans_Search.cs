@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Value of SQL Function/Stored Procedure Name that Returns Result-Set.
         /// </summary>
-        #if REPEAT // built in WsElvedorUploadFileXmlTrans_Search.2.cs
+        #if REPEAT // built in WsElvedorUploadFileXmlTrans_Search.Criteria.cs
         public string SysDataSP { set; private get; } = "dbo.sp4_WsElvedorUploadFileXmlTrans_X";
         #endif
 

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
         public WsElvedorUploadFileXml_Search() { }
 
         private string _SysDataSP = "sysETCpWsElvedorUploadFileXml";
-        #if REPEAT // built in WsElvedorUploadFileXml_Search.2.cs
+        #if REPEAT // built in WsElvedorUploadFileXml_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         public string Search()

@@ -10,13 +10,13 @@ namespace ErpWeb.Services.Models
 
 	    private string _SysDataSP = "usp_2048_WsElvedorValidateToken_";
 
-	    #if REPEAT // built in WsElvedorValidateToken_Search.2.cs
+	    #if REPEAT // built in WsElvedorValidateToken_Search.Criteria.cs
 	    public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 	    #endif
 
 	    #region Filters
 
-		#if REPEAT // built in WsElvedorValidateToken_Search.2.cs
+		#if REPEAT // built in WsElvedorValidateToken_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsElvedorApiFK_1 { get; set; }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
  
 	    #region Result
 
-	    #if REPEAT // built in WsElvedorValidateToken_Search.2.cs
+	    #if REPEAT // built in WsElvedorValidateToken_Search.Criteria.cs
 	    public string Search()
 	    {
 	        string sqlExec = $"EXEC {SysDataSP}SEARCH " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))

@@ -12,11 +12,11 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in WsFidelityApi_Search.2.cs
+        #if REPEAT // built in WsFidelityApi_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "spSysData";
         #endif
 
-        #if REPEAT // built in WsFidelityApi_Search.2.cs
+        #if REPEAT // built in WsFidelityApi_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"

@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
 	{
         #region sys
 
-        #if REPEAT // built in WsGlobalPayApi_Search.2.cs
+        #if REPEAT // built in WsGlobalPayApi_Search.Criteria.cs
         private string _SysDataSP = "sysWsGlobalPayApi";
         #endif
 
-		#if REPEAT // built in WsGlobalPayApi_Search.2.cs
+		#if REPEAT // built in WsGlobalPayApi_Search.Criteria.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }

@@ -13,88 +13,88 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class WsGlobalPayMerchant_Search
     {
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? WsGlobalPayApiFK_1 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? WsGlobalPayApiFK_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string MerchantName_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string MerchantName_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string BatchId_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string BatchId_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string MerchantID_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string MerchantID_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string MerchantPassword_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string MerchantPassword_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? SenderFK_1 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? SenderFK_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? IcePaymentFK_1 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? IcePaymentFK_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public DateTime? DateConfirmed_1 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public DateTime? DateConfirmed_2 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? CustomerMandateFK_1 { get; set; }
 		#endif
         
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public int? CustomerMandateFK_2 { get; set; }
 		#endif
 
 		//=================
-		#if REPEAT // built in WsGlobalPayMerchant_Search.2.cs
+		#if REPEAT // built in WsGlobalPayMerchant_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = @"sp_WsGlobalPayMerchant";
 		#endif
 		//=================

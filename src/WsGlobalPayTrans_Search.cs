@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
 
         //#########################
-        #if REPEAT // built in WsGlobalPayTrans_Search.2.cs
+        #if REPEAT // built in WsGlobalPayTrans_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "spToDataSetWsGlobalPayTrans";
         #endif
 

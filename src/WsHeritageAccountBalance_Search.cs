@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsHeritageAccountBalance_Search  
 	{
-		#if REPEAT // built in WsHeritageAccountBalance_Search.2.cs
+		#if REPEAT // built in WsHeritageAccountBalance_Search.Criteria.cs
 		public WsHeritageAccountBalance_Search()
 		{ }
 		#endif
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private string _SysDataSP = "spFetchWsHeritageAccountBalance";
 
-		#if REPEAT // built in WsHeritageAccountBalance_Search.2.cs
+		#if REPEAT // built in WsHeritageAccountBalance_Search.Criteria.cs
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }

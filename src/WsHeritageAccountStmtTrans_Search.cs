@@ -7,19 +7,19 @@ namespace ErpWeb.Services.Models
     public partial class WsHeritageAccountStmtTrans_Search
     {
         //Empty Constructor
-        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.Criteria.cs
         public WsHeritageAccountStmtTrans_Search()
         {
         }
         #endif
 
 #pragma warning disable
-        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "spDtSchema";
         #endif
 #pragma warning restore
 
-        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsHeritageAccountStmtTrans_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + " 'tbWsHeritageAccountStmtTrans','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"

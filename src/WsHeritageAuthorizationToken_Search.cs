@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
 
         }
-        #if REPEAT // built in WsHeritageAuthorizationToken_Search.2.cs
+        #if REPEAT // built in WsHeritageAuthorizationToken_Search.Criteria.cs
         public string Search()
         {
             string sql = "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)

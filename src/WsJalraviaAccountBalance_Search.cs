@@ -19,12 +19,12 @@ namespace ErpWeb.Services.Models
 		/// another stored procedure but can read the name only through the query string that Search
 		/// builds.
 		/// </summary>
-		#if REPEAT // built in WsJalraviaAccountBalance_Search.2.cs
+		#if REPEAT // built in WsJalraviaAccountBalance_Search.Criteria.cs
 		public String SysDataSP { private get; set; } = "uspWsJalraviaAccountBalance_S"; // Stored Procedure;
 		#endif
 
 		#region Parameters
-		#if REPEAT // built in WsJalraviaAccountBalance_Search.2.cs
+		#if REPEAT // built in WsJalraviaAccountBalance_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsJalraviaApiFK_1 { get; set; }

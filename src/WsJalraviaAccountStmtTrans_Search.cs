@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in WsJalraviaAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsJalraviaAccountStmtTrans_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SPx; }

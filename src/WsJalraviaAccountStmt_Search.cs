@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsJalraviaAccountStmt_Search
     {
-        #if REPEAT // built in WsJalraviaAccountStmt_Search.2.cs
+        #if REPEAT // built in WsJalraviaAccountStmt_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsJalraviaApiFK_1 { get; set; }
         public int? CustomerBankAccountFK_1 { get; set; }

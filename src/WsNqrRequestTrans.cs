@@ -12,19 +12,19 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsNqrRequestTrans.2.cs
+    #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
     [Table("tbWsNqrRequestTrans", Schema = "dbo")]
     #endif
     public partial class WsNqrRequestTrans
     {
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         private WsNqrRequest _WsNqrRequestWsNqrRequestFK;
         #endif
 
         public WsNqrRequestTrans() { }
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public string _ModelName
         {
             get
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public string _TableName
         {
             get
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -54,21 +54,21 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("{", "(").Replace("}", ")").Replace(char.ConvertFromUtf32(13), "");
         }
         #endif
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{", "(").Replace("}", ")").Replace(char.ConvertFromUtf32(13), "").Replace(System.Environment.NewLine, " ").Replace(char.ConvertFromUtf32(10), " ");
         }
         #endif
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(char.ConvertFromUtf32(13), "");
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         private static string _SysDataSP = "dbo.WsNqrRequestTrans_Data";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
-        #if REPEAT // built in WsNqrRequestTrans.2.cs
+        #if REPEAT // built in WsNqrRequestTrans.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

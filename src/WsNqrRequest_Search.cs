@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsNqrRequest_Search
     {
-        #if REPEAT // built in WsNqrRequest_Search.2.cs
+        #if REPEAT // built in WsNqrRequest_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsNqrAPIFK_1 { get; set; }
         public string RequestGuid_1 { get; set; }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public string ClientName_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsNqrRequest_Search.2.cs
+        #if REPEAT // built in WsNqrRequest_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? WsNqrAPIFK_2 { get; set; }
         public string RequestGuid_2 { get; set; }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             set { sysDataSP = value; }
         }
 
-        #if REPEAT // built in WsNqrRequest_Search.2.cs
+        #if REPEAT // built in WsNqrRequest_Search.Criteria.cs
         public string Search()
         {
             // построение по запроса по выборке данных

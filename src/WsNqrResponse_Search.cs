@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// First bound of each search filter.
         /// </summary>
-        #if REPEAT // built in WsNqrResponse_Search.2.cs
+        #if REPEAT // built in WsNqrResponse_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsNqrRequestFK_1 { get; set; }
         public string ResponseGuid_1 { get; set; }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Second bound of each search filter.
         /// </summary>
-        #if REPEAT // built in WsNqrResponse_Search.2.cs
+        #if REPEAT // built in WsNqrResponse_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? WsNqrRequestFK_2 { get; set; }
         public string ResponseGuid_2 { get; set; }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public WsPmtGateWayApi_Search() { }
 
-        #if REPEAT // built in WsPmtGateWayApi_Search.2.cs
+        #if REPEAT // built in WsPmtGateWayApi_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ProviderNameFK_1 { get; set; }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsPmtGateWayApi_Search.2.cs
+        #if REPEAT // built in WsPmtGateWayApi_Search.Criteria.cs
         public string HttpResponseEndPoint_1 { get; set; }
         #endif
         public string Search()

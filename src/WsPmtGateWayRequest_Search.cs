@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     public partial class WsPmtGateWayRequest_Search
     {
        
-        #if REPEAT // built in WsPmtGateWayRequest_Search.2.cs
+        #if REPEAT // built in WsPmtGateWayRequest_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsPmtGateWayApiFK_1 { get; set; }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
 
         private string _SysDataSP = "ErpWebDataSP";
-        #if REPEAT // built in WsPmtGateWayRequest_Search.2.cs
+        #if REPEAT // built in WsPmtGateWayRequest_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsPmtGateWayRequest_Search.2.cs
+        #if REPEAT // built in WsPmtGateWayRequest_Search.Criteria.cs
         public string Search()
         {
             return

@@ -12,14 +12,14 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in WsRechargeRequest.2.cs
+	#if REPEAT // built in WsRechargeRequest.Mapped.cs
 	[Table("tbWsRechargeRequest",Schema ="dbo")]
 	#endif
 	public partial class WsRechargeRequest
 	{
 		#region properties
 		
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public int EntryID  { get; set; }
 		#endif
 
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			}
 			
 		}
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public string _TableName
 		{
 			get
@@ -52,11 +52,11 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 		
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public int WsRechargeAPIFK  { get; set; }
 		#endif
 		
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public string LoginUser  { get; set; }
 		public string EncryptedPassword  { get; set; }
 		public string ResponseCode  { get; set; }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region ToString
 		
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("\"","'").Replace("'{","{").Replace("}'","}");
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		
 		#region parents
 		
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		[InverseProperty("WsRechargeRequestWsRechargeAPIFKs")]
 		[ForeignKey("WsRechargeAPIFK")]
 		public virtual WsRechargeAPI WsRechargeAPIWsRechargeAPIFK
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 	
 		#endregion
 		#region children
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public async virtual Task<ICollection<WsRechargeTrans>> WsRechargeTransWsRechargeRequestFKs(string sqlFilter="")
 		{
 		
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		#endregion
 			//========================== Static User Functions
-		#if REPEAT // built in WsRechargeRequest.2.cs
+		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public static string SysDataSP { private get; set; } = "xsp_SysData";
 		public static string ALL(string search="", int pageNo = 1,int pageSize = 25) {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeRequest_ALL',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""

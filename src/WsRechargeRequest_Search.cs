@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
   public partial class WsRechargeRequest_Search
   {
-    #if REPEAT // built in WsRechargeRequest_Search.2.cs
+    #if REPEAT // built in WsRechargeRequest_Search.Criteria.cs
     string _SysDataSP = "spData_WsRechargeRequests";
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
     #endif

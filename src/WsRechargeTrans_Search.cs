@@ -9,13 +9,13 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsRechargeTrans_Search
 	{
-    #if REPEAT // built in WsRechargeTrans_Search.2.cs
+    #if REPEAT // built in WsRechargeTrans_Search.Criteria.cs
     private string _SysDataSP = "Ws_RechargeTrans_Search";
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
     #endif
 
 
-		#if REPEAT // built in WsRechargeTrans_Search.2.cs
+		#if REPEAT // built in WsRechargeTrans_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsRechargeRequestFK_1 { get; set; }

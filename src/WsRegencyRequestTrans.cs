@@ -7,7 +7,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
 	// WsRegencyRequestTrans
-	#if REPEAT // built in WsRegencyRequestTrans.2.cs
+	#if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbWsRegencyRequestTrans", Schema = "dbo")]
 	#endif
 	public partial class WsRegencyRequestTrans  
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// These names let shared code find the table and its single-row stored procedure without
         /// hard-coding them per model.
         /// </summary>
-        #if REPEAT // built in WsRegencyRequestTrans.2.cs
+        #if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
         public string _ModelName { get { return "WsRegencyRequestTrans";  } }
         public string _TableName { get { return "tbWsRegencyRequestTrans"; } }
         public string _SelectSQL { get { return "SP_tbWsRegencyRequestTrans_S1"; } }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         /// Removes every brace and comma, including any inside values. Parents are never expanded
         /// here because the default flag is false.
         /// </summary>
-        #if REPEAT // built in WsRegencyRequestTrans.2.cs
+        #if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(",", "");
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gives the same text as ToString(); the false flag is only stated explicitly.
         /// </summary>
-        #if REPEAT // built in WsRegencyRequestTrans.2.cs
+        #if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace(",", "");
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         /// The procedure name is static, so setting it changes the query for every instance and
         /// every request in the process. The getter is private, so only this class reads it.
         /// </summary>
-        #if REPEAT // built in WsRegencyRequestTrans.2.cs
+        #if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
         public static string SysDataSP { private get { return WsRegencyRequestTrans._spSysData; } set { WsRegencyRequestTrans._spSysData = value; } }
         #endif
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 		/// from the session. Page numbers use the invariant culture so no locale digit grouping
 		/// ends up in the SQL text.
 		/// </summary>
-		#if REPEAT // built in WsRegencyRequestTrans.2.cs
+		#if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 		/// id is the row to move from. All four must keep the same argument order as ALL, because
 		/// they share one procedure.
 		/// </summary>
-		#if REPEAT // built in WsRegencyRequestTrans.2.cs
+		#if REPEAT // built in WsRegencyRequestTrans.Mapped.cs
 		public static string RowFirst(int id, string search="")
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))

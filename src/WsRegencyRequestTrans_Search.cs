@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsRegencyRequestTrans_Search
 	{
-		#if REPEAT // built in WsRegencyRequestTrans_Search.2.cs
+		#if REPEAT // built in WsRegencyRequestTrans_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? WsRegencyRequestFK_1 { get; set; }
 		public int? CustomerFK_1 { get; set; }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		public string PolicyCover_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsRegencyRequestTrans_Search.2.cs
+		#if REPEAT // built in WsRegencyRequestTrans_Search.Criteria.cs
 		public int? EntryID_2 { get; set; }
 		public int? WsRegencyRequestFK_2 { get; set; }
 		public int? CustomerFK_2 { get; set; }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		private string _SysDataSP = "P_WsRegencyRequestTrans_Search";
-		#if REPEAT // built in WsRegencyRequestTrans_Search.2.cs
+		#if REPEAT // built in WsRegencyRequestTrans_Search.Criteria.cs
 		public string SysDataSP 
 		{
 			private get { return this._SysDataSP; }

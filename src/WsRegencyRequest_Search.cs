@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
   public partial class WsRegencyRequest_Search
   {
-    #if REPEAT // built in WsRegencyRequest_Search.2.cs
+    #if REPEAT // built in WsRegencyRequest_Search.Criteria.cs
     private string sysDataSP = "Select";
     #endif
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// <para>WsRmtAccountEnquiryIn table/view class is used for data transaction.</para>
     /// </summary>
-    #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+    #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
     [Table("tbWsRmtAccountEnquiryIn", Schema="dbo")]
     #endif
     public partial class WsRmtAccountEnquiryIn {
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _TransactionId;
         
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public WsRmtAccountEnquiryIn() {
         }
         #endif
@@ -65,13 +65,13 @@ namespace ErpWeb.Services.Models {
             }
         }
         
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public override string ToString() {
             return this.ToStringUrlParameters().Replace("https://", "https://").Replace("http://", "http://").Replace("\\", "");
         }
         #endif
         
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public string ToStringJson(bool withParents=true) {
             return this.ToStringUrlParameters(withParents).Replace("https://", "https://").Replace("http://", "http://").Replace("\"", "\\\"").Replace("\n", @"\n").Replace("\r", @"\r");
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
                         + "-";
         }
         
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters(false).Replace("/", "").Replace("-", "").Replace("&", "");
         }
@@ -139,31 +139,31 @@ namespace ErpWeb.Services.Models {
         }
         private static string SysDataSP_ = " ";
         
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
             return "Exec " + SysDataSP + "'Model.WsRmtAccountEnquiryIn/Move/-1/-1/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "/" + ErpWeb.Services.MyCode.Utils.valNull(search) + "/" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "/" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public static string RowFirst(int id, string search="") {
             return "Exec " + SysDataSP + "'Model.WsRmtAccountEnquiryIn/Move/-1/-1/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "/" + ErpWeb.Services.MyCode.Utils.valNull(search) + "/First? null:0/" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public static string RowLast(int id, string search="") {
             return "Exec " + SysDataSP + "'Model.WsRmtAccountEnquiryIn/Move/-1/-1/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "/" + ErpWeb.Services.MyCode.Utils.valNull(search) + "/Last? null:0/" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public static string RowPrevious(int id, string search="") {
             return "Exec " + SysDataSP + "'Model.WsRmtAccountEnquiryIn/Move/-1/-1/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "/" + ErpWeb.Services.MyCode.Utils.valNull(search) + "/Previous?0:0/" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in WsRmtAccountEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtAccountEnquiryIn.Mapped.cs
         public static string RowNext(int id, string search="") {
             return "Exec " + SysDataSP + "'Model.WsRmtAccountEnquiryIn/Move/-1/-1/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "/" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "/" + ErpWeb.Services.MyCode.Utils.valNull(search) + "/Next?0:0/" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

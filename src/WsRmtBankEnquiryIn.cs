@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
+    #if REPEAT // built in WsRmtBankEnquiryIn.Mapped.cs
     [Table("tbWsRmtBankEnquiryIn", Schema = "dbo")]
     #endif
     public partial class WsRmtBankEnquiryIn
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtBankEnquiryIn.Mapped.cs
         WsRmtBankEnquiryHdr _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
         #endif
 
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtBankEnquiryIn.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return @"{"
                  + (EntryID < 1 ? "" : $@"'EntryID':" + EntryID + @",")
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtBankEnquiryIn.Mapped.cs
         public string ToStringUrl() {
             return ToStringUrlParameters().Replace("'", "").Replace(",}", "").Replace("{", "");
         }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtBankEnquiryIn.Mapped.cs
         static string _SysDataSP = "<SysDataSP:WsRmtBankEnquiryIn>";
         #endif
         public static string SysDataSP {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>ALL: range with no id
         /// </summary>
-        #if REPEAT // built in WsRmtBankEnquiryIn.2.cs
+        #if REPEAT // built in WsRmtBankEnquiryIn.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"exec " + WsRmtBankEnquiryIn.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         public string responseDescription_2 { get; set; }
 
         private string _sysDataSP = "ws_rmt_bank_enquiry_out_s ";
-        #if REPEAT // built in Models.4.cs
+        #if REPEAT // built in WsRmtBankEnquiryOut_Search-WsRmtBulkSendPaymentReqHdr.cs
         public string SysDataSP
         {
             private get { return _sysDataSP; }

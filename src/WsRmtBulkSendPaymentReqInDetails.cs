@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsRmtBulkSendPaymentReqIn Model for table tbWsRmtBulkSendPaymentReqInDetails
     /// </summary>
-    #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+    #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
     [Table("tbWsRmtBulkSendPaymentReqInDetails", Schema = "dbo")]
     #endif
     public partial class WsRmtBulkSendPaymentReqInDetails
@@ -21,18 +21,18 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Default Constructor
         /// </summary>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         public WsRmtBulkSendPaymentReqInDetails() { }
         #endif
 
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         private static string _SysDataSP = @"sp_Data";
         #endif
 
         /// <summary>
         /// Base SP to use for All, Rowfirst, Rowlast, RowNext, RowPrevious.
         /// </summary>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// One line Express serialization /Deserialization of this object
         /// </summary>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("=\"null\"", "=\"\"").Replace(@"E""", @"E\""").Replace(@"&", "");
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         /// One line Express JSON serialization /Deserialization of this object
         /// </summary>
         /// <param name="withParents">Serialize with parent object?</param>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("=\"null\"", "=\"\"").Replace(@"E""", @"E\""").Replace("=", " : ").Replace("E\u005c\u0022,", "E\u005c\u0022")
@@ -160,21 +160,21 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// One line Express URL Parameters serialization of this object without parent objects
         /// </summary>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace(@"E\""", "").Replace(@"&&", "").Replace(@"&", "");
         }
         #endif
 
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         private WsRmtBulkSendPaymentReqIn _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK;
         #endif
 
         /// <summary>
         /// Deferred Parent WsRmtBulkSendPaymentReqIn 
         /// </summary>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         [ForeignKey("WsRmtBulkSendPaymentReqInFK")]
         [InverseProperty("WsRmtBulkSendPaymentReqInDetailsWsRmtBulkSendPaymentReqInFKs")]
         public virtual WsRmtBulkSendPaymentReqIn WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Deferred Parent CustomerBankAccount 
         /// </summary>
-        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqInDetails.Mapped.cs
         [ForeignKey("BeneficiaryFK")]
         [InverseProperty("WsRmtBulkSendPaymentReqInDetailsBeneficiaryFKs")]
         public virtual CustomerBankAccount CustomerBankAccountBeneficiaryFK

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class WsRmtBulkSendPaymentReqIn_Search
     {
-        #if REPEAT // built in WsRmtBulkSendPaymentReqIn_Search.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqIn_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "";
         #endif
 

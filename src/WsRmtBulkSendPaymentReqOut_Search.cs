@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 		public WsRmtBulkSendPaymentReqOut_Search()
 		{
 		}
-		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.2.cs
+		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.Criteria.cs
 		private string _SysDataSP = "sp_autocomplete_json";
 		#endif
 		public string SysDataSP
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _responseDescription_1 = null;
 
-		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.2.cs
+		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.Criteria.cs
 		public string Search()
 		{
 			string _ret = "exec " + SysDataSP + " @SysData='[{\"_SchemaName\":\"dbo\",\"_TableName\":\"vwWsRmtBulkSendPaymentReqOut_Search\",\"Columns\":\"[_rowID],[_rowTotal],[EntryID],[WsRmtBulkSendPaymentReqHdrFK],[authorizationId],[transRef],[transDate],[paymentDate],[responseId],[responseCode],[status],[responseDescription],[PmtsinfRef],[Amount],[Threatlevel]\"}]',@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +

@@ -10,11 +10,11 @@ namespace ErpWeb.Services.Models
 	public WsRmtBulkSendPaymentReqStatusHdr_Search()
 	{
 	}
-	#if REPEAT // built in WsRmtBulkSendPaymentReqStatusHdr_Search.2.cs
+	#if REPEAT // built in WsRmtBulkSendPaymentReqStatusHdr_Search.Criteria.cs
 	public string SysDataSP { set; private get; } = A.OTWB.B(989520);
 	#endif
 	
-	#if REPEAT // built in WsRmtBulkSendPaymentReqStatusHdr_Search.2.cs
+	#if REPEAT // built in WsRmtBulkSendPaymentReqStatusHdr_Search.Criteria.cs
 	public string Search()
 	{
 	    return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+

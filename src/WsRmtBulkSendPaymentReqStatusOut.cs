@@ -7,7 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+    #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
     [Table(name: "tbWsRmtBulkSendPaymentReqStatusOut", Schema = "dbo")]
     #endif
     public partial class WsRmtBulkSendPaymentReqStatusOut
@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
 
         private WsRmtBulkSendPaymentReqStatusHdr _wsRmtBulkSendPaymentReqStatusHdr;
 
-       #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+       #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
        public WsRmtBulkSendPaymentReqStatusOut() {
         }
        #endif
 
         private static string _SysDataSP = "ErpSys.Data.WsRmtBulkSendPaymentReqStatusOut.exe";
-        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
         public string _ModelName { get { return "WsRmtBulkSendPaymentReqStatusOut"; } }
         public string _TableName { get { return "tbWsRmtBulkSendPaymentReqStatusOut"; } }
         public string _SelectSQL { get { return @"SELECT  [EntryID],[WsRmtBulkSendPaymentReqStatusHdrFK],[BulkRef],[DebitAccountToken],[TotalAmount],[StatusCode],[StatusMessage],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysUser],[SysRef],[ObsoleteRef] FROM ["+ _TableName + "] (nolock)  "; } }
@@ -33,14 +33,14 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return (ToStringUrlParameters(withParents).TrimEnd('&') + "\"}").Replace("&}", "}").Replace("??", "?").Replace("&", "\", \"").Replace("=", "\": \"").Replace("?", "{ \"");
         }
         #endif
 
-        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         #region Parent
 
-        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
         [ForeignKey("WsRmtBulkSendPaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtBulkSendPaymentReqStatusOutWsRmtBulkSendPaymentReqStatusHdrFKs")]
         public virtual WsRmtBulkSendPaymentReqStatusHdr WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
         #region parent data
 
-        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
+        #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.Mapped.cs
         public static string SysDataSP { set { _SysDataSP = value; }  private get { return _SysDataSP; } } 
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

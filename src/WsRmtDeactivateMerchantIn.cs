@@ -6,12 +6,12 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+    #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
     [Table("tbWsRmtDeactivateMerchantIn", Schema = "dbo")]
     #endif
     public partial class WsRmtDeactivateMerchantIn
     {
-        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
         private WsRmtDeactivateMerchantHdr _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
         private CustomerBankAccount _CustomerBankAccountMerchantFK;
         #endif
@@ -21,13 +21,13 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
         public string _ModelName => "WsRmtDeactivateMerchantIn";
         public string _TableName => "ErpView.WsRmtDeactivateMerchantIn";
         public string _SelectSQL => "SELECT * FROM [ErpView].[WsRmtDeactivateMerchantIn]";
         #endif
 
-        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&null", "&zz=yx").Replace("?null", "?").Replace("null", "");
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
             $"";
         }
-        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&null", "").Replace("null", "");
@@ -102,11 +102,11 @@ namespace ErpWeb.Services.Models
         }
 
         static string sysDataSP = "web_System_Data";
-        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantIn.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

@@ -6,12 +6,12 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
 
-    #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
+    #if REPEAT // built in WsRmtDeactivateMerchantOut.Mapped.cs
     [Table("tbWsRmtDeactivateMerchantOut", Schema = "dbo")]
     #endif
     public partial class WsRmtDeactivateMerchantOut
     {
-        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.Mapped.cs
         private WsRmtDeactivateMerchantHdr _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
         #endif
 
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.Mapped.cs
         public string _ModelName => "WsRmtDeactivateMerchantOut";
         public string _TableName => "ErpView.WsRmtDeactivateMerchantOut";
         public string _SelectSQL => "SELECT * FROM [ErpView].[WsRmtDeactivateMerchantOut]";
@@ -78,11 +78,11 @@ namespace ErpWeb.Services.Models
         }
 
         static string sysDataSP = "web_System_Data";
-        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.Mapped.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsRmtDeactivateMerchantOut.2.cs
+        #if REPEAT // built in WsRmtDeactivateMerchantOut.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantOut.ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

@@ -11,11 +11,11 @@ namespace ErpWeb.Services.Models
 		/// The getter is private, so callers can point one instance at another procedure but cannot
 		/// read the name back.
 		/// </summary>
-		#if REPEAT // built in WsRmtDeactivateMerchantOut_Search.2.cs
+		#if REPEAT // built in WsRmtDeactivateMerchantOut_Search.Criteria.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 
-		#if REPEAT // built in WsRmtDeactivateMerchantOut_Search.2.cs
+		#if REPEAT // built in WsRmtDeactivateMerchantOut_Search.Criteria.cs
 		public string Search()
 		{
 			// A filter is added only when its property is not null, so unset properties send

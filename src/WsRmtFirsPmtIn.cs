@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+	#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 	[Table("tbWsRmtFirsPmtIn" , Schema="dbo")]
 	#endif
 	public partial class WsRmtFirsPmtIn
@@ -20,21 +20,21 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// ModelName.
 		/// </summary>		
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		public string _ModelName { get { return "WS_RMTFIRSPMTIN"; } }
 		#endif
 
 		/// <summary>
 		/// TableName.
 		/// </summary>		
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		public string _TableName { get { return "tbWsRmtFirsPmtIn"; } }
 		#endif
 
 		/// <summary>
 		/// SelectSQL.
 		/// </summary>
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		public string _SelectSQL { get { return "select * from View_WsRmtFirsPmtIn"; } }
 		#endif
 		// --------------------------------------------------------
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		/// This to string.
 		/// </summary>
 		/// <returns></returns>
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters().Replace("&" , "&amp;").Replace("=" , "=&quot;").Replace("?" , "");
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <param name="withParents"></param>
 		/// <returns></returns>
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
@@ -117,15 +117,15 @@ namespace ErpWeb.Services.Models
 		}
 		// --------------------------------------------------------
 
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		private WsRmtFirsPmtHdr _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK;
 		#endif
 
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
 		#endif
 
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		[ForeignKey("WsRmtFirsPmtHdrFK")]
 		[InverseProperty("WsRmtFirsPmtInWsRmtFirsPmtHdrFKs")]
 		public virtual WsRmtFirsPmtHdr WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		[ForeignKey("CustomerBankAccountFK")]
 		[InverseProperty("WsRmtFirsPmtInCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
 		private static string _SysDataSP = "WS_RMTFIRSPMTINS";
 
-		#if REPEAT // built in WsRmtFirsPmtIn.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn.Mapped.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 

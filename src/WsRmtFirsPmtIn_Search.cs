@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
 		private string _SysDataSP = "WS_RMTFIRSPMTINS";
 
-		#if REPEAT // built in WsRmtFirsPmtIn_Search.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn_Search.Criteria.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		}
 		// --------------------------------------------------
 		
-		#if REPEAT // built in WsRmtFirsPmtIn_Search.2.cs
+		#if REPEAT // built in WsRmtFirsPmtIn_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsRmtFirsPmtHdrFK_1 { get; set; }

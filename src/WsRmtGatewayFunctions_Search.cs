@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
     public partial class WsRmtGatewayFunctions_Search
     {
 
-        #if REPEAT // built in WsRmtGatewayFunctions_Search.2.cs
+        #if REPEAT // built in WsRmtGatewayFunctions_Search.Criteria.cs
         public string SysDataSP { private get; set; } = ErpWeb.Services.Models.WsRmtGatewayFunctions.SysDataSP;
         #endif
 
-        #if REPEAT // built in WsRmtGatewayFunctions_Search.2.cs
+        #if REPEAT // built in WsRmtGatewayFunctions_Search.Criteria.cs
         public string Search()
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +

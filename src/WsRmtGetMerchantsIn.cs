@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private bool _IsDeleted;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
-    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
+    #if REPEAT // built in WsRmtGetMerchantsIn.Mapped.cs
     private WsRmtGetMerchantsHdr _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK;
     private CustomerBankAccount _CustomerBankAccountMerchantFK;
     #endif
@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// _ModelName: WsRmtGetMerchantsIn
     /// </summary>
-    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
+    #if REPEAT // built in WsRmtGetMerchantsIn.Mapped.cs
     public string _ModelName { get { return "WsRmtGetMerchantsIn"; } }
     #endif
     /// <summary>
     /// _TableName: tbWsRmtGetMerchantsIn
     /// </summary>
-    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
+    #if REPEAT // built in WsRmtGetMerchantsIn.Mapped.cs
     public string _TableName { get { return "tbWsRmtGetMerchantsIn"; } }
     #endif
     /// <summary>
     /// _SelectSQL:
     /// </summary>
-    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
+    #if REPEAT // built in WsRmtGetMerchantsIn.Mapped.cs
     public string _SelectSQL { get { return @""; } }
     #endif
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
            + "";
     }
 
-    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
+    #if REPEAT // built in WsRmtGetMerchantsIn.Mapped.cs
     public string ToStringUrl()
     {
       return ToStringUrlParameters().Replace("&", "").Replace("~", "").Replace("null", "");
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
     //extra: Queries for sys.sp_WsRmtGetMerchantsIn_ALL
     private static string _SysDataSP = "sys.sp_WsRmtGetMerchantsIn_ALL";
-    #if REPEAT // built in WsRmtGetMerchantsIn.2.cs
+    #if REPEAT // built in WsRmtGetMerchantsIn.Mapped.cs
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
     #endif
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public WsRmtGetMerchantsOut_Search() { }
 
         #region Fields
-        #if REPEAT // built in WsRmtGetMerchantsOut_Search.2.cs
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         #endif
@@ -17,14 +17,14 @@ namespace ErpWeb.Services.Models
         public string MERCHANT_STATUS_1 { get; set; }
         public string MERCHANT_NAME_1 { get; set; }
         public string MERCHANT_CAT_1 { get; set; }
-        #if REPEAT // built in WsRmtGetMerchantsOut_Search.2.cs
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.Criteria.cs
         public DateTime? dateAdded_1 { get; set; }
         #endif
         public string RESPONSE_ID_1 { get; set; }
         public string RESPONSE_CODE_1 { get; set; }
         public string STATUS_1 { get; set; }
         public string RESPONSE_DESCRIPTION_1 { get; set; }
-        #if REPEAT // built in WsRmtGetMerchantsOut_Search.2.cs
+        #if REPEAT // built in WsRmtGetMerchantsOut_Search.Criteria.cs
         public int? WsRmtGetMerchantsHdrFK_1 { get; set; }
         public int? WsRmtGetMerchantsHdrFK_2 { get; set; }
         public string merchantId_1 { get; set; }

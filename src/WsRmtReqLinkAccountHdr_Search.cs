@@ -5,12 +5,12 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtReqLinkAccountHdr_Search
     {
-        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.Criteria.cs
         public WsRmtReqLinkAccountHdr_Search() { }
         #endif
 
         #region Fields
-        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? WsRmtGatewayFunctionsFK_1 { get; set; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Properties
-        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.Criteria.cs
         private string _SysDataSP = "spWsRmtReqLinkAccountHdr_X"; //Stored procedure to execute
         #endif
         public string SysDataSP
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Methods
-        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountHdr_Search.Criteria.cs
         public string Search()
         {
             return ""

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
+    #if REPEAT // built in WsRmtReqLinkAccountIn.Mapped.cs
     [Table("tbWsRmtReqLinkAccountIn", Schema = "dbo")]
     #endif
     public partial class WsRmtReqLinkAccountIn
@@ -16,12 +16,12 @@ namespace ErpWeb.Services.Models
         public WsRmtReqLinkAccountIn() { }
 
         // ------------------------------------------------------------------------------------------------------------
-        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountIn.Mapped.cs
         public static string SysDataSP { private get; set; } = "sp_WsRmtReqLinkAccountIn";
         #endif
 
         // ------------------------------------------------------------------------------------------------------------
-        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountIn.Mapped.cs
         public string _ModelName { get { return "WsRmtReqLinkAccountIn"; } }
         public string _TableName { get { return "tbWsRmtReqLinkAccountIn"; } }
         public string _SelectSQL { get { return "dbo.vwWsRmtReqLinkAccountIn"; } }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 .Replace("[", "{").Replace("]", "}");
         }
 
-        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountIn.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" 
@@ -66,11 +66,11 @@ namespace ErpWeb.Services.Models
         }
 
         // ------------------------------------------------------------------------------------------------------------
-        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountIn.Mapped.cs
         private WsRmtReqLinkAccountHdr _wsRmtReqLinkAccountHdr;
         #endif
 
-        #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountIn.Mapped.cs
         [ForeignKey("WsRmtReqLinkAccountHdrFK"), InverseProperty("WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs")]
         public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = {WsRmtReqLinkAccountHdrFK.ToString()}").FirstOrDefault())); } else { return (null); } } }
         #endif

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // Model Properties
         //
 
-        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsRmtReqLinkAccountHdrFK_1 { get; set; }
         public string RmtTransRef_1 { get; set; }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public string responseDescription_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? WsRmtReqLinkAccountHdrFK_2 { get; set; }
         public string RmtTransRef_2 { get; set; }
@@ -43,11 +43,11 @@ namespace ErpWeb.Services.Models
         #endif
 
         private string _SysDataSP = Conf.SearchDataSp;
-        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.Criteria.cs
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif
 
-        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
+        #if REPEAT // built in WsRmtReqLinkAccountOut_Search.Criteria.cs
         public string Search()
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtReqLinkAccountOut', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtSinglePaymentReqIn_Search
     {
-        #if REPEAT // built in WsRmtSinglePaymentReqIn_Search.2.cs
+        #if REPEAT // built in WsRmtSinglePaymentReqIn_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsRmtSinglePaymentReqHdrFK_1 { get; set; }
         public string debitAccountToken_1 { get; set; }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         string _SysDataSP = "qWsRmtSinglePaymentReqIn";
         #endif
         public WsRmtSinglePaymentReqIn_Search() { }
-        #if REPEAT // built in WsRmtSinglePaymentReqIn_Search.2.cs
+        #if REPEAT // built in WsRmtSinglePaymentReqIn_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtSinglePaymentReqOut_Search
     {
-        #if REPEAT // built in WsRmtSinglePaymentReqOut_Search.2.cs
+        #if REPEAT // built in WsRmtSinglePaymentReqOut_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsRmtSinglePaymentReqHdrFK_1 { get; set; }
         public string authorizationId_1 { get; set; }

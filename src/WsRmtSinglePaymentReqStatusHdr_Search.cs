@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		private int? _SenderFK_2;
 
 
-        #if REPEAT // built in WsRmtSinglePaymentReqStatusHdr_Search.2.cs
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusHdr_Search.Criteria.cs
         private string _SysDataSP = "dbo.spWsRmtSinglePaymentReqStatusHdr_Select";
 		public string SysDataSP
 		{

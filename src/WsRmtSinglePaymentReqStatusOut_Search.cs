@@ -8,11 +8,11 @@ namespace ErpWeb.Services.Models
 {	
 	public partial class WsRmtSinglePaymentReqStatusOut_Search 
     {
-		#if REPEAT // built in WsRmtSinglePaymentReqStatusOut_Search.2.cs
+		#if REPEAT // built in WsRmtSinglePaymentReqStatusOut_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "WsRmtSinglePaymentReqStatusOut";
 		#endif
 		public WsRmtSinglePaymentReqStatusOut_Search(){}
-        #if REPEAT // built in WsRmtSinglePaymentReqStatusOut_Search.2.cs
+        #if REPEAT // built in WsRmtSinglePaymentReqStatusOut_Search.Criteria.cs
         public string Search() 
         {
 			return "EXEC " + SysDataSP + " " +

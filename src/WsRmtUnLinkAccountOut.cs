@@ -66,21 +66,21 @@ namespace ErpWeb.Services.Models
 	    #endregion
 	
 	    #region Generated Properties
-	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.Mapped.cs
 	    public string _ModelName
 	    {
 	        get { return "WsRmtUnLinkAccountOut"; }
 	    }
 	    #endif
 	
-	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.Mapped.cs
 	    public string _TableName
 	    {
 	        get { return "tbWsRmtUnLinkAccountOut"; }
 	    }
 	    #endif
 	
-	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.Mapped.cs
 	    public string _SelectSQL
 	    {
 	        get { return "SELECT [EntryID], [WsRmtUnLinkAccountHdrFK], [responseId], [responseCode], [status], [responseDescription], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [dbo].[tbWsRmtUnLinkAccountOut]"; }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 	
 		#region Generated DTO          
 		private static string _SysDataSP = "usp_SelectSys_Data_Table_1";
-	    #if REPEAT // built in WsRmtUnLinkAccountOut.2.cs
+	    #if REPEAT // built in WsRmtUnLinkAccountOut.Mapped.cs
 	    public static String SysDataSP
 	    {
 	        private get { return _SysDataSP; }

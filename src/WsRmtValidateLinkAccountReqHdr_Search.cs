@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsRmtValidateLinkAccountReqHdr_Search
     {
-        #if REPEAT // built in WsRmtValidateLinkAccountReqHdr_Search.2.cs
+        #if REPEAT // built in WsRmtValidateLinkAccountReqHdr_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "SysWsRmtValidateLinkAccountReqHdrSearch";
         #endif
 

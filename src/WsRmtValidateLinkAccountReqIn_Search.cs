@@ -4,11 +4,11 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsRmtValidateLinkAccountReqIn_Search
 	{
-		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.2.cs
+		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "SysWsRmtValidateLinkAccountReqInSearch";
 		#endif
 
-		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.2.cs
+		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.Criteria.cs
 		public string Search()
 		{
 			return $"EXEC {SysDataSP} @SessionUserFk = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +

@@ -21,13 +21,13 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Stanbic Bank Account Statement Entry
     /// </summary>
-    #if REPEAT // built in WsStanbicAccountStmt.2.cs
+    #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
     [Table("tbWsStanbicAccountStmt", Schema = "dbo")]
     #endif
 	public partial class WsStanbicAccountStmt
 	{
 	
-		#if REPEAT // built in WsStanbicAccountStmt.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
 		public WsStanbicAccountStmt ()
 		{
 		}
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
 		#region Model
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         [Required, Key]
         public int EntryID { get; set; }																		//$: AutoGen. Primary key for the model definition.
         [Required][DefaultValue(0)]
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public int WsStanbicApiFK { get; set; }                            //$: FK - Foreign Key. Non nullable foreign key, pls use plural name WsStanbicApis at class end
         #endif
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         [MaxLength(255)]
         [DefaultValue("")]
         public string ModuleTranReferenceId { get; set; }
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public int CustomerBankAccountFK { get; set; }                 //$: FK - Foreign Key. Non nullable foreign key, pls use plural name CustomerBankAccounts at class end
         #endif
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         [MaxLength(255)]
         [DefaultValue("")]
         public string AccountNumber { get; set; }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         private CustomerBankAccount MB;
 
         #region Table relationship
-            #if REPEAT // built in WsStanbicAccountStmt.2.cs
+            #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
             public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailWsStanbicAccountStmtFKs(string sqlFilter = "") { var b = DTO.WsStanbicAccountStmtDetail_X("SELECT * FROM tbWsStanbicAccountStmtDetail WHERE WsStanbicAccountStmtFK = " + this.EntryID); foreach (var m in b) m.WsStanbicAccountStmtWsStanbicAccountStmtFK = this; return b; }
             [InverseProperty("WsStanbicAccountStmtWsStanbicApiFKs")][ForeignKey("WsStanbicApiFK")] public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { if (this.WsStanbicApiFK >= 1) { var m = LB; if (m == null) { m = LB = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE EntryID = " + this.WsStanbicApiFK).FirstOrDefault(); } return m; } else return null; } }
             [InverseProperty("WsStanbicAccountStmtCustomerBankAccountFKs")][ForeignKey("CustomerBankAccountFK")] public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { if (this.CustomerBankAccountFK >= 1) { var m = MB; if (m == null) { m = MB = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK).FirstOrDefault(); } return m; } else return null; } }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         static string __SysDataSP = "[erp].[WsStanbicAccountStmt]";
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public string _ModelName { get { return "WsStanbicAccountStmt"; } }
 		public string _TableName { get { return "tbWsStanbicAccountStmt"; } }
 		public string _SelectSQL { get { return "select * from tbWsStanbicAccountStmt t"; } }
@@ -185,13 +185,13 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public string ToStringUrl() { return this.ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace(";", ""); }
         #endif
 
 
         #region "Model special accessory"
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public static string SysDataSP
         {
             private get { return __SysDataSP; }
@@ -206,27 +206,27 @@ namespace ErpWeb.Services.Models
             return value == null ? null : value.Replace("'", "''");
         }
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return " exec " + SysDataSP + " 'all', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public static string RowFirst(int id , string search = "") {
         return " exec " + SysDataSP + " 'first', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public static string RowLast(int id , string search = "") {
         return " exec " + SysDataSP + " 'last', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public static string RowPrevious(int id , string search = "") {
         return " exec " + SysDataSP + " 'prev', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
-        #if REPEAT // built in WsStanbicAccountStmt.2.cs
+        #if REPEAT // built in WsStanbicAccountStmt.Mapped.cs
         public static string RowNext(int id , string search = "") {
         return " exec " + SysDataSP + " 'next', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif

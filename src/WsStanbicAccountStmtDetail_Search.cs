@@ -6,12 +6,12 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsStanbicAccountStmtDetail_Search
     {
-        #if REPEAT // built in WsStanbicAccountStmtDetail_Search.2.cs
+        #if REPEAT // built in WsStanbicAccountStmtDetail_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "TelcoReconGetStanbicAcctStmtDetail";
         #endif
         
         #region  CodeGen - SelbeVelSchemaHelper.getSpCode()...
-        #if REPEAT // built in WsStanbicAccountStmtDetail_Search.2.cs
+        #if REPEAT // built in WsStanbicAccountStmtDetail_Search.Criteria.cs
         public string Search() { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (!this.EntryID_1.HasValue ? "" : ", @EntryID =" + "" + Utils.valNull(this.EntryID_1.ToString(), true))
       + (!this.EntryID_2.HasValue ? "" : ", @EntryID2 =" + "" + Utils.valNull(this.EntryID_2.ToString(), true))
       + (!this.WsStanbicAccountStmtFK_1.HasValue ? "" : ", @WsStanbicAccountStmtFK =" + "" + Utils.valNull(this.WsStanbicAccountStmtFK_1.ToString(), true))

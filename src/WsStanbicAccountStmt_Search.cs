@@ -113,367 +113,367 @@ namespace ErpWeb.Services.Models
         ;
 		    }			
 		
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "sp_app_WsSearch";
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int? _EntryID_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int? _EntryID_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int? _WsStanbicApiFK_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public int? WsStanbicApiFK_1 { get { return _WsStanbicApiFK_1; } set { _WsStanbicApiFK_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int? _WsStanbicApiFK_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public int? WsStanbicApiFK_2 { get { return _WsStanbicApiFK_2; } set { _WsStanbicApiFK_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int? _CustomerBankAccountFK_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public int? CustomerBankAccountFK_1 { get { return _CustomerBankAccountFK_1; } set { _CustomerBankAccountFK_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		int? _CustomerBankAccountFK_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public int? CustomerBankAccountFK_2 { get { return _CustomerBankAccountFK_2; } set { _CustomerBankAccountFK_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ModuleTranReferenceId_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ModuleTranReferenceId_1 { get { return _ModuleTranReferenceId_1; } set { _ModuleTranReferenceId_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ModuleTranReferenceId_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ModuleTranReferenceId_2 { get { return _ModuleTranReferenceId_2; } set { _ModuleTranReferenceId_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountNumber_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountNumber_1 { get { return _AccountNumber_1; } set { _AccountNumber_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountNumber_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountNumber_2 { get { return _AccountNumber_2; } set { _AccountNumber_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _StatementStartDate_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? StatementStartDate_1 { get { return _StatementStartDate_1; } set { _StatementStartDate_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _StatementStartDate_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? StatementStartDate_2 { get { return _StatementStartDate_2; } set { _StatementStartDate_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _StatementEndDate_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? StatementEndDate_1 { get { return _StatementEndDate_1; } set { _StatementEndDate_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _StatementEndDate_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? StatementEndDate_2 { get { return _StatementEndDate_2; } set { _StatementEndDate_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool? _IsTransactionListAscending_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public bool? IsTransactionListAscending_1 { get { return _IsTransactionListAscending_1; } set { _IsTransactionListAscending_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		bool? _IsTransactionListAscending_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public bool? IsTransactionListAscending_2 { get { return _IsTransactionListAscending_2; } set { _IsTransactionListAscending_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _RequestDate_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? RequestDate_1 { get { return _RequestDate_1; } set { _RequestDate_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _RequestDate_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? RequestDate_2 { get { return _RequestDate_2; } set { _RequestDate_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ResponseCode_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ResponseCode_1 { get { return _ResponseCode_1; } set { _ResponseCode_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ResponseCode_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ResponseCode_2 { get { return _ResponseCode_2; } set { _ResponseCode_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ResponseStatus_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ResponseStatus_1 { get { return _ResponseStatus_1; } set { _ResponseStatus_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ResponseStatus_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ResponseStatus_2 { get { return _ResponseStatus_2; } set { _ResponseStatus_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ResponseDescription_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ResponseDescription_1 { get { return _ResponseDescription_1; } set { _ResponseDescription_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _ResponseDescription_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string ResponseDescription_2 { get { return _ResponseDescription_2; } set { _ResponseDescription_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _SinkTransactionRef_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string SinkTransactionRef_1 { get { return _SinkTransactionRef_1; } set { _SinkTransactionRef_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _SinkTransactionRef_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string SinkTransactionRef_2 { get { return _SinkTransactionRef_2; } set { _SinkTransactionRef_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountName_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountName_1 { get { return _AccountName_1; } set { _AccountName_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountName_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountName_2 { get { return _AccountName_2; } set { _AccountName_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountCurrency_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountCurrency_1 { get { return _AccountCurrency_1; } set { _AccountCurrency_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountCurrency_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountCurrency_2 { get { return _AccountCurrency_2; } set { _AccountCurrency_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _BranchID_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string BranchID_1 { get { return _BranchID_1; } set { _BranchID_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _BranchID_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string BranchID_2 { get { return _BranchID_2; } set { _BranchID_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _BranchName_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string BranchName_1 { get { return _BranchName_1; } set { _BranchName_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _BranchName_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string BranchName_2 { get { return _BranchName_2; } set { _BranchName_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _StatementDatime_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? StatementDatime_1 { get { return _StatementDatime_1; } set { _StatementDatime_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		DateTime? _StatementDatime_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public DateTime? StatementDatime_2 { get { return _StatementDatime_2; } set { _StatementDatime_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _DrOpeningBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? DrOpeningBalance_1 { get { return _DrOpeningBalance_1; } set { _DrOpeningBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _DrOpeningBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? DrOpeningBalance_2 { get { return _DrOpeningBalance_2; } set { _DrOpeningBalance_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumDebitEntries_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumDebitEntries_1 { get { return _SumDebitEntries_1; } set { _SumDebitEntries_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumDebitEntries_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumDebitEntries_2 { get { return _SumDebitEntries_2; } set { _SumDebitEntries_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumCreditEntries_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumCreditEntries_1 { get { return _SumCreditEntries_1; } set { _SumCreditEntries_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumCreditEntries_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumCreditEntries_2 { get { return _SumCreditEntries_2; } set { _SumCreditEntries_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumLienEntries_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumLienEntries_1 { get { return _SumLienEntries_1; } set { _SumLienEntries_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumLienEntries_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumLienEntries_2 { get { return _SumLienEntries_2; } set { _SumLienEntries_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumUnclearedBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumUnclearedBalance_1 { get { return _SumUnclearedBalance_1; } set { _SumUnclearedBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _SumUnclearedBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? SumUnclearedBalance_2 { get { return _SumUnclearedBalance_2; } set { _SumUnclearedBalance_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _DrAvailableBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? DrAvailableBalance_1 { get { return _DrAvailableBalance_1; } set { _DrAvailableBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _DrAvailableBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? DrAvailableBalance_2 { get { return _DrAvailableBalance_2; } set { _DrAvailableBalance_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountStatus_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountStatus_1 { get { return _AccountStatus_1; } set { _AccountStatus_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _AccountStatus_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string AccountStatus_2 { get { return _AccountStatus_2; } set { _AccountStatus_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _CurrencyCode_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string CurrencyCode_1 { get { return _CurrencyCode_1; } set { _CurrencyCode_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string _CurrencyCode_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public string CurrencyCode_2 { get { return _CurrencyCode_2; } set { _CurrencyCode_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _CrOpeningBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? CrOpeningBalance_1 { get { return _CrOpeningBalance_1; } set { _CrOpeningBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _CrOpeningBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? CrOpeningBalance_2 { get { return _CrOpeningBalance_2; } set { _CrOpeningBalance_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _CrAvailableBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? CrAvailableBalance_1 { get { return _CrAvailableBalance_1; } set { _CrAvailableBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _CrAvailableBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? CrAvailableBalance_2 { get { return _CrAvailableBalance_2; } set { _CrAvailableBalance_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _DrClosingBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? DrClosingBalance_1 { get { return _DrClosingBalance_1; } set { _DrClosingBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _DrClosingBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? DrClosingBalance_2 { get { return _DrClosingBalance_2; } set { _DrClosingBalance_2 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _CrClosingBalance_1;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? CrClosingBalance_1 { get { return _CrClosingBalance_1; } set { _CrClosingBalance_1 = value; } }
 		#endif
 
            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		decimal? _CrClosingBalance_2;
-		#if REPEAT // built in WsStanbicAccountStmt_Search.2.cs
+		#if REPEAT // built in WsStanbicAccountStmt_Search.Criteria.cs
 		public decimal? CrClosingBalance_2 { get { return _CrClosingBalance_2; } set { _CrClosingBalance_2 = value; } }
 		#endif
 							

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in WsStanbicApi_Search.2.cs
+        #if REPEAT // built in WsStanbicApi_Search.Criteria.cs
         private string _SysDataSP = "dbo.[sp_WsStanbicApi_Trn]";
         public string SysDataSP
         {
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         } // SysDataSP
         #endif
 
-        #if REPEAT // built in WsStanbicApi_Search.2.cs
+        #if REPEAT // built in WsStanbicApi_Search.Criteria.cs
         public string Search()
         {
             return @"

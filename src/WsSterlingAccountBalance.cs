@@ -7,18 +7,18 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsSterlingAccountBalance.2.cs
+    #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
     [Table("tbWsSterlingAccountBalance", Schema = "dbo")]
     #endif
     public partial class WsSterlingAccountBalance
     {
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public string _ModelName { get { return "WsSterlingAccountBalance"; }}
         public string _TableName { get { return "dbo.tbWsSterlingAccountBalance"; }}
         public string _SelectSQL { get { return "SELECT * From dbo.tbWsSterlingAccountBalance"; }}
         #endif
 
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public int EntryID { get; set; }
         public int WsSterlingApiFK { get; set; }
         public int CustomerBankAccountFK { get; set; }
@@ -44,21 +44,21 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("?", "%3A").Replace("/", "/").Replace("&", ""); ;
         }
         #endif
         /// <param name="withParents">Deep build: parent records as well</param>
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "%3A").Replace("/", "/").Replace("&", "{O").Replace("=", "{Q").Replace("%3F%3F%3F", "null");
         }
         #endif
         /// <param name="withParents">Deep build: parent records as well</param>
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/"
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// Foreign Key (FK) field 'WsSterlingApiFK', the record is loaded on first use
         /// </summary>
         private WsSterlingApi _wsSterlingApi;
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         [ForeignKey("WsSterlingApiFK")]
         [InverseProperty("WsSterlingAccountBalanceWsSterlingApiFKs")]
         public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : _wsSterlingApi == null ? _wsSterlingApi = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE EntryID = " + WsSterlingApiFK).FirstOrDefault() : _wsSterlingApi; }}
@@ -107,18 +107,18 @@ namespace ErpWeb.Services.Models
         /// Foreign Key (FK) field 'CustomerBankAccountFK', the record is loaded on first use
         /// </summary>
         private CustomerBankAccount _customerBankAccount;
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsSterlingAccountBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK).FirstOrDefault() : _customerBankAccount; }}
         #endif
 
         private static string _sysDataSP = "WsSterlingAccountBalance_X";
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public static string SysDataSP { set { _sysDataSP = value; } private get { return _sysDataSP; } }
         #endif
 
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsSterlingAccountBalance.2.cs
+        #if REPEAT // built in WsSterlingAccountBalance.Mapped.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",@RowId_First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",@RowId_Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",@RowId_Prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

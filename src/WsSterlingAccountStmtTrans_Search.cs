@@ -8,11 +8,11 @@ namespace ErpWeb.Services.Models;
 
 public partial class WsSterlingAccountStmtTrans_Search
 {
-	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.2.cs
+	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.Criteria.cs
 	private string _SysDataSP = "sysSPEditDataJS_tbWsSterlingAccountStmtTrans";
 	#endif
 
-	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.2.cs
+	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.Criteria.cs
 	public string SysDataSP
 	{
 		private get
@@ -26,7 +26,7 @@ public partial class WsSterlingAccountStmtTrans_Search
 	}
 	#endif
 
-	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.2.cs
+	#if REPEAT // built in WsSterlingAccountStmtTrans_Search.Criteria.cs
 	public string Search()
 	{
 		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ") WHERE 1=1" + ((EntryID_1 == null) ? "" : (" AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isQuote: true))) + ((EntryID_2 == null) ? "" : (" AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isQuote: true))) + ((WsSterlingAccountStmtFK_1 == null) ? "" : (" AND WsSterlingAccountStmtFK >= " + ErpWeb.Services.MyCode.Utils.valNull(WsSterlingAccountStmtFK_1.ToString(), isQuote: true))) + ((WsSterlingAccountStmtFK_2 == null) ? "" : (" AND WsSterlingAccountStmtFK <= " + ErpWeb.Services.MyCode.Utils.valNull(WsSterlingAccountStmtFK_2.ToString(), isQuote: true))) + ((RefNumber_1 == null) ? "" : (" AND RefNumber LIKE " + ErpWeb.Services.MyCode.Utils.valNull(RefNumber_1)))

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsSynenexCppApi_Search
 	{
-        #if REPEAT // built in WsSynenexCppApi_Search.2.cs
+        #if REPEAT // built in WsSynenexCppApi_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string FunctionName_1 { get; set; }
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
 
         private string _System = "dbo";
-		#if REPEAT // built in WsSynenexCppApi_Search.2.cs
+		#if REPEAT // built in WsSynenexCppApi_Search.Criteria.cs
 		public string SysDataSP { private get { return _System; } set { _System = value; } }
 		#endif
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
     // 3. Each Entity (also) has a DataTransferObject (DTO) that is used for database operations
     // Anything related to a DB Entity is prefixed by the name of that Entity
 
-    #if REPEAT // built in WsSynenexFundTransfer.2.cs
+    #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
     [Table("tbWsSynenexFundTransfer", Schema = "dbo")]
     #endif
     public partial class WsSynenexFundTransfer // Entity
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// This name is used for duplicate checks, so it must match the class name.
         /// </summary>
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         public string _ModelName => "WsSynenexFundTransfer"; //for DupChk
         public string _TableName => "tbWsSynenexFundTransfer";
         public string _SelectSQL => "SELECT * FROM tbWsSynenexFundTransfer WHERE "; //don't ever use this directly due to CQ
@@ -236,43 +236,43 @@ namespace ErpWeb.Services.Models
         }
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("WsNibssppApiFK")] [InverseProperty("WsSynenexFundTransferWsNibssppApiFKs")]
         public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK => (WsNibssppApiFK >= 1) ? (pWsNibssppApiWsNibssppApiFK ?? (pWsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("WsSynenexChannelCodeFK")] [InverseProperty("WsSynenexFundTransferWsSynenexChannelCodeFKs")]
         public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK => (WsSynenexChannelCodeFK.HasValue) ? (pWsSynenexChannelCodeWsSynenexChannelCodeFK ?? (pWsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID = " + WsSynenexChannelCodeFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("DebitAccountFK")] [InverseProperty("WsSynenexFundTransferDebitAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountDebitAccountFK => (DebitAccountFK >= 1) ? (pCustomerBankAccountDebitAccountFK ?? (pCustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitAccountFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("CreditAccountFK")] [InverseProperty("WsSynenexFundTransferCreditAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCreditAccountFK => (CreditAccountFK >= 1) ? (pCustomerBankAccountCreditAccountFK ?? (pCustomerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditAccountFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("IcePaymentFK")] [InverseProperty("WsSynenexFundTransferIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK => (IcePaymentFK.HasValue) ? (pIcePaymentIcePaymentFK ?? (pIcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("CustomerMandateFK")] [InverseProperty("WsSynenexFundTransferCustomerMandateFKs")]
         public virtual CustomerMandate CustomerMandateCustomerMandateFK => (CustomerMandateFK.HasValue) ? (pCustomerMandateCustomerMandateFK ?? (pCustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         [ForeignKey("IppFundingAccountFK")] [InverseProperty("WsSynenexFundTransferIppFundingAccountFKs")]
         public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK => (IppFundingAccountFK.HasValue) ? (pIppFundingAccountIppFundingAccountFK ?? (pIppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK).FirstOrDefault())) : null;
         #endif
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         /// The stored procedure name is static, so setting it changes the paging queries for every
         /// caller in the process, not for one instance. Only the setter is public.
         /// </summary>
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         public static string SysDataSP { private get { return SP; } set { SP = value; } }
         #endif
         /// <summary>
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         /// Page numbers use the invariant culture so the digits stay plain; for example, page 2
         /// with the default size gives &amp;xpageNo=2&amp;xpageSize=25.
         /// </summary>
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xpageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" + $"&xpageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
             // so any difference in direction is not part of this text.
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
-        #if REPEAT // built in WsSynenexFundTransfer.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class WsSynenexFundTransfer_Search
     {
         #region Properties
-        #if REPEAT // built in WsSynenexFundTransfer_Search.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsNibssppApiFK_1 { get; set; }
         public string RequestID_1 { get; set; }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public int? IppFundingAccountFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in WsSynenexFundTransfer_Search.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer_Search.Criteria.cs
         public int? EntryID_2 { get; set; }
         public int? WsNibssppApiFK_2 { get; set; }
         public string RequestID_2 { get; set; }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         public int? IppFundingAccountFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in WsSynenexFundTransfer_Search.2.cs
+        #if REPEAT // built in WsSynenexFundTransfer_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "24965421000000";
         #endif
         #endregion

@@ -12,111 +12,111 @@ namespace ErpWeb.Services.Models
 {
 public partial class WsSynenexNameEnquiry_Search
 {
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? EntryID_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? WsNibssppApiFK_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string RequestID_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string Username_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string HashedPassword_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? InstitutionCode_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? WsSynenexChannelCodeFK_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string AccountNumber_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string ResponseCode_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public DateTime? ResponseDate_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string AccountName_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string BankVerificationNumber_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string KYCLevel_1 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? EntryID_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? WsNibssppApiFK_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string RequestID_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string Username_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string HashedPassword_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? InstitutionCode_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public int? WsSynenexChannelCodeFK_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string AccountNumber_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string ResponseCode_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public DateTime? ResponseDate_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string AccountName_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string BankVerificationNumber_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string KYCLevel_2 { get; set; }
 	#endif
 
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public WsSynenexNameEnquiry_Search()
 	{
 	}
@@ -129,7 +129,7 @@ public partial class WsSynenexNameEnquiry_Search
 		set { sysDataSP = value; }
 	}
 	
-	#if REPEAT // built in WsSynenexNameEnquiry_Search.2.cs
+	#if REPEAT // built in WsSynenexNameEnquiry_Search.Criteria.cs
 	public string Search()
 	{
 		return "Exec " + SysDataSP + "'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models {
 
 		#region [Search]
 
-		#if REPEAT // built in WsSynenexUploadNewVendorsHdr_Search.2.cs
+		#if REPEAT // built in WsSynenexUploadNewVendorsHdr_Search.Criteria.cs
 		public string Search() { 
 			return "exec " + SysDataSP + " @action='Search'"
 				+ ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 

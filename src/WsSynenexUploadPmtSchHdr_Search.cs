@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsSynenexUploadPmtSchHdr_Search
     {
-        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.2.cs
+        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.Criteria.cs
         string _SysDataSP = A.OTWB.B(1012209);
         #endif
 	
@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
             private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}	
-        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.2.cs
+        #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.Criteria.cs
         public string Search()
         {
             return A.OTWB.B(5722)

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexUploadPmtSchIn_Search
     {
-        #if REPEAT // built in WsSynenexUploadPmtSchIn_Search.2.cs
+        #if REPEAT // built in WsSynenexUploadPmtSchIn_Search.Criteria.cs
         public string SysDataSP { private get; set; } = DTO.SysDataSP;
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns entity data ("all columns") in a string of URL parameters.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public override string ToString()
         {
             string res = ToStringUrlParameters();
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns entity data ("all columns") in a Json format string.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             string res = ToStringUrlParameters(withParents);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns the entity data as a parameter string; with withParents the parent entity is embedded instead of its foreign key value.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = "";
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         /// *Entity Key Params*<br />
         /// Returns a collection of WsTsaRcMdaCollection paged data, where (tbWsTsaRcMdaList.EntryID = EntryID). 
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionWsTsaRcMdaListFKs(string sqlFilter = "")
         {
             return await global::ErpWeb.Services.DAL.DTO.WsTsaRcMdaCollection_WsTsaRcMdaListFKs((int)EntryID, sqlFilter);
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         /// *Entity Key Params*<br />
         /// Returns a collection of WsTsaRcNotifications paged data, where (tbWsTsaRcNotifications.MdaRecipient = MdaRecipient). 
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcNotifications>> WsTsaRcNotificationsMdaRecipientFKs(string sqlFilter = "")
         {
             return await global::ErpWeb.Services.DAL.DTO.WsTsaRcNotifications_MdaRecipientFKs((int?)EntryID, sqlFilter);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         Corporate _corporateCorporateFK = null;
         #endif
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the get-all option -1 followed by user ID, session ID, search, page number, and page size parameters.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return "EXEC " + SysDataSP + " @Option = -1, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the get-first option -2 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public static string RowFirst(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the get-last option -3 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public static string RowLast(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -3, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the get-previous option -4 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -4, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Calls the set data SP with the get-next option -5 followed by user ID, session ID, search, and ID parameters.
         /// </summary>
-        #if REPEAT // built in WsTsaRcMdaList.2.cs
+        #if REPEAT // built in WsTsaRcMdaList.Mapped.cs
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " @Option = -5, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif

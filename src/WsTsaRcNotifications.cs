@@ -9,12 +9,12 @@ namespace ErpWeb.Services.Models
     /// The record maps to dbo.tbWsTsaRcNotifications. Linked records load on demand through the DTO
     /// lookups below.
     /// </summary>
-    #if REPEAT // built in WsTsaRcNotifications.2.cs
+    #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
     [Table("tbWsTsaRcNotifications", Schema = "dbo")]
     #endif
     public partial class WsTsaRcNotifications
     {
-        #if REPEAT // built in WsTsaRcNotifications.2.cs
+        #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
         public int EntryID { get; set; }
         public int WsTsaRcRequestFK { get; set; }
         public decimal Amount { get; set; }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         public int BeneficiaryFK { get; set; }
         #endif
         public Nullable<decimal> WalletBalance { get; set; }
-        #if REPEAT // built in WsTsaRcNotifications.2.cs
+        #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
         public string MdaBillRef { get; set; }
         public string BeneficiaryEmailAddress { get; set; }
         public string BeneficiaryFullName { get; set; }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SysRowVersion is a long and is always rendered, even when it is zero.
         /// </summary>
-        #if REPEAT // built in WsTsaRcNotifications.2.cs
+        #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
         #endif
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get { return "tbWsTsaRcNotifications"; }
         }
-        #if REPEAT // built in WsTsaRcNotifications.2.cs
+        #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
         public string _SelectSQL
         {
             get { return "SELECT * FROM dbo.tbWsTsaRcNotifications"; }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         /// the process. Setting SysDataSP changes all later query text.
         /// </summary>
         private static string RB = "SVR_SYS_DATA_QUERY";
-        #if REPEAT // built in WsTsaRcNotifications.2.cs
+        #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
         public static string SysDataSP
         {
             set { RB = value; }
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         /// absent. Page numbers use the invariant culture so the digits never carry
         /// culture-specific formatting. The defaults are page 1 with 25 rows.
         /// </summary>
-        #if REPEAT // built in WsTsaRcNotifications.2.cs
+        #if REPEAT // built in WsTsaRcNotifications.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(search) + "', @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(search) + "' ,  @RowMove = 'first', @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " 'WsTsaRc',@Email='', @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @SearchString='" + SqlLiteralText(search) + "' ,  @RowMove = 'last', @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -7,12 +7,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+    #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
     [Table("tbWsUbaAccountStmtTrans", Schema = "dbo")] //table name an schema
     #endif
     public partial class WsUbaAccountStmtTrans
     {
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         private WsUbaAccountStmt _wsUbaAccountStmt;
         private CustomerBankAccount _customerBankAccount;
         #endif
@@ -20,20 +20,20 @@ namespace ErpWeb.Services.Models
         public WsUbaAccountStmtTrans()
         {}
 
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         public string _ModelName { get { return "WsUbaAccountStmtTrans"; } }
         public string _TableName { get { return "tbWsUbaAccountStmtTrans"; } }
         public string _SelectSQL { get { return "SELECT e.[EntryID]      ,e.[WsUbaAccountStmtFK]      ,e.[RefNumber]      ,e.[DatePosted]      ,e.[TranDateTime]      ,e.[ValueDate]      ,e.[DrAmount]      ,e.[CrAmount]      ,e.[Narration]      ,e.[TransactionType]      ,e.[DrBalanceAfterTransaction]      ,e.[CrBalanceAfterTransaction]      ,e.[Id]      ,e.[PartTranType]      ,e.[TranSnum]      ,e.[TranSubType]      ,e.[TransPartyBankSortcode]      ,e.[TransPartyBankAccountNumber]      ,e.[TransPartyEmailCsv]      ,e.[TransPartyPhoneCsv]      ,e.[BankUniqueID]      ,e.[TransPartyBankAccountFK]      ,e.[CreatedBy]      ,e.[CreatedOn]      ,e.[UpdatedBy]      ,e.[UpdatedOn]      ,e.[IsDeleted]      ,e.[SysRowVersion]      ,e.[SysRef]  FROM tbWsUbaAccountStmtTrans e"; } }
         #endif
 
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("{\"", "").Replace("\":\"","\":").Replace("\"", "");
         }
         #endif
 
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{\"", "").Replace("\":\"", "\":").Replace("\",\"", ",").Replace("\":{\"", "{").Replace("\"}\"", "\"}");
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent WsUbaAccountStmtWsUbaAccountStmtFK pointed by [WsUbaAccountStmtTrans].([WsUbaAccountStmtFK]) to [WsUbaAccountStmt].([EntryID])
         /// </summary>
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         [ForeignKey("WsUbaAccountStmtFK"), InverseProperty("WsUbaAccountStmtTransWsUbaAccountStmtFKs")]
         public virtual WsUbaAccountStmt WsUbaAccountStmtWsUbaAccountStmtFK { get { return WsUbaAccountStmtFK<1?null:_wsUbaAccountStmt  ?? (_wsUbaAccountStmt  = DTO.WsUbaAccountStmt_X("SELECT TOP(1) p.* FROM [dbo].[tbWsUbaAccountStmt] p WHERE p.[EntryID]="+WsUbaAccountStmtFK).FirstOrDefault()); } }
         #endif
@@ -97,12 +97,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Parent CustomerBankAccountTransPartyBankAccountFK pointed by [WsUbaAccountStmtTrans].([TransPartyBankAccountFK]) to [CustomerBankAccount].([EntryID])
         /// </summary>
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         [ForeignKey("TransPartyBankAccountFK"), InverseProperty("WsUbaAccountStmtTransTransPartyBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return !TransPartyBankAccountFK.HasValue?null:_customerBankAccount  ?? (_customerBankAccount  = DTO.CustomerBankAccount_X("SELECT TOP(1) p.* FROM [dbo].[tbCustomerBankAccount] p WHERE p.[EntryID]="+TransPartyBankAccountFK).FirstOrDefault()); } }
         #endif
 
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         public static string SysDataSP { private get; set; } = "scBSysGridDataViewBA";
         #endif
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             return (Convert.ToString(value, CultureInfo.InvariantCulture) ?? "").Replace("'", "''");
         }
 
-        #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUbaAccountStmtTrans.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"EXEC {SysDataSP} 'WsUbaAccountStmtTrans', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")},'{SqlQuoted(Utils.GetSessionValue(Sessions.SessionID, "-1"))}',{Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";

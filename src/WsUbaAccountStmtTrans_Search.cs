@@ -7,11 +7,11 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsUbaAccountStmtTrans_Search
 	{
-			#if REPEAT // built in WsUbaAccountStmtTrans_Search.2.cs
+			#if REPEAT // built in WsUbaAccountStmtTrans_Search.Criteria.cs
 			public WsUbaAccountStmtTrans_Search() { }
 			#endif
 
-			#if REPEAT // built in WsUbaAccountStmtTrans_Search.2.cs
+			#if REPEAT // built in WsUbaAccountStmtTrans_Search.Criteria.cs
 			public string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP + ".[cusSearchWsUbaAccountStmtTrans]";
 			#endif
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         #region Class Properties
 
-        #if REPEAT // built in WsUbaAccountStmt_Search.2.cs
+        #if REPEAT // built in WsUbaAccountStmt_Search.Criteria.cs
         [JsonIgnore]
         public   int? EntryID_1 { get; set; }
         [JsonIgnore]

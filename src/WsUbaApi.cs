@@ -9,13 +9,13 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in WsUbaApi.2.cs
+	#if REPEAT // built in WsUbaApi.Mapped.cs
 	[Table("tbWsUbaApi", Schema = "dbo")]
 	#endif
 	public partial class WsUbaApi
 	{
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public int EntryID { get; set; }
 		public string FunctionName { get; set; }
 		public string HttpEndPoint { get; set; }
@@ -35,17 +35,17 @@ namespace ErpWeb.Services.Models
 
 		public WsUbaApi() { }
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public static string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP;
 		#endif
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public string _ModelName => $"WsUbaApi" ;
 		public string _TableName => $"[dbo].[tbWsUbaApi]"; 
 		public string _SelectSQL => $"SELECT * FROM dbo.tbWsUbaApi WHERE EntryID = [EntryID]";
 		#endif
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false).Replace("+","%2B").Replace("&","%26").Replace("?","");
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 
@@ -82,14 +82,14 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("&", "").Replace("SelectedSessionID=","").Replace("?", "");
 		}
 		#endif
 
-		#if REPEAT // built in WsUbaApi.2.cs
+		#if REPEAT // built in WsUbaApi.Mapped.cs
 		public virtual async Task<System.Collections.Generic.ICollection<WsUbaAccountStmt>> WsUbaAccountStmtWsUbaApiFKs(string sqlFilter = "")
 		{
 			return await new WsUbaAccountStmt().SelectAllAsync(sqlFilter: $"WsUbaApiFK = {EntryID} {sqlFilter}");

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models {
 
     public partial class WsUbaApi_Search {
         #region Properties
-        #if REPEAT // built in WsUbaApi_Search.2.cs
+        #if REPEAT // built in WsUbaApi_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public string FunctionName_1 { get; set; }
         public string HttpEndPoint_1 { get; set; }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         #region Constructor
-        #if REPEAT // built in WsUbaApi_Search.2.cs
+        #if REPEAT // built in WsUbaApi_Search.Criteria.cs
         public WsUbaApi_Search() { }
         #endif
         #endregion
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         #region Methods
-        #if REPEAT // built in WsUbaApi_Search.2.cs
+        #if REPEAT // built in WsUbaApi_Search.Criteria.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +

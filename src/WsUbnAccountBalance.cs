@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// This <see cref="WsUbnAccountBalance"/> is the MVC Model Pertains to [tbWsUbnAccountBalance] Database Table.
 	/// </summary>
-	#if REPEAT // built in WsUbnAccountBalance.2.cs
+	#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 	[Table("tbWsUbnAccountBalance", Schema = "dbo")]
 	#endif
 	public partial class WsUbnAccountBalance 
@@ -33,19 +33,19 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Gets the model name. this is used to debug the object
 		/// </summary>
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string _ModelName { get {return "WsUbnAccountBalance";} }
 		#endif
 		/// <summary>
 		/// Gets the database table name.
 		/// </summary>
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string _TableName { get {return "tbWsUbnAccountBalance";} }
 		#endif
 		/// <summary>
 		/// Gets the Select SQL Clause.
 		/// </summary>
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string _SelectSQL { get {return "SELECT * FROM [dbo].[tbWsUbnAccountBalance]";} }
 		#endif
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>
 		/// A <see cref="System.String"/> that represents this instance and the url parameters.
 		/// </returns>
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "{" +
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		/// <value>
 		/// The entry identifier.
 		/// </value>
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		[Key]
 
 		public int EntryID { get; set; }
@@ -163,11 +163,11 @@ namespace ErpWeb.Services.Models
 		/// The ws ubn authorization token foreign key.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public int WsUbnAuthorizationTokenFK { get; set; }
 		#endif
 
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		[ForeignKey("WsUbnAuthorizationTokenFK")]
 		[InverseProperty("WsUbnAccountBalanceWsUbnAuthorizationTokenFKs")]
 		public virtual WsUbnAuthorizationToken WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK
@@ -186,11 +186,11 @@ namespace ErpWeb.Services.Models
 		/// The customer bank account foreign key.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public int CustomerBankAccountFK { get; set; }
 		#endif
 
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		[ForeignKey("CustomerBankAccountFK")]
 		[InverseProperty("WsUbnAccountBalanceCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 		/// The request date.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public DateTime RequestDate { get; set; }
 		#endif
 		/// <summary>
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 		/// The response date.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public DateTime? ResponseDate { get; set; }
 		#endif
 		/// <summary>
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 		/// The account currency.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string AccountCurrency { get; set; }
 		#endif
 		/// <summary>
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 		/// The account name.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string AccountName { get; set; }
 		#endif
 		/// <summary>
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 		/// The account no.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string AccountNo { get; set; }
 		#endif
 		/// <summary>
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
 		/// The account product.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string AccountProduct { get; set; }
 		#endif
 		/// <summary>
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
 		/// The account status.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string AccountStatus { get; set; }
 		#endif
 		/// <summary>
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 		/// The amount hold.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? AmountHold { get; set; }
 		#endif
 		/// <summary>
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
 		/// The available balance to withdraw.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? AvailableBalanceToWithdraw { get; set; }
 		#endif
 		/// <summary>
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
 		/// The dr cleared balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? DrClearedBalance { get; set; }
 		#endif
 		/// <summary>
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
 		/// The cr cleared balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? CrClearedBalance { get; set; }
 		#endif
 		/// <summary>
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
 		/// The d AUE.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string dAUE { get; set; }
 		#endif
 		/// <summary>
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 		/// The flag staff.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public bool FlagStaff { get; set; }
 		#endif
 		/// <summary>
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
 		/// The FLG employee account.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public bool FlgEmployeeAccount { get; set; }
 		#endif
 		/// <summary>
@@ -349,7 +349,7 @@ namespace ErpWeb.Services.Models
 		/// The has cot.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public bool HasCot { get; set; }
 		#endif
 		/// <summary>
@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
 		/// The has image.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public bool HasImage { get; set; }
 		#endif
 		/// <summary>
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
 		/// The lodgements.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? Lodgements { get; set; }
 		#endif
 		/// <summary>
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
 		/// The net balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? NetBalance { get; set; }
 		#endif
 		/// <summary>
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
 		/// The no of lodgements.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public int? NoOfLodgements { get; set; }
 		#endif
 		/// <summary>
@@ -399,7 +399,7 @@ namespace ErpWeb.Services.Models
 		/// The no of withdrawals.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public int? NoOfWithdrawals { get; set; }
 		#endif
 		/// <summary>
@@ -409,7 +409,7 @@ namespace ErpWeb.Services.Models
 		/// The od limit.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? OdLimit { get; set; }
 		#endif
 		/// <summary>
@@ -419,7 +419,7 @@ namespace ErpWeb.Services.Models
 		/// The total balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? TotalBalance { get; set; }
 		#endif
 		/// <summary>
@@ -429,7 +429,7 @@ namespace ErpWeb.Services.Models
 		/// The uncleared balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? UnclearedBalance { get; set; }
 		#endif
 		/// <summary>
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
 		/// The withdrawals.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? Withdrawals { get; set; }
 		#endif
 		/// <summary>
@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
 		/// The response code.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string ResponseCode { get; set; }
 		#endif
 		/// <summary>
@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models
 		/// The error message.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string ErrorMessage { get; set; }
 		#endif
 		/// <summary>
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
 		/// The created by.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public int? CreatedBy { get; set; }
 		#endif
 		/// <summary>
@@ -479,7 +479,7 @@ namespace ErpWeb.Services.Models
 		/// The created on.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public DateTime? CreatedOn { get; set; }
 		#endif
 		/// <summary>
@@ -489,7 +489,7 @@ namespace ErpWeb.Services.Models
 		/// The updated by.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public int? UpdatedBy { get; set; }
 		#endif
 		/// <summary>
@@ -499,7 +499,7 @@ namespace ErpWeb.Services.Models
 		/// The updated on.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public DateTime? UpdatedOn { get; set; }
 		#endif
 		/// <summary>
@@ -509,7 +509,7 @@ namespace ErpWeb.Services.Models
 		/// The is deleted.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public bool IsDeleted { get; set; }
 		#endif
 		/// <summary>
@@ -519,7 +519,7 @@ namespace ErpWeb.Services.Models
 		/// The synchronize row version.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public long SysRowVersion { get; set; }
 		#endif
 		/// <summary>
@@ -532,7 +532,7 @@ namespace ErpWeb.Services.Models
 		/// Its a Unique System Generated Reference.
 		/// </remarks>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public string SysRef { get; set; } //Its a Unique System Generated Reference.
 		#endif
 		/// <summary>
@@ -542,7 +542,7 @@ namespace ErpWeb.Services.Models
 		/// The dr closing balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? DrClosingBalance { get; set; }
 		#endif
 		/// <summary>
@@ -552,7 +552,7 @@ namespace ErpWeb.Services.Models
 		/// The cr closing balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? CrClosingBalance { get; set; }
 		#endif
 		/// <summary>
@@ -562,7 +562,7 @@ namespace ErpWeb.Services.Models
 		/// The dr opening balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? DrOpeningBalance { get; set; }
 		#endif
 		/// <summary>
@@ -572,7 +572,7 @@ namespace ErpWeb.Services.Models
 		/// The cr opening balance.
 		/// </value>
 		
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public decimal? CrOpeningBalance { get; set; }
 		#endif
 
@@ -587,7 +587,7 @@ namespace ErpWeb.Services.Models
 		/// <value>
 		/// The name of the System Data Stored Procedure.
 		/// </value>
-		#if REPEAT // built in WsUbnAccountBalance.2.cs
+		#if REPEAT // built in WsUbnAccountBalance.Mapped.cs
 		public static string SysDataSP { private get; set; } = "CL_spWeb_SysData";
 		#endif
 		/// <summary>

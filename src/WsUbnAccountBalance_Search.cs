@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 
 {
     public partial class WsUbnAccountBalance_Search {
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string SysDataSP{ private get; set;} = "exec sp_11003684 0,0,0,0,0";
         public int? EntryID_1{ get; set;}
         public int? EntryID_2{ get; set;}
@@ -21,175 +21,175 @@ namespace ErpWeb.Services.Models
         public string AccountCurrency_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string AccountName_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string AccountNo_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string AccountProduct_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string AccountStatus_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? AmountHold_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? AmountHold_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? AvailableBalanceToWithdraw_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? AvailableBalanceToWithdraw_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? DrClearedBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? DrClearedBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? CrClearedBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? CrClearedBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string dAUE_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public bool? FlagStaff_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public bool? FlgEmployeeAccount_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public bool? HasCot_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public bool? HasImage_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? Lodgements_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? Lodgements_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? NetBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? NetBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public int? NoOfLodgements_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public int? NoOfLodgements_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public int? NoOfWithdrawals_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public int? NoOfWithdrawals_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? OdLimit_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? OdLimit_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? TotalBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? TotalBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? UnclearedBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? UnclearedBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? Withdrawals_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? Withdrawals_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string ResponseCode_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public string ErrorMessage_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? DrClosingBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? DrClosingBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? CrClosingBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? CrClosingBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? DrOpeningBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? DrOpeningBalance_2{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? CrOpeningBalance_1{ get; set;}
         #endif
 
-        #if REPEAT // built in WsUbnAccountBalance_Search.2.cs
+        #if REPEAT // built in WsUbnAccountBalance_Search.Criteria.cs
         public decimal? CrOpeningBalance_2{ get; set;}
         #endif
 

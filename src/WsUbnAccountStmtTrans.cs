@@ -12,11 +12,11 @@ namespace ErpWeb.Services.Models
 	[Table("tbWsUbnAccountStmtTrans", Schema = "dbo")]
 	public partial class  WsUbnAccountStmtTrans
 	{
-		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
+		#if REPEAT // built in WsUbnAccountStmtTrans.Mapped.cs
 		public  WsUbnAccountStmtTrans () {}
 		#endif
 
-		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
+		#if REPEAT // built in WsUbnAccountStmtTrans.Mapped.cs
 		public string _ModelName { get { return "WsUbnAccountStmtTrans"; } }
 		public string _TableName { get { return "tbWsUbnAccountStmtTrans"; } }
 		public string _SelectSQL { get { return "SELECT * FROM vWsUbnAccountStmtTrans"; } }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace("&","&&").Replace("?","??").Replace("@","\"\"").Replace("\n","").Replace("\r","");
 		}
 
-		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
+		#if REPEAT // built in WsUbnAccountStmtTrans.Mapped.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string result = "?";
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
+		#if REPEAT // built in WsUbnAccountStmtTrans.Mapped.cs
 		[ForeignKey("WsUbnAccountStmtFK")]
 		[InverseProperty("WsUbnAccountStmtTransWsUbnAccountStmtFKs")]
 		public virtual WsUbnAccountStmt WsUbnAccountStmtWsUbnAccountStmtFK
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		private WsUbnAccountStmt _WsUbnAccountStmtWsUbnAccountStmtFK = null;
 		#endif
 		
-		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
+		#if REPEAT // built in WsUbnAccountStmtTrans.Mapped.cs
 		[ForeignKey("TransPartyBankAccountFK")]
 		[InverseProperty("WsUbnAccountStmtTransTransPartyBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		
 		private static string _SysDataSP = "sysdata.spWsUbnAccountStmtTransGet";
-		#if REPEAT // built in WsUbnAccountStmtTrans.2.cs
+		#if REPEAT // built in WsUbnAccountStmtTrans.Mapped.cs
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 		

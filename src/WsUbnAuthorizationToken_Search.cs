@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
 	public partial class WsUbnAuthorizationToken_Search
 	{
-		#if REPEAT // built in WsUbnAuthorizationToken_Search.2.cs
+		#if REPEAT // built in WsUbnAuthorizationToken_Search.Criteria.cs
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? WsUbnApiFK_1 { get; set; }
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		public string ErrorMessage_1 { get; set; }
 		#endif
 
-		#if REPEAT // built in WsUbnAuthorizationToken_Search.2.cs
+		#if REPEAT // built in WsUbnAuthorizationToken_Search.Criteria.cs
 		public string SysDataSP { private get; set; } = "usp_SysQueryStringDecode"; 
 		public WsUbnAuthorizationToken_Search() {}
 		#endif

@@ -12,12 +12,12 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+    #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
     [Table("tbWsUnityAccountStmtTrans", Schema = "dbo")]
     #endif
     public partial class WsUnityAccountStmtTrans
     {
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public WsUnityAccountStmtTrans() {}
         #endif
 
@@ -75,13 +75,13 @@ namespace ErpWeb.Services.Models
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;
 
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public string _ModelName { get { return DTO.Utils._WsUnityAccountStmtTransModelName; } }
         public string _TableName { get { return "tbWsUnityAccountStmtTrans"; } }
         public string _SelectSQL { get { return "select * from tbWsUnityAccountStmtTrans"; } }
         #endif
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&entryID=", "&ID=").Replace("&_ID=", "&ModelID=").Replace(@"""" , "");
@@ -127,14 +127,14 @@ namespace ErpWeb.Services.Models
              + "&_ID=";
         }
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&entryID=", "").Replace("&_ID=", "").Replace(@"""" , "");
         }
         #endif
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         [ForeignKey("WsUnityAccountStmtFK")]
         [InverseProperty("WsUnityAccountStmtTransWsUnityAccountStmtFKs")]
         public virtual WsUnityAccountStmt WsUnityAccountStmtWsUnityAccountStmtFK
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         [ForeignKey("TransPartyBankAccountFK")]
         [InverseProperty("WsUnityAccountStmtTransTransPartyBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
@@ -160,18 +160,18 @@ namespace ErpWeb.Services.Models
 
 
         static string _SysDataSP = MyCode.Consts.SysDataSP;
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'list', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'list', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @first = " + id.ToString(CultureInfo.InvariantCulture) + "";

@@ -85,11 +85,11 @@ namespace ErpWeb.Services.Models
         decimal? _CrBalanceAfterTransaction_2;
 
         string _SysDataSP = MyCode.Consts.SysDataSP;
-        #if REPEAT // built in WsUnityAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans_Search.Criteria.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsUnityAccountStmtTrans_Search.2.cs
+        #if REPEAT // built in WsUnityAccountStmtTrans_Search.Criteria.cs
         public string Search()
         {
             return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'search', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))

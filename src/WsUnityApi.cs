@@ -37,19 +37,19 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public string _SelectSQL {
 		  get { return "select * from [dbo].[tbWsUnityApi]"; }
 		}
 		#endif
 
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public override string ToString() {
 		    return ToStringUrlParameters().Replace("true", "1").Replace("false", "0").Replace("\n", "");
 		}
 		#endif
 
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public string ToStringJson(bool withParents = true) {
 		    return ToStringUrlParameters(withParents).Replace("true","1").Replace("false","0").Replace("null","").Replace("[","{").Replace("]","}");  
 		}
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		    return rtn;
 		}
 
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("WsUnityApi?", "").Replace("WsUnityApi", "").Replace("null", "");
@@ -87,14 +87,14 @@ namespace ErpWeb.Services.Models
 	
 		#region Queries
 
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public virtual async Task<ICollection<ErpWeb.Services.Models.WsUnityAccountBalance>> WsUnityAccountBalanceWsUnityApiFKs(string sqlFilter = "")
 		{
 			return await ErpWeb.Services.Models.WsUnityAccountBalance.WsUnityApiFKs(this.EntryID, sqlFilter);
 		}
 		#endif
 	
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public virtual async Task<ICollection<ErpWeb.Services.Models.WsUnityAccountStmt>> WsUnityAccountStmtWsUnityApiFKs(string sqlFilter = "")
 		{
 			return await ErpWeb.Services.Models.WsUnityAccountStmt.WsUnityApiFKs(this.EntryID, sqlFilter);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			set {  _SysDataSP = value; }
 		}
 
-		#if REPEAT // built in WsUnityApi.2.cs
+		#if REPEAT // built in WsUnityApi.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
 			return "EXEC " + SysDataSP + " @cmd='ALL',@userid=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@sessionid='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',@filters=" + Utils.valNull(search) + ",@pageno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pagesize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class WsUnityApi
     {
-        #if REPEAT // built in WsUnityApi.2.cs
+        #if REPEAT // built in WsUnityApi.Mapped.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Nullable<int> _EntryID;
         

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		
-		#if REPEAT // built in WsUnityApi_Search.2.cs
+		#if REPEAT // built in WsUnityApi_Search.Criteria.cs
 		string _SysDataSP = "dat.spWsUnityApi_AppCrud";
 		public string SysDataSP
 		{

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 ///<Summary>
 /// Connection settings for talking to other applications.
 ///</Summary>
-#if REPEAT // built in WsUniversalAPI.2.cs
+#if REPEAT // built in WsUniversalAPI.Mapped.cs
 [Table("tbWsUniversalAPI", Schema = "dbo")]
 #endif
 public partial class WsUniversalAPI
@@ -62,7 +62,7 @@ public partial class WsUniversalAPI
     #endregion //Fields
     #region Constructors
 
-    #if REPEAT // built in WsUniversalAPI.2.cs
+    #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public WsUniversalAPI()
     { 
     } //Constructor
@@ -72,7 +72,7 @@ public partial class WsUniversalAPI
 
     #region Properties
     #region ModelProperties
-    #if REPEAT // built in WsUniversalAPI.2.cs
+    #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public string _ModelName { get { return "WsUniversalAPI"; } }
     public string _TableName { get { return "tbWsUniversalAPI"; } }
     public string _SelectSQL { get { return "SELECT tbWsUniversalAPI.* FROM tbWsUniversalAPI WITH (NOLOCK)"; } }
@@ -80,7 +80,7 @@ public partial class WsUniversalAPI
     #endregion //ModelProperties
 
     #region ModelStrings
-    #if REPEAT // built in WsUniversalAPI.2.cs
+    #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public override string ToString() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "/").Replace("=", "")); }
     #endif
     public string ToStringJson(bool withParents = true)
@@ -92,7 +92,7 @@ public partial class WsUniversalAPI
         x = x.Replace("}", "%7D");
         return x;
     }
-    #if REPEAT // built in WsUniversalAPI.2.cs
+    #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public string ToStringUrlParameters(bool withParents = false)
     {
         return ("?"
@@ -123,7 +123,7 @@ public partial class WsUniversalAPI
 
     #region Child Objects
 
-    #if REPEAT // built in WsUniversalAPI.2.cs
+    #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public async virtual Task<ICollection<WsUniversalRequest>> WsUniversalRequestWsUniversalAPIFKs(string sqlFilter = "")
     {
          return await Task.Run(() => DTO.WsUniversalRequest_X("SELECT * FROM tbWsUniversalRequest WHERE WsUniversalAPIFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
@@ -131,7 +131,7 @@ public partial class WsUniversalAPI
     #endif
     #endregion //Child Objects
 
-    #if REPEAT // built in WsUniversalAPI.2.cs
+    #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public static string SysDataSP {
         private get { return _SysDataSP; }
         set { _SysDataSP = value;  }

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     {
 
         private string _SysDataSP = WsUniversalAPI.SysDataSP;
-        #if REPEAT // built in WsUniversalAPI_Search.2.cs
+        #if REPEAT // built in WsUniversalAPI_Search.Criteria.cs
         public WsUniversalAPI_Search()
         {
         }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in WsUniversalAPI_Search.2.cs
+        #if REPEAT // built in WsUniversalAPI_Search.Criteria.cs
         public string Search()
         {
             string query = "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 

@@ -5,12 +5,12 @@ using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
-    #if REPEAT // built in WsUniversalRequestPin.2.cs
+    #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbWsUniversalRequestPin", Schema = "dbo")]
     #endif
     public partial class WsUniversalRequestPin {
         #region Properties
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public int EntryID { get; set; }
         public int WsUniversalRequestFK { get; set; }
         public string UniqueRef { get; set; }
@@ -25,11 +25,11 @@ namespace ErpWeb.Services.Models {
         public string SysRef { get; set; }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public string _ModelName { get { return nameof(WsUniversalRequestPin); } }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public string _TableName { get { return global::A.OTWB.B(1262597); } }
         #endif
 
@@ -40,15 +40,15 @@ namespace ErpWeb.Services.Models {
          tbWsUniversalRequestPin "; } }
 
         // Override ToString
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public override string ToString() { return ToStringUrlParameters().Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(6461), ""); }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace(global::A.OTWB.B(10112), global::A.OTWB.B(4394)).Replace(global::A.OTWB.B(15062), global::A.OTWB.B(8419)).Replace(global::A.OTWB.B(3788), global::A.OTWB.B(11900)).Replace(global::A.OTWB.B(15067), global::A.OTWB.B(3604)).Replace(global::A.OTWB.B(15074), global::A.OTWB.B(15079)); }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return @"
                 " + (!(EntryID >= 1) ? @"" : @"&EntryID=" + EntryID.ToString() + @" ") + @"
@@ -67,11 +67,11 @@ namespace ErpWeb.Services.Models {
                 "; }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace(global::A.OTWB.B(8419), "").Replace(global::A.OTWB.B(16224), "").Replace(global::A.OTWB.B(6461), ""); }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public virtual async Task<System.Collections.Generic.ICollection<WsUniversalRequestTrans>> WsUniversalRequestTransWsUniversalRequestPinFKs(string sqlFilter = "") { return await DTO.WsUniversalRequestTransWsUniversalRequestPinFKs(this, sqlFilter); }
         #endif
 
@@ -93,11 +93,11 @@ namespace ErpWeb.Services.Models {
         private static string _sysDataSP = global::A.OTWB.B(1263042);
         #endregion // Private
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 
-        #if REPEAT // built in WsUniversalRequestPin.2.cs
+        #if REPEAT // built in WsUniversalRequestPin.Mapped.cs
         public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25) { return @"EXEC " + SysDataSP + @"Sp_tbWsUniversalRequestPin @SysEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @Se_SessionID = " + MyCode.Utils.valNull(Convert.ToString(MyCode.Utils.GetSessionValue(Sessions.SessionID))) + @", @Se_Search = " + MyCode.Utils.valNull(search) + @", @Se_PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @Se_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = @"") { return @"EXEC " + SysDataSP + @"Sp_tbWsUniversalRequestPin @SysEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @Se_SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Se_Search = " + MyCode.Utils.valNull(search) + @", @Se_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = @"") { return @"EXEC " + SysDataSP + @"Sp_tbWsUniversalRequestPin @SysEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @Se_SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Se_Search = " + MyCode.Utils.valNull(search) + global::A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -2,7 +2,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models {
     public partial class WsUniversalRequestPin_Search {
         #region Properties
-        #if REPEAT // built in WsUniversalRequestPin_Search.2.cs
+        #if REPEAT // built in WsUniversalRequestPin_Search.Criteria.cs
         public int? EntryID_1 { get; set; }
         public int? WsUniversalRequestFK_1 { get; set; }
         public string UniqueRef_1 { get; set; }
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models {
         #endif
 
         private string _sysDataSP = global::A.OTWB.B(1263042);
-        #if REPEAT // built in WsUniversalRequestPin_Search.2.cs
+        #if REPEAT // built in WsUniversalRequestPin_Search.Criteria.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #endif
 

@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
 	public partial class WsUniversalRequestTrans
 	{
 #region start::constants
-		#if REPEAT // built in WsUniversalRequestTrans.2.cs
+		#if REPEAT // built in WsUniversalRequestTrans.Mapped.cs
 		public string _ModelName { get { return "WsUniversalRequestTrans"; } }
 		public string _TableName { get { return "tbWsUniversalRequestTrans"; } }
 		#endif
 		/// <summary>
 		/// Selects every column with no filter, including rows with IsDeleted set.
 		/// </summary>
-		#if REPEAT // built in WsUniversalRequestTrans.2.cs
+		#if REPEAT // built in WsUniversalRequestTrans.Mapped.cs
 		public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbWsUniversalRequestTrans]"; } }
 		#endif
 

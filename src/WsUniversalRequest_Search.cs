@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     public partial class WsUniversalRequest_Search
     {
 
-        #if REPEAT // built in WsUniversalRequest_Search.2.cs
+        #if REPEAT // built in WsUniversalRequest_Search.Criteria.cs
         private string _SysDataSP = "spWsUniversalRequest";
         #endif
         public WsUniversalRequest_Search()
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in WsUniversalRequest_Search.2.cs
+        #if REPEAT // built in WsUniversalRequest_Search.Criteria.cs
         public string Search()
         {
             string query = "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 

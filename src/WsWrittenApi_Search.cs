@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         }
 
         string _SysDataSP = OTWB.B(1105267);
-        #if REPEAT // built in WsWrittenApi_Search.2.cs
+        #if REPEAT // built in WsWrittenApi_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsWrittenApi_Search.2.cs
+        #if REPEAT // built in WsWrittenApi_Search.Criteria.cs
         public string Search()
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "ssWrittenPaymentTrans";
 
-        #if REPEAT // built in _1.cs
+        #if REPEAT // built in WsWrittenPaymentTrans_Search-PhoneLogCall.cs
         public String Search()
         {
             return

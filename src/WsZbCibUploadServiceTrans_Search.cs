@@ -10,14 +10,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The sql stored procedure name, related to sysdata only
         /// </summary>
-        #if REPEAT // built in WsZbCibUploadServiceTrans_Search.2.cs
+        #if REPEAT // built in WsZbCibUploadServiceTrans_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "dbo.uspSysData";
         #endif
 
         /// <summary>
         /// Dynamic Sql statement for <see cref="WsZbCibUploadServiceTrans"/>
         /// </summary>
-        #if REPEAT // built in WsZbCibUploadServiceTrans_Search.2.cs
+        #if REPEAT // built in WsZbCibUploadServiceTrans_Search.Criteria.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " '" + "WsZbCibUploadServiceTrans" + "','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"

@@ -15,27 +15,27 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Contains details of the individual transaction as per Barclays YB Statement Spec
     /// </summary>
-    #if REPEAT // built in WsZbGetStatementTrans.2.cs
+    #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
     [Table("tbWsZbGetStatementTrans", Schema = "dbo")]
     #endif
     public partial class WsZbGetStatementTrans
     {
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public WsZbGetStatementTrans() { }
         #endif
 
         private static string _SysDataSP = "spOneWsZbGetStatementTrans";
 
         #region " Model Informations - Do not generate code "
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public string _ModelName => "WsZbGetStatementTrans";
         #endif
 
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public string _TableName => "tbWsZbGetStatementTrans";
         #endif
 
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public string _SelectSQL => "SELECT * FROM vwWsZbGetStatementTransFKs";
         #endif
         #endregion
@@ -173,7 +173,7 @@ this.SysRowVersion.ToString() + @"" +
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'A', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @PageIndex = " + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) ;
@@ -184,21 +184,21 @@ this.SysRowVersion.ToString() + @"" +
         }
         #endif
 
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
 	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AL', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
 	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AP', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in WsZbGetStatementTrans.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
 	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AN', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        #if REPEAT // built in WsZbGetStatementTrans_Search.2.cs
+        #if REPEAT // built in WsZbGetStatementTrans_Search.Criteria.cs
         public string Search()
         {
             return (this.SysDataSP + " WSZB.WsZbGetStatementTrans_Search" +

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsSendRequestTrans: Class that represents a record in [dbo].[tbWsZbSendRequestTrans].
     /// </summary>
-    #if REPEAT // built in WsZbSendRequestTrans.2.cs
+    #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbWsZbSendRequestTrans", Schema = "dbo")]
     #endif
     public partial class WsZbSendRequestTrans 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
         private static string sysDataSP = "[dbo].[ws_SendRequestTrans_x]";
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string _ModelName
         {
             get { return "WsSendRequestTrans"; }
@@ -45,139 +45,139 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         private WsZbSendRequestUser _WsZbSendRequestUserWsZbSendRequestUserFK;
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         private CustomerBankAccount _CustomerBankAccountBeneficiaryFK;
         #endif
         #endregion
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Int32 EntryID{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Int32 WsZbSendRequestUserFK{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Decimal Amount{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryAccount{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryAddress{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryBankCode{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryBankSortCode{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryCategory{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryCode{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryEmail{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryName{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string BeneficiaryPhone{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string DebitAccount{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string DebitAccountName{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string DebitCurrency{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string TransactionRef{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.DateTime Payment_Due_date{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string PaymentType{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ContractNo{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ResponseDescription{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ResponseCode{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ResponseTransactionRef{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Int32 BeneficiaryFK{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Nullable<System.Int32> CreatedBy{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Nullable<System.DateTime> CreatedOn{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Nullable<System.Int32> UpdatedBy{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Nullable<System.DateTime> UpdatedOn{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Boolean IsDeleted{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public System.Int64 SysRowVersion{get; set;}
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string SysRef{get; set;}
         #endif
 
         /// <summary>
         /// Returns a URL parameter string that could be used within a URL (GET).
         /// </summary>
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("</span>", "").Replace("\"", "");
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public static string SysDataSP
         {
             private get { return sysDataSP; }
@@ -213,14 +213,14 @@ namespace ErpWeb.Services.Models
         #endregion
         #region //Public Methods
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "").Replace("</span>", "").Replace("\"", "'").Replace("\\\\", "\\").Replace("\t", "");
         }
         #endif
 
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
              
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns a URL parameter string that could be used within a URL (GET).
         /// </summary>
-        #if REPEAT // built in WsZbSendRequestTrans.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("&", "").Replace("</span>", "").Replace("\"", "");

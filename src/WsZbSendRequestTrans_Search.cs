@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         {   }
 
         private string _SysDataSP = "stp_Srv_WsZbSendRequestTrans_Auto";
-        #if REPEAT // built in WsZbSendRequestTrans_Search.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans_Search.Criteria.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             set { _Amount_1 = value; }
         }
  		 private decimal? _Amount_2 = null;
-        #if REPEAT // built in WsZbSendRequestTrans_Search.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans_Search.Criteria.cs
         public decimal? Amount_2
         {
             private get { return _Amount_2; }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             set { _Payment_Due_date_1 = value; }
         }
  		 private DateTime? _Payment_Due_date_2 = null;
-        #if REPEAT // built in WsZbSendRequestTrans_Search.2.cs
+        #if REPEAT // built in WsZbSendRequestTrans_Search.Criteria.cs
         public DateTime? Payment_Due_date_2
         {
             private get { return _Payment_Due_date_2; }

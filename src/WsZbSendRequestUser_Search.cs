@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class WsZbSendRequestUser_Search
     {
         private string _dataSp = Sessions.Module_Search;
-        #if REPEAT // built in WsZbSendRequestUser_Search.2.cs
+        #if REPEAT // built in WsZbSendRequestUser_Search.Criteria.cs
         public string SysDataSP { private get { return _dataSp; } set { _dataSp = value; } }
         #endif
 

@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class XSysCategoryMenu_Search
     {
-        #if REPEAT // built in XSysCategoryMenu_Search.2.cs
+        #if REPEAT // built in XSysCategoryMenu_Search.Criteria.cs
         public string SysDataSP { private get; set; } = "sysX_DataProcedure";
         public string Search()
         {

@@ -12,25 +12,25 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
-    #if REPEAT // built in ChangeOfNameAttachment.2.cs
+    #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
     [Table("tbChangeOfNameAttachment", Schema = "dbo")]
     #endif
     public partial class ChangeOfNameAttachment
     {
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         public string _ModelName { get { return "ChangeOfNameAttachment"; } }
         public string _TableName { get { return "tbChangeOfNameAttachment"; } }
         public string _SelectSQL { get { return "dbo.sp_Scr_ChangeOfNameAttachment_DropDown"; } }
         #endif
 
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "?").Replace("`", ""); ;
         }
         #endif
 
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "?").Replace("&amp;", "&").Replace("`", "'");
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("`", ""); ;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         }
 
         private int _entryID = 0;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "ID", Description = "")]
@@ -106,71 +106,71 @@ namespace ErpWeb.Services.Models
         #endif
 
         private int _changeOfNameFK = 0;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [ForeignKey("ChangeOfNameChangeOfNameFK")]
         [Display(Name = "Change Of Name")]
         public int ChangeOfNameFK { get { return _changeOfNameFK; } set { _changeOfNameFK = value; } }
         #endif
 
         private string _filename = "";
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [MaxLength(250)]
         [Display(Name = "Filename")]
         public string Filename { get { return _filename; } set { if (value != null) { value = value.Trim(); } _filename = value; } }
         #endif
 
         private int? _fileSize = null;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "File Size")]
         public int? FileSize { get { return _fileSize; } set { _fileSize = value; } }
         #endif
 
         private string _mimeType = "";
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [MaxLength(50)]
         [Display(Name = "Mime Type")]
         public string MimeType { get { return _mimeType; } set { if (value != null) { value = value.Trim(); } _mimeType = value; } }
         #endif
 
         private string _notes = "";
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Notes")]
         public string Notes { get { return _notes; } set { if (value != null) { value = value.Trim(); } _notes = value; } }
         #endif
 
         private int? _attachmentType = null;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [ForeignKey("ChangeOfNameAttachmentTypeAttachmentType")]
         [Display(Name = "Attachment Type")]
         public int? AttachmentType { get { return _attachmentType; } set { _attachmentType = value; } }
         #endif
 
         private int? _createdBy = null;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Created By")]
         public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
         #endif
 
         private DateTime? _createdOn = null;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Created On")]
         public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
         #endif
 
         private int? _updatedBy = null;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
         #endif
 
         private DateTime? _updatedOn = null;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Updated On")]
         public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
         #endif
 
         private bool _isDeleted = false;
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         [Display(Name = "Is Deleted")]
         public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
         #endif
@@ -194,11 +194,11 @@ namespace ErpWeb.Services.Models
         public string SysForServer { get { return _sysForServer; } set { if (value != null) { value = value.Trim(); } _sysForServer = value; } }
 
         private static string _sysDataSP = "sysData.sp_sys_ex";
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         public static string SysDataSP { get { return _sysDataSP; } }
         #endif
 
-        #if REPEAT // built in ChangeOfNameAttachment.2.cs
+        #if REPEAT // built in ChangeOfNameAttachment.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return SysDataSP + ".'ChangeOfNameAttachment','ALL','SessionUserEntryID:'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'SessionID:'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'search:'" + MyCode.Utils.valNull(search) + ",'pageNo:'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'pageSize:'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "")

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _FailureStep_2;
 		    
-		#if REPEAT // built in ChatBotq_Search.2.cs
+		#if REPEAT // built in ChatBotq_Search.Criteria.cs
 		private string _SysDataSP = "spSysSelectData";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif

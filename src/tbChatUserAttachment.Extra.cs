@@ -7,13 +7,13 @@ namespace ErpWeb.Services.Models
     public partial class ChatUserAttachment_Search
     {
         private string _SysDataSP = "sp_Data";
-        #if REPEAT // built in ChatUserAttachment.2.cs
+        #if REPEAT // built in ChatUserAttachment.Mapped.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
         #region Compact search
 
-        #if REPEAT // built in ChatUserAttachment.2.cs
+        #if REPEAT // built in ChatUserAttachment.Mapped.cs
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? ChatUserFK_1 { get; set; }

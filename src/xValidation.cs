@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 	#region xValidation
 
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Admin Generated Code.")]
-	#if REPEAT // built in XValidation.2.cs
+	#if REPEAT // built in XValidation.Mapped.cs
 	[Table("tbxValidation", Schema="dbo")]
 	#endif
 	public partial class XValidation
@@ -60,35 +60,35 @@ namespace ErpWeb.Services.Models
 			return str;
 		}
 
-		#if REPEAT // built in XValidation.2.cs
+		#if REPEAT // built in XValidation.Mapped.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam2=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&runParam3=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in XValidation.2.cs
+		#if REPEAT // built in XValidation.Mapped.cs
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "First" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in XValidation.2.cs
+		#if REPEAT // built in XValidation.Mapped.cs
 		public static string RowLast(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Last" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in XValidation.2.cs
+		#if REPEAT // built in XValidation.Mapped.cs
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Previous" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
-		#if REPEAT // built in XValidation.2.cs
+		#if REPEAT // built in XValidation.Mapped.cs
 		public static string RowNext(int id, string search = "")
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " &McOssP=" + MyCode.Utils.valNull(search) + "&runParam3=" + "Next" + "&runParam1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -261,7 +261,7 @@ static class Sweep {
 			frames.InsertRange(0, (new System.Diagnostics.StackTrace(x, true).GetFrames() ?? new System.Diagnostics.StackFrame[0])
 				.Select(f => new { f = f.GetFileName()?.Replace('\\', '/'), n = f.GetFileLineNumber() }).Where(y => y.f != null && y.f.Contains("/src/"))
 				.Select(y => "src/" + y.f.Substring(y.f.LastIndexOf("/src/") + 5) + ":" + y.n));
-		return frames.FirstOrDefault(f => !Regex.IsMatch(f, @"Utils\.Data\.cs|src/A/|/Hidden/")) ?? frames.FirstOrDefault() ?? "";
+		return frames.FirstOrDefault(f => !Regex.IsMatch(f, @"Utils\.Data\.cs|src/A/")) ?? frames.FirstOrDefault() ?? "";
 	}
 
 	static void NoRow(TextWriter tsv, string call, MethodInfo m) {

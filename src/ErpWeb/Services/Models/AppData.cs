@@ -1,0 +1,10 @@
+// A hidden-string table of the program: callers take its strings by coded name (AppData.SQL_ExecuteReader, CRUD.ProbateNotice.ReadEditDelete.cs).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @AppData
+	{
+		internal static string @SQL_ExecuteReader { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

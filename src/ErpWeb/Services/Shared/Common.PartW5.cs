@@ -1,8 +1,0 @@
-namespace ErpWeb.Services.Models
-{
-    public static partial class Common
-    {
-        /// <summary>What an int stands as in SQL when it has no value (BilledCacItem_Search.2.cs: the session IDs).</summary>
-        public const string DatabaseIntNullValue = "NULL";
-    }
-}

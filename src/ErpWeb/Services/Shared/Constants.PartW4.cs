@@ -1,8 +1,0 @@
-namespace ErpWeb.Services.Models
-{
-    public static partial class Constants
-    {
-        /// <summary>The table of the verification log rows (DataManager.CRUD.2.cs).</summary>
-        public const string DATABASE_TABLE_ONLYVERIFICATIONLOGS = "tbVerificationLog";
-    }
-}

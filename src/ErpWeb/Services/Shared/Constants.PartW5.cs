@@ -1,8 +1,0 @@
-namespace ErpWeb.Services.Models
-{
-    public static partial class Constants
-    {
-        /// <summary>The search procedure of TaxTransBillsPayments (TaxTransBillsPayments_Search.2.cs): the hidden string its sibling TaxTransBillsPayments_Search.cs names.</summary>
-        public static string StrTaxSystemStoredProcedureName => global::A.OTWB.B(952121);
-    }
-}

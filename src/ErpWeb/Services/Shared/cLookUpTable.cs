@@ -1,8 +1,0 @@
-namespace ErpWeb.Services.Models
-{
-    /// <summary>Names of the stored procedures of the look-up searches (Noncorporate_Search.2.cs).</summary>
-    public static class cLookUpTable
-    {
-        public const string USP_NONCORPORATE_K1 = "USP_NONCORPORATE_K1";
-    }
-}
