@@ -1,8 +1,0 @@
-using ErpWeb.Services.MyCode;
-
-namespace ErpWeb.Services.Models
-{
-    public partial class BusinessLogic
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace ErpWeb.Services.Models
-{
-    public partial class CRUD
-    {
-    }
-}

@@ -1,5 +1,0 @@
-namespace ErpWeb.Services.Models;
-
-public partial class ChatBotClient
-{
-}
