@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         }
         
-        #if REPEAT // built in Services.cs
+        #if REPEAT // built in AddressTypes-Affidavit.cs
         private int _EntryID;
         private string _AddressType;
         private int? _CreatedBy;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
-        #if REPEAT // built in Services.cs
+        #if REPEAT // built in AddressTypes-Affidavit.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             
@@ -140,28 +140,28 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Services.cs
+        #if REPEAT // built in AddressTypes-Affidavit.cs
         public static string RowFirst(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Services.cs
+        #if REPEAT // built in AddressTypes-Affidavit.cs
         public static string RowLast(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Services.cs
+        #if REPEAT // built in AddressTypes-Affidavit.cs
         public static string RowPrevious(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in Services.cs
+        #if REPEAT // built in AddressTypes-Affidavit.cs
         public static string RowNext(int id, string search = "")
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

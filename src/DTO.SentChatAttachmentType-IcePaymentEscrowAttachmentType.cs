@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// caller gets null, not an empty list, when no reader comes back, so callers must check
         /// for both.
         /// </summary>
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType(string sql)
         {
             return SentChatAttachmentType(await Utils.V(sql));
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<ChatBlockedList>> ChatBlockedList(string sql)
         {
             return ChatBlockedList(await Utils.V(sql));
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<ChatLogin>> ChatLogin(string sql)
         {
             return ChatLogin(await Utils.V(sql));
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<ChatUser>> ChatUser(string sql)
         {
             return ChatUser(await Utils.V(sql));
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<ExpatriateQuota>> ExpatriateQuota(string sql)
         {
             return ExpatriateQuota(await Utils.V(sql));
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<TravelHistory>> TravelHistory(string sql)
         {
             return TravelHistory(await Utils.V(sql));
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<IceCheckMandate>> IceCheckMandate(string sql)
         {
             return IceCheckMandate(await Utils.V(sql));
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<IcePaymentEscrow>> IcePaymentEscrow(string sql)
         {
             return IcePaymentEscrow(await Utils.V(sql));
@@ -411,7 +411,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment(string sql)
         {
             return IcePaymentEscrowAttachment(await Utils.V(sql));
@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #if REPEAT // built in ErpWeb/Services/DTO.TopupGloTrans-TodoTag.cs
+        #if REPEAT // built in ErpWeb/Services/DTO.SentChatAttachmentType-SharesForfeitureType.cs
         public static async Task<List<IcePaymentEscrowAttachmentType>> IcePaymentEscrowAttachmentType(string sql)
         {
             return IcePaymentEscrowAttachmentType(await Utils.V(sql));

@@ -9,73 +9,73 @@ namespace ErpWeb.Services.Models
     {
         #region Definitions
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "TaxTransTaxTypeFK")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? TaxTransTaxTypeFK_1 { get; set; }
         #endif
 
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "TaxAuthorityFK")]
         public int? TaxAuthorityFK_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "CbnCode")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CbnCode_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "Nuban")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.}", ApplyFormatInEditMode = true)]
         public decimal? Nuban_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [MaxLength(250)]
         [Display(Name = "Notes")]
         public string Notes_1 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName="EntryID_1",ErrorMessage ="End value must be greater than or equal to start value",OperatorName =GenericCompareOperator.GreaterThanOrEqual)]
         public int? EntryID_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [GenericCompare(CompareToPropertyName="TaxTransTaxTypeFK_1",ErrorMessage ="End value must be greater than or equal to start value",OperatorName =GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "TaxTransTaxTypeFK")]
         public int? TaxTransTaxTypeFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [GenericCompare(CompareToPropertyName="TaxAuthorityFK_1",ErrorMessage ="End value must be greater than or equal to start value",OperatorName =GenericCompareOperator.GreaterThanOrEqual)]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "TaxAuthorityFK")]
         public int? TaxAuthorityFK_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [GenericCompare(CompareToPropertyName="CbnCode_1",ErrorMessage ="End value must be greater than or equal to start value",OperatorName =GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "CbnCode")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? CbnCode_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [GenericCompare(CompareToPropertyName="Nuban_1",ErrorMessage ="End value must be greater than or equal to start value",OperatorName =GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "Nuban")]
         [DataType(DataType.Currency)]
@@ -83,17 +83,17 @@ namespace ErpWeb.Services.Models
         public decimal? Nuban_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [MaxLength(250)]
         [Display(Name = "Notes")]
         public string Notes_2 { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         private string M = "TaxTransTaxNuban_Select"; public string SysDataSP { private get { return M; } set { M = value; } }
         #endif
         #endregion
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         public string Search()
         {
 

@@ -10,14 +10,14 @@ namespace ErpWeb.Services.Models
 {
 
 
-    #if REPEAT // built in Search.cs
+    #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
     [System.ComponentModel.DataAnnotations.Schema.Table("tbTaxTransTaxType", Schema = "dbo")]
     #endif
     public partial class TaxTransTaxType
     {
 
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -25,83 +25,83 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [MaxLength(150)]
         [Required]
         [Display(Name = "Tax Type Name")]
         public string TaxTypeName { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
         [DataType(DataType.Currency)]
         [Display(Name = "Tax Rate")]
         public decimal? TaxRate { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Required]
         [Display(Name = "Monthly Invoiced?")]
         public bool IsMonthlyInvoiced { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Required]
         [Display(Name = "Annualy Invoiced?")]
         public bool IsAnnualyInvoiced { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Required]
         [Display(Name = "Transaction Based?")]
         public bool IsTransactionBased { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Created By")]
         public int? CreatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "Created On")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? CreatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "Updated On")]
         [DataType(DataType.Date)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         public DateTime? UpdatedOn { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Required]
         [Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "Sys Row Version")]
         [HiddenInput]
         public long SysRowVersion { get; set; }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         public string _ModelName { get { return "TaxTransTaxType"; } }
         public string _TableName { get { return "tbTaxTransTaxType"; } }
         public string _SelectSQL { get { return "exec dbo.tbTaxTransTaxType_Select @SysDataSP,@UserEntryID,@SessionID,@WhoGotAccess"; } }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("/", "").Replace("=", "").Replace("&", "");
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         private static string M = "TaxTransTaxType_Select"; public static string SysDataSP { private get { return M; } set { M = value; } }
         public virtual async Task<ICollection<ErpWeb.Services.Models.TaxTransTaxDetails>> TaxTransTaxDetailsTaxTransTaxTypeFKs(string sqlFilter = "")
         {

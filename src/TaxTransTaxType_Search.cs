@@ -10,21 +10,21 @@ namespace ErpWeb.Services.Models
     public partial class TaxTransTaxType_Search
     {
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }
         #endif
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "TaxTypeName")]
         [MaxLength(150)]
         public string TaxTypeName_1 { get; set; }
         #endif
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "TaxRate")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -32,26 +32,26 @@ namespace ErpWeb.Services.Models
         #endif
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "IsMonthlyInvoiced")]
         public bool? IsMonthlyInvoiced_1 { get; set; }
         #endif
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "IsAnnualyInvoiced")]
         public bool? IsAnnualyInvoiced_1 { get; set; }
         #endif
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "IsTransactionBased")]
         public bool? IsTransactionBased_1 { get; set; }
         #endif
 
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [GenericCompare(CompareToPropertyName = "EntryID_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "TaxTypeName")]
         [MaxLength(150)]
         public string TaxTypeName_2 { get; set; }
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "TaxRate")]
         [DataType(DataType.Currency)]
         [DisplayFormat(DataFormatString = "{0:0.00}", ApplyFormatInEditMode = true)]
@@ -78,27 +78,27 @@ namespace ErpWeb.Services.Models
 
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "IsMonthlyInvoiced")]
         public bool? IsMonthlyInvoiced_2 { get; set; }
         #endif
 
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "IsAnnualyInvoiced")]
         public bool? IsAnnualyInvoiced_2 { get; set; }
         #endif
 
 
         
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         [Display(Name = "IsTransactionBased")]
         public bool? IsTransactionBased_2 { get; set; }
         #endif
 
         string sysDataSP = "Sys.spSys_FormList_TaxTransTaxType";
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         public string SysDataSP { private get => this.sysDataSP; set => this.sysDataSP = IsProcedureName(value) ? value : throw new ArgumentException("Invalid stored procedure name.", nameof(value)); }
         #endif
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 && Regex.IsMatch(name, @"^(\[[^\[\]]+\]|[A-Za-z_][A-Za-z0-9_@#$]*)(\.(\[[^\[\]]+\]|[A-Za-z_][A-Za-z0-9_@#$]*)){0,3}$");
         }
 
-        #if REPEAT // built in Search.cs
+        #if REPEAT // built in TaxTransTaxNuban_Search-TaxTransTaxType_Search.cs
         public string Search()
         {            
             return "EXECUTE " + SysDataSP

@@ -10,17 +10,17 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-	#if REPEAT // built in VehiclePlateNumber.cs
+	#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 	[Table("tbVehiclePlateNumberAppnAttachment", Schema = "dbo")]
 	#endif
 	public partial class VehiclePlateNumberAppnAttachment
     {
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		public VehiclePlateNumberAppnAttachment() { }
 		#endif
 
 		#region Properties
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		public string _ModelName { get { return "VehiclePlateNumberAppnAttachment"; } }	// Model Name
 		public string _TableName { get { return "tbVehiclePlateNumberAppnAttachment"; } }	// Table Name in the Database
 		public string _SelectSQL { get { return "SELECT * FROM dbo.tbVehiclePlateNumberAppnAttachment();"; } }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region ToString Functions
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("'null'", "null").Replace("'NULL'", "null").Replace("&", "");
 		}
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Navigation Functions
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		private VehiclePlateNumberAppn _VehiclePlateNumberAppnVehiclePlateNumberAppnFK;
 		private VehiclePlateNumberAppnAttachmentType _VehiclePlateNumberAppnAttachmentTypeAttachmentType;
 		#endif
@@ -91,17 +91,17 @@ namespace ErpWeb.Services.Models
 
 
 		#region DTO
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		public static string SysDataSP { private get; set; } = "dbo.tbVehiclePlateNumberAppnAttachment";
 		#endif
 		// SELECT: All
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		#endif
 		// SELECT: Row
-		#if REPEAT // built in VehiclePlateNumber.cs
+		#if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
 		public static string RowFirst(int id, string search= "") {
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,-1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}

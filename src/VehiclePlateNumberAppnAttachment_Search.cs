@@ -7,11 +7,11 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class VehiclePlateNumberAppnAttachment_Search {
         #region DTO
-        #if REPEAT // built in VehiclePlateNumber.cs
+        #if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
         public string SysDataSP { private get; set; } = "dbo.tbVehiclePlateNumberAppnAttachment";
         #endif
         // SELECT: Search parameters
-        #if REPEAT // built in VehiclePlateNumber.cs
+        #if REPEAT // built in VehiclePlateNumberAppnAttachment-VehiclePlateNumberAppnAttachment_Search.cs
         public string Search() {
             return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
                 + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")

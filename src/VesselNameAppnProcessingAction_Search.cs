@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {    
     public partial class VesselNameAppnProcessingAction_Search
     {
-        #if REPEAT // built in App.cs
+        #if REPEAT // built in VesselNameAppnProcessingAction.cs
         string _SysDataSP = "VesselNameAppnProcessingAction_SearchResult";
         #endif
     
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in App.cs
+        #if REPEAT // built in VesselNameAppnProcessingAction.cs
         public string Search()
         {
             return $@"exec {this.SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}{(!EntryID_1.HasValue ? "" : $", @EntryID_StartValue = " + Utils.valNull(EntryID_1.ToString(), true))}{(!EntryID_2.HasValue ? "" : $", @EntryID_EndValue = " + Utils.valNull(EntryID_2.ToString(), true))}{(!ProcessingActionFK_1.HasValue ? "" : $", @ProcessingActionFK_StartValue = " + Utils.valNull(ProcessingActionFK_1.ToString(), true))}{(!ProcessingActionFK_2.HasValue ? "" : $", @ProcessingActionFK_EndValue = " + Utils.valNull(ProcessingActionFK_2.ToString(), true))}{(!ParentFK_1.HasValue ? "" : $", @ParentFK_StartValue = " + Utils.valNull(ParentFK_1.ToString(), true))}{(!ParentFK_2.HasValue ? "" : $", @ParentFK_EndValue = " + Utils.valNull(ParentFK_2.ToString(), true))}{(!ActionBy_1.HasValue ? "" : $", @ActionBy_StartValue = " + Utils.valNull(ActionBy_1.ToString(), true))}{(!ActionBy_2.HasValue ? "" : $", @ActionBy_EndValue = " + Utils.valNull(ActionBy_2.ToString(), true))}{(ActionRequired_1 == null ? "" : $", @ActionRequired_Keyword = " + Utils.valNull(ActionRequired_1, false))}{(!ExpectedDuration_1.HasValue ? "" : $", @ExpectedDuration_StartValue = " + Utils.valNull(ExpectedDuration_1.ToString(), true))}{(!ExpectedDuration_2.HasValue ? "" : $", @ExpectedDuration_EndValue = " + Utils.valNull(ExpectedDuration_2.ToString(), true))}{(!DurationUnit_1.HasValue ? "" : $", @DurationUnit_StartValue = " + Utils.valNull(DurationUnit_1.ToString(), true))}{(!DurationUnit_2.HasValue ? "" : $", @DurationUnit_EndValue = " + Utils.valNull(DurationUnit_2.ToString(), true))}{(SortOrder_1 == null ? "" : $", @SortOrder_Keyword = " + Utils.valNull(SortOrder_1, false))}{(!IsRequired_1.HasValue ? "" : $", @IsRequired_Value = " + Utils.valNull(IsRequired_1.ToString(), true))}";

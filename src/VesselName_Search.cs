@@ -55,11 +55,11 @@ namespace ErpWeb.Services.Models
         [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "VesselNameAppnFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public int? VesselNameAppnFK_2 { get; set; }
 
-        #if REPEAT // built in DataModels.cs
+        #if REPEAT // built in VesselName.cs
         private string SysDataSP_ = "[VesselName_GetList]"; public string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
         #endif
 
-        #if REPEAT // built in DataModels.cs
+        #if REPEAT // built in VesselName.cs
         public string Search()
         {
             string search_criteria =

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         /// Builds the call as one string and reads the user entry ID and session ID through
         /// GetSessionValue on every call.
         /// </summary>
-        #if REPEAT // built in Tables.cs
+        #if REPEAT // built in WhtOnDividendBeneficiaries.cs
         public string Search()
         {
             // Fragments are appended in a fixed order: user and session first, then each criterion

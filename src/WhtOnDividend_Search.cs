@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
 
 
-		#if REPEAT // built in Tables.cs
+		#if REPEAT // built in WhtOnDividendBeneficiaries.cs
 		public WhtOnDividend_Search() { }
 		public string Search()
 		{

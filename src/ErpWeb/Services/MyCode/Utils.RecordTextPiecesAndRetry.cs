@@ -18,7 +18,7 @@ namespace ErpWeb.Services.MyCode
         public const string RightCurlyBracket = "}";
 
         /// <summary>
-        /// Pieces of the URL parameters of PayrollFilingConfig.cs / PayrollItem.cs: the start, the separator between
+        /// Pieces of the URL parameters of PayrollFilingConfig.cs / PensionEntitlement-PensionEntitlement_Search.cs: the start, the separator between
         /// name=value pairs, the quote around a text value and its escaped form, and the markers that ToString,
         /// ToStringJson and ToStringUrl replace (SetToSSO: "false", urlParamNull: "null", trueFalse: the end).
         /// </summary>
