@@ -66,13 +66,13 @@ namespace ErpWeb.Services.Models
         [HiddenInput]
         public long SysRowVersion { get; set; }
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public string _ModelName { get { return "BilledPropertyClass"; } }
         public string _TableName { get { return "tbBilledPropertyClass"; } }
         public string _SelectSQL { get { return "SELECT * FROM [tbBilledPropertyClass]"; } }
         #endif
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         [SuppressMessage("Microsoft.Reliability", "CA2007:DoNotDirectlyAwaitATask", Justification = "<Pending>")]
         public override string ToString() { return ToStringUrlParameters().Replace("=", "~").Replace("&", "_").Replace("'", ""); }
         #endif
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("=", "~").Replace("&", "_").Replace("/", "|").Replace("'", @"\'").Replace("\"", @"""");
         }
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         [SuppressMessage("Microsoft.Reliability", "CA2007:DoNotDirectlyAwaitATask", Justification = "<Pending>")]
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -104,14 +104,14 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='first', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='last', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='previous', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='next', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        #if REPEAT // built in _clsDTO.cs
+        #if REPEAT // built in BilledPropertyClass-BilledPropertyCustomer_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BilledPropertyClassName_1 == null ? "" : ", @BilledPropertyClassName_1=" + MyCode.Utils.valNull(BilledPropertyClassName_1, false)) + (!PropertyClassRate_1.HasValue ? "" : ", @PropertyClassRate_1=" + MyCode.Utils.valNull(PropertyClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (!PropertyClassRate_2.HasValue ? "" : ", @PropertyClassRate_2=" + MyCode.Utils.valNull(PropertyClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));

@@ -2,14 +2,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        /// <summary>The SQL text of an empty value, as 2D.CRUD.cs compares input with it and writes it (named by its text).</summary>
+        /// <summary>The SQL text of an empty value, as CRUD.AddressState.cs compares input with it and writes it (named by its text).</summary>
         internal const string NullValue = "null";
 
-        /// <summary>The table of AddressState (as its _TableName), which 2D.CRUD.cs writes its rows to.</summary>
+        /// <summary>The table of AddressState (as its _TableName), which CRUD.AddressState.cs writes its rows to.</summary>
         internal static string AddressStateTable => new AddressState()._TableName;
 
         /// <summary>
-        /// The queries, filters, tables and default flag of 2D.CRUD.cs. Hidden strings of the program: declared only so
+        /// The queries, filters, tables and default flag of CRUD.AddressState.cs. Hidden strings of the program: declared only so
         /// that their callers compile; they are not in this repository, so each throws when read.
         /// </summary>
         internal static string AddressStateQuery { get { throw global::A.OTWB.Hidden(); } }

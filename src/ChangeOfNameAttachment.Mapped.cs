@@ -76,13 +76,13 @@ namespace ErpWeb.Services.Models
       [Display(Name = "Deleted?")]
       public bool IsDeleted { get; set; }
 
-      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
+      #if REPEAT // built in ChangeOfNameAttachment.TextAndNavigation.cs
       [Display(Name = "Sys Row Version")]
       [HiddenInput]
       public long SysRowVersion { get; set; }
       #endif
 
-      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
+      #if REPEAT // built in ChangeOfNameAttachment.TextAndNavigation.cs
       [Display(Name = "Sys Ref")]
       [MaxLength(150)]
       public string SysRef { get; set; }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
          return ToStringUrlParameters(withParents).Replace("new ErpWeb.Services.Models.ChangeOfNameAttachment {", "{").Replace("new ErpWeb.Services.Models.ChangeOfNameAttachment {", "new ErpWeb.Services.Models.ChangeOfNameAttachment {").Replace("{\"", "{'").Replace("\"}", "'}").Replace(": \"", ": '");
       }
 
-      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
+      #if REPEAT // built in ChangeOfNameAttachment.TextAndNavigation.cs
       public string ToStringUrlParameters(bool withParents = false)
       {
          return "new ErpWeb.Services.Models.ChangeOfNameAttachment {" + 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
          return ToStringUrlParameters().Replace("new ErpWeb.Services.Models.ChangeOfNameAttachment {", "").Replace(" }", "").Replace(",", "");
       }
 
-      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
+      #if REPEAT // built in ChangeOfNameAttachment.TextAndNavigation.cs
       [InverseProperty("ChangeOfNameAttachmentChangeOfNameFKs")]
       [ForeignKey("ChangeOfNameFK")]
       public virtual ChangeOfName ChangeOfNameChangeOfNameFK
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
       #endif
       private ChangeOfName _ChangeOfNameChangeOfNameFK;
 
-      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
+      #if REPEAT // built in ChangeOfNameAttachment.TextAndNavigation.cs
       [InverseProperty("ChangeOfNameAttachmentAttachmentTypes")]
       [ForeignKey("AttachmentType")]
       public virtual ChangeOfNameAttachmentType ChangeOfNameAttachmentTypeAttachmentType

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
       public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-      #if REPEAT // built in _gen_ChangeOfNameAttachmentModels.cs
+      #if REPEAT // built in ChangeOfNameAttachment.TextAndNavigation.cs
       public string Search()
       {
          return "EXEC dbo." + SysDataSP + 

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 
-        /// <summary>The column names of the table (CRUD_C.cs, CRUD_E.cs, CRUD_U.cs).</summary>
+        /// <summary>The column names of the table (CRUD.CourseAttachmentType.Create.cs, CRUD.CourseAttachmentType.UpdateCheckAndRead.cs, CRUD.CourseAttachmentType.Update.cs).</summary>
         public static class crefs
         {
             public const string EntryID = "EntryID";

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region DTO.BiometricIrisProcessing
-        #if REPEAT // built in DTO_.cs
+        #if REPEAT // built in DTO.BiometricIrisProcessing-NoncorporateLocationAttachmentType.cs
         public async static Task<List<BiometricIrisProcessing>> BiometricIrisProcessing(string ValidationField)
         {
             SqlDataReader r = await Utils.V(ValidationField);

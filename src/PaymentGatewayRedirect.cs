@@ -11,14 +11,14 @@ using System.Web.SessionState;
 namespace ErpWeb.Services.Models
 {
     // DTO
-    #if REPEAT // built in 0PaymentGatewayRedirect.cs
+    #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
     [Table("tbPaymentGatewayRedirect", Schema = "dbo")]
     #endif
     public partial class PaymentGatewayRedirect
     {
         #region Construtors
 
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public PaymentGatewayRedirect() { }
         #endif
 
@@ -28,20 +28,20 @@ namespace ErpWeb.Services.Models
 
         static string _SysDataSP = "[dbo].[uspPaymentGatewayRedirect]";
 
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public string _ModelName { get { return "PaymentGatewayRedirect"; } }
         public string _TableName { get { return "tbPaymentGatewayRedirect"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwPaymentGatewayRedirect]"; } }
         #endif
 
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("?&", "?").Replace("&", "");
         }
         #endif
 
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?&", "?").Replace("&", "\",").Replace("=", "=\"").Replace("?", "{\"");
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 $"&";
         }
 
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("&", "");
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             }
         }
         
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         #region Sys
 
         string _SysDataSP = "[dbo].[uspPaymentGatewayRedirect]";
-        #if REPEAT // built in 0PaymentGatewayRedirect.cs
+        #if REPEAT // built in PaymentGatewayRedirect.Mapped.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Entity class for 'PropertyOwnershipChangeAttachment'
     /// </summary>
-    #if REPEAT // built in Impl_Model.cs.cs
+    #if REPEAT // built in PropertyOwnershipChangeAttachment.Text.cs
     [Table("tbPropertyOwnershipChangeAttachment", Schema="dbo")]
     #endif
     public partial class PropertyOwnershipChangeAttachment
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("&begin=", "").Replace("&search=", "").Replace("&", "");
         }
 
-        #if REPEAT // built in Impl_Model.cs.cs
+        #if REPEAT // built in PropertyOwnershipChangeAttachment.Text.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&begin=", "").Replace("&search=", "").Replace("&&&&&", "&").Replace("&&&", "&").Replace("?&", "?");

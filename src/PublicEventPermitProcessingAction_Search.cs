@@ -65,12 +65,12 @@ namespace ErpWeb.Services.Models
         public  string SortOrder_2 { get; set; }
         [Display(Name = "IsRequired")]
         public  bool? IsRequired_2 { get; set; }
-        #if REPEAT // built in AAA_PublicEventPermitProcessingAction.cs
+        #if REPEAT // built in PublicEventPermitProcessingAction.cs
         private string _SysDataSP = "spPEPA ";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
-#if REPEAT // built in AAA_PublicEventPermitProcessingAction.cs
+#if REPEAT // built in PublicEventPermitProcessingAction.cs
         public string Search()
         {
             return SysDataSP + "0" +

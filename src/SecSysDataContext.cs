@@ -113,7 +113,7 @@ public partial class TaxAuditProcessing_Search
 		{
 			get;set;
 		}
-		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
+		#if REPEAT // built in TaxAuditProcessing_Search.cs
 		public System.DateTime? DateStarted_2
 		{
 			get;set;
@@ -123,7 +123,7 @@ public partial class TaxAuditProcessing_Search
 		{
 			get;set;
 		}
-		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
+		#if REPEAT // built in TaxAuditProcessing_Search.cs
 		public System.DateTime? DateCompleted_2
 		{
 			get;set;
@@ -140,7 +140,7 @@ public partial class TaxAuditProcessing_Search
 
 		#endregion
 		private string _defaultSelectSQL = "SELECT * FROM tbTaxAuditProcessing WHERE IsDeleted = 0 ";
-		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
+		#if REPEAT // built in TaxAuditProcessing_Search.cs
 		public string Search()
 		{
 			string SearchQuery = "" + "EXEC [dbo].[" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         private String _sysDataSP = "WsJalraviaApi_Search";
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public WsJalraviaApi_Search()
         {
 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public String Search()
         {
            return "exec " + SysDataSP
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
     }
 
 
-    #if REPEAT // built in 9PSEG.cs
+    #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
     [Table("tbHotelManager", Schema = "dbo")]
     #endif
     public partial class HotelManager
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public string _SelectSQL
         {
             get
@@ -97,21 +97,21 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", ", ").Replace("?", "").Replace("'", "");
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("?", "").Replace("\"", "\\\"").Replace("\r", " ").Replace("\n", " ");
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("N'", "").Replace("'", "");
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in 9PSEG.cs
+        #if REPEAT // built in WsJalraviaApi_Search-HotelManager.Mapped.cs
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP

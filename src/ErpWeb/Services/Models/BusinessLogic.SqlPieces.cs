@@ -1,4 +1,4 @@
-// Hidden strings of the program that 2D.CRUD.cs takes from BusinessLogic by coded name (BusinessLogic.i0 ... iF: the column
+// Hidden strings of the program that CRUD.AddressState.cs takes from BusinessLogic by coded name (BusinessLogic.i0 ... iF: the column
 // lists, assignments and separators of its statements). Declared only so that their callers compile; the strings are
 // not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the database tables (CRUD_C.cs, CRUD_D.cs, CRUD_E.cs, CRUD_U.cs, CRUD.ContractAwardMilestone-ContractAwardRole.cs).</summary>
+    /// <summary>Names of the database tables (CRUD.CourseAttachmentType.Create.cs, CRUD.CourseAttachmentType.Delete.cs, CRUD.CourseAttachmentType.UpdateCheckAndRead.cs, CRUD.CourseAttachmentType.Update.cs, CRUD.ContractAwardMilestone-ContractAwardRole.cs).</summary>
     public static class TableNames
     {
         public const string dbo_CourseAttachmentType = "[dbo].[tbCourseAttachmentType]";

@@ -1,4 +1,4 @@
-// Hidden strings of the program: the SQL pieces of BankPaymentBatch.cs.cs by coded name (DB.__F_BatchName, DB.__H_Is ...).
+// Hidden strings of the program: the SQL pieces of CRUD.BankPaymentBatch.cs by coded name (DB.__F_BatchName, DB.__H_Is ...).
 // They are declared only so that their callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
