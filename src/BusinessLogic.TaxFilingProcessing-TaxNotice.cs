@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
                     s2 = null;
                 }
 
-                string _Blah = _Subs;
+                string _MailTo = _Subs;
                 string user_email = await CommonBusinessLogic.GetUserEmail();
                 // The subscriber mail always goes after the optional reminder, so a failing
                 // reminder send stops this one too.
-                await Utils.SendMail(_Blah, user_email, "", "", s1, "" + s.ToUpper() + " - Tax Filing Processing", true, "");
-                _Blah = null;
+                await Utils.SendMail(_MailTo, user_email, "", "", s1, "" + s.ToUpper() + " - Tax Filing Processing", true, "");
+                _MailTo = null;
                 user_email = null;
                 s1 = null;
                 str = null;

@@ -26,9 +26,9 @@ public partial class CRUD
 	{
 			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL(stid, skip, take) + loadOptions));
 	}
-	public static async Task<List<VehicleParking>> VehicleParking(string embrio, int skip, int take)
+	public static async Task<List<VehicleParking>> VehicleParking(string search, int skip, int take)
 	{
-			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL(embrio, skip, take)));
+			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL(search, skip, take)));
 	}
 	/// <summary> Vehicle Parking</summary>
 	/// <param name="id"> EntryID </param>

@@ -168,9 +168,9 @@ namespace ErpWeb.Services.Models
             return DTO.CacCompanyLienHolders(dr);
         }
 
-        public static async Task<List<CacCompanyLienHolders>> CacCompanyLienHolders(string qAddress, string qSessionID, int qiserid, int pageIndex, int pageSize)
+        public static async Task<List<CacCompanyLienHolders>> CacCompanyLienHolders(string qAddress, string qSessionID, int qUserID, int pageIndex, int pageSize)
         {
-            SqlDataReader dr = await V(Models.CacCompanyLienHolders.ALL(qAddress, pageIndex, pageSize) + qAndSessionID + qSessionID + qAndUserID + qiserid.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V(Models.CacCompanyLienHolders.ALL(qAddress, pageIndex, pageSize) + qAndSessionID + qSessionID + qAndUserID + qUserID.ToString(CultureInfo.InvariantCulture));
             return DTO.CacCompanyLienHolders(dr);
         }
         #endregion

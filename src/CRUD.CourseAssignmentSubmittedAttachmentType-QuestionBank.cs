@@ -113,14 +113,14 @@ namespace ErpWeb.Services.Models
         }
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<CourseAssignmentSubmittedAttachmentType>> CourseAssignmentSubmittedAttachmentType(string WhereConditions
-            , string OrderByColumnName, int Dire_ction, int SchoolFK, int MaxRows)
+            , string OrderByColumnName, int Direction, int SchoolFK, int MaxRows)
         {
             if (!string.IsNullOrEmpty(OrderByColumnName) && !Regex.IsMatch(OrderByColumnName, @"^[\w\.\[\]]+$"))
                 throw new Exception("Invalid Order By Column!");
 
             System.Data.SqlClient.SqlDataReader myReader;
             System.Data.SqlClient.SqlDataReader myReader0 = null;
-            myReader0 = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.ALL(WhereConditions, SchoolFK, MaxRows) + " ORDER BY " + OrderByColumnName + " " + Dire_ction.ToString(CultureInfo.InvariantCulture));
+            myReader0 = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.ALL(WhereConditions, SchoolFK, MaxRows) + " ORDER BY " + OrderByColumnName + " " + Direction.ToString(CultureInfo.InvariantCulture));
             myReader = myReader0;
             List<CourseAssignmentSubmittedAttachmentType> myObject;
 

@@ -173,9 +173,9 @@ namespace ErpWeb.Services.Models
             if (cols == "")
                 return null;
 
-            var value_0rnevr = await Utils.K(  "tbErrorLogging", cols.Substring(2), paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
+            var reader = await Utils.K(  "tbErrorLogging", cols.Substring(2), paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
 
-            return DTO.ErrorLogging(value_0rnevr);
+            return DTO.ErrorLogging(reader);
         }
 
         public static async Task<int> Delete(ErrorLogging info)

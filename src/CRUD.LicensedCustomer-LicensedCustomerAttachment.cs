@@ -135,9 +135,9 @@ namespace ErpWeb.Services.Models
 			string keys = "";
 			string c = "";
 			string _c = "";
-			var dowymni = await GetOldRecord(x);
-			var y = dowymni;
-			dowymni = null;
+			var oldRecord = await GetOldRecord(x);
+			var y = oldRecord;
+			oldRecord = null;
 
 			c = Utils.valNull(x.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			keys = keys + " and EntryID = " + c;

@@ -19,18 +19,18 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachment(string sortBy, int startRowIndex, int maximumRows, string whereClause)
         {
-            List<NoncorporateIdentificationAttachment> IncorporativeCaptain = null;
+            List<NoncorporateIdentificationAttachment> attachments = null;
             var dr = await V(Models.NoncorporateIdentificationAttachment.ALL(sortBy, startRowIndex, maximumRows) + whereClause);
-            IncorporativeCaptain = DTO.NoncorporateIdentificationAttachment(dr);
-            return IncorporativeCaptain;
+            attachments = DTO.NoncorporateIdentificationAttachment(dr);
+            return attachments;
         }
 
         public static async Task<List<NoncorporateIdentificationAttachmentType>> NoncorporateIdentificationAttachmentType()
         {
-            List<NoncorporateIdentificationAttachmentType> harcirahDates = null;
+            List<NoncorporateIdentificationAttachmentType> attachmentTypes = null;
             var dr = await V(Models.NoncorporateIdentificationAttachmentType.ALL("", 1, 25));
-            harcirahDates = DTO.NoncorporateIdentificationAttachmentType(dr);
-            return harcirahDates;
+            attachmentTypes = DTO.NoncorporateIdentificationAttachmentType(dr);
+            return attachmentTypes;
         }
 
         public static async Task<List<NoncorporateIdentificationAttachmentType>> NoncorporateIdentificationAttachmentType(int entryID)

@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
         static public async Task<List<ProbateExpenses>> ProbateExpenses(
             string Page
             , string ColumnName
-            , int LookUpEntryIDofReportGroupFilterDataCoudly
+            , int LookUpEntryIDofReportGroupFilterData
             , int PageSize
             , int RowCount
         )
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
                 + ColumnName
 
                 + global::A.OTWB.B(1493675)
-                + LookUpEntryIDofReportGroupFilterDataCoudly.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + LookUpEntryIDofReportGroupFilterData.ToString(System.Globalization.CultureInfo.InvariantCulture)
             );
 
             return DTO.ProbateExpenses(reader);

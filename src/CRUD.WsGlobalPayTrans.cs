@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Field TransRef cannot be more than 50 Characters");
             }
 
-            if (TransDate.ToLower() != "null" && !DateTime.TryParse(TransDate, out DateTime zxcv))
+            if (TransDate.ToLower() != "null" && !DateTime.TryParse(TransDate, out _))
             {
                 throw new Exception("Field TransDate to be of Type Date");
             }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Field CurrencyFK to be of Type Int");
             }
 
-            if (!DateTime.TryParse(TransDate, out DateTime zxcv))
+            if (!DateTime.TryParse(TransDate, out _))
             {
                 throw new Exception("Field TransDate to be of Type Date");
             }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Field PaymentStatus cannot be more than 50 Characters");
             }
 
-            if (!DateTime.TryParse(LastStatusCheckDate, out DateTime zxcvv))
+            if (!DateTime.TryParse(LastStatusCheckDate, out _))
             {
                 throw new Exception("Field LastStatusCheckDate to be of Type Date");
             }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Field UpdatedBy to be of Type Int");
             }
 
-            if (!DateTime.TryParse(UpdatedOn, out DateTime zxcvvv))
+            if (!DateTime.TryParse(UpdatedOn, out _))
             {
                 throw new Exception("Field UpdatedOn to be of Type Date");
             }

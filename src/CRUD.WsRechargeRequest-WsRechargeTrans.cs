@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest(string EntryID, string MasterTrackingId)
         {
-            if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int zint))
+            if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out _))
                 throw new Exception("EntryID must be an interger.");
             if (MasterTrackingId.ToLower() != "null" && MasterTrackingId.Length > 250)
                 throw new Exception("MasterTrackingID must have a length smaller than 250.");

@@ -142,9 +142,9 @@ namespace ErpWeb.Services.Models
              
              
              
-                             var Phoen1 = Utils.valNull(  (_PlotOwnershipChangeFrom.CurrentPlotOwnerPhone1).ToString(System.Globalization.CultureInfo.InvariantCulture), true);    
+                             var Phone1 = Utils.valNull(  (_PlotOwnershipChangeFrom.CurrentPlotOwnerPhone1).ToString(System.Globalization.CultureInfo.InvariantCulture), true);    
                                                     
-                              str=str+ " ,CurrentPlotOwnerPhone1 = "+ Phoen1 ;     
+                              str=str+ " ,CurrentPlotOwnerPhone1 = "+ Phone1 ;     
              
              
              
