@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             // Detained suspects look up the contact by the "Customer" table and the linked
             // noncorporate suspect, while the other notices look up by their own table name and
             // entry id.
-            (toEmail, toCell) = await GetEmailSmsAddress("Customer", (int)entry.CaseSuspectCaseSuspectFK.SuspectFK, toEmail, toCell);
+            (toEmail, toCell) = await GetEmailSmsAddress("Customer", entry.CaseSuspectCaseSuspectFK.SuspectFK, toEmail, toCell);
             if (toEmail != "")
             {
                 string mailBodyText = "<table>";

@@ -185,12 +185,12 @@ namespace ErpWeb.Services.Models
                 Sn += A.OTWB.B(3153565);
 
                 // The processing actions are projected to a small shape for the HTML table helper;
-                // ID is cast to int, and Key keeps the string form.
+                // ID keeps the int id, and Key its string form.
                 var ProcessingList = (await DTO.PlotOwnerShipChangeProcessingAction(A.OTWB.B(3221428))).Select(x => new
                 {
                     Description = x.ActionRequired,
                     x.CreatedBy,
-                    ID = (int)x.EntryID,
+                    ID = x.EntryID,
                     Key = x.EntryID.ToString()
                 });
                 Sn += Utils.HtmlTableFromList(ProcessingList, A.OTWB.B(3153796), A.OTWB.B(3153895));

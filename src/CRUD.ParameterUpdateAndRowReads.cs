@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             foreach (Match m in Regex.Matches(values ?? "", @"(\w+)=N'(.*?)'(?=,\w+=N'|$)", RegexOptions.Singleline))
             {
                 string literal = m.Groups[2].Value;
-                object value = literal == "null" ? (object)DBNull.Value
+                object value = literal == "null" ? DBNull.Value
                     : literal.Length >= 2 && literal[0] == '\'' && literal[literal.Length - 1] == '\''
                         ? literal.Substring(1, literal.Length - 2).Replace("''", "'") : literal;
                 parameters.Add(new SqlParameter("@" + m.Groups[1].Value, value));

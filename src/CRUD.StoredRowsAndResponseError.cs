@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static DateTime? ToDateTime(this string text)
         {
             DateTime value;
-            return DateTime.TryParse(text, out value) ? value : (DateTime?)null;
+            return DateTime.TryParse(text, out value) ? value : null;
         }
     }
 

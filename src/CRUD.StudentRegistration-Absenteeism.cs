@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<StudentRegistration>> StudentRegistration(string WHERE, string OrderBy, int Page, int PageIndex, int PageSize)
         {
             List<StudentRegistration> L;
-            var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL(WHERE, PageIndex, PageSize) + " " + OrderBy + " OFFSET " + Page.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY");
+            var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL(WHERE, PageIndex, PageSize) + " " + OrderBy + " OFFSET " + Page.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY");
             L = DTO.StudentRegistration(rSet);
             return L;
         }

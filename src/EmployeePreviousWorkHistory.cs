@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public virtual Corporate CorporateCompany { get { return (Company < 1) ? (Corporate)null : _corporateCompany ?? (_corporateCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + Company.ToString()).FirstOrDefault()); } }
 
         [ForeignKey("VerifiedBy")]
-        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? (Noncorporate)null : _noncorporateVerifiedBy ?? (_noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString()).FirstOrDefault()); } }
+        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? null : _noncorporateVerifiedBy ?? (_noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString()).FirstOrDefault()); } }
         private Noncorporate _noncorporateVerifiedBy;
 
 		public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentEmployeePreviousWorkHistoryFKs(string sqlFilter = "")

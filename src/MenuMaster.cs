@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         ModifiedBy = Utils.GetDBInt32Null(rdr["ModifiedBy"]),
                         ModifiedOn = Utils.GetDBDateTimeNull(rdr["ModifiedOn"]),
-                        SysRowVersion = rdr["SysRowVersion"] == DBNull.Value ? (long?)null : Utils.GetDBInt64(rdr["SysRowVersion"])
+                        SysRowVersion = rdr["SysRowVersion"] == DBNull.Value ? null : Utils.GetDBInt64(rdr["SysRowVersion"])
                     });
                 }
                 return s;

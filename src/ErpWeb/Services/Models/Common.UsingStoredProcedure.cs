@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                     for (int i = 0; i < parameterNames.Length; i++)
                     {
                         string name = parameterNames[i].StartsWith("@") ? parameterNames[i] : "@" + parameterNames[i];
-                        object value = parameterValues == null || i >= parameterValues.Length || parameterValues[i] == null ? (object)DBNull.Value : parameterValues[i];
+                        object value = parameterValues == null || i >= parameterValues.Length || parameterValues[i] == null ? DBNull.Value : parameterValues[i];
                         command.Parameters.AddWithValue(name, value);
                     }
                     await connection.OpenAsync();

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                         return false;
                     return bool.Parse(text);
             }
-            return objectType == typeof(bool?) ? (object)null : false;
+            return objectType == typeof(bool?) ? null : false;
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 return reader.Value is DateTimeOffset ? ((DateTimeOffset)reader.Value).DateTime : (DateTime)reader.Value;
             if (reader.TokenType == JsonToken.String && !string.IsNullOrWhiteSpace((string)reader.Value))
                 return DateTime.Parse((string)reader.Value, CultureInfo.InvariantCulture);
-            return objectType == typeof(DateTime?) ? (object)null : default(DateTime);
+            return objectType == typeof(DateTime?) ? null : default(DateTime);
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.MyCode
                     {
                         string value = i < items.Length ? items[i].Trim() : null;
                         command.Parameters.AddWithValue(names[i].Trim(),
-                            value == null || string.Equals(value, "null", System.StringComparison.OrdinalIgnoreCase) ? (object)System.DBNull.Value : value);
+                            value == null || string.Equals(value, "null", System.StringComparison.OrdinalIgnoreCase) ? System.DBNull.Value : value);
                     }
                     return await command.ExecuteReaderAsync(System.Data.CommandBehavior.CloseConnection);
                 }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.MyCode
             public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
             {
                 if (reader.TokenType == JsonToken.Null || (reader.TokenType == JsonToken.String && string.IsNullOrWhiteSpace((string)reader.Value)))
-                    return objectType == typeof(long?) ? (object)null : 0L;
+                    return objectType == typeof(long?) ? null : 0L;
                 return Convert.ToInt64(reader.Value, CultureInfo.InvariantCulture);
             }
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.MyCode
             public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
             {
                 if (reader.TokenType == JsonToken.Null || (reader.TokenType == JsonToken.String && string.IsNullOrWhiteSpace((string)reader.Value)))
-                    return objectType == typeof(T) ? (object)default(T) : null;
+                    return objectType == typeof(T) ? default(T) : null;
                 if (reader.Value is T typed)
                     return typed;
                 return Convert.ChangeType(reader.Value, typeof(T), CultureInfo.InvariantCulture);

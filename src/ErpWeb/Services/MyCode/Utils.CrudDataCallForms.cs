@@ -64,7 +64,7 @@ namespace ErpWeb.Services.MyCode
                             continue;
                         string value = pair.Substring(colon + 1);
                         command.Parameters.AddWithValue("@" + pair.Substring(0, colon).Trim(),
-                            string.Equals(value, "NULL", StringComparison.OrdinalIgnoreCase) ? (object)DBNull.Value : value);
+                            string.Equals(value, "NULL", StringComparison.OrdinalIgnoreCase) ? DBNull.Value : value);
                     }
                     return await command.ExecuteNonQueryAsync();
                 }
