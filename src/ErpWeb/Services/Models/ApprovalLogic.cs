@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 link = link.Replace(Text("TestAppReplAt"), Text("TestAppUrl"));
             }
-            var (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(ApprovalLogic<T>.TableName, entryId, "", "");
+            var (emailAddress, _) = await Utils.GetEmailSmsAddress(ApprovalLogic<T>.TableName, entryId, "", "");
             if (string.IsNullOrEmpty(emailAddress)) return;
             var body = typeof(T).Name + " " + entryId + " is waiting for approval.<BR>"
                 + "<a href='" + HttpUtility.HtmlAttributeEncode(link) + "'>" + HttpUtility.HtmlEncode(link) + "</a><BR>";

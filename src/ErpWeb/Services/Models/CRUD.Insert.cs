@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(pCustomer, Utils.CrudAction.Create);
             string Columns = "", Columns2 = "";
             string Values = "", Where = "";
-            string NewValue = "";
+            string NewValue;
             NewValue = Utils.valNull(pCustomer.CorporateFK.ToString(), true);
             Values = Values + "," + NewValue;
             Columns += ",CorporateFK";
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(pNoncorporate, Utils.CrudAction.Create);
             string Columns = "", Columns2 = "";
             string Values = "", Where = "";
-            string NewValue = "";
+            string NewValue;
             NewValue = Utils.valNull(pNoncorporate.NoncorporateFullName);
             Values = Values + "," + NewValue;
             Columns += ",NoncorporateFullName";
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(pEmployee, Utils.CrudAction.Create);
             string Columns = "", Columns2 = "";
             string Values = "", Where = "";
-            string NewValue = "";
+            string NewValue;
             NewValue = Utils.valNull(pEmployee.FirstName);
             Values = Values + "," + NewValue;
             Columns += ",FirstName";

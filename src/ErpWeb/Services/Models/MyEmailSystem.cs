@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         private static async Task SendRecordMail(string tableName, int entryId, int? createdBy, string title, string details)
         {
             var clientname = Utils.GetClientName();
-            var (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(tableName, entryId, "", "");
+            var (emailAddress, _) = await Utils.GetEmailSmsAddress(tableName, entryId, "", "");
             if (!string.IsNullOrEmpty(emailAddress))
             {
                 var body = "EntryID = " + entryId + "<BR>" + "CreatedBy = " + createdBy + "<BR>" + details;

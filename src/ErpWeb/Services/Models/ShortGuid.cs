@@ -12,8 +12,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static bool isGuid(string value)
         {
-            Guid guid;
-            return Guid.TryParse(value, out guid);
+            return Guid.TryParse(value, out _);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.MyCode
         /// </summary>
         public static string GetSessionValue(string key, string defaultValue)
         {
-            object value = null;
+            object value;
             HttpContext context = HttpContext.Current;
             if (context != null && context.Session != null)
                 value = context.Session[key];
@@ -639,8 +639,7 @@ namespace ErpWeb.Services.MyCode
 
         public static bool IsNumeric(string value, NumberStyles styles)
         {
-            double number;
-            return double.TryParse(value, styles, CultureInfo.InvariantCulture, out number);
+            return double.TryParse(value, styles, CultureInfo.InvariantCulture, out _);
         }
 
         /// <summary>
