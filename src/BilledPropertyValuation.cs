@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             get { return "tbBilledPropertyValuation"; }
         }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        public static string ALL(string search = "", int pageNo = Utils.PageNumberDefault, int pageSize = Utils.PageSizeDefault)
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }

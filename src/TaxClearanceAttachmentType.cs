@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Get all rows by Paging, and, optional "search"
         /// </summary>
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
+        public static string ALL(string search = "", int pageNo = MyCode.Utils.PageNumberDefault, int pageSize = MyCode.Utils.PageSizeDefault) {
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'ALL'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",N'" 

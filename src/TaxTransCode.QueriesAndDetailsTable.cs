@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <summary>ALL as CRUD.TaxTransCode-TaxTransDetails.cs calls it, with its argument names: hands on to ALL(search, pageNo, pageSize).</summary>
         public static string ALL(string sSQLCondition, int? piPageNo, int? piPageSize)
         {
-            return ALL(sSQLCondition, piPageNo ?? 1, piPageSize ?? 25);
+            return ALL(sSQLCondition, piPageNo ?? Utils.PageNumberDefault, piPageSize ?? Utils.PageSizeDefault);
         }
     }
 

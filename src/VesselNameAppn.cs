@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             set => _SysDataSP = value;
         }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        public static string ALL(string search = "", int pageNo = Utils.PageNumberDefault, int pageSize = Utils.PageSizeDefault)
         {
             return "Exec " + SysDataSP + " 'HD_VesselNameAppn', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

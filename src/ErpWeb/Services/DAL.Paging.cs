@@ -33,11 +33,11 @@ namespace ErpWeb.Services
         /// keyColumn (descending when descending is set); hideDeleted adds IsDeleted = 0 (CRUD.BillPayment.cs: BillPayment_SS).
         /// </summary>
         public string SELECTPaging(string table, string keyColumn, List<DBRow> where, string orderBy, bool descending,
-            int pageSize = 25, int pageIndex = 1, bool hideDeleted = true)
+            int pageSize = Utils.PageSizeDefault, int pageIndex = Utils.PageNumberDefault, bool hideDeleted = true)
         {
             List<DBRow> rows = new List<DBRow>(where ?? new List<DBRow>());
             if (hideDeleted) rows.Add(new DBRow { F = "IsDeleted", V = "0" });
-            int size = pageSize > 0 ? pageSize : 25;
+            int size = pageSize > 0 ? pageSize : Utils.PageSizeDefault;
             int skip = (pageIndex > 1 ? pageIndex - 1 : 0) * size;
             return "SELECT * FROM " + table + DBRow.SQLWhere(rows)
                 + " ORDER BY " + (string.IsNullOrEmpty(orderBy) ? keyColumn : orderBy) + (descending ? " DESC" : "")
