@@ -1,9 +1,0 @@
-using System.Dynamic;
-
-namespace ErpWeb.Services.Models
-{
-    public static partial class DTO
-    {
-
-    }
-}
