@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AddressStreetList>> AddressStreetListAll()
         {
-            SqlDataReader DataReader = await ErpWeb.Services.MyCode.Utils.GetDataReaderAsync(ErpWeb.Services.Models.AddressStreetList.ALL("", 1, 25));
+            SqlDataReader DataReader = await ErpWeb.Services.MyCode.Utils.GetDataReaderAsync(ErpWeb.Services.Models.AddressStreetList.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AddressStreetList(DataReader);
         }

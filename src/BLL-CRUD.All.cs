@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<MembershipCorporate>> MembershipCorporateList() => 
-            DTO.MembershipCorporate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCorporate.ALL("", 1, 25)));
+            DTO.MembershipCorporate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCorporate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 
         public static async Task<List<MembershipCorporate>> MembershipCorporateList(
           string Name,

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
             if (DC.ToLower() != A.OTWB.B(1525) && !DateTime.TryParse(DC, out dt)) throw new Exception(A.OTWB.B(1495405));
             return DTO.BiometricFaceProcessing(await ok.V(A.OTWB.B(1619445) + EC + A.OTWB.B(1618910) + UBC + A.OTWB.B(1588574) + AIC + A.OTWB.B(1494544) + DC));
         }
-        public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing() => DTO.BiometricFaceProcessing(await ok.V(ErpWeb.Services.Models.BiometricFaceProcessing.ALL("", 1, 25)));
+        public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing() => DTO.BiometricFaceProcessing(await ok.V(ErpWeb.Services.Models.BiometricFaceProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(Int32 EntryID) => DTO.BiometricFaceProcessing(await ok.V(A.OTWB.B(1619188) + EntryID.ToString(CultureInfo.InvariantCulture)));
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(String O, Int32 FP, Int32 PS) => DTO.BiometricFaceProcessing(await ok.V(ErpWeb.Services.Models.BiometricFaceProcessing.ALL(O, FP, PS)));
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(String O, String C, Int32 M, Int32 FP, Int32 PS) {

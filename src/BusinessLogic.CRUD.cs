@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassRegistration>> ClassRegistration()
         {
-            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ClassRegistration.ALL("", 1, 25)));
+            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ClassRegistration.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<ClassRegistration>> ClassRegistration(string Search, int Page, int PageSize)
         {

@@ -11,7 +11,7 @@ public partial class CRUD
 {
 	public static async Task<List<VehicleParking>> VehicleParking()
 	{
-			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL("", 1, 25)));
+			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 	}
 	public static async Task<List<VehicleParking>> VehicleParking(int entryID)
 	{

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         // get 25 rows at a time
         public static async Task<List<InvoiceProcessingException>> InvoiceProcessingException()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingException.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceProcessingException(dr);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType()
         {
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.BiometricFaceAttachmentType(item);
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string search)

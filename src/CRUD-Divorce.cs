@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         //-------------------------------------------------------------------------------------------------------
         public async static Task<List<Divorce>> AllDivorce()
         {
-            var sdr = await V(Divorce.ALL("", 1, 25));
+            var sdr = await V(Divorce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Divorce(sdr);
         }
 

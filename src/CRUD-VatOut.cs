@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VatOut>> VatOut()
         {
-            return DTO.VatOut(await Utils.V(ErpWeb.Services.Models.VatOut.ALL("", 1, 25)));
+            return DTO.VatOut(await Utils.V(ErpWeb.Services.Models.VatOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VatOut>> VatOut(int EntryID)
         {

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ACLRole>> ACL1()
         {
-            SqlDataReader dr = await Utils.V(Models.ACLRole.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.ACLRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ACLRole(dr);
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<Absenteeism>> Absenteeism() {
-            var dr = await Utils.V(ErpWeb.Services.Models.Absenteeism.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.Absenteeism.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Absenteeism(dr);
         }
 

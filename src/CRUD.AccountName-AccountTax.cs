@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<AccountName>> AccountName_SEL()
         {
-            SqlDataReader R = await MyCode.Utils.V(ErpWeb.Services.Models.AccountName.ALL("", 1, 25));
+            SqlDataReader R = await MyCode.Utils.V(ErpWeb.Services.Models.AccountName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AccountName(R);
         }
         public async Task<List<AccountName>> AccountName_SEL(int X)

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models {
         #region AccountTax
 
         public static async Task<List<AccountTax>> AccountTax() {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AccountTax.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AccountTax.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AccountTax(dr);
         }
 

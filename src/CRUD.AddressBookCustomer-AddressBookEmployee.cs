@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AddressBookCustomer>> AddressBookCustomer()
         {
-            var p = await Utils.V(ErpWeb.Services.Models.AddressBookCustomer.ALL("", 1, 25));
+            var p = await Utils.V(ErpWeb.Services.Models.AddressBookCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressBookCustomer(p);
         }
         public static async Task<List<AddressBookCustomer>> Query(string where, int index, int pageSize)

@@ -156,7 +156,7 @@ fields = fields + A.OTWB.B(1492638) + values;
 
         private static async Task<List<AddressBookEmployee>> AddressBookEmployeeAll()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AddressBookEmployee.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AddressBookEmployee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AddressBookEmployee(reader);
         }

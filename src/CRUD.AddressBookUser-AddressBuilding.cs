@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region "AddressBook"
         public static async Task<List<AddressBookUser>> AddressBookUser()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AddressBookUser.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AddressBookUser.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressBookUser(dr);
         }
 

@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressCountry>> AddressCountry()
         {
-            var sql = ErpWeb.Services.Models.AddressCountry.ALL("", 1, 25);
+            var sql = ErpWeb.Services.Models.AddressCountry.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(sql);
 

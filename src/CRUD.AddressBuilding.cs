@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.AddressBookUser-AddressBuilding.cs
         public async static Task<System.Collections.Generic.List<AddressBuilding>> AddressBuilding()
         {
-            var vRet = await V(ErpWeb.Services.Models.AddressBuilding.ALL("", 1, 25)).ConfigureAwait(true);
+            var vRet = await V(ErpWeb.Services.Models.AddressBuilding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)).ConfigureAwait(true);
             return DTO.AddressBuilding(vRet);
         }
         #endif

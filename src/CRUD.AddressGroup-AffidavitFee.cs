@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<AddressGroup>> AddressGroupALL()
         {
-            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.AddressGroup.ALL("", 1, 25));
+            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.AddressGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressGroup(SDR);
         }
         /// <summary>

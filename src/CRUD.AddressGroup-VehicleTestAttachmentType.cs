@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleTestAttachmentType>> getVehicleTestAttachmentTypes()
         {
-            SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<VehicleTestAttachmentType> ATs = DTO.VehicleTestAttachmentType(dr);
 

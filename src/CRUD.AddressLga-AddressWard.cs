@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AddressLga>> AddressLga()
         {
             List<AddressLga> retVal;
-            SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             retVal = DTO.AddressLga(dr);
             return retVal;
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocation>> AddressLocations()
         {
-            SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL("", 1, 25));
+            SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.AddressLocation(DR);
         }
 

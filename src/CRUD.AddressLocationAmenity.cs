@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<AddressLocationAmenity>> AllAddressLocationAmenity()
         {
-            SqlDataReader dr = await Utils.V(Models.AddressLocationAmenity.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.AddressLocationAmenity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressLocationAmenity(dr);
         }
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
 		static public async Task<List<AddressLocationAttachment>> R(bool getStandardFKs)
 		{
-			var dr = await V(ErpWeb.Services.Models.AddressLocationAttachment.ALL(@"", 1, 25));
+			var dr = await V(ErpWeb.Services.Models.AddressLocationAttachment.ALL(@"", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
 			return DTO.AddressLocationAttachment(dr);
 		}

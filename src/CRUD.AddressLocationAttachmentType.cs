@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<AddressLocationAttachmentType>> AddressLocationAttachmentType()
         {
             SqlDataReader dr = await Utils.
-                V(ErpWeb.Services.Models.AddressLocationAttachmentType.ALL("", 1, 25));
+                V(ErpWeb.Services.Models.AddressLocationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AddressLocationAttachmentType(dr);
         }

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.AddressLocationGroup(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationGroup.ALL("", 1, 25)));
+                return DTO.AddressLocationGroup(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch
             {

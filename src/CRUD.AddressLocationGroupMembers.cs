@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch

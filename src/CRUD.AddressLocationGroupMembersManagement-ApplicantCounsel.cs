@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagement()
         {
-            SqlDataReader myData = await V(ErpWeb.Services.Models.AddressLocationGroupMembersManagement.ALL("", 1, 25));
+            SqlDataReader myData = await V(ErpWeb.Services.Models.AddressLocationGroupMembersManagement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressLocationGroupMembersManagement(myData);
         }
         internal static async Task<List<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagement(int LocationGroupsFK)

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 		#region "R"
 		public static async Task<List<AuditPlan>> AuditPlan()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AuditPlan.ALL("", 1, 25)
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AuditPlan.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
 			);
 			return DTO.AuditPlan(dr);
 		}

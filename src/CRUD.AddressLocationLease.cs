@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AddressLocationLease>> AddressLocationLease()
 		{
-			SqlDataReader dr = await Utils.V(Models.AddressLocationLease.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(Models.AddressLocationLease.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.AddressLocationLease(dr);
 		}
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AddressLocationOwner>> AddressLocationOwner()
 		{
-			SqlDataReader _SqlDataReader = await Utils.V(ErpWeb.Services.Models.AddressLocationOwner.ALL("", 1, 25));
+			SqlDataReader _SqlDataReader = await Utils.V(ErpWeb.Services.Models.AddressLocationOwner.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.AddressLocationOwner(_SqlDataReader);
 		}
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DaysOfWeek>> DaysOfWeek()
         {
-            using (var reader = await Utils.V(Services.Models.DaysOfWeek.ALL("", 1, 25)))
+            using (var reader = await Utils.V(Services.Models.DaysOfWeek.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.DaysOfWeek(reader);
             }

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsages()
         {
-            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(Services.Models.AddressLocationUsage.ALL("", 1, 25)));
+            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(Services.Models.AddressLocationUsage.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsageByAddressLocation(int AddressLocationFK)

@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader = null;
 
-            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL("", 1, 25));
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AddressLocationValuation(reader);
 

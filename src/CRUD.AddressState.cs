@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AddressState>> AddressState()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.AddressState.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.AddressState.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressState(dr);
         }
         public static async Task<List<AddressState>> AddressState(int EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AddressStreet>> AddressStreet()
         {
-            SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AddressStreet(reader);
         }

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<AddressStreetAdjoin>> AddressStreetAdjoinALL()
         {
-            SqlDataReader dr = await Utils.V(Models.AddressStreetAdjoin.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.AddressStreetAdjoin.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AddressStreetAdjoin(dr);
         }
 

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AddressStreetValuation>> AddressStreetValuation()
         {
             SqlDataReader reader;
-            reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL("", 1, 25));
+            reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.AddressStreetValuation(reader));
         }
         public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string s, int startPage, int pageSize)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // ALL
         public async static Task<List<AddressTown>> AddressTown()
         {
-            return DTO.AddressTown(await Utils.V(Models.AddressTown.ALL("", 1, 25)));
+            return DTO.AddressTown(await Utils.V(Models.AddressTown.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<AddressTown>> AddressTown(int EntryID)

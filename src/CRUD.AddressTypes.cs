@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<AddressTypes>> AddressTypes()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.AddressTypes.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.AddressTypes.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.AddressTypes(dr);
         }
         public async Task<List<AddressTypes>> AddressTypesParams(string UserID, int inPage = 1, int inPageSize = 20)

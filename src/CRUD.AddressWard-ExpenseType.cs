@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressWard>> AddressWardAll()
         {
-            var l = DTO.AddressWard(await V(ErpWeb.Services.Models.AddressWard.ALL("", 1, 25)));
+            var l = DTO.AddressWard(await V(ErpWeb.Services.Models.AddressWard.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return l;
         }
         public static async Task<List<AddressWard>> AddressWard(int Id)

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<AdmissionApplication>> AdmissionApplication()
         {
-            return DTO.AdmissionApplication(await V(ErpWeb.Services.Models.AdmissionApplication.ALL("", 1, 25)));
+            return DTO.AdmissionApplication(await V(ErpWeb.Services.Models.AdmissionApplication.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         async public static Task<List<AdmissionApplication>> AdmissionApplication(int EntryID)

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region AdmissionApplicationAttachment
         public static async Task<List<AdmissionApplicationAttachment>> AdmissionApplicationAttachmentCount()
         {
-            var sqlDataReader = await Utils.V($@"{AdmissionApplicationAttachment.ALL("", 1, 25)}");
+            var sqlDataReader = await Utils.V($@"{AdmissionApplicationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)}");
 
             return DTO.AdmissionApplicationAttachment(sqlDataReader);
         }

@@ -18,7 +18,7 @@ public partial class CRUD
 
     public static async Task<List<AdmissionApplicationAttachmentType>> AdmissionApplicationAttachmentType()
     {
-        SqlDataReader rdr = await Utils.V(Models.AdmissionApplicationAttachmentType.ALL("", 1, 25));
+        SqlDataReader rdr = await Utils.V(Models.AdmissionApplicationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
         return DTO.AdmissionApplicationAttachmentType(rdr);
     }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AdmissionApplicationProcessing>> AdmissionApplicationProcessing()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.AdmissionApplicationProcessing.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.AdmissionApplicationProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AdmissionApplicationProcessing(dr);
         }
         public static async Task<List<AdmissionApplicationProcessing>> AdmissionApplicationProcessing(string skip, int pageNumber, int pageSize)

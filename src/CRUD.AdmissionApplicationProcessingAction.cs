@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // GET ALL admission  AdmissionApplicationProcessingAction
         public static async Task<List<AdmissionApplicationProcessingAction>> GetAdmissionApplicationProcessingAction()
         {
-            string ssql = AdmissionApplicationProcessingAction.ALL("", 1, 25);
+            string ssql = AdmissionApplicationProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingAction> res = DTO.AdmissionApplicationProcessingAction(dr);
 

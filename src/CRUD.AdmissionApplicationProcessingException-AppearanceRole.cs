@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingException()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AdmissionApplicationProcessingException.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AdmissionApplicationProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AdmissionApplicationProcessingException(reader);
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // GET ALL admission  AdmissionApplicationProcessingException
         public static async Task<List<AdmissionApplicationProcessingException>> GetAdmissionApplicationProcessingException()
         {
-            string ssql = Models.AdmissionApplicationProcessingException.ALL("", 1, 25);
+            string ssql = Models.AdmissionApplicationProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 

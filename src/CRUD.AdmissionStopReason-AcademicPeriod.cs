@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         //rows
         public static async Task<List<AcademicPeriod>> AcademicPeriod()
         {
-            SqlDataReader reader = await Utils.V(Models.AcademicPeriod.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.AcademicPeriod.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AcademicPeriod(reader);
         }
         //rows

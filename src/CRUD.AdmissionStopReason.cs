@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AdmissionStopReason>> AdmissionStopReason()
         {
-            return DTO.AdmissionStopReason(await Utils.V(ErpWeb.Services.Models.AdmissionStopReason.ALL("", 1, 25)));
+            return DTO.AdmissionStopReason(await Utils.V(ErpWeb.Services.Models.AdmissionStopReason.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<AdmissionStopReason>> AdmissionStopReason(int EntryID)
         {

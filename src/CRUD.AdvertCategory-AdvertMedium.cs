@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AdvertMedium>> AdvertMedium()
         {
-            SqlDataReader dr = await Utils.V(Models.AdvertMedium.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.AdvertMedium.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<AdvertMedium> dt = DTO.AdvertMedium(dr);
             return dt;
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AffidavitAttachment>> AffidavitAttachment()
         {
-            return DTO.AffidavitAttachment(await Utils.V(Models.AffidavitAttachment.ALL("", 1, 25)));
+            return DTO.AffidavitAttachment(await Utils.V(Models.AffidavitAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<AffidavitAttachment>> AffidavitAttachment(int iEntryID)
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             #endregion SS UPDATE TABLE END
             strSS = strSS.Substring(2);
 
-            var x = DTO.AffidavitAttachmentType(await Utils.I(Models.AffidavitAttachmentType.ALL("", 1, 25) + " WHERE AffidavitAttachmentTypeID = " + C.AffidavitAttachmentTypeID.ToString(),
+            var x = DTO.AffidavitAttachmentType(await Utils.I(Models.AffidavitAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " WHERE AffidavitAttachmentTypeID = " + C.AffidavitAttachmentTypeID.ToString(),
                 s_c.Substring(1), s_v.Substring(1), strSS, QSC.Substring(5).Replace("entryId", "AffidavitAttachmentTypeID")));
 
             return x;

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         async static public System.Threading.Tasks.Task<List<AffidavitAttachmentType>> GetAffidavitAttachmentTypeAll()
         {
-            SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.AffidavitAttachmentType.ALL("", 1, 25));
+            SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.AffidavitAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AffidavitAttachmentType(ret);
         }
 

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitFee>> AffidavitFeeAll()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitFee.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<AffidavitFee> result = DTO.AffidavitFee(dr);
 
             return result;

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment() {
-            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL("", 1, 25)));
+            return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         #if REPEAT // built in CRUD.AffidavitFee-AffidavitPayment.cs

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AffidavitType>> QuickScreenList()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.AffidavitType.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.AffidavitType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AffidavitType(dr);
         }

@@ -50,7 +50,7 @@ and EntryID = " + E.CreatedBy.Value.ToString() + @" and IsActive = " + 1.ToStrin
 
         public async static Task<List<AgentBanking>> AgentBanking()
         {
-            return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL("", 1, 25)));
+            return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<AgentBanking>> AgentBanking(int EntryID)

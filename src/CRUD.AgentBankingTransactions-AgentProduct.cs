@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AgentProduct>> AgentProduct()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AgentProduct.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AgentProduct.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AgentProduct(dr);
         }
         public static async Task<List<AgentProduct>> AgentProduct(int EntryID)

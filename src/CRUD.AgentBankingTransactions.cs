@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.AgentBankingTransactions.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.AgentBankingTransactions.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AgentBankingTransactions(dr);
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AgentRole>> AgentRole()
         {
             SqlDataReader dataReader;
-            dataReader = await Utils.V(Models.AgentRole.ALL("", 1, 25));
+            dataReader = await Utils.V(Models.AgentRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AgentRole(dataReader);
         }
         public static async Task<List<AgentProduct>> AgentProduct(string webformat_fgrid, int start, int postrows)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaAccountCorporate>> ReadAll1AllatiaAccountCorporate()
         {
-            SqlDataReader dr = await Utils.V(Models.AllatiaAccountCorporate.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.AllatiaAccountCorporate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AllatiaAccountCorporate(dr);
         }
 

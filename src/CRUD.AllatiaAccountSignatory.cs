@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<AllatiaAccountSignatory>> AllatiaAccountSignatory()
         {
-            System.Data.SqlClient.SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.AllatiaAccountSignatory.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.AllatiaAccountSignatory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AllatiaAccountSignatory(sqlReader);
         }
 

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AllatiaBank>> AllatiaBankWithFilter(int entryID, string filter)
         {
             SqlDataReader dr = await MyCode.Utils.V(
-                ErpWeb.Services.Models.AllatiaBank.ALL("", 1, 25));
+                ErpWeb.Services.Models.AllatiaBank.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.AllatiaBank(dr);
         }
 

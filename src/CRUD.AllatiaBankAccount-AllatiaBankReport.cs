@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<AllatiaBankAccount>> AllatiaBankAccount()
         {
-            SqlDataReader Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankAccount.ALL("", 1, 25));
+            SqlDataReader Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AllatiaBankAccount(Reader);
         }
 

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport()
         {
-            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL("", 1, 25)));
+            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string OrderBy, int rows, int page)

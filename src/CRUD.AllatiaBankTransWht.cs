@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankTransWht>> AllatiaBankTransWht()
         {
-            var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransWht.ALL("", 1, 25));
+            var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransWht.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.AllatiaBankTransWht(rdr);
         }
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailAll()
         {
-            SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<AllatiaCorporatePhone>> AllatiaCorporatePhone()
 		{
-			SqlDataReader reader = (await Utils.V(ErpWeb.Services.Models.AllatiaCorporatePhone.ALL("", 1, 25))); // parameter sent if any is inserted
+			SqlDataReader reader = (await Utils.V(ErpWeb.Services.Models.AllatiaCorporatePhone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); // parameter sent if any is inserted
 
 			List<AllatiaCorporatePhone> s = DTO.AllatiaCorporatePhone(reader);
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AllatiaSignatoryAddress>> AllatiaSignatoryAddressListAsync()
         {
             var dt = await Utils.V(
-            ErpWeb.Services.Models.AllatiaSignatoryAddress.ALL("", 1, 25)
+            ErpWeb.Services.Models.AllatiaSignatoryAddress.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
             );
             return DTO.AllatiaSignatoryAddress(dt);
         }

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<AllatiaSignatoryEmail>> AllatiaSignatoryEmail()
 		{
-			SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryEmail.ALL("", 1, 25));
+			SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryEmail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.AllatiaSignatoryEmail(sqlReader);
 		}
 

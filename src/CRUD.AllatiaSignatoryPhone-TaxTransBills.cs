@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region CUSTOM - AllatiaSignatoryPhone
 
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone()
-        { return DTO.AllatiaSignatoryPhone(await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryPhone.ALL("", 1, 25))); }
+        { return DTO.AllatiaSignatoryPhone(await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryPhone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
 
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone(int _id)
         { return DTO.AllatiaSignatoryPhone(await Utils.V(A.OTWB.B(1884685) + _id.ToString(System.Globalization.CultureInfo.InvariantCulture))); }

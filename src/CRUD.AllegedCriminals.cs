@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
             public static async Task<List<AllegedCriminals>> AllegedCriminals()
             {
-                var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.AllegedCriminals.ALL("", 1, 25));
+                var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.AllegedCriminals.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.AllegedCriminals(reader);
             }
   

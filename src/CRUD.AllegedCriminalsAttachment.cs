@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AllegedCriminalsAttachment>> GetAllAllegedCriminalsAttachment()
         {
-            return DTO.AllegedCriminalsAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllegedCriminalsAttachment.ALL("", 1, 25)));
+            return DTO.AllegedCriminalsAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllegedCriminalsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<AllegedCriminalsAttachment>> SearchAllegedCriminalsAttachment(string sUploadTime, int AllegedCriminalsFK, int AttachmentType)

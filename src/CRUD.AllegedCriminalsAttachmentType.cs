@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AllegedCriminalsAttachmentType.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AllegedCriminalsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.AllegedCriminalsAttachmentType(dr);
             }
             catch (Exception) { throw; }

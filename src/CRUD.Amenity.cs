@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public async static Task<List<Amenity>> Amenity()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Amenity.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Amenity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.Amenity(dr);
 		}
 		/// <summary>

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<AnniversaryProfile>> GetAllAnniversaryProfiles()
     {
     SqlDataReader reader; 
-    reader = await Utils.V(Models.AnniversaryProfile.ALL("", 1, 25));
+    reader = await Utils.V(Models.AnniversaryProfile.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
     return DTO.AnniversaryProfile(reader);
     }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader dr;
             string tStr = "";
-            tStr = Models.AppearanceRole.ALL("", 1, 25);
+            tStr = Models.AppearanceRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             dr = await Utils.V(tStr);
             return DTO.AppearanceRole(dr);
         }

@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CaseApplicant>> CaseApplicant()
     {
 
-      SqlDataReader _ = await V(ErpWeb.Services.Models.CaseApplicant.ALL("", 1, 25));
+      SqlDataReader _ = await V(ErpWeb.Services.Models.CaseApplicant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.CaseApplicant(_);
 
     }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Get all the required entities with pagination that needs to be shown in index page</summary>
         public static async Task<List<ApplicantCounsel>> ApplicantCounsel()
         {
-            SqlDataReader myData = await V(ErpWeb.Services.Models.ApplicantCounsel.ALL("", 1, 25));
+            SqlDataReader myData = await V(ErpWeb.Services.Models.ApplicantCounsel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ApplicantCounsel(myData);
         }
         #endregion

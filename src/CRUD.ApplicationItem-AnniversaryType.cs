@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<AnniversaryType>> AnniversaryType()
         {
             SqlDataReader dr = await V(
-                ErpWeb.Services.Models.AnniversaryType.ALL("", 1, 25));
+                ErpWeb.Services.Models.AnniversaryType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.AnniversaryType(dr);
         }

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationItem>> ApplicationItem()
         {
-            var Rd = await MyCode.Utils.V(ErpWeb.Services.Models.ApplicationItem.ALL("", 1, 25));
+            var Rd = await MyCode.Utils.V(ErpWeb.Services.Models.ApplicationItem.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ApplicationItem(Rd);
         }
         public static async Task<List<ApplicationItem>> ApplicationItem(Int32 EntryID)

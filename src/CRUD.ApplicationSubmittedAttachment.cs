@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD_ApplicationSubmittedAttachment.cs
         public static async Task<List<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachment()
         {
-            return DTO.ApplicationSubmittedAttachment(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachment.ALL("", 1, 25)));
+            return DTO.ApplicationSubmittedAttachment(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         #endif
 

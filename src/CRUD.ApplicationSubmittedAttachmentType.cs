@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationSubmittedAttachmentType>> ApplicationSubmittedAttachmentType()
         {
-            return DTO.ApplicationSubmittedAttachmentType(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachmentType.ALL("", 1, 25)));
+            return DTO.ApplicationSubmittedAttachmentType(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ApplicationSubmittedAttachmentType>> ApplicationSubmittedAttachmentType(int EntryID)

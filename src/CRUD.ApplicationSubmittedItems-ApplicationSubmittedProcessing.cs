@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader ObjR;
 
-            ObjR = await V(Models.ApplicationSubmittedItems.ALL("", 1, 25));
+            ObjR = await V(Models.ApplicationSubmittedItems.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ApplicationSubmittedItems(ObjR);
         }
         #endif

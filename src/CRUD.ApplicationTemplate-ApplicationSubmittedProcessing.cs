@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ApplicationSubmittedProcessing.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ApplicationSubmittedProcessing.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ApplicationSubmittedProcessing(reader);
         }
     }

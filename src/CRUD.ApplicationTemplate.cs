@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ApplicationTemplate>> ApplicationTemplate()
         {
-            SqlDataReader drDB = await Utils.V(Models.ApplicationTemplate.ALL(@"", 1, 25));
+            SqlDataReader drDB = await Utils.V(Models.ApplicationTemplate.ALL(@"", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ApplicationTemplate(drDB);
         }
         public static async Task<List<ApplicationTemplate>> ApplicationTemplate(int entryid)

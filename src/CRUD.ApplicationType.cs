@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationType>> ApplicationType()
         {
-            return DTO.ApplicationType(await Utils.V(ErpWeb.Services.Models.ApplicationType.ALL("", 1, 25)));
+            return DTO.ApplicationType(await Utils.V(ErpWeb.Services.Models.ApplicationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ApplicationType>> ApplicationType(int EntryID)

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AppointmentRequest>> AppointmentRequest()
         {
-            var p1 = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppointmentRequest.ALL("", 1, 25));
+            var p1 = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppointmentRequest.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return (DTO.AppointmentRequest(p1));
         }
 

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AppointmentRequestAttachment>> AppointmentRequestAttachmentAll()
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachment.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AppointmentRequestAttachment(sqlDataReader);
         }
         public static async Task<List<AppointmentRequestAttachment>> AppointmentRequestAttachmentByParent(string filter, string parentColumn, int parentID, int offset, int limit)

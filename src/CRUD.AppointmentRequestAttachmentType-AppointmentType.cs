@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<AppointmentType>> AppointmentType()
         {
             SqlDataReader vDr = null;
-            vDr = await Utils.V(ErpWeb.Services.Models.AppointmentType.ALL("", 1, 25)); //async
+            vDr = await Utils.V(ErpWeb.Services.Models.AppointmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); //async
             return DTO.AppointmentType(vDr);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType()
         {
-            return DTO.AppointmentRequestAttachmentType(await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachmentType.ALL("", 1, 25)));
+            return DTO.AppointmentRequestAttachmentType(await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType(string CriteriaText)
         {

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Appraisal>> Appraisal_Read()
         {
-            var dbhr = await ErpWeb.Services.MyCode.Utils.V(Services.Models.Appraisal.ALL("", 1, 25));
+            var dbhr = await ErpWeb.Services.MyCode.Utils.V(Services.Models.Appraisal.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Appraisal(dbhr);
         }
         public static async Task<List<Appraisal>> Appraisal_ReadByID(int EntryID = 0)

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AppraisalCriteria>> AppraisalCriteria()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalCriteria.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalCriteria.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AppraisalCriteria(dr);
         }
 

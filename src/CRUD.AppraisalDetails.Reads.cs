@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<AppraisalDetails>> AppraisalDetails()
 		{
-			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL("", 1, 25)));
+			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<AppraisalDetails>> AppraisalDetails(int EntryID)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 	    public static async Task<List<AppraisalNotes>> AppraisalNotes()
 	    {
-	        var reader = await Utils.V(ErpWeb.Services.Models.AppraisalNotes.ALL("", 1, 25));
+	        var reader = await Utils.V(ErpWeb.Services.Models.AppraisalNotes.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AppraisalNotes(reader);
 	    }
 

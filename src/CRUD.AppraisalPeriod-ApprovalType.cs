@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AppraisalPeriod>> AppraisalPeriod()
         {
-            var sqrdr = await MyCode.Utils.V(ErpWeb.Services.Models.AppraisalPeriod.ALL("", 1, 25));
+            var sqrdr = await MyCode.Utils.V(ErpWeb.Services.Models.AppraisalPeriod.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AppraisalPeriod(sqrdr);
         }
         public static async Task<List<AppraisalPeriod>> AppraisalPeriodWHERE(string Criteria, int PageNo, int Rows)

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApprovalType>> ApprovalType()
         {
-            return DTO.ApprovalType(await Utils.V(ErpWeb.Services.Models.ApprovalType.ALL("", 1, 25)));
+            return DTO.ApprovalType(await Utils.V(ErpWeb.Services.Models.ApprovalType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ApprovalType>> ApprovalType(int p)

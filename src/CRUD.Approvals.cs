@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Approvals>> ApprovalsAll()
         {
-            return DTO.Approvals(await Utils.V(Models.Approvals.ALL("", 1, 25)));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<Approvals>> ApprovalsAll(string Filter, int PageSize, int PageIndex)
         {

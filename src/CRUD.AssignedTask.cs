@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		}
 		async static Task<List<AssignedTask>> AssignedTask_()
 		{
-			return DTO.AssignedTask(await V(ErpWeb.Services.Models.AssignedTask.ALL("", 1, 25)));
+			return DTO.AssignedTask(await V(ErpWeb.Services.Models.AssignedTask.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 		public static Task<List<AssignedTask>> AssignedTask(int EntryID)
 		{

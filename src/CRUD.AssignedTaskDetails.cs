@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails()
         {
-            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AssignedTaskDetails(dr);
         }
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(int taskDetailsEntryID)

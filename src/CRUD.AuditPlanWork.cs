@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // نمایش لیست
         public static async Task<List<AuditPlanWork>> AuditPlanWork()
         {
-            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AuditPlanWork(dr);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AuditPlanWorkAttachment>> AuditPlanWorkAttachment()
         {
-            SqlDataReader sqlDR = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachment.ALL("", 1, 25));
+            SqlDataReader sqlDR = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.AuditPlanWorkAttachment(sqlDR);
         }

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachmentType.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AuditPlanWorkAttachmentType(dr);
         }
 

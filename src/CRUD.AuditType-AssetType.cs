@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AuditType>> AuditType()      //Master
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.AuditType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.AuditType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AuditType(sdr);
         }
         public static async Task<List<AuditType>> AuditType(int EntryID)       //GetByID

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PaymentGatewayRedirect>> PaymentGatewayRedirectDefaultPage()
         {
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.PaymentGatewayRedirect.ALL("", 1, 25));
+                ErpWeb.Services.Models.PaymentGatewayRedirect.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PaymentGatewayRedirect(sdr);
         }
 

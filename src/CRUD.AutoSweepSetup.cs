@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AutoSweepSetup>> AutoSweepSetup()
 		{
-			var reader = await Utils.V(ErpWeb.Services.Models.AutoSweepSetup.ALL("", 1, 25));
+			var reader = await Utils.V(ErpWeb.Services.Models.AutoSweepSetup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.AutoSweepSetup(reader);
 		}
 

@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BackupContact>> BackupContact(string Input)
         {
 
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.BackupContact.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.BackupContact.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<BackupContact> L = DTO.BackupContact(DR);
 

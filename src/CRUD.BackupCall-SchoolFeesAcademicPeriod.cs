@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolFeesAcademicPeriod>> SchoolFeesAcademicPeriod()
         {
-            return DTO.SchoolFeesAcademicPeriod(await Utils.V(ErpWeb.Services.Models.SchoolFeesAcademicPeriod.ALL("", 1, 25)));
+            return DTO.SchoolFeesAcademicPeriod(await Utils.V(ErpWeb.Services.Models.SchoolFeesAcademicPeriod.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<SchoolFeesAcademicPeriod>> SchoolFeesAcademicPeriod(int EntryID)

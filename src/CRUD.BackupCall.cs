@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BackupCall>> BackupCall()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.BackupCall.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.BackupCall.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BackupCall(dr);
         }

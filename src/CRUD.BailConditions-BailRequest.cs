@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<BailRequest>> BailRequest()
         {
-            var trxReader = await Utils.V(ErpWeb.Services.Models.BailRequest.ALL("", 1, 25));
+            var trxReader = await Utils.V(ErpWeb.Services.Models.BailRequest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BailRequest(trxReader);
         }
         #endregion Read

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                res = await MyCode.Utils.V(Models.BailConditions.ALL("", 1, 25));
+                res = await MyCode.Utils.V(Models.BailConditions.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
                 return DTO.BailConditions(res);
             }
             catch (Exception ex)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> BailRequestAttachment()
         {
-            SqlDataReader rdr = await V(Models.BailRequestAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await V(Models.BailRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BailRequestAttachment(rdr);
         }
 

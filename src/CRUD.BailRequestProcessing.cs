@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<BailRequestProcessing>> FakeBailRequestProcessing()
 		{
-			return DTO.BailRequestProcessing(await V(Models.BailRequestProcessing.ALL("", 1, 25)));
+			return DTO.BailRequestProcessing(await V(Models.BailRequestProcessing.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 		public async static Task<List<BailRequestProcessing>> FakeBailRequestProcessing(int pageNo)
 		{

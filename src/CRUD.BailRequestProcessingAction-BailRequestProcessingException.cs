@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(BailRequestProcessingAction.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(BailRequestProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
                 return DTO.BailRequestProcessingAction(dr);
             }

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BailRequestProcessingException>> BailRequestProcessingException()
         {
-            SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.BailRequestProcessingException.ALL("", 1, 25));
+            SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.BailRequestProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<BailRequestProcessingException> List = DTO.BailRequestProcessingException(Reader);
             return List;
         }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<BalanceCheck>> BalanceCheck()
         {
-            SqlDataReader _EntryList = await Utils.V(Models.BalanceCheck.ALL("", 1, 25));
+            SqlDataReader _EntryList = await Utils.V(Models.BalanceCheck.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BalanceCheck(_EntryList);
         }
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Bank>> Bank()
         {
-            SqlDataReader x = await Utils.V(ErpWeb.Services.Models.Bank.ALL("", 1, 25));
+            SqlDataReader x = await Utils.V(ErpWeb.Services.Models.Bank.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Bank(x);
         }
 

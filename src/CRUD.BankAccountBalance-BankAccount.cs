@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         // BankAccounts : (GridView)
             public async static Task<List<BankAccount>> BankAccounts()
             {
-                return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL("", 1, 25)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
    
             }
             public async static Task<List<BankAccount>> BankAccounts(string searchText, int page, int pageSize)

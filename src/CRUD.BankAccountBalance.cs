@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {//Select and Filter
             try
             {
-                return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL("", 1, 25)));
+                return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch
             {

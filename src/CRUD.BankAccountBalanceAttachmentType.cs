@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// 
         public static async Task<List<BankAccountBalanceAttachmentType>> BankAccountBalanceAttachmentType()
         {
-            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.BankAccountBalanceAttachmentType.ALL("", 1, 25));
+            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.BankAccountBalanceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankAccountBalanceAttachmentType(reader);
         }
         /// <param name="id">int</param>

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         #region R = READ one/multiple rows
         static async Task<List<BankAccountCharges>> TellerAll()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.BankAccountCharges.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.BankAccountCharges.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankAccountCharges(sdr);
         }
 

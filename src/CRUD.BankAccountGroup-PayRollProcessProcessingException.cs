@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<BankAccountGroup>> RetrieveAll()
         {
-            SqlDataReader o = await Utils.V(Models.BankAccountGroup.ALL("", 1, 25));
+            SqlDataReader o = await Utils.V(Models.BankAccountGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankAccountGroup(o);
         }
         public static async System.Threading.Tasks.Task<List<BankAccountGroup>> BankAccountGroup(int nEntryID)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountMandate>> BankAccountMandate()
         {
-            var x = Utils.V(Models.BankAccountMandate.ALL("", 1, 25));
+            var x = Utils.V(Models.BankAccountMandate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankAccountMandate(await x);
         }
         public static async Task<List<BankAccountMandate>> GetByFk(int pk)

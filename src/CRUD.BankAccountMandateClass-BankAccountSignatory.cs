@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             
 			return OldItem;
         }
-        internal static async Task<List<BankAccountMandateClass>> LoadWithNOLOCK() => DTO.BankAccountMandateClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BankAccountMandateClass.ALL("", 1, 25)));
+        internal static async Task<List<BankAccountMandateClass>> LoadWithNOLOCK() => DTO.BankAccountMandateClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BankAccountMandateClass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         internal static async Task<List<BankAccountMandateClass>> LoadWithNOLOCKByID(int ID) => DTO.BankAccountMandateClass(await ErpWeb.Services.MyCode.Utils.V(StringTable.B(2541032) + ID.ToString(CultureInfo.InvariantCulture)));
         internal static async Task<List<BankAccountMandateClass>> LoadWithNOLOCKByKeyValue(string Key, string Value)
         {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountSignatory>> BankAccountSignatory()
         {
-            return DTO.BankAccountSignatory(await Utils.V(ErpWeb.Services.Models.BankAccountSignatory.ALL("", 1, 25)));
+            return DTO.BankAccountSignatory(await Utils.V(ErpWeb.Services.Models.BankAccountSignatory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BankAccountSignatory>> BankAccountSignatory(string Pk, int Fk, int Page)

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankChargesType>> BankChargesType()
         {
-            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL("", 1, 25)));
+            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BankChargesType>> BankChargesType(string sOrderByFieldName, int pagesize, int pagenumber)

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries() {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankDepositBeneficiaries(dr);
         }
         public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(int Limit) {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankGroup>> BankGroup()
         {
-            return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL("", 1, 25)));
+            return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<BankGroup>> BankGroup(string V, string Q)
         {

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BankGroupMembers>> BankGroupMembers ()
         {
-            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.BankGroupMembers.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.BankGroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankGroupMembers(r);
         }
 

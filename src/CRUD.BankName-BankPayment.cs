@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankName>> BankName()
         {
-            return (DTO.BankName(await Utils.V(Models.BankName.ALL("", 1, 25))));
+            return (DTO.BankName(await Utils.V(Models.BankName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
 
         public static async Task<List<BankName>> BankName(int EntryID)

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankTransApproval>> BankTransApproval()
         {
-            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BankTransApproval.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BankTransApproval.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankTransApproval(Dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankPayment>> BankPayment()
         {
             List<BankPayment> _oJC;
-            SqlDataReader _oR1 = await Utils.V(Models.BankPayment.ALL("", 1, 25));
+            SqlDataReader _oR1 = await Utils.V(Models.BankPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             _oJC = DTO.BankPayment(_oR1);
             return _oJC;
         }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             //--
             System.Data.SqlClient.SqlDataReader Dr = await Utils.V(
-                ErpWeb.Services.Models.BankPaymentBatch.ALL("", 1, 25)
+                ErpWeb.Services.Models.BankPaymentBatch.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
             //--
             );
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiaries(int EntryID, int PageSize = 0, int PageIndex = 0)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL("", 1, 25));
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankReconciliation>> BankReconciliation()
         {
-            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL("", 1, 25)));
+            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<BankReconciliation>> BankReconciliation(int userid)
         {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment()
         {
-            SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 

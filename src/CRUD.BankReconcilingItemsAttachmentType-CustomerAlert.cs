@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<BankReconcilingItemsAttachmentType>> BankReconcilingItemsAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankReconcilingItemsAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankReconcilingItemsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankReconcilingItemsAttachmentType(dr);
         }
 

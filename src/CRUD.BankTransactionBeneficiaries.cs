@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// Get the first page of records
         /// </summary>
         /// <returns>A List of MetaData</returns>
-        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries() => DTO.BankTransactionBeneficiaries(await V(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL("", 1, 25)));
+        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries() => DTO.BankTransactionBeneficiaries(await V(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         /// <summary>
         /// Get a record using EntryID

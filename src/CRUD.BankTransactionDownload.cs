@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankTransactionDownload>> BankTransactionDownload_First25()
         {
-            var a = await Utils.V(ErpWeb.Services.Models.BankTransactionDownload.ALL("", 1, 25));
+            var a = await Utils.V(ErpWeb.Services.Models.BankTransactionDownload.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BankTransactionDownload(a);
         }
         public static async Task<List<BankTransactionDownload>> BankTransactionDownload_Search(string CustomerBankAccountFK, string TransDate, string ValueDate, string DebitAmount, string CreditAmount, string DownloadDate, string BankNarration, string TransReference, string BankUniqueID, string TransPartyBankAccountFK)

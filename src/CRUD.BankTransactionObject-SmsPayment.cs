@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #region List
         public static async Task<List<BankTransactionObject>> BankTransactionObject()
         {
-            using (SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.BankTransactionObject.ALL("", 1, 25)))
+            using (SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.BankTransactionObject.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.BankTransactionObject(DataReader);
             }

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         //CRUD
         public static async Task<List<BenefitInKind>> BenefitInKind()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BenefitInKind.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BenefitInKind.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BenefitInKind(dr);
         }
 

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BenefitType>> BenefitType()
         {
-            return DTO.BenefitType(await Utils.V(ErpWeb.Services.Models.BenefitType.ALL("", 1, 25)));
+            return DTO.BenefitType(await Utils.V(ErpWeb.Services.Models.BenefitType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<BenefitType>> BenefitType(string w)

@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillBoardBookingAttachment>> BillBoardBookingAttachment()
         {
             var rdr = await
-                ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillBoardBookingAttachment.ALL("", 1, 25));
+                ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillBoardBookingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BillBoardBookingAttachment(rdr);
         }

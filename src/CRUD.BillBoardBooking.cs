@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillBoardBooking>> BillBoardBooking()
         {
-            SqlDataReader r = await V(ErpWeb.Services.Models.BillBoardBooking.ALL("", 1, 25));
+            SqlDataReader r = await V(ErpWeb.Services.Models.BillBoardBooking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillBoardBooking(r);
         }
         public static async Task<List<BillBoardBooking>> BillBoardBooking(string x, int pageNumber, int pageSize)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Services.Models.BillBoardBookingAttachmentType>> BillBoardBookingAttachmentType()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Services.Models.BillBoardBookingAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Services.Models.BillBoardBookingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillBoardBookingAttachmentType(reader);
         }
 

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillBoardBookingPayment>> BillBoardBookingPayment()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillBoardBookingPayment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillBoardBookingPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillBoardBookingPayment(reader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         // SELECT
         public static async Task<List<BillBoardSizeAttachment>> BillBoardSizeAttachment()
         {
-            SqlDataReader dr = await V(Models.BillBoardSizeAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.BillBoardSizeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillBoardSizeAttachment(dr);
         }
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillBoardSizeAttachmentType>> BillBoardSizeAttachmentType()
         {
-            var q = await Utils.V(ErpWeb.Services.Models.BillBoardSizeAttachmentType.ALL("", 1, 25));
+            var q = await Utils.V(ErpWeb.Services.Models.BillBoardSizeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var HC5C = DTO.BillBoardSizeAttachmentType(q);
             return HC5C;
         }

@@ -58,7 +58,7 @@ return o;
 
 public static async Task<List<BillComplaintType>> BillComplaintType()
 {
-var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL("", 1, 25));
+var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 return DTO.BillComplaintType(r);
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillComplaints>> BillComplaints()
         {
-            return DTO.BillComplaints(await V(ErpWeb.Services.Models.BillComplaints.ALL("", 1, 25)));
+            return DTO.BillComplaints(await V(ErpWeb.Services.Models.BillComplaints.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<BillComplaints>> BillComplaints(int intEntryID)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillDelivery>> BillDelivery()
         {
-            SqlDataReader dr = await Utils.V(Models.BillDelivery.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.BillDelivery.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillDelivery(dr);
         }
         public static async Task<List<BillDelivery>> BillDelivery(int EntryID)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
   public partial class CRUD {
     #region To Get
     public static async Task<List<BillDeliveryAttachmentType>> BillDeliveryAttachmentType() {
-      SqlDataReader DR = await Utils.V(Models.BillDeliveryAttachmentType.ALL("", 1, 25));
+      SqlDataReader DR = await Utils.V(Models.BillDeliveryAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.BillDeliveryAttachmentType(DR);
     }
 

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledCustomerAttachment>> BilledCustomerAttachment()
         {
-            SqlDataReader MySqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachment.ALL("", 1, 25));
+            SqlDataReader MySqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<BilledCustomerAttachment> MyList = DTO.BilledCustomerAttachment(MySqlDataReader);
             return MyList;
         }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 SqlDataReader reader;
-                reader = await (Utils.V(ErpWeb.Services.Models.BillDetails.ALL("", 1, 25)));
+                reader = await (Utils.V(ErpWeb.Services.Models.BillDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
                 return DTO.BillDetails(reader);
             }
             catch (Exception e8)

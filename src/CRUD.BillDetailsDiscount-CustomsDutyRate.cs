@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillDetailsDiscount>> BillDetailsDiscount()
         {
-            var rd = await Utils.V(ErpWeb.Services.Models.BillDetailsDiscount.ALL("", 1, 25));
+            var rd = await Utils.V(ErpWeb.Services.Models.BillDetailsDiscount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillDetailsDiscount(rd);
         }
 

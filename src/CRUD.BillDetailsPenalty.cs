@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillDetailsPenalty>> BillDetailsPenalty()
         {
-            SqlDataReader t = await Utils.V(ErpWeb.Services.Models.BillDetailsPenalty.ALL("", 1, 25));
+            SqlDataReader t = await Utils.V(ErpWeb.Services.Models.BillDetailsPenalty.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillDetailsPenalty(t);
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillDetailsTax.ALL("", 1, 25));
+                SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillDetailsTax.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
                 return DTO.BillDetailsTax(DR);
             }
             catch (Exception ex) { throw ex; }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BillGroup>> GetBillGroups()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillGroup.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return ErpWeb.Services.Models.DTO.BillGroup(reader);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BillGroup>> BillGroup( int entryId)

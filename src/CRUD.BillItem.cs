@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillItem>> BillItem()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BillItem.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BillItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillItem(dr);
         }
         public static async Task<List<BillItem>> BillItem(int BillItemEntryID)

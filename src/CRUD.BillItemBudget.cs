@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillItemBudget>> BillItemBudget()
         {
             List<BillItemBudget> Lst = DTO.BillItemBudget(
-                await Utils.V(ErpWeb.Services.Models.BillItemBudget.ALL("", 1, 25))
+                await Utils.V(ErpWeb.Services.Models.BillItemBudget.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
                 );
             return Lst;
         }

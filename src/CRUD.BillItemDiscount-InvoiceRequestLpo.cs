@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillItemDiscount>> BillItemDiscount()
         {
-            SqlDataReader R = await MyCode.Utils.V(Models.BillItemDiscount.ALL("", 1, 25));
+            SqlDataReader R = await MyCode.Utils.V(Models.BillItemDiscount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillItemDiscount(R);
         }
         public static async Task<List<BillItemDiscount>> BillItemDiscount(int EntryID)

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillItemTax>> BillItemTax()
         {
-            SqlDataReader SR = await MyCode.Utils.V(Models.BillItemTax.ALL("", 1, 25));
+            SqlDataReader SR = await MyCode.Utils.V(Models.BillItemTax.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillItemTax(SR);
         }
 

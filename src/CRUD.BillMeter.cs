@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<BillMeter>> BillMeter()
         {
 
-            var DataReader = await Utils.V(Models.BillMeter.ALL("", 1, 25));
+            var DataReader = await Utils.V(Models.BillMeter.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillMeter(DataReader);
         }
         public async static Task<List<BillMeter>> BillMeter(int EntryID)

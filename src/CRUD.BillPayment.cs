@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillPayment>> BillPayment_ALL()
         {
-            return DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillPayment.ALL("", 1, 25)));
+            return DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillPaymentInstruction>> BillPaymentInstruction()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillPaymentInstruction.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillPaymentInstruction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillPaymentInstruction(dr);
         }
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillPeriod>> BillPeriod()
         {
-            return DTO.BillPeriod(await MyCode.Utils.V(ErpWeb.Services.Models.BillPeriod.ALL("", 1, 25)));
+            return DTO.BillPeriod(await MyCode.Utils.V(ErpWeb.Services.Models.BillPeriod.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BillPeriod>> BillPeriod(int pEntryID)

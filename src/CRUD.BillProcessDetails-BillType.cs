@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		public async static Task<List<BillProcessDetails>> BillProcessDetails()
 		{
-			SqlDataReader Reader = await (ErpWeb.Services.Models.BillProcessDetails.ALL("", 1, 25)).V();
+			SqlDataReader Reader = await (ErpWeb.Services.Models.BillProcessDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)).V();
 			return DTO.BillProcessDetails(Reader);
 		}
 		public async static Task<List<BillProcessDetails>> BillProcessDetails(int BillProcessDetailID)

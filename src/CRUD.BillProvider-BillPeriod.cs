@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillProvider>> BillProvider()
         {
-            string SQL = Models.BillProvider.ALL("", 1, 25);
+            string SQL = Models.BillProvider.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader SQLDR = await SQL.V();
             return Models.DTO.BillProvider(SQLDR);
         }

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment()
         {
-            return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL("", 1, 25)));
+            return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
 

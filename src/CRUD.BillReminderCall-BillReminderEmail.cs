@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillReminderCall>> BillReminderCall()
         {
-            SqlDataReader dr = await Utils.V(Models.BillReminderCall.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.BillReminderCall.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillReminderCall(dr);
         }
 

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillReminderSms>> BillReminderSms()
         {
-            return DTO.BillReminderSms(await Utils.V(ErpWeb.Services.Models.BillReminderSms.ALL("", 1, 25)));
+            return DTO.BillReminderSms(await Utils.V(ErpWeb.Services.Models.BillReminderSms.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BillReminderSms>> BillReminderSms(int EntryID)

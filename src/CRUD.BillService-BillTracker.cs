@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         //BillService
         public static async Task<List<BillService>> BillService()
         {
-            return DTO.BillService(await Utils.V(Models.BillService.ALL("", 1, 25)));
+            return DTO.BillService(await Utils.V(Models.BillService.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<BillService>> BillService(int EntryID)
         {

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             List<BillTracker> Result;
             string sql;
-            sql = "" + (ErpWeb.Services.Models.BillTracker.ALL("", 1, 25));
+            sql = "" + (ErpWeb.Services.Models.BillTracker.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             SqlDataReader aDr;
             aDr = await ErpWeb.Services.MyCode.Utils.V(sql);
             Result = DTO.BillTracker(aDr);

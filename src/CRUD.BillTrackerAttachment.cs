@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillTrackerAttachment>> ReadALL()
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.BillTrackerAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.BillTrackerAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillTrackerAttachment(reader);
         }
 

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<BillType>> BillType()
         {
-            SqlDataReader rst = await Utils.V(ErpWeb.Services.Models.BillType.ALL("", 1, 25));
+            SqlDataReader rst = await Utils.V(ErpWeb.Services.Models.BillType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BillType(rst);
         }

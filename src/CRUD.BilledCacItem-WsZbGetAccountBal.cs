@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<BilledCacItem>> GetBilledCacItems()
         {
             SqlDataReader dr =
-                await Utils.V(BilledCacItem.ALL(string.Empty, 1, 25));
+                await Utils.V(BilledCacItem.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<BilledCacItem> li = DTO.BilledCacItem(dr);
             return li;
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BilledCustomerClass>> BilledCustomerClass()
 		{
-			SqlDataReader dr = await MyCode.Utils.V(Models.BilledCustomerClass.ALL("", 1, 25));
+			SqlDataReader dr = await MyCode.Utils.V(Models.BilledCustomerClass.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
 			return DTO.BilledCustomerClass(dr);
 		}

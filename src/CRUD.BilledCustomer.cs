@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<BilledCustomer>> AllBilledCustomer()
         {
-            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL("", 1, 25));
+            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BilledCustomer(SqlDR);
         }
 

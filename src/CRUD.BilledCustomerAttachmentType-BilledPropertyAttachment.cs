@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledCustomerAttachmentType>> BilledCustomerAttachmentType()
         {
-            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.BilledCustomerAttachmentType(sqlDataReader);
         }
 

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<BilledCustomerItem>> BilledCustomerItem()
         {
 
-            var reader = await Utils.V(ErpWeb.Services.Models.BilledCustomerItem.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.BilledCustomerItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BilledCustomerItem(reader);
         }

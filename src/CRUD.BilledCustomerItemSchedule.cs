@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledCustomerItemSchedule>> BilledCustomerItemSchedule()
         {
             List<BilledCustomerItemSchedule> dao = new List<BilledCustomerItemSchedule>();
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.BilledCustomerItemSchedule.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.BilledCustomerItemSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             dao = DTO.BilledCustomerItemSchedule(R);
             return dao;
         }

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledMeterClass>> BilledMeterClass()
         {
-            var result = await MyCode.Utils.V(ErpWeb.Services.Models.BilledMeterClass.ALL("", 1, 25));
+            var result = await MyCode.Utils.V(ErpWeb.Services.Models.BilledMeterClass.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.BilledMeterClass(result);
         }
 

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BilledMeterCustomer>> BilledMeterCustomer()
         {
-            return DTO.BilledMeterCustomer(await Utils.V(Models.BilledMeterCustomer.ALL("", 1, 25)));
+            return DTO.BilledMeterCustomer(await Utils.V(Models.BilledMeterCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<BilledMeterCustomer>> BilledMeterCustomer(int EntryID)

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader sqlRdr = await Utils.
                 V(Models.BilledMeterItem.
-                ALL("", 1, 25));
+                ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<BilledMeterItem> collection = DTO.BilledMeterItem(sqlRdr);
             return collection;
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPreviousYearsArrears.ALL("", 1, 25)); //get all
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPreviousYearsArrears.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); //get all
             return DTO.BilledPreviousYearsArrears(dr);
         }
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(int EntryID)

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment()
         {
-            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachment.ALL("", 1, 25)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(int AttachmentID)

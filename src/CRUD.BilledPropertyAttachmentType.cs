@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<BilledPropertyAttachmentType>> BilledPropertyAttachmentType()
 		{
 
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachmentType.ALL("", 1, 25));
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 			return DTO.BilledPropertyAttachmentType(dr);
 		}
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return await BilledPropertyClass(await Utils.V(ErpWeb.Services.Models.BilledPropertyClass.ALL("", 1, 25)));
+                return await BilledPropertyClass(await Utils.V(ErpWeb.Services.Models.BilledPropertyClass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception ex)
             {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BilledPropertyCustomer>> S999Customer()
         {
-            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BilledPropertyCustomer(Dr);
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(int EntryID)

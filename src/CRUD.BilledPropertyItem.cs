@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         #region "All"
         public static async Task<List<BilledPropertyItem>> BilledPropertyItem()
         {
-            SqlDataReader r = await Utils.V(Models.BilledPropertyItem.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.BilledPropertyItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BilledPropertyItem(r);
         }

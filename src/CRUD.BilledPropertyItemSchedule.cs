@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule()
         {
-            return DTO.BilledPropertyItemSchedule(await Utils.V(ErpWeb.Services.Models.BilledPropertyItemSchedule.ALL("", 1, 25)));
+            return DTO.BilledPropertyItemSchedule(await Utils.V(ErpWeb.Services.Models.BilledPropertyItemSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule(int EntryID)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<BilledStockItem>> BilledStockItem()
 		{
-			SqlDataReader dr = await MyCode.Utils.V((ErpWeb.Services.Models.BilledStockItem.ALL("", 1, 25)));
+			SqlDataReader dr = await MyCode.Utils.V((ErpWeb.Services.Models.BilledStockItem.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 			return DTO.BilledStockItem(dr);
 		}
 		public static async Task<List<BilledStockItem>> BilledStockItem(int EntryID)

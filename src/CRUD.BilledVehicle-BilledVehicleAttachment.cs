@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BilledVehicleAttachment>> BilledVehicleAttachment()
         {
-            SqlDataReader o = await Utils.V(Models.BilledVehicleAttachment.ALL("", 1, 25));
+            SqlDataReader o = await Utils.V(Models.BilledVehicleAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<BilledVehicleAttachment> l = DTO.BilledVehicleAttachment(o);
             return l;
         }

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         //WHERE
         public static async Task<List<VehicleUsageCategory>> VehicleUsageCategoryWhere(string Where)
         {
-            var square = await Utils.V(ErpWeb.Services.Models.VehicleUsageCategory.ALL("", 1, 25) + Where);
+            var square = await Utils.V(ErpWeb.Services.Models.VehicleUsageCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + Where);
             return DTO.VehicleUsageCategory(square);
         }
 

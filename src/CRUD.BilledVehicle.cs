@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BilledVehicle
             (
-               await Utils.V (ErpWeb.Services.Models.BilledVehicle.ALL("", 1, 25))
+               await Utils.V (ErpWeb.Services.Models.BilledVehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
             );
         }
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         {
             return
             DTO.BilledVehicleAttachmentType(await MyCode.Utils.V(
-                 Models.BilledVehicleAttachmentType.ALL("", 1, 25)));
+                 Models.BilledVehicleAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
 		async public static Task<List<BilledVehicleClass>> BilledVehicleClass()
 		{
-			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL("", 1, 25));
+			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 			return DTO.BilledVehicleClass(MyReader);
 		} //ALL with paging
 

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleCustomer>> BilledVehicleCustomer()
         {
             SqlDataReader loItem;
-            loItem = await Utils.V(Models.BilledVehicleCustomer.ALL("", 1, 25));
+            loItem = await Utils.V(Models.BilledVehicleCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BilledVehicleCustomer(loItem);
         }
 

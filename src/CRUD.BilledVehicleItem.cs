@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BilledVehicleItem>> BilledVehicleItem()
         {
-            return DTO.BilledVehicleItem(await Utils.V(Models.BilledVehicleItem.ALL("", 1, 25)));
+            return DTO.BilledVehicleItem(await Utils.V(Models.BilledVehicleItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<BilledVehicleItem>> BilledVehicleItem(int EntryID)

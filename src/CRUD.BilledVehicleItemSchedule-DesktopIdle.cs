@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DesktopIdle>> DesktopIdle()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DesktopIdle.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DesktopIdle.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.DesktopIdle(reader);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // Get a list of BillingEntryDetail_tbl
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BilledVehicleItemSchedule(dr);
         }

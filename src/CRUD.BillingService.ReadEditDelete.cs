@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillingService>> BillingService()
         {
 
-            return DTO.BillingService(await V(global::ErpWeb.Services.Models.BillingService.ALL("", 1, 25)));
+            return DTO.BillingService(await V(global::ErpWeb.Services.Models.BillingService.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
 

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount()
 		{
-			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceDiscount.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceDiscount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.BillingServiceDiscount(reader);
 		}
 

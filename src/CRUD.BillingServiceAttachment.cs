@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment()
         {
 
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillingServiceAttachment(reader);
 
         }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType()
         {
-            return DTO.BillingServiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(Models.BillingServiceAttachmentType.ALL("", 1, 25)));
+            return DTO.BillingServiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(Models.BillingServiceAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(Int32 _EntryID)

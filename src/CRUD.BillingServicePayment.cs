@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillingServicePayment>> AllBillingServicePayment()
         {
-            System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillingServicePayment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillingServicePayment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.BillingServicePayment(dr);
         }
 

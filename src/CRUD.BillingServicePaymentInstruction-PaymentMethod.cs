@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillingServicePaymentInstruction>> BillingServicePaymentInstruction()
         {
-            SqlDataReader S = await Utils.V(ErpWeb.Services.Models.BillingServicePaymentInstruction.ALL("", 1, 25));
+            SqlDataReader S = await Utils.V(ErpWeb.Services.Models.BillingServicePaymentInstruction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.BillingServicePaymentInstruction(S));
         }
         public static async Task<List<BillingServicePaymentInstruction>> BillingServicePaymentInstruction(int EntryID)

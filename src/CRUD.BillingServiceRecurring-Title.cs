@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<BillingServiceRecurring>> GetMany()
         {
-            SqlDataReader SDR = await V(ErpWeb.Services.Models.BillingServiceRecurring.ALL("", 1, 25));
+            SqlDataReader SDR = await V(ErpWeb.Services.Models.BillingServiceRecurring.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillingServiceRecurring(SDR);
         }
         public async static Task<List<BillingServiceRecurring>> BillingServiceRecurring(string Title, int page, int pageSizeCase)

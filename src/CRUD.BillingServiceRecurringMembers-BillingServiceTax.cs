@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillingServiceRecurringMembers>> BillingServiceRecurringMembers()
         {
-            return DTO.BillingServiceRecurringMembers(await Utils.V(Models.BillingServiceRecurringMembers.ALL("", 1, 25)));
+            return DTO.BillingServiceRecurringMembers(await Utils.V(Models.BillingServiceRecurringMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BillingServiceRecurringMembers>> BillingServiceRecurringMembers(int EntryID)

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<BillingServiceTax>> BillingServiceTax()
         {
-            var rdr = await Utils.V(Models.BillingServiceTax.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.BillingServiceTax.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillingServiceTax(rdr);
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, int Rows, int Pages)

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricFace>> BiometricFaceAll()
         {
-            using (var reader = await Utils.V(ErpWeb.Services.Models.BiometricFace.ALL("", 1, 25)))
+            using (var reader = await Utils.V(ErpWeb.Services.Models.BiometricFace.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 var result = DTO.BiometricFace(reader);
                 return result;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static async Task<List<BiometricFaceAttachment>> BiometricFaceAttachment()
         {
-            return DTO.BiometricFaceAttachment(await (MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceAttachment.ALL("", 1, 25))));
+            return DTO.BiometricFaceAttachment(await (MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static async Task<List<BiometricFaceAttachment>> BiometricFaceAttachment(int id)

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<BiometricFaceVerification>> BiometricFaceVerification()
         {
-            System.Data.SqlClient.SqlDataReader UIR1 = await MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceVerification.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader UIR1 = await MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceVerification.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<BiometricFaceVerification> UIL1 = DTO.BiometricFaceVerification(UIR1);
             return UIL1;
         }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.V(Models.BiometricFinger.ALL("", 1, 25));
+					data = await Utils.V(Models.BiometricFinger.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)

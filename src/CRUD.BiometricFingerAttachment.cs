@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var result = DTO.BiometricFingerAttachment(await MyCode.Utils.V(Models.BiometricFingerAttachment.ALL("", 1, 25)));
+                var result = DTO.BiometricFingerAttachment(await MyCode.Utils.V(Models.BiometricFingerAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
                 return result;
             }
             catch (Exception)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType()
         {
-            return DTO.BiometricFingerAttachmentType(await Utils.V(ErpWeb.Services.Models.BiometricFingerAttachmentType.ALL("", 1, 25)));
+            return DTO.BiometricFingerAttachmentType(await Utils.V(ErpWeb.Services.Models.BiometricFingerAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(int EntryID)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<BiometricIrisAttachment>> DTPerRow() {
-            SqlDataReader DrVersion = await ErpWeb.Services.Models.BiometricIrisAttachment.ALL("", 1, 25).V();
+            SqlDataReader DrVersion = await ErpWeb.Services.Models.BiometricIrisAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V();
 
             return DTO.BiometricIrisAttachment(DrVersion);
         }

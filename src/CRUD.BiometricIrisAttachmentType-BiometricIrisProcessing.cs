@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricIrisAttachmentType>> AllBiometricIrisAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BiometricIrisAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BiometricIrisAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BiometricIrisAttachmentType(dr);
         }
 

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing()
 		{
-			var DR = await Utils.V(ErpWeb.Services.Models.BiometricIrisProcessing.ALL("", 1, 25));
+			var DR = await Utils.V(ErpWeb.Services.Models.BiometricIrisProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.BiometricIrisProcessing(DR);
 		}
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader sR;
 
 
-            sR = await Utils.V(Models.BiometricIrisProcessingAction.ALL("", 1, 25));
+            sR = await Utils.V(Models.BiometricIrisProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<BiometricIrisProcessingException>> BiometricIrisProcessingException()
 		{
-			var results = await Utils.V(ErpWeb.Services.Models.BiometricIrisProcessingException.ALL("", 1, 25));
+			var results = await Utils.V(ErpWeb.Services.Models.BiometricIrisProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return DTO.BiometricIrisProcessingException(results);
 		}

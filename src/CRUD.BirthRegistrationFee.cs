@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         //Select All
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee()
         {
-            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BirthRegistrationFee(dr);
         }
 

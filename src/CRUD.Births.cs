@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Births>> Births()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Births.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Births.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Births(dr);
         }
 

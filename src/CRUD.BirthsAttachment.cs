@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BirthsAttachment>> BirthsAttachment()
         {
-            return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL("", 1, 25)));
+            return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BirthsAttachment>> BirthsAttachment(string WHERE, int pageNo, int rowsPerPage)

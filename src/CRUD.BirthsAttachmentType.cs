@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType()
         {
-            SqlDataReader r = await Utils.V(Models.BirthsAttachmentType.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.BirthsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BirthsAttachmentType(r);
         }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
          
         public static async Task<List<InvoiceItemsWithNoBidding>> InvoiceItemsWithNoBidding()
         {
-            return DTO.InvoiceItemsWithNoBidding(await Utils.V(ErpWeb.Services.Models.InvoiceItemsWithNoBidding.ALL("", 1, 25)));
+            return DTO.InvoiceItemsWithNoBidding(await Utils.V(ErpWeb.Services.Models.InvoiceItemsWithNoBidding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
            
         }
         public static async Task<List<InvoiceItemsWithNoBidding>> InvoiceItemsWithNoBidding(int StudentAcademicRecordFK)

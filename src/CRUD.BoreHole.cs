@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<BoreHole>> BoreHole()
 		{
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.BoreHole.ALL("", 1, 25));
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.BoreHole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.BoreHole(dr);
 		}
 

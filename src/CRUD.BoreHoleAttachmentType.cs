@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleAttachmentType>> BoreHoleAttachmentTypeALL()
         {
-            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BoreHoleAttachmentType.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BoreHoleAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<BoreHoleAttachmentType> _BoreHoleAttachmentType = DTO.BoreHoleAttachmentType(Dr);
             return _BoreHoleAttachmentType;
         }

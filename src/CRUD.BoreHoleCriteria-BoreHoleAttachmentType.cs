@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BoreHoleCriteria>> BoreHoleCriteria()
         {
             var sqlDataReader =
-                await Utils.V(ErpWeb.Services.Models.BoreHoleCriteria.ALL("", 1, 25));
+                await Utils.V(ErpWeb.Services.Models.BoreHoleCriteria.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var objects = DTO.BoreHoleCriteria(sqlDataReader);
             return objects;
         }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BoreHoleIssue>> BoreHoleIssue()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BoreHoleIssue.ALL("", 1, 25)); return DTO.BoreHoleIssue(rdr);
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BoreHoleIssue.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.BoreHoleIssue(rdr);
         }
         public static async Task<List<BoreHoleIssue>> BoreHoleIssue(int EntryID)
         {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A task representing the asynchronous operation that returns a list of new BoreHoleIssueDetails records.</returns>
         public static async Task<List<BoreHoleIssueDetails>> BoreHoleIssueDetails()
         {
-            SqlDataReader DR = await Utils.V((Models.BoreHoleIssueDetails.ALL("", 1, 25)));
+            SqlDataReader DR = await Utils.V((Models.BoreHoleIssueDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return DTO.BoreHoleIssueDetails(DR);
         }
         /// <summary>

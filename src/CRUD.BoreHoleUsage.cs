@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage()
         {
-            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleUsage.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleUsage.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BoreHoleUsage(oRd);
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType()
         {
-            var Rdr = await Utils.V(Models.BoreHoleUsageType.ALL("", 1, 25));
+            var Rdr = await Utils.V(Models.BoreHoleUsageType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BoreHoleUsageType(Rdr);
         }
 

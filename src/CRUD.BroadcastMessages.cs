@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastMessages>> BroadcastMessages()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BroadcastMessages.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BroadcastMessages.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.BroadcastMessages(dr);
         }
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastObjects>> BroadcastObjects()
         {
-            return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL("", 1, 25)));
+            return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BroadcastObjects>> BroadcastObjects(int EntryID)

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis()
         {
-            return DTO.BudgetAnalysis(await Utils.V(Models.BudgetAnalysis.ALL("", 1, 25)));
+            return DTO.BudgetAnalysis(await Utils.V(Models.BudgetAnalysis.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Budget Item
         public static async Task<List<BudgetItem>> BudgetItems()
         {
-            SqlDataReader dr = await Utils.V(Models.BudgetItem.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.BudgetItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BudgetItem(dr);
         }
         public static async Task<List<BudgetItem>> BudgetItem(int EntryID)

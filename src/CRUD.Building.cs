@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<Building>> Building()
         {
-            SqlDataReader reader = await Utils.V(Models.Building.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.Building.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Building(reader);
         }
 

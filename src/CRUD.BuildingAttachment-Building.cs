@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region BuildingAttachment
         public static async Task<List<BuildingAttachment>> BuildingAttachment()
         {
-            SqlDataReader rdr = await Utils.V(Models.BuildingAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.BuildingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BuildingAttachment(rdr);
         }
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType()
         {
-            return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL("", 1, 25)));
+            return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         /// <summary>
         /// Retrieves a List of BuildingAttachmentType by condition, limit, offset

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BuildingType>> BuildingType()
         {
             return DTO.BuildingType(await
-                MyCode.Utils.V(Models.BuildingType.ALL("", 1, 25)));
+                MyCode.Utils.V(Models.BuildingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BuildingType>> BuildingType(int EntryID)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         // Get all records as List(of BuildingUnits)
         public static async Task<List<BuildingUnits>> BuildingUnits()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.BuildingUnits.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.BuildingUnits.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.BuildingUnits(dr);
         }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BusinessRule>> GridData()
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.BusinessRule.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.BusinessRule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             //2. Now convert
             return DTO.BusinessRule(sqlDataReader);
         }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ReportDownload>> ReportDownload()
         {
-            string WhereClause = Models.ReportDownload.ALL("", 1, 25);
+            string WhereClause = Models.ReportDownload.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 
             SqlDataReader mySqlDataReader = await Utils.V(WhereClause);
 

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<BusinessRuleOverride>> LImit_ALLAsync(int StartRowIndex)
         {
-            var dr = await Utils.GetDataReaderAsync(Models.BusinessRuleOverride.ALL("", 1, 25));
+            var dr = await Utils.GetDataReaderAsync(Models.BusinessRuleOverride.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BusinessRuleOverride(dr);
         }
 

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CsvCacCompany>> CsvCacCompanyIncourrepted()
         {
-            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL("", 1, 25))); 
+            return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); 
         }
         public static async Task<List<CsvCacCompany>> CsvCacCompanyByName(string CompanyName)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<CacAffiliates>> CacAffiliates()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacAffiliates.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacAffiliates.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacAffiliates(dr);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CacAffiliatesAdded>> CacAffiliatesAdded()
         {
-            var res = await Utils.V(Models.CacAffiliatesAdded.ALL("", 1, 25));
+            var res = await Utils.V(Models.CacAffiliatesAdded.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacAffiliatesAdded(res);
         }
         public static async Task<List<CacAffiliatesAdded>> SqlWhereAsync(string predicate, int page, int pageSize)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved()
         {
-            SqlDataReader reader = await MyCode.Utils.V(Models.CacAffiliatesRemoved.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(Models.CacAffiliatesRemoved.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CacAffiliatesRemoved(reader);
         }
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(string SearchValue, int PageNumber, int RowsOfPage)

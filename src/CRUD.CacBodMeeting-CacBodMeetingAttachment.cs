@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
         }
         public static async Task<List<CacBodMeetingAttachment>> GetCacBodMeetingAttachment()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CacBodMeetingAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CacBodMeetingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacBodMeetingAttachment(reader);
         }
         public static async Task<List<CacBodMeetingAttachment>> CacBodMeetingAttachment(int EntryID)

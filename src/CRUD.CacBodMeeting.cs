@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
        
         public async static Task<List<CacBodMeeting>> FetchByTop()
         {
-            return DTO.CacBodMeeting(await Utils.V(ErpWeb.Services.Models.CacBodMeeting.ALL("", 1, 25)));
+            return DTO.CacBodMeeting(await Utils.V(ErpWeb.Services.Models.CacBodMeeting.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<CacBodMeeting>> FetchByPage(string pageName, int pageID, int pageSize)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 return m;
         }
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType() =>
-            DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL("", 1, 25)));
+            DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(Int32 EntryID) => 
             DTO.CacBodMeetingAttachmentType(await V("SELECT * FROM CacBodMeetingAttachmentType WHERE EntryId = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CacCapitalAllotmentCallUp>> CacCapitalAllotmentCallUp()
         {
-            SqlDataReader sdr = await Utils.V(Models.CacCapitalAllotmentCallUp.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.CacCapitalAllotmentCallUp.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacCapitalAllotmentCallUp(sdr);
         }
         public async static Task<List<IcePaymentDate>> IcePaymentDate(string strID, int parentFK, int parentTypeFK = 1, string strCondition = "")

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalChangeDiscount>> CacCapitalChangeDiscount_ALL()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.CacCapitalChangeDiscount.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.CacCapitalChangeDiscount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacCapitalChangeDiscount(dr);
         }
     }

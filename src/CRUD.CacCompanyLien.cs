@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<CacCompanyLien>> CacCompanyLien()
     {
-        var R = await Utils.V(ErpWeb.Services.Models.CacCompanyLien.ALL("", 1, 25));
+        var R = await Utils.V(ErpWeb.Services.Models.CacCompanyLien.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
         return DTO.CacCompanyLien(R);
     }
 

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         //First page of records
         public static async Task<List<CacCompanyLienHolders>> CacCompanyLienHolders()
         {
-            SqlDataReader result = await Utils.V(Models.CacCompanyLienHolders.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(Models.CacCompanyLienHolders.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacCompanyLienHolders(result);
         }
 

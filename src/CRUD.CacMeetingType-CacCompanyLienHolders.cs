@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacMeetingType>> CacMeetingType()
         {
-            SqlDataReader dr = await V(Models.CacMeetingType.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.CacMeetingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacMeetingType(dr);
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CacNameReservationAppn>> GET_ALL()
         {
-            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppn.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacNameReservationAppn(dataReader);
         }
         public async static Task<List<CacNameReservationAppn>> GET_AC(int SecurityUserFK)

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessing()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppnProcessing.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacNameReservationAppnProcessing(dr);
         }
 

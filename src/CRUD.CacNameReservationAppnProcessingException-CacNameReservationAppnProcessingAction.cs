@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservationAppnProcessingAction>> ListCacNameReservationAppnProcessingAction()
         {
-            SqlDataReader reader = await Utils.V(CacNameReservationAppnProcessingAction.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(CacNameReservationAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacNameReservationAppnProcessingAction(reader);
         }
 

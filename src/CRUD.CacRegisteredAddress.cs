@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacRegisteredAddress>> CacRegisteredAddress()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacRegisteredAddress.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacRegisteredAddress.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.CacRegisteredAddress(dr));
         }
 

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException()
         {
-            SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingExceptionAll(string SearchPhrase, int pageno, int rowcount)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         //===============================================================================================================================================
         public static async Task<List<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachmentList()
         {
-            var DataSet = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnAttachment.ALL("", 1, 25));
+            var DataSet = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<CacRegistrationAppnAttachment> JsonData = DTO.CacRegistrationAppnAttachment(DataSet);
             return JsonData;
         }

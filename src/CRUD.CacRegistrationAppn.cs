@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of CAC_RegistrationAppn</returns>
         public static async Task<List<CacRegistrationAppn>> CacRegistrationAppns()
         {
-            return DTO.CacRegistrationAppn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CacRegistrationAppn.ALL("", 1, 25)));
+            return DTO.CacRegistrationAppn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CacRegistrationAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacRegistrationAppnAttachmentType>> CacRegistrationAppnAttachmentType(MyCode.IDal oDB)
         {
-            var dr = await MyCode.Utils.V(Models.CacRegistrationAppnAttachmentType.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.CacRegistrationAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacRegistrationAppnAttachmentType(dr);
         }
         #endregion CacRegistrationAppnAttachmentType

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 
 				public static async Task<List<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessing() {
-                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessing.ALL("", 1, 25));
+                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                  return DTO.CacRegistrationAppnProcessing(dr);
                  }
             

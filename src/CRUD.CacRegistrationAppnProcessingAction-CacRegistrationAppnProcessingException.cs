@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionGetAll()
         {
-            SqlDataReader dataReader = await Utils.V(CacRegistrationAppnProcessingAction.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(CacRegistrationAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var dto = DTO.CacRegistrationAppnProcessingAction(dataReader);
             return dto;
         }

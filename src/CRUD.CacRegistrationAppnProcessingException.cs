@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException()
         {
-            SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<CacRegistrationAppnProcessingException> Li = DTO.CacRegistrationAppnProcessingException(SDR1);
 

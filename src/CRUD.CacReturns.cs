@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CacReturns>> CacReturns()
         {
-            var reader = await Utils.V(Models.CacReturns.ALL("", 1, 25));
+            var reader = await Utils.V(Models.CacReturns.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacReturns(reader);
         }
         public static async Task<List<CacReturns>> ALLById(int entryId)

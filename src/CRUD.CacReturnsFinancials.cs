@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancials()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacReturnsFinancials.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacReturnsFinancials.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.CacReturnsFinancials(dr));
         }
         public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancials(int EntryID)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacShareholder>> GetCacShareholders()
         {
-            var SQ = Models.CacShareholder.ALL("", 1, 25);
+            var SQ = Models.CacShareholder.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             return DTO.CacShareholder(await Utils.V(SQ));
         }
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachment()
         {
-            using (SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.CacShareholdersMeetingAttachment.ALL("", 1, 25)))
+            using (SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.CacShareholdersMeetingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                 return DTO.CacShareholdersMeetingAttachment(Reader);
         }
         public static async Task<List<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachment(int CacShareholdersMeetingFK)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CacShareholdersMeeting>> CacShareholdersMeeting()
         {
-            return DTO.CacShareholdersMeeting(await Utils.V(Models.CacShareholdersMeeting.ALL("", 1, 25)));
+            return DTO.CacShareholdersMeeting(await Utils.V(Models.CacShareholdersMeeting.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<CacShareholdersMeeting>> CacShareholdersMeeting(int EntryID)
         {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             Func<Task<List<CacShareholdersMeetingAttachmentType>>> evalTask = async () =>
             {
-                var sql = Models.CacShareholdersMeetingAttachmentType.ALL("", 1, 25);
+                var sql = Models.CacShareholdersMeetingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
                 reader = await Utils.V(sql);
                 return DTO.CacShareholdersMeetingAttachmentType(reader);
             };

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendance()
         {
             SqlDataReader sqlDataReader = await
-                        GetDataReaderAsync(ErpWeb.Services.Models.CacShareholdersMeetingAttendance.ALL("", 1, 25));
+                        GetDataReaderAsync(ErpWeb.Services.Models.CacShareholdersMeetingAttendance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CacShareholdersMeetingAttendance(sqlDataReader);
         }
         public static async Task<List<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendance(int pk)

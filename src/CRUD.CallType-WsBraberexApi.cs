@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD {
         #region All
         public static async Task<List<CallType>> CallType() {
-            SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL("", 1, 25));
+            SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<CallType> o = DTO.CallType(rdr);
             return o;
         }

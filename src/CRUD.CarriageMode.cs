@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CarriageMode>> CarriageMode()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CarriageMode.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CarriageMode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CarriageMode(reader);
         }
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseDefendant>> CaseDefendantAll()
         {
-            SqlDataReader SQLReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseDefendant.ALL("", 1, 25));
+            SqlDataReader SQLReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseDefendant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CaseDefendant(SQLReader);
         }
         public static async Task<List<CaseDefendant>> CaseDefendantAll(string Filter, int PageNumber, int PageSize)

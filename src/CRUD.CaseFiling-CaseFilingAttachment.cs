@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseFilingAttachment>> CaseFilingAttachment()
         {
-            return DTO.CaseFilingAttachment(await ErpWeb.Services.Models.CaseFilingAttachment.ALL("", 1, 25).V());
+            return DTO.CaseFilingAttachment(await ErpWeb.Services.Models.CaseFilingAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault).V());
         }
 
         public async static Task<List<CaseFilingAttachment>> CaseFilingAttachment(int EntryID)

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<CaseFiling>> CaseFiling()
         {
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseFiling.ALL("", 1, 25)); 
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseFiling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); 
 			return DTO.CaseFiling(dr);			
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL("", 1, 25));
+                SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 var finalResult = DTO.CaseFilingAttachmentType(reader);
                 return finalResult;
             }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList()
         {
-            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }

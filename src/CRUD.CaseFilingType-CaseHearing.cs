@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CaseFilingType.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CaseFilingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.CaseFilingType(dr);
             }
             catch (Exception ex)

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public static async Task<List<CaseHearingAppearance>> CaseHearingAppearanceAll()
     {
-      return DTO.CaseHearingAppearance(await Utils.V(Models.CaseHearingAppearance.ALL("", 1, 25)));
+      return DTO.CaseHearingAppearance(await Utils.V(Models.CaseHearingAppearance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
     }
 
     /// <summary>

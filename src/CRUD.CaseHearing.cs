@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseHearing>> CaseHearing()
         {
             List<CaseHearing> data = null;
-            data = DTO.CaseHearing(await Utils.V(ErpWeb.Services.Models.CaseHearing.ALL("", 1, 25)));
+            data = DTO.CaseHearing(await Utils.V(ErpWeb.Services.Models.CaseHearing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
             return data;
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment()
         {
-            return DTO.CaseHearingAttachment(await V(ErpWeb.Services.Models.CaseHearingAttachment.ALL("", 1, 25)));
+            return DTO.CaseHearingAttachment(await V(ErpWeb.Services.Models.CaseHearingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region CaseHearingType
         public async static Task<List<CaseHearingType>> CaseHearingType()
         {
-            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL("", 1, 25)));
+            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<CaseHearingType>> CaseHearingType(int EntryID)

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer()
         {
-            var reader = await Utils.V(global::ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL("", 1, 25));
+            var reader = await Utils.V(global::ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
 

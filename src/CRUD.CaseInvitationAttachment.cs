@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseInvitationAttachment>> CaseInvitationAttachment()
         {
-            return DTO.CaseInvitationAttachment(await Utils.V(ErpWeb.Services.Models.CaseInvitationAttachment.ALL("", 1, 25)));
+            return DTO.CaseInvitationAttachment(await Utils.V(ErpWeb.Services.Models.CaseInvitationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<CaseInvitationAttachment>> CaseInvitationAttachment(int EntryID)

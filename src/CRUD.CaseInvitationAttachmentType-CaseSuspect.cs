@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseInvitationAttachmentType>> CaseInvitationAttachmentType()
         {
-            return DTO.CaseInvitationAttachmentType(await Utils.V(Models.CaseInvitationAttachmentType.ALL("", 1, 25)));
+            return DTO.CaseInvitationAttachmentType(await Utils.V(Models.CaseInvitationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
         public static async Task<List<CaseInvitationAttachmentType>> CaseInvitationAttachmentType(int EntryID)

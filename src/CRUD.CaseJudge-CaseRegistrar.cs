@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseJudge>> CaseJudge()
         {
             SqlDataReader S;
-            S = await Utils.V(ErpWeb.Services.Models.CaseJudge.ALL("", 1, 25));
+            S = await Utils.V(ErpWeb.Services.Models.CaseJudge.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CaseJudge(S);
         }
         /// <summary>

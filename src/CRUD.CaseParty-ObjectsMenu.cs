@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models {
         }
         
         public static async Task<List<CaseParty>> CaseParty() {
-            return (DTO.CaseParty(await MyCode.Utils.V(ErpWeb.Services.Models.CaseParty.ALL("", 1, 25))));
+            return (DTO.CaseParty(await MyCode.Utils.V(ErpWeb.Services.Models.CaseParty.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault))));
         }
 
         public static async Task<List<CaseParty>> CaseParty(int EntryID) {

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRegistrar>> CaseRegistrar()
         {
-            SqlDataReader _ = await V(ErpWeb.Services.Models.CaseRegistrar.ALL("", 1, 25));
+            SqlDataReader _ = await V(ErpWeb.Services.Models.CaseRegistrar.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CaseRegistrar(_);
         }
 

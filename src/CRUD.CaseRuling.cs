@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         /// ------------------------------------------------------------------------
         public static async Task<List<CaseRuling>> CaseRuling()
         {
-            return DTO.CaseRuling(await V(ErpWeb.Services.Models.CaseRuling.ALL("", 1, 25)));
+            return DTO.CaseRuling(await V(ErpWeb.Services.Models.CaseRuling.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         /// ------------------------------------------------------------------------

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment()
         {
 
-            SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CaseRulingAttachment(dr);
 
         }

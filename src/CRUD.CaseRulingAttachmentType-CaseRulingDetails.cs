@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRulingAttachmentType>> CaseRulingAttachmentType()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CaseRulingAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CaseRulingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CaseRulingAttachmentType(dr);
         }
 

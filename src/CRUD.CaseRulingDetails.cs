@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRulingDetails>> CaseRulingDetails()
         {
-            SqlDataReader r = await V(Models.CaseRulingDetails.ALL("", 1, 25));
+            SqlDataReader r = await V(Models.CaseRulingDetails.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CaseRulingDetails(r);
         }
 

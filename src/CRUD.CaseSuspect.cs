@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<CaseSuspect>> InsertUpdateDelete()
         {
-            return DTO.CaseSuspect(await Utils.V(ErpWeb.Services.Models.CaseSuspect.ALL("", 1, 25)));
+            return DTO.CaseSuspect(await Utils.V(ErpWeb.Services.Models.CaseSuspect.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async Task<List<CaseSuspect>> Create(int CountPerPage)
         {

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseType>> CaseType()
         {
-            SqlDataReader dataReader = await MyCode.Utils.V(ErpWeb.Services.Models.CaseType.ALL("", 1, 25));
+            SqlDataReader dataReader = await MyCode.Utils.V(ErpWeb.Services.Models.CaseType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CaseType(dataReader);
         }
         public static async Task<List<CaseType>> CaseType(string Title, string Value)

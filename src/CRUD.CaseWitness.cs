@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseWitness>> GetCaseWitness()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CaseWitness.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CaseWitness.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CaseWitness(reader);
         }

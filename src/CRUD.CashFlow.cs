@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<CashFlow>> CashFlows()
 		{
-			return DTO.CashFlow(await Utils.V(ErpWeb.Services.Models.CashFlow.ALL("", 1, 25)));
+			return DTO.CashFlow(await Utils.V(ErpWeb.Services.Models.CashFlow.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<CashFlow>> CashFlow(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CashFlowMandate>> CashFlowMandate() 
         {
-            var DTR =  await Utils.V(Models.CashFlowMandate.ALL("", 1, 25))  ;
+            var DTR =  await Utils.V(Models.CashFlowMandate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))  ;
             List<CashFlowMandate> MyModel = DTO.CashFlowMandate(DTR);
             return MyModel;
         }

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models {
 			return Result;
 		}
 		public async static Task<List<CertificateType>> CertificateType() {
-			var Result = DTO.CertificateType(await Utils.V(ErpWeb.Services.Models.CertificateType.ALL("", 1, 25)));
+			var Result = DTO.CertificateType(await Utils.V(ErpWeb.Services.Models.CertificateType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			return Result;
 		}
 		public async static Task<List<ChangeOfName>> CreateChangeOfName(ChangeOfName ChangeOfName) {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		#region R
 		public static async System.Threading.Tasks.Task<List<ChangeOfName>> ChangeOfName()
 		{
-			SqlDataReader dr = await Utils.V(Models.ChangeOfName.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(Models.ChangeOfName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return DTO.ChangeOfName(dr);
 		}

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of Change of Name Attachments.</returns>
         public static async Task<List<ChangeOfNameAttachment>> ChangeOfNameAttachment()
         {
-            return DTO.ChangeOfNameAttachment(await Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachment.ALL("", 1, 25)));
+            return DTO.ChangeOfNameAttachment(await Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         //For  preparing paging
         public static async Task<List<ChangeOfNameAttachmentType>> GetDSAsync()
         {
-            List<ChangeOfNameAttachmentType> list = DTO.ChangeOfNameAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachmentType.ALL("", 1, 25)));
+            List<ChangeOfNameAttachmentType> list = DTO.ChangeOfNameAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return list;
         }
 

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporateAll()
         {
-            return DTO.ChangeOfNameCorporate(await Utils.V(ErpWeb.Services.Models.ChangeOfNameCorporate.ALL("", 1, 25)));
+            return DTO.ChangeOfNameCorporate(await Utils.V(ErpWeb.Services.Models.ChangeOfNameCorporate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporateByDateOfChangeAndNotes(string DateOfChange, string Notes)

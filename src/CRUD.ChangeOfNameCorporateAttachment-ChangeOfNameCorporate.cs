@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachment(ChangeOfNameCorporateAttachment Param, int Page = 0, int RowPerPage = 0)
         {
-            SqlDataReader reader = await V(ErpWeb.Services.Models.ChangeOfNameCorporateAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await V(ErpWeb.Services.Models.ChangeOfNameCorporateAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChangeOfNameCorporateAttachment(reader);
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static System.Threading.Tasks.Task<List<Chat>> LatestChatsAsync()
         {
-            SqlDataReader obj = await V(Chat.ALL("", 1, 25));
+            SqlDataReader obj = await V(Chat.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var p = DTO.Chat(obj);
             return p;
         }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment() // MIM194
         {
-            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(@"", 1, 25))); // MIM196
+            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(@"", Utils.PageNumberDefault, Utils.PageSizeDefault))); // MIM196
         }
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment(string WhereClause, int PageSize, int PageIndex, string OrderBy) // MIM198

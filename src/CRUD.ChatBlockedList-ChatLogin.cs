@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region "ChatBlockedList CRUD"
         //=================
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedListLookup(string KeyWords)
-        { var dr = await Utils.V(Models.ChatBlockedList.ALL(KeyWords, 1, 25)); return DTO.ChatBlockedList(dr); }
+        { var dr = await Utils.V(Models.ChatBlockedList.ALL(KeyWords, Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.ChatBlockedList(dr); }
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedList(int FK)
         { var dr = await Utils.V(Models.ChatBlockedList.FK(FK)); return DTO.ChatBlockedList(dr); }
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedList(string PK, string FK)

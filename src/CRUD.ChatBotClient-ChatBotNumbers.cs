@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotClient>> ChatBotClient()
         {
-            System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.ChatBotClient.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.ChatBotClient.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ChatBotClient(vSqlDataReader);
         }
 

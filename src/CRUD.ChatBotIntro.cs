@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ChatBotIntro>> ChatBotIntro()
         {
             SqlDataReader sqlDataReader;
-            sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatBotIntro.ALL("", 1, 25));
+            sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatBotIntro.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatBotIntro(sqlDataReader);
         }
         public static async Task<List<ChatBotIntro>> ChatBotIntro(string whereClause, int startIndex, int maxRow)

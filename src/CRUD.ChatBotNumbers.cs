@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public async static System.Threading.Tasks.Task<List<ChatBotNumbers>> GetChatBotNumbersCrud()
         {
             SqlDataReader reader;
-            reader = await Utils.V(Models.ChatBotNumbers.ALL("", 1, 25));
+            reader = await Utils.V(Models.ChatBotNumbers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ChatBotNumbers(reader);
         }

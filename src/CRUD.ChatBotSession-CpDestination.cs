@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotSession>> ChatBotSession()
         {
-            return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatBotSession.ALL("", 1, 25)));
+            return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatBotSession.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ChatBotSession>> ChatBotSession(int EntryID)

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<ChatBota>> ChatBota()
         {
-            SqlDataReader MyReader = await V(Models.ChatBota.ALL("", 1, 25));
+            SqlDataReader MyReader = await V(Models.ChatBota.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatBota(MyReader);
         }
 

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatGroup>> ChatGroup(string iMemberEntryID)
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ChatGroup.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ChatGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatGroup(rdr);
         }
     }

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatLogin>> ApiALL()
         {
-            var sqlReader = await V(Models.ChatLogin.ALL("", 1, 25));
+            var sqlReader = await V(Models.ChatLogin.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             var ChatLogin = DTO.ChatLogin(sqlReader);
             return ChatLogin;
         }

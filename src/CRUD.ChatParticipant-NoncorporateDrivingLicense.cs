@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<ChatParticipant>> ReadChatParticipantList()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.ChatParticipant.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.ChatParticipant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatParticipant(dr);
         }
 

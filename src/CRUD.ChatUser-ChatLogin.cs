@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ChatUser>> ChatUser(string search)
         {
-            SqlDataReader dr = await Utils.V(Models.ChatUser.ALL(search, 1, 25));
+            SqlDataReader dr = await Utils.V(Models.ChatUser.ALL(search, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.ChatUser(dr));
         }
         public async static Task<List<ChatLogin>> ChatLogin(string fs, int noncorporate, int limit, string where)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ChatUserAttachment>> ChatUserAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ChatUserAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ChatUserAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatUserAttachment(dr);
         }
 

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatUserAttachmentType>> ChatUserAttachmentType()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.ChatUserAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.ChatUserAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatUserAttachmentType(dr);
         }
 

@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ClassAssignmentDetails>> ClassAssignmentDetails()
         {
             System.Data.SqlClient.SqlDataReader Reader;
-            Reader = await Utils.V(ErpWeb.Services.Models.ClassAssignmentDetails.ALL("", 1, 25));
+            Reader = await Utils.V(ErpWeb.Services.Models.ClassAssignmentDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ClassAssignmentDetails(Reader);
         }
 

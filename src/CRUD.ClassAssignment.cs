@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             //function returns the collection of ClassAssignment(all the details from the table).
 
-            return DTO.ClassAssignment(await Utils.V(ErpWeb.Services.Models.ClassAssignment.ALL("", 1, 25)));
+            return DTO.ClassAssignment(await Utils.V(ErpWeb.Services.Models.ClassAssignment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         #endif
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassAssignmentResult>> ClassAssignmentResult()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.ClassAssignmentResult.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.ClassAssignmentResult.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ClassAssignmentResult(sdr);
         }
         public static async Task<List<ClassAssignmentResult>> ClassAssignmentResult(int EntryID)

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
       }
       public async static Task<List<ClassAssignmentSubmitted>> ClassAssignmentSubmitted()
       {
-         SqlDataReader dr = await V(Models.ClassAssignmentSubmitted.ALL("", 1, 25));
+         SqlDataReader dr = await V(Models.ClassAssignmentSubmitted.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
          return DTO.ClassAssignmentSubmitted(dr);
       }
 

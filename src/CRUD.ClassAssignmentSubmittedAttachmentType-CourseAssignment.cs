@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<ClassAssignmentSubmittedAttachmentType>> ClassAssignmentSubmittedAttachmentType()
         {
-            SqlDataReader SqlDataReader = await Utils.V(Models.ClassAssignmentSubmittedAttachmentType.ALL("", 1, 25));
+            SqlDataReader SqlDataReader = await Utils.V(Models.ClassAssignmentSubmittedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ClassAssignmentSubmittedAttachmentType(SqlDataReader);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ClassAwarded>> ClassAwarded()
         {
-            return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL("", 1, 25)));
+            return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ClassAwarded>> Like(string ClassAwardedName)

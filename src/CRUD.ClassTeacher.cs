@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<ClassTeacher>> ClassTeacher()
 		{
-			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ClassTeacher(reader);
 		}
 		

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ClassTimetable>> ClassTimetable()
         {
-            return DTO.ClassTimetable(await MyCode.Utils.V(ErpWeb.Services.Models.ClassTimetable.ALL("", 1, 25)));
+            return DTO.ClassTimetable(await MyCode.Utils.V(ErpWeb.Services.Models.ClassTimetable.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<ClassTimetable>> ClassTimetable(int I)
         {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             }
             return entryID;
         }
-        internal static async Task<List<CmsFile>> CmsFile() => DTO.CmsFile(await Utils.V(Models.CmsFile.ALL(AllRes.EmptyString, 1, 25)));
+        internal static async Task<List<CmsFile>> CmsFile() => DTO.CmsFile(await Utils.V(Models.CmsFile.ALL(AllRes.EmptyString, Utils.PageNumberDefault, Utils.PageSizeDefault)));
         internal static async Task<List<CmsFile>> CmsFile(int EntryID) => DTO.CmsFile(await Utils.V("SELECT * FROM dbo.tbCmsFile where EntryID ="+EntryID.ToString(CultureInfo.InvariantCulture)));
         internal static async Task<List<CmsFile>> CmsFile(string EntryID, string sKey)
         {

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #region CmsHtml
         public static async Task<List<CmsHtml>> CmsHtml()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CmsHtml.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CmsHtml.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CmsHtml(dr);
         }
 

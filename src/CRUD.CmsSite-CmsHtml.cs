@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CmsSite>> CmsSite()
 		{
-			using (SqlDataReader dr = await Utils.V(Models.CmsSite.ALL("", 1, 25)))
+			using (SqlDataReader dr = await Utils.V(Models.CmsSite.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
 			{
 				return DTO.CmsSite(dr);
 			}

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CmsValue>> CmsValue()
         {
 
-            var DR = await Utils.V(Models.CmsValue.ALL( "", 1, 25));
+            var DR = await Utils.V(Models.CmsValue.ALL( "", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CmsValue(DR);
         }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentType() { try { var DR = await Utils.V(Models.CmsValueAttachmentType.ALL("", 1, 25)); return DTO.CmsValueAttachmentType(DR); } catch { throw; } }
+        public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentType() { try { var DR = await Utils.V(Models.CmsValueAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.CmsValueAttachmentType(DR); } catch { throw; } }
         public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentType(int EntryID) { try { var DR = await Utils.V("SELECT * FROM cmsValueAttachmentType where EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)); return DTO.CmsValueAttachmentType(DR); } catch { throw; } }
         public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentType(string Keywords) { try { if (Keywords.ToLower() != "null" && Keywords.Length > 150) { throw new Exception("Search keywords is too long"); }; var DR = await Utils.V("EXECUTE cmsValueAttachmentType_ALL @Keywords=" + Utils.SingleQuotesExceptNull(Keywords)); return DTO.CmsValueAttachmentType(DR); } catch { throw; } }
         public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentType(string Keywords, int Page, int Limit) { try { var DR = await Utils.V(Models.CmsValueAttachmentType.ALL(Keywords, Page, Limit)); return DTO.CmsValueAttachmentType(DR); } catch { throw; } }

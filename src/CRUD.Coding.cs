@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateGroup>> NoncorporateGroup()
         {
-            var rdr = await Utils.V(Models.NoncorporateGroup.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.NoncorporateGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.NoncorporateGroup(rdr);
         }

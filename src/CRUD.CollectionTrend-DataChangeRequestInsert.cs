@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CollectionTrend>> GetCollectionTrendAll()
         {
-            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.CollectionTrend.ALL("", 1, 25));
+            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.CollectionTrend.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CollectionTrend(rdr);
         }
         public static async Task<List<CollectionTrend>> GetCollectionTrendSingle(int EntryID)

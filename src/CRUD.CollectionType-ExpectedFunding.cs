@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		{
 			/*Retrieve All Records
 		 */
-			SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.CollectionType.ALL("", 1, 25));
+			SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.CollectionType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return DTO.CollectionType(oDr);
 		}

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ConfidentialReport>> ConfidentialReport()
         {
-            SqlDataReader Reader = await Utils.V(Models.ConfidentialReport.ALL("", 1, 25));
+            SqlDataReader Reader = await Utils.V(Models.ConfidentialReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ConfidentialReport(Reader);
         }
         

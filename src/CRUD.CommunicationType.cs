@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         #region All 
         public static async Task<List<CommunicationType>> CommunicationType()
         {
-            return DTO.CommunicationType(await V(Models.CommunicationType.ALL("", 1, 25)));
+            return DTO.CommunicationType(await V(Models.CommunicationType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CommunicationType>> CommunicationType(int EntryID)

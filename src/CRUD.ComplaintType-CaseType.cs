@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ComplaintType>> ComplaintType()
         {
-            SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.ComplaintType.ALL("", 1, 25));
+            SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.ComplaintType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ComplaintType(sqlData);
         }
         public async static Task<List<ComplaintType>> ComplaintType(string strWhere)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation() {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ComplianceRecommendation(reader);
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType()
         {
-            var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL("", 1, 25));
+            var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentTypeSearchName(string X)

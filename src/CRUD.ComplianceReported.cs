@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ComplianceReported>> ComplianceReported()  // compliance.reported
         {
-            System.Data.SqlClient.SqlDataReader table = await Utils.V(ErpWeb.Services.Models.ComplianceReported.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader table = await Utils.V(ErpWeb.Services.Models.ComplianceReported.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ComplianceReported(table);
         }
 

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType()
         {
             return DTO.ComplianceReportedAttachmentType(await
-                Utils.V(Models.ComplianceReportedAttachmentType.ALL("", 1, 25)));
+                Utils.V(Models.ComplianceReportedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         // Список записей в Type по EntryID.

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         private async static Task<List<ComplianceResponseTeam>> ComplianceResponseTeamFirstPage()
         {
             #region P
-            return DTO.ComplianceResponseTeam(await V(ErpWeb.Services.Models.ComplianceResponseTeam.ALL("", 1, 25)));
+            return DTO.ComplianceResponseTeam(await V(ErpWeb.Services.Models.ComplianceResponseTeam.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             #endregion
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisitAttachment>> ComplianceVisitAttachment()
         {
-            SqlDataReader _sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitAttachment.ALL("", 1, 25));
+            SqlDataReader _sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ComplianceVisitAttachment(_sqlDataReader);
         }
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisitAttachmentType>> ComplianceVisitAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ComplianceVisitAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ComplianceVisitAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<ComplianceVisitAttachmentType> l = DTO.ComplianceVisitAttachmentType(dr);
             return l;
         }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<ErpWeb.Services.Models.ComplianceVisitingTeam>> ComplianceVisitingTeam()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitingTeam.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitingTeam.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ComplianceVisitingTeam(dr);
         }
 

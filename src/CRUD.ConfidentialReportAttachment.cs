@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment()
         {
-            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL("", 1, 25)));
+            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(int entryID)
         {

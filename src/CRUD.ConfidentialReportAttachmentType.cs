@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ConfidentialReportAttachmentType>> ConfidentialReportAttachmentType()
         {
-            var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ConfidentialReportAttachmentType.ALL("", 1, 25)));
+            var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ConfidentialReportAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             return r;
         }
 

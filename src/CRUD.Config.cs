@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         #endif
         static async Task<List<Config>> Config()
         {
-            using (var MyRecordset = await Utils.V(Models.Config.ALL("", 1, 25)))
+            using (var MyRecordset = await Utils.V(Models.Config.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                 return DTO.Config(MyRecordset);
         }
     }

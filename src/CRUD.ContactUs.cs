@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContactUs>> ContactUs()
         {
-            var rs = await Utils.V(ErpWeb.Services.Models.ContactUs.ALL("", 1, 25));
+            var rs = await Utils.V(ErpWeb.Services.Models.ContactUs.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ContactUs(rs);
         }
 

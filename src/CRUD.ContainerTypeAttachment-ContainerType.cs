@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<ContainerType>> GetCountryList()
         {
-            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL("", 1, 25));
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> ContainerType(string filter, int page, int pageSize)

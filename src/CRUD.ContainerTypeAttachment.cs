@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContainerTypeAttachment>> ContainerTypeAttachmentAll()
         {
-            SqlDataReader sqlDataReader = await V(Models.ContainerTypeAttachment.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await V(Models.ContainerTypeAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ContainerTypeAttachment(sqlDataReader);
         }
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ContainerTypeAttachmentType>> ContainerTypeAttachmentType()
         {
-            return DTO.ContainerTypeAttachmentType(await V(global::ErpWeb.Services.Models.ContainerTypeAttachmentType.ALL("", 1, 25)));
+            return DTO.ContainerTypeAttachmentType(await V(global::ErpWeb.Services.Models.ContainerTypeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ContainerTypeAttachmentType>> ContainerTypeAttachmentType(int EntryID)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ContentType>> ContentType()
         {
-            var x = DTO.ContentType(await MyCode.Utils.V(ErpWeb.Services.Models.ContentType.ALL("", 1, 25)));
+            var x = DTO.ContentType(await MyCode.Utils.V(ErpWeb.Services.Models.ContentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             return x;
         }
         public static async Task<List<ContentType>> ContentType(int EntryID)

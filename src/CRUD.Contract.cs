@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<Contract>> GetContracts()
 		{
-			SqlDataReader a = await MyCode.Utils.V(Contract.ALL("", 1, 25));
+			SqlDataReader a = await MyCode.Utils.V(Contract.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.Contract(a);
 		}
 

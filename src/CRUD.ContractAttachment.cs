@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAttachment>> ContractAttachment()
         {
-            return DTO.ContractAttachment(await Utils.V(ErpWeb.Services.Models.ContractAttachment.ALL("", 1, 25)));
+            return DTO.ContractAttachment(await Utils.V(ErpWeb.Services.Models.ContractAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         async public static Task<List<ContractAttachmentType>> PUTContractAttachmentType(ContractAttachmentType C)

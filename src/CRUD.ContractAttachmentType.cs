@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType()
         {
-            var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL("", 1, 25));
+            var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ContractAttachmentType(rows);
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(int entryID)

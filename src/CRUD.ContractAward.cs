@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             // Connect to DB
             var dr = await ErpWeb.Services.MyCode.Utils.V(
-                Models.ContractAward.ALL("", 1, 25));
+                Models.ContractAward.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             // Return data_
             return DTO.ContractAward(dr);
         }

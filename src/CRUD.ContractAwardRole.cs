@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ContractAwardRole>> Load()
         {
-            return DTO.ContractAwardRole(await Utils.V(ErpWeb.Services.Models.ContractAwardRole.ALL("", 1, 25)));
+            return DTO.ContractAwardRole(await Utils.V(ErpWeb.Services.Models.ContractAwardRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ContractAwardRole>> LoadByOrg(string strOrg)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardType>> ContractAwardType()
         {
-            SqlDataReader DR = await Utils.V(Models.ContractAwardType.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.ContractAwardType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ContractAwardType(DR);
         }
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardee>> ContractAwardee()
         {
-            var db = await Utils.V(ErpWeb.Services.Models.ContractAwardee.ALL("", 1, 25));
+            var db = await Utils.V(ErpWeb.Services.Models.ContractAwardee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var data = DTO.ContractAwardee(db);
             return data;
         }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ContractParty>> ContractParty()
         {
-            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ContractParty.ALL("", 1, 25)));
+            return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ContractParty.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ContractParty>> ContractParty(int _ContractFK)

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        public static async Task<List<ContractType>> ContractType() => DTO.ContractType(await MyCode.Utils.V(Models.ContractType.ALL("", 1, 25)));
+        public static async Task<List<ContractType>> ContractType() => DTO.ContractType(await MyCode.Utils.V(Models.ContractType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 
         public static async Task<List<ContractType>> ContractType(int entryID) => DTO.ContractType(await MyCode.Utils.V(global::A.OTWB.B(2596203) + entryID.ToString(CultureInfo.InvariantCulture)));
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Corporate>> Corporate()
         {
-            return DTO.Corporate(await Utils.V(ErpWeb.Services.Models.Corporate.ALL("", 1, 25)));
+            return DTO.Corporate(await Utils.V(ErpWeb.Services.Models.Corporate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<Corporate>> Corporate(string CorporateName, string IsActive, string IsDeleted)
         {

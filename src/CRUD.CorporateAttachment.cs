@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorporateAttachment>> CorporateAttachments()
         {
-            var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL("", 1, 25));
+            var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(int EntryID)

@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         /// <returns></returns>
         public static async Task<List<CorporateFinancial>> CorporateFinancial() {
-            string SQL = ErpWeb.Services.Models.CorporateFinancial.ALL("", 1, 25);
+            string SQL = ErpWeb.Services.Models.CorporateFinancial.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader SDR = await Utils.V(SQL);
             return DTO.CorporateFinancial(SDR);
         }

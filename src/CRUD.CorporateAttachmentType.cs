@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateAttachmentType>> CorporateAttachmentType()
         {
-            SqlDataReader reader = await Utils.V(Models.CorporateAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.CorporateAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateAttachmentType(reader);
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateFinancialDetails>> CorporateFinancialDetails()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.CorporateFinancialDetails.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.CorporateFinancialDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateFinancialDetails(reader);
         }
 

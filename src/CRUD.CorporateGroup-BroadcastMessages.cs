@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader DS;
 
-            DS = await Utils.V(Models.CorporateGroup.ALL("", 1, 25));
+            DS = await Utils.V(Models.CorporateGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CorporateGroup(DS);
         }

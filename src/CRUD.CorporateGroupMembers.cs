@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         internal async static Task<List<CorporateGroupMembers>> CorporateGroupMembers()
             {
-            var dr = await Utils.V(ErpWeb.Services.Models.CorporateGroupMembers.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.CorporateGroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateGroupMembers(dr);
             }
 

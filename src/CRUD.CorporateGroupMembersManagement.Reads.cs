@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             public async static Task<List<CorporateGroupMembersManagement>> CorporateGroupMembersManagement()
             {
                 using (SqlDataReader Reader = 
-                    await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL("", 1, 25)))
+                    await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                     return DTO.CorporateGroupMembersManagement(Reader);
             }
 

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateIdentificationAttachment>> CorporateIdentificationAttachmentsAll()
         {
-            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.CorporateIdentificationAttachment.ALL("", 1, 25));
+            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.CorporateIdentificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateIdentificationAttachment(SqlDR);
         }
         #endregion

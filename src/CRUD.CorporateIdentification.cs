@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		{
 			try
 			{
-				var rdr = await V(Models.CorporateIdentification.ALL("", 1, 25));
+				var rdr = await V(Models.CorporateIdentification.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
 				var dtoVal = DTO.CorporateIdentification(rdr);
 

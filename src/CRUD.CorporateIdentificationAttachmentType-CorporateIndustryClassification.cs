@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                     
         public static async Task<List<CorporateIdentificationAttachmentType>> GetCorporateIdentificationAttachmentTypeAllP()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CorporateIdentificationAttachmentType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CorporateIdentificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateIdentificationAttachmentType(sdr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorporateIndustryClassification>> CorporateIndustryClassification()
         {
-            return DTO.CorporateIndustryClassification(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorporateIndustryClassification.ALL("", 1, 25)));
+            return DTO.CorporateIndustryClassification(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorporateIndustryClassification.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CorporateIndustryClassification>> CorporateIndustryClassification(int EntryID)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorporateLocation>> CorporateLocation()
         {
-            var q = await Utils.V(Models.CorporateLocation.ALL("", 1, 25));
+            var q = await Utils.V(Models.CorporateLocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateLocation(q);
         }
 

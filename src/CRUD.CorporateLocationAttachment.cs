@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateLocationAttachment>> CORPORATE_LOCATION_ATTACHMENTS()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorporateLocationAttachment.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorporateLocationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CorporateLocationAttachment(dr);
         }

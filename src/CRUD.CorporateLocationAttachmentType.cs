@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CorporateLocationAttachmentType>> CorporateLocationAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CorporateLocationAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CorporateLocationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateLocationAttachmentType(dr);
         }
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CorporateOfficers>>CorporateOfficers()
         {
-            var dr = await V (ErpWeb.Services.Models.CorporateOfficers.ALL("", 1, 25));
+            var dr = await V (ErpWeb.Services.Models.CorporateOfficers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorporateOfficers(dr);
         }
 

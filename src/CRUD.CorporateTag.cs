@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CorporateTag>> CorporateTag()
         {
             return DTO.CorporateTag(await Utils.V(
-                       ErpWeb.Services.Models.CorporateTag.ALL("", 1, 25)));
+                       ErpWeb.Services.Models.CorporateTag.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<CorporateTag>> CorporateTag(int aEntryID)

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CorporateType>> CorporateType()
         {
             SqlDataReader DR = null;
-            DR = await Utils.V(Models.CorporateType.ALL("", 1, 25)); 
+            DR = await Utils.V(Models.CorporateType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); 
             return DTO.CorporateType(DR);
         }
         /// <summary>

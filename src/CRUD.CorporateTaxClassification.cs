@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<CorporateTaxClassification>> CorporateTaxClassification() {
             return DTO.CorporateTaxClassification(
-                await Utils.V(ErpWeb.Services.Models.CorporateTaxClassification.ALL("", 1, 25)));
+                await Utils.V(ErpWeb.Services.Models.CorporateTaxClassification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<CorporateTaxClassification>> CorporateTaxClassification(int EntryID) {
             return DTO.CorporateTaxClassification(

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CorporateStaffing>> CorporateStaffing()
         {
-            SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.CorporateStaffing.ALL("", 1, 25));
+            SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.CorporateStaffing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CorporateStaffing(DT);
         }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment()
         {
-            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL("", 1, 25));
+            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CorrespondenceAttachment(drd);
         }
         /// <summary>

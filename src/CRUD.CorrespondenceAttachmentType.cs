@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorrespondenceAttachmentType>> CorrespondenceAttachmentType()
         {
-            return DTO.CorrespondenceAttachmentType(await Utils.V(ErpWeb.Services.Models.CorrespondenceAttachmentType.ALL("", 1, 25)));
+            return DTO.CorrespondenceAttachmentType(await Utils.V(ErpWeb.Services.Models.CorrespondenceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<CorrespondenceAttachmentType>> CorrespondenceAttachmentType(int id)
         {

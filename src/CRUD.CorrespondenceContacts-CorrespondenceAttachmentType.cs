@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceContacts>> CorrespondenceContacts()
         {
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.CorrespondenceContacts.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.CorrespondenceContacts.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CorrespondenceContacts(sqlDataReader);
         }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceMode>> CorrespondenceMode()
         {
-            SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorrespondenceMode.ALL("", 1, 25));
+            SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorrespondenceMode.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CorrespondenceMode(rd);
         }
 

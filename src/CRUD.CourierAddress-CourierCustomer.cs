@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CourierAddress>> OpenAddressesTodayOnly()
         {
-            return DTO.CourierAddress(await Utils.V(Models.CourierAddress.ALL("", 1, 25)));
+            return DTO.CourierAddress(await Utils.V(Models.CourierAddress.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<CourierAddress>> CourierAddress(int EntryID)

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierAgent>> CourierAgent()
         {
-            var result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierAgent.ALL("", 1, 25));
+            var result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierAgent.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var reader = result;
 
             return DTO.CourierAgent(reader);

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CourierAgentAttachment>> CourierAgentAttachment()
 		{
-			System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachment.ALL("", 1, 25));
+			System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.CourierAgentAttachment(rdr);
 		}
 

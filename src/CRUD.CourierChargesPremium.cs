@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierChargesPremium>> CourierChargesPremiums()
         {
-            using (SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.CourierChargesPremium.ALL("", 1, 25)))
+            using (SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.CourierChargesPremium.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.CourierChargesPremium(Rdr);
             }

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         //1 to 25
         public static async Task<List<CourierCustomer>> Top100()
         {
-            return DTO.CourierCustomer(await Utils.V(global::ErpWeb.Services.Models.CourierCustomer.ALL("", 1, 25)));
+            return DTO.CourierCustomer(await Utils.V(global::ErpWeb.Services.Models.CourierCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CourierCustomer>> CourierCustomer(String QueryWhere, int limite_inicial, int limite_final)

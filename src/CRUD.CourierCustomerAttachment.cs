@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachmentAll()
         {
-            var C = await V(ErpWeb.Services.Models.CourierCustomerAttachment.ALL("", 1, 25));
+            var C = await V(ErpWeb.Services.Models.CourierCustomerAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CourierCustomerAttachment(C);
         }
         public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachment(int D)

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<CourierCustomerAttachmentType>> CourierCustomerAttachmentType() //retrieve All
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.CourierCustomerAttachmentType.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.CourierCustomerAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourierCustomerAttachmentType(reader);
         }
 

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerFeedback>> CourierCustomerFeedback()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourierCustomerFeedback.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourierCustomerFeedback.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourierCustomerFeedback(dr);
         }
 

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerLogin>> Gets()
         {
-            SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL("", 1, 25));
+            SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourierCustomerLogin(sdr);
         }
 

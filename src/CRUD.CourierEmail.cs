@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<CourierEmail>> CourierEmailBypagingAsync()
         {
-            return DTO.CourierEmail(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierEmail.ALL("", 1, 25)));
+            return DTO.CourierEmail(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierEmail.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async System.Threading.Tasks.Task<List<CourierEmail>> CourierEmail(int entryid = 0)
         {

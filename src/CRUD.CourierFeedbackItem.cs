@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem()
         {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.CourierFeedbackItem.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.CourierFeedbackItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourierFeedbackItem(sqlDataReader);
         }
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem_Create(CourierFeedbackItem c)

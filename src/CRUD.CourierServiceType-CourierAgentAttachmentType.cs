@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierAgentAttachmentType>> CourierAgentAttachmentType()
         {
-            SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachmentType.ALL("", 1, 25));
+            SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourierAgentAttachmentType(ret);
         }
 

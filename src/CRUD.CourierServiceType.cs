@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<CourierServiceType>> CourierServiceType()
 		{
-			SqlDataReader dr = await V(Models.CourierServiceType.ALL("", 1, 25));
+			SqlDataReader dr = await V(Models.CourierServiceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.CourierServiceType(dr);
 		}
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CourierStreet>> CourierStreet()
         {
-            return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL("", 1, 25)));
+            return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<CourierStreet>> CourierStreet(int StreetID)
         {

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CourierTeam>> GetCourierTeams()
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL("", 1, 25)));
+            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CourierTeam>> GetCourierTeam(int id)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeamMembers>> CourierTeamMembers()
         {
-            return DTO.CourierTeamMembers(await Utils.V(ErpWeb.Services.Models.CourierTeamMembers.ALL("", 1, 25)));
+            return DTO.CourierTeamMembers(await Utils.V(ErpWeb.Services.Models.CourierTeamMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CourierTeamMembers>> CourierTeamMembers(int entryId)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CourseAssignment>> CourseAssignment()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.CourseAssignment.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.CourseAssignment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<List<CourseAssignment>> CourseAssignment(string filter, int a, int b)

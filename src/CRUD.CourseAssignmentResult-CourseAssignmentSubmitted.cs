@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CourseAssignmentResult>> CourseAssignmentResult()
         {
             SqlDataReader dbRead = await Utils.V(
-                 Models.CourseAssignmentResult.ALL("", 1, 25)
+                 Models.CourseAssignmentResult.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                  );
             return DTO.CourseAssignmentResult(dbRead);
         }

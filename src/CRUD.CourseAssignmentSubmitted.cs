@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseAssignmentSubmitted>> CourseAssignmentSubmitted()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmitted.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmitted.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseAssignmentSubmitted(reader);
         }
 

@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment()
         {
-            SqlDataReader _tmpResult = await V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachment.ALL("", 1, 25));
+            SqlDataReader _tmpResult = await V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseAssignmentSubmittedAttachment(_tmpResult);
         }
         public async static Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(int intEntryID)

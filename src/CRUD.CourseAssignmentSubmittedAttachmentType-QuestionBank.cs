@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader myReader;
             System.Data.SqlClient.SqlDataReader myReader0 = null;
-            myReader0 = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.ALL("", 1, 25));
+            myReader0 = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             myReader = myReader0;
             List<CourseAssignmentSubmittedAttachmentType> myObject;
 

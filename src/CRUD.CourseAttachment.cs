@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseAttachment>> CourseAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourseAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourseAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseAttachment(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CourseAttachmentType>> CourseAttachmentType()
         {
             List<CourseAttachmentType> courseAttachmentType = null;
-            SqlDataReader r = await Utils.V(Models.CourseAttachmentType.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.CourseAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             courseAttachmentType = DTO.CourseAttachmentType(r);
             return courseAttachmentType;
         }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseAttendanceAttachment>> CourseAttendanceAttachment()
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.CourseAttendanceAttachment.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.CourseAttendanceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseAttendanceAttachment(sqlDataReader);
         }
         public static async Task<List<CourseAttendanceAttachment>> CourseAttendanceAttachment(int CourseAttendanceAttachmentID)

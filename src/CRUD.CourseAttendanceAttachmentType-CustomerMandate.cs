@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
             List<CourseAttendanceAttachmentType> result;
-            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL("", 1, 25));
+            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             result = DTO.CourseAttendanceAttachmentType(reader);
             return result;

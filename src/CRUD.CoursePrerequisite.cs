@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CoursePrerequisite>> CoursePrerequisite()
         {
-            using (SqlDataReader dr = await Utils.V(Models.CoursePrerequisite.ALL("", 1, 25)))
+            using (SqlDataReader dr = await Utils.V(Models.CoursePrerequisite.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                 return DTO.CoursePrerequisite(dr);
         }
 

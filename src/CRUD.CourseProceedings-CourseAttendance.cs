@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseAttendance>> CourseAttendance()
         {
-            SqlDataReader objRd = await Utils.V(Models.CourseAttendance.ALL("", 1, 25));
+            SqlDataReader objRd = await Utils.V(Models.CourseAttendance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseAttendance(objRd);
         }
         public static async Task<List<CourseAttendance>> CourseAttendance(int id)

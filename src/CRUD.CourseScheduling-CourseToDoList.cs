@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CourseScheduling>> CourseScheduling()
 		{
-			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseScheduling.ALL("", 1, 25)));
+			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseScheduling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<CourseScheduling>> ST(int ProceedingDate)

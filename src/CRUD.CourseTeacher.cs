@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseTeacher>> CourseTeacher()
         {
-             SqlDataReader reader = await V(Models.CourseTeacher.ALL("", 1, 25));
+             SqlDataReader reader = await V(Models.CourseTeacher.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
              return DTO.CourseTeacher(reader);
         }
         

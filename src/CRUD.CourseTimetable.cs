@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         #region CourseTimetable
         public static async Task<List<CourseTimetable>> CourseTimetable()
         {
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseTimetable.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseTimetable.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CourseTimetable(dr);
         }
         #endregion

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseToDoList>> CourseToDoList()
         {
-            return DTO.CourseToDoList(await ErpWeb.Services.Models.CourseToDoList.ALL("", 1, 25).V());
+            return DTO.CourseToDoList(await ErpWeb.Services.Models.CourseToDoList.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V());
         }
 
         public async static Task<List<CourseToDoList>> CourseToDoList(string whereClause, int activeOnly, int deletedOnly)

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Court>> Courts()
         {
-            using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.Court.ALL("", 1, 25)))
+            using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.Court.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 List<Court> list = DTO.Court(result);
 

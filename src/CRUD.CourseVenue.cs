@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseVenue>> New_CourseVenue()
         {
-            SqlDataReader SqlDataReader = await Utils.V(Models.CourseVenue.ALL("", 1, 25));
+            SqlDataReader SqlDataReader = await Utils.V(Models.CourseVenue.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseVenue(SqlDataReader);
         }
 

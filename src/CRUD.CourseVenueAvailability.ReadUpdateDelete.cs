@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailabilityALL()
         {
-            SqlDataReader Rows = await MyCode.Utils.V(Models.CourseVenueAvailability.ALL("", 1, 25));
+            SqlDataReader Rows = await MyCode.Utils.V(Models.CourseVenueAvailability.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseVenueAvailability(Rows);
         }
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailability(int Recid)

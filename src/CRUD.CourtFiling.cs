@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourtFiling>> CourtFilings()
         {
-            SqlDataReader R = await MyCode.Utils.V(Models.CourtFiling.ALL("", 1, 25));
+            SqlDataReader R = await MyCode.Utils.V(Models.CourtFiling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourtFiling(R);
         }
 

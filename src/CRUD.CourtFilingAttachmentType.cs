@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourtFilingAttachmentType>> CourtFilingAttachmentTypeALL()
         {
-            var dr = await V(ErpWeb.Services.Models.CourtFilingAttachmentType.ALL("", 1, 25));
+            var dr = await V(ErpWeb.Services.Models.CourtFilingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourtFilingAttachmentType(dr);
         }
 

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments()
         {
-            var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL("", 1, 25));
+            var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourtFilingFeePayments(r);
         }
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(int EID)

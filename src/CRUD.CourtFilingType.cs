@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         // site/api/CourtFilingType
         public static async Task<List<CourtFilingType>> CourtFilingType()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourtFilingType(DR);
         }
 

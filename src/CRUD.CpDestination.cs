@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CpDestination>> CpDestination(string CriteriaClause)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CpDestination.ALL(CriteriaClause, 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CpDestination.ALL(CriteriaClause, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CpDestination(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
 
         public static async Task<List<CpDestinationSchedule>> CpDestinationSchedule()
-        { using (SqlDataReader dt = await Utils.V(ErpWeb.Services.Models.CpDestinationSchedule.ALL("", 1, 25))) { return DTO.CpDestinationSchedule(dt); } }
+        { using (SqlDataReader dt = await Utils.V(ErpWeb.Services.Models.CpDestinationSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))) { return DTO.CpDestinationSchedule(dt); } }
 
 		public static async Task<List<CpDestinationSchedule>> CpDestinationSchedule(int EntryID)
         {

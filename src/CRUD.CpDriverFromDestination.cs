@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         /// <returns></returns>
         public static async Task<List<CpDriverFromDestination>> CpDriverFromDestinationAll() {
-            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CpDriverFromDestination(result);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination()
         {
-            SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CpDriverToDestination(reader);
         }
 

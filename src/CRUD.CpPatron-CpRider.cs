@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<Models.CpPatron>> CpPatron()
         {
-            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CpPatron(dr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpRider>> CpRider()
         {
-            return DTO.CpRider(await Utils.V(ErpWeb.Services.Models.CpRider.ALL("", 1, 25)));
+            return DTO.CpRider(await Utils.V(ErpWeb.Services.Models.CpRider.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestination()
         {
-            return DTO.CpTravelFromDestination(await Utils.V(ErpWeb.Services.Models.CpTravelFromDestination.ALL("", 1, 25)));
+            return DTO.CpTravelFromDestination(await Utils.V(ErpWeb.Services.Models.CpTravelFromDestination.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<CpTravelToDestination>> ReadAllCpTravelToDestination()
 		{
-			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL("", 1, 25));
+			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationById(int id)

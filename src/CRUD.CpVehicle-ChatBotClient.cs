@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CpVehicle>> CpVehicle()
 		{
-			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CpVehicle.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CpVehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.CpVehicle(reader);
 		}
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CreditNotesTransaction>> CreateCreditNotes(CreditNotesTransaction obj)
         {
-            SqlDataReader sdr = await Utils.V(CreditNotesTransaction.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(CreditNotesTransaction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);
             return DTOItems;
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CrimeReporting>> CrimeReportings()
         {
-            return DTO.CrimeReporting(await Utils.V(ErpWeb.Services.Models.CrimeReporting.ALL("", 1, 25)));
+            return DTO.CrimeReporting(await Utils.V(ErpWeb.Services.Models.CrimeReporting.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CrimeReporting>> CrimeReporting(int EntryID)

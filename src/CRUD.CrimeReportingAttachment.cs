@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         #region Attachments
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachment()
-            => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL("", 1, 25)));
+            => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachment(string Where, int _Page, int _PageSize)
             => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL(Where, _Page, _PageSize)));

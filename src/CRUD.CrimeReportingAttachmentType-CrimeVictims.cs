@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CrimeVictims>> CrimeVictims()
         {
             SqlDataReader reader =
-                await Utils.V(Models.CrimeVictims.ALL("", 1, 25));
+                await Utils.V(Models.CrimeVictims.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CrimeVictims(reader);
         }
 

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CrimeReportingAttachmentType>> CrimeReportingAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachmentType.ALL("", 1, 25)).ConfigureAwait(false);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)).ConfigureAwait(false);
             return DTO.CrimeReportingAttachmentType(dr);
         }
 

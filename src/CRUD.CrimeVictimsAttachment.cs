@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CrimeVictimsAttachment>> CrimeVictimsAttachment()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CrimeVictimsAttachment(reader);
         }
         public static async Task<List<CrimeVictimsAttachment>> CrimeVictimsAttachment(int entryId)

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentType()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CrimeVictimsAttachmentType(sdr);
         }

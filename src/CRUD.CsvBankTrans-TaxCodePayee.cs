@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<TaxCodePayee>> retrieve()
 		{
-			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxCodePayee.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxCodePayee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.TaxCodePayee(reader);
 		}
 		

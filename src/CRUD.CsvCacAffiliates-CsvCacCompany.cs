@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CsvCacAffiliates>> CsvCacAffiliates()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CsvCacAffiliates.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CsvCacAffiliates.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<CsvCacAffiliates> csvCacAffiliateses = DTO.CsvCacAffiliates(dr);
             return csvCacAffiliateses;
 

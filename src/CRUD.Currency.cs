@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         /* Read */
         public static async Task<System.Collections.Generic.List<Currency>> Currency()
         { //Get the first page of records
-            return DTO.Currency(await Utils.V(ErpWeb.Services.Models.Currency.ALL("", 1, 25)));
+            return DTO.Currency(await Utils.V(ErpWeb.Services.Models.Currency.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /* Search */

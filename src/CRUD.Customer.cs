@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region CRUD<Customer>
         public async Task<List<Customer>> CRUD_Customer_SelectAll_old()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Customer.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Customer.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.Customer(dr);
         }
 

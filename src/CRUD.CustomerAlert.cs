@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAlert>> CustomerAlertALL()
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CustomerAlert.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CustomerAlert.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CustomerAlert(dr);
         }
 

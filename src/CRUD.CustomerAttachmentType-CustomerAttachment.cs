@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CustomerAttachment>> CustomerAttachment()
         {
-            SqlDataReader reader = await Utils.V(Models.CustomerAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.CustomerAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerAttachment(reader);
         }
         public async static Task<List<CustomerAttachment>> CustomerAttachment(int entryID)

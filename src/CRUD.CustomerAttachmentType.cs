@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CustomerAttachmentType(dr);
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccount>> CustomerBankAccount()
         {
-            List<CustomerBankAccount> l = DTO.CustomerBankAccount(await Utils.V(Models.CustomerBankAccount.ALL("", 1, 25)));
+            List<CustomerBankAccount> l = DTO.CustomerBankAccount(await Utils.V(Models.CustomerBankAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return l;
         }
 

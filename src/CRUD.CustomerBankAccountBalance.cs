@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of bank account balances</returns>
         public static async Task<List<CustomerBankAccountBalance>> NewModelAsync()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.CustomerBankAccountBalance.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.CustomerBankAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             // Build the model list collection from the source
             List<CustomerBankAccountBalance> m = DTO.CustomerBankAccountBalance(dr);

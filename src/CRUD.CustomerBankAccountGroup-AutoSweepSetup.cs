@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         async public static Task<List<CustomerBankAccountGroup>> GetCustomerBankAccountGroups()
         {
-            var r = await Utils.V(Models.CustomerBankAccountGroup.ALL("", 1, 25));
+            var r = await Utils.V(Models.CustomerBankAccountGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerBankAccountGroup(r);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccountRestricted>> GetCustomerBankAccountRestrictedAsync()
         {
-            var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL("", 1, 25));
+            var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerBankAccountRestricted(reader);
         }
 

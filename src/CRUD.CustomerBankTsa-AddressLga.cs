@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CustomerBankTsa>> AGS()
         {
-            SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var model = DTO.CustomerBankTsa(dr);
 

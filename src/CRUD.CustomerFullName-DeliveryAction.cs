@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerFullName>> CustomerFullName()
         {
-            var dt = await Utils.V(ErpWeb.Services.Models.CustomerFullName.ALL("", 1, 25));
+            var dt = await Utils.V(ErpWeb.Services.Models.CustomerFullName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerFullName(dt);
         }
         public static async Task<List<CustomerFullName>> CustomerFullName(int entryID)

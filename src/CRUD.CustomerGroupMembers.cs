@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader pDR = await Utils.V(ErpWeb.Services.Models.CustomerGroupMembers.ALL("", 1, 25));
+                SqlDataReader pDR = await Utils.V(ErpWeb.Services.Models.CustomerGroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.CustomerGroupMembers(pDR);
             }
             catch (Exception eee)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement()
         {
-            string SQL = ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL("", 1, 25);
+            string SQL = ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(SQL));
         }
 

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AssessmentBasis>> AssessmentBasisDownload(string FreeSearchWord)
         {
-            var tn = Models.AssessmentBasis.ALL(FreeSearchWord, 1, 25);
+            var tn = Models.AssessmentBasis.ALL(FreeSearchWord, Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(tn);
             var items = DTO.AssessmentBasis(dr);
             return items;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CustomerIndustryClassification.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CustomerIndustryClassification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerIndustryClassification(reader);
         }
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(string CustomerIndustryClassificationFKs, string IndustryClassificationFKs, string CustomerFKs)

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CustomerMandate.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CustomerMandate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.CustomerMandate(dr);
             }
             catch (Exception ex)

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		{
 			return DTO.CustomerMandateApproval(
 				await Utils.V(
-					ErpWeb.Services.Models.CustomerMandateApproval.ALL("", 1, 25)
+					ErpWeb.Services.Models.CustomerMandateApproval.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
 				)
 			);
 		}

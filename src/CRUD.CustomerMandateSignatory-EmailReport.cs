@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> BasicGetData()
         {
-            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerMandateSignatory(rdr1);
         }
         #region "New Search Code"

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerPhone>> CustomerPhone()
         {
-            return DTO.CustomerPhone(await Utils.V(ErpWeb.Services.Models.CustomerPhone.ALL("", 1, 25)));
+            return DTO.CustomerPhone(await Utils.V(ErpWeb.Services.Models.CustomerPhone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CustomerPhone>> CustomerPhone(int entryId)

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CustomerTaxAgent>> CustomerTaxAgent()
         {
-            string SQL = Models.CustomerTaxAgent.ALL("", 1, 25);
+            string SQL = Models.CustomerTaxAgent.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader sqlDataReader = await Utils.V(SQL);
             return DTO.CustomerTaxAgent(sqlDataReader);
         }

@@ -87,7 +87,7 @@ AND [SysRowVersion] = (
 
         public static async Task<List<CustomerTaxAuthority>> GetCustomerTaxAuthority()
         {
-            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL("", 1, 25));
+            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerTaxAuthority(Records);
         }
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerIdentification>> CustomerIdentification()
         {
-            SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", 1, 25));
+            SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<CustomerIdentification> a = DTO.CustomerIdentification(rd);
             return a;
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CustomerIdentification>> CustomerIdentification(int entryId)
         {
             // Gets the data from DB.
-            SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", 1, 25) + " and entryid = " + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " and entryid = " + entryId.ToString(CultureInfo.InvariantCulture));
 
             List<CustomerIdentification> a = DTO.CustomerIdentification(rd);
             return a;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("La columna de ordenamiento debe ser numérica.");
             }
 
-            SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", 1, 25)
+            SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                 + " and " + col + " like '%" + ReplaceQuote(val) + "%'"
                 + " order by " + scol + " desc"
                 );

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         #region "ALLPAGING"
         public static async Task<List<CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType()
         {
-            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerTaxAuthorityAttachmentType.ALL("", 1, 25));
+            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerTaxAuthorityAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerTaxAuthorityAttachmentType(DR);
         }
         #endregion

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachment()
         {
-            SqlDataReader rdr = await Utils.V(Models.CustomerTaxAuthorityAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.CustomerTaxAuthorityAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerTaxAuthorityAttachment(rdr);
         }
          

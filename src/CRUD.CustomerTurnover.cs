@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CustomerTurnover>> CustomerTurnover()
         {
-            return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL("", 1, 25)));
+            return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CustomerTurnover>> CustomerTurnover(string SRH, int pagindex, int pagesize)

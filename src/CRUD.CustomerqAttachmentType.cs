@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerqAttachmentType>> CustomerqAttachmentType()
         {
-            SqlDataReader sdr = await Utils.V(Models.CustomerqAttachmentType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.CustomerqAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomerqAttachmentType(sdr);
         }
 

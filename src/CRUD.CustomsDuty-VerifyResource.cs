@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<VerifyResource>> VerifyResource() {
-            return DTO.VerifyResource(await Utils.V(Models.VerifyResource.ALL("", 1, 25)));
+            return DTO.VerifyResource(await Utils.V(Models.VerifyResource.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VerifyResource>> VerifyResource(int paramEntryID) {

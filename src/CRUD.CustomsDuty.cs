@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         /// <returns>list of CustomsDuty</returns>
         public static async Task<List<CustomsDuty>> CustomsDuty()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.CustomsDuty.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.CustomsDuty.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CustomsDuty(reader);
         }
       

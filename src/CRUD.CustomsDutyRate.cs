@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<CustomsDutyRate>> CustomsDutyRate()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomsDutyRate.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomsDutyRate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CustomsDutyRate(dr);
         }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            return DTO.DataChangeRequest(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequest.ALL("", 1, 25)));
+            return DTO.DataChangeRequest(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

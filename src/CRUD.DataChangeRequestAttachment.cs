@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<DataChangeRequestAttachment>> DataChangeRequestAttachment()
         {
-            var sdr = await Utils.V(Models.DataChangeRequestAttachment.ALL("", 1, 25));
+            var sdr = await Utils.V(Models.DataChangeRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DataChangeRequestAttachment(sdr);
         }
 

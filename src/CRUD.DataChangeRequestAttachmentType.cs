@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
     }
     public static async Task<List<DataChangeRequestAttachmentType>> DataChangeRequestAttachmentType()
     {
-      SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DataChangeRequestAttachmentType.ALL("", 1, 25));
+      SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DataChangeRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return Models.DTO.DataChangeRequestAttachmentType(dr);
     }
     public static async Task<List<DataChangeRequestAttachmentType>> DataChangeRequestAttachmentType(int EntryID)

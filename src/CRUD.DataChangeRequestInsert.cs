@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DataChangeRequestInsert>> DataChangeRequestInsert()
         {
-            SqlDataReader reader = await V(ErpWeb.Services.Models.DataChangeRequestInsert.ALL("", 1, 25));
+            SqlDataReader reader = await V(ErpWeb.Services.Models.DataChangeRequestInsert.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.DataChangeRequestInsert(reader);
         }
         public static async Task<List<DataChangeRequestInsert>> DataChangeRequestInsert(int EntryID)

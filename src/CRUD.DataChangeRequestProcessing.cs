@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region GET
         public static async Task<List<DataChangeRequestProcessing>> DataChangeRequestProcessing()
         {
-            return DTO.DataChangeRequestProcessing(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessing.ALL("", 1, 25)));
+            return DTO.DataChangeRequestProcessing(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<DataChangeRequestProcessing>> DataChangeRequestProcessing(int EntryID)

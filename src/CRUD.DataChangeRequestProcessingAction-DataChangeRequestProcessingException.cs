@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestProcessingException>> DataChangeRequestProcessingException()
         {
-            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessingException.ALL("", 1, 25));
+            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var dcrpeRecords = DTO.DataChangeRequestProcessingException(reader);
             return dcrpeRecords;

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader oSqlDataReader = await Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessingAction.ALL("", 1, 25));
+                SqlDataReader oSqlDataReader = await Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.DataChangeRequestProcessingAction(oSqlDataReader);
             }
             catch (Exception) { throw; }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DataPlan>> DataPlanAll()
         {
 
-            SqlDataReader callsReader = await Utils.V(ErpWeb.Services.Models.DataPlan.ALL("", 1, 25));
+            SqlDataReader callsReader = await Utils.V(ErpWeb.Services.Models.DataPlan.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DataPlan(callsReader);
 
         }

@@ -121,6 +121,6 @@ List<DateRequestq> DateRequestqass=await DateRequestq(T.EntryID);
 					}
 					return dbRDR;
 					}
-		public static async Task<List<DateRequestq>> DateRequestqFirstPage() { return DTO.DateRequestq(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DateRequestq.ALL("", 1, 25))); }
+		public static async Task<List<DateRequestq>> DateRequestqFirstPage() { return DTO.DateRequestq(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DateRequestq.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault))); }
 		}
 		}

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DealerPlateNumber>> DealerPlateNumber() {
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumber.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumber.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             var list = DTO.DealerPlateNumber(dr);
             return list;
         }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<DealerPlateNumberBilling>> GetDealerPlateNumberBillingDefault()
         {
-            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumberBilling.ALL("", 1, 25));
+            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumberBilling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DealerPlateNumberBilling(reader);
         }
 

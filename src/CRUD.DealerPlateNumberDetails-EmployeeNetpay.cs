@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<DealerPlateNumberDetails>> GetDealerPlateNumberDetails()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DealerPlateNumberDetails.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DealerPlateNumberDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.DealerPlateNumberDetails(dr);
 		}
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathRegistrationPayment>> DeathRegistrationPayment()
         {
-            return DTO.DeathRegistrationPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DeathRegistrationPayment.ALL("", 1, 25)));
+            return DTO.DeathRegistrationPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DeathRegistrationPayment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 
         }
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DeathsAttachment>> DeathsAttachment()
         {
             using (SqlDataReader DR = await Utils.V
-             (ErpWeb.Services.Models.DeathsAttachment.ALL("", 1, 25)))
+             (ErpWeb.Services.Models.DeathsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.DeathsAttachment(DR);
             }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathsAttachmentType>> DeathsAttachmentType()
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.DeathsAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.DeathsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
 

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DefendantCounsel>> DefendantCounsel()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DefendantCounsel(dr);
         }
 

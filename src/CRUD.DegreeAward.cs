@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<DegreeAward>> DegreeAward()
 		{
-			return DTO.DegreeAward(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DegreeAward.ALL("", 1, 25)));
+			return DTO.DegreeAward(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DegreeAward.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<DegreeAward>> DegreeAward(string where, int top, int skip)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader r;
 
-            r = await MyCode.Utils.V(Models.DeliveryAction.ALL("", 1, 25));
+            r = await MyCode.Utils.V(Models.DeliveryAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.DeliveryAction(r);
         }
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DeliveryAction>> DeliveryAction(int EntryID)
         {
             SqlDataReader r;
-            r = await MyCode.Utils.V(Models.DeliveryAction.ALL("", 1, 25)
+            r = await MyCode.Utils.V(Models.DeliveryAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                                 + " and EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.DeliveryAction(r);
         }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             if (filter.ToLower() != "" && filter.Length > 250) { throw new Exception("Terlalu banyak untuk di saring!"); }
             r = await MyCode.Utils.V(
-                Models.DeliveryAction.ALL("", 1, 25) + " and " + filter);
+                Models.DeliveryAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " and " + filter);
 
             return DTO.DeliveryAction(r);
         }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeliveryProgress>> DeliveryProgress()
         {
-            return DTO.DeliveryProgress(await Utils.V(ErpWeb.Services.Models.DeliveryProgress.ALL("", 1, 25)));
+            return DTO.DeliveryProgress(await Utils.V(ErpWeb.Services.Models.DeliveryProgress.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<DeliveryProgress>> DeliveryProgressAll(string PickupRequestScheduleFK, int DeliveryActionFK, int PageSize)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         //Method to get a list of DeliveryProgressAttachment
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment()
         {
-            SqlDataReader DA = await V(Models.DeliveryProgressAttachment.ALL("", 1, 25));
+            SqlDataReader DA = await V(Models.DeliveryProgressAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<DeliveryProgressAttachment> lst = DTO.DeliveryProgressAttachment(DA);
 
             return lst;

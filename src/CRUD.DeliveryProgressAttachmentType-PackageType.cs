@@ -78,7 +78,7 @@ select ErpUser.IsUserManager({E.UpdatedBy.Value}, {CurrentDeliveryProgressAttach
         /// </summary>
         /// <returns>فهرست نوع پیوست پیشرفت تحویل</returns>
         public static async Task<List<DeliveryProgressAttachmentType>> DeliveryProgressAttachmentType() {
-            var NewReader = await Ut.V(ErpWeb.Services.Models.DeliveryProgressAttachmentType.ALL("", 1, 25));
+            var NewReader = await Ut.V(ErpWeb.Services.Models.DeliveryProgressAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.DeliveryProgressAttachmentType(NewReader);
         }
 

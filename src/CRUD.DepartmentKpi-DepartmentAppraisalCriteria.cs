@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteria()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DepartmentAppraisalCriteria.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DepartmentAppraisalCriteria.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DepartmentAppraisalCriteria(dr);
         }
 

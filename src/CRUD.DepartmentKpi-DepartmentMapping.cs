@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     }
     public async static Task<List<DepartmentMapping>> DepartmentMapping()
     {
-      SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DepartmentMapping.ALL("", 1, 25));
+      SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DepartmentMapping.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.DepartmentMapping(R);
     }
     public async static Task<List<DepartmentMapping>> DepartmentMapping(int EntryID)

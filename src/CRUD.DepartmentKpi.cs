@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi()
         {
-            return DTO.DepartmentKpi(await Utils.V(ErpWeb.Services.Models.DepartmentKpi.ALL("", 1, 25)));
+            return DTO.DepartmentKpi(await Utils.V(ErpWeb.Services.Models.DepartmentKpi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi(int EntryID)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<DepartmentStandardName>> DepartmentStandardName()
         {
-            return DTO.DepartmentStandardName((await MyCode.Utils.V(ErpWeb.Services.Models.DepartmentStandardName.ALL("", 1, 25))));
+            return DTO.DepartmentStandardName((await MyCode.Utils.V(ErpWeb.Services.Models.DepartmentStandardName.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault))));
         }
 
         public static async System.Threading.Tasks.Task<List<DepartmentStandardName>> DepartmentStandardName(int start)

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeploymentHours>> DeploymentHoursDefaultPage()
         {
-            var reader = await ErpWeb.Services.Models.DeploymentHours.ALL("", 1, 25).V();
+            var reader = await ErpWeb.Services.Models.DeploymentHours.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V();
             return DTO.DeploymentHours(reader);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DeploymentPayrollApproval>> GetDeploymentPayrollApprovals()
         {
-            SqlDataReader i = await Utils.V(ErpWeb.Services.Models.DeploymentPayrollApproval.ALL("", 1, 25));
+            SqlDataReader i = await Utils.V(ErpWeb.Services.Models.DeploymentPayrollApproval.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DeploymentPayrollApproval(i);
         }
 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<DetainedSuspect>> DetainedSuspect()
     {
-      return DTO.DetainedSuspect(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DetainedSuspect.ALL("", 1, 25)));
+      return DTO.DetainedSuspect(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DetainedSuspect.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
     }
 
     public static async Task<List<DetainedSuspectAttachment>> DetainedSuspectAttachment(DetainedSuspectAttachment DetainedSuspectAttachment)

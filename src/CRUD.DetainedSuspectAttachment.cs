@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DetainedSuspectAttachment>> DetainedSuspectAttachment()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DetainedSuspectAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DetainedSuspectAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DetainedSuspectAttachment(dr);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<DetentionRequestProcessing>> DetentionRequestProcessing()
         {
-            return DTO.DetentionRequestProcessing(await Utils.V(ErpWeb.Services.Models.DetentionRequestProcessing.ALL("", 1, 25)));
+            return DTO.DetentionRequestProcessing(await Utils.V(ErpWeb.Services.Models.DetentionRequestProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 		public static async Task<List<DetentionRequestProcessing>> DetentionRequestProcessing(int EntryID)
         {

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DetentionRequestProcessingException>> DetentionRequestProcessingException()
         {
-            SqlDataReader dataReader = await MyCode.Utils.V(global::ErpWeb.Services.Models.DetentionRequestProcessingException.ALL("", 1, 25));
+            SqlDataReader dataReader = await MyCode.Utils.V(global::ErpWeb.Services.Models.DetentionRequestProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DetentionRequestProcessingException(dataReader);
         }
 

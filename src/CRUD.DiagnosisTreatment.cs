@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DiagnosisTreatment>> DiagnosisTreatment()
         {
-            SqlDataReader ri = await Utils.V(ErpWeb.Services.Models.DiagnosisTreatment.ALL("", 1, 25));
+            SqlDataReader ri = await Utils.V(ErpWeb.Services.Models.DiagnosisTreatment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DiagnosisTreatment(ri);
         }
         public static async Task<List<DiagnosisTreatment>> DiagnosisTreatment(string FromDate, string ToDate)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRepayment>> DirectLoanRepayment()
         {
-                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DirectLoanRepayment.ALL("", 1, 25));
+                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DirectLoanRepayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DirectLoanRepayment(R);
         }
 

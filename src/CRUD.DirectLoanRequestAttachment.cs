@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequestAttachment>> ReadFirstPageAsync()
         {
-            System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.DirectLoanRequestAttachment(dataReader);
         }
 

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DirectLoanRequestAttachmentType>> DirectLoanRequestAttachmentType()
         {
 
-            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachmentType.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DirectLoanRequestAttachmentType(dataReader);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DiscountType>> DiscountType()
 
         {
-            return DTO.DiscountType(await GetRSAsync(ErpWeb.Services.Models.DiscountType.ALL("", 1, 25)));
+            return DTO.DiscountType(await GetRSAsync(ErpWeb.Services.Models.DiscountType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ErpWeb.Services.Models.DivorceAttachmentType>> ALL_DivorceAttachmentType()
         {
-            return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceAttachmentType.ALL("", 1, 25)));
+            return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ErpWeb.Services.Models.DivorceAttachmentType>> GET_DivorceAttachmentType(string SrchTxt, int PageNumber, int PageSize)

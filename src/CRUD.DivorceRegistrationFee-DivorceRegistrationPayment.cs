@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DivorceRegistrationFee>> DivorceRegistrationFee()
         {
-            SqlDataReader dr = await MyCode.Utils.V(Models.DivorceRegistrationFee.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.DivorceRegistrationFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<DivorceRegistrationFee> Result = DTO.DivorceRegistrationFee(dr);
             return (Result);
         }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DivorceRegistrationPayment(dr);
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(int iEntryID)

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DonationPurpose>> DonationPurpose()
         {
-            SqlDataReader dr = await Utils.V(Models.DonationPurpose.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.DonationPurpose.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DonationPurpose(dr);
         }
 

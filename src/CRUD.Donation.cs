@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Donation>> Donation()
         {
-            SqlDataReader dr = await Utils.V(Models.Donation.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.Donation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Donation(dr);
         }
 

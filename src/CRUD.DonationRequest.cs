@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DonationRequest>> DonationRequest()
         {
-            return DTO.DonationRequest(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DonationRequest.ALL("", 1, 25)));
+            return DTO.DonationRequest(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DonationRequest.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<DonationRequest>> DonationRequest(int EntryID)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DonationRequestAttachment>> DonationRequestAttachment()
         {
-            var RST = await Utils.V(Models.DonationRequestAttachment.ALL("", 1, 25));
+            var RST = await Utils.V(Models.DonationRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DonationRequestAttachment(RST);
         }
         public static async Task<List<DonationRequestAttachment>> DonationRequestAttachment(int EntryID)

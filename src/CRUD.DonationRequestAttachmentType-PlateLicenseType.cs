@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PlateLicenseType>> PlateLicenseType()
         {
-            var dr = await Utils.V(Models.PlateLicenseType.ALL("", 1, 25));
+            var dr = await Utils.V(Models.PlateLicenseType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlateLicenseType(dr);
         }
 

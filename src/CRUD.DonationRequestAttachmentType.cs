@@ -156,7 +156,7 @@ from sysUserLogin a  where createdbyuserid IN (" + _b.UpdatedBy.Value.ToString()
 
         public async static Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType()
         {
-            return DTO.DonationRequestAttachmentType((SqlDataReader)await Utils.V((ErpWeb.Services.Models.DonationRequestAttachmentType.ALL("", 1, 25))));
+            return DTO.DonationRequestAttachmentType((SqlDataReader)await Utils.V((ErpWeb.Services.Models.DonationRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
         public async static Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(int _a)
         {

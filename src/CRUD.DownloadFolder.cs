@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		{
 			try
 			{
-				SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DownloadFolder.ALL("", 1, 25));
+				SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DownloadFolder.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 				return DTO.DownloadFolder(dr);
 			}
 			catch (Exception EX)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment()
         {
-            var data = await Utils.V(Models.DownloadFolderAttachment.ALL("", 1, 25));
+            var data = await Utils.V(Models.DownloadFolderAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }

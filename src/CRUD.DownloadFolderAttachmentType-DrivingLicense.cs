@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType()
         {
-            var TR = await Utils.V(ErpWeb.Services.Models.DownloadFolderAttachmentType.ALL("", 1, 25));
+            var TR = await Utils.V(ErpWeb.Services.Models.DownloadFolderAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DownloadFolderAttachmentType(TR);
         }
         public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType(int EntryID)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DrivingLicense>> DrivingLicense()
         {
-            SqlDataReader Reader = await Utils.V(Models.DrivingLicense.ALL("", 1, 25));
+            SqlDataReader Reader = await Utils.V(Models.DrivingLicense.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DrivingLicense(Reader);
         }
 

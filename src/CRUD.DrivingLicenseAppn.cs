@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn()
         {
-            var r = await Utils.V(Models.DrivingLicenseAppn.ALL("", 1, 25));
+            var r = await Utils.V(Models.DrivingLicenseAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DrivingLicenseAppn(r);
         }
 

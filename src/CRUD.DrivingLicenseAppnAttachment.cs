@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.DrivingLicenseAppnAttachment(dr);
         }

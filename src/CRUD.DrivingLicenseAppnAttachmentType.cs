@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType()
         {
-            var R = await Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnAttachmentType.ALL("", 1, 25));
+            var R = await Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DrivingLicenseAppnAttachmentType(R);
         }
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing()
         {
-            var dt = DTO.DrivingLicenseAppnProcessing(await Utils.V(Models.DrivingLicenseAppnProcessing.ALL("", 1, 25)));
+            var dt = DTO.DrivingLicenseAppnProcessing(await Utils.V(Models.DrivingLicenseAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return dt;
         }
 

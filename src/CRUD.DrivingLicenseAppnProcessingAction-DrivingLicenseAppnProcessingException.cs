@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException()
         {
-            return DTO.DrivingLicenseAppnProcessingException(await V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL("", 1, 25)));
+            return DTO.DrivingLicenseAppnProcessingException(await V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
     }
 }

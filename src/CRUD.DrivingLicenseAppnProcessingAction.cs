@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction()
         {
-            return DTO.DrivingLicenseAppnProcessingAction(await SM.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingAction.ALL("", 1, 25)));
+            return DTO.DrivingLicenseAppnProcessingAction(await SM.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<DrivingLicenseAppnProcessingAction>> VIEW(int Entryid)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<BM>> DrivingLicenseAttachment() => DTO.DrivingLicenseAttachment(await MyCode.Utils.V(BM.ALL("", 1, 25)));
+        public static async Task<List<BM>> DrivingLicenseAttachment() => DTO.DrivingLicenseAttachment(await MyCode.Utils.V(BM.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         public static async Task<List<BM>> DrivingLicenseAttachment(int p_ID) => DTO.DrivingLicenseAttachment(await MyCode.Utils.V("SELECT * FROM DrivingLicenseAttachment WITH (NOLOCK) WHERE IsDeleted = 0 AND EntryID = " + p_ID.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<BM>> Create(BM p_BM)

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of DrivingLicenseAttachmentType records.</returns>
         public static async Task<List<DrivingLicenseAttachmentType>> DrivingLicenseAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.DrivingLicenseAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.DrivingLicenseAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.DrivingLicenseAttachmentType(dr);
         }
 

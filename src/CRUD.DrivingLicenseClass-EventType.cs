@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass()
         {
-            return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL("", 1, 25)));
+            return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string CondSQL, int FromRecord, int ToRecord)

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate()
         {
-            SqlDataReader dr = await V(Models.DuplicatedCorporate.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.DuplicatedCorporate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.DuplicatedCorporate(dr);
         }
 

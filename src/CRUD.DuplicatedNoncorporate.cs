@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         // Default One
         public static async Task<List<DuplicatedNoncorporate>> Create()
         {
-            return DTO.DuplicatedNoncorporate(await Utils.V(ErpWeb.Services.Models.DuplicatedNoncorporate.ALL("", 1, 25)));
+            return DTO.DuplicatedNoncorporate(await Utils.V(ErpWeb.Services.Models.DuplicatedNoncorporate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<DuplicatedNoncorporate>> CreatePost(DuplicatedNoncorporate DuplicatedNoncorporate)

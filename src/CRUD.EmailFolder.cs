@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailFolder>> EmailFolder()
         {
-            SqlDataReader SqlReader = await Utils.V(ErpWeb.Services.Models.EmailFolder.ALL("", 1, 25));
+            SqlDataReader SqlReader = await Utils.V(ErpWeb.Services.Models.EmailFolder.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var Result = DTO.EmailFolder(SqlReader);
             return Result;
         }

@@ -35,11 +35,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReceivedAttachment>> EmailReceivedAttachment()
         {
-            return DTO.EmailReceivedAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EmailReceivedAttachment.ALL("", 1, 25)));
+            return DTO.EmailReceivedAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EmailReceivedAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<EmailReceivedAttachment>> EmailReceivedAttachment(int EntryID)
         {
-            string str1 = ErpWeb.Services.Models.EmailReceivedAttachment.ALL("", 1, 25);
+            string str1 = ErpWeb.Services.Models.EmailReceivedAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             string str2 = " AND Sys.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
             return DTO.EmailReceivedAttachment(await ErpWeb.Services.MyCode.Utils.V(str1 + str2));
         }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentType()
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmailReceivedAttachmentType(sqlDataReader);
         }
 
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentType(int emailReceivedEntryID)
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", 1, 25) + " where EmailReceivedEntryID=" + emailReceivedEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " where EmailReceivedEntryID=" + emailReceivedEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmailReceivedAttachmentType(sqlDataReader);
         }
 
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", 1, 25) + " where EmailReceivedAttachmentType.Title like N'%' + " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filter) + " + N'%'");
+                var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " where EmailReceivedAttachmentType.Title like N'%' + " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filter) + " + N'%'");
                 return DTO.EmailReceivedAttachmentType(sqlDataReader);
             }
         }

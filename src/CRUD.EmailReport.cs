@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<EmailReport>> EmailReport()
 		{
-			return DTO.EmailReport(await Utils.V(Models.EmailReport.ALL("", 1, 25)));
+			return DTO.EmailReport(await Utils.V(Models.EmailReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<EmailReport>> EmailReport(int entryID)

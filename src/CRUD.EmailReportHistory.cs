@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistory()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistory(int EntryID)

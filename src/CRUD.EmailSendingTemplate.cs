@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailSendingTemplate>> EmailSendingTemplates()
         {
-            return DTO.EmailSendingTemplate(await V(ErpWeb.Services.Models.EmailSendingTemplate.ALL("", 1, 25)));
+            return DTO.EmailSendingTemplate(await V(ErpWeb.Services.Models.EmailSendingTemplate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>        

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<EmailSentAttachment>> EmailSentAttachment()
         {
-            return DTO.EmailSentAttachment(await Utils.V(Models.EmailSentAttachment.ALL("", 1, 25)));
+            return DTO.EmailSentAttachment(await Utils.V(Models.EmailSentAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<EmailSentAttachment>> EmailSentAttachment(int EntryID)
         {

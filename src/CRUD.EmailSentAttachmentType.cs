@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType()
         {
-            SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmailSentAttachmentType(reader);
         }
         public async static Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(int EntryID)

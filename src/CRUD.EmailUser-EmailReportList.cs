@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmailUser>> GetEmailUsers()
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.EmailUser.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.EmailUser.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmailUser(sqlDataReader);
         }
 

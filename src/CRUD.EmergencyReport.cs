@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmergencyReport>> EmergencyReport()
         {
-            return DTO.EmergencyReport(await Utils.V(Services.Models.EmergencyReport.ALL("", 1, 25)));
+            return DTO.EmergencyReport(await Utils.V(Services.Models.EmergencyReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<EmergencyReport>> EmergencyReport(int entryID)

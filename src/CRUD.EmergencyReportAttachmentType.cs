@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentType()
         {
-            var reader = await V(global::ErpWeb.Services.Models.EmergencyReportAttachmentType.ALL("", 1, 25));
+            var reader = await V(global::ErpWeb.Services.Models.EmergencyReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmergencyReportAttachmentType(reader);
         }
         public async static Task<List<EmergencyReportAttachmentType>> SearchBySimilar(string SearchTerm)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Employee>> Employee()
         {
-            SqlDataReader dr = await Utils.V(Models.Employee.ALL("", 1, 25)); //1. GET RECORD
+            SqlDataReader dr = await Utils.V(Models.Employee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); //1. GET RECORD
             return DTO.Employee(dr);
         }
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
         #region EmploymentType
 
         public static async Task<List<EmploymentType>> EmploymentTypeList ( ) {
-            SqlDataReader dr = await Utils.V( Models.EmploymentType.ALL("", 1, 25) );
+            SqlDataReader dr = await Utils.V( Models.EmploymentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) );
             return DTO.EmploymentType( dr );
         }
 

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeAgent>> EmployeeAgents()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.EmployeeAgent.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.EmployeeAgent.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<EmployeeAgent> ser = DTO.EmployeeAgent(DR);
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeAttachment>> ReadAllAsync()
         {
-            return DTO.EmployeeAttachment(await Utils.V(Models.EmployeeAttachment.ALL("", 1, 25)));
+            return DTO.EmployeeAttachment(await Utils.V(Models.EmployeeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

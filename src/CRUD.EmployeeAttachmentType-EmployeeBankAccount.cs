@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType()
         {
-            SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL("", 1, 25));
+            SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeAttachmentType(hdr);
         }
         

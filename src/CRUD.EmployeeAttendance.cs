@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance()
         {
-            SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL("", 1, 25));
+            SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.EmployeeAttendance(c);
         }
 

@@ -131,7 +131,7 @@ namespace ErpWeb. Services. Models
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails_ALL()
         {
-            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL("", 1, 25));
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount()
         {
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }

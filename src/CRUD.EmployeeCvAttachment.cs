@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeCvAttachment>> EmployeeCvAttachment()
         {
-            return DTO.EmployeeCvAttachment(await Utils.V(Models.EmployeeCvAttachment.ALL("", 1, 25)));
+            return DTO.EmployeeCvAttachment(await Utils.V(Models.EmployeeCvAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<EmployeeCvAttachment>> EmployeeCvAttachment(int Id)

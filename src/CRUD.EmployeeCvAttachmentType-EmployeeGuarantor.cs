@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             return await Utils.M("EmployeeCvAttachmentType", _col.Substring(5));
         }
 
-        public static async Task<List<EmployeeCvAttachmentType>> UiEmployeeCvAttachmentType() { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL("", 1, 25))); }
+        public static async Task<List<EmployeeCvAttachmentType>> UiEmployeeCvAttachmentType() { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(int EntryID) { return DTO.EmployeeCvAttachmentType(await Utils.V("select * from EmployeeCvAttachmentType where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<EmployeeCvAttachmentType>> GlobalSearchEmployeeCvAttachmentType(string value)
         {

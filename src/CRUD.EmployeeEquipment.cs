@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeEquipment(dr);
         }
 

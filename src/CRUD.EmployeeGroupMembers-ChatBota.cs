@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeGroupMembers>> EmployeeGroupMembers() 
         {
-            return DTO.EmployeeGroupMembers(await Utils.V(ErpWeb.Services.Models.EmployeeGroupMembers.ALL("", 1, 25)));
+            return DTO.EmployeeGroupMembers(await Utils.V(ErpWeb.Services.Models.EmployeeGroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<EmployeeGroupMembers>> EmployeeGroupMembers(int PK)

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeeGuarantor>> EmployeeGuarantor()
         {
-            SqlDataReader Reader = await V(Models.EmployeeGuarantor.ALL("", 1, 25));
+            SqlDataReader Reader = await V(Models.EmployeeGuarantor.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeGuarantor(Reader);
         }
 

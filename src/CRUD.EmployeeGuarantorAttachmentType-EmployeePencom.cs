@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Models.EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentTypes()
         {
-            return DTO.EmployeeGuarantorAttachmentType(await Utils.V(Models.EmployeeGuarantorAttachmentType.ALL("", 1, 25)));
+            return DTO.EmployeeGuarantorAttachmentType(await Utils.V(Models.EmployeeGuarantorAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<Models.EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentTypes(string SortField, int Start, int RecordCount)

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         static async Task<List<EmployeeKpi>> EmployeeKpi()
         {
             SqlDataReader dr = await Utils.
-                V(ErpWeb.Services.Models.EmployeeKpi.ALL("", 1, 25));
+                V(ErpWeb.Services.Models.EmployeeKpi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.EmployeeKpi(dr);
         }

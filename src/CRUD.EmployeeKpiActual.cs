@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual()
         {
-            return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL("", 1, 25)));
+            return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

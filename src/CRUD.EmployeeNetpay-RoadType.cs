@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<RoadType>> RoadType()
         {
-            return DTO.RoadType(await Utils.V(ErpWeb.Services.Models.RoadType.ALL("", 1, 25)));
+            return DTO.RoadType(await Utils.V(ErpWeb.Services.Models.RoadType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         /// <summary>
         /// To Get a single records based on Primary Key.. 

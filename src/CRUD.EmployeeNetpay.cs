@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		#region READ
 		public static async Task<List<EmployeeNetpay>> EmployeeNetpaySP()
 		{
-			return DTO.EmployeeNetpay(await Utils.V(ErpWeb.Services.Models.EmployeeNetpay.ALL("", 1, 25)));
+			return DTO.EmployeeNetpay(await Utils.V(ErpWeb.Services.Models.EmployeeNetpay.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 		public static async Task<List<EmployeeNetpay>> EmployeeNetpay(int EntryID)
 		{

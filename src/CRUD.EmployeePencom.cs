@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePencom>> EmployeePencom()
         {
-            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.EmployeePencom.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.EmployeePencom.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeePencom(r);
         }
 

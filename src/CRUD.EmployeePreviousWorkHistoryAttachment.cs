@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachment()
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeePreviousWorkHistoryAttachment(reader);
         }
 

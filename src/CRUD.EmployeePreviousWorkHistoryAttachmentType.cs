@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType()
-            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL("", 1, 25)));
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(int id)
             => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V("SELECT * FROM dbo.EmployeePreviousWorkHistoryAttachmentType WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture)));

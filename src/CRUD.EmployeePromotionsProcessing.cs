@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<EmployeePromotionsProcessing>> GetEmployeePromotionsProcessingList()
         {
-            var returnValue = DTO.EmployeePromotionsProcessing(await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessing.ALL("", 1, 25)));
+            var returnValue = DTO.EmployeePromotionsProcessing(await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
             return returnValue;
         }

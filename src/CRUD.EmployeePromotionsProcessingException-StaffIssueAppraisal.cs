@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingException()
         {
-            return DTO.EmployeePromotionsProcessingException(await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingException.ALL("", 1, 25)));
+            return DTO.EmployeePromotionsProcessingException(await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingException(int id)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeQueries>> EmployeeQueries()
         {
-            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeQueries.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeQueries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.EmployeeQueries(sqlDataReader);
         }

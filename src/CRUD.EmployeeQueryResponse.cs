@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
     private static async Task<List<EmployeeQueryResponse>> EmployeeQueryResponse()
     {
       SqlDataReader bbIndexSqlReader = null;
-      bbIndexSqlReader = await Utils.V(ErpWeb.Services.Models.EmployeeQueryResponse.ALL("", 1, 25));
+      bbIndexSqlReader = await Utils.V(ErpWeb.Services.Models.EmployeeQueryResponse.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.EmployeeQueryResponse(bbIndexSqlReader);
     }
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             List<EmployeeQuerySanction> E;
             SqlDataReader SDR;
-            SDR = await Utils.V(ErpWeb.Services.Models.EmployeeQuerySanction.ALL("", 1, 25));
+            SDR = await Utils.V(ErpWeb.Services.Models.EmployeeQuerySanction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             E = DTO.EmployeeQuerySanction(SDR);
             return E;
         }

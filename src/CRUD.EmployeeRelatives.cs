@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeRelatives>> EmployeeRelatives_GetAll()
 		{
-            SqlDataReader dr = await V(Models.EmployeeRelatives.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.EmployeeRelatives.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeRelatives(dr);
         }
 

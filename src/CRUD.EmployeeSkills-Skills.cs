@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models;
 
 public partial class CRUD
 {
-  public static async Task<List<EmployeeSkills>> EmployeeSkills() => DTO.EmployeeSkills(await ErpWeb.Services.MyCode.Utils.V(Models.EmployeeSkills.ALL("", 1, 25)));
+  public static async Task<List<EmployeeSkills>> EmployeeSkills() => DTO.EmployeeSkills(await ErpWeb.Services.MyCode.Utils.V(Models.EmployeeSkills.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
   public static async Task<List<EmployeeSkills>> EmployeeSkills(
     int docId)

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<EmployeeStaging>> EmployeeStaging()
     {
 
-      var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL("", 1, 25));
+      var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.EmployeeStaging(RDR);
     }
     public static async Task<List<EmployeeStaging>> EmployeeStaging( int EmployeeStagingPK)

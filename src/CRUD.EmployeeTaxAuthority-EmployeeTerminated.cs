@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<EmployeeTaxAuthority>> EmployeeTaxAuthority()
-        { return DTO.EmployeeTaxAuthority(await Utils.V(Models.EmployeeTaxAuthority.ALL("", 1, 25))); }
+        { return DTO.EmployeeTaxAuthority(await Utils.V(Models.EmployeeTaxAuthority.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
 
         public static async Task<List<EmployeeTaxAuthority>>EmployeeTaxAuthority(int EntryID)
         {   string Q = "Select * from EmployeeTaxAuthority Where EntryID=" + Convert.ToString(EntryID, CultureInfo.InvariantCulture);

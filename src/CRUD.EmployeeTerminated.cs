@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeTerminated>> EmployeeTerminated()
         {
-            SqlDataReader drd = await Utils.V(ErpWeb.Services.Models.EmployeeTerminated.ALL("", 1, 25));
+            SqlDataReader drd = await Utils.V(ErpWeb.Services.Models.EmployeeTerminated.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeTerminated(drd);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                System.Data.SqlClient.SqlDataReader theReader = await Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessing.ALL("", 1, 25));
+                System.Data.SqlClient.SqlDataReader theReader = await Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.EmployeeTerminatedProcessing(theReader);
             }
             catch (Exception e)

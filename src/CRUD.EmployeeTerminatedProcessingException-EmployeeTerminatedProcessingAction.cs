@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL;
 
-            SQL = ErpWeb.Services.Models.EmployeeTerminatedProcessingException.ALL("", 1, 25);
+            SQL = ErpWeb.Services.Models.EmployeeTerminatedProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.EmployeeTerminatedProcessingException(dr);
         }

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeVehicle>> EmployeeVehicle()
         {
             var a = await Utils.V(
-                ErpWeb.Services.Models.EmployeeVehicle.ALL("", 1, 25));
+                ErpWeb.Services.Models.EmployeeVehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.EmployeeVehicle(a);
         }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachment>> EmployeeVehicleAttachment()
         {
-            SqlDataReader DRD = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachment.ALL("", 1, 25));
+            SqlDataReader DRD = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<EmployeeVehicleAttachment> ILSV = DTO.EmployeeVehicleAttachment(DRD);
             return ILSV;
         }

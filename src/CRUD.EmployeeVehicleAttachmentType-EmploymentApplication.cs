@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelect()
         {
-            SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL("", 1, 25));
+            SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync()
         {
-            SqlDataReader dr = await Utils.V(EmployeeVerification.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(EmployeeVerification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;
         }

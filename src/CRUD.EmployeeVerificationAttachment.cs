@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachment>> EmployeeVerificationAttachment()
         {
-            SqlDataReader drl = await Utils.V(Models.EmployeeVerificationAttachment.ALL("", 1, 25));
+            SqlDataReader drl = await Utils.V(Models.EmployeeVerificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmployeeVerificationAttachment(drl);
         }
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType()
         {
-            return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL("", 1, 25)));
+            return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(int entryID)

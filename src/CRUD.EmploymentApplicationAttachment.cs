@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmploymentApplicationAttachment>> EmploymentApplicationAttachment()
         {
-            return DTO.EmploymentApplicationAttachment(await Utils.V(Models.EmploymentApplicationAttachment.ALL("", 1, 25)));
+            return DTO.EmploymentApplicationAttachment(await Utils.V(Models.EmploymentApplicationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<EmploymentApplicationAttachment>> EmploymentApplicationAttachment(int Id)

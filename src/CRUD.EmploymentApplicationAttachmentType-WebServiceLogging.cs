@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmploymentApplicationAttachmentType>> GetEmploymentApplicationAttachmentTypes()
         {
-            SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }
 

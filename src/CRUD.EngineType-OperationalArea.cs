@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OperationalArea>> ALLOperationalArea()
         {
-            SqlDataReader ReadStructure = await Utils.V(ErpWeb.Services.Models.OperationalArea.ALL("", 1, 25));
+            SqlDataReader ReadStructure = await Utils.V(ErpWeb.Services.Models.OperationalArea.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.OperationalArea(ReadStructure);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EngineType>> EngineType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EngineType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EngineType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EngineType(dr);
         }
         public static async Task<List<EngineType>> EngineType(int EntryID)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
     public partial class CRUD {
 
         public static async Task<List<EnumerationArea>> EnumerationArea() {
-            var dataReader = await Utils.V(ErpWeb.Services.Models.EnumerationArea.ALL("", 1, 25));
+            var dataReader = await Utils.V(ErpWeb.Services.Models.EnumerationArea.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.EnumerationArea(dataReader);
         }

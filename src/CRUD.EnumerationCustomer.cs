@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EnumerationCustomer>> EnumerationCustomerAll()
         {
-            var sqr = await D50.V(ErpWeb.Services.Models.EnumerationCustomer.ALL("", 1, 25));
+            var sqr = await D50.V(ErpWeb.Services.Models.EnumerationCustomer.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.EnumerationCustomer(sqr);
         }
 

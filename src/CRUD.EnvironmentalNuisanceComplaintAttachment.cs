@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
 
         {
-            SqlDataReader SqlDataReader = await MyCode.Utils.V(Models.EnvironmentalNuisanceComplaintAttachment.ALL("", 1, 25));
+            SqlDataReader SqlDataReader = await MyCode.Utils.V(Models.EnvironmentalNuisanceComplaintAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.EnvironmentalNuisanceComplaintAttachment(SqlDataReader);
 
         }

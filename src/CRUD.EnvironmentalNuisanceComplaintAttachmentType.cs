@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         #region Other
         public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.EnvironmentalNuisanceComplaintAttachmentType.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.EnvironmentalNuisanceComplaintAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EnvironmentalNuisanceComplaintAttachmentType(rdr);
         }
         public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType(int entryID)

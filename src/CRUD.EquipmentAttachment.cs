@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EquipmentAttachment>> EquipmentAttachment()
         {
 
-            using (SqlDataReader sdr = await Utils.V(Models.EquipmentAttachment.ALL("", 1, 25)))
+            using (SqlDataReader sdr = await Utils.V(Models.EquipmentAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.EquipmentAttachment(sdr);
             }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Events>> Events()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Events.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Events.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Events(dr);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             List<ErrorLogging> list = new List<ErrorLogging>();
 
-            var v = await Utils.V( ErpWeb.Services.Models.ErrorLogging.ALL("", 1, 25) );
+            var v = await Utils.V( ErpWeb.Services.Models.ErrorLogging.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) );
 
             list = DTO.ErrorLogging(v);
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EventType>> EventType()
         {
-            return DTO.EventType(await V(Models.EventType.ALL("", 1, 25)));
+            return DTO.EventType(await V(Models.EventType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<EventType>> EventType(string Text)
         {

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             return WE();
             async Task<List<EventsActivity>> WE()
             {
-                SqlDataReader dr = await Utils.V(Models.EventsActivity.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.EventsActivity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 List<EventsActivity> res = DTO.EventsActivity(dr);
                 return res;
             }

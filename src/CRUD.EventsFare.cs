@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EventsFare>> EventsFare()
         {
-            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL("", 1, 25));
+            SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
            return DTO.EventsFare(SqlDataReaderMaster);
         }
 

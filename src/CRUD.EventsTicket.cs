@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EventsTicket>> EventsTicket()
         {
             SqlDataReader R;
-            R = await Utils.V(ErpWeb.Services.Models.EventsTicket.ALL("", 1, 25));
+            R = await Utils.V(ErpWeb.Services.Models.EventsTicket.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.EventsTicket(R);
         }
 

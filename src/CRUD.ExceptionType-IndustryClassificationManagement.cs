@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	{
 		public async Task<List<ExceptionType>> ExceptionType()
 		{
-			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(String.Empty, 1, 25));
+			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(String.Empty, MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
 
 			return DTO.ExceptionType(dr);

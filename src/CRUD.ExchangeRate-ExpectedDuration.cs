@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<ExchangeRate>> ExchangeRate()
 		{
-			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL("", 1, 25)));
+			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			return G;
 		}
         /// <summary>

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		//Get ExpatriateQuota withoutfilter
 		public static async Task<List<ExpatriateQuota>> ExpatriateQuota()
 		{
-			System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ExpatriateQuota.ALL("", 1, 25));
+			System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ExpatriateQuota.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ExpatriateQuota(reader);
 		}
 

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpectedDeposit>> ExpectedDeposit()
         {
-            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ExpectedDeposit(r);
         }
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<ExpectedDuration>> ExpectedDuration()
         {
-            return DTO.ExpectedDuration(await MyCode.Utils.V(Models.ExpectedDuration.ALL("", 1, 25)));
+            return DTO.ExpectedDuration(await MyCode.Utils.V(Models.ExpectedDuration.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

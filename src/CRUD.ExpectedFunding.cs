@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpectedFunding>> ExpectedFunding()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpectedFunding.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpectedFunding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ExpectedFunding(reader);
         }
 

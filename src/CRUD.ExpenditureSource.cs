@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader Reader;
             // Empty search, first page, 25 rows.
-            Reader = await Utils.V(ErpWeb.Services.Models.ExpenditureSource.ALL("", 1, 25));
+            Reader = await Utils.V(ErpWeb.Services.Models.ExpenditureSource.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ExpenditureSource(Reader);
         }
 

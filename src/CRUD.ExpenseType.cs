@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpenseType>> ExpenseType()
         {
-            return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL("", 1, 25)));
+            return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         #endregion CRUD
 

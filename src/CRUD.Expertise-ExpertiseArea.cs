@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ExpertiseArea>> ExpertiseArea()
         {
-            SqlDataReader rdr = await V(ErpWeb.Services.Models.ExpertiseArea.ALL("", 1, 25));
+            SqlDataReader rdr = await V(ErpWeb.Services.Models.ExpertiseArea.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<Expertise>> Expertise()
         {
             System.Data.SqlClient.SqlDataReader dr;
-            string sql = ErpWeb.Services.Models.Expertise.ALL("", 1, 25);
+            string sql = ErpWeb.Services.Models.Expertise.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 
             dr = await Utils.V(sql);
 

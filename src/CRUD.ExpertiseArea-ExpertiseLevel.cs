@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpertiseLevel>> ExpertiseLevel()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpertiseLevel.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpertiseLevel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<ExpertiseLevel> l = ErpWeb.Services.Models.DTO.ExpertiseLevel(dr);
             return l;
         }

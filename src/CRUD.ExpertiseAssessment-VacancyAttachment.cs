@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
 		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment()
 		{
-			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL("", 1, 25));
+			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ExpertiseAssessment(logs);
 		}
 		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(int EntryID)

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FADisposals>> Renew()
         {
-            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.FADisposals.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.FADisposals.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FADisposals(r);
 
         }

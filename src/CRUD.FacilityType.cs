@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.FacilityType(await Utils.V(Models.FacilityType.ALL("", 1, 25)));
+                return DTO.FacilityType(await Utils.V(Models.FacilityType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception ex)
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FareType>> AllFareTypes()
         {
-            return DTO.FareType(await Utils.V(Models.FareType.ALL("", 1, 25)));
+            return DTO.FareType(await Utils.V(Models.FareType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
                

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FieldOfStudy>> FieldOfStudy()
         {
-            SqlDataReader DR = await Utils.V(Models.FieldOfStudy.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.FieldOfStudy.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FieldOfStudy(DR);
         }
 

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<FareType>> GetDropDownFareType()
         {
-            SqlDataReader dd = await Utils.V(Models.FareType.ALL("", 1, 25));
+            SqlDataReader dd = await Utils.V(Models.FareType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.FareType(dd);
         }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FeedbackItem>> FeedbackItems()
         {
             return DTO.FeedbackItem(await Utils.V(
-                ErpWeb.Services.Models.FeedbackItem.ALL("", 1, 25))
+                ErpWeb.Services.Models.FeedbackItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
             );
         }
         public static async Task<List<FeedbackItem>> FeedbackItem(Int32 EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<FilingRole>> FilingRole()
         {
-            SqlDataReader dtr = await V(Models.FilingRole.ALL("", 1, 25));
+            SqlDataReader dtr = await V(Models.FilingRole.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<FilingRole> nbr = DTO.FilingRole(dtr);
             return nbr;
         }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingServiceAttachment>> FilingServiceAttachment()
         {
-            var DR = await Utils.V(ErpWeb.Services.Models.FilingServiceAttachment.ALL("", 1, 25));
+            var DR = await Utils.V(ErpWeb.Services.Models.FilingServiceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FilingServiceAttachment(DR);      
         }
 

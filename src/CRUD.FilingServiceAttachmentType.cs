@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FilingServiceAttachmentType>> FilingServiceAttachmentType()
         {
             SqlDataReader R;
-            R = await Utils.V(Models.FilingServiceAttachmentType.ALL("", 1, 25));
+            R = await Utils.V(Models.FilingServiceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.FilingServiceAttachmentType(R));
         }
 

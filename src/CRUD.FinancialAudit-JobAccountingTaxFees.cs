@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FinancialAudit>> FinancialAudit(
         )
         {
-            try { return (DTO.FinancialAudit(await Utils.V(ErpWeb.Services.Models.FinancialAudit.ALL("", 1, 25)))); }
+            try { return (DTO.FinancialAudit(await Utils.V(ErpWeb.Services.Models.FinancialAudit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))); }
             catch (Exception ex) { throw; }
         }
 

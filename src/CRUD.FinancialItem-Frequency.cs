@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<FinancialItem>> FinancialItem()
         {
-            SqlDataReader sdr =  await V(Models.FinancialItem.ALL("", 1, 25));   
+            SqlDataReader sdr =  await V(Models.FinancialItem.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));   
             return DTO.FinancialItem(sdr);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<Formq>> GetFormq()
 		{
 			SqlDataReader SqlDataReader;
-			SqlDataReader = await Utils.V(Formq.ALL("", 1, 25));
+			SqlDataReader = await Utils.V(Formq.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			List<Formq> result = DTO.Formq(SqlDataReader);
 			return result;
 		}

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         //Simple
         public static async Task<List<FormqAttachment>> RFormqAttachment()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FormqAttachment(reader);
         }
 

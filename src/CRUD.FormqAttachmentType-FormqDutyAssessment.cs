@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FormqAttachmentType>> FormqAttachmentType()
         {
-            var rdr = await Utils.V(Models.FormqAttachmentType.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.FormqAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FormqAttachmentType(rdr);
         }
 

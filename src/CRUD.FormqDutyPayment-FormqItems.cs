@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.FormqDutyPayment.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.FormqDutyPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FormqDutyPayment(DR);
         }
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment(int EntryID)

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<FormqItems>> FormqItems()
 
 		{
-			return  DTO.FormqItems( await Utils.V(Models.FormqItems.ALL("", 1, 25)));
+			return  DTO.FormqItems( await Utils.V(Models.FormqItems.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
 		}
 		public async static Task<List<FormqItems>> FormqItems(int EntryID)

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AttendanceType>> AttendanceType()
         {
-            SqlDataReader DR = await Utils.V(Models.AttendanceType.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.AttendanceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AttendanceType(DR);
         }
 

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FormqWireTransfer>> FormqWireTransfer()
         {
-            var objReader = await Utils.V(ErpWeb.Services.Models.FormqWireTransfer.ALL("", 1, 25));
+            var objReader = await Utils.V(ErpWeb.Services.Models.FormqWireTransfer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<FormqWireTransfer> _FormqWireTransfer = DTO.FormqWireTransfer(objReader);
 

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FrequencyPerDay>> FrequencyPerDayGET()
         {
-            var list = await Utils.V(Models.FrequencyPerDay.ALL("", 1, 25));
+            var list = await Utils.V(Models.FrequencyPerDay.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FrequencyPerDay(list);
         }
         #endregion

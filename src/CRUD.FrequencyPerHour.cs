@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /* FrequencyPerHour START */
         public static async Task<List<FrequencyPerHour>> LS()
         {
-            return DTO.FrequencyPerHour(await Utils.V(ErpWeb.Services.Models.FrequencyPerHour.ALL("", 1, 25)));
+            return DTO.FrequencyPerHour(await Utils.V(ErpWeb.Services.Models.FrequencyPerHour.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 	{
         public static async Task<List<FrequencyPerMinute>> FrequencyPerMinute()
         {
-            string query = ErpWeb.Services.Models.FrequencyPerMinute.ALL("", 1, 25);
+            string query = ErpWeb.Services.Models.FrequencyPerMinute.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader reader = await Utils.V(query);
             return DTO.FrequencyPerMinute(reader);
 		}

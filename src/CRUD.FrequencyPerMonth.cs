@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<FrequencyPerMonth>> FrequencyPerMonthCreate(FrequencyPerMonth frequencyperweek)
         {
-            SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.FrequencyPerMonth.ALL("", 1, 25));
+            SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.FrequencyPerMonth.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.FrequencyPerMonth(DR);
         }
         public static async Task<List<FrequencyPerMonth>> VbyEN(int EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.FrequencyPerWeek.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.FrequencyPerWeek.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FrequencyPerWeek(dr);
         }
         public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek(String Top, Int32 start, Int32 limit)

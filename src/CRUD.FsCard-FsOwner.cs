@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // Select data
         public static async System.Threading.Tasks.Task<List<FsCard>> getAllProducts()
         {
-            SqlDataReader rdr = await Utils.V(FsCard.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(FsCard.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FsCard(rdr);
         }
 

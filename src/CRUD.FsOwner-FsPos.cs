@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FsOwner>> FsOwner()
         {
             // DAL ——
-            var reader = await V(Models.FsOwner.ALL("", 1, 25));
+            var reader = await V(Models.FsOwner.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FsOwner(reader);
 
             // Business Logics ——

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsPos>> FsPos()
         {
-            return DTO.FsPos(await Utils.V(ErpWeb.Services.Models.FsPos.ALL("", 1, 25)));
+            return DTO.FsPos(await Utils.V(ErpWeb.Services.Models.FsPos.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<FsPos>> FsPos(string orderByClause, int pageIndex, int pageSize)

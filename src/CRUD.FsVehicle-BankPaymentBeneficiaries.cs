@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsVehicle>> FsVehicle()
         {
-            return DTO.FsVehicle(await Utils.V(Models.FsVehicle.ALL("", 1, 25)));
+            return DTO.FsVehicle(await Utils.V(Models.FsVehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<FsVehicle>> FsVehicle(int Entry)

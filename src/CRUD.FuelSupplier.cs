@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FuelSupplier>> FuelSupplier()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.FuelSupplier.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.FuelSupplier.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var Items = DTO.FuelSupplier(dr);
 
             return Items;

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<FuelType>> AllFuelTypes()
         {
-            return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL("", 1, 25)));
+            return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<FuelType>> FuelType(int EntryID)
         {

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of FuelVoucherAllocation objects</returns>
         public static async Task<List<FuelVoucherAllocation>> FuelVoucherAllocation()
         {
-            SqlDataReader drTable = await Utils.V(Models.FuelVoucherAllocation.ALL("", 1, 25));
+            SqlDataReader drTable = await Utils.V(Models.FuelVoucherAllocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FuelVoucherAllocation(drTable);
         }
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<FuelVoucherPrepayment>> ListFuelVoucherPrepayment()
 		{
-			SqlDataReader rs = await Utils.V(Models.FuelVoucherPrepayment.ALL("", 1, 25));
+			SqlDataReader rs = await Utils.V(Models.FuelVoucherPrepayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.FuelVoucherPrepayment(rs);
 		}
 		

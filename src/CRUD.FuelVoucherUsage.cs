@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of data</returns>
         private async static Task<List<FuelVoucherUsage>> FuelVoucherUsage()
         {
-            var reader = await V(ErpWeb.Services.Models.FuelVoucherUsage.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.FuelVoucherUsage.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.FuelVoucherUsage(reader);
         }
 

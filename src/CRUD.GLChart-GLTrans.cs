@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<GLChart>> ListTop25()
         {
-            return DTO.GLChart(await Utils.V(Models.GLChart.ALL("", 1, 25)));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<GLChart>> ListTop(int ItemsToListOnPg)
         {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GLTrans>> GLTrans ()
         {
 
-            SqlDataReader dr = await Utils.V(Models.GLTrans.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.GLTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             {
                 return DTO.GLTrans(dr);
             }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetAll()
         {
-            SqlDataReader sr = await Utils.V(GLTransRecurring.ALL("", 1, 25));
+            SqlDataReader sr = await Utils.V(GLTransRecurring.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GLTransRecurring(sr);
         }
 

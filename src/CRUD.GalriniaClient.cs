@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GalriniaClient>> GalriniaClient()
         {
             List<GalriniaClient> Data = new List<GalriniaClient>();
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GalriniaClient.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GalriniaClient.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             Data = DTO.GalriniaClient(dr);
             return Data;
         }

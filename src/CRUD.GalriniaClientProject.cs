@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GalriniaClientProject>> GalriniaClientProject_ALL()
         {
             List<GalriniaClientProject> models;
-            string qry = ErpWeb.Services.Models.GalriniaClientProject.ALL("", 1, 25);
+            string qry = ErpWeb.Services.Models.GalriniaClientProject.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 
             models = DTO.GalriniaClientProject(await Utils.V(qry));
             return models;

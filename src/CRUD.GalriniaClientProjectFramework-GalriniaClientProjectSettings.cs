@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         // RECORD - R
         public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework()
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
         }

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<GalriniaClientProjectSettings>> GalriniaClientProjectSettings()
         {
             SqlDataReader DR;
-            DR = await Utils.V(ErpWeb.Services.Models.GalriniaClientProjectSettings.ALL("", 1, 25));
+            DR = await Utils.V(ErpWeb.Services.Models.GalriniaClientProjectSettings.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GalriniaClientProjectSettings(DR);
         }
         public async static Task<List<GalriniaClientProjectSettings>> GalriniaClientProjectSettings(int EntryID)

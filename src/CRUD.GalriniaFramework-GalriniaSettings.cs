@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaFramework>> GalriniaFramework()
         {
-            return DTO.GalriniaFramework(await Utils.V(Models.GalriniaFramework.ALL("", 1, 25)));
+            return DTO.GalriniaFramework(await Utils.V(Models.GalriniaFramework.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<GalriniaFramework>> GalriniaFramework(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region "Data GET"
         public static async Task<List<GalriniaSettings>> GalriniaSettings()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.GalriniaSettings.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.GalriniaSettings.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GalriniaSettings(rdr);
         }
 

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<GarvaliaApp>> DataLoad()
 		{
-			var reader = await Utils.V(ErpWeb.Services.Models.GarvaliaApp.ALL("", 1, 25));
+			var reader = await Utils.V(ErpWeb.Services.Models.GarvaliaApp.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.GarvaliaApp(reader);
 		}
 

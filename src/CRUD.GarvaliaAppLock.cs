@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock()
         {
             // Uses an empty search key and returns the first page of 25 rows.
-            SqlDataReader rsm = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL("", 1, 25));
+            SqlDataReader rsm = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<GarvaliaAppLock> lClass = DTO.GarvaliaAppLock(rsm);
             return lClass;
         }

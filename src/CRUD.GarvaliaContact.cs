@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GarvaliaContact>> GarvaliaContact()
         {
-            return DTO.GarvaliaContact(await Utils.V(ErpWeb.Services.Models.GarvaliaContact.ALL("", 1, 25)));
+            return DTO.GarvaliaContact(await Utils.V(ErpWeb.Services.Models.GarvaliaContact.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<GarvaliaContact>> GarvaliaContact(string notify, int CurrentPage, int PageSize)

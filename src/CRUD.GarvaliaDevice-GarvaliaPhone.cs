@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GarvaliaPhone>> GarvaliaPhone()
         {
-			System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.GarvaliaPhone.ALL("", 1, 25));
+			System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.GarvaliaPhone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.GarvaliaPhone(dr);
         }
 

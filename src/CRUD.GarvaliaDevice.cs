@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GarvaliaDevice>> GarvaliaDevice()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.GarvaliaDevice.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.GarvaliaDevice.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.GarvaliaDevice(dr);
         }
 

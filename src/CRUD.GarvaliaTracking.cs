@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         #region GET
         public static async System.Threading.Tasks.Task<List<GarvaliaTracking>> GarvaliaTracking()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.GarvaliaTracking.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.GarvaliaTracking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GarvaliaTracking(reader);
         }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #region igub
         public static async Task<List<GarvaliaVehicle>> GarvaliaVehicle()
         {
-            SqlDataReader RD = await Utils.V(Models.GarvaliaVehicle.ALL("", 1, 25));
+            SqlDataReader RD = await Utils.V(Models.GarvaliaVehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GarvaliaVehicle(RD);
         }
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GatePass>> GPListAll
             ()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GatePass(dr);
         }
         public static async Task<List<GatePass>> GPListPage

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<GoodsClassification>> SortBy()
         {
-            SqlDataReader oSqlDataReader = await Utils.V(ErpWeb.Services.Models.GoodsClassification.ALL("", 1, 25));
+            SqlDataReader oSqlDataReader = await Utils.V(ErpWeb.Services.Models.GoodsClassification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GoodsClassification(oSqlDataReader);
         }
 

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models {
             return d;
         }
         public static async Task<List<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachment() {
-            var D = await Utils.V(ErpWeb.Services.Models.GoodsReceivedNotesAttachment.ALL("", 1, 25));
+            var D = await Utils.V(ErpWeb.Services.Models.GoodsReceivedNotesAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<GoodsReceivedNotesAttachment> d = DTO.GoodsReceivedNotesAttachment(D);
             return d;
         }

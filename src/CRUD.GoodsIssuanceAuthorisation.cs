@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation()
         {
-            return DTO.GoodsIssuanceAuthorisation(await Utils.V(Models.GoodsIssuanceAuthorisation.ALL("", 1, 25)));
+            return DTO.GoodsIssuanceAuthorisation(await Utils.V(Models.GoodsIssuanceAuthorisation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(int EntryID)

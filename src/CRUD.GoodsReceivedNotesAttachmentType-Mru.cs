@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GoodsReceivedNotesAttachmentType>> GoodsReceivedNotesAttachmentType()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.GoodsReceivedNotesAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.GoodsReceivedNotesAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.GoodsReceivedNotesAttachmentType(dr);
         }
         public static async Task<List<GoodsReceivedNotesAttachmentType>> GoodsReceivedNotesAttachmentType(string value)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<GroupMembers>> GroupMembers()
         {
-            return DTO.GroupMembers(await Utils.V(Models.GroupMembers.ALL("", 1, 25)));
+            return DTO.GroupMembers(await Utils.V(Models.GroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<GroupMembers>> GroupMembers(string UserGroupFk, string UserDataFk, string DateChanged)

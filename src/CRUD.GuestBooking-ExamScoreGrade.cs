@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<ExamScoreGrade>> ExamScoreGrade()
 		{
-			return DTO.ExamScoreGrade(await MyCode.Utils.V(Models.ExamScoreGrade.ALL("", 1, 25)));
+			return DTO.ExamScoreGrade(await MyCode.Utils.V(Models.ExamScoreGrade.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public async static Task<List<ExamScoreGrade>> ExamScoreGrade(int QryEntryID)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<GuestBooking>> GuestBooking()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GuestBooking.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GuestBooking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GuestBooking(dr);
         }
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
 
         public async Task<List<GuestBookingAmenity>> GuestBookingAmenityAll()
-            => DTO.GuestBookingAmenity(await Utils.V(GuestBookingAmenity.ALL("", 1, 25)));
+            => DTO.GuestBookingAmenity(await Utils.V(GuestBookingAmenity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public async Task<List<GuestBookingAmenity>> GetAmenity(int GroupFK)
             => DTO.GuestBookingAmenity(await Utils.V(

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GuestRating>> GuestRating()
         {
-            var dr = await MyCode.Utils.V(Models.GuestRating.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.GuestRating.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.GuestRating(dr);
         }
 

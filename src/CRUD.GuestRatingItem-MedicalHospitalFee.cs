@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GuestRatingItem>> GuestRatingItem()
         {
-            var myDR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.GuestRatingItem.ALL("", 1, 25));
+            var myDR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.GuestRatingItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GuestRatingItem(myDR);
         }
 

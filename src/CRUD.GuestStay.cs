@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models {
 
         /// <summary>Gets typed data from database.</summary>
         public async static Task<List<GuestStay>> TheGuestStays() {
-            var l = await Utils.V(Models.GuestStay.ALL("", 1, 25));
+            var l = await Utils.V(Models.GuestStay.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GuestStay(l);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital()
         {
-            return DTO.HealthInsuranceHospital(await Utils.V(Models.HealthInsuranceHospital.ALL("", 1, 25)));
+            return DTO.HealthInsuranceHospital(await Utils.V(Models.HealthInsuranceHospital.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<HealthInsuranceHospital> VerifyHealthInsuranceHospital(HealthInsuranceHospital HealthInsuranceHospital)
         {

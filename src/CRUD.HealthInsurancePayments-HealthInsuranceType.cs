@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments()
         {
             SqlDataReader Temp;
-            Temp = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HealthInsurancePayments.ALL("", 1, 25));
+            Temp = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HealthInsurancePayments.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.HealthInsurancePayments(Temp);
         }
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments(Int32 EntryID)

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HealthInsurancePlan>> HealthInsurancePlans(int CompanyID=0)
         {
-            SqlDataReader DTReader = await MyCode.Utils.V(ErpWeb.Services.Models.HealthInsurancePlan.ALL("", 1, 25));
+            SqlDataReader DTReader = await MyCode.Utils.V(ErpWeb.Services.Models.HealthInsurancePlan.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.HealthInsurancePlan(DTReader);
         }
 

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsurancePremium>> HealthInsurancePremium()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.HealthInsurancePremium.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.HealthInsurancePremium.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HealthInsurancePremium(reader);
         }
 

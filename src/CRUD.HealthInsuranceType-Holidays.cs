@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader dr;
             //The Executer create an Sql Command using the given Qry , the parameters , setTimeOut and Execute it .
-            dr = await Utils.V(Models.HealthInsuranceType.ALL("", 1, 25));
+            dr = await Utils.V(Models.HealthInsuranceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HealthInsuranceType(dr);
         }
 

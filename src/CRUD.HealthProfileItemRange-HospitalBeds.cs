@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange()
 		{
-			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL("", 1, 25));
+			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.HealthProfileItemRange(rdr);
 		}
 		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFK)

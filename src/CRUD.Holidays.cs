@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Holidays>> Holidays()
         {
-            SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL("", 1, 25));
+            SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 
             return DTO.Holidays(RD);

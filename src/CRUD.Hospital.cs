@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         public static async Task<List<Hospital>> Hospital() {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Hospital.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Hospital.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Hospital(dr);
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<HospitalBeds>> HospitalBedsAll()
         {
-            return DTO.HospitalBeds(await Utils.V(ErpWeb.Services.Models.HospitalBeds.ALL("", 1, 25)));
+            return DTO.HospitalBeds(await Utils.V(ErpWeb.Services.Models.HospitalBeds.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<HospitalBeds>> HospitalBeds(int id)
         {

@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader reader = await Utils.V(
-                Models.EquipmentAttachmentType.ALL("", 1, 25)
+                Models.EquipmentAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                 );
 
             return DTO.EquipmentAttachmentType(reader);

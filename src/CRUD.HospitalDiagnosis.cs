@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HospitalDiagnosis>> HospitalDiagnosis()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HospitalDiagnosis(dr);
         }
 

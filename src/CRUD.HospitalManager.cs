@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<HospitalManager>> GetHospitalManagers()
         {
-            var dt = await MyCode.Utils.V(ErpWeb.Services.Models.HospitalManager.ALL("", 1, 25));
+            var dt = await MyCode.Utils.V(ErpWeb.Services.Models.HospitalManager.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HospitalManager(dt);
         }
 

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalVisits>> GetHospitalVisits()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalVisits.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalVisits.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HospitalVisits(reader);
         }
 

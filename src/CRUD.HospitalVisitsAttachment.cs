@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.HospitalVisitsAttachment.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.HospitalVisitsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HospitalVisitsAttachment(DR);
         }
         public static async Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment(int ID)

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalVisitsAttachmentType>> HospitalVisitsAttachmentType()
         {
-            return DTO.HospitalVisitsAttachmentType((await Utils.V(ErpWeb.Services.Models.HospitalVisitsAttachmentType.ALL("", 1, 25))));
+            return DTO.HospitalVisitsAttachmentType((await Utils.V(ErpWeb.Services.Models.HospitalVisitsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
 
         public static async Task<List<HospitalVisitsAttachmentType>> GetHospitalVisitsAttachmentTypeByHospitalVisitsEventType(int HospitalVisitsEventTypeEntryID)

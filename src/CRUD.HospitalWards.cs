@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalWards>> HospitalWards()
         {
-            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL("", 1, 25));
+            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HospitalWards(R);
         }
 
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         {
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int id)) throw new Exception("Invalid ID passed");
             if (UserEntryID.ToLower() != "null" && UserEntryID.Length > 150) throw new Exception("Invalid LoginID");
-            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL("", 1, 25) + $" AND A.EntryID={EntryID} AND A.UserEntryID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UserEntryID)}");
+            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + $" AND A.EntryID={EntryID} AND A.UserEntryID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UserEntryID)}");
             return DTO.HospitalWards(R);
         }
 

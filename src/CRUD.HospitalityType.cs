@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HospitalityType>> HospitalityType()
         {
             SqlDataReader DR;
-            DR = await Utils.V(ErpWeb.Services.Models.HospitalityType.ALL("", 1, 25));
+            DR = await Utils.V(ErpWeb.Services.Models.HospitalityType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.HospitalityType(DR);
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Hotel>> Hotel(int EntryID)
         {
-            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.Hotel.ALL("", 1, 25) + "[HM].[EntryID]=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.Hotel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + "[HM].[EntryID]=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Hotel(sqlDataReader);
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Hotel>> Hotel()
         {
-            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.Hotel.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.Hotel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Hotel(sqlDataReader);
         }
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HotelAmenity>> HotelAmenity()
         {
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.HotelAmenity.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.HotelAmenity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.HotelAmenity(sqlDataReader);
         }

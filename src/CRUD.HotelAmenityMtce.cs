@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         // Find all HotelAmenityMtce records
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce()
         {
-            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL("", 1, 25));
+            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelAmenityMtce(Dr);
         }
 

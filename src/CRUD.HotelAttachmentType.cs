@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<HotelAttachmentType>> GSP()
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);
             #endregion

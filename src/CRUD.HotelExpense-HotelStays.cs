@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelExpense>> HotelExpense()
         {
-            SqlDataReader dr = await Utils.V(Models.HotelExpense.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.HotelExpense.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelExpense(dr);
         }
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HotelManager>> HotelManager()
         {
             System.Data.SqlClient.SqlDataReader R;
-            R = await V(ErpWeb.Services.Models.HotelManager.ALL("", 1, 25));
+            R = await V(ErpWeb.Services.Models.HotelManager.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.HotelManager(R);
         }
 

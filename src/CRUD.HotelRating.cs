@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRating>> HotelRating()
         {
-            return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL("", 1, 25)));
+            return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<HotelRating>> HotelRating(int EntryID)

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<HotelRoom>> HotelRoom()
 		{
 			// execute the stored procedure to get only one page of records
-			SqlDataReader lReader = await Utils.V(ErpWeb.Services.Models.HotelRoom.ALL("", 1, 25));
+			SqlDataReader lReader = await Utils.V(ErpWeb.Services.Models.HotelRoom.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.HotelRoom(lReader);
 		}
 	}

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HotelRoomAmenity>> HotelRoomAmenity()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.HotelRoomAmenity.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.HotelRoomAmenity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelRoomAmenity(reader);
         }
 

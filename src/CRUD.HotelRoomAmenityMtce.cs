@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce()
         {
             return DTO.HotelRoomAmenityMtce(
-                await Utils.V(ErpWeb.Services.Models.HotelRoomAmenityMtce.ALL("", 1, 25)));
+                await Utils.V(ErpWeb.Services.Models.HotelRoomAmenityMtce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(int EntryID)
         {

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader objdr = null;
 			try
 			{
-				objdr = await Utils.V(Models.JudicialCourt.ALL("", 1, 25));
+				objdr = await Utils.V(Models.JudicialCourt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 				return DTO.JudicialCourt(objdr);
 			}
 			catch (Exception ex)

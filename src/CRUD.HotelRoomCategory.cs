@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HotelRoomCategory>> HotelRoomCategory()
         {
             // This overload returns the first page of 25 rows with no lookups.
-            return DTO.HotelRoomCategory(await Utils.V(ErpWeb.Services.Models.HotelRoomCategory.ALL("", 1, 25)));
+            return DTO.HotelRoomCategory(await Utils.V(ErpWeb.Services.Models.HotelRoomCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<HotelRoomCategory>> HotelRoomCategory(string lookups, int Page, int PageSize)
         {

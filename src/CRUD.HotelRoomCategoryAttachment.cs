@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment()
         {
-            List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V(Models.HotelRoomCategoryAttachment.ALL("", 1, 25)));
+            List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V(Models.HotelRoomCategoryAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return entries;
         }
 

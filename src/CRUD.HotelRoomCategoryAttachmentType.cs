@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<HotelRoomCategoryAttachmentType>> HotelRoomCategoryAttachmentType()
         {
-            SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL("", 1, 25));
+            SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelRoomCategoryAttachmentType(RS);
         }
 

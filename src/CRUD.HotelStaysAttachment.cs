@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<HotelStaysAttachment>> HotelStaysAttachment()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.HotelStaysAttachment.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.HotelStaysAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelStaysAttachment(DR);
         }
     }

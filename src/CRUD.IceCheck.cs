@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IceCheck>> IceCheck()
         {
-            var l_Reader = await Utils.V(ErpWeb.Services.Models.IceCheck.ALL("", 1, 25));
+            var l_Reader = await Utils.V(ErpWeb.Services.Models.IceCheck.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.IceCheck(l_Reader);
         }
 

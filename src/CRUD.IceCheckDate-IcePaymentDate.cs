@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<IceCheckDate>> IceCheckDate()
         {
-            return DTO.IceCheckDate(await Utils.V(ErpWeb.Services.Models.IceCheckDate.ALL("", 1, 25)));
+            return DTO.IceCheckDate(await Utils.V(ErpWeb.Services.Models.IceCheckDate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<IceCheckDate>> IceCheckDate(int entryid)

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IcePaymentDate>> IcePaymentDate()
         {
-            SqlDataReader DR = await Utils.V(Models.IcePaymentDate.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.IcePaymentDate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.IcePaymentDate(DR);
         }
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<IcePaymentEscrow>> IcePaymentEscrow()
 		{
-			List<IcePaymentEscrow> icePaymentEscrows = DTO.IcePaymentEscrow(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IcePaymentEscrow.ALL("", 1, 25)));
+			List<IcePaymentEscrow> icePaymentEscrows = DTO.IcePaymentEscrow(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IcePaymentEscrow.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			return icePaymentEscrows;
 		}
 

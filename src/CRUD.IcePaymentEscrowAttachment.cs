@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.IcePaymentEscrowAttachment.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.IcePaymentEscrowAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.IcePaymentEscrowAttachment(DR);
         }
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment(string iCombo, string iSearch)

@@ -179,7 +179,7 @@ var withBlock=await IcePaymentEscrowAttachmentType(p);
 
 		public static async Task<List<IcePaymentEscrowAttachmentType>> ListIcePaymentEscrowAttachmentType()
 		{
-			return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IcePaymentEscrowAttachmentType.ALL("", 1, 25)));
+			return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IcePaymentEscrowAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IdentificationType>> IdentificationType()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IdentificationType.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IdentificationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.IdentificationType(reader);
         }
         public static async Task<List<IdentificationType>> IdentificationType(int IdentificationTypeID)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IncomeSource>> IncomeSource()
         {
-            using (var reader = await Utils.V(ErpWeb.Services.Models.IncomeSource.ALL("", 1, 25)))
+            using (var reader = await Utils.V(ErpWeb.Services.Models.IncomeSource.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                 return DTO.IncomeSource(reader);
         }
 

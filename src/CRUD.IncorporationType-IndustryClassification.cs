@@ -36,7 +36,7 @@ public partial class CRUD
 
     public async static Task<List<IndustryClassification>> GetIndustryClassification()
     {
-        SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.IndustryClassification.ALL("", 1, 25));
+        SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.IndustryClassification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
         return DTO.IndustryClassification(SDR);
     }

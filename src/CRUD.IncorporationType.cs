@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> IncorporationType()
 		{
-			return DTO.IncorporationType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IncorporationType.ALL("", 1, 25)));
+			return DTO.IncorporationType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IncorporationType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<IncorporationType>> IncorporationType(int ID)
 		{

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Inspection>> Inspection()
         {
-            return DTO.Inspection(await Utils.V(Models.Inspection.ALL("", 1, 25)));
+            return DTO.Inspection(await Utils.V(Models.Inspection.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InspectionAttachment>> InspectionAttachmentAll()
         {
-            string S = ErpWeb.Services.Models.InspectionAttachment.ALL("", 1, 25);
+            string S = ErpWeb.Services.Models.InspectionAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault);
 
             var R = await ErpWeb.Services.MyCode.Utils.V(S);
             return DTO.InspectionAttachment(R);

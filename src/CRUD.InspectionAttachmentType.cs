@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		#region CREATED_BY_BY_LOGED_IN_USER_ENTRY_ID
 		public static async Task<List<InspectionAttachmentType>> InspectionAttachmentType()
 		{
-			return DTO.InspectionAttachmentType(await V(Models.InspectionAttachmentType.ALL("", 1, 25)));
+			return DTO.InspectionAttachmentType(await V(Models.InspectionAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 		public static async Task<List<InspectionAttachmentType>> InspectionAttachmentType(string Search, int PageNumber, int PageSize)
 		{

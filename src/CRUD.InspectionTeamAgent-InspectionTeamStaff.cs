@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgents()
             => DTO.InspectionTeamAgent(
                     await Utils.V(
-                        Models.InspectionTeamAgent.ALL("", 1, 25)
+                        Models.InspectionTeamAgent.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                     )
                 );
 

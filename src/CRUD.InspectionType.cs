@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InspectionType>> InspectionType()
         {
-            return DTO.InspectionType(await Utils.V(ErpWeb.Services.Models.InspectionType.ALL("", 1, 25)));
+            return DTO.InspectionType(await Utils.V(ErpWeb.Services.Models.InspectionType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<InspectionType>> InspectionType(Int32 EntryID)
         {

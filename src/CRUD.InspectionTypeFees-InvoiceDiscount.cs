@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             List<InvoiceDiscount> L = null;
 
-            SqlDataReader D = await Utils.V(ErpWeb.Services.Models.InvoiceDiscount.ALL("", 1, 25));
+            SqlDataReader D = await Utils.V(ErpWeb.Services.Models.InvoiceDiscount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             L = DTO.InvoiceDiscount(D);
             return L;
         }

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.DiscountType-InspectionTypeFees.cs
         public static async Task<List<InspectionTypeFees>> InspectionTypeFees()
         {
-            return DTO.InspectionTypeFees(await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL("", 1, 25)));
+            return DTO.InspectionTypeFees(await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         #endif
 

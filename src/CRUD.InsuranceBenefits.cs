@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits()
         {
-            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InsuranceBenefits(dr);
         }
     }

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader result = await Utils.V(Models.InsuranceBroker.ALL("", 1, 25));
+                SqlDataReader result = await Utils.V(Models.InsuranceBroker.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.InsuranceBroker(result);
             }
             catch

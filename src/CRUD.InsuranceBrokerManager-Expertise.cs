@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager()
         {
-            var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL("", 1, 25));
+            var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         //InsuranceBrokerage
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList()
         {
-            SqlDataReader dr = await MyCode.Utils.V(Models.InsuranceBrokerage.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.InsuranceBrokerage.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.InsuranceBrokerage(dr);
         }
 

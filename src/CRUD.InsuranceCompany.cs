@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InsuranceCompany>> DataList()
         {
             SqlDataReader SDR = await
-              Utils.V(ErpWeb.Services.Models.InsuranceCompany.ALL("", 1, 25));
+              Utils.V(ErpWeb.Services.Models.InsuranceCompany.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.InsuranceCompany(SDR);
         }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment()
 		{
-			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 

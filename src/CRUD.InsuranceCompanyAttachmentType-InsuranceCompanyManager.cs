@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InsuranceCompanyAttachmentType>> InsuranceCompanyAttachmentType()
         {
-            SqlDataReader sqlReader = await MyCode.Utils.V($"{Models.InsuranceCompanyAttachmentType.ALL("", 1, 25)}" +
+            SqlDataReader sqlReader = await MyCode.Utils.V($"{Models.InsuranceCompanyAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)}" +
                 $"");
             return DTO.InsuranceCompanyAttachmentType(sqlReader);
         }

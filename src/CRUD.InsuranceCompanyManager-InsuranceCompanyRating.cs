@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceCompanyManager>> InsuranceCompanyManager()
         {
-            var ds = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyManager.ALL("", 1, 25));
+            var ds = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyManager.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InsuranceCompanyManager(ds);
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsurancePlan>> InsurancePlanDefault ()
 		{
-			var sqlReader = await Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL("", 1, 25));
+			var sqlReader = await Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.InsurancePlan(sqlReader);
 		}
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsuranceCompanyRating>> InsuranceCompanyRating()
 		{
-			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyRating.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.InsuranceCompanyRating(reader);
 		}
 

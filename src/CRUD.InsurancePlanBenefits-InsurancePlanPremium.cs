@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InsurancePlanBenefits>> InsurancePlanBenefits()
         {
             return DTO.InsurancePlanBenefits( await MyCode.Utils.V(
-                    ErpWeb.Services.Models.InsurancePlanBenefits.ALL("", 1, 25)
+                    ErpWeb.Services.Models.InsurancePlanBenefits.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
             ));
         }
                 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #region read
         public static async Task<List<InsuranceRatingItem>> InsuranceRatingItem()
         {
-            SqlDataReader OBJ = await Utils.V(ErpWeb.Services.Models.InsuranceRatingItem.ALL("", 1, 25));
+            SqlDataReader OBJ = await Utils.V(ErpWeb.Services.Models.InsuranceRatingItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InsuranceRatingItem(OBJ);
         }
         public static async Task<List<InsuranceRatingItem>> InsuranceRatingItem(int Id)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium()
         {
-            var data = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL("", 1, 25));
+            var data = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InsurancePlanPremium(data);
         }
 

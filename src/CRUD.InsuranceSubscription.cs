@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription()
         {
-            return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL("", 1, 25)));
+            return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription(int EntryID)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         static public async Task<List<InsuranceSubscriptionBeneficiary>> InsuranceSubscriptionBeneficiary()
         {
-            SqlDataReader RS = await MyCode.Utils.V(Models.InsuranceSubscriptionBeneficiary.ALL("", 1, 25));
+            SqlDataReader RS = await MyCode.Utils.V(Models.InsuranceSubscriptionBeneficiary.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.InsuranceSubscriptionBeneficiary(RS);
         }
 

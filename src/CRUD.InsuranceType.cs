@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InsuranceType>> QueryListForUser()
         {
-            return DTO.InsuranceType(await Utils.V(Models.InsuranceType.ALL("", 1, 25)));
+            return DTO.InsuranceType(await Utils.V(Models.InsuranceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
          
         public static async Task<List<InsuranceType>> QueryListForAdmin(string SearchText, int PageNo, int PageSize)

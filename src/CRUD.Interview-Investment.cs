@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<Interview>> Interview_List()
         {
-            return DTO.Interview(await Utils.V(Interview.ALL("", 1, 25)));
+            return DTO.Interview(await Utils.V(Interview.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async Task<List<Interview>> Interview_GetQueuedForInterview(int intervieweeClassFK)

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Investment>> Investment()
         {
-            var queryResult = await Utils.V(ErpWeb.Services.Models.Investment.ALL("", 1, 25));
+            var queryResult = await Utils.V(ErpWeb.Services.Models.Investment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Investment(queryResult);
         }
 

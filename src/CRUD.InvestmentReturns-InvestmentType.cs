@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InvestmentReturns>> InvestmentReturns()
         {
 
-            var reader = await V(Models.InvestmentReturns.ALL("", 1, 25));
+            var reader = await V(Models.InvestmentReturns.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvestmentReturns(reader);
         }
         #endregion List

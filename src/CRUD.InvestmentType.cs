@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvestmentType>> InvestmentType()
         {
-            return (DTO.InvestmentType(await Utils.V(ErpWeb.Services.Models.InvestmentType.ALL("", 1, 25))));
+            return (DTO.InvestmentType(await Utils.V(ErpWeb.Services.Models.InvestmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
         public static async Task<List<InvestmentType>> InvestmentType(int entryID)
         {

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Invoice>> Invoice()
         {
-            System.Data.SqlClient.SqlDataReader sdr = await V(Models.Invoice.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader sdr = await V(Models.Invoice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Invoice(sdr);
         }
 

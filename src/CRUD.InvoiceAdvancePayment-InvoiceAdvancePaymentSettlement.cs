@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementALL()
         {
-            SqlDataReader tblF053 = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePaymentSettlement.ALL("", 1, 25));
+            SqlDataReader tblF053 = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePaymentSettlement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceAdvancePaymentSettlement(tblF053);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // QUERIES
         public static async Task<List<InvoiceAdvancePayment>> InvoiceAdvancePayment()
         {
-            SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL("", 1, 25));
+            SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceAdvancePayment(DataReader);
         }
 

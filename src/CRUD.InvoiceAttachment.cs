@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment()
         {
-        var resReader = await Utils.V(ErpWeb.Services.Models.InvoiceAttachment.ALL("", 1, 25)); return DTO.InvoiceAttachment(resReader);
+        var resReader = await Utils.V(ErpWeb.Services.Models.InvoiceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.InvoiceAttachment(resReader);
         }
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment(string search = "", int PageNum = 1, int PageSize = 25)
         {

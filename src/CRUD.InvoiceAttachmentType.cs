@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAttachmentType>> SP_InvoiceAttachmentType()
         {
-            return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL("", 1, 25)));
+            return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<InvoiceAttachmentType>> InvoiceAttachmentType(int EntryID)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetails()
 		{
-			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL("", 1, 25)).ConfigureAwait(continueOnCapturedContext: false));
+			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)).ConfigureAwait(continueOnCapturedContext: false));
 		}
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsById(int idIIH_InvoiceHeader_PK)

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItem>> InvoiceItem()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceItem.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceItem.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.InvoiceItem(dr);
         }
 

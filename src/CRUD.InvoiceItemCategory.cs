@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory()
         {
-            SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL("", 1, 25));
+            SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceItemCategory(aReader);
         }
 

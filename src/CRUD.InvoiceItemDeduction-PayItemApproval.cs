@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<InvoiceItemDeduction>> InvoiceItemDeduction()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceItemDeduction.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceItemDeduction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceItemDeduction(dr); 
         }
 

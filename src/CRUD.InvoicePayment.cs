@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         // ALL SelectALL
         public static async Task<List<InvoicePayment>> InvoicePayment()
         {
-            return DTO.InvoicePayment(await Utils.V(ErpWeb.Services.Models.InvoicePayment.ALL("", 1, 25)));
+            return DTO.InvoicePayment(await Utils.V(ErpWeb.Services.Models.InvoicePayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<InvoicePayment>> InvoicePayment(int EntryID)
         {

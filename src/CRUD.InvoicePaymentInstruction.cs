@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<InvoicePaymentInstruction>> InvoicePaymentInstruction()
         {
-            return DTO.InvoicePaymentInstruction(await Utils.V(ErpWeb.Services.Models.InvoicePaymentInstruction.ALL("", 1, 25)));
+            return DTO.InvoicePaymentInstruction(await Utils.V(ErpWeb.Services.Models.InvoicePaymentInstruction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<InvoicePaymentInstruction>> InvoicePaymentInstruction(int EntryID)
         {

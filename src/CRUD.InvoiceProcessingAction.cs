@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         //----------------------------------------------> GetAll
         public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceProcessingAction(reader);
         }
 

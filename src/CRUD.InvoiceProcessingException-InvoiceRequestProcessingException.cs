@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         // Gets all InvoiceRequestProcessingException records
         public async static Task<List<InvoiceRequestProcessingException>> InvoiceRequestProcessingException()
         {
-            return DTO.InvoiceRequestProcessingException(await Utils.GetDataReaderAsync(Models.InvoiceRequestProcessingException.ALL("", 1, 25)));
+            return DTO.InvoiceRequestProcessingException(await Utils.GetDataReaderAsync(Models.InvoiceRequestProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

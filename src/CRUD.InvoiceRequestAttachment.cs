@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestAttachment>> InvoiceRequestAttachment()
         {
-            return DTO.InvoiceRequestAttachment(await Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachment.ALL("", 1, 25)));
+            return DTO.InvoiceRequestAttachment(await Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<InvoiceRequestAttachment>> InvoiceRequestAttachment(int EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<InvoiceRequestAttachmentType>> InvoiceRequestAttachmentType()
         {
-            return DTO.InvoiceRequestAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachmentType.ALL("", 1, 25)));
+            return DTO.InvoiceRequestAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public async static Task<List<InvoiceRequestAttachmentType>> InvoiceRequestAttachmentType(int EntryID)

@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestProcessing>> InvoiceRequestProcessing()
         {
-            var reader = await Utils.V(Models.InvoiceRequestProcessing.ALL("", 1, 25));
+            var reader = await Utils.V(Models.InvoiceRequestProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<InvoiceRequestProcessing> list = DTO.InvoiceRequestProcessing(reader);
             return list;
         }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceRequestLpoAttachment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceRequestLpoAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceRequestLpoAttachment(dr);
         }
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         #region InvoiceRequestLpo
         public async static Task<List<InvoiceRequestLpo>> InvoiceRequestLpo()
         {
-            SqlDataReader dr = await MyCode.Utils.V(Models.InvoiceRequestLpo.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.InvoiceRequestLpo.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceRequestLpo(dr);
         }
         #endregion

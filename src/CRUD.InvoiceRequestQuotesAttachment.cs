@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachment()
 		{
 			SqlDataReader reader;
-			reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachment.ALL("", 1, 25));
+			reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.InvoiceRequestQuotesAttachment(reader);
 		}
 		public static async Task<List<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachment(int entryId)

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestQuotesAttachmentType>> InvoiceRequestQuotesAttachmentType()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceRequestQuotesAttachmentType(reader);
         }
 

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoiceRequestQuotesProcessing>> INVOICE_REQUEST_QUOTES_PROCESSING_LOAD_Control(int EntryID, int AccountUsersXID)
         {
-            return DTO.InvoiceRequestQuotesProcessing(await Utils.V(Models.InvoiceRequestQuotesProcessing.ALL("", 1, 25)));
+            return DTO.InvoiceRequestQuotesProcessing(await Utils.V(Models.InvoiceRequestQuotesProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessing(int EntryID)

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingAction()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesProcessingAction.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesProcessingAction.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.InvoiceRequestQuotesProcessingAction(reader);
         }
 

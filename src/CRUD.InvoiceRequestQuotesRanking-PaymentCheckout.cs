@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         
         public async static Task<List<PaymentCheckout>> PaymentCheckoutALL()
         {
-            SqlDataReader drResult = await Utils.V(ErpWeb.Services.Models.PaymentCheckout.ALL("", 1, 25));
+            SqlDataReader drResult = await Utils.V(ErpWeb.Services.Models.PaymentCheckout.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PaymentCheckout(drResult);
         }
 

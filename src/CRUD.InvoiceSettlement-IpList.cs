@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InvoiceSettlement>> GetInvoiceSettlements()
         {
-            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceSettlement(dr);
         }
 

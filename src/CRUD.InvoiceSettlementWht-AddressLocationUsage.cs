@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<System.Collections.Generic.List<InvoiceSettlementWht>> InvoiceSettlementWhtAsync()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceSettlementWht.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceSettlementWht.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceSettlementWht(dr);
         }
 

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IpList>> IpList()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.IpList.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.IpList.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.IpList(reader);
         }
         public static async Task<List<IpList>> IpList(int entryID)

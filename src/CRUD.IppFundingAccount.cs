@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<IppFundingAccount>> AllIppFundingAccount()
 		{
-			SqlDataReader dr = await Utils.V(Models.IppFundingAccount.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(Models.IppFundingAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.IppFundingAccount(dr);
 		}
 

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
 
 
-            return DTO.IssueCategoryAssignment(await Utils.V(ErpWeb.Services.Models.IssueCategoryAssignment.ALL("", 1, 25)));
+            return DTO.IssueCategoryAssignment(await Utils.V(ErpWeb.Services.Models.IssueCategoryAssignment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
 
         }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<IssueType>> IssueType()
         {
-            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.IssueType(reader);
         }
         public static async Task<List<IssueType>> IssueType(int EntryID)

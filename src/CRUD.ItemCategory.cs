@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         {
             //EntryID,ItemCategoryName,SysRowVersion,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted
 
-            SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL("", 1, 25));
+            SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.ItemCategory(oItemCategory));
         }
         //----------------------------------------------------

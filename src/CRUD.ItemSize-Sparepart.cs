@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ItemSize>> ItemSizeRead()
         {
-            var R = await MyCode.Utils.V(ErpWeb.Services.Models.ItemSize.ALL("", 1, 25));
+            var R = await MyCode.Utils.V(ErpWeb.Services.Models.ItemSize.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var _ = DTO.ItemSize(R);
             return _;
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
     public partial class CRUD {
         #region QvData
         public static async Task<List<Job>> Q() {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.Job.ALL("", 1, 25));  //****COMMON
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.Job.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));  //****COMMON
             return DTO.Job(rdr);
         }
         #endregion

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<JobAccountingTaxFees>> JobAccountingTaxFees()
         {
             SqlDataReader sqlDataReader;
-            sqlDataReader = await Utils.V(ErpWeb.Services.Models.JobAccountingTaxFees.ALL("", 1, 25));
+            sqlDataReader = await Utils.V(ErpWeb.Services.Models.JobAccountingTaxFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.JobAccountingTaxFees(sqlDataReader);
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     { 
         public static async Task<List<JobAdvancePayment>> JobAdvancePayment() 
         { 
-            return (DTO.JobAdvancePayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobAdvancePayment.ALL("", 1, 25)))); 
+            return (DTO.JobAdvancePayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobAdvancePayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))); 
         } 
  
         public static async Task<List<JobAdvancePayment>> JobAdvancePayment(int EntryID) 

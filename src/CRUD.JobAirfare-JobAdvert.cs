@@ -234,7 +234,7 @@ Select Top 1
         #region JobAdvert
         public static async Task<List<JobAdvert>> JobAdvert()
         {
-            return DTO.JobAdvert(await Utils.V(ErpWeb.Services.Models.JobAdvert.ALL("", 1, 25)));
+            return DTO.JobAdvert(await Utils.V(ErpWeb.Services.Models.JobAdvert.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<JobAdvert>> JobAdvert(int Id)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<JobAllowance>> JobAllowance()
         {
-            var r = await Utils.V(Models.JobAllowance.ALL("", 1, 25));
+            var r = await Utils.V(Models.JobAllowance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobAllowance(r);
         }
         public async Task<List<JobAllowance>> JobAllowance(int Pkid)

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobApplicant>> JobApplicant()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.JobApplicant.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.JobApplicant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobApplicant(dr);
         }
         public static async Task<List<JobApplicant>> JobApplicant(string SearchValue)

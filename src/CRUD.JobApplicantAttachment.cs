@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobApplicantAttachment>> JobApplicantAttachment()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobApplicantAttachment(reader);
         }
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<JobOpening>> JobOpeningAll()
         {
             SqlDataReader dr = null;
-            dr = await Utils.V(ErpWeb.Services.Models.JobOpening.ALL("", 1, 25));
+            dr = await Utils.V(ErpWeb.Services.Models.JobOpening.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobOpening(dr);
         }
         public static async Task<JobOpening> JobOpening(JobOpening model)

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobApplicantAttachmentType>> JobApplicantAttachmentType()
         {
-            SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachmentType.ALL("", 1, 25));
+            SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobApplicantAttachmentType(RS);
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail()
 		{
-			return DTO.JobApplicantEmail(await MyCode.Utils.V(Models.JobApplicantEmail.ALL("", 1, 25)));
+			return DTO.JobApplicantEmail(await MyCode.Utils.V(Models.JobApplicantEmail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(int id)

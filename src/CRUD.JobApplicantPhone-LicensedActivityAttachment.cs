@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         // Get All JobApplicantPhone
         public static async Task<List<JobApplicantPhone>> JobApplicantPhone()
         {
-            var A = await V(ErpWeb.Services.Models.JobApplicantPhone.ALL("", 1, 25));
+            var A = await V(ErpWeb.Services.Models.JobApplicantPhone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobApplicantPhone(A);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region Job
         public static async Task<List<JobAuditFees>> JobAuditFees()
         {
-            var reader = await V(ErpWeb.Services.Models.JobAuditFees.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.JobAuditFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.JobAuditFees(reader);
         }

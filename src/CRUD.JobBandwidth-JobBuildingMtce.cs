@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobBandwidth>> JobBandwidth()
         {
-            var sQry = await Utils.V(Models.JobBandwidth.ALL("", 1, 25));
+            var sQry = await Utils.V(Models.JobBandwidth.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobBandwidth(sQry);
         }
 

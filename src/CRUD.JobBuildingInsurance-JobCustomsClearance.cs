@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobBuildingInsurance>> JobBuildingInsurance()
         {
-            var reader = await Utils.V(Models.JobBuildingInsurance.ALL("", 1, 25));
+            var reader = await Utils.V(Models.JobBuildingInsurance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobBuildingInsurance(reader);
         }
         public static async Task<List<JobBuildingInsurance>> JobBuildingInsurance(int Entry)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<JobBuildingMtce>> SPOut()
 		{
-			SqlDataReader DR = await V(ErpWeb.Services.Models.JobBuildingMtce.ALL("", 1, 25));
+			SqlDataReader DR = await V(ErpWeb.Services.Models.JobBuildingMtce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.JobBuildingMtce(DR);
 		}
 

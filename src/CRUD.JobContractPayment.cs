@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobContractPayment>> JobContractPayment()
         {
-            var ret = await Utils.V(ErpWeb.Services.Models.JobContractPayment.ALL("", 1, 25));
+            var ret = await Utils.V(ErpWeb.Services.Models.JobContractPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobContractPayment(ret);
         }
 

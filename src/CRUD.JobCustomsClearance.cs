@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<JobCustomsClearance>> JobCustomsClearance()
         {
-            SqlDataReader objSqlDataReader = await Utils.V(ErpWeb.Services.Models.JobCustomsClearance.ALL("", 1, 25));
+            SqlDataReader objSqlDataReader = await Utils.V(ErpWeb.Services.Models.JobCustomsClearance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobCustomsClearance(objSqlDataReader);
         }
         public async static System.Threading.Tasks.Task<List<JobCustomsClearance>> JobCustomsClearance(string strCondition, int intPageNumber, int intRowsPerPage)

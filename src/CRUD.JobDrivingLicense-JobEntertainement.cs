@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobDrivingLicense>> JobDrivingLicense()
         {
-            return DTO.JobDrivingLicense(await Utils.V(ErpWeb.Services.Models.JobDrivingLicense.ALL("", 1, 25)));
+            return DTO.JobDrivingLicense(await Utils.V(ErpWeb.Services.Models.JobDrivingLicense.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<JobDrivingLicense>> JobDrivingLicense(string RefNo, int page, int rowCount)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<JobEntertainement>> JobEntertainement()
         {
-            return DTO.JobEntertainement(await V(ErpWeb.Services.Models.JobEntertainement.ALL("", 1, 25)));
+            return DTO.JobEntertainement(await V(ErpWeb.Services.Models.JobEntertainement.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<JobEntertainement>> JobEntertainement(int id)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models {
             return _ExistingRecord;
         }
         public static async Task<List<JobEquipmentMtce>> JobEquipmentMtce() {
-            SqlDataReader _Reader = await Utils.V(ErpWeb.Services.Models.JobEquipmentMtce.ALL("", 1, 25));
+            SqlDataReader _Reader = await Utils.V(ErpWeb.Services.Models.JobEquipmentMtce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobEquipmentMtce(_Reader);
         }
         public static async Task<List<JobEquipmentMtce>> JobEquipmentMtce(int EntryID) {

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<JobFuelSupply>> JobFuelSupply()
         {
 
-            SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.JobFuelSupply.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.JobFuelSupply.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobFuelSupply(sqlDataReader);
         }
 

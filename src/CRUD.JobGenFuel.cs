@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         //ALL(0 + parameter)
         public static async Task<List<JobGenFuel>> JobGenFuel()
         {
-            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.JobGenFuel.ALL("", 1, 25));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.JobGenFuel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobGenFuel(sqlReader);
         }
         

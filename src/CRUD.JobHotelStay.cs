@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<JobHotelStay>> AllJobHotelStay()
 		{
-			return DTO.JobHotelStay(await ErpWeb.Services.MyCode.Utils.V(Models.JobHotelStay.ALL("", 1, 25)));
+			return DTO.JobHotelStay(await ErpWeb.Services.MyCode.Utils.V(Models.JobHotelStay.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 

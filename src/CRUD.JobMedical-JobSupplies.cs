@@ -11,7 +11,7 @@ using System;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         public static async Task<List<JobMedical>> JobMedical() {
-            return DTO.JobMedical(await Utils.V(ErpWeb.Services.Models.JobMedical.ALL("", 1, 25)));
+            return DTO.JobMedical(await Utils.V(ErpWeb.Services.Models.JobMedical.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<JobMedical>> JobMedical(int entryId) {

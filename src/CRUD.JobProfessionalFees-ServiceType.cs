@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ServiceType>> ServiceType()
         {
-            SqlDataReader r = await Utils.V(Models.ServiceType.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.ServiceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ServiceType(r);
         }
         public async static Task<List<ServiceType>> ServiceType(int entryID)

@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobProfessionalFees>> ALLTEST()
         {
-            var reader = await Utils.V(Models.JobProfessionalFees.ALL("", 1, 25));
+            var reader = await Utils.V(Models.JobProfessionalFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobProfessionalFees(reader);
         }
 

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFees()
         {
             List<JobSoftwareDevelopmentFees> S = null;
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.JobSoftwareDevelopmentFees.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.JobSoftwareDevelopmentFees.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             S = DTO.JobSoftwareDevelopmentFees(dr);
             return (S);
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     {
         public async System.Threading.Tasks.Task<System.Collections.Generic.List<JobSoftwareLicenseFees>> JobSoftwareLicenseFees()
         {
-            return DTO.JobSoftwareLicenseFees(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobSoftwareLicenseFees.ALL("", 1, 25)));
+            return DTO.JobSoftwareLicenseFees(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobSoftwareLicenseFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async System.Threading.Tasks.Task<System.Collections.Generic.List<JobSoftwareLicenseFees>> JobSoftwareLicenseFees(string search = "", int pageNumber = 1, int pageSize = 10)

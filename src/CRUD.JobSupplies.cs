@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobSupplies>> JobSuppliesAll()
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.JobSupplies.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.JobSupplies.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobSupplies(sqlDataReader);
         }//All
 

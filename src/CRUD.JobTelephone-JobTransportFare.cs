@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<JobTelephone>> JobTelephone()
         {
-            var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL("", 1, 25));
+            var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             // Convert to Model
             return DTO.JobTelephone(rdr);
         }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> JobTradingLicensePermits()
 		{
-			return DTO.JobTradingLicensePermits(await Utils.V(ErpWeb.Services.Models.JobTradingLicensePermits.ALL("", 1, 25)));
+			return DTO.JobTradingLicensePermits(await Utils.V(ErpWeb.Services.Models.JobTradingLicensePermits.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<JobTradingLicensePermits>> JobTradingLicensePermits(int iCurrent)

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<JobTransportFare>> GetItems()
         {
-            var DataReader = await Utils.V(ErpWeb.Services.Models.JobTransportFare.ALL("", 1, 25));
+            var DataReader = await Utils.V(ErpWeb.Services.Models.JobTransportFare.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var DTL = DTO.JobTransportFare(DataReader);
             return DTL;
         }

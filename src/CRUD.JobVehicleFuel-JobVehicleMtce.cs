@@ -16,7 +16,7 @@ using A;namespace ErpWeb.Services.Models
 
         public static async Task<List<JobVehicleFuel>> JobVehicleFuel()
         {
-            SqlDataReader sqlReader = await MyCode.Utils.V(Models.JobVehicleFuel.ALL("", 1, 25));
+            SqlDataReader sqlReader = await MyCode.Utils.V(Models.JobVehicleFuel.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.JobVehicleFuel(sqlReader);
         }
 

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PowerGenerator>> PowerGenerator()
         {
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PowerGenerator.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PowerGenerator.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PowerGenerator(dr);
         }
 

@@ -205,7 +205,7 @@ FROM [igr].[tUser] ue  WHERE ue.EntryID = " + Utils.GetSessionValue(Sessions.Use
         {
             try
             {
-                SqlDataReader dr1 = await Utils.V(ErpWeb.Services.Models.JobVehicleMtce.ALL("", 1, 25));
+                SqlDataReader dr1 = await Utils.V(ErpWeb.Services.Models.JobVehicleMtce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return (DTO.JobVehicleMtce(dr1));
             }
             catch

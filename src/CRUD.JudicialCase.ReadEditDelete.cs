@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
 		public async static System.Threading.Tasks.Task<System.Collections.Generic.List<JudicialCase>> AllJudicialCase()
 		{
-			SqlDataReader r = await Services.MyCode.Utils.V(ErpWeb.Services.Models.JudicialCase.ALL("", 1, 25));
+			SqlDataReader r = await Services.MyCode.Utils.V(ErpWeb.Services.Models.JudicialCase.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 			return DTO.JudicialCase(r);
 		}
 

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #endregion
         internal static async Task<List<JudicialCaseFollower>> JudicialCaseFollower()
         {
-            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.JudicialCaseFollower.ALL("", 1, 25));
+            var reader = await MyCode.Utils.V(ErpWeb.Services.Models.JudicialCaseFollower.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JudicialCaseFollower(reader);
         }
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<KeyPerformanceIndicator>> KeyPerformanceIndicator()
         {
-            var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.KeyPerformanceIndicator.ALL("", 1, 25));
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.KeyPerformanceIndicator.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var objList = DTO.KeyPerformanceIndicator(rdr);
             return objList;
         }

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandFeeDetails>> LandFeeDetails()
         { 
-            return DTO.LandFeeDetails(await Utils.V(ErpWeb.Services.Models.LandFeeDetails.ALL("", 1, 25)));
+            return DTO.LandFeeDetails(await Utils.V(ErpWeb.Services.Models.LandFeeDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         } 
 
         public static async Task<List<LandFeeDetails>> LandFeeDetails(int entryID)

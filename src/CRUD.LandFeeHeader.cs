@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<LandFeeHeader>> LandFeeHeader()
         {
-            var reader = await Utils.V(Models.LandFeeHeader.ALL("", 1, 25));
+            var reader = await Utils.V(Models.LandFeeHeader.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LandFeeHeader(reader);
         }
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models {
             return current;
         }
         public async static Task<List<LandLayout>> LandLayout_All() {
-            SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL("", 1, 25));
+            SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout(int entryId) {

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyors(int LoggedInUserID)
         {
-            Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL("", 1, 25));
+            Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);

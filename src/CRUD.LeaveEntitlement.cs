@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<LeaveEntitlement>> LeaveEntitlement()
 		{
-			using (var reader = await Utils.V(Models.LeaveEntitlement.ALL("", 1, 25)))
+			using (var reader = await Utils.V(Models.LeaveEntitlement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
 			{
 				return DTO.LeaveEntitlement(reader);
 			}

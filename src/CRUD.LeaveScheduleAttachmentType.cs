@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LeaveScheduleAttachmentType>> LeaveScheduleAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(Models.LeaveScheduleAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.LeaveScheduleAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LeaveScheduleAttachmentType(dr);
         }
 

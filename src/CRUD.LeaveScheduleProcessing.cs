@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LeaveScheduleProcessing>> ALL_LeaveScheduleProcessing()
         {
 
-            SqlDataReader sda = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.LeaveScheduleProcessing.ALL(" ", 1, 25));
+            SqlDataReader sda = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.LeaveScheduleProcessing.ALL(" ", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LeaveScheduleProcessing(sda);
         }
         public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string filter, int pageIndex, int pageSize)

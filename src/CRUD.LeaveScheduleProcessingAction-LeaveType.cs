@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveType>> LeaveType()
         {
-            return DTO.LeaveType(await Utils.V(Models.LeaveType.ALL("", 1, 25)));
+            return DTO.LeaveType(await Utils.V(Models.LeaveType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
     }
 }

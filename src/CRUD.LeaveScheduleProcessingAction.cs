@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<LeaveScheduleProcessingAction>> LeaveScheduleProcessingAction()
         {
-            SqlDataReader DR = await Utils.V(global::ErpWeb.Services.Models.LeaveScheduleProcessingAction.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(global::ErpWeb.Services.Models.LeaveScheduleProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LeaveScheduleProcessingAction(DR);
         }
 

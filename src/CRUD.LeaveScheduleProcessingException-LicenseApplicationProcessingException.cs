@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingException()
         {
-            SqlDataReader drLeaveScheduleProcessingException = await Utils.V(ErpWeb.Services.Models.LeaveScheduleProcessingException.ALL("", 1, 25));
+            SqlDataReader drLeaveScheduleProcessingException = await Utils.V(ErpWeb.Services.Models.LeaveScheduleProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LeaveScheduleProcessingException(drLeaveScheduleProcessingException);
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveUtilization>> LeaveUtilization()
         {
-            return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL("", 1, 25)));
+            return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<LeaveUtilization>> Where(string ParentFKList, string FiledOn, int LegalProceedingFK, int PageNumber, int RowsPerPage)
         {

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models {
 
         // Get ALL
 
-        public async static Task<List<LegalProceeding>> GetAllLegalProceedingsAsync() { return DTO.LegalProceeding(await MM.Utils.V(ErpWeb.Services.Models.LegalProceeding.ALL("", 1, 25))); } // GetAllLegalProceedingsAsync
+        public async static Task<List<LegalProceeding>> GetAllLegalProceedingsAsync() { return DTO.LegalProceeding(await MM.Utils.V(ErpWeb.Services.Models.LegalProceeding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); } // GetAllLegalProceedingsAsync
 
         // Get by PKID
         public async static Task<List<LegalProceeding>> GetLegalProceedingByPKIDAsync(int PKID) { return DTO.LegalProceeding(await MM.Utils.V(Constants.UP + PKID.ToString())); }

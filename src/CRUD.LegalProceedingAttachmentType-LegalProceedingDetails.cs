@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LegalProceedingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LegalProceedingAttachmentType(dr);
         }
 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails()
         {
-            var dr = await MyCode.Utils.V(Models.LegalProceedingDetails.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.LegalProceedingDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LegalProceedingDetails(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Legal Proceeding Parties
         public async static Task<List<LegalProceedingParty>> LegalProceedingParty()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.LegalProceedingParty.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.LegalProceedingParty.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LegalProceedingParty(DR);
         }
         public static async Task<List<LegalProceedingParty>> LegalProceedingParty(Int32 EID)

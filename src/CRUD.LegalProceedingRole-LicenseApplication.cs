@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public async Task<List<LegalProceedingRole>> ReadLegalProceedingRoles() =>
-            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL("", 1, 25)));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(int LegalProceedingRoleID) =>
             DTO.LegalProceedingRole(await Utils.V(global::A.OTWB.B(2728804) + LegalProceedingRoleID.ToString(CultureInfo.InvariantCulture)));

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<LicenseApplication>> LicenseApplication()
         {
-            return DTO.LicenseApplication(await Utils.V(ErpWeb.Services.Models.LicenseApplication.ALL("", 1, 25))); //with custom paging
+            return DTO.LicenseApplication(await Utils.V(ErpWeb.Services.Models.LicenseApplication.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); //with custom paging
         }
         public static async Task<List<LicenseApplication>> LicenseApplication(int CustomerID)
         {

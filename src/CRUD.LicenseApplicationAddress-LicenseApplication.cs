@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         #region LicenseApplicationAddress
         public static async Task<List<LicenseApplicationAddress>> LicenseApplicationAddress()
         {
-            return DTO.LicenseApplicationAddress(await MyCode.Utils.V(ErpWeb.Services.Models.LicenseApplicationAddress.ALL("", 1, 25)));
+            return DTO.LicenseApplicationAddress(await MyCode.Utils.V(ErpWeb.Services.Models.LicenseApplicationAddress.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<LicenseApplicationAddress>> LicenseApplicationAddress(int EntryID)

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LicenseApplicationAttachment>> LicenseApplicationAttachment()
         {
-            string CommandString = ErpWeb.Services.Models.LicenseApplicationAttachment.ALL("", 1, 25);
+            string CommandString = ErpWeb.Services.Models.LicenseApplicationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             return DTO.LicenseApplicationAttachment(await Utils.V(CommandString));
         }
         public async static Task<List<LicenseApplicationAttachment>> LicenseApplicationAttachment(int ID)

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationAttachmentType>> LicenseApplicationAttachmentType()
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V(Models.LicenseApplicationAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V(Models.LicenseApplicationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LicenseApplicationAttachmentType(reader);
         }
 

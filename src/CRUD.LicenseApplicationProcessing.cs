@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseApplicationProcessing>> LicenseApplicationProcessing()
         {
             List<LicenseApplicationProcessing> Rslt = DTO.LicenseApplicationProcessing(
-                     await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL("", 1, 25))
+                     await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
                      );
 
             return Rslt;

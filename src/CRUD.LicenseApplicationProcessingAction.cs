@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction()
         {
-            var LicenseApplicationProcessingReader = await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL("", 1, 25));
+            var LicenseApplicationProcessingReader = await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
 

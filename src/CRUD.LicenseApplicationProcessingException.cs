@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationProcessingException>> LicenseApplicationProcessingException()
         {
-            return DTO.LicenseApplicationProcessingException(await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingException.ALL("", 1, 25)));
+            return DTO.LicenseApplicationProcessingException(await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

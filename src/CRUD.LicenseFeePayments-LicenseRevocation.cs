@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<LicenseFeePayments>> LicenseFeePaymentsAll()
         {
             SqlDataReader sdr = await
-                Utils.V(LicenseFeePayments.ALL("", 1, 25));
+                Utils.V(LicenseFeePayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.LicenseFeePayments(sdr);
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseRevocation>> LicenseRevocation()
         {
-            var activity = await Utils.V(ErpWeb.Services.Models.LicenseRevocation.ALL("", 1, 25));
+            var activity = await Utils.V(ErpWeb.Services.Models.LicenseRevocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.LicenseRevocation(activity);
         }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType()
 		{
-			SqlDataReader dt = await V(Models.LicenseType.ALL("", 1, 25));
+			SqlDataReader dt = await V(Models.LicenseType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 			return DTO.LicenseType(dt);
 		}
 

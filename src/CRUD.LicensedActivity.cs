@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedActivity>> LicensedActivity()
         {
-            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(string.Empty, 1, 25));
+            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(string.Empty, MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.LicensedActivity(mySqlDataReader);
         }
 

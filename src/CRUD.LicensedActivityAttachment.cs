@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Models.LicensedActivityAttachment>> LicensedActivityAttachment()
         {
-            var dr = await Utils.V(Models.LicensedActivityAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(Models.LicensedActivityAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LicensedActivityAttachment(dr);
         }
 

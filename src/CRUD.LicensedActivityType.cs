@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     async public static Task<List<LicensedActivityType>> LicensedActivityType()
     {           
-      SqlDataReader Rs = await Utils.V(ErpWeb.Services.Models.LicensedActivityType.ALL("", 1, 25));
+      SqlDataReader Rs = await Utils.V(ErpWeb.Services.Models.LicensedActivityType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.LicensedActivityType(Rs);
     }
 

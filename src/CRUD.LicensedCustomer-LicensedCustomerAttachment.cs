@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<LicensedCustomer>> Seek(string query)
 		{
-			var i = await Utils.V(Models.LicensedCustomer.ALL(query, 1, 25));
+			var i = await Utils.V(Models.LicensedCustomer.ALL(query, Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return DTO.LicensedCustomer(i);
 		}

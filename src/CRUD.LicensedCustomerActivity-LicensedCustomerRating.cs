@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity()
         {
-            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LicensedCustomerActivity(sdr);
         }
 

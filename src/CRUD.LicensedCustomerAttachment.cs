@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_ALL()
         {
-            return DTO.LicensedCustomerAttachment(await Utils.V(ErpWeb.Services.Models.LicensedCustomerAttachment.ALL("", 1, 25)));
+            return DTO.LicensedCustomerAttachment(await Utils.V(ErpWeb.Services.Models.LicensedCustomerAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByEntryId(int entryId)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType()
         {
-            return DTO.LicensedCustomerAttachmentType(await Utils.V(ErpWeb.Services.Models.LicensedCustomerAttachmentType.ALL("", 1, 25)));
+            return DTO.LicensedCustomerAttachmentType(await Utils.V(ErpWeb.Services.Models.LicensedCustomerAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType(int EntryID)

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerRating>> LicensedCustomerRating()
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.LicensedCustomerRating.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.LicensedCustomerRating.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.LicensedCustomerRating(reader);
         }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LienType>> LienType()
         {
             var dt = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.LienType.ALL("", 1, 25)
+                ErpWeb.Services.Models.LienType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
             );
 
             return DTO.LienType(dt);

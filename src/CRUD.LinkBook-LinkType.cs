@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LinkType>> LinkType()
         {
-            var data = Utils.V(ErpWeb.Services.Models.LinkType.ALL("", 1, 25));
+            var data = Utils.V(ErpWeb.Services.Models.LinkType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LinkType(await data);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LinkBook>> LinkBook()
         {
-             System.Data.SqlClient.SqlDataReader s = await V(ErpWeb.Services.Models.LinkBook.ALL("", 1, 25));
+             System.Data.SqlClient.SqlDataReader s = await V(ErpWeb.Services.Models.LinkBook.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
              return DTO.LinkBook(s);
         }
 

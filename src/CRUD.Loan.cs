@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<Loan>> Loan()
         {
-            SqlDataReader sqlRead = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Loan.ALL("", 1, 25));
+            SqlDataReader sqlRead = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Loan.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return ErpWeb.Services.Models.DTO.Loan(sqlRead);
         }
 

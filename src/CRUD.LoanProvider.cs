@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LoanProvider>> LoanProvider()
         {
             //Read all ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL("", 1, 25)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return _obj;
         }
 

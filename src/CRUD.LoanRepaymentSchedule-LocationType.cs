@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LocationType>> LocationType()
         {
 
-            SqlDataReader oReader = await Utils.V(Models.LocationType.ALL("", 1, 25));
+            SqlDataReader oReader = await Utils.V(Models.LocationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.LocationType(oReader);
         }

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LoanRepaymentSchedule>> LoanRepaymentSchedule()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.LoanRepaymentSchedule.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.LoanRepaymentSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LoanRepaymentSchedule(DR);
         }
 

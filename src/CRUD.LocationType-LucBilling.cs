@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LucBilling>> LucBilling()
         {
-            return DTO.LucBilling(await Utils.V(Models.LucBilling.ALL(string.Empty, 1, 25)));
+            return DTO.LucBilling(await Utils.V(Models.LucBilling.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<LucBilling>> LucBilling(int LucBillingID )

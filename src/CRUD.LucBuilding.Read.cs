@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LucBuilding>> LucBuilding()
         {
-            SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL("", 1, 25));
+            SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LucBuilding(_SqlDataReader);
         }
 

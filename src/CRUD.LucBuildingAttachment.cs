@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<LucBuildingAttachment>> LucBuildingAttachment() 
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LucBuildingAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LucBuildingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LucBuildingAttachment(dr);
         } 
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LucBuildingAttachmentType>> LucBuildingAttachmentType()
         {
-            SqlDataReader dtR = await V(ErpWeb.Services.Models.LucBuildingAttachmentType.ALL("", 1, 25));
+            SqlDataReader dtR = await V(ErpWeb.Services.Models.LucBuildingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LucBuildingAttachmentType(dtR);
         }
         public async static Task<List<LucBuildingAttachmentType>> Update(LucBuildingAttachmentType lucBuildingAttachmentType)

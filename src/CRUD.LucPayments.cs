@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             try
             {
 
-                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LucPayments.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LucPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.LucPayments(dr);
             }
             catch { throw; } finally { }

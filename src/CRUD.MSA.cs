@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PrepaidParkingZone>> PrepaidParkingZone()
         {
-            return DTO.PrepaidParkingZone(await Utils.V(ErpWeb.Services.Models.PrepaidParkingZone.ALL("", 1, 25)));
+            return DTO.PrepaidParkingZone(await Utils.V(ErpWeb.Services.Models.PrepaidParkingZone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<PrepaidParkingZone>> PrepaidParkingZoneByCode(string code)

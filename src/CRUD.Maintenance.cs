@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Maintenance>> Maintenance()
         {
-            return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL("", 1, 25)));
+            return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<Maintenance>> Maintenance(string serviceCode, string actionStatus, string apartmentNumber, string scDate, string userID)

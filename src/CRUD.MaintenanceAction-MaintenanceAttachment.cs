@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MaintenanceAction>> MaintenanceAction_Select()
         {
-            SqlDataReader reader = await Utils.V( ErpWeb.Services.Models.MaintenanceAction.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V( ErpWeb.Services.Models.MaintenanceAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MaintenanceAction(reader);
         }
 

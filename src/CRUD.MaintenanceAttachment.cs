@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MaintenanceAttachment>?> MaintenanceAttachment()
         {
-            var lstFromDB = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachment.ALL("", 1, 25));
+            var lstFromDB = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MaintenanceAttachment(lstFromDB);
         }
         public static async Task<List<MaintenanceAttachment>?> MaintenanceAttachment(int iEntryID)

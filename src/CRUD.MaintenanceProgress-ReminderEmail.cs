@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<MaintenanceProgress>> MaintenanceProgress()
     {
-      SqlDataReader item = await Utils.V(ErpWeb.Services.Models.MaintenanceProgress.ALL("", 1, 25));
+      SqlDataReader item = await Utils.V(ErpWeb.Services.Models.MaintenanceProgress.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.MaintenanceProgress(item);
     }
 

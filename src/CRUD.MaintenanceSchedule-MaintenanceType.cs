@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<MaintenanceSchedule>> MaintenanceSchedule_()
         {
-            return DTO.MaintenanceSchedule(await Utils.V(Models.MaintenanceSchedule.ALL("", 1, 25)));
+            return DTO.MaintenanceSchedule(await Utils.V(Models.MaintenanceSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<MaintenanceSchedule>> MaintenanceSchedule(int ID)

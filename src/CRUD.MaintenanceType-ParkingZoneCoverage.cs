@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             List<MaintenanceType> MaintenanceTypes;
             IDataReader drSP;
             SqlDataReader dr;
-            drSP = await Utils.V(ErpWeb.Services.Models.MaintenanceType.ALL("", 1, 25));
+            drSP = await Utils.V(ErpWeb.Services.Models.MaintenanceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             dr = (SqlDataReader)drSP;
             drSP = null;
             MaintenanceTypes = DTO.MaintenanceType(dr);

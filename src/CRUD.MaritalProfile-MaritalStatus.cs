@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
         }
 
         static public async Task<List<MaritalProfile>> MaritalProfile() {
-            var Read = await ErpWeb.Services.MyCode.Utils.V(Models.MaritalProfile.ALL("", 1, 25));
+            var Read = await ErpWeb.Services.MyCode.Utils.V(Models.MaritalProfile.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MaritalProfile(Read);
         }
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Mda>> Mda()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.Mda.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.Mda.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Mda(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MdaOfficer>> MdaOfficer(int EntryID) { List<MdaOfficer> FMdaOfficerList; SqlDataReader FSqlDataReader = await Utils.V("SELECT * FROM MdaOfficers WHERE EntryID=" + EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture)); FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList; }
         public static async Task<List<MdaOfficer>> MdaOfficer(string q) { List<MdaOfficer> FMdaOfficerList; if (q.ToLower() != "" && q.Length > 250) throw new Exception("Search text is too long."); SqlDataReader FSqlDataReader = await Utils.V("SELECT top 20 * FROM MdaOfficers where OfficerName like " + Utils.SingleQuotesExceptNull(q)); FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList; }
-        public static async Task<List<MdaOfficer>> MdaOfficer() { List<MdaOfficer> FMdaOfficerList; SqlDataReader FSqlDataReader = await Utils.V(ErpWeb.Services.Models.MdaOfficer.ALL("", 1, 25)); FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList; }
+        public static async Task<List<MdaOfficer>> MdaOfficer() { List<MdaOfficer> FMdaOfficerList; SqlDataReader FSqlDataReader = await Utils.V(ErpWeb.Services.Models.MdaOfficer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList; }
         public static async Task<List<MdaOfficer>> MdaOfficer(string WhereClause, int Page, int PageSize) { List<MdaOfficer> FMdaOfficerList; SqlDataReader FSqlDataReader = await Utils.V(ErpWeb.Services.Models.MdaOfficer.ALL(WhereClause, Page, PageSize)); FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList; }
 
         #endregion Read

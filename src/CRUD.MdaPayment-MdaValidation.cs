@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<MdaPayment>> MdaPayment()
         {
             // CO-ODINATE 1
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MdaPayment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MdaPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             // CO-ODINATE 6
             return DTO.MdaPayment(dr);
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MdaValidation>> MdaValidation()
         {
-            return DTO.MdaValidation(await Utils.V(Models.MdaValidation.ALL("", 1, 25)));
+            return DTO.MdaValidation(await Utils.V(Models.MdaValidation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         public static async
         Task<List<MedicalItem>> GetAllMedicalItems()
         {
-            SqlDataReader dr = await Utils.V(Models.MedicalItem.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.MedicalItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.MedicalItem(dr);
         }

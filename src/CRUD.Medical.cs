@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Medical>> Medical()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Medical.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Medical.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Medical(reader);
         }
 

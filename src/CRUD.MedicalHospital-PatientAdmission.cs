@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<MedicalHospital>> MedicalHospital()
 		{
-			return DTO.MedicalHospital(await V(ErpWeb.Services.Models.MedicalHospital.ALL("", 1, 25)));
+			return DTO.MedicalHospital(await V(ErpWeb.Services.Models.MedicalHospital.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 		public static async Task<List<MedicalHospital>> MedicalHospital(int EntryID)
 		{

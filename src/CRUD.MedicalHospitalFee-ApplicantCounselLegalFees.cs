@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicantCounselLegalFees>> ApplicantCounselLegalFees()
         {
-            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.ApplicantCounselLegalFees.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.ApplicantCounselLegalFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<ApplicantCounselLegalFees> ApplicantCounselLegalFees = DTO.ApplicantCounselLegalFees(result);
             return ApplicantCounselLegalFees;
         }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MedicalHospitalFee>> MedicalHospitalFee()
         {
-            SqlDataReader DR = await Utils.V(Models.MedicalHospitalFee.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.MedicalHospitalFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MedicalHospitalFee(DR);
         }
 

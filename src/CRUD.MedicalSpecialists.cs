@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MedicalSpecialists>> MedicalSpecialists()
         {
-            var sqlDataReader = await Utils.V(Models.MedicalSpecialists.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(Models.MedicalSpecialists.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MedicalSpecialists(sqlDataReader);
         }
         #endregion

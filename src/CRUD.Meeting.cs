@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Meeting>> Meeting()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Meeting.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Meeting.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.Meeting(dr);
         }
 

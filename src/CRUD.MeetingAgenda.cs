@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MeetingAgenda>> MeetingAgenda()
         {
-            var dataReader = await Utils.V(ErpWeb.Services.Models.MeetingAgenda.ALL("", 1, 25));
+            var dataReader = await Utils.V(ErpWeb.Services.Models.MeetingAgenda.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var result = DTO.MeetingAgenda(dataReader);
             return result;

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<MeetingAttachment>> D()
         {
-            return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL("", 1, 25)));
+            return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<MeetingAttachment>> E(int id)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingAttachmentType>> MeetingAttachmentType()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.MeetingAttachmentType.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.MeetingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var result = DTO.MeetingAttachmentType(reader);
             return result;
         }

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingParticipant>> MeetingParticipant()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingParticipant.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingParticipant.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.MeetingParticipant(dr);
         }
         public static async Task<List<MeetingParticipant>> MeetingParticipant(string Filter, int startRowIndex, int maximumRows)

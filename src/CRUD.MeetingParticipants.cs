@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MeetingParticipants>> MeetingParticipants()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MeetingParticipants.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MeetingParticipants.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MeetingParticipants(reader);
         }
 

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         /// <returns> </returns>
         public static async Task<List<MeetingRole>> fnGetMeetingRole()
         {
-            var myreader = await Utils.V(Models.MeetingRole.ALL("", 1, 25));
+            var myreader = await Utils.V(Models.MeetingRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.MeetingRole(myreader);
         }

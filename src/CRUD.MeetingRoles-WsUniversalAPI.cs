@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingRoles>> MeetingRoles()
         {
-            return DTO.MeetingRoles(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingRoles.ALL("", 1, 25)));
+            return DTO.MeetingRoles(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingRoles.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<MeetingRoles>> MeetingRoles( int RoleEntryID)
         {

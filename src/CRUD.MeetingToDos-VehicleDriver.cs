@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 //get data
-                dr = await Utils.V(Models.MeetingToDos.ALL("", 1, 25));
+                dr = await Utils.V(Models.MeetingToDos.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
                 s = DTO.MeetingToDos(dr);
             }

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MedicalProfile>> GetMedicalProfiles()
         {
-            var reader = await Utils.V(Models.MedicalProfile.ALL("", 1, 25));
+            var reader = await Utils.V(Models.MedicalProfile.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var profiles = DTO.MedicalProfile(reader);
             return profiles;
         }

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipCategory>> MembershipCategory()
         {
-            return DTO.MembershipCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategory.ALL("", 1, 25)));
+            return DTO.MembershipCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategory.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<MembershipCategory>> MembershipCategory(int EntryID)

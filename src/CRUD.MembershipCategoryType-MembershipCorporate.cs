@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipCategoryType>> ListDocument()
         {
-            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL("", 1, 25)));
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<MembershipCategoryType>> MembershipCategoryType(int EntryID)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipCorporateBilling>> MembershipCorporateBillings()
         {
-            string sql = ErpWeb.Services.Models.MembershipCorporateBilling.ALL("", 1, 25);
+            string sql = ErpWeb.Services.Models.MembershipCorporateBilling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 
             SqlDataReader dataReader = await Utils.V(sql);
             return DTO.MembershipCorporateBilling(dataReader);

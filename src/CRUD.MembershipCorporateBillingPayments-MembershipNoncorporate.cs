@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments()
         {
             SqlDataReader Reader;
-            Reader = await Utils.V(ErpWeb.Services.Models.MembershipCorporateBillingPayments.ALL("", 1, 25));
+            Reader = await Utils.V(ErpWeb.Services.Models.MembershipCorporateBillingPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MembershipCorporateBillingPayments(Reader);
         }
         public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(int EntryID)

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         // GET LIST 
         public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling()
         {
-            return Models.DTO.MembershipNoncorporateBilling(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBilling.ALL("", 1, 25)));
+            return Models.DTO.MembershipNoncorporateBilling(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBilling.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
 

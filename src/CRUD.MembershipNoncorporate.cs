@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate()
         {
             //Create a query    
-            var reader = await MyCode.Utils.V(Models.MembershipNoncorporate.ALL("" , 1, 25));
+            var reader = await MyCode.Utils.V(Models.MembershipNoncorporate.ALL("" , Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.MembershipNoncorporate(reader);
 

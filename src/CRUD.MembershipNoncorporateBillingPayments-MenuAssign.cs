@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         #region MembershipNoncorporateBillingPayments
         public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments()
         {
-            return DTO.MembershipNoncorporateBillingPayments(await Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBillingPayments.ALL("", 1, 25)));
+            return DTO.MembershipNoncorporateBillingPayments(await Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBillingPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(Int32 EntryID)
         {

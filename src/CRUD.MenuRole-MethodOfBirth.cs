@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<MenuRole>> MenuRole()
 		{
-			var reader = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL("", 1, 25));
+			var reader = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.MenuRole(reader);
 		}
 

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<MergeRequestCorporate>> MergeRequestCorporate()
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MergeRequestCorporate.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MergeRequestCorporate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MergeRequestCorporate(reader);
         }
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MergeRequestEmployee>> MergeRequestEmployee()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MergeRequestEmployee.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MergeRequestEmployee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MergeRequestEmployee(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MergeRequestNoncorporate>> Load0()
         {
-            return DTO.MergeRequestNoncorporate(await Utils.V(MergeRequestNoncorporate.ALL("", 1, 25)));
+            return DTO.MergeRequestNoncorporate(await Utils.V(MergeRequestNoncorporate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<MergeRequestNoncorporate>> Load1(int id)

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MethodOfBirth>> MethodOfBirth()
         {
-            SqlDataReader QR = await Utils.V(Models.MethodOfBirth.ALL("", 1, 25));
+            SqlDataReader QR = await Utils.V(Models.MethodOfBirth.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.MethodOfBirth(QR);
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         async public static Task<List<SupportAttachmentType>> SupportAttachmentType()
         {
-            return DTO.SupportAttachmentType((await Utils.V(ErpWeb.Services.Models.SupportAttachmentType.ALL("", 1, 25))));
+            return DTO.SupportAttachmentType((await Utils.V(ErpWeb.Services.Models.SupportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
         async public static Task<List<SupportAttachmentType>> SupportAttachmentType(int identityKey)
         {

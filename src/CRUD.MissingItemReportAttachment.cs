@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MissingItemReportAttachment>> MissingItemReportAttachment()
         {
-            SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL("", 1, 25));
+            SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MissingItemReportAttachment(rows);
         }
 

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType()
         {
-            return DTO.MissingItemReportAttachmentType(await Utils.V(Models.MissingItemReportAttachmentType.ALL("", 1, 25)));
+            return DTO.MissingItemReportAttachmentType(await Utils.V(Models.MissingItemReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(int EntryID)
         {

@@ -206,7 +206,7 @@ DataTable admins;
 
         public static async Task<List<MissingPersonReport>> MissingPersonReport()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MissingPersonReport.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MissingPersonReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MissingPersonReport(reader);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
     	internal static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment() =>
-    		DTO.MissingPersonReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachment.ALL("", 1, 25)));
+    		DTO.MissingPersonReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
     	internal static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(int entryId) =>
     		DTO.MissingPersonReportAttachment(await Utils.V(OTWB.B(2754872) + entryId.ToString(CultureInfo.InvariantCulture)));
     	internal static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string id, string name)

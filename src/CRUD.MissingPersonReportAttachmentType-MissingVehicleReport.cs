@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         #region get methods
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(int entryID)

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment()
         {
-            return DTO.MissingVehicleReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachment.ALL("", 1, 25)));
+            return DTO.MissingVehicleReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<MissingVehicleReportAttachment>> ListById(int id)

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingVehicleReport>> MissingVehicleReport()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.MissingVehicleReport.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.MissingVehicleReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var result = DTO.MissingVehicleReport(dr);
             return result;
         }

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType()
         {
-            SqlDataReader _sdr = await MyCode.Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachmentType.ALL("", 1, 25));
+            SqlDataReader _sdr = await MyCode.Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<MissingVehicleReportAttachmentType> _data = DTO.MissingVehicleReportAttachmentType(_sdr);
             return _data;
         }

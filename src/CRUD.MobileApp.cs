@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Page 1 of MobileApp List limited to 25 records</returns>
         public static async Task<List<MobileApp>> MobileApp()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MobileApp.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MobileApp.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MobileApp(dr);
         }
 

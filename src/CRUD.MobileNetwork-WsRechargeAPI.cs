@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRechargeAPI>> WsRechargeAPI()
         {
             SqlDataReader rs;
-            rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRechargeAPI.ALL("", 1, 25));
+            rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRechargeAPI.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.WsRechargeAPI(rs);
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Mru>> Mru()
         {
 
-            var dr = await MyCode.Utils.V(Models.Mru.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.Mru.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.Mru(dr);
 

@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
         internal static async Task<List<NewsAttachment>> NewsAttachments()
         {
             SqlDataReader dr = await
-                Utils.V(Models.NewsAttachment.ALL("", 1, 25));
+                Utils.V(Models.NewsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.NewsAttachment(dr);
         }

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<News>> NewsFirstPage()
         {
-            SqlDataReader m = await Utils.V(ErpWeb.Services.Models.News.ALL("", 1, 25));
+            SqlDataReader m = await Utils.V(ErpWeb.Services.Models.News.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.News(m);
         }
         public static async Task<List<News>> News(int entryID)

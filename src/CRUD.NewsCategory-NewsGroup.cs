@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<NewsCategory>> NewsCategory()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NewsCategory.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NewsCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NewsCategory(dr);
         }
 

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NewsAttachmentType>> NewsAttachmentType()
         {
-            string _StrQuery = ErpWeb.Services.Models.NewsAttachmentType.ALL("", 1, 25);
+            string _StrQuery = ErpWeb.Services.Models.NewsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader ObjSqlDataReader = await Utils.V(_StrQuery);
             return DTO.NewsAttachmentType(ObjSqlDataReader);
         }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NewsComment>> NewsComment()
         {
-            var raw = await V(ErpWeb.Services.Models.NewsComment.ALL("", 1, 25));
+            var raw = await V(ErpWeb.Services.Models.NewsComment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NewsComment(raw);
         }
 

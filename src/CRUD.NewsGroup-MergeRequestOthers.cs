@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<NewsGroup>> ASYNC_SELECT_NewsGroup()
         {
-            SqlDataReader rdr = await Utils.V((ErpWeb.Services.Models.NewsGroup.ALL("", 1, 25)));
+            SqlDataReader rdr = await Utils.V((ErpWeb.Services.Models.NewsGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return DTO.NewsGroup(rdr);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
        public async static Task<List<NewsLetterSubscription>>NewsLetterSubscription()
         {
 
-            return DTO.NewsLetterSubscription(await Utils.V(Models.NewsLetterSubscription.ALL("", 1, 25)));
+            return DTO.NewsLetterSubscription(await Utils.V(Models.NewsLetterSubscription.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<NewsLetterSubscription>>NewsLetterSubscription(int id)
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NewsLetterUnsubscribe>> NewsLetterUnsubscribe()
         {
-            using (SqlDataReader DR = await V(global::ErpWeb.Services.Models.NewsLetterUnsubscribe.ALL("", 1, 25)))
+            using (SqlDataReader DR = await V(global::ErpWeb.Services.Models.NewsLetterUnsubscribe.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                 return DTO.NewsLetterUnsubscribe(DR);
         }
         public static async Task<List<NewsLetterUnsubscribe>> NewsLetterUnsubscribe(int EntryID)

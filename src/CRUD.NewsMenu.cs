@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NewsMenu>> NewsMenus()
         {
-            var sqlReader = await Utils.V(ErpWeb.Services.Models.NewsMenu.ALL("", 1, 25));
+            var sqlReader = await Utils.V(ErpWeb.Services.Models.NewsMenu.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NewsMenu(sqlReader);
         }
         public static async Task<List<NewsMenu>> NewsMenus(string search, int pagenumber, int pagesize)

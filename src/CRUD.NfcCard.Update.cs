@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List<NfcCard>.</returns>
         public static async Task<List<NfcCard>> NfcCard()
         {
-            SqlDataReader myReader = await Utils.V(Models.NfcCard.ALL("", 1, 25));
+            SqlDataReader myReader = await Utils.V(Models.NfcCard.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NfcCard(myReader);
         }
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NfcCardAttachment>> NfcCardAttachment()
         {
-            var rdr = await Utils.V(Models.NfcCardAttachment.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.NfcCardAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NfcCardAttachment(rdr);
         }
 

@@ -133,13 +133,13 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType(string C)
 		{
 			if (C.ToLower() != "0" && C.Length > 150) throw new Exception("Value too long");
-			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL(C, 1, 25) + " WHERE E1.EntryID = " + Utils.SingleQuotesExceptNull(C)));
+			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL(C, Utils.PageNumberDefault, Utils.PageSizeDefault) + " WHERE E1.EntryID = " + Utils.SingleQuotesExceptNull(C)));
 
 		}
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType()
 		{
-			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL("", 1, 25)));
+			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
 		}
 	}

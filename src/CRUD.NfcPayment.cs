@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NfcPayment>> NfcPayment()
         {
             SqlDataReader dr;
-            var k = V(ErpWeb.Services.Models.NfcPayment.ALL("", 1, 25));
+            var k = V(ErpWeb.Services.Models.NfcPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             await k;
             dr = k.Result;
 

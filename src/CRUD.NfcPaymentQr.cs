@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NfcPaymentQr>> NfcPaymentQr()
         {
-            return DTO.NfcPaymentQr(await V(ErpWeb.Services.Models.NfcPaymentQr.ALL("", 1, 25)));
+            return DTO.NfcPaymentQr(await V(ErpWeb.Services.Models.NfcPaymentQr.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<NfcPaymentQr>> NfcPaymentQr(string AndCondition, int FromRow, int ToRow)

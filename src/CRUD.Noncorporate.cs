@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Noncorporate>> Noncorporate()
         {
             string q = "";
-            SqlDataReader dr = await V(ErpWeb.Services.Models.Noncorporate.ALL(q, 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.Noncorporate.ALL(q, Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<Noncorporate> list = DTO.Noncorporate(dr);
             return list;
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NoncorporateAttachment>> NoncorporateAttachment()
         {
-            var DR = await ERP.V(Models.NoncorporateAttachment.ALL("", 1, 25));
+            var DR = await ERP.V(Models.NoncorporateAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateAttachment(DR);
         }
 

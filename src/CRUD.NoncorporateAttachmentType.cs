@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateAttachmentType>> NoncorporateAttachmentType()
         {
-            SqlDataReader ResultReader = await Utils.V(ErpWeb.Services.Models.NoncorporateAttachmentType.ALL("", 1, 25));
+            SqlDataReader ResultReader = await Utils.V(ErpWeb.Services.Models.NoncorporateAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateAttachmentType(ResultReader);
         }
 

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachment() 
         {
-            using (SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachment.ALL("", 1, 25))) 
+            using (SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))) 
             { 
                 return DTO.NoncorporateDrivingLicenseAttachment(reader); 
             } 

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense()
         {
-            SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL("", 1, 25)));
+            SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return DTO.NoncorporateDrivingLicense(dr);
         }
 

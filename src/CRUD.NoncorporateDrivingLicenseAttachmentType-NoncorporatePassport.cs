@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateDrivingLicenseAttachmentType>> NoncorporateDrivingLicenseAttachmentType()
         {
-            SqlDataReader Data = await Utils.V(global::ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachmentType.ALL("", 1, 25));
+            SqlDataReader Data = await Utils.V(global::ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateDrivingLicenseAttachmentType(Data);
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         ) => DTO.NoncorporateDuplicateAllowed(await V(Models.NoncorporateDuplicateAllowed.ALL(removedWords, startRowIndex, maximumRows) + orderBy));
         #endif
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(
-        ) => DTO.NoncorporateDuplicateFirstLastName(await V(Models.NoncorporateDuplicateFirstLastName.ALL("", 1, 25)));
+        ) => DTO.NoncorporateDuplicateFirstLastName(await V(Models.NoncorporateDuplicateFirstLastName.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(
             int Id
         )

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed()
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL("", 1, 25)));
+                await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateAllowed.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed

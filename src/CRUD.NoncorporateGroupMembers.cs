@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NoncorporateGroupMembers>> NoncorporateGroupMembersBySUID()
 		{
-            var rdr = await Utils.V(ErpWeb.Services.Models.NoncorporateGroupMembers.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.NoncorporateGroupMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateGroupMembers(rdr);
         }
 

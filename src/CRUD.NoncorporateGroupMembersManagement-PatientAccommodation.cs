@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         #region PatientAccommodation_ALL
         public static async Task<List<PatientAccommodation>> PatientAccommodation_ALL()
         {
-            return DTO.PatientAccommodation(await Utils.V(ErpWeb.Services.Models.PatientAccommodation.ALL("", 1, 25)));
+            return DTO.PatientAccommodation(await Utils.V(ErpWeb.Services.Models.PatientAccommodation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         #endregion
     }

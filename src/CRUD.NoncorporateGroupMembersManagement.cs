@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateGroupMembersManagement>> NoncorporateGroupMembersManagement()
         {
-            SqlDataReader dr = await MyCode.Utils.V(Models.NoncorporateGroupMembersManagement.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.NoncorporateGroupMembersManagement.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.NoncorporateGroupMembersManagement(dr);
         }
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NoncorporateIdentificationAttachmentType>> NoncorporateIdentificationAttachmentType()
         {
             List<NoncorporateIdentificationAttachmentType> attachmentTypes = null;
-            var dr = await V(Models.NoncorporateIdentificationAttachmentType.ALL("", 1, 25));
+            var dr = await V(Models.NoncorporateIdentificationAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             attachmentTypes = DTO.NoncorporateIdentificationAttachmentType(dr);
             return attachmentTypes;
         }

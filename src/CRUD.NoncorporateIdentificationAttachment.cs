@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachment()
         {
-            SqlDataReader readerDS = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateIdentificationAttachment.ALL("", 1, 25));
+            SqlDataReader readerDS = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateIdentificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateIdentificationAttachment(readerDS);
         }
         public static async Task<List<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachment(int rid)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NoncorporateLink>> NoncorporateLink()
         {
-            System.Data.SqlClient.SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.NoncorporateLink.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.NoncorporateLink.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateLink(dataReader);
         }
 

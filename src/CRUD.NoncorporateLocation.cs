@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateLocation>> NoncorporateLocation()
         {
-            SqlDataReader DR = await V(Models.NoncorporateLocation.ALL("", 1, 25));
+            SqlDataReader DR = await V(Models.NoncorporateLocation.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.NoncorporateLocation(DR);
         }
         

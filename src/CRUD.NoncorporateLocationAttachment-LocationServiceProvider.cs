@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async T.Task<List<LocationServiceProvider>> LocationServiceProvider()
         {
-            SqlDataReader R = await V(ErpWeb.Services.Models.LocationServiceProvider.ALL("", 1, 25));
+            SqlDataReader R = await V(ErpWeb.Services.Models.LocationServiceProvider.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LocationServiceProvider(R);
         }
         public static async T.Task<List<LocationServiceProvider>> LocationServiceProvider(int EntryID)

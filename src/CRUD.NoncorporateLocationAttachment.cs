@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment()
     {
-      SqlDataReader readSqlDatareader = await Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL("", 1, 25));
+      SqlDataReader readSqlDatareader = await Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string searchValue, string lastValue)

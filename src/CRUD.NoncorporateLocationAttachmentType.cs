@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType()
         {
-            global::System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachmentType.ALL("", 1, 25));
+            global::System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<NoncorporateLocationAttachmentType> NoncorporateLocationAttachmentType = DTO.NoncorporateLocationAttachmentType(reader); return NoncorporateLocationAttachmentType;
         }
         private static async System.Threading.Tasks.Task<NoncorporateLocationAttachmentType> GetForUpdate(NoncorporateLocationAttachmentType NoncorporateLocationAttachmentTypeAttributes)

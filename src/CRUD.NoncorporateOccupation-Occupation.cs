@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var a = await Utils.V(Models.NoncorporateOccupation.ALL("", 1, 25));
+                var a = await Utils.V(Models.NoncorporateOccupation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.NoncorporateOccupation(a);
             }
             catch (Exception a)

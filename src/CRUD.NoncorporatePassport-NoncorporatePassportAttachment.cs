@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment()
         {
-            SqlDataReader sqlDr = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassportAttachment.ALL("", 1, 25));
+            SqlDataReader sqlDr = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassportAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.NoncorporatePassportAttachment(sqlDr);
         }
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         #region GetAll
         public static async Task<List<NoncorporatePassport>> NoncorporatePassport()
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL("", 1, 25));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporatePassport(rdr);
         }
         #endregion GetAll

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         #region NoncorporatePassportAttachmentType
 		public async static Task<List<NoncorporatePassportAttachmentType>> NoncorporatePassportAttachmentType()
         {
-            List<NoncorporatePassportAttachmentType> list = DTO.NoncorporatePassportAttachmentType(await MyCode.Utils.V(Models.NoncorporatePassportAttachmentType.ALL("", 1, 25)));
+            List<NoncorporatePassportAttachmentType> list = DTO.NoncorporatePassportAttachmentType(await MyCode.Utils.V(Models.NoncorporatePassportAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             return list;
         }
 

@@ -260,7 +260,7 @@ public async static Task<List<NoncorporateQualificationAttachment>> Noncorporate
 {
 try
 {
-SqlDataReader dr =await Utils.V(ErpWeb.Services.Models.NoncorporateQualificationAttachment.ALL("", 1, 25));
+SqlDataReader dr =await Utils.V(ErpWeb.Services.Models.NoncorporateQualificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 return DTO.NoncorporateQualificationAttachment(dr);
 }
 catch(Exception ex)

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         //READ
         public static async Task<List<NoncorporateMaritalProfile>> NoncorporateMaritalProfile()
         {
-            var reader = await V(ErpWeb.Services.Models.NoncorporateMaritalProfile.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.NoncorporateMaritalProfile.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.NoncorporateMaritalProfile(reader);
         }

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateTag>> NoncorporateTag()
         {
-            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.NoncorporateTag.ALL("", 1, 25));
+            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.NoncorporateTag.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateTag(myReader);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NoncorporateRelatives>> NoncorporateRelatives()
         {
-            var reader = await V(ErpWeb.Services.Models.NoncorporateRelatives.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.NoncorporateRelatives.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             var result = DTO.NoncorporateRelatives(reader);
             return result;
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateTaxClassification>> NoncorporateTaxClassification()
         {
-            return DTO.NoncorporateTaxClassification(await (MyCode.Utils.V(Models.NoncorporateTaxClassification.ALL("", 1, 25))));
+            return DTO.NoncorporateTaxClassification(await (MyCode.Utils.V(Models.NoncorporateTaxClassification.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault))));
         }
 
         public static async Task<List<NoncorporateTaxClassification>> NoncorporateTaxClassification(int xEntryID)

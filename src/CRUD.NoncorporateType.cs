@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// <returns>檢索到的 NoncorporateType 實例列表</returns>
         public async Task<List<NoncorporateType>> NoncorporateTypeListQueryAsync(int pageSize)
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateType(reader);
         }
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateWorkHistory>> NoncorporateWorkHistory()
         {
-            return DTO.NoncorporateWorkHistory(await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistory.ALL("", 1, 25)));
+            return DTO.NoncorporateWorkHistory(await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         #endregion [All]

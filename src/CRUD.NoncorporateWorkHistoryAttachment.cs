@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<NoncorporateWorkHistoryAttachment>> NoncorporateWorkHistoryAttachment() => DTO.NoncorporateWorkHistoryAttachment
-            (await V(ErpWeb.Services.Models.NoncorporateWorkHistoryAttachment.ALL("", 1, 25)));
+            (await V(ErpWeb.Services.Models.NoncorporateWorkHistoryAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 
         public static async Task<List<NoncorporateWorkHistoryAttachment>> NoncorporateWorkHistoryAttachment(int EntryID) => DTO.NoncorporateWorkHistoryAttachment
             (await V("SELECT * FROM [NACNoncorporateWorkHistoryAttachment] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture)));

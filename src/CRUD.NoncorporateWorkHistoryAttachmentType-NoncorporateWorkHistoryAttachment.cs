@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NoncorporateWorkHistoryAttachmentType>> NoncorporateWorkHistoryAttachmentType()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistoryAttachmentType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistoryAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateWorkHistoryAttachmentType(sdr);
         }
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NoticeType>> NoticeType()
         {
-            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoticeType(reader);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Notification>> Notification()
         {
-            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.Notification.ALL("", 1, 25));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.Notification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Notification(sqlReader);
         }
         public static async Task<List<Notification>> Notification(int ID)

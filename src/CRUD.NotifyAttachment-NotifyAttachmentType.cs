@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<System.Collections.Generic.List<NotifyAttachment>> NotifyAttachment()
         {
-            var dr = await V(ErpWeb.Services.Models.NotifyAttachment.ALL("", 1, 25));
+            var dr = await V(ErpWeb.Services.Models.NotifyAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NotifyAttachment(dr);
         }
 

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifyAttachmentType>> NotifyAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NotifyAttachmentType(dr);
         }
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
     }
     public static async Task<List<NotifyPush>> NotifyPush()
     {
-      SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyPush.ALL("", 1, 25));
+      SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyPush.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.NotifyPush(dr);
     }
     public static async Task<List<NotifyPush>> NotifyPush(int d)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifySms>> GetNotifySms()
         {
-            var R = await MyCode.Utils.V(Models.NotifySms.ALL("", 1, 25));
+            var R = await MyCode.Utils.V(Models.NotifySms.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.NotifySms(R);
         }
 

@@ -49,7 +49,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
 
         public static async Task<List<NqrApplication>> NqrApplication()
         {
-            SqlDataReader C = await MyCode.Utils.V(Models.NqrApplication.ALL("", 1, 25));
+            SqlDataReader C = await MyCode.Utils.V(Models.NqrApplication.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.NqrApplication(C);
         }
 

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<NqrBankNo>> NqrBankNo()
         {
-            return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL("", 1, 25)));
+            return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         static public async Task<List<NqrBankNo>> NqrBankNo(string pkFields)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NqrIssued>> ListAsync()
         {
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.V(ErpWeb.Services.Models.NqrIssued.ALL("", 1, 25));
+            dr = await Utils.V(ErpWeb.Services.Models.NqrIssued.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NqrIssued(dr);
         }
 

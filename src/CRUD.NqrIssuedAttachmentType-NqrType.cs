@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         // Nqr Issued Attachment specific
         public static async Task<List<NqrIssuedAttachmentType>> NqrIssuedAttachmentType()
         {
-            System.Data.SqlClient.SqlDataReader dr = await V(Models.NqrIssuedAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await V(Models.NqrIssuedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NqrIssuedAttachmentType(dr);
         }
         public static async Task<List<NqrIssuedAttachmentType>> NqrIssuedAttachmentType(string _NqrTypeName)

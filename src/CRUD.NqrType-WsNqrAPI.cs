@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NqrType>> NqrType()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NqrType(reader);
         }
 

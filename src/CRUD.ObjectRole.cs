@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ObjectRole>> ObjectRole()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.ObjectRole.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.ObjectRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ObjectRole(dr);
         }
 

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Objects>> Objects()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Objects.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Objects.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Objects(dr);
         }
 

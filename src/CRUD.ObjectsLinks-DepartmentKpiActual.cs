@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DepartmentKpiActual>> DepartmentKpiActual()
         {
-            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.DepartmentKpiActual.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.DepartmentKpiActual.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.DepartmentKpiActual(dr);
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         #region HTTPGet
         public static async Task<List<ObjectsLinks>> ObjectsLinks()
         {
-            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.ALL("", 1, 25)));
+            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<ObjectsLinks>> ObjectsLinks(int ID)
         {

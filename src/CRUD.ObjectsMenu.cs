@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Gestion Act
         public static async Task<List<ObjectsMenu>> ObjectsMenu()
         {
-            SqlDataReader reader = await V(ErpWeb.Services.Models.ObjectsMenu.ALL("", 1, 25));
+            SqlDataReader reader = await V(ErpWeb.Services.Models.ObjectsMenu.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ObjectsMenu(reader);
         }
         public static async Task<List<ObjectsMenu>> ObjectsMenu(int Entry)

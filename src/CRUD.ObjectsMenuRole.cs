@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ObjectsMenuRole>> ObjectsMenuRole()
         {
-            var rd = await V(Models.ObjectsMenuRole.ALL("", 1, 25));
+            var rd = await V(Models.ObjectsMenuRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ObjectsMenuRole(rd);
         }
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<Occupation>> Occupation()
         {
-            SqlDataReader reader = await Utils.V(Models.Occupation.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.Occupation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Occupation(reader);
         }
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OfficerDesignation>> OfficerDesignation()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.OfficerDesignation(rdr);
         }
 

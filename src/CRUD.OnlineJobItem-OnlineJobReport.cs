@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<OnlineJobItem>> OnlineJobItemBit()
         {
-            return DTO.OnlineJobItem(await MyCode.Utils.V(Models.OnlineJobItem.ALL("", 1, 25)));
+            return DTO.OnlineJobItem(await MyCode.Utils.V(Models.OnlineJobItem.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<OnlineJobItem>> OnlineJobItem(string keyword, int role, int page)
         {

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<OnlineJobReport>> OnlineJobReport()
         {
-            string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL("", 1, 25);
+            string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault);
 
             var ER = await V(sSQL);
 

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment()
 		{
-			var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OnlineJobReportAttachment.ALL("", 1, 25));
+			var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OnlineJobReportAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 			return DTO.OnlineJobReportAttachment(rdr);
 		}
 	}

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<OnlineJobReportAttachmentType>> OnlineJobReportAttachmentType()
         {
-            SqlDataReader s = await V(ErpWeb.Services.Models.OnlineJobReportAttachmentType.ALL("", 1, 25));
+            SqlDataReader s = await V(ErpWeb.Services.Models.OnlineJobReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.OnlineJobReportAttachmentType(s);
         }
 

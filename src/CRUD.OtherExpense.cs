@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<OtherExpense>> OtherExpense()
         {
-            SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.OtherExpense(dataReader);
         }
 

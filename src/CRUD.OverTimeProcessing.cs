@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<OverTimeProcessing>> OverTimeProcessing()
 		{
-			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.OverTimeProcessing.ALL("", 1, 25));
+			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.OverTimeProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.OverTimeProcessing(rdr);
 		}
 

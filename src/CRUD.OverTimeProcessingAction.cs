@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         //op3 ALL
         private static async Task<List<OverTimeProcessingAction>> OverTimeProcessingAction()
         {
-            return DTO.OverTimeProcessingAction(await V(ErpWeb.Services.Models.OverTimeProcessingAction.ALL("", 1, 25)));
+            return DTO.OverTimeProcessingAction(await V(ErpWeb.Services.Models.OverTimeProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         //op4

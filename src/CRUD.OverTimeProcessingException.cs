@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OverTimeProcessingException>> OverTimeProcessingException()
         {
-            var RDR = await Utils.V(ErpWeb.Services.Models.OverTimeProcessingException.ALL("", 1, 25));
+            var RDR = await Utils.V(ErpWeb.Services.Models.OverTimeProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.OverTimeProcessingException(RDR);
         }

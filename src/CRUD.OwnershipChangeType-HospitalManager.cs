@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OwnershipChangeType>> OwnershipChangeType()
         {
-            SqlDataReader _SqlData = await Utils.V(ErpWeb.Services.Models.OwnershipChangeType.ALL("", 1, 25));
+            SqlDataReader _SqlData = await Utils.V(ErpWeb.Services.Models.OwnershipChangeType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.OwnershipChangeType(_SqlData);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> OwnershipTitleType()
         {
 
-            System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OwnershipTitleType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OwnershipTitleType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.OwnershipTitleType(SqlDataReaderResult);
 
 		}

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		{
 			return DTO.PackageType(
 
-				await Utils.V(ErpWeb.Services.Models.PackageType.ALL("", 1, 25))
+				await Utils.V(ErpWeb.Services.Models.PackageType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
 
 						);
 		}

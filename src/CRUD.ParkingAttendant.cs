@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             return current;
         }
-        public static async Task<List<ParkingAttendant>> ParkingAttendant() { return DTO.ParkingAttendant(await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL("", 1, 25))); }
+        public static async Task<List<ParkingAttendant>> ParkingAttendant() { return DTO.ParkingAttendant(await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async Task<List<ParkingAttendant>> ParkingAttendant(int entryId) { return DTO.ParkingAttendant(await Utils.V(A.OTWB.B(1695785) + entryId.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string firstKey, string secondKey, string dateValue)
         {

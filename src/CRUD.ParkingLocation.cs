@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ParkingLocation>> GetParkingLocations()
         {
-            return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL("", 1, 25)));
+            return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocation(int EntryID)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment()
         {
 			SqlDataReader dR = null;
-			dR = await Utils.V(ErpWeb.Services.Models.ParkingLocationAttachment.ALL("", 1, 25));
+			dR = await Utils.V(ErpWeb.Services.Models.ParkingLocationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ParkingLocationAttachment(dR);
 		}
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ParkingLocationAttachmentType(reader);
         }
 

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ParkingLocationOwner>> ParkingLocationOwner()
         {
-            return DTO.ParkingLocationOwner(await Utils.V(ErpWeb.Services.Models.ParkingLocationOwner.ALL("", 1, 25)));
+            return DTO.ParkingLocationOwner(await Utils.V(ErpWeb.Services.Models.ParkingLocationOwner.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

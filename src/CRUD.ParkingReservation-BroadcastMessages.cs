@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
         #region ParkingReservation
 
         public static async Task<List<ParkingReservation>> ParkingReservation() {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ParkingReservation.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ParkingReservation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ParkingReservation(dr);
         }
 

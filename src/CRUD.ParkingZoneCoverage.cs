@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ParkingZoneCoverage>> ParkingZoneCoverageAll()
         {
             // выполняется запрос SELECT
-            SqlDataReader dr = await V(Models.ParkingZoneCoverage.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.ParkingZoneCoverage.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ParkingZoneCoverage(dr); // сохраняются данные и возвращается список обьектов
         }
         #endregion

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async System.Threading.Tasks.Task<List<PatientAdmission>> PatientAdmissionList()
 		{
-			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PatientAdmission.ALL("", 1, 25));
+			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PatientAdmission.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.PatientAdmission(reader);
 		}
 		public static async System.Threading.Tasks.Task<List<PatientAdmission>> PatientAdmissionPage(string filter, int page, int pageSize)

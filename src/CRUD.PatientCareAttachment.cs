@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PatientCareAttachment>> PatientCareAttachment()
 		{
-			SqlDataReader mfSdr = (await Utils.V(ErpWeb.Services.Models.PatientCareAttachment.ALL("", 1, 25)));
+			SqlDataReader mfSdr = (await Utils.V(ErpWeb.Services.Models.PatientCareAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			return DTO.PatientCareAttachment(mfSdr);
 		}
 

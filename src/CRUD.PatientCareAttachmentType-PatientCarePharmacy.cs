@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PatientCarePharmacy>> PatientCarePharmacy()
         {
             System.Data.SqlClient.SqlDataReader DR = null;
-            DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PatientCarePharmacy.ALL("", 1, 25));
+            DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PatientCarePharmacy.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<PatientCarePharmacy> data = DTO.PatientCarePharmacy(DR);
             return data;
         }

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCareType>> PatientCareType()
         {
-            SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PatientCareType(dr);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PatientComplaint>> PatientComplaint()
         {
-            SqlDataReader DR = await V(Models.PatientComplaint.ALL("", 1, 25));
+            SqlDataReader DR = await V(Models.PatientComplaint.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PatientComplaint(DR);
         }
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.PatientDiagnosis(await Utils.V(ErpWeb.Services.Models.PatientDiagnosis.ALL("", 1, 25)));
+                return DTO.PatientDiagnosis(await Utils.V(ErpWeb.Services.Models.PatientDiagnosis.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch(Exception e)
             {

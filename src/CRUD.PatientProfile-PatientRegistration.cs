@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         /*********************Patient Profile*******************/
 		public static async Task<List<PatientProfile>> PatientProfile()
 		{
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PatientProfile.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PatientProfile.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.PatientProfile(reader);
 		}
 

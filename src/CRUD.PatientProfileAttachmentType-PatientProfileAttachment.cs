@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PatientProfileAttachment>> PatientProfileAttachment_SelectAll(string Name)
         {
-            var dt = await Utils.V(Models.PatientProfileAttachment.ALL(Name, 1, 25));
+            var dt = await Utils.V(Models.PatientProfileAttachment.ALL(Name, Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<PatientProfileAttachment> li = DTO.PatientProfileAttachment(dt);
             return li;

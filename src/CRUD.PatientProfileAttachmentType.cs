@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PatientProfileAttachmentType>> PatientProfileAttachmentType()
         {
-            var SqlDataReader = await Utils.V(Models.PatientProfileAttachmentType.ALL("", 1, 25));
+            var SqlDataReader = await Utils.V(Models.PatientProfileAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PatientProfileAttachmentType(SqlDataReader);
         }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientRegistration>> PatientRegistration()
         {
-            var obj = await Utils.V(ErpWeb.Services.Models.PatientRegistration.ALL("", 1, 25));
+            var obj = await Utils.V(ErpWeb.Services.Models.PatientRegistration.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PatientRegistration(obj);
         }
 

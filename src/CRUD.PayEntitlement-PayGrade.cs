@@ -16,7 +16,7 @@ private static bool IsSafeOrderText(string text)
 
 public static async Task < List < PayEntitlement >> PayEntitlementAll()
 {
-	System.Data.SqlClient.SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayEntitlement.ALL("", 1, 25));
+	System.Data.SqlClient.SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayEntitlement.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 	return DTO.PayEntitlement(r);
 }
 

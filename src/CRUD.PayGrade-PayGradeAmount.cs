@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         {
             List<PayGradeAmount> Rows = null;
 
-            string SQL = ErpWeb.Services.Models.PayGradeAmount.ALL("", 1, 25);
+            string SQL = ErpWeb.Services.Models.PayGradeAmount.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault);
 
             SqlDataReader dr = await Utils.V(SQL);
             Rows = DTO.PayGradeAmount(dr);

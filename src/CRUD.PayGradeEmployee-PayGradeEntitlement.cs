@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayGradeEmployee>> PayGradeEmployee(string newPayGradeEmployee)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.PayGradeEmployee.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.PayGradeEmployee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var list = DTO.PayGradeEmployee(reader);
             return list;
         }

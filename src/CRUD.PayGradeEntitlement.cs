@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayGradeEntitlement>> PayGradeEntitlement()
         {
-            return DTO.PayGradeEntitlement(await Utils.V(ErpWeb.Services.Models.PayGradeEntitlement.ALL("", 1, 25)));
+            return DTO.PayGradeEntitlement(await Utils.V(ErpWeb.Services.Models.PayGradeEntitlement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PayGradeEntitlement>> PayGradeEntitlementWhere(string fieldName, string fieldValues)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PayGroup>> PayGroup()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayGroup(rdr);
         }
 

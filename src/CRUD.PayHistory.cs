@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PayHistory>> PayHistory()
         {
-            System.Data.SqlClient.SqlDataReader sqldr = await Utils.V(ErpWeb.Services.Models.PayHistory.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader sqldr = await Utils.V(ErpWeb.Services.Models.PayHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayHistory(sqldr);
         }
         public static async Task<List<PayHistory>> PayHistory(int EntryID)

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryPreviousYearsArrears>> AllPayHistoryPreviousYearsArrears()
         {
-            return DTO.PayHistoryPreviousYearsArrears(await Utils.V(ErpWeb.Services.Models.PayHistoryPreviousYearsArrears.ALL("", 1, 25)));
+            return DTO.PayHistoryPreviousYearsArrears(await Utils.V(ErpWeb.Services.Models.PayHistoryPreviousYearsArrears.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PayHistoryPreviousYearsArrears>> PagedPayHistoryPreviousYearsArrears(string filter, int page,int pageSize)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryRemittance()
         {
-            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL("", 1, 25));
+            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayHistoryRemittance(rs);
         }
 

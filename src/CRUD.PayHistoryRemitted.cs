@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
 public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted()
 {
-    var x = await Utils.V(ErpWeb.Services.Models.PayHistoryRemitted.ALL("", 1, 25));
+    var x = await Utils.V(ErpWeb.Services.Models.PayHistoryRemitted.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
     return DTO.PayHistoryRemitted(x);
 }
 public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(int EntryID)

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         /// <returns>a JSON list of PayHistoryStaging</returns>
         public static async Task<List<PayHistoryStaging>> PayHistoryStaging()
         {
-            SqlDataReader DT = await V(ErpWeb.Services.Models.PayHistoryStaging.ALL("", 1, 25));
+            SqlDataReader DT = await V(ErpWeb.Services.Models.PayHistoryStaging.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return (DTO.PayHistoryStaging(DT));
         }
 

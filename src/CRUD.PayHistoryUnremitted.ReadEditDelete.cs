@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> TOP()
 		{
-			SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.PayHistoryUnremitted.ALL("", 1, 25));
+			SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.PayHistoryUnremitted.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}

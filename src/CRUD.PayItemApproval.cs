@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         #region Select PayItemApproval
         public static async Task<List<PayItemApproval>> PayItemApproval()
         {
-            SqlDataReader dr = await V(Models.PayItemApproval.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.PayItemApproval.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PayItemApproval(dr);
         }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PayItemSchedule>> AllPayItemSchedule()
         {
-            return DTO.PayItemSchedule(await Utils.V(ErpWeb.Services.Models.PayItemSchedule.ALL("", 1, 25)));
+            return DTO.PayItemSchedule(await Utils.V(ErpWeb.Services.Models.PayItemSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<PayItemSchedule>> PayItemSchedule(int EntryID)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.PayRollProcessDetails(await Utils.V(Models.PayRollProcessDetails.ALL("", 1, 25)));
+                return DTO.PayRollProcessDetails(await Utils.V(Models.PayRollProcessDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception)
             {

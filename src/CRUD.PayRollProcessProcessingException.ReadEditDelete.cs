@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<PayRollProcessProcessingException>> PayRollProcessProcessingException()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayRollProcessProcessingException.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayRollProcessProcessingException.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PayRollProcessProcessingException(dr);
         }
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayerPayee>> PayerPayee()
         {
-            SqlDataReader drTable = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayerPayee.ALL("", 1, 25));
+            SqlDataReader drTable = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayerPayee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PayerPayee(drTable);
         }

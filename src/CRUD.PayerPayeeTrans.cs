@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PayerPayeeTrans>> PayerPayeeTrans_All()
 		{
-        		SqlDataReader SqlReader1 = await Utils.V(ErpWeb.Services.Models.PayerPayeeTrans.ALL("", 1, 25));
+        		SqlDataReader SqlReader1 = await Utils.V(ErpWeb.Services.Models.PayerPayeeTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                         return DTO.PayerPayeeTrans(SqlReader1);
 		}
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PaymentChannel>> PaymentChannel()
         {
-            var returnVal = DTO.PaymentChannel(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PaymentChannel.ALL("", 1, 25)));
+            var returnVal = DTO.PaymentChannel(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PaymentChannel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return returnVal;
         }
         public static async Task<List<PaymentChannel>> PaymentChannel(int id)

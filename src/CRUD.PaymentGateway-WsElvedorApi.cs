@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<PaymentGateway>> getAll()   // associate values from a database object.
         {
-            SqlDataReader rs=await Utils.V(PaymentGateway.ALL("", 1, 25));
+            SqlDataReader rs=await Utils.V(PaymentGateway.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<PaymentGateway> PaymentGatewayList=DTO.PaymentGateway(rs);
             return PaymentGatewayList;
         }

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PaymentGatewayApi>> PaymentGatewayApi()
         {
-            return DTO.PaymentGatewayApi(await Utils.V(Models.PaymentGatewayApi.ALL("", 1, 25)));
+            return DTO.PaymentGatewayApi(await Utils.V(Models.PaymentGatewayApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<PaymentGatewayApi>> ALLBYBatchId(int BatchId)

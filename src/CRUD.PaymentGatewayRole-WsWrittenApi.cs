@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         /// <returns> list of PaymentGatewayRole objects</returns>
         public static async Task<List<PaymentGatewayRole>> PaymentGatewayRole()
         {
-            return  DTO.PaymentGatewayRole(await Utils.V(ErpWeb.Services.Models.PaymentGatewayRole.ALL("", 1, 25)));
+            return  DTO.PaymentGatewayRole(await Utils.V(ErpWeb.Services.Models.PaymentGatewayRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

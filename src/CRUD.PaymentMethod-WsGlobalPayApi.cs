@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsGlobalPayApi>> WsGlobalPayApi()
         {
-            var dr = await MyCode.Utils.V(Models.WsGlobalPayApi.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.WsGlobalPayApi.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsGlobalPayApi(dr);
         }
 

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PaymentMethod>> PaymentMethod()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PaymentMethod.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PaymentMethod.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PaymentMethod(dr);
         }
 

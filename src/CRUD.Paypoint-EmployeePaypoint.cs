@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Paypoint>> Paypoint()
         {
-            var data = await Utils.V(ErpWeb.Services.Models.Paypoint.ALL("", 1, 25));
+            var data = await Utils.V(ErpWeb.Services.Models.Paypoint.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Paypoint(data);
         }
 

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingAttachment>> PayrollFilingAttachment()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.PayrollFilingAttachment.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.PayrollFilingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayrollFilingAttachment(DR);
         }
 

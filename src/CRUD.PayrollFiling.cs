@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollFiling>> PayrollFilingAll()
         {
-            var q = await Utils.V(ErpWeb.Services.Models.PayrollFiling.ALL("", 1, 25) );
+            var q = await Utils.V(ErpWeb.Services.Models.PayrollFiling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) );
             return DTO.PayrollFiling(q);
         }
         public static async Task<List<PayrollFiling>> PayrollFilings(String whereClause, String sortOrder, String startRowIndex, String maximumRows)

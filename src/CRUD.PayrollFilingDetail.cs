@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PayrollFilingDetail>> PayrollFilingDetail()
         {
-            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollFilingDetail.ALL("", 1, 25));
+            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollFilingDetail.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PayrollFilingDetail(DR);
         }
         public async static Task<List<PayrollFilingDetail>> PayrollFilingDetail(string PayrollFilingFK, string Staff, string PayrollItemFK)

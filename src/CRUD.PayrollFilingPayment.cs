@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         #region "Payroll FilingPayment"
         public static async Task<List<PayrollFilingPayment>> PayrollFilingPayment()
         {
-            SqlDataReader SR = await Utils.V(ErpWeb.Services.Models.PayrollFilingPayment.ALL("", 1, 25));
+            SqlDataReader SR = await Utils.V(ErpWeb.Services.Models.PayrollFilingPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayrollFilingPayment(SR);
         }
 

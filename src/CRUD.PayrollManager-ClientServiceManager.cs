@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async static Task<List<ClientServiceManager>> ClientServiceManager()
         {
-            var sdr = await Utils.V(Models.ClientServiceManager.ALL("", 1, 25));
+            var sdr = await Utils.V(Models.ClientServiceManager.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ClientServiceManager(sdr);
         }
         public async static Task<List<ClientServiceManager>> ClientServiceManager(int EntryID = 0)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollManager>> PayrollManagerAll()
         {
-            SqlDataReader _dr = await MyCode.Utils.V(Models.PayrollManager.ALL("", 1, 25));
+            SqlDataReader _dr = await MyCode.Utils.V(Models.PayrollManager.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PayrollManager(_dr);
         }
 

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservation>> CacNameReservation()
         {
-            var query = ErpWeb.Services.Models.CacNameReservation.ALL("", 1, 25);
+            var query = ErpWeb.Services.Models.CacNameReservation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             var r = await Utils.V(query);
             return DTO.CacNameReservation(r);
         }

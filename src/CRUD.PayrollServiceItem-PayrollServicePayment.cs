@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollServiceItem>> PayrollServiceItem()
         {
-            return DTO.PayrollServiceItem(await Utils.V(ErpWeb.Services.Models.PayrollServiceItem.ALL("", 1, 25)));
+            return DTO.PayrollServiceItem(await Utils.V(ErpWeb.Services.Models.PayrollServiceItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<PayrollServiceItem>> PayrollServiceItem(int RowStart)
         {

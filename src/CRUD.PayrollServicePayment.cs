@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PayrollServicePayment>> NEW()
         {
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollServicePayment.ALL("", 1, 25));
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollServicePayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayrollServicePayment(sqlDataReader);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         // read page
         public static async Task<List<PayrollServicePaymentInstruction>> PayrollServicePaymentInstruction()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServicePaymentInstruction.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServicePaymentInstruction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayrollServicePaymentInstruction(dr);
         }
         public static async Task<List<PayrollServicePaymentInstruction>> PayrollServicePaymentInstruction(int id)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring()
         {
-            return DTO.PayrollServiceRecurring(await Utils.V(ErpWeb.Services.Models.PayrollServiceRecurring.ALL("", 1, 25)));
+            return DTO.PayrollServiceRecurring(await Utils.V(ErpWeb.Services.Models.PayrollServiceRecurring.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(string keyword, int skip, int take)
         {

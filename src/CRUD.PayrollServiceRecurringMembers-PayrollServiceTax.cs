@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembers()
         {
-            var _out = DTO.PayrollServiceRecurringMembers(await V(ErpWeb.Services.Models.PayrollServiceRecurringMembers.ALL("", 1, 25)));
+            var _out = DTO.PayrollServiceRecurringMembers(await V(ErpWeb.Services.Models.PayrollServiceRecurringMembers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return _out;
         }
 

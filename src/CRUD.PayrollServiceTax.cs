@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollServiceTax>> PayrollServiceTax()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PayrollServiceTax(dr);
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<PdfFields>> PdfFields()
         {
-            using (var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PdfFields.ALL("", 1, 25)))
+            using (var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PdfFields.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
                 return DTO.PdfFields(reader);
         }
         static public async Task<List<PdfFields>> PdfFields(int EntryID)

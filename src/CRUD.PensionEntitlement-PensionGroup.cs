@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<PensionEntitlement>> GetListAsync()
         {
-            return DTO.PensionEntitlement(await MyCode.Utils.V(ErpWeb.Services.Models.PensionEntitlement.ALL("", 1, 25)));
+            return DTO.PensionEntitlement(await MyCode.Utils.V(ErpWeb.Services.Models.PensionEntitlement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async System.Threading.Tasks.Task<List<PensionEntitlement>> GetListAsync(int pId)
         {

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PensionPayment>> AllPensionPaymentFilter(string filter)
         {
-            SqlDataReader PensionPayment = await Utils.V(ErpWeb.Services.Models.PensionPayment.ALL(filter, 1, 25));
+            SqlDataReader PensionPayment = await Utils.V(ErpWeb.Services.Models.PensionPayment.ALL(filter, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PensionPayment(PensionPayment);
         }
 

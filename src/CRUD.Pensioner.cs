@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Pensioner>> Pensioner_All()
         {
-            SqlDataReader DR = await Utils.V(Models.Pensioner.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.Pensioner.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Pensioner(DR);
         }
 

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PensionerAttachment>> PensionerAttachmentFirst()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.PensionerAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.PensionerAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PensionerAttachment(dr);
         }
 

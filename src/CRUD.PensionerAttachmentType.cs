@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PensionerAttachmentType>> PensionerAttachmentType()
         {
-            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.PensionerAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.PensionerAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PensionerAttachmentType(sqlDataReader);
         }
         public static async Task<List<PensionerAttachmentType>> PensionerAttachmentType(int EntryID)

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             return DTO.PensionerVerificationAttachment(reader);
         }
 
-        public static async Task<List<PensionerVerification>> PensionerVerification() => DTO.PensionerVerification(await Utils.V(ErpWeb.Services.Models.PensionerVerification.ALL("", 1, 25)));
+        public static async Task<List<PensionerVerification>> PensionerVerification() => DTO.PensionerVerification(await Utils.V(ErpWeb.Services.Models.PensionerVerification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         public static async Task<List<PensionerVerification>> PensionerVerification(int PensionerEntryID) => DTO.PensionerVerification(await Utils.V(OTWB.B(2795925)+PensionerEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         public static async Task<List<PensionerVerification>> PensionerVerification(string Filter, int PageNumber, int PageSize) => DTO.PensionerVerification(await Utils.V(ErpWeb.Services.Models.PensionerVerification.ALL(Filter, PageNumber, PageSize)));
         public async static Task<List<PensionerVerification>> PensionerVerification(string Filter, string SortColumn, int SortDir, int PageNumber, int PageSize)

@@ -153,7 +153,7 @@ THEN 0 else 1 end as int) IsAuthorized From Config Where ForiegnValue IN('50','5
         /// <returns>It Return PensionerVerificationAttachment Collections.</returns>
         public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachment() {
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.PensionerVerificationAttachment.ALL("", 1, 25));
+                ErpWeb.Services.Models.PensionerVerificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PensionerVerificationAttachment(sqlDataReader);
         }
 

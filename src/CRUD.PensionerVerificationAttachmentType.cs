@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<PensionerVerificationAttachmentType>> PensionerVerificationAttachmentType()
 		{
-			SqlDataReader rd = await Utils.V(Models.PensionerVerificationAttachmentType.ALL("", 1, 25));
+			SqlDataReader rd = await Utils.V(Models.PensionerVerificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.PensionerVerificationAttachmentType(rd);
 		}
 

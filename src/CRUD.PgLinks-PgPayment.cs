@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PgLinks>> PgLinks()
         {
-            var DR = await Utils.V(ErpWeb.Services.Models.PgLinks.ALL("", 1, 25));
+            var DR = await Utils.V(ErpWeb.Services.Models.PgLinks.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PgLinks(DR);
         }
         //-----------

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgPayment>> PgPayment()
         {
-            return DTO.PgPayment(await Utils.V(ErpWeb.Services.Models.PgPayment.ALL("", 1, 25)));
+            return DTO.PgPayment(await Utils.V(ErpWeb.Services.Models.PgPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PgPayment>> PgPayment(int ID)

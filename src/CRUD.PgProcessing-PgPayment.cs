@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgProcessing>> PgProcessing()
         {
-            return DTO.PgProcessing(await Utils.V(ErpWeb.Services.Models.PgProcessing.ALL("", 1, 25)));
+            return DTO.PgProcessing(await Utils.V(ErpWeb.Services.Models.PgProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PgProcessing>> PgProcessing(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public static async Task<List<PgSelf>> GetAllSelf() {
-            var r = await Utils.V(Models.PgSelf.ALL("", 1, 25));
+            var r = await Utils.V(Models.PgSelf.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PgSelf(r);
         }
 

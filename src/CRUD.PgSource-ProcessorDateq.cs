@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProcessorDateq>> ProcessorDateq()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ProcessorDateq.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ProcessorDateq.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var lsEmp = DTO.ProcessorDateq(dr);
 

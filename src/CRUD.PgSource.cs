@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PgSource>> PgSource()
 		{
-			return DTO.PgSource(await Utils.V(ErpWeb.Services.Models.PgSource.ALL("", 1, 25)));
+			return DTO.PgSource(await Utils.V(ErpWeb.Services.Models.PgSource.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<PgSource>> PgSource(string where, int pageNumber, int rowsPerPage)

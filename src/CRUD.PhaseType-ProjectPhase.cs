@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
     
     public static async Task<List<PhaseType>> PhaseType()
     {
-      SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PhaseType.ALL("", 1, 25));
+      SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PhaseType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.PhaseType(reader);
     }
     public static async Task<List<PhaseType>> PhaseType(int EntryID)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PhoneLogSms>> PhoneLogSms(string name)
         {
-            return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL("", 1, 25)));
+            return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         /// <summary>
         /// Get PhoneLogSmsID (get row/object from view)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             }
             return O;
         }
-        public async static Task<List<PhysicalVerificationAttachment>> PhysicalVerificationAttachment() { return DTO.PhysicalVerificationAttachment(await V(Models.PhysicalVerificationAttachment.ALL(String.Empty, 1, 25))); }
+        public async static Task<List<PhysicalVerificationAttachment>> PhysicalVerificationAttachment() { return DTO.PhysicalVerificationAttachment(await V(Models.PhysicalVerificationAttachment.ALL(String.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public async static Task<List<PhysicalVerificationAttachment>> PhysicalVerificationAttachment(Int32 ID) { return DTO.PhysicalVerificationAttachment(await V(SQL.Top + ID.ToString(CultureInfo.InvariantCulture))); }
         public async static Task<List<PhysicalVerificationAttachment>> PhysicalVerificationAttachment(String Search, Int32 StartRowIndex, Int32 MyMaxRow) { return DTO.PhysicalVerificationAttachment(await V(Models.PhysicalVerificationAttachment.ALL(Search, StartRowIndex, MyMaxRow))); }
         public async static Task<List<PhysicalVerificationAttachment>> PhysicalVerificationAttachment(String Sort, String Where, Int32 ID, Int32 StartRowIndex, Int32 MaximumRows) { return DTO.PhysicalVerificationAttachment(await V(Models.PhysicalVerificationAttachment.ALL(Sort, StartRowIndex, MaximumRows) + BC.BC.V_SQL.WHERE + Where + SQL.EqualTo + ID.ToString(CultureInfo.InvariantCulture))); }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public static async Task<List<PhysicalVerificationAttachmentType>> PhysicalVerificationAttachmentType()
-        { return DTO.PhysicalVerificationAttachmentType(await V(ErpWeb.Services.Models.PhysicalVerificationAttachmentType.ALL("", 1, 25)));  }
+        { return DTO.PhysicalVerificationAttachmentType(await V(ErpWeb.Services.Models.PhysicalVerificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));  }
         public static async Task<List<PhysicalVerificationAttachmentType>> PhysicalVerificationAttachmentType(int @ENTITYID)
         {
             return DTO.PhysicalVerificationAttachmentType(await V("SELECT * FROM VerificationType WHERE VerificationType.EntryID=" + @ENTITYID.ToString(CultureInfo.InvariantCulture)));

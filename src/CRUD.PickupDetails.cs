@@ -129,7 +129,7 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
 
         public static async Task<List<PickupDetails>> PickupDetails()
         {
-            return Models.DTO.PickupDetails(await Utils.V(Models.PickupDetails.ALL("", 1, 25)));
+            return Models.DTO.PickupDetails(await Utils.V(Models.PickupDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(int EntryID)

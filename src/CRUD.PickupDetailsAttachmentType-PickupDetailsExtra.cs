@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(Models.PickupDetailsAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.PickupDetailsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
             return list;
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PickupDetailsExtra>> PickupDetailsExtra()
         {
-            SqlDataReader rdr = await Utils.V(Models.PickupDetailsExtra.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.PickupDetailsExtra.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PickupDetailsExtra(rdr);
         }
 

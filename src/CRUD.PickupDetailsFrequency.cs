@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PickupDetailsFrequency>> First()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.PickupDetailsFrequency.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.PickupDetailsFrequency.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PickupDetailsFrequency(dr);
         }
         public static async Task<List<PickupDetailsFrequency>> Last(int T9)

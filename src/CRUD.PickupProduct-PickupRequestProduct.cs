@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<PickupRequestProduct>> PickupRequestProduct()
         {
-            string Sql = "" + ErpWeb.Services.Models.PickupRequestProduct.ALL("", 1, 25);
+            string Sql = "" + ErpWeb.Services.Models.PickupRequestProduct.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader rdr = await Utils.V(Sql);
             List<PickupRequestProduct> PickupRequestProductList = DTO.PickupRequestProduct(rdr);
             return PickupRequestProductList;

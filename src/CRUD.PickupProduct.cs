@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PickupProduct>> PickupProduct()
         {
-            var reader = await V(ErpWeb.Services.Models.PickupProduct.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.PickupProduct.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<PickupProduct> result = DTO.PickupProduct(reader);
             return result;
         }

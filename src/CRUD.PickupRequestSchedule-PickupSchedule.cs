@@ -114,7 +114,7 @@ public async static Task<List<PickupSchedule>> InsertSP(PickupSchedule C)
 
 public static async Task<List<PickupRequestSchedule>> PickupRequestSchedule()
         {
-            var data = await Utils.V(ErpWeb.Services.Models.PickupRequestSchedule.ALL("", 1, 25));
+            var data = await Utils.V(ErpWeb.Services.Models.PickupRequestSchedule.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PickupRequestSchedule(data);
         }
 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlayList>> GetList()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlayList.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlayList.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlayList(reader);
         }
 

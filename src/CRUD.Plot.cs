@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<Plot>> Plot()
         {
             List<Plot> collection = null;
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Plot.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Plot.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             collection = DTO.Plot(reader);
             return collection;
         }

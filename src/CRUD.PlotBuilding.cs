@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotBuilding>> PlotBuilding()
         {
-            var Rdr = await Utils.V(ErpWeb.Services.Models.PlotBuilding.ALL("", 1, 25));
+            var Rdr = await Utils.V(ErpWeb.Services.Models.PlotBuilding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PlotBuilding(Rdr);
         }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Models.PlotBuildingFinancing>> PlotBuildingFinancing()
         {
-            return DTO.PlotBuildingFinancing(await Utils.V(Models.PlotBuildingFinancing.ALL("", 1, 25)));
+            return DTO.PlotBuildingFinancing(await Utils.V(Models.PlotBuildingFinancing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<Models.PlotBuildingFinancing>> PlotBuildingFinancing(int EntryID)

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
          */
         public static async Task<List<PlotEncumberance>> PlotEncumberance()
         {
-            SqlDataReader oReader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PlotEncumberance.ALL("", 1, 25));
+            SqlDataReader oReader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PlotEncumberance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotEncumberance(oReader);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }

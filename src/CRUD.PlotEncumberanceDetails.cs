@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotEncumberanceDetails>>
         PlotEncumberanceDetails()
         {
-            return DTO.PlotEncumberanceDetails(await Utils.V(ErpWeb.Services.Models.PlotEncumberanceDetails.ALL("", 1, 25)));
+            return DTO.PlotEncumberanceDetails(await Utils.V(ErpWeb.Services.Models.PlotEncumberanceDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<PlotEncumberanceProcessing>> PlotEncumberanceProcessing()
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL("", 1, 25));
+      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingAction()
         {
             SqlDataReader r;
-            r = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingAction.ALL("", 1, 25));
+            r = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotEncumberanceProcessingAction(r);
         }
         public static async Task<List<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingAction(int EID)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingException.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingException.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PlotEncumberanceProcessingException(reader);
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(int EntryID)

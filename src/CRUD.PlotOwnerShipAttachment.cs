@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipAttachment>> PlotOwnerShipAttachmentAsList(string EID)
         {
-            using(var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipAttachment.ALL(EID, 1, 25)))
+            using(var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipAttachment.ALL(EID, Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.PlotOwnerShipAttachment(rdr);
             }

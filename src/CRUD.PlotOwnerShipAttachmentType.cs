@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PlotOwnerShipAttachmentType>> PlotOwnerShipAttachmentType()
         {
-            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PlotOwnerShipAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PlotOwnerShipAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotOwnerShipAttachmentType(dr);
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipChangeAttachment>> GetPlotOwnerShipChangeAttachment()
 		{
-			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL("", 1, 25));
+			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}
 

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipChangeAttachmentType>> PlotOwnerShipChangeAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PlotOwnerShipChangeAttachmentType(dr);
         }

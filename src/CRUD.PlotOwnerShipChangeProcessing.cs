@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing()
         {
-            SqlDataReader oSDR = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL("", 1, 25));
+            SqlDataReader oSDR = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PlotOwnerShipChangeProcessing(oSDR);
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction()
         {
             List<PlotOwnerShipChangeProcessingAction> PlotOwnerShipChangeProcessingAction_List;
-            SqlDataReader _Sdr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL("", 1, 25));
+            SqlDataReader _Sdr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             PlotOwnerShipChangeProcessingAction_List = DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
             return PlotOwnerShipChangeProcessingAction_List;
         }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> PlotOwnerShipChangeProcessingException()
         {
-            SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 

@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnerShipProcessing>> PlotOwnerShipProcessing()
         {
-            List<PlotOwnerShipProcessing> result = DTO.PlotOwnerShipProcessing(await Utils.V(ErpWeb.Services.Models.PlotOwnerShipProcessing.ALL("", 1, 25)));
+            List<PlotOwnerShipProcessing> result = DTO.PlotOwnerShipProcessing(await Utils.V(ErpWeb.Services.Models.PlotOwnerShipProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
            return result;
         }
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingAction()
 		{
-			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipProcessingAction.ALL("", 1, 25));
+			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.PlotOwnerShipProcessingAction(reader);
 		}
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         #region "ReversalRequestProcessingException"
         public async static Task<List<ReversalRequestProcessingException>> ReversalRequestProcessingException()
         {
-            SqlDataReader rd = await V(Models.ReversalRequestProcessingException.ALL("", 1, 25));
+            SqlDataReader rd = await V(Models.ReversalRequestProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ReversalRequestProcessingException(rd);
         }

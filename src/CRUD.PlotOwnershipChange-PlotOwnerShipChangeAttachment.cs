@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.PlotOwnershipChange(dr);
             }
             catch (Exception)

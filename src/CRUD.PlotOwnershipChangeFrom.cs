@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotOwnershipChangeFrom>> PlotOwnershipChangeFrom()
         {
 
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipChangeFrom.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipChangeFrom.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PlotOwnershipChangeFrom(dr);
         }

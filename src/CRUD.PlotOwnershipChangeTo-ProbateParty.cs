@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnershipChangeTo>> PlotOwnershipChangeTo()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnershipChangeTo.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnershipChangeTo.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var a = DTO.PlotOwnershipChangeTo(dr);
             return a;
         }

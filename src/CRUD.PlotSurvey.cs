@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurvey>> ComboPlotSurvey()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PlotSurvey.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PlotSurvey.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotSurvey(reader);
         }
         public static async Task<List<PlotSurvey>> PlotSurveyByEntryID(string EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PlotSurveyAttachmentType>> GetPlotSurveyAttachmentTypes()
         {
-            return DTO.PlotSurveyAttachmentType(await Utils.V(PlotSurveyAttachmentType.ALL("", 1, 25)));
+            return DTO.PlotSurveyAttachmentType(await Utils.V(PlotSurveyAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<PlotSurveyAttachmentType>> GetPlotSurveyAttachmentTypeById(int id)
         {

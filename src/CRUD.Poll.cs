@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
 public partial class CRUD
 {
-	public static async Task<List<Poll>> PollList() { return DTO.Poll(await Utils.V(ErpWeb.Services.Models.Poll.ALL("", 1, 25))); }
+	public static async Task<List<Poll>> PollList() { return DTO.Poll(await Utils.V(ErpWeb.Services.Models.Poll.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
 	public static async Task<List<Poll>> PollAdd(string name, string pollDate) {
 		if (name.ToLower() != "null" && name.Length > 150) throw new Exception("Name should not contian more than 150 charector."); //Name
 		if (pollDate.ToLower() != "null" && !DateTime.TryParse(pollDate, out var parsedDate)) throw new Exception("Invalid date supplied."); //PollDate

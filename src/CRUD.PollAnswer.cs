@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PollAnswer>> PollAnswer()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PollAnswer.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PollAnswer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PollAnswer(dr);
         }
         public static async Task<List<PollAnswer>> PollAnswer(string SqlWhere, int PageNumber, int PageSize)

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         #region "QueryDB_<>"
         public async static Task<List<PollAnswerOption>> PollAnswerOption()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.PollAnswerOption.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.PollAnswerOption.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.PollAnswerOption(dr);
         }
 

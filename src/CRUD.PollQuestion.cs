@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PollQuestion>> PollQuestionFlat()
         {
-            SqlDataReader myReader = await V(ErpWeb.Services.Models.PollQuestion.ALL("", 1, 25));
+            SqlDataReader myReader = await V(ErpWeb.Services.Models.PollQuestion.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PollQuestion(myReader);
         }
     }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region Port Location
         public static async Task<List<PortLocation>> ReadPortLocation()
         {
-            return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL("", 1, 25)));
+            return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PortLocation>> ReadPortLocation(int EntryID)

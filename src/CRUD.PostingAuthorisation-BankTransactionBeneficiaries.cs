@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PostingAuthorisation>> PostingAuthorisation()
         {
-            SqlDataReader dr = await Utils.V(Models.PostingAuthorisation.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.PostingAuthorisation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PostingAuthorisation(dr);
         }
 

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PostingChart>> PostingChart()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PostingChart.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PostingChart.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PostingChart(dr);
         }

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PremiumFeature>> PremiumFeatureList()
         {
-            var rd = await V(ErpWeb.Services.Models.PremiumFeature.ALL("", 1, 25));
+            var rd = await V(ErpWeb.Services.Models.PremiumFeature.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var main = DTO.PremiumFeature(rd);
             return main;
         }

@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PrepaidParkingAttachment>> PrepaidParkingAttachments()
         {
-            SqlDataReader objDR = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PrepaidParkingAttachment.ALL("", 1, 25));
+            SqlDataReader objDR = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PrepaidParkingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PrepaidParkingAttachment(objDR);
         }
 

@@ -136,7 +136,7 @@ query+=global::A.OTWB.B(1492638) + entryID;
         /// <returns>PrepaidParking object</returns>
         public static async Task<List<PrepaidParking>> PrepaidParking()
         {
-            return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL("", 1, 25)));
+            return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         /// <summary>

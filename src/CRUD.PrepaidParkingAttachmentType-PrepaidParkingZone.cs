@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentTypeList()
         {
-            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PrepaidParkingAttachmentType(sqlDataReader);
         }
 

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PrepaidParkingRecharge>> PrepaidParkingRecharge()
         {
-            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL("", 1, 25));
+            SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.PrepaidParkingRecharge(SQR);
         }

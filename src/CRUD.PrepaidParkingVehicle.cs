@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<PrepaidParkingVehicle>> PrepaidParkingVehicle()
         {
-            return DTO.PrepaidParkingVehicle(await Utils.V(ErpWeb.Services.Models.PrepaidParkingVehicle.ALL("", 1, 25)));
+            return DTO.PrepaidParkingVehicle(await Utils.V(ErpWeb.Services.Models.PrepaidParkingVehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
     }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Priority>> Priority()//to get dropdown
         {
-            return DTO.Priority(await Utils.V(Models.Priority.ALL("", 1, 25)));
+            return DTO.Priority(await Utils.V(Models.Priority.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<Priority>> Priority(string Title)

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PriceCatalog>> PriceCatalogList()
         {
             SqlDataReader reader;
-            reader = await V(ErpWeb.Services.Models.PriceCatalog.ALL("", 1, 25));
+            reader = await V(ErpWeb.Services.Models.PriceCatalog.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PriceCatalog(reader);
         }
 

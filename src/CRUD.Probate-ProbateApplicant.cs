@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateApplicant>> ProbateApplicant()
         {
-            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.ProbateApplicant.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.ProbateApplicant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<ProbateApplicant> rtn = DTO.ProbateApplicant(dr);
 

@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Probate>> Probate_All()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.Probate.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.Probate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Probate(dr);
         }
 

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
       SqlDataReader reader;
       try
       {
-        reader = await MyCode.Utils.V(Models.ProbateBeneficiary.ALL("", 1, 25));
+        reader = await MyCode.Utils.V(Models.ProbateBeneficiary.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
         return DTO.ProbateBeneficiary(reader);
       }
       catch

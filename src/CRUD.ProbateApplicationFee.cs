@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateApplicationFee>> ProbateApplicationFee()
         {
             // get object
-            SqlDataReader dataReader = await Utils.V(Models.ProbateApplicationFee.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(Models.ProbateApplicationFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateApplicationFee(dataReader);
         }
 

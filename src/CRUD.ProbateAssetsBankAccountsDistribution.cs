@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static async Task<List<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistribution()
 		{
-			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL("", 1, 25));
+			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}
 

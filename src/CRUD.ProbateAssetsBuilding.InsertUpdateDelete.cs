@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ProbateAssetsBuilding>> ProbateAssetsBuilding()
         {
-            return DTO.ProbateAssetsBuilding(await V(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL("", 1, 25)));
+            return DTO.ProbateAssetsBuilding(await V(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         /// <summary>
         /// Get(READ_CRUD)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistribution()
         {
-            return DTO.ProbateAssetsBuildingDistribution(await V(ErpWeb.Services.Models.ProbateAssetsBuildingDistribution.ALL("", 1, 25)));
+            return DTO.ProbateAssetsBuildingDistribution(await V(ErpWeb.Services.Models.ProbateAssetsBuildingDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistribution(int EntryID)

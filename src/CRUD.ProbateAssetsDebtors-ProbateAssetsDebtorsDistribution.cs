@@ -19,7 +19,7 @@ public partial class CRUD {
 
     public static async Task<List<ProbateAssetsDebtorsDistribution>> GetProbateAssetsDebtorsDistributionList() {
         return DTO.ProbateAssetsDebtorsDistribution(
-            await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsDebtorsDistribution.ALL("", 1, 25)));
+            await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsDebtorsDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
     }
 
     public static async Task<List<ProbateAssetsDebtorsDistribution>> Create(ProbateAssetsDebtorsDistribution recordInstance) {

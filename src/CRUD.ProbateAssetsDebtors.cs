@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A List of ProbateAssetsDebtors Object</returns>
         public static async Task<List<ProbateAssetsDebtors>> ProbateAssetsDebtors()
 		{
-            SqlDataReader Result = await Utils.V(ErpWeb.Services.Models.ProbateAssetsDebtors.ALL("", 1, 25));
+            SqlDataReader Result = await Utils.V(ErpWeb.Services.Models.ProbateAssetsDebtors.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateAssetsDebtors(Result);
         }
 

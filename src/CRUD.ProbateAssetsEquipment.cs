@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.ProbateAssetsEquipment(await Utils.V(ErpWeb.Services.Models.ProbateAssetsEquipment.ALL("", 1, 25)));
+                return DTO.ProbateAssetsEquipment(await Utils.V(ErpWeb.Services.Models.ProbateAssetsEquipment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception)
             {

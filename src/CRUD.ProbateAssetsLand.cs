@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProbateAssetsLand>?> ProbateAssetsLand()
         {
-            SqlDataReader? SqlDataReader = await Utils.V(Models.ProbateAssetsLand.ALL("", 1, 25));
+            SqlDataReader? SqlDataReader = await Utils.V(Models.ProbateAssetsLand.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateAssetsLand(SqlDataReader);
         }
         public static async Task<List<ProbateAssetsLand>?> ProbateAssetsLand(int EntryID)

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         }
 
         public async static Task<List<ProbateAssetsLandDistribution>> ProbateAssetsLandDistribution() {
-            var q = DTO.ProbateAssetsLandDistribution(await Utils.V(Models.ProbateAssetsLandDistribution.ALL("", 1, 25)));
+            var q = DTO.ProbateAssetsLandDistribution(await Utils.V(Models.ProbateAssetsLandDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return q;
         }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<ProbateAssetsLifeInsurancePolicyDistribution> probateAssetsLifeInsurancePolicyDistributions = DTO.ProbateAssetsLifeInsurancePolicyDistribution(rdr);
             return probateAssetsLifeInsurancePolicyDistributions;
         }

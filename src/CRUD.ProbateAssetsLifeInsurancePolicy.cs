@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicy()
         {
-            SqlDataReader _sqlDataReader = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.ALL("", 1, 25));
+            SqlDataReader _sqlDataReader = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateAssetsLifeInsurancePolicy(_sqlDataReader);
         }
 

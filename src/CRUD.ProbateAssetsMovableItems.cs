@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ProbateAssetsMovableItems>> ProbateAssetsMovableItems()
         {
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ProbateAssetsMovableItems.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ProbateAssetsMovableItems.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateAssetsMovableItems(R);
         }
         public async static Task<List<ProbateAssetsMovableItems>> ProbateAssetsMovableItems(int Find)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<ProbateAssetsMovableItemsDistribution>> ProbateAssetsMovableItemsDistribution()
 		{
-			SqlDataReader sqlreader = await V(ErpWeb.Services.Models.ProbateAssetsMovableItemsDistribution.ALL("", 1, 25));
+			SqlDataReader sqlreader = await V(ErpWeb.Services.Models.ProbateAssetsMovableItemsDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ProbateAssetsMovableItemsDistribution(sqlreader);
 		}
 

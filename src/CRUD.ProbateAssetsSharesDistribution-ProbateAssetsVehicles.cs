@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region ProbateAssetsSharesDistribution
         public static async Task<List<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistribution()
         {
-            List<ProbateAssetsSharesDistribution> result = DTO.ProbateAssetsSharesDistribution(await Utils.V(Models.ProbateAssetsSharesDistribution.ALL("", 1, 25)));
+            List<ProbateAssetsSharesDistribution> result = DTO.ProbateAssetsSharesDistribution(await Utils.V(Models.ProbateAssetsSharesDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
            
             return result;
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsVehicles>> ProbateAssetsVehicles()
         {
-            return DTO.ProbateAssetsVehicles(await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsVehicles.ALL("", 1, 25)));
+            return DTO.ProbateAssetsVehicles(await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsVehicles.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ProbateAssetsVehicles>> ProbateAssetsVehicles(string order, int skip, int numberofrows)

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistribution()
 		{
-			var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsVehiclesDistribution.ALL("", 1, 25));
+			var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsVehiclesDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ProbateAssetsVehiclesDistribution(dr);
 		}
 		public static async Task<List<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistribution(int EntryID)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models {
         /// Se obtiene la primera página de registros de 'ProbateAttachment' del esquema [dbo].
         /// </summary>
         public static async Task<List<ProbateAttachment>> ProbateAttachment() {
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ProbateAttachment.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ProbateAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateAttachment(R);
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ProbateAttachmentType>> ProbateAttachmentType()
         {
-            SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.ProbateAttachmentType.ALL("", 1, 25));
+            SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.ProbateAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProbateAttachmentType(rdr1);
         }
         public static async Task<List<ProbateAttachmentType>> ProbateAttachmentType(int entryID) => DTO.ProbateAttachmentType(await Utils.V(A.OTWB.B(2812959) + entryID.ToString(CultureInfo.InvariantCulture)));

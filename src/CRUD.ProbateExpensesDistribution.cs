@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateExpensesDistribution>> GetProbateExpensesDistribution()
         {
-            return DTO.ProbateExpensesDistribution(await Utils.V(ErpWeb.Services.Models.ProbateExpensesDistribution.ALL("", 1, 25)));
+            return DTO.ProbateExpensesDistribution(await Utils.V(ErpWeb.Services.Models.ProbateExpensesDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ProbateExpensesDistribution>> ProbateExpensesDistribution(string skip, string take)

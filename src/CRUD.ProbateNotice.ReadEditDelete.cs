@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 	{
         public static async Task<List<ProbateNotice>> ProbateNotice()
         {
-            return DTO.ProbateNotice(await Utils.V(ErpWeb.Services.Models.ProbateNotice.ALL("", 1, 25)));
+            return DTO.ProbateNotice(await Utils.V(ErpWeb.Services.Models.ProbateNotice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ProbateNotice>> ProbateNotice(int EntryID)

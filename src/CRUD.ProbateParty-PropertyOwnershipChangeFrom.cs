@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom()
         {
-            SqlDataReader dr = await V(Models.PropertyOwnershipChangeFrom.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.PropertyOwnershipChangeFrom.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyOwnershipChangeFrom(dr);
         }
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<ProbateParty>> ProbateParty()
 		{
 			// This returns the first page of 25 rows with no search text.
-			List<ProbateParty> list = DTO.ProbateParty(await Utils.V(ErpWeb.Services.Models.ProbateParty.ALL("", 1, 25)));
+			List<ProbateParty> list = DTO.ProbateParty(await Utils.V(ErpWeb.Services.Models.ProbateParty.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			return list;
 		}
 

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<ProbateRelatives>> ProbateRelatives(int id) { SqlDataReader dr = await V(global::A.OTWB.B(2401474) + id.ToString(CultureInfo.InvariantCulture)); return DTO.ProbateRelatives(dr); }
-        public static async Task<List<ProbateRelatives>> ProbateRelatives() { SqlDataReader dr = await V(ErpWeb.Services.Models.ProbateRelatives.ALL("", 1, 25)); return DTO.ProbateRelatives(dr); }
+        public static async Task<List<ProbateRelatives>> ProbateRelatives() { SqlDataReader dr = await V(ErpWeb.Services.Models.ProbateRelatives.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.ProbateRelatives(dr); }
         public static async Task<List<ProbateRelatives>> AddedModifiedBetweenDates(string start, string end) { int number; if (start.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(start, out number)) throw new Exception(global::A.OTWB.B(2013802)); if (end.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(end, out number)) throw new Exception(global::A.OTWB.B(1617408)); SqlDataReader dr = await V(global::A.OTWB.B(2401593) + start + global::A.OTWB.B(1538540) + end); return DTO.ProbateRelatives(dr); }
     }
 }

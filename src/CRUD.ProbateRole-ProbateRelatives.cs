@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateRole>> ProbateRole()
         {
             System.Data.SqlClient.SqlDataReader res;
-            res = await Utils.V(ErpWeb.Services.Models.ProbateRole.ALL("", 1, 25));
+            res = await Utils.V(ErpWeb.Services.Models.ProbateRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.ProbateRole(res);
         }
     

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProceedingType>> AllProceedingTypes()
         {
-            return DTO.ProceedingType( await V(ErpWeb.Services.Models.ProceedingType.ALL("", 1, 25)));
+            return DTO.ProceedingType( await V(ErpWeb.Services.Models.ProceedingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ProceedingType>> ProceedingTypeByName(string ProceedingTypeName)

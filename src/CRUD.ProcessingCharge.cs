@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ProcessingCharge>> ProcessingCharge()
 		{
-			SqlDataReader dR = await MyCode.Utils.V(Models.ProcessingCharge.ALL("", 1, 25));
+			SqlDataReader dR = await MyCode.Utils.V(Models.ProcessingCharge.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 			return DTO.ProcessingCharge(dR);
 		}
 

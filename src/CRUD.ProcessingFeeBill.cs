@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ProcessingFeeBill>> ProcessingFeeBillFirstPage()
 		{
-			var dtReturn = await Utils.V(ErpWeb.Services.Models.ProcessingFeeBill.ALL("", 1, 25));
+			var dtReturn = await Utils.V(ErpWeb.Services.Models.ProcessingFeeBill.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			var objReturn = new List<ProcessingFeeBill>();
 			objReturn = DTO.ProcessingFeeBill(dtReturn);
 			return objReturn;

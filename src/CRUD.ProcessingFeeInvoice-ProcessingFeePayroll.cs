@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         ///</summary>
         public async static Task<List<ProcessingFeeInvoice>> ProcessingFeeInvoice()
         {
-            return DTO.ProcessingFeeInvoice(await Utils.V(ErpWeb.Services.Models.ProcessingFeeInvoice.ALL("", 1, 25)));
+            return DTO.ProcessingFeeInvoice(await Utils.V(ErpWeb.Services.Models.ProcessingFeeInvoice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

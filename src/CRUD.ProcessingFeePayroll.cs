@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a list of ProcessingFeePayroll objects.</returns>
         public static async Task<List<ProcessingFeePayroll>> ProcessingFeePayrollList()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Services.Models.ProcessingFeePayroll.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Services.Models.ProcessingFeePayroll.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProcessingFeePayroll(reader);
         }
 

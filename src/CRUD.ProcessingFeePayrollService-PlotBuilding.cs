@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Read
         public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService()
         {
-            var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL("", 1, 25)); return DTO.ProcessingFeePayrollService(Reader);
+            var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.ProcessingFeePayrollService(Reader);
         }
         public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService(int EntryID)
         {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AffiliateType>> AffiliateType(string where)
         {
             return DTO.AffiliateType(
-                 await Utils.V(ErpWeb.Services.Models.AffiliateType.ALL("", 1, 25) + " WHERE " + where));
+                 await Utils.V(ErpWeb.Services.Models.AffiliateType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " WHERE " + where));
         }
         public static async Task<List<AffiliateType>> AffiliateType(int iEntryID)
         {

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ProjectBilling>> ProjectBilling()
 		{
-			SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ProjectBilling.ALL("", 1, 25));
+			SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ProjectBilling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ProjectBilling(reader);
 		}
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProjectPhase>> ProjectPhase_ALL()
         {
-            return DTO.ProjectPhase(await Utils.V(ErpWeb.Services.Models.ProjectPhase.ALL("", 1, 25)));
+            return DTO.ProjectPhase(await Utils.V(ErpWeb.Services.Models.ProjectPhase.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<ProjectPhase>> ProjectPhase(int entryId)
         {

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Project>> MHDB()
         {
-            var tmpReader = await Utils.V(Project.ALL("", 1, 25));
+            var tmpReader = await Utils.V(Project.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Project(tmpReader);
         }
 

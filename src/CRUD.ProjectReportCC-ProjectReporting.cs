@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a list of ProjectReportCCs</returns>
         public static async Task<List<ProjectReportCC>> ProjectReportCC()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProjectReportCC.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProjectReportCC.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProjectReportCC(rdr);
         }
 

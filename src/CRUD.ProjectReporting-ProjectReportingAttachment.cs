@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReportingAttachment>> ProjectReportingAttachments()
         {
-            var myReader = await V(Models.ProjectReportingAttachment.ALL("", 1, 25));
+            var myReader = await V(Models.ProjectReportingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.ProjectReportingAttachment(myReader));
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 	{
         public static async Task<List<ProjectReporting>> Page()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.ProjectReporting.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.ProjectReporting.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProjectReporting(dr);
         }
 

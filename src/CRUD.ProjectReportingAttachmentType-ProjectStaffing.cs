@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReportingAttachmentType>> ProjectReportingAttachmentType()
         {
-            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL("", 1, 25)))
+            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.ProjectReportingAttachmentType(D);
             };

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<ProjectStaffing>> ProjectStaffingFirstPage ()
         {
-            var R = await Utils.V(ErpWeb.Services.Models.ProjectStaffing.ALL("", 1, 25));
+            var R = await Utils.V(ErpWeb.Services.Models.ProjectStaffing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                
             return DTO.ProjectStaffing(R);
         }

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectTeam>> ProjectTeamDefault()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.ProjectTeam.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.ProjectTeam.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ProjectTeam(reader);
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<PropertyInsurance>> UJDB()
 		{
-			SqlDataReader reader = await Utils.V(PropertyInsurance.ALL("", 1, 25));
+			SqlDataReader reader = await Utils.V(PropertyInsurance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.PropertyInsurance(reader);
 		}
 

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         // get all PropertyInsurancePayments
         static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments()
         {
-            SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyInsurancePayments(DR);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyInsuranceType>> PropertyInsuranceType()
         {
-            var objSqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyInsuranceType.ALL("", 1, 25));
+            var objSqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyInsuranceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyInsuranceType(objSqlDataReader);
         }
 

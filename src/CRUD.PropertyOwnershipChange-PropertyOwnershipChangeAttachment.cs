@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeAttachment>> PropertyOwnershipChangeAttachment()
         {
-            SqlDataReader dr = await Utils.V(Models.PropertyOwnershipChangeAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.PropertyOwnershipChangeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyOwnershipChangeAttachment(dr);
         }
 

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PropertyOwnershipChange>> PropertyOwnershipChange()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChange.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChange.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.PropertyOwnershipChange(reader);
         }

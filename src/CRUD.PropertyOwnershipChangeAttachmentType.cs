@@ -59,7 +59,7 @@ AND UPPER(Config.PackedKeyValueString) IN (SELECT UPPER(Config.PackedKeyValueStr
         }
         public static async Task<List<PropertyOwnershipChangeAttachmentType>> PropertyOwnershipChangeAttachmentType()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyOwnershipChangeAttachmentType(dr);
         }
         public static async Task<List<PropertyOwnershipChangeAttachmentType>> PropertyOwnershipChangeAttachmentType(Int32 EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessing()
 		{
-			return DTO.PropertyOwnershipChangeProcessing(await V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessing.ALL("", 1, 25)));
+			return DTO.PropertyOwnershipChangeProcessing(await V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessing.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessing(int EntryID)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PropertyOwnershipChangeProcessingException>> PropertyOwnershipChangeProcessingException()
         {
-            SqlDataReader em = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessingException.ALL("", 1, 25));
+            SqlDataReader em = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyOwnershipChangeProcessingException(em);
         }
 

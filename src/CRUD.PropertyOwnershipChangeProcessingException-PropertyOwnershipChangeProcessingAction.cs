@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction()
         {
-            var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 

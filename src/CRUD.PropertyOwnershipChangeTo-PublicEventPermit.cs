@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         // R = Read
         public async static Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo_All()
         {
-            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL("", 1, 25)));
+            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo(int EntryID)

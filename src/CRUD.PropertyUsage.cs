@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyUsage>> PropertyUsage()
         {
-            var PropertyUsage = await V(Services.Models.PropertyUsage.ALL("", 1, 25));
+            var PropertyUsage = await V(Services.Models.PropertyUsage.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PropertyUsage(PropertyUsage);
         }
 

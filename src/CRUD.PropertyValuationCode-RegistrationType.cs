@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // Select first page
         public static async Task<List<PropertyValuationCode>> PropertyValuationCode()
         {
-            var rows = DTO.PropertyValuationCode(await MyCode.Utils.V(Models.PropertyValuationCode.ALL("", 1, 25)));
+            var rows = DTO.PropertyValuationCode(await MyCode.Utils.V(Models.PropertyValuationCode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return rows;
         }
 

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PublicEventPermit>> PublicEventPermit()
         {
-            var List = DTO.PublicEventPermit(await V(ErpWeb.Services.Models.PublicEventPermit.ALL("", 1, 25)));
+            var List = DTO.PublicEventPermit(await V(ErpWeb.Services.Models.PublicEventPermit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
             return List;
         }

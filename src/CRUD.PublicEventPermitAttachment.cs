@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment()
         {
-            var dr = await Utils.V(Models.PublicEventPermitAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(Models.PublicEventPermitAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PublicEventPermitAttachment(dr);
         }
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PublicEventPermitAttachmentType>> PublicEventPermitAttachmentType()
         {
             return DTO.PublicEventPermitAttachmentType(
-                await Utils.V(Models.PublicEventPermitAttachmentType.ALL("", 1, 25)));
+                await Utils.V(Models.PublicEventPermitAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<PublicEventPermitAttachmentType>> PublicEventPermitAttachmentType(

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionAll()
         {
-            var reader = await Utils.V(PublicEventPermitProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(PublicEventPermitProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;
         }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         /// </summary>        
         public async static System.Threading.Tasks.Task<List<QualificationAttachment>> QualificationAttachment()
         {
-            SqlDataReader sqldrDTO = await Utils.V(Models.QualificationAttachment.ALL("", 1, 25));
+            SqlDataReader sqldrDTO = await Utils.V(Models.QualificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.QualificationAttachment(sqldrDTO);
         }
         #endregion Get QualificationAttachment All

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Fetched record or records of the first page of 25.</returns>
         public static async Task<List<QualificationVerification>> QualificationVerification()
         {
-            System.Data.SqlClient.SqlDataReader oRdr = await MyCode.Utils.V(ErpWeb.Services.Models.QualificationVerification.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader oRdr = await MyCode.Utils.V(ErpWeb.Services.Models.QualificationVerification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return ErpWeb.Services.Models.DTO.QualificationVerification(oRdr);   
         }
 

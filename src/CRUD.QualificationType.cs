@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QualificationType>> QualificationType(int Top = 50)
         {
-            return DTO.QualificationType(await Utils.V(Models.QualificationType.ALL("", 1, 25)));
+            return DTO.QualificationType(await Utils.V(Models.QualificationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<QualificationType>> QualificationType(int EntryID = 0, bool MyRecord = false) // Retrieve

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<QualificationVerificationAttachment>> QualificationVerificationAttachmentFirstPage()
         {
             return DTO.QualificationVerificationAttachment(
-            await Utils.V(ErpWeb.Services.Models.QualificationVerificationAttachment.ALL("", 1, 25)));
+            await Utils.V(ErpWeb.Services.Models.QualificationVerificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<QualificationVerificationAttachmentType>> CreateQualificationVerificationAttachmentType(QualificationVerificationAttachmentType Record)
         {

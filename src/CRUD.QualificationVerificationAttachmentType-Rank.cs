@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType()
         {
-            var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL("", 1, 25));
+            var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
         }
 

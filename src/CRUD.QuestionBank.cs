@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<QuestionBank>> QuestionBank()
         {
-            return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL("", 1, 25)));
+            return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<QuestionBank>> QuestionBank(int EntryID)

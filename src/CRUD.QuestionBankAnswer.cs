@@ -122,7 +122,7 @@ Please contact Admin.");
 
         public static async Task<List<QuestionBankAnswer>> QuestionBankAnswerFirstPage()
         {
-            SqlDataReader DR = await V(ErpWeb.Services.Models.QuestionBankAnswer.ALL("", 1, 25));
+            SqlDataReader DR = await V(ErpWeb.Services.Models.QuestionBankAnswer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.QuestionBankAnswer(DR);
         }
 

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBankOption>> QuestionBankOption()
         {
-            SqlDataReader SQLdr = await Utils.V(ErpWeb.Services.Models.QuestionBankOption.ALL("", 1, 25));
+            SqlDataReader SQLdr = await Utils.V(ErpWeb.Services.Models.QuestionBankOption.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.QuestionBankOption(SQLdr);
         }
 

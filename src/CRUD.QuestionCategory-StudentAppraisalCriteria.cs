@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionCategory>> QuestionCategory()
         {
-            return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.QuestionCategory.ALL("", 1, 25)));
+            return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.QuestionCategory.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<QuestionCategory>> QuestionCategory(int EntryID)

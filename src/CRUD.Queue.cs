@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Queue>> Queue()
         {
-            SqlDataReader sqldr = await Utils.V(Models.Queue.ALL("", 1, 25));
+            SqlDataReader sqldr = await Utils.V(Models.Queue.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Queue(sqldr);
 
         }

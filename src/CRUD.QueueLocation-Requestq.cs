@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<QueueLocation>> QueueLocation()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.QueueLocation.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.QueueLocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.QueueLocation(rdr);
         }
         /// <summary>

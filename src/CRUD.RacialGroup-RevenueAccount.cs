@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<RacialGroup>> RacialGroup()
         {
-            return DTO.RacialGroup(await V(Models.RacialGroup.ALL("", 1, 25)));
+            return DTO.RacialGroup(await V(Models.RacialGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<RacialGroup>> RacialGroup(int ID)

@@ -22,7 +22,7 @@ found = loaded; if (found == null || found.Count != 1) throw new Exception("Rank
         }
         public static async Task<List<Rank>> GetRanksFirstPage()
         {
-            var ranks = DTO.Rank(await Utils.V(ErpWeb.Services.Models.Rank.ALL("", 1, 25)));
+            var ranks = DTO.Rank(await Utils.V(ErpWeb.Services.Models.Rank.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return ranks;
         }
         public static async Task<List<Rank>> GetRanksExcept(int entryId)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleInspectionAttachmentType>> VehicleInspectionAttachmentType()
         {
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.VehicleInspectionAttachmentType.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.VehicleInspectionAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var L = DTO.VehicleInspectionAttachmentType(R);
             return L;

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RecipientType>> RecipientType()
         {
-            var reader = await V(Models.RecipientType.ALL("", 1, 25));
+            var reader = await V(Models.RecipientType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.RecipientType(reader);
         }

@@ -90,7 +90,7 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
         public static async Task<List<RegistrationType>> RegistrationType()
         {
             var SqlReader =
-                await Utils.V(ErpWeb.Services.Models.RegistrationType.ALL("", 1, 25));
+                await Utils.V(ErpWeb.Services.Models.RegistrationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.RegistrationType(SqlReader);
         }

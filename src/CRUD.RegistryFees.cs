@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<RegistryFees>> RegistryFees()
         {
-            return DTO.RegistryFees(await Utils.V(Models.RegistryFees.ALL("", 1, 25)));
+            return DTO.RegistryFees(await Utils.V(Models.RegistryFees.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<RegistryFees>> RegistryFees(int EntryID)

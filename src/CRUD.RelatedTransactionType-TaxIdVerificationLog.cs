@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.RelatedTransactionType(await Utils.V(ErpWeb.Services.Models.RelatedTransactionType.ALL("", 1, 25)));
+                return DTO.RelatedTransactionType(await Utils.V(ErpWeb.Services.Models.RelatedTransactionType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception Ex)
             {

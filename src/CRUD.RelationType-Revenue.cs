@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Revenue>> Revenue()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Revenue.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Revenue.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Revenue(dr);
         }
         public static async Task<List<Revenue>> Revenue(int EntryID)

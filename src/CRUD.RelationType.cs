@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RelationType>> RelationType()
         {
             //----------- GetDataRecords ------------
-            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.RelationType.ALL(String.Empty, 1, 25));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.RelationType.ALL(String.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var recs = DTO.RelationType(sqlReader);
             return recs;

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PublicEventPermitProcessingException>> PublicEventPermitProcessingException()
         {
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PublicEventPermitProcessingException.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PublicEventPermitProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PublicEventPermitProcessingException(dr);
         }
 

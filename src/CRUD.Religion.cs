@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }  //List(1/View/CRUD for viewmodel)
         public static async Task<List<Religion>> Religion()
         {
-            var rdr = await Models.Religion.ALL("", 1, 25).ReadRecordFromDB();
+            var rdr = await Models.Religion.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).ReadRecordFromDB();
 
             return DTO.Religion(rdr);
         }  //List(1/View/CRUD for viewmodel with Paging)

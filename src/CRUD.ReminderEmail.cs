@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         async public static Task<List<ReminderEmail>> ReminderEmail()
         {
-            return DTO.ReminderEmail(await Utils.V(Models.ReminderEmail.ALL("", 1, 25)));
+            return DTO.ReminderEmail(await Utils.V(Models.ReminderEmail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         async public static Task<List<ReminderEmail>> ReminderEmail(int PKId)
         {

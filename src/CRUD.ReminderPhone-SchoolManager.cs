@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolManager>> SchoolManager()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.SchoolManager.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.SchoolManager.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolManager(dr);
         }
         public static async Task<List<SchoolManager>> SchoolManager(int EntryID)

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ReminderPhone>> GetReminderPhones()
         // --------------------------------------------------
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ReminderPhone.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ReminderPhone.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.ReminderPhone(reader);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<RentalRate>> RentalRateGetAll()
 		{
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL("", 1, 25));
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;
 		}

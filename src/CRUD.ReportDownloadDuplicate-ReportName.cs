@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Models.ReportDownloadDuplicate>> ReportDownloadDuplicate()
         {
-            var info = await Utils.V(Models.ReportDownloadDuplicate.ALL("", 1, 25));
+            var info = await Utils.V(Models.ReportDownloadDuplicate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ReportDownloadDuplicate(info);
         }
         public async static Task<List<Models.ReportDownloadDuplicate>> ReportDownloadDuplicate(int ReportBaseNameID)

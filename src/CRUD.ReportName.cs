@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ReportName>> ReportName()
         {
-            SqlDataReader W = await Utils.V(ErpWeb.Services.Models.ReportName.ALL("", 1, 25));
+            SqlDataReader W = await Utils.V(ErpWeb.Services.Models.ReportName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ReportName(W);
         }
         public async static Task<List<ReportName>> ReportName(int zid) //單獨一筆

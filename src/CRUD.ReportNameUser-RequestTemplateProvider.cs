@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ReportNameUser>> ReportNameUser()
         {
-            SqlDataReader sdr = await V(global::ErpWeb.Services.Models.ReportNameUser.ALL("", 1, 25));
+            SqlDataReader sdr = await V(global::ErpWeb.Services.Models.ReportNameUser.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             var Table = DTO.ReportNameUser(sdr);
             return Table;
         }

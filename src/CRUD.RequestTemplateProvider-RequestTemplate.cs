@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<RequestTemplate>> RequestTemplate()
         {
-            var result = await V(ErpWeb.Services.Models.RequestTemplate.ALL("", 1, 25));
+            var result = await V(ErpWeb.Services.Models.RequestTemplate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.RequestTemplate(result);
         }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider()
         {
-            return DTO.RequestTemplateProvider(await Utils.V(ErpWeb.Services.Models.RequestTemplateProvider.ALL("", 1, 25)));
+            return DTO.RequestTemplateProvider(await Utils.V(ErpWeb.Services.Models.RequestTemplateProvider.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(int RequestTemplateProviderID)
         {

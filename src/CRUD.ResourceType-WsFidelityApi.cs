@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ResourceType>> ResourceType()
         {
-            SqlDataReader sqReader = await Utils.V(ErpWeb.Services.Models.ResourceType.ALL("", 1, 25));
+            SqlDataReader sqReader = await Utils.V(ErpWeb.Services.Models.ResourceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ResourceType(sqReader);
         }
 

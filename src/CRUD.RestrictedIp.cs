@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RestrictedIp>> RestrictedIp()
         {
-            var table = await Q(ErpWeb.Services.Models.RestrictedIp.ALL("", 1, 25));
+            var table = await Q(ErpWeb.Services.Models.RestrictedIp.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<RestrictedIp> retval = DTO.RestrictedIp(table);
             return retval;
         }

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         async public static Task<List<RestrictionType>> RestrictionType()
         {
-            return DTO.RestrictionType(await Utils.V(ErpWeb.Services.Models.RestrictionType.ALL("", 1, 25)));
+            return DTO.RestrictionType(await Utils.V(ErpWeb.Services.Models.RestrictionType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<ShareType>> ShareType()
 		{
 			System.Data.SqlClient.SqlDataReader dr = 
-				await Utils.V(ErpWeb.Services.Models.ShareType.ALL("", 1, 25));
+				await Utils.V(ErpWeb.Services.Models.ShareType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.ShareType(dr);
 			
 		}

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader dr =
             await
-                Utils.V(Models.ReturnsType.ALL("", 1, 25));
+                Utils.V(Models.ReturnsType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ReturnsType(dr);
         }
 

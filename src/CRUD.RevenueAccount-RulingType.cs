@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RevenueAccount>> RevenueAccount()
         {
-            SqlDataReader drP = await V(ErpWeb.Services.Models.RevenueAccount.ALL("", 1, 25));
+            SqlDataReader drP = await V(ErpWeb.Services.Models.RevenueAccount.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.RevenueAccount(drP);
         }
 

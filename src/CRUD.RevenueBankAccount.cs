@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<RevenueBankAccount>> RevenueBankAccount()
         {
-            SqlDataReader DR = await V(ErpWeb.Services.Models.RevenueBankAccount.ALL("", 1, 25));
+            SqlDataReader DR = await V(ErpWeb.Services.Models.RevenueBankAccount.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.RevenueBankAccount(DR);
         }
 

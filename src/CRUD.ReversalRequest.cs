@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         ***************************/
         public static async Task<List<ReversalRequest>> ReversalRequest()
         {
-            SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL("", 1, 25)));
+            SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             return DTO.ReversalRequest(data);
         }
 

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of ReversalRequestAttachment</returns>
         public static async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ReversalRequestAttachment(dr);
         }
         

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         static public async Task<List<ReversalRequestAttachmentType>> ViewReversalRequestAttachmentType()
         {
             List<ReversalRequestAttachmentType> Entries;
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             Entries = DTO.ReversalRequestAttachmentType(reader);
             return Entries;
         }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         static async Task<List<ReversalRequestProcessing>> ReversalRequestProcessing()
         {
-            SqlDataReader SDR = await V(ErpWeb.Services.Models.ReversalRequestProcessing.ALL("", 1, 25));
+            SqlDataReader SDR = await V(ErpWeb.Services.Models.ReversalRequestProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ReversalRequestProcessing(SDR);
         }
 

@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
         #region TestCases
         public async static Task<List<ApplicationSubmittedProcessingException>> Test_ApplicationSubmittedProcessingException()
         {
-            SqlDataReader dr = await Utils.V(Models.ApplicationSubmittedProcessingException.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.ApplicationSubmittedProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<ApplicationSubmittedProcessingException> thisList = DTO.ApplicationSubmittedProcessingException(dr);
             return thisList;
         }

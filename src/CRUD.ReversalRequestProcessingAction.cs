@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ReversalRequestProcessingAction>> ReversalRequestProcessingAction()
         {
-            return DTO.ReversalRequestProcessingAction(await Utils.V(global::ErpWeb.Services.Models.ReversalRequestProcessingAction.ALL("", 1, 25)));
+            return DTO.ReversalRequestProcessingAction(await Utils.V(global::ErpWeb.Services.Models.ReversalRequestProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ReversalRequestProcessingAction>> ReversalRequestProcessingAction(int EntryID)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<RewardPointEarned>> RewardPointEarned()
         {
-            SqlDataReader sqlRes = await MyCode.Utils.V(ErpWeb.Services.Models.RewardPointEarned.ALL("", 1, 25));
+            SqlDataReader sqlRes = await MyCode.Utils.V(ErpWeb.Services.Models.RewardPointEarned.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.RewardPointEarned(sqlRes);
         }
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<RewardPointRedeemed>> RewardPointRedeemed()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.RewardPointRedeemed.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.RewardPointRedeemed.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.RewardPointRedeemed(dr);
 		}
         

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #region RoomCategory
         public static async Task<List<RoomCategory>> RoomCategory()
         {
-            string s = ErpWeb.Services.Models.RoomCategory.ALL("", 1, 25);
+            string s = ErpWeb.Services.Models.RoomCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(s);
             return DTO.RoomCategory(dr);
         }

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SalesTaxPayment>> SalesTaxPayment()
         {
-            SqlDataReader rs = (await Utils.V(ErpWeb.Services.Models.SalesTaxPayment.ALL("", 1, 25)));
+            SqlDataReader rs = (await Utils.V(ErpWeb.Services.Models.SalesTaxPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return DTO.SalesTaxPayment(rs);
         }
         public static async Task<List<SalesTaxPayment>> SalesTaxPayment(int entryId)

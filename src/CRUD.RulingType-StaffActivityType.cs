@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<StaffActivityType>> StaffActivityType()
         {
-            var dr = await Utils.V($"{ErpWeb.Services.Models.StaffActivityType.ALL("", 1, 25)}");
+            var dr = await Utils.V($"{ErpWeb.Services.Models.StaffActivityType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)}");
 
             return DTO.StaffActivityType(dr);
         }

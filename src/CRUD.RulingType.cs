@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<RulingType>> RulingType()
         {
-            SqlDataReader _SqlReader = await Utils.V(Models.RulingType.ALL("", 1, 25));
+            SqlDataReader _SqlReader = await Utils.V(Models.RulingType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.RulingType(_SqlReader);
         }
         public static async Task<List<RulingType>> RulingType(Int32 EntryID)

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;SavedSearch&gt;.</returns>
         public async static Task<List<SavedSearch>> SavedSearch()
         {
-            var m_Cursor = await Utils.V(Models.SavedSearch.ALL("", 1, 25));
+            var m_Cursor = await Utils.V(Models.SavedSearch.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.SavedSearch(m_Cursor));
         }
 

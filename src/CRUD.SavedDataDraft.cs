@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SavedDataDraft>> SavedDataDraft(string SQLWhere)
         {
-            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SavedDataDraft.ALL("", 1, 25) + SQLWhere);
+            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SavedDataDraft.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + SQLWhere);
             return DTO.SavedDataDraft(R);
         }
 

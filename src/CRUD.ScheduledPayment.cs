@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ScheduledPayments>> ScheduledPayments()
         {
-            var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL("", 1, 25));
+            var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ScheduledPayments(r);
         }
 

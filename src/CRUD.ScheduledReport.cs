@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         async public static Task<List<ScheduledReport>> GetAllScheduledReports()
         {
-            return DTO.ScheduledReport(await V(ErpWeb.Services.Models.ScheduledReport.ALL("", 1, 25)));
+            return DTO.ScheduledReport(await V(ErpWeb.Services.Models.ScheduledReport.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         async public static Task<List<ScheduledReport>> ScheduledReport(int EntryID)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ScheduledReportHistory>> ScheduledReportHistory()
         {
-            SqlDataReader SQLDR = await Utils.V(Models.ScheduledReportHistory.ALL("", 1, 25));
+            SqlDataReader SQLDR = await Utils.V(Models.ScheduledReportHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ScheduledReportHistory(SQLDR);
         }

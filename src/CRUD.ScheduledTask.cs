@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ScheduledTask>> ScheduledTask()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTask.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTask.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ScheduledTask(dr);
         }

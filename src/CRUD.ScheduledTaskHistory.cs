@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         //scheduledtaskhistory
         public static async System.Threading.Tasks.Task<List<ScheduledTaskHistory>> ScheduledTaskHistory()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTaskHistory.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTaskHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ScheduledTaskHistory(dr);
         }

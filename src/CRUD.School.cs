@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<School>> School()
         {
-            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL("", 1, 25)));
+            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public async static Task<List<School>> School(Int32 EntryID)
         {

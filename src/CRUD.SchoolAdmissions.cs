@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<SchoolAdmissions>> SchoolAdmissions()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolAdmissions.ALL("", 1, 25));//查全部
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolAdmissions.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));//查全部
             return DTO.SchoolAdmissions(DR);
         }
         /// <summary>

@@ -38,11 +38,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachment()
         {
-            return DTO.SchoolAdmissionsAttachment(await Utils.V(Models.SchoolAdmissionsAttachment.ALL("", 1, 25)));
+            return DTO.SchoolAdmissionsAttachment(await Utils.V(Models.SchoolAdmissionsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachment(int EntryID)
         {
-            return DTO.SchoolAdmissionsAttachment(await Utils.V(Models.SchoolAdmissionsAttachment.ALL("", 1, 25) + " WHERE SCHOOLADMISSIONSATTACHMENT.ENTRYID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.SchoolAdmissionsAttachment(await Utils.V(Models.SchoolAdmissionsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " WHERE SCHOOLADMISSIONSATTACHMENT.ENTRYID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public static async Task<List<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachment(string ID, string Text)
         {

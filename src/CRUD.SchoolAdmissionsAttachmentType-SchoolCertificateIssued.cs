@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolAdmissionsAttachmentType>> SchoolAdmissionsAttachmentTypeAll()
         {
-            var DB = await Utils.V(ErpWeb.Services.Models.SchoolAdmissionsAttachmentType.ALL("", 1, 25));
+            var DB = await Utils.V(ErpWeb.Services.Models.SchoolAdmissionsAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolAdmissionsAttachmentType(DB);
         }
 

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.SchoolAttachment(dr);
             }
             catch (Exception)

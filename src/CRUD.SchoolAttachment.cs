@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolAttachmentType>> SchoolAttachmentTypeFirstPage()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolAttachmentType(dr);
         }
         #endregion

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SchoolCertificateIssued>> SchoolCertificateIssued()
         {
-            return DTO.SchoolCertificateIssued(await Utils.V(ErpWeb.Services.Models.SchoolCertificateIssued.ALL("", 1, 25)));
+            return DTO.SchoolCertificateIssued(await Utils.V(ErpWeb.Services.Models.SchoolCertificateIssued.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<SchoolCertificateIssued>> SchoolCertificateIssued(int nID)
         {

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<SchoolCertificateIssuedAttachmentType>> SchoolCertificateIssuedAttachmentType()
 		{
-			List<SchoolCertificateIssuedAttachmentType> P = DTO.SchoolCertificateIssuedAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCertificateIssuedAttachmentType.ALL("", 1, 25)));
+			List<SchoolCertificateIssuedAttachmentType> P = DTO.SchoolCertificateIssuedAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCertificateIssuedAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			return P;
 		}
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolClass>> SchoolClass()
         {
-            System.Data.SqlClient.SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.SchoolClass.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.SchoolClass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolClass(Reader);
         }
 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #region SchoolCourse.ALL()
         public async static System.Threading.Tasks.Task<List<SchoolCourse>> SchoolCourse()
         {
-            return DTO.SchoolCourse(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourse.ALL("", 1, 25)));
+            return DTO.SchoolCourse(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourse.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         #endregion
 

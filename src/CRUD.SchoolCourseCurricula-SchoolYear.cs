@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula()
         {
-            return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourseCurricula.ALL("", 1, 25)));
+            return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourseCurricula.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(int SchoolCourseCurriculaEntryID )
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolCourseRegistration>> SchoolCourseRegistration()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolCourseRegistration.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolCourseRegistration.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolCourseRegistration(DR);
         }
 

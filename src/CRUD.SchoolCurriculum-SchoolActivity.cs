@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolActivity>> ReadSchoolActivity()
         {
-            var jsonResult = await Utils.V(SchoolActivityModel.ALL("", 1, 25));
+            var jsonResult = await Utils.V(SchoolActivityModel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolActivity(jsonResult);
         }
 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolCurriculum>> SchoolCurriculum()
         {
-            return DTO.SchoolCurriculum(await Utils.V(ErpWeb.Services.Models.SchoolCurriculum.ALL("", 1, 25)));
+            return DTO.SchoolCurriculum(await Utils.V(ErpWeb.Services.Models.SchoolCurriculum.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         
         public static async Task<List<SchoolCurriculum>> SchoolCurriculum(

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StudentExitMode>> StudentExitMode()
         {
-            SqlDataReader Rs = await Utils.V(ErpWeb.Services.Models.StudentExitMode.ALL("", 1, 25));
+            SqlDataReader Rs = await Utils.V(ErpWeb.Services.Models.StudentExitMode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StudentExitMode(Rs);
         }
 

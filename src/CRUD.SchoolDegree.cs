@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public static async Task<List<SchoolDegree>> SchoolDegree()
-        { var r = await V(Models.SchoolDegree.ALL("", 1, 25)); return DTO.SchoolDegree(r); }
+        { var r = await V(Models.SchoolDegree.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)); return DTO.SchoolDegree(r); }
         public static async Task<List<SchoolDegree>> SchoolDegree(string SearchID, int Page, int PageSize)
         { var r = await V(Models.SchoolDegree.ALL(SearchID, Page, PageSize)); return DTO.SchoolDegree(r); }
         public static async Task<List<SchoolDegree>> SchoolDegree(int EntryID)

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolFeesClass>> SchoolFeesClass()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.SchoolFeesClass.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.SchoolFeesClass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolFeesClass(rdr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         // ---- GET ALL ----
         public static async Task<List<SchoolFeesCourse>> SchoolFeesCourse()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolFeesCourse.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolFeesCourse.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolFeesCourse(dr);
         }
 

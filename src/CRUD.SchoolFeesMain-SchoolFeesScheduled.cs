@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// Get the first page of the table data
         /// </summary>
         /// <returns></returns>
-        public async System.Threading.Tasks.Task<List<SchoolFeesMain>> SchoolFeesMain() => DTO.SchoolFeesMain(await Utils.V(ErpWeb.Services.Models.SchoolFeesMain.ALL("", 1, 25)));
+        public async System.Threading.Tasks.Task<List<SchoolFeesMain>> SchoolFeesMain() => DTO.SchoolFeesMain(await Utils.V(ErpWeb.Services.Models.SchoolFeesMain.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         /// <summary>
         /// Get the table data for supplied StudentFK

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolFeesScheduled>> SchoolFeesScheduled() =>
-        DTO.SchoolFeesScheduled(await Utils.V(global::ErpWeb.Services.Models.SchoolFeesScheduled.ALL("", 1, 25)));
+        DTO.SchoolFeesScheduled(await Utils.V(global::ErpWeb.Services.Models.SchoolFeesScheduled.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolFeesScheduled>> SchoolFeesScheduled(int EntryID) =>
             DTO.SchoolFeesScheduled(await Utils.V(global::A.OTWB.B(2210092) + EntryID.ToString(CultureInfo.InvariantCulture)));

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         #region Read Hotel Attachment
         async static Task<List<HotelAttachment>> HotelAttachment()
         {
-            SqlDataReader dr = await Utils.V(Models.HotelAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.HotelAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelAttachment(dr);
         }
         async public static Task<List<HotelAttachment>> HotelAttachment(int EntryID)

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<SchoolFeesYear>> SchoolFeesYear()
         {
             return DTO.SchoolFeesYear(
-                await Utils.V(ErpWeb.Services.Models.SchoolFeesYear.ALL("", 1, 25)));
+                await Utils.V(ErpWeb.Services.Models.SchoolFeesYear.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<SchoolFeesYear>> SchoolFeesYear(int id)
         {

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SchoolRating>> SchoolRating()
         {
             List<SchoolRating> list;
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolRating.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             list = DTO.SchoolRating(DR);
             return list;
         }

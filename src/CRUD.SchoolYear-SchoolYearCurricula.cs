@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolYearCurricula>> SchoolYearCurricula()
         {
-            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.SchoolYearCurricula.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.SchoolYearCurricula.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SchoolYearCurricula(rd);
         }
 

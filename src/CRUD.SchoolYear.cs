@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         #region Tools
         public static async Task<List<SchoolYear>> SchoolYear()
         {
-            return DTO.SchoolYear(await V(Models.SchoolYear.ALL("", 1, 25)));
+            return DTO.SchoolYear(await V(Models.SchoolYear.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<SchoolYear>> SchoolYear(int Param_EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region Select
         public static async System.Threading.Tasks.Task<List<SearchWarrant>> SearchWarrant()
         {
-            return DTO.SearchWarrant(await V(ErpWeb.Services.Models.SearchWarrant.ALL("", 1, 25)));
+            return DTO.SearchWarrant(await V(ErpWeb.Services.Models.SearchWarrant.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 		public static async System.Threading.Tasks.Task<List<SearchWarrant>> SearchWarrant(int EntryID)
         {

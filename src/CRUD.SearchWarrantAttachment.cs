@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SearchWarrantAttachment>> SearchWarrantAttachment()
         {
-            SqlDataReader dr = await Utils.V(Models.SearchWarrantAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.SearchWarrantAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             
             var resultList =  DTO.SearchWarrantAttachment(dr);
             return resultList;

@@ -142,7 +142,7 @@ return await Utils.M ("SearchWarrantAttachmentType",w.Substring(5).Replace("''",
 
 		public static async Task<List<SearchWarrantAttachmentType>> SearchWarrantAttachmentType()
         {
-            var r = await Utils.V(ErpWeb.Services.Models.SearchWarrantAttachmentType.ALL("", 1, 25));
+            var r = await Utils.V(ErpWeb.Services.Models.SearchWarrantAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SearchWarrantAttachmentType(r);
         }
 		/// <summary>

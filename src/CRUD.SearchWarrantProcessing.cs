@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<SearchWarrantProcessing>> SearchWarrantProcessing()
         {
-            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SearchWarrantProcessing.ALL("", 1, 25));
+            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SearchWarrantProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SearchWarrantProcessing(R);
         }
         async public static Task<List<SearchWarrantProcessing>> SearchWarrantProcessing(int EntryID)

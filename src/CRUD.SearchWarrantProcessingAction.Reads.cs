@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SearchWarrantProcessingAction>> SearchWarrantProcessingAction()
         {
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingAction.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SearchWarrantProcessingAction(sqlDataReader);
         }
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SearchWarrantProcessingException>> SearchWarrantProcessingException()
         {
-            SqlDataReader drEntity = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingException.ALL("", 1, 25));
+            SqlDataReader drEntity = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SearchWarrantProcessingException(drEntity);
         }
 

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         async public static Task<List<SecurityTpe>> GetSecurityTpeList()
         {
             SqlDataReader oSqlDataReader = await
-                Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL("", 1, 25));
+                Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SecurityTpe(oSqlDataReader);
         }
 

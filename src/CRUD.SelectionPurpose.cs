@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SelectionPurpose>> SelectionPurpose()
         {
-            SqlDataReader mySqlDataReader = await Utils.V(Models.SelectionPurpose.ALL("", 1, 25));
+            SqlDataReader mySqlDataReader = await Utils.V(Models.SelectionPurpose.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SelectionPurpose(mySqlDataReader);
         }
         public static async Task<List<SelectionPurpose>> SelectionPurpose(int EntryID)

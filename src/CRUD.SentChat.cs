@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SentChat>> SentChat()
         {
-            var sqlr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SentChat.ALL("", 1, 25));
+            var sqlr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SentChat.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SentChat(sqlr);
         }
 

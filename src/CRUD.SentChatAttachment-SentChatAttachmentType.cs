@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentTypes()
         {
-            SqlDataReader reader = await MyCode.Utils.V(Models.SentChatAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(Models.SentChatAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.SentChatAttachmentType(reader);
         }
         #endregion

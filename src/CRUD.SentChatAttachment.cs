@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The list of sent chat attachments</returns>
         public static async Task<List<SentChatAttachment>> SentChatAttachment()
         {
-            SqlDataReader rdr = await Utils.V(Models.SentChatAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.SentChatAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SentChatAttachment(rdr);
         }
 

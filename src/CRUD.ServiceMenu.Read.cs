@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<ServiceMenu>> ServiceMenu()
         {
 
-            SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> View(int id)

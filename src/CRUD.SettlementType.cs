@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SettlementType>> SettlementType()
         {
-            SqlDataReader _rd = await MyCode.Utils.GetDataReaderAsync(ErpWeb.Services.Models.SettlementType.ALL("", 1, 25));
+            SqlDataReader _rd = await MyCode.Utils.GetDataReaderAsync(ErpWeb.Services.Models.SettlementType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SettlementType(_rd);
         }
         public async static Task<List<SettlementType>> SettlementType(int EntryID)

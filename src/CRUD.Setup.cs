@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Setup>> Setup()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Setup.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Setup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<Setup> dvSetup = DTO.Setup(dr);
 
             return dvSetup;

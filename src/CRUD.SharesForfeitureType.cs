@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader Reader = default(SqlDataReader);
             try
             {
-                Reader = await Utils.V(ErpWeb.Services.Models.SharesForfeitureType.ALL("", 1, 25));
+                Reader = await Utils.V(ErpWeb.Services.Models.SharesForfeitureType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 var DT = DTO.SharesForfeitureType(Reader);
 
                 return DT;

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Shipment>> Shipment()
         {
-            SqlDataReader dr = await Utils.V(Models.Shipment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.Shipment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return Models.DTO.Shipment(dr);
 
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         // Get a list of ShipmentAttachment
         public static async Task<List<ShipmentAttachment>> ShipmentAttachment()
         {
-            SqlDataReader RDR = await Utils.V(ErpWeb.Services.Models.ShipmentAttachment.ALL("", 1, 25));
+            SqlDataReader RDR = await Utils.V(ErpWeb.Services.Models.ShipmentAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ShipmentAttachment(RDR);
         }
 

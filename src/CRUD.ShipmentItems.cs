@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public async static Task<List<ShipmentItems>> ShipmentItems() {
-            SqlDataReader sqlReader = await Utils.V(Models.ShipmentItems.ALL("", 1, 25));
+            SqlDataReader sqlReader = await Utils.V(Models.ShipmentItems.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ShipmentItems(sqlReader);
         }
         

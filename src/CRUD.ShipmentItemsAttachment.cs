@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment()
         {
-            SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL("", 1, 25));
+            SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ShipmentItemsAttachment(DR);
         }
         public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(int iShipmentItemsFK)

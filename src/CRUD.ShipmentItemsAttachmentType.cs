@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region ShipmentItemsAttachmentType
 
         async public static Task<List<ShipmentItemsAttachmentType>> ShipmentItemsAttachmentType() {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ShipmentItemsAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ShipmentItemsAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.ShipmentItemsAttachmentType(dr);
         }

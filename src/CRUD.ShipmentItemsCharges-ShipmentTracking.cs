@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentItemsCharges>> ShipmentItemsCharges()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ShipmentItemsCharges.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ShipmentItemsCharges.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ShipmentItemsCharges(reader);
         }
 

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentTracking>> ShipmentTracking()
         {
-            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.ShipmentTracking.ALL("", 1, 25));
+            SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.ShipmentTracking.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.ShipmentTracking(rdr);
         }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Shop>> Shop()
         {
-            SqlDataReader DR = await Utils.V(Models.Shop.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(Models.Shop.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Shop(DR);
         }
 

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShopAttendant>> ShopAttendantList()
         {
-            List<ShopAttendant> result = DTO.ShopAttendant(await MyCode.Utils.V(Models.ShopAttendant.ALL("", 1, 25)));
+            List<ShopAttendant> result = DTO.ShopAttendant(await MyCode.Utils.V(Models.ShopAttendant.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             return result;
         }
 

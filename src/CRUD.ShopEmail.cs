@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<ShopEmail>> ShopEmail()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ShopEmail(dr);
         }
         public async Task<List<ShopEmail>> AllFilterAsync(int EntryID)

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ShopLocation>> ShopLocation()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ShopLocation.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ShopLocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.ShopLocation(dr);
         }

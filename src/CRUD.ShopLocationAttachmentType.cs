@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #region ShopLocationAttachmentType
         public static async Task<List<ShopLocationAttachmentType>> ShopLocationAttachmentTypeALL()
         {
-            return DTO.ShopLocationAttachmentType(await Utils.V(ErpWeb.Services.Models.ShopLocationAttachmentType.ALL("", 1, 25)));
+            return DTO.ShopLocationAttachmentType(await Utils.V(ErpWeb.Services.Models.ShopLocationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ShopLocationAttachmentType>> ShopLocationAttachmentType(int EntryID)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ShopPhone>> ShopPhone()
         {
-            return DTO.ShopPhone(await Utils.V(ErpWeb.Services.Models.ShopPhone.ALL("", 1, 25)));
+            return DTO.ShopPhone(await Utils.V(ErpWeb.Services.Models.ShopPhone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<ShopPhone>> ShopPhone(int EntryID)//read

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Skills>> Skills()
         {
-            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.Skills.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.Skills.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Skills(Dr);
         }
 

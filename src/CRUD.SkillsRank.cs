@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SkillsRank>> SkillsRank()
         {
             SqlDataReader reader;
-            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SkillsRank.ALL("", 1, 25));
+            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SkillsRank.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.SkillsRank(reader);
         }
 

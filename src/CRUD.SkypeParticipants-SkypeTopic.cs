@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             }
             return kj;
         }
-        public static async Task<List<SkypeParticipants>> SkypeParticipants() => DTO.SkypeParticipants(await Utils.V(ErpWeb.Services.Models.SkypeParticipants.ALL($"", 1, 25)));
+        public static async Task<List<SkypeParticipants>> SkypeParticipants() => DTO.SkypeParticipants(await Utils.V(ErpWeb.Services.Models.SkypeParticipants.ALL($"", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         public static async Task<List<SkypeParticipants>> SkypeParticipants(int entryID) => DTO.SkypeParticipants(await Utils.V("SELECT top 1 * from SkypeParticipants where EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
         public static async Task<List<SkypeParticipants>> SkypeParticipants(string ConversationsEntryID, string UserEntryID, string IsExternal) {
             int Val = 0;

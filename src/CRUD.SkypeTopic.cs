@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SkypeTopic>> SkypeTopic()
         {
             #region "SQL Query"
-            string SQLQry = ErpWeb.Services.Models.SkypeTopic.ALL("", 1, 25);//no filter, first page, 25 rows
+            string SQLQry = ErpWeb.Services.Models.SkypeTopic.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);//no filter, first page, 25 rows
             #endregion
             return DTO.SkypeTopic(await MyCode.Utils.V(SQLQry));
 

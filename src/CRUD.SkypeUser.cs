@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SkypeUser>> SkypeUsers()
         {
-            var rs = await Utils.V(ErpWeb.Services.Models.SkypeUser.ALL("", 1, 25)); //SELECT query
+            var rs = await Utils.V(ErpWeb.Services.Models.SkypeUser.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); //SELECT query
             return DTO.SkypeUser(rs);
         }
     }

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SmsLog>> SmsLog()
         {
-            var myReader = await Utils.V(ErpWeb.Services.Models.SmsLog.ALL("", 1, 25));
+            var myReader = await Utils.V(ErpWeb.Services.Models.SmsLog.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SmsLog(myReader);
         }
 

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 throw new ArgumentException("Invalid field name.");
             return DTO.SmsPayment(await V("SELECT * FROM SmsPayment WHERE IsDeleted = 0 AND " + strField + " = " + SingleQuotesExceptNull(strValue)));
         }
-        public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment() { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL("", 1, 25))); }
+        public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment() { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment(string strName,int intPageIndex, int intPageSize) { return DTO.SmsPayment(await V(ErpWeb.Services.Models.SmsPayment.ALL(strName,intPageIndex,intPageSize))); }
         public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment(string strName, string strSortField, int intSortOrder, int intPageIndex, int intPageSize)
         {

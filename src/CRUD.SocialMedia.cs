@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<SocialMedia>> SocialMedia()
         {
-            var _ds = await Utils.V(ErpWeb.Services.Models.SocialMedia.ALL("", 1, 25));
+            var _ds = await Utils.V(ErpWeb.Services.Models.SocialMedia.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<SocialMedia> _listSocialMedia = DTO.SocialMedia(_ds);
             return await System.Threading.Tasks.Task.FromResult(_listSocialMedia);
         }

@@ -9,7 +9,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 		public static async Task<List<SocialMediaAccount>> SocialMediaAccount() {
-			var oSqlDataReader = await V(ErpWeb.Services.Models.SocialMediaAccount.ALL("", 1, 25));
+			var oSqlDataReader = await V(ErpWeb.Services.Models.SocialMediaAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			List<SocialMediaAccount> oSocialMediaAccountS = DTO.SocialMediaAccount(oSqlDataReader);
 			return oSocialMediaAccountS;
 		}

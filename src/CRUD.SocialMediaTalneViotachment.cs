@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         //Retrieve the first page of SocialMediaTalneViotachment
         public async static Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment()
         {
-            return DTO.SocialMediaTalneViotachment(await MyCode.Utils.V(ErpWeb.Services.Models.SocialMediaTalneViotachment.ALL("", 1, 25)));
+            return DTO.SocialMediaTalneViotachment(await MyCode.Utils.V(ErpWeb.Services.Models.SocialMediaTalneViotachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
          //Retrieve single SocialMediaTalneViotachment

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<ErpWeb.Services.Models.SocialMediaTalneViotachmentType>> ListSocialMediaTalneViotachmentType()
         {            
            
-            return DTO.SocialMediaTalneViotachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SocialMediaTalneViotachmentType.ALL("", 1, 25)));
+            return DTO.SocialMediaTalneViotachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SocialMediaTalneViotachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         //List by number

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateSocialPreference>> NoncorporateSocialPreferences()
         {
-            return DTO.NoncorporateSocialPreference(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateSocialPreference.ALL("", 1, 25)));
+            return DTO.NoncorporateSocialPreference(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateSocialPreference.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<NoncorporateSocialPreference>> NoncorporateSocialPreference(int entryID)

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SocialPreference>> SocialPreference()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.SocialPreference(dr);
         }

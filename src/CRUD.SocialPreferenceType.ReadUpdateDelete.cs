@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<SocialPreferenceType>> SocialPreferenceType()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreferenceType.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreferenceType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return (DTO.SocialPreferenceType(dr));
 		}
 

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models {
 			return DTO.Software(sData);
 		}
 
-		static async Task<List<Software>> Software() => DTO.Software(await Utils.V(ErpWeb.Services.Models.Software.ALL("", 1, 25)));
+		static async Task<List<Software>> Software() => DTO.Software(await Utils.V(ErpWeb.Services.Models.Software.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
 		static async Task<List<Software>> Software(int EntryID) => DTO.Software(await Utils.V("SELECT * FROM dbo.Software WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SoftwareLicenseDeployed>> SoftwareLicenseDeployed()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.SoftwareLicenseDeployed.ALL(string.Empty, 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.SoftwareLicenseDeployed.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SoftwareLicenseDeployed(reader);
         }
 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased()
         {
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(int EntryID)

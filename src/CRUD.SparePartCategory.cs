@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SparePartCategory>> SparePartCategory()
         {
-            var query = ErpWeb.Services.Models.SparePartCategory.ALL("", 1, 25);
+            var query = ErpWeb.Services.Models.SparePartCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             var reader = await Utils.V(query);
             return DTO.SparePartCategory(reader);
         }

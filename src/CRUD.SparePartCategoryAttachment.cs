@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #region SparePartCategoryAttachment - SparePartCategoryAttachment
 
         public static async Task<List<SparePartCategoryAttachment>> SparePartCategoryAttachment()
-        { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL("", 1, 25))); }
+        { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async Task<List<SparePartCategoryAttachment>> SparePartCategoryAttachment(int SparePartCategoryAttachmentID)
         { return DTO.SparePartCategoryAttachment(await Utils.V(global::A.OTWB.B(2270713) + SparePartCategoryAttachmentID.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<SparePartCategoryAttachment>> SparePartCategoryAttachment(string beginWith, int startRowIndex, int maximumRows)

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType()
 		{
-			return DTO.SparePartCategoryAttachmentType(await V(ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL("", 1, 25)));
+			return DTO.SparePartCategoryAttachmentType(await V(ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(int entryID)
 		{

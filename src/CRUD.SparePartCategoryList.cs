@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList()
         {
-            SqlDataReader reader = await V(ErpWeb.Services.Models.SparePartCategoryList.ALL("", 1, 25));
+            SqlDataReader reader = await V(ErpWeb.Services.Models.SparePartCategoryList.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.SparePartCategoryList(reader);
         }
     }

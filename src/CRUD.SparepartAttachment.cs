@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartAttachment>> SparepartAttachment()
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SparepartAttachment(rdr);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SparepartAttachmentType>> SparepartAttachmentType(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SparepartAttachmentType.ALL("", 1, 25) + " AND [SparepartAttachmentType].EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SparepartAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " AND [SparepartAttachmentType].EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachmentType(dr);
         }
 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartAttachmentType>> SparepartAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SparepartAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SparepartAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SparepartAttachmentType(dr);
         }
 

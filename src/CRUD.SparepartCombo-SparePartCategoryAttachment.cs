@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SparepartCombo>> SparepartCombo()
         {
-            SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SparepartCombo(reader);
         }
 

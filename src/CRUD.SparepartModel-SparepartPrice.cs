@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartModel>> SparepartModel()
         {
-            SqlDataReader row = await Utils.V(Models.SparepartModel.ALL("", 1, 25));
+            SqlDataReader row = await Utils.V(Models.SparepartModel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SparepartModel(row);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.SparepartPrice>> SparepartPrice()
         {
             //Get all 
-            return DTO.SparepartPrice(await Utils.V(ErpWeb.Services.Models.SparepartPrice.ALL("", 1, 25))); 
+            return DTO.SparepartPrice(await Utils.V(ErpWeb.Services.Models.SparepartPrice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); 
         }
          
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region future
         public static async Task<List<SparepartTrans>> Read1()
         {
-            var reader = await Utils.V(SparepartTrans.ALL("", 1, 25));
+            var reader = await Utils.V(SparepartTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var res = DTO.SparepartTrans(reader);
             return res;
         }

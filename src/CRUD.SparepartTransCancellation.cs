@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models {
 
 
         public static async Task<List<SparepartTransCancellation>> SparepartTransCancellation() {
-            var dr = await Utils.V(Models.SparepartTransCancellation.ALL("", 1, 25));
+            var dr = await Utils.V(Models.SparepartTransCancellation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SparepartTransCancellation(dr);
         }
 

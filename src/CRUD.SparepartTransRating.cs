@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// <returns>list</returns>
         public static async Task<List<SparepartTransRating>> SparepartTransRating()
         {
-            var vDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.SparepartTransRating.ALL("", 1, 25));
+            var vDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.SparepartTransRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var vList = DTO.SparepartTransRating(vDataReader);
             return vList;

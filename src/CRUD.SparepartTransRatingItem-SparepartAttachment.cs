@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTransRatingItem>> SparepartTransRatingItem()
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.SparepartTransRatingItem.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.SparepartTransRatingItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SparepartTransRatingItem(reader);
         }
 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SqlChangeDelete>> SqlChangeDelete()
         {
-            var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL("", 1, 25));
+            var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SqlChangeDelete(Open);
         }
         public static async Task<List<SqlChangeDelete>> SqlChangeDelete(int Id)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         async static Task<List<SqlChangeDeleteDetails>> SelectTop()
         {
             SqlDataReader r;
-            r = await Utils.V(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL("", 1, 25));
+            r = await Utils.V(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SqlChangeDeleteDetails(r);
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         // Gets the first Page of SqlChangeRequestDetails
         public static async Task<List<SqlChangeRequestDetails>> SqlChangeRequestDetails()
         {
-            SqlDataReader dsDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.SqlChangeRequestDetails.ALL("", 1, 25));
+            SqlDataReader dsDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.SqlChangeRequestDetails.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.SqlChangeRequestDetails(dsDataReader);
         }
 

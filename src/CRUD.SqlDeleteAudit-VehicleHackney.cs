@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SqlDeleteAudit>> GetSqlDeleteAudits()
         {
-            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL("", 1, 25));
+            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<SqlDeleteAudit> finalResut = DTO.SqlDeleteAudit(objReader);
             return finalResut;
         }

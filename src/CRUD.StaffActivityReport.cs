@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Records in List of StaffActivityReport</returns>
         public static async Task<List<StaffActivityReport>> StaffActivityReport()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReport.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffActivityReport(dr);
         }
 

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         #region get StaffActivityReportAttachment
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment()
         {
-            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL("", 1, 25)));
+            return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment(int EntryID)

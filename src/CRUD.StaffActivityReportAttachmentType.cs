@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<StaffActivityReportAttachmentType>> StaffActivityReportAttachmentType()
 		{
-			var result = await Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachmentType.ALL("", 1, 25));
+			var result = await Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.StaffActivityReportAttachmentType(result);
 		}
 

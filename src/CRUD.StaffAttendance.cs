@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffAttendance>> StaffAttendance()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.StaffAttendance.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.StaffAttendance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffAttendance(reader);
         }
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment()
         {
-            return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL("", 1, 25)));
+            return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(string Filter, int PageNumber, int PageSize)

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         #region Custom Functions
         public static async Task<List<StaffAttendanceAttachmentType>> AllStaffAttendanceAttachmentTypes()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffAttendanceAttachmentType(dr);
         }
         #if REPEAT // built in CRUD.StaffAttendanceAttachmentType-StaffIssuesMonitoring.cs

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<StaffIssueAppraisal>> StaffIssueAppraisal()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffIssueAppraisal.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffIssueAppraisal.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffIssueAppraisal(dr);
         }
         public static async Task<List<StaffIssueAppraisal>> StaffIssueAppraisal(int EntryID)

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueFeedback>> StaffIssueFeedback()
         {
-            var Rdr = await MyCode.Utils.V(ErpWeb.Services.Models.StaffIssueFeedback.ALL("", 1, 25));
+            var Rdr = await MyCode.Utils.V(ErpWeb.Services.Models.StaffIssueFeedback.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.StaffIssueFeedback(Rdr);
         }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 		{
 			SqlDataReader dataReader = null;
 			return DTO.StaffIssueProgressAttachment(
-				dataReader = await Utils.V(ErpWeb.Services.Models.StaffIssueProgressAttachment.ALL("", 1, 25))
+				dataReader = await Utils.V(ErpWeb.Services.Models.StaffIssueProgressAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
 			);
 		}
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         //Get staffissueprogressattachmenttype
         internal static async System.Threading.Tasks.Task<List<StaffIssueProgressAttachmentType>> GetV()
         {
-            var V = await Utils.V(Models.StaffIssueProgressAttachmentType.ALL("", 1, 25)).ConfigureAwait(false);
+            var V = await Utils.V(Models.StaffIssueProgressAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)).ConfigureAwait(false);
 
             return DTO.StaffIssueProgressAttachmentType(V);
         }

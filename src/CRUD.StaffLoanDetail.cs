@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAll()
         {
-            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffLoanDetail(_DR);
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetail(int GetDataByld)

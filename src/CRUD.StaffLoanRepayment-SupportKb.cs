@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffLoanRepayment>> StaffLoanRepayment_DTO()
         {
             List<StaffLoanRepayment> oList = new List<StaffLoanRepayment>();
-            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V(StaffLoanRepayment.ALL("", 1, 25));
+            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V(StaffLoanRepayment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             oList = DTO.StaffLoanRepayment(oReader);
             return oList;
         }

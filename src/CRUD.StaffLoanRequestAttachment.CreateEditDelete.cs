@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachment()
         {
-                 SqlDataReader RdPost = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachment.ALL("", 1, 25));
+                 SqlDataReader RdPost = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 
             return DTO.StaffLoanRequestAttachment(RdPost);
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachments(string FK, string Filter)
         {
-                 SqlDataReader RdPost = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachment.ALL(FK, 1, 25));
+                 SqlDataReader RdPost = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachment.ALL(FK, Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.StaffLoanRequestAttachment(RdPost);
 

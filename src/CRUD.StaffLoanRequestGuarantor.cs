@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor()
         {
             // Always the first page of 25 rows with no search text.
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffLoanRequestGuarantor(dr);
         }
 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing()
         {
-            return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(string.Empty, 1, 25)));
+            return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(int entry) { return DTO.StaffLoanRequestProcessing(await Utils.V("SELECT * FROM StaffLoanRequestProcessing WHERE EntryID=" + entry.ToString(CultureInfo.InvariantCulture))); }

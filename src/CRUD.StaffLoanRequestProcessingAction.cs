@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(int EntryID)

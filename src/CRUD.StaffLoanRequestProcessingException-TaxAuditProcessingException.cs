@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             }
             return DTcurrent;
         }
-        public async static Task<List<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingExceptionGET() => DTO.StaffLoanRequestProcessingException(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingException.ALL("", 1, 25)));
+        public async static Task<List<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingExceptionGET() => DTO.StaffLoanRequestProcessingException(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         public async static Task<List<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingException(int EntryID) => DTO.StaffLoanRequestProcessingException(await Utils.V(A.OTWB.B(1601631)+ EntryID.ToString(CultureInfo.InvariantCulture)));
         public async static Task<List<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingExceptionGETByStaffLoanRequestFKAndProcessingExceptionTypeFK(string StaffLoanRequestFK, string ProcessingExceptionTypeFK, string DateRaised)
         {

@@ -53,7 +53,7 @@ SELECT dbo.GetTheCreatedByUpdatedBy({MVM.UpdatedBy.Value}, {Row.CreatedBy.Value}
             return Row;
         }
 
-        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(){ return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL("", 1, 25))); }
+        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(){ return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(int EntryID) { return DTO.StaffReportByCustomer(await Utils.V($@"SELECT * FROM StaffReportByCustomer WHERE [EntryID]={EntryID.ToString(CultureInfo.InvariantCulture)}")); }
         public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, string StartOn, string StopOn)
         {

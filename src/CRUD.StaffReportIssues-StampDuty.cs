@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffReportIssues>> StaffReportIssues()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffReportIssues.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffReportIssues.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffReportIssues(dr);
         }
 

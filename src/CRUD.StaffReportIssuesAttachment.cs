@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment()
         {
-            SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL("", 1, 25));
+            SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 

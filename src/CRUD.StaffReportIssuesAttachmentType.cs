@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StaffReportIssuesAttachmentType>> StaffReportIssuesAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StaffReportIssuesAttachmentType(dr);
         }
         public static async Task<List<StaffReportIssuesAttachmentType>> StaffReportIssuesAttachmentType(int EntryID)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
         public async static Task<List<StampDuty>> StampDuty()
         {
-            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.StampDuty.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.StampDuty.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return Services.Models.DTO.StampDuty(rd);
         }
         public async static Task<List<StampDuty>> StampDuty(int EntryID)

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockShares>> StockShares_GET()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.StockShares.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.StockShares.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StockShares(rdr);
         }
 

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
 
 
         public static async Task<List<StockSharesDividend>> StockSharesDividend() {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.StockSharesDividend.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.StockSharesDividend.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StockSharesDividend(dr);
         }
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
             
-            reader = await MyCode.Utils.V(Models.StockSharesHolding.ALL("", 1, 25));
+            reader = await MyCode.Utils.V(Models.StockSharesHolding.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.StockSharesHolding(reader); 
         }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesPricingHistory>> StockSharesPricingHistory()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StockSharesPricingHistory.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StockSharesPricingHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.StockSharesPricingHistory(dr);
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         //Get Info
         public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar()
         {
-            SqlDataReader reader = await valCnn(ErpWeb.Services.Models.StockSharesRegistrar.ALL("", 1, 25));
+            SqlDataReader reader = await valCnn(ErpWeb.Services.Models.StockSharesRegistrar.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var objList = DTO.StockSharesRegistrar(reader);
             return objList;
         }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesSplit>> BeforeRead()
         {
-            return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StockSharesSplit.ALL("", 1, 25)));
+            return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StockSharesSplit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<StockSharesSplit>> BeforeReadEntryID(int EntryID)

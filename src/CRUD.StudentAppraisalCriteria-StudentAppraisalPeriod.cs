@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria()
         {
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StudentAppraisalCriteria.ALL("", 1, 25));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StudentAppraisalCriteria.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
 
             return DTO.StudentAppraisalCriteria(rdr);

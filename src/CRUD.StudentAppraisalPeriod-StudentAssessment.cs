@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<StudentAppraisalPeriod>> GetStudentAppraisalPeriodAsync()
         {
-            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.StudentAppraisalPeriod.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.StudentAppraisalPeriod.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StudentAppraisalPeriod(dr);
         }
 

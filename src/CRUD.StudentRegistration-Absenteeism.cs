@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<StudentRegistration>> StudentRegistrationSelect()
         {
             List<StudentRegistration> L;
-            var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL("", 1, 25));
+            var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             L = DTO.StudentRegistration(rSet);
             return L;
         }

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<SubscriptionFeatures>> SubscriptionFeatures()
         {
-            return DTO.SubscriptionFeatures(await Utils.V(ErpWeb.Services.Models.SubscriptionFeatures.ALL("", 1, 25)));
+            return DTO.SubscriptionFeatures(await Utils.V(ErpWeb.Services.Models.SubscriptionFeatures.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         internal static async Task<List<SubscriptionFeatures>> SubscriptionFeatures(string Filter)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment()
         {
-            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL("", 1, 25));
+            SqlDataReader SqlReader = await ErpWeb.Services.MyCode.Utils.V(Models.SubscriptionPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SubscriptionPayment(SqlReader);
         }
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(int StartRowIndex, int MaximumRows)

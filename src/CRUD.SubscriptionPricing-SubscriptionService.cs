@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionPricing>> SubscriptionPricing()
         {
-            SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL("", 1, 25));
+            SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SubscriptionPricing(ObjDR);
         }
 

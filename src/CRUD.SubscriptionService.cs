@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SubscriptionService>> SubscriptionService()
         {
-            return DTO.SubscriptionService(await Utils.V(ErpWeb.Services.Models.SubscriptionService.ALL("", 1, 25)));
+            return DTO.SubscriptionService(await Utils.V(ErpWeb.Services.Models.SubscriptionService.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<SubscriptionServiceFeatures>> SubscriptionServiceFeatures(SubscriptionServiceFeatures postData)
         {

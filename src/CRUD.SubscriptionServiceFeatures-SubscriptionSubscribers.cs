@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionSubscribers>> ALLT()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.SubscriptionSubscribers.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.SubscriptionSubscribers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SubscriptionSubscribers(dr);
         }
 

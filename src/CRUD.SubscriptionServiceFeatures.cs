@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SubscriptionServiceFeatures>> SubscriptionServiceFeatures()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SubscriptionServiceFeatures.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SubscriptionServiceFeatures.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SubscriptionServiceFeatures(DR);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SupplierRating>> SupplierRating()
         {
-            var sqlReader = await Utils.V(ErpWeb.Services.Models.SupplierRating.ALL("", 1, 25));
+            var sqlReader = await Utils.V(ErpWeb.Services.Models.SupplierRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SupplierRating(sqlReader);
         }
 

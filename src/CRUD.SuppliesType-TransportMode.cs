@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SuppliesType>> SuppliesType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SuppliesType(dr);
         }
 

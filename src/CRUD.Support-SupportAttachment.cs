@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<Support>> Support()
         {
-            string ssSQL = ErpWeb.Services.Models.Support.ALL("", 1, 25);
+            string ssSQL = ErpWeb.Services.Models.Support.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault);
 
             return DTO.Support(await ErpWeb.Services.MyCode.Utils.V(ssSQL));
         }

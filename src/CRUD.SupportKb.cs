@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SupportKb>> SupportKb()
         {
-            return DTO.SupportKb(await Utils.V(ErpWeb.Services.Models.SupportKb.ALL("", 1, 25)));
+            return DTO.SupportKb(await Utils.V(ErpWeb.Services.Models.SupportKb.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         ///<summary>Create SupportKbAttachment</summary>

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<SupportKbAttachment>> SupportKbAttachment()
         {
-            SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SupportKbAttachment(dr);
         }
 

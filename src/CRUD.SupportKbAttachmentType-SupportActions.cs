@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         [HttpGet]
         public static async Task<List<SupportActions>> SupportActions()
         {
-            return DTO.SupportActions(await MyCode.Utils.V(ErpWeb.Services.Models.SupportActions.ALL("", 1, 25)));
+            return DTO.SupportActions(await MyCode.Utils.V(ErpWeb.Services.Models.SupportActions.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<SupportActions>> SupportActions(int EntryID)

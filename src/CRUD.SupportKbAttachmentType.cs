@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupportKbAttachmentType>> SupportKbAttachmentType()
         {
-            var SP = await Utils.V(ErpWeb.Services.Models.SupportKbAttachmentType.ALL("", 1, 25));
+            var SP = await Utils.V(ErpWeb.Services.Models.SupportKbAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var LC = DTO.SupportKbAttachmentType(SP);
             return LC;
         }

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SuspensionType>> SuspensionTypeALL()
         {
-            var DataReader = await Utils.V(ErpWeb.Services.Models.SuspensionType.ALL("", 1, 25));
+            var DataReader = await Utils.V(ErpWeb.Services.Models.SuspensionType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var Data = DTO.SuspensionType(DataReader);
             return Data;
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region talviniaApplication
         public static async Task<List<TalviniaApplication>> TalviniaApplication()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TalviniaApplication(reader);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment()
         {
-            return DTO.TalviniaApplicationAttachment(await Utils.V(Models.TalviniaApplicationAttachment.ALL("", 1, 25)));
+            return DTO.TalviniaApplicationAttachment(await Utils.V(Models.TalviniaApplicationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(int EntryID)
         {

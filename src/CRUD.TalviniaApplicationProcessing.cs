@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
           //********************* Talvinia Application Processing ***************
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing()
         {
-            return DTO.TalviniaApplicationProcessing(await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessing.ALL("", 1, 25)));
+            return DTO.TalviniaApplicationProcessing(await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing(int EntryID)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction()
         {
-            var DR = await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessingAction.ALL("", 1, 25));
+            var DR = await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TalviniaApplicationProcessingAction(DR);
         }
 

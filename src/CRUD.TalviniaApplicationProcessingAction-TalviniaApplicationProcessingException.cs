@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TalviniaApplicationProcessingException>> TalviniaApplicationProcessingException()
         {
-            return Models.DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL("", 1, 25)));
+            return Models.DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<TalviniaApplicationProcessingException>> CreateTalviniaApplicationProcessingException(TalviniaApplicationProcessingException entry)

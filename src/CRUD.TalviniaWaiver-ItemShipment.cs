@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<ItemShipment>> ItemShipment()
         {
             
-            var sqlReader = await Utils.V(Models.ItemShipment.ALL("", 1, 25));
+            var sqlReader = await Utils.V(Models.ItemShipment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var list = DTO.ItemShipment(sqlReader);
 
             return list;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaWaiver>> TalviniaWaiver()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TalviniaWaiver.ALL(string.Empty, 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TalviniaWaiver.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TalviniaWaiver(reader);
 
         }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SysMail>> SysMailFG001Async(int p1)
         {
-            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SysMail.ALL("", 1, 25));
+            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SysMail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             //return the result
             return DTO.SysMail(r);

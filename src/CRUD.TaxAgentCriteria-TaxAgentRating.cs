@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAgentCriteria>> TaxAgentCriteria()
         {
             SqlDataReader dr = await Utils.V(
-                ErpWeb.Services.Models.TaxAgentCriteria.ALL("", 1, 25)
+                ErpWeb.Services.Models.TaxAgentCriteria.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
             );
 
             return DTO.TaxAgentCriteria(dr);

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxAgentRating>> TaxAgentRating() ////page 1, filter as "", show 25 rows per page
         {
-            SqlDataReader reader = await V(global::ErpWeb.Services.Models.TaxAgentRating.ALL("", 1, 25));
+            SqlDataReader reader = await V(global::ErpWeb.Services.Models.TaxAgentRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAgentRating(reader);
         }
         public async static Task<List<TaxAgentRating>> TaxAgentRating(string firstKey, string secondKey, string thirdKey)

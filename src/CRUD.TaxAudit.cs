@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAudit>> TaxAudit()
         {
-            return DTO.TaxAudit((await Utils.V(ErpWeb.Services.Models.TaxAudit.ALL("", 1, 25))));
+            return DTO.TaxAudit((await Utils.V(ErpWeb.Services.Models.TaxAudit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
 
         public static async Task<List<TaxAudit>> TaxAudit(int entryId)

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment()
         {
-            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditAttachment(r);
         }
 

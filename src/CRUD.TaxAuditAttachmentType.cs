@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentType()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditAttachmentType(dr);
         }
         #endregion

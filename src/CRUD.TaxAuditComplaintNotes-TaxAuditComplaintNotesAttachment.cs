@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<TaxAuditComplaintNotes>> ALLforDDL()
         {
-            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(Models.TaxAuditComplaintNotes.ALL("", 1, 25));
+            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(Models.TaxAuditComplaintNotes.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.TaxAuditComplaintNotes(r);
         }
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         /* Selects the first page of the TaxAuditComplaintNotesAttachments list */
 		public async static Task<List<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachment()
 		{
-            return DTO.TaxAuditComplaintNotesAttachment(await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachment.ALL("", 1, 25)));
+            return DTO.TaxAuditComplaintNotesAttachment(await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		/* Selects the TaxAuditComplaintNotesAttachments by typed where clause and page parameters */

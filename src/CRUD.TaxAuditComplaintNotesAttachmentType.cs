@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType()
         
         {
-            System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
 

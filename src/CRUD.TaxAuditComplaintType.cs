@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditComplaintType>> TaxAuditComplaintType()
         {
-            var dr = await Utils.V(global::ErpWeb.Services.Models.TaxAuditComplaintType.ALL("", 1, 25));
+            var dr = await Utils.V(global::ErpWeb.Services.Models.TaxAuditComplaintType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditComplaintType(dr);
         }
 

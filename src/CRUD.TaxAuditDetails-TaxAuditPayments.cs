@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails() {
 
-            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL("", 1, 25));
+            SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditDetails(myReader);
         }
 

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditPayments>> TaxAuditPayments()
         {
-            return DTO.TaxAuditPayments(await Utils.V(ErpWeb.Services.Models.TaxAuditPayments.ALL("", 1, 25)));
+            return DTO.TaxAuditPayments(await Utils.V(ErpWeb.Services.Models.TaxAuditPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<TaxAuditPayments>> TaxAuditPayments(int EntryID)
         {

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries()
         {
-            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V(Models.TaxAuditPaymentsBeneficiaries.ALL("", 1, 25)));
+            return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V(Models.TaxAuditPaymentsBeneficiaries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(string str, string strPay)

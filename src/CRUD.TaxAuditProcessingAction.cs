@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of TaxAuditProcessingAction</returns>
         private static async Task<List<TaxAuditProcessingAction>> TaxAuditProcessingAction()
         {
-            var cmd = ErpWeb.Services.Models.TaxAuditProcessingAction.ALL("", 1, 25);
+            var cmd = ErpWeb.Services.Models.TaxAuditProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             var dr = await ErpWeb.Services.MyCode.Utils.V(cmd);
             return DTO.TaxAuditProcessingAction(dr);
         }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxAuditProcessingException>> TaxAuditProcessingException()
         {
-            System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditProcessingException.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditProcessingException(dr);
         }
         public static async Task<List<TaxAuditProcessingException>> TaxAuditProcessingException(int entryID)

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         //######################################
         public static async Task<List<TaxAuditProcessingPayments>> TaxAuditProcessingPayments() 
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPayments.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditProcessingPayments(dr);
         }
 

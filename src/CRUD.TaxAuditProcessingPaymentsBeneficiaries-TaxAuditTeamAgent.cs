@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);            
         }
 

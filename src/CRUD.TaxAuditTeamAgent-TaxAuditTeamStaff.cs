@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff()
         {
             //No calling business logic (security validation)
-            string SQL = ErpWeb.Services.Models.TaxAuditTeamStaff.ALL("", 1, 25);
+            string SQL = ErpWeb.Services.Models.TaxAuditTeamStaff.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader drSR = await Utils.V(SQL);
             return DTO.TaxAuditTeamStaff(drSR);
         }//TaxAuditTeamStaff

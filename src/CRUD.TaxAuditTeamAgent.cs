@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public partial class CRUD
     {
-        public static async Task<List<TaxAuditTeamAgent>> E() { try { SqlDataReader aa = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamAgent.ALL("", 1, 25)); return DTO.TaxAuditTeamAgent(aa); } catch (Exception) { throw; } }
+        public static async Task<List<TaxAuditTeamAgent>> E() { try { SqlDataReader aa = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamAgent.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.TaxAuditTeamAgent(aa); } catch (Exception) { throw; } }
         /// <summary>
         /// Each argument must either equal the shared sentinel (compared in lower case) or parse as
         /// an int or a date, or the method throws before any query runs. A null argument throws at

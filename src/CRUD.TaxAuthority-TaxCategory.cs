@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuthority>> TaxAuthority()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuthority.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuthority.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxAuthority(reader);
         }
         public static async Task<List<TaxAuthority>> TaxAuthority(int filter)

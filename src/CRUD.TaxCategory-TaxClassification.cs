@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<TaxCategory>> TaxCategory()
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.TaxCategory.ALL("", 1, 25)
+                ErpWeb.Services.Models.TaxCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                 );
 
             return DTO.TaxCategory(dr);

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClassification>> TaxClassification()
         {
-            SqlDataReader t = await Utils.V(Models.TaxClassification.ALL("", 1, 25));
+            SqlDataReader t = await Utils.V(Models.TaxClassification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxClassification(t);
         }
 

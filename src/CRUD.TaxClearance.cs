@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearance>> TaxClearance()
         {
-            return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL("", 1, 25)));
+            return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TaxClearance>> Detail(int EntryID)

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<TaxClearanceAttachment>> GetTaxClearanceAttachmentAsync()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxClearanceAttachment(dr);
         }
 

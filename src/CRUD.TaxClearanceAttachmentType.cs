@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region Retrieve
         public static async Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType()
         {
-            var r = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachmentType.ALL("", 1, 25));
+            var r = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TaxClearanceAttachmentType(r);
         }

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxClearanceProcessing>> TaxClearanceProcessing()
         {
             
-            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL("", 1, 25));
+            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             
             return DTO.TaxClearanceProcessing(dt);
         }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException()
         {
-            SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxClearanceProcessingException(dr);
         }
 

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessingAction>> TaxClearanceProcessingAction()
         {
-            SqlDataReader rs = await V(Models.TaxClearanceProcessingAction.ALL(string.Empty, 1, 25));
+            SqlDataReader rs = await V(Models.TaxClearanceProcessingAction.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxClearanceProcessingAction(rs);
         }
 

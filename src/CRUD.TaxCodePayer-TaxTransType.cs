@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public async static Task<List<TaxCodePayer>> TaxCodePayer() =>
-			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL("", 1, 25)));
+			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
 		public async static Task<List<TaxCodePayer>> TaxCodePayer(int EntryID) =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V("select * from (select E2.*, TP.TaxPayerName from EntryTransTaxPayer E2 join MstTaxPayer TP on E2.TaxPayerEntryID = TP.EntryID ) AS TaxCodePayer where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		{
 			try
 			{
-				return DTO.TaxFilingAttachment(await Utils.V(Models.TaxFilingAttachment.ALL("", 1, 25)));
+				return DTO.TaxFilingAttachment(await Utils.V(Models.TaxFilingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			}
 			catch (Exception exc)
 			{

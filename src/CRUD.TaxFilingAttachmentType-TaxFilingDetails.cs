@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
 		public async static Task<List<TaxFilingAttachmentType>> TaxFilingAttachmentType()
 		{
-			SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingAttachmentType.ALL("", 1, 25));
+			SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return DTO.TaxFilingAttachmentType(sqlDataReader);
 		}

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingParties>> TaxFilingPartiesAsync()
         {
-            return DTO.TaxFilingParties(await Utils.V(ErpWeb.Services.Models.TaxFilingParties.ALL("", 1, 25)));
+            return DTO.TaxFilingParties(await Utils.V(ErpWeb.Services.Models.TaxFilingParties.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<TaxFilingParties> TaxFilingPartiesAsync(TaxFilingParties model)

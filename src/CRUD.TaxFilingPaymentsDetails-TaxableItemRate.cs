@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
 	public static async Task<List<TaxFilingPaymentsDetails>> DSV()
         {
-            return DTO.TaxFilingPaymentsDetails(await Utils.V(ErpWeb.Services.Models.TaxFilingPaymentsDetails.ALL("", 1, 25)));
+            return DTO.TaxFilingPaymentsDetails(await Utils.V(ErpWeb.Services.Models.TaxFilingPaymentsDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 	
         public static async Task<List<TaxFilingPaymentsDetails>> ESV(int a)

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingProcessingAction>> TaxFilingProcessingAction()
         {
-            SqlDataReader objSqlDataReader = await Utils.V(Models.TaxFilingProcessingAction.ALL("", 1, 25));
+            SqlDataReader objSqlDataReader = await Utils.V(Models.TaxFilingProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxFilingProcessingAction(objSqlDataReader);
         }
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         #region All
         public static async Task<List<TaxFilingProcessingPayments>> TaxFilingProcessingPayments()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;
         }

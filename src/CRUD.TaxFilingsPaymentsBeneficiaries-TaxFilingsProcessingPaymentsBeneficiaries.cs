@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries()
         {
-            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL("", 1, 25)));
+            return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries(int EntryID)

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxNotice>> TaxNotice()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxNotice.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxNotice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxNotice(reader);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 
 		public static async Task<List<TaxIdVerificationLog>>TaxIdVerificationLog() {
-			SqlDataReader oR = await Utils.V(ErpWeb.Services.Models.TaxIdVerificationLog.ALL("", 1, 25));
+			SqlDataReader oR = await Utils.V(ErpWeb.Services.Models.TaxIdVerificationLog.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.TaxIdVerificationLog(oR);
 		}
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TaxNoticeAttachment>> TaxNoticeAttachment()
         {
-            return DTO.TaxNoticeAttachment(await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachment.ALL("", 1, 25)));
+            return DTO.TaxNoticeAttachment(await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TaxNoticeAttachment>> TaxNoticeAttachment(int ID)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType()
         {
-            SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL("", 1, 25));
+            SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxNoticeAttachmentType(rs);
         }
 

@@ -102,7 +102,7 @@ public static async Task<TaxNoticeDelivery> GetOldItemForUpdate(TaxNoticeDeliver
 
 public static async Task<List<TaxNoticeDelivery>> ALLV()
 {
-      var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL("", 1, 25));
+      var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.TaxNoticeDelivery(dtEntryList);
    }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<TaxPayer>> GetTaxPayers()
 		{
-			return DTO.TaxPayer(await Utils.V(ErpWeb.Services.Models.TaxPayer.ALL("", 1, 25)));
+			return DTO.TaxPayer(await Utils.V(ErpWeb.Services.Models.TaxPayer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<TaxPayer>> TaxPayer(int entryID)

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<TaxPayerCategory>> TaxPayerCategoryFirstPage()
 		{
-			SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TaxPayerCategory.ALL("", 1, 25));
+			SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TaxPayerCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.TaxPayerCategory(SDR);
 		}
 

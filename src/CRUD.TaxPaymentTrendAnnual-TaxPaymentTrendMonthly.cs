@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnual()
         {
 			List<TaxPaymentTrendAnnual> Items;
-            System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxPaymentTrendAnnual.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxPaymentTrendAnnual.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             Items = DTO.TaxPaymentTrendAnnual(dr);
 
             return Items;

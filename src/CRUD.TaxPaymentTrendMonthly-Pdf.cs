@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Pdf>> PdfC()
         {
-            SqlDataReader Dr = await Utils.V(Models.Pdf.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(Models.Pdf.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Pdf(Dr);
         }
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<TaxPayerIdentification>> TaxPayerIdentification()
         {
-            SqlDataReader E = await Utils.V(ErpWeb.Services.Models.TaxPayerIdentification.ALL("", 1, 25));
+            SqlDataReader E = await Utils.V(ErpWeb.Services.Models.TaxPayerIdentification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TaxPayerIdentification(E);
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxRate>> TaxRate()
         {
-            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxRate.ALL("", 1, 25));
+            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxRate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.TaxRate(DR);
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #region SelectAll TaxRegistrationProcessing
         public static async Task<List<TaxRegistrationProcessing>> TaxRegistrationProcessing()
         {
-            var ds = await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessing.ALL("", 1, 25));
+            var ds = await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxRegistrationProcessing(ds);
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.TaxRegistrationProcessingException(
                 await MyCode.Utils.V(
-                Models.TaxRegistrationProcessingException.ALL("", 1, 25)));
+                Models.TaxRegistrationProcessingException.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<TaxRegistrationProcessingException>

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxRegistrationProcessingAction>> TaxRegistrationProcessingAction()
         {
-            return DTO.TaxRegistrationProcessingAction(await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessingAction.ALL("", 1, 25)));
+            return DTO.TaxRegistrationProcessingAction(await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TaxRegistrationProcessingAction>> PostTaxRegistrationProcessingAction(TaxRegistrationProcessingAction C)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TaxResidency>> TaxResidency()
         {
-            return DTO.TaxResidency(await MyCode.Utils.V(ErpWeb.Services.Models.TaxResidency.ALL("", 1, 25)));
+            return DTO.TaxResidency(await MyCode.Utils.V(ErpWeb.Services.Models.TaxResidency.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<TaxResidency>> TaxResidencyBetweenDatesAsync(string customerFK, string addresLocationFK, string dateStarted, string dateStopped)

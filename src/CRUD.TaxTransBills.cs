@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         #region Fetch Data
         public static async Task<List<TaxTransBills>> TaxTransBills()
         {
-            SqlDataReader Results = await Utils.V(Models.TaxTransBills.ALL("", 1, 25));
+            SqlDataReader Results = await Utils.V(Models.TaxTransBills.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransBills(Results);
         }
 

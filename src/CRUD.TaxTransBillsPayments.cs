@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		{
 			try
 			{
-				return DTO.TaxTransBillsPayments(await Utils.V(ErpWeb.Services.Models.TaxTransBillsPayments.ALL("", 1, 25)));
+				return DTO.TaxTransBillsPayments(await Utils.V(ErpWeb.Services.Models.TaxTransBillsPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			}
 			catch (Exception)
 			{

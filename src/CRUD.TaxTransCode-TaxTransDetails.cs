@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransCode>> TaxTransCode()
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.TaxTransCode.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.TaxTransCode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransCode(sqlDataReader);
         }
 

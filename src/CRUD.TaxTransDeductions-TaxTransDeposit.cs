@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<TaxTransDeductions>> TaxTransDeductions()
         {
-            var rd = await MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDeductions.ALL("", 1, 25));
+            var rd = await MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDeductions.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransDeductions(rd);
         }
         async public static Task<List<TaxTransDeductions>> TaxTransDeductions(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         //LIST
         public static async Task<List<TaxTransDeposit>> TaxTransDeposit()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.TaxTransDeposit.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.TaxTransDeposit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransDeposit(reader);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransDetails>> TaxTransDetails()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransDetails(dr);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of TaxTransPayee</returns>
         public static async Task<List<TaxTransPayee>> TaxTransPayee()
         {
-            return DTO.TaxTransPayee(await V(ErpWeb.Services.Models.TaxTransPayee.ALL("", 1, 25)));
+            return DTO.TaxTransPayee(await V(ErpWeb.Services.Models.TaxTransPayee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

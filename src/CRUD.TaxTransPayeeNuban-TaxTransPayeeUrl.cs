@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<TaxTransPayeeNuban>> TaxTransPayeeNuban()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransPayeeNuban.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransPayeeNuban.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<TaxTransPayeeNuban> result = DTO.TaxTransPayeeNuban(reader);
             return result;
         }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxTransPayeeUrl>> TaxTransPayeeUrl()
         {
-            SqlDataReader sdr = await V(ErpWeb.Services.Models.TaxTransPayeeUrl.ALL("", 1, 25));
+            SqlDataReader sdr = await V(ErpWeb.Services.Models.TaxTransPayeeUrl.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransPayeeUrl(sdr);
         }
 

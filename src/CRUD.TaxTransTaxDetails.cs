@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransTaxDetails>> TaxTransTaxDetails()
         {
-            return DTO.TaxTransTaxDetails(await Utils.V(Models.TaxTransTaxDetails.ALL("", 1, 25)));
+            return DTO.TaxTransTaxDetails(await Utils.V(Models.TaxTransTaxDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransTaxNuban>> TaxTransTaxNuban()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.TaxTransTaxNuban.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.TaxTransTaxNuban.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransTaxNuban(rdr);
         }
     }

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         //----                                                                            ----//
         public static async Task<List<TaxTransTaxType>> TaxTransTaxType()
         {
-            SqlDataReader oDB = await ErpWeb.Services.Models.TaxTransTaxType.ALL("", 1, 25).V();
+            SqlDataReader oDB = await ErpWeb.Services.Models.TaxTransTaxType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V();
             return DTO.TaxTransTaxType(oDB);
         }
         //----                                                                            ----//

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxTransType>> UITaxTransType()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTransType(reader);
         }
         public static async Task<List<TaxTransType>> TaxTransType(int entryID)

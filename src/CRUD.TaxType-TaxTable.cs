@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTable>> TaxTable()
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.TaxTable.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.TaxTable.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxTable(rdr);
         }
 

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableItem>> TaxableItem_NotDeleted()
         {
-            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.TaxableItem.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.TaxableItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxableItem(rd);
         }
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         //Get the first page of Records
         public static async Task<List<TaxType>> TaxType()
         {
-            SqlDataReader drd = await Utils.V(ErpWeb.Services.Models.TaxType.ALL("", 1, 25));
+            SqlDataReader drd = await Utils.V(ErpWeb.Services.Models.TaxType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxType(drd);
         }
 

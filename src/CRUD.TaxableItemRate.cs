@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableItemRate>> TaxableItemRate()
         {
-            return DTO.TaxableItemRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxableItemRate.ALL("", 1, 25)));
+            return DTO.TaxableItemRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxableItemRate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TaxableItemRate>> TaxableItemRate(string s, int p, int r)

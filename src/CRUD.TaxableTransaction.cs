@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableTransaction>> GetAllTaxableTransactions()
         {
-            var s = await Utils.V(TaxableTransaction.ALL("", 1, 25));
+            var s = await Utils.V(TaxableTransaction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TaxableTransaction(s);
         }

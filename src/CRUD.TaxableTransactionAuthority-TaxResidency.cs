@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableTransactionAuthority>> TaxableTransactionAuthority()
         {
-            SqlDataReader r = await Utils.V(Models.TaxableTransactionAuthority.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.TaxableTransactionAuthority.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TaxableTransactionAuthority(r);
         }
 

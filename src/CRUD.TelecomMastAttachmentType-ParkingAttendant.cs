@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TelecomMastAttachmentType>> TelecomMastAttachmentType()
         {
-            SqlDataReader dr = await ErpWeb.Services.Models.TelecomMastAttachmentType.ALL("", 1, 25).V();
+            SqlDataReader dr = await ErpWeb.Services.Models.TelecomMastAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V();
             return DTO.TelecomMastAttachmentType(dr);
         }
 

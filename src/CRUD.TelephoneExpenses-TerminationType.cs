@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TelephoneExpenses>> TelephoneExpenses()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TelephoneExpenses.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TelephoneExpenses.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TelephoneExpenses(dr);
         }
 

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models {
 
 	public static async Task<List<Teller>> Teller() =>
 	    DTO.Teller(
-		await Utils.V(ErpWeb.Services.Models.Teller.ALL("", 1, 25))
+		await Utils.V(ErpWeb.Services.Models.Teller.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
 	    );
 
 	public static async Task<List<Teller>> Teller(int SenderEntryID) =>

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TerminationType>> TerminationType()
         {
-            SqlDataReader sqlDTO = await Utils.V(ErpWeb.Services.Models.TerminationType.ALL("", 1, 25));
+            SqlDataReader sqlDTO = await Utils.V(ErpWeb.Services.Models.TerminationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<TerminationType> oRet = DTO.TerminationType(sqlDTO);
             return oRet;
         }

@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(Models.TopupGloChannel.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.TopupGloChannel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.TopupGloChannel(dr);
             }
             catch (Exception exp)

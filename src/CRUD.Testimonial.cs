@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Testimonial>> Testimonial()
         {
-            var reader = await Utils.V(Models.Testimonial.ALL("", 1, 25));
+            var reader = await Utils.V(Models.Testimonial.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.Testimonial(reader);
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TicketTenor>> TicketTenors()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TicketTenor.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TicketTenor.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var o = DTO.TicketTenor(dr);
             return o;
         }

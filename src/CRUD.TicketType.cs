@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<TicketType>> TicketType()
         {
-            return DTO.TicketType(await Utils.V(Models.TicketType.ALL("", 1, 25)));
+            return DTO.TicketType(await Utils.V(Models.TicketType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<System.Collections.Generic.List<TicketType>> TicketType(int ID)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TitleDocValidationAppnAttachment>> TitleDocValidationAppnAttachment()
         {
-            var DS = await MyCode.Utils.V(ErpWeb.Services.Models.TitleDocValidationAppnAttachment.ALL("", 1, 25));
+            var DS = await MyCode.Utils.V(ErpWeb.Services.Models.TitleDocValidationAppnAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.TitleDocValidationAppnAttachment(DS);
         }
 

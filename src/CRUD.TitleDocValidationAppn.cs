@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TitleDocValidationAppn>> TitleDocValidationAppn()
         {
 
-            SqlDataReader DataReader = await Utils.V(Models.TitleDocValidationAppn.ALL("", 1, 25));
+            SqlDataReader DataReader = await Utils.V(Models.TitleDocValidationAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TitleDocValidationAppn(DataReader);
 

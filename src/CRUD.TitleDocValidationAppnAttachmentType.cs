@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TitleDocValidationAppnAttachmentType>> TitleDocValidationAppnAttachmentType()
         {
-            var reader = await V(ErpWeb.Services.Models.TitleDocValidationAppnAttachmentType.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.TitleDocValidationAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TitleDocValidationAppnAttachmentType(reader);
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessing()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TitleDocValidationAppnProcessing.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TitleDocValidationAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TitleDocValidationAppnProcessing(dr);
         }
         public async static Task<List<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessing(string where, int page, int pageSize)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TitleDocValidationAppnProcessingAction>> SelectTitleDocValidationAppnProcessingActionFirstPage()
         {
             SqlDataReader myReader = await Utils.V(
-                TitleDocValidationAppnProcessingAction.ALL("", 1, 25));
+                TitleDocValidationAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TitleDocValidationAppnProcessingAction(myReader);
         }

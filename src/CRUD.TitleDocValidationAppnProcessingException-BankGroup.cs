@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             }
 
             public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingException() {
-                    global::System.Data.SqlClient.SqlDataReader _sqlDataReader = await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException.ALL("", 1, 25));
+                    global::System.Data.SqlClient.SqlDataReader _sqlDataReader = await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
                     return DTO.TitleDocValidationAppnProcessingException(_sqlDataReader);
             }
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         #region Todo
         public static async System.Threading.Tasks.Task<List<Todo>> Todo()
         {
-            return DTO.Todo(await MyCode.Utils.V(ErpWeb.Services.Models.Todo.ALL("", 1, 25)));
+            return DTO.Todo(await MyCode.Utils.V(ErpWeb.Services.Models.Todo.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         #endregion Todo
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         //TodoChat CRUD
         public async Task<List<TodoChat>> GetTodoChats()
         {
-            SqlDataReader r = await Utils.V(Models.TodoChat.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.TodoChat.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TodoChat(r);
         }
 

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
 		public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> QRY()
 		{ 
-			return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL("", 1, 25)));
+			return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 			
 		}
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<TodoChatAttachmentType>> TodoChatAttachmentType()
         {
-            return DTO.TodoChatAttachmentType(await Utils.V(ErpWeb.Services.Models.TodoChatAttachmentType.ALL("", 1, 25)));
+            return DTO.TodoChatAttachmentType(await Utils.V(ErpWeb.Services.Models.TodoChatAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<TodoChatAttachmentType>> TodoChatAttachmentType(int entryId)

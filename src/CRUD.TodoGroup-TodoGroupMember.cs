@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoGroupMember>> TodoGroupMember()
         {
-            SqlDataReader dr = (await Utils.V(ErpWeb.Services.Models.TodoGroupMember.ALL("", 1, 25)));
+            SqlDataReader dr = (await Utils.V(ErpWeb.Services.Models.TodoGroupMember.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
             return DTO.TodoGroupMember(dr);
         }

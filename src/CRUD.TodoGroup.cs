@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TodoGroup>> TodoGroup()
         {
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.TodoGroup.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.TodoGroup.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TodoGroup(sqlDataReader);
         }
         public static async Task<List<TodoGroup>> TodoGroup(int id)

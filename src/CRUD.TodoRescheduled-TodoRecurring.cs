@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TodoRecurring>> TodoRecurring()
         {
-            var dr = await Utils.V(global::ErpWeb.Services.Models.TodoRecurring.ALL("", 1, 25));
+            var dr = await Utils.V(global::ErpWeb.Services.Models.TodoRecurring.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TodoRecurring(dr);
         }
         public static async Task<List<TodoRecurring>> TodoRecurring(int EntryID)

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<TodoTag>> TodoTag_ALL()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.TodoTag.ALL("", 1, 25) );
+            var dr = await Utils.V(ErpWeb.Services.Models.TodoTag.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) );
             return DTO.TodoTag(dr);
         }
         #endregion

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoShared>> TodoShared() //CRUD_LV
         {
-            return DTO.TodoShared(await V(ErpWeb.Services.Models.TodoShared.ALL("", 1, 25)));
+            return DTO.TodoShared(await V(ErpWeb.Services.Models.TodoShared.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TodoShared>> TodoShared(int pEntryID) //CRUD_LF

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TopUpGloResponse>> TopUpGloResponse()
         {
-            return DTO.TopUpGloResponse(await Utils.V(ErpWeb.Services.Models.TopUpGloResponse.ALL("", 1, 25)));
+            return DTO.TopUpGloResponse(await Utils.V(ErpWeb.Services.Models.TopUpGloResponse.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<TopUpGloResponse>> Post(TopUpGloResponse m)
         {

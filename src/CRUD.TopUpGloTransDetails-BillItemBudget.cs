@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
        
         public static async System.Threading.Tasks.Task<List<TopUpGloTransDetails>> TopUpGloTransDetails()
         {
-            SqlDataReader _reader = await Utils.V(ErpWeb.Services.Models.TopUpGloTransDetails.ALL("", 1, 25));
+            SqlDataReader _reader = await Utils.V(ErpWeb.Services.Models.TopUpGloTransDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TopUpGloTransDetails(_reader);
         }
         public static async System.Threading.Tasks.Task<List<TopUpGloTransDetails>> TopUpGloTransDetails(int _entryid)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         #region TopupGloClient
         public static async Task<List<TopupGloClient>> TopupGloClientAsync()
         {
-            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL("", 1, 25)));
+            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<TopupGloClient> Save(TopupGloClient Object)
         {

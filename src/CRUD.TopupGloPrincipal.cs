@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TopupGloPrincipal>> TopupGloPrincipalALL()
         {
-            SqlDataReader reader = await V(ErpWeb.Services.Models.TopupGloPrincipal.ALL("", 1, 25));
+            SqlDataReader reader = await V(ErpWeb.Services.Models.TopupGloPrincipal.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TopupGloPrincipal(reader);
         }
         public static async Task<List<TopupGloPrincipal>> TopupGloPrincipalBySearch(string column, string search)

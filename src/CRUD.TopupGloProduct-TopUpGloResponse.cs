@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloProduct>> TopupGloProduct()
         {
-            var result = DTO.TopupGloProduct(await Utils.V(Models.TopupGloProduct.ALL("", 1, 25)));
+            var result = DTO.TopupGloProduct(await Utils.V(Models.TopupGloProduct.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return result;
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TopupGloRequest>> TopupGloRequest(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloRequest.ALL("", 1, 25) + $" AND EntryID = {EntryID}");
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloRequest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + $" AND EntryID = {EntryID}");
             return DTO.TopupGloRequest(dr);
         }
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloSettings>> TopupGloSettingsAll()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloSettings.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloSettings.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TopupGloSettings(dr);
         }
 

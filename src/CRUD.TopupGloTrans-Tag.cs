@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             return Ret;
         }
 
-        public static async Task<List<TopupGloTrans>> TopupGloTrans() { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL("", 1, 25))); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans() { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async Task<List<TopupGloTrans>> TopupGloTrans(int EntryID) { return DTO.TopupGloTrans(await Utils.V("SELECT * FROM topupgloTrans WHERE topupgloTrans.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
 
         public static async Task<List<TopupGloTrans>> TopupGloTransSearch(string Value1, string Value2, string Value3, string Value4)

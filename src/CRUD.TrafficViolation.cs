@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TrafficViolation>> TrafficViolation()
         {
 
-            SqlDataReader rs = await Utils.V(Models.TrafficViolation.ALL("", 1, 25));
+            SqlDataReader rs = await Utils.V(Models.TrafficViolation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TrafficViolation(rs); ;
         }

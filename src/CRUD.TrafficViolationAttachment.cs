@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         //CRUD
         public static async Task<List<TrafficViolationAttachment>> TrafficViolationAttachment()
         {
-            return DTO.TrafficViolationAttachment(await Utils.V(ErpWeb.Services.Models.TrafficViolationAttachment.ALL("", 1, 25)));
+            return DTO.TrafficViolationAttachment(await Utils.V(ErpWeb.Services.Models.TrafficViolationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<TrafficViolationAttachment>> TrafficViolationAttachment(int EntryID)
         {

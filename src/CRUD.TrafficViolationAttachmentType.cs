@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TrafficViolationAttachmentType>> TrafficViolationAttachmentType()
         {
-            return DTO.TrafficViolationAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.TrafficViolationAttachmentType.ALL("", 1, 25)));
+            return DTO.TrafficViolationAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.TrafficViolationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<TrafficViolationAttachmentType>> TrafficViolationAttachmentType(string KeyWord, int DisplayStart, int DisplayLength)

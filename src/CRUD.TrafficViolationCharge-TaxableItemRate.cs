@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TrafficViolationCharge>> TrafficViolationCharge(int EntryID)
         {
-            return DTO.TrafficViolationCharge(await Utils.V(ErpWeb.Services.Models.TrafficViolationCharge.ALL("", 1, 25)
+            return DTO.TrafficViolationCharge(await Utils.V(ErpWeb.Services.Models.TrafficViolationCharge.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                               + " AND MT_Traffic_ViolationCharge.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TrafficViolationCharge>> TrafficViolationChargeALL()
         {
-            return DTO.TrafficViolationCharge(await Utils.V(ErpWeb.Services.Models.TrafficViolationCharge.ALL("", 1, 25)));
+            return DTO.TrafficViolationCharge(await Utils.V(ErpWeb.Services.Models.TrafficViolationCharge.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

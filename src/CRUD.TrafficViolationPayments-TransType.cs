@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<TrafficViolationPayments>> GetTrafficViolationPayments()
         {
-            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TrafficViolationPayments.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TrafficViolationPayments.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<TrafficViolationPayments> result = DTO.TrafficViolationPayments(reader);
             return result;
         }

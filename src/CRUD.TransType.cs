@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransType>> TransType()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             var list = DTO.TransType(reader);
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeDebit>> TransTypeDebit()
         {
-            SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TransTypeDebit(dr);
         }
 

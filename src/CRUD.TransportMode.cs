@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TransportMode>> TransportMode()
         {
-            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL("", 1, 25)));
+            return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<int> Delete(TransportMode C)

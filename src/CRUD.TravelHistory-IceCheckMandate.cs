@@ -218,7 +218,7 @@ if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.Reques
         public static async Task<List<IceCheckMandate>> IceCheckMandate()
         {
             return DTO.IceCheckMandate(
-                await Utils.V(ErpWeb.Services.Models.IceCheckMandate.ALL("", 1, 25)));
+                await Utils.V(ErpWeb.Services.Models.IceCheckMandate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TravelHistory>> TravelHistory()
         {
-            List<TravelHistory> Result = DTO.TravelHistory(await Utils.V(ErpWeb.Services.Models.TravelHistory.ALL("", 1, 25)));
+            List<TravelHistory> Result = DTO.TravelHistory(await Utils.V(ErpWeb.Services.Models.TravelHistory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return Result;
         }
 

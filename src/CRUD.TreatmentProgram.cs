@@ -21,7 +21,7 @@ WHERE     TreatmentProgram.EntryID = " + id.ToString(CultureInfo.InvariantCultur
         }
         public static async Task<List<TreatmentProgram>> LIST(TreatmentProgram p)
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TreatmentProgram(dr);
         }
         public static async Task<List<TreatmentProgram>> LIST(string cond, string orderby)

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AccountChartBankAccount>> AccountChartBankAccount()
         {
-            return DTO.AccountChartBankAccount(await Utils.V(Models.AccountChartBankAccount.ALL("", 1, 25)));
+            return DTO.AccountChartBankAccount(await Utils.V(Models.AccountChartBankAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<AccountChartBankAccount>> AccountChartBankAccount(int EntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TripRating>> TripRating()
         {
-            SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.TripRating.ALL("", 1, 25));
+            SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.TripRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TripRating(_dr);
         }
 

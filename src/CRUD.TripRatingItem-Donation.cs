@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TripRatingItem>> TripRatingItem()
         {
-                var Reader = await V(ErpWeb.Services.Models.TripRatingItem.ALL("", 1, 25));
+                var Reader = await V(ErpWeb.Services.Models.TripRatingItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.TripRatingItem(Reader);
         }
         public static async Task<List<TripRatingItem>> TripRatingItem(int entryID)

@@ -122,7 +122,7 @@ public partial class CRUD
 
     public static async Task<List<TripTicket>> TripTicketMax()
     {
-        SqlDataReader dt = await Utils.V(ErpWeb.Services.Models.TripTicket.ALL("", 1, 25));
+        SqlDataReader dt = await Utils.V(ErpWeb.Services.Models.TripTicket.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
         return DTO.TripTicket(dt);
     }
 

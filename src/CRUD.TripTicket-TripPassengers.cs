@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<TripPassengers>> TripPassengersAll()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.TripPassengers.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.TripPassengers.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TripPassengers(dr);
         }
         public async static System.Threading.Tasks.Task<List<TripPassengers>> TripPassengersAll(int TripFK)

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         }
 
         async static public Task<List<TruckRouting>> TruckRoutingAll()
-        { var dr = await Utils.V(ErpWeb.Services.Models.TruckRouting.ALL("", 1, 25));
+        { var dr = await Utils.V(ErpWeb.Services.Models.TruckRouting.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.TruckRouting(dr); }
 
         async static public Task<List<TruckRouting>> TruckRouting(int EntryID)

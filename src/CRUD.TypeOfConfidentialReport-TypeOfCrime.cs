@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReports()
         {
             SqlDataReader reader;
-            reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL("", 1, 25));
+            reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.TypeOfConfidentialReport(reader);
         }
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetCrimeTypeCountsByCase(int caseId)

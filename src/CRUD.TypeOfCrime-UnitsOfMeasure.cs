@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TypeOfCrime>> TypeOfCrime()
         {
-            var result = await Utils.V(Models.TypeOfCrime.ALL("", 1, 25));
+            var result = await Utils.V(Models.TypeOfCrime.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.TypeOfCrime(result);
         }
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure()
         {
-            return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL("", 1, 25)));
+            return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(int pEntryID)

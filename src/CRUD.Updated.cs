@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             public async static Task<List<PayRollProcessProcessingAction>> PayRollProcessProcessingAction()
             {
 
-                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.PayRollProcessProcessingAction.ALL("", 1, 25));
+                SqlDataReader R = await Utils.V(ErpWeb.Services.Models.PayRollProcessProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
                 return DTO.PayRollProcessProcessingAction(R);
             }

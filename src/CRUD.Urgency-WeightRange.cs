@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeightRange>> WeightRange()
         {
-            string SQL = ErpWeb.Services.Models.WeightRange.ALL("", 1, 25);
+            string SQL = ErpWeb.Services.Models.WeightRange.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader rS = await V(SQL);
             return DTO.WeightRange(rS);
         }

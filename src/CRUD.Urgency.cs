@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Urgency>> Urgency()
         {
-            var reader = await Utils.V(Models.Urgency.ALL("", 1, 25));
+            var reader = await Utils.V(Models.Urgency.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var DT = DTO.Urgency(reader);
             return DT;
         }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<UserData>> UserData()
         {
-            return DTO.UserData(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserData.ALL("", 1, 25)));
+            return DTO.UserData(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserData.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public async static Task<List<UserData>> UserData(int EntryID)

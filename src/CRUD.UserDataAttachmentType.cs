@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<UserDataAttachmentType>> UserDataAttachmentType()
         {
-            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.UserDataAttachmentType.ALL("", 1, 25))) { return DTO.UserDataAttachmentType(dr); }
+            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.UserDataAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))) { return DTO.UserDataAttachmentType(dr); }
         }
         public static async Task<List<UserDataAttachmentType>> UserDataAttachmentType(int EntryID)
         {

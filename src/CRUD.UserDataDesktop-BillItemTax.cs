@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         #region UserDataDesktop
         public static async Task<List<UserDataDesktop>> UserDataDesktop()
         {
-            SqlDataReader objRow = await MyCode.Utils.V(Models.UserDataDesktop.ALL("", 1, 25));
+            SqlDataReader objRow = await MyCode.Utils.V(Models.UserDataDesktop.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.UserDataDesktop(objRow);
         }
         public static async Task<List<UserDataDesktop>> UserDataDesktopByCategoryFK(int CategoryFK)

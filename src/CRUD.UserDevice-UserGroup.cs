@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader drc = await ErpWeb.Services.MyCode.Utils.V(Models.UserDevice.ALL("", 1, 25));
+                SqlDataReader drc = await ErpWeb.Services.MyCode.Utils.V(Models.UserDevice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.UserDevice(drc);
             }
             catch

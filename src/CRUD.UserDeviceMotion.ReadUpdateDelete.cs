@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<UserDeviceMotion>> UserDeviceMotion()
         {
-            SqlDataReader XXX = await V(Models.UserDeviceMotion.ALL("", 1, 25));
+            SqlDataReader XXX = await V(Models.UserDeviceMotion.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<UserDeviceMotion> LL = DTO.UserDeviceMotion(XXX);
             return LL;
         }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CmsClient>> CmsClient()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CmsClient.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CmsClient.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CmsClient(rdr);
         }
         public async static Task<List<CmsClient>> CmsClient(int par)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<UserDeviceNotice>> UserDeviceNotice()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserDeviceNotice.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserDeviceNotice.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.UserDeviceNotice(dr);
         }
 

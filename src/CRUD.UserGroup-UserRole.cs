@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserGroup>> UserGroup()
         {
-            return DTO.UserGroup(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserGroup.ALL("", 1, 25)));
+            return DTO.UserGroup(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserGroup.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<UserGroup>> UserGroup(int Entry)

@@ -80,7 +80,7 @@ return oldObj;
 }
 public async static Task<List<UserRole>> UserRole()
 {
-return DTO.UserRole(await Utils.V(ErpWeb.Services.Models.UserRole.ALL("", 1, 25)));
+return DTO.UserRole(await Utils.V(ErpWeb.Services.Models.UserRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 }
 public async static Task<List<UserRole>> UserRole(int EntryID)
 {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserTaxAuthority>> UserTaxAuthority()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthority(int entryID)

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------------------------------- Diagnosis VM --------------------------------------------------------------------------------
         public static async Task<List<Diagnosis>> Diagnosis() // ok
         { // ok
-            return DTO.Diagnosis(await V(ErpWeb.Services.Models.Diagnosis.ALL("", 1, 25)));
+            return DTO.Diagnosis(await V(ErpWeb.Services.Models.Diagnosis.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
         public static async Task<List<Diagnosis>> Diagnosis(int EntryID) // ok
         {

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VacancyAttachment>> AddVacancyAttachment()
         {
-            SqlDataReader dr = await Utils.V(Models.VacancyAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.VacancyAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VacancyAttachment(dr);
         }
         public static async Task<List<VacancyAttachment>> EditVacancyAttachment(int id)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VacancyExpertise>> VacancyExpertise()
         {
-            var Connection = await Utils.V(ErpWeb.Services.Models.VacancyExpertise.ALL("", 1, 25));
+            var Connection = await Utils.V(ErpWeb.Services.Models.VacancyExpertise.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.VacancyExpertise(Connection);
         }

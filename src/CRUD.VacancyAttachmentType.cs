@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VacancyAttachmentType>> VacancyAttachmentType()
         {
-            System.Data.SqlClient.SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VacancyAttachmentType.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VacancyAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VacancyAttachmentType(DR);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VacancyAttachmentType>> VacancyAttachmentType(int ID)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VacancyProcessing>> 
             AllVacancyProcessing()
         {
-            return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(Models.VacancyProcessing.ALL("", 1, 25)));
+            return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(Models.VacancyProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<VacancyProcessing>> 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<VacancyProcessingAction>> VacancyProcessingAction()
 		{
-			return DTO.VacancyProcessingAction(await V(ErpWeb.Services.Models.VacancyProcessingAction.ALL("", 1, 25)));
+			return DTO.VacancyProcessingAction(await V(ErpWeb.Services.Models.VacancyProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		

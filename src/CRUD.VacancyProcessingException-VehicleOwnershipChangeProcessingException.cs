@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VacancyProcessingException>> VacancyProcessingException()
         {
             return DTO.VacancyProcessingException(await ErpWeb.Services.MyCode.Utils.
-                V(Models.VacancyProcessingException.ALL("", 1, 25)));
+                V(Models.VacancyProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VacancyProcessingException>> VacancyProcessingException(int EntryID)
         {

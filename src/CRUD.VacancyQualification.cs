@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VacancyQualification>> VacancyQualification()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VacancyQualification.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VacancyQualification.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VacancyQualification(reader);
         }
         public static async Task<List<VacancyQualification>> VacancyQualification(string firstKey, string secondKey)

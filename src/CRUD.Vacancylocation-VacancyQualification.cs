@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.Vacancylocation(await Utils.V(ErpWeb.Services.Models.Vacancylocation.ALL("", 1, 25)));
+                return DTO.Vacancylocation(await Utils.V(ErpWeb.Services.Models.Vacancylocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception ex) { throw ex; }
         }

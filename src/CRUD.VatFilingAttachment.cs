@@ -163,7 +163,7 @@ WHERE
         #region  QFF
         public static async Task<List<VatFilingAttachment>> AllVatFilingAttachment()
         {
-            var _ = DTO.VatFilingAttachment(await Utils.V(ErpWeb.Services.Models.VatFilingAttachment.ALL("", 1, 25)));
+            var _ = DTO.VatFilingAttachment(await Utils.V(ErpWeb.Services.Models.VatFilingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
             return _;
         }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VatPayment>> VatPayment()
         {
-             return DTO.VatPayment(await Utils.V(ErpWeb.Services.Models.VatPayment.ALL("", 1, 25)));
+             return DTO.VatPayment(await Utils.V(ErpWeb.Services.Models.VatPayment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VatPayment>> VatPayment(int EntryID)
         {

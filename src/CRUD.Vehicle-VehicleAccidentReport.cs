@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleAccidentReport>> VehicleAccidentReport()
         {
-            return DTO.VehicleAccidentReport(await Utils.V(ErpWeb.Services.Models.VehicleAccidentReport.ALL("", 1, 25)));
+            return DTO.VehicleAccidentReport(await Utils.V(ErpWeb.Services.Models.VehicleAccidentReport.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Vehicle>> Vehicle()
         {
-            return DTO.Vehicle(await Utils.V(ErpWeb.Services.Models.Vehicle.ALL("", 1, 25)));
+            return DTO.Vehicle(await Utils.V(ErpWeb.Services.Models.Vehicle.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<Vehicle>> Vehicle(int ID)
         {

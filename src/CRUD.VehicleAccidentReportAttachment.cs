@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleAccidentReportAttachment>> VehicleAccidentReportAttachment()
         {
-            SqlDataReader reader = await Utils.V(Models.VehicleAccidentReportAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.VehicleAccidentReportAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleAccidentReportAttachment(reader);
         }
 

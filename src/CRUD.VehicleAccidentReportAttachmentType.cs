@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleAccidentReportAttachmentType>> VehicleAccidentReportAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleAccidentReportAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleAccidentReportAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleAccidentReportAttachmentType(dr);
         }
         

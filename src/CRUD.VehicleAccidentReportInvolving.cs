@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 		#region VehicleAccidentReportInvolving
 		#region Getters
-		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving() => DTO.VehicleAccidentReportInvolving(await Utils.V(Models.VehicleAccidentReportInvolving.ALL("", 1, 25)));
+		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving() => DTO.VehicleAccidentReportInvolving(await Utils.V(Models.VehicleAccidentReportInvolving.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(Int32 EntryID) => DTO.VehicleAccidentReportInvolving(await Utils.V("SELECT * FROM VehicleAccidentReportInvolving WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(string VehicleAccidentReportFK, string VehicleFK, string DriverFK) {
 			int Parsed;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<VehicleAccidentReportVictims>> GetVehicleAccidentReportVictims()
     {
-      var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL("", 1, 25));
+      var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.VehicleAccidentReportVictims(dr);
     }
 

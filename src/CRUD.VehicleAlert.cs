@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region VehicleAlert
         public static async Task<List<VehicleAlert>> VehicleAlert()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAlert.ALL("", 1, 25)); return DTO.VehicleAlert(reader);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAlert.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.VehicleAlert(reader);
         }
         public static async Task<List<VehicleAlert>> VehicleAlert(int entryID)
         {

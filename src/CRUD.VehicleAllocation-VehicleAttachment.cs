@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleAllocation>> VehicleAllocation()
         {
 
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.VehicleAllocation(reader);
 

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string ID, string Text)

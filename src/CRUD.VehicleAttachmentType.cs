@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleAttachmentType>> VehicleAttachmentType()
         {
-            return DTO.VehicleAttachmentType(await Utils.V(Models.VehicleAttachmentType.ALL("", 1, 25)));
+            return DTO.VehicleAttachmentType(await Utils.V(Models.VehicleAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VehicleAttachmentType>> VehicleAttachmentType(int EntryID)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleClass>> VehicleClass()
         {
-            string SQLSelect = ErpWeb.Services.Models.VehicleClass.ALL("", 1, 25);
+            string SQLSelect = ErpWeb.Services.Models.VehicleClass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader sqlrdr = await Utils.V(SQLSelect);
             return DTO.VehicleClass(sqlrdr);
         }

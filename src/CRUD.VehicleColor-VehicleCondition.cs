@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async System.Threading.Tasks.Task<List<VehicleCondition>> VehicleCondition() {
-            return DTO.VehicleCondition(await Utils.V(ErpWeb.Services.Models.VehicleCondition.ALL("", 1, 25)));
+            return DTO.VehicleCondition(await Utils.V(ErpWeb.Services.Models.VehicleCondition.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<VehicleCondition>> VehicleCondition(int entryId) {

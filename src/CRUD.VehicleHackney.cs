@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VehicleHackney>> VehicleHackneyALL()
         {
-            SqlDataReader value = await Utils.V(ErpWeb.Services.Models.VehicleHackney.ALL("", 1, 25));
+            SqlDataReader value = await Utils.V(ErpWeb.Services.Models.VehicleHackney.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleHackney(value);
         }// VehicleHackneyALL
         /// <summary>

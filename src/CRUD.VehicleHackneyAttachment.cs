@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleHackneyAttachment>> VehicleHackneyAttachment()
         {
-            SqlDataReader dr = await Utils.V(Models.VehicleHackneyAttachment.ALL(string.Empty, 1, 25));
+            SqlDataReader dr = await Utils.V(Models.VehicleHackneyAttachment.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleHackneyAttachment(dr);
         }
 

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleHackneyAttachmentType>> VehicleHackneyAttachmentType()
         {
-            return DTO.VehicleHackneyAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleHackneyAttachmentType.ALL("", 1, 25)));
+            return DTO.VehicleHackneyAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleHackneyAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<VehicleHackneyAttachmentType>> VehicleHackneyAttachmentType(int entryID)

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspection>> VehicleInspection()
         {
 
-            return DTO.VehicleInspection(await Utils.V(Models.VehicleInspection.ALL("", 1, 25)));
+            return DTO.VehicleInspection(await Utils.V(Models.VehicleInspection.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
 

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachmentALL()
         {
             var reader =
-                await Utils.V(Models.VehicleInspectionAttachment.ALL("", 1, 25));
+                await Utils.V(Models.VehicleInspectionAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleInspectionAttachment(reader);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleInspectionFrequency>> VehicleInspectionFrequency()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleInspectionFrequency.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleInspectionFrequency.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleInspectionFrequency(dr);
         }
         public async static Task<List<VehicleInspectionFrequency>> VehicleInspectionFrequency(int Entry_id)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The list of Equipment Transfer Payments</returns>    
         public async static Task<List<VehicleInspectionPayments>> VehicleInspectionPayments()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleInspectionPayments.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleInspectionPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleInspectionPayments(reader);
         }
         /// <summary>    

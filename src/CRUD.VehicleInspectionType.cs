@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleInspectionType>> VehicleInspectionType()
         {
-            SqlDataReader _SelectSqlDataReader = await Utils.V(Models.VehicleInspectionType.ALL("", 1, 25));
+            SqlDataReader _SelectSqlDataReader = await Utils.V(Models.VehicleInspectionType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.VehicleInspectionType(_SelectSqlDataReader);
         }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleInsurance>> VehicleInsurance()
         {
-            SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.VehicleInsurance.ALL("", 1, 25));
+            SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.VehicleInsurance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleInsurance(Rdr);
         }
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleInsurancePayments>> VehicleInsurancePayments()
         {
-            SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL("", 1, 25));
+            SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VehicleInsurancePayments(D);
         }
         public static async Task<List<VehicleInsurancePayments>> ALLOfTransactions(int T)

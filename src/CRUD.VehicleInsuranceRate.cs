@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /*READ*/
         public static async Task<List<VehicleInsuranceRate>> VehicleInsuranceRate()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsuranceRate.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsuranceRate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleInsuranceRate(reader);
         }
 

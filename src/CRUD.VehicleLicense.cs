@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleLicense>> VehicleLicense()
         {
             List<VehicleLicense> lstVehicleLicense;
-            var objSDR = await Utils.V(ErpWeb.Services.Models.VehicleLicense.ALL("", 1, 25));
+            var objSDR = await Utils.V(ErpWeb.Services.Models.VehicleLicense.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             lstVehicleLicense = DTO.VehicleLicense(objSDR);
             return lstVehicleLicense;
         }

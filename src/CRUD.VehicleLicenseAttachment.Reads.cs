@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         #region "Read"
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleLicenseAttachment(dr);
         }
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(int EntryID)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentType()
         {
-			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachmentType.ALL("", 1, 25));
+			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleLicenseAttachmentType(rdr);
         }
         public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentType(int EntryID)

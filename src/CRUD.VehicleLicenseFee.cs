@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<VehicleLicenseFee>> VehicleLicenseFee()
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.VehicleLicenseFee.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.VehicleLicenseFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleLicenseFee(sqlDataReader);
         }
         public async static Task<List<VehicleLicenseFee>> VehicleLicenseFee(int VehicleLicenseFeePK)

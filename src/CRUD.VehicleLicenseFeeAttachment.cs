@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachments()
         {
-            var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL("", 1, 25));
+            var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachment(int rEntryID)

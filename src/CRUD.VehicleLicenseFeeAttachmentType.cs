@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehicleLicenseFeeAttachmentType>> VehicleLicenseFeeAttachmentType() { return DTO.VehicleLicenseFeeAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleLicenseFeeAttachmentType.ALL("", 1, 25))); }
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehicleLicenseFeeAttachmentType>> VehicleLicenseFeeAttachmentType() { return DTO.VehicleLicenseFeeAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleLicenseFeeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehicleLicenseFeeAttachmentType>> VehicleLicenseFeeAttachmentType(int i) { return DTO.VehicleLicenseFeeAttachmentType(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2920999) + i.ToString(System.Globalization.CultureInfo.InvariantCulture))); }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehicleLicenseFeeAttachmentType>> VehicleLicenseFeeAttachmentType(string Name) { return DTO.VehicleLicenseFeeAttachmentType(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2921149) + Name)); }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehicleLicenseFeeAttachmentType>> VehicleLicenseFeeAttachmentType(string Name, int PageIndex, int PageSize) { return DTO.VehicleLicenseFeeAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleLicenseFeeAttachmentType.ALL(Name, PageIndex, PageSize))); }

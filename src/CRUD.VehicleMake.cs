@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<VehicleMake>> VehicleMakeForCbo()
         {
-            SqlDataReader reader = await Utils.V(Models.VehicleMake.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.VehicleMake.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleMake(reader);
         }
         public async static Task<List<VehicleMake>> VehicleMakeForCbo(int iSearchValue)

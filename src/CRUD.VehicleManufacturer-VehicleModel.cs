@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer()
         {
-            SqlDataReader rdr = await Utils.V(Models.VehicleManufacturer.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.VehicleManufacturer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleManufacturer(rdr);
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(int IntID)

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehicleModel>> VehicleModels()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.VehicleModel.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.VehicleModel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleModel(DR);
         }
 

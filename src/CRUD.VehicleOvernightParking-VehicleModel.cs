@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<VehicleOvernightParking>> VehicleOvernightParking()
         {
-            return DTO.VehicleOvernightParking(await MyCode.Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL("", 1, 25)));
+            return DTO.VehicleOvernightParking(await MyCode.Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<VehicleOvernightParking>> VehicleOvernightParking(int EntryID)

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)

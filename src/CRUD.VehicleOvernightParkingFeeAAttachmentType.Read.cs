@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             return dbRow;
         }
 
-        public static async Task<List<VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType() => DTO.VehicleOvernightParkingFeeAAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType.ALL("", 1, 25)));
+        public static async Task<List<VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType() => DTO.VehicleOvernightParkingFeeAAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public static async Task<List<VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType(int id) => DTO.VehicleOvernightParkingFeeAAttachmentType(await Utils.V("select * from vwVehicleOvernightParkingFeeAAttachmentType where EntryID = " + id.ToString(CultureInfo.InvariantCulture)));
 

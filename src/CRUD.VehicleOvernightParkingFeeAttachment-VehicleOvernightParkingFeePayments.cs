@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachment()
         {
             SqlDataReader SqlR = await Utils.V(
-                Models.VehicleOvernightParkingFeeAttachment.ALL("", 1, 25)
+                Models.VehicleOvernightParkingFeeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
             );
 
             return DTO.VehicleOvernightParkingFeeAttachment(SqlR);

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments()
         {
             SqlDataReader dr;
-            dr = await V(Models.VehicleOvernightParkingFeePayments.ALL("", 1, 25));
+            dr = await V(Models.VehicleOvernightParkingFeePayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleOvernightParkingFeePayments(dr);
         }
         public static async Task<List<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments(int VehicleOvernightParkingFeeFK)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         //Get
         public static async System.Threading.Tasks.Task<List<VehicleOwnershipChangeAttachment>> GetVehicleOwnershipChangeAttachmentList()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleOwnershipChangeAttachment(dr);
         }
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeAttachmentType>> VehicleOwnershipChangeAttachmentType()
         {
             return DTO.VehicleOwnershipChangeAttachmentType(await Utils.V(
-                ErpWeb.Services.Models.VehicleOwnershipChangeAttachmentType.ALL("", 1, 25)));
+                ErpWeb.Services.Models.VehicleOwnershipChangeAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VehicleOwnershipChangeAttachmentType>> VehicleOwnershipChangeAttachmentType(int EntryID)
         {

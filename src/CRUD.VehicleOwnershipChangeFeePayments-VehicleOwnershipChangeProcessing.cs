@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePayments()
         {
             // Retrieve data as a SqlDataReader and then convert it to List<VehicleOwnershipChangeFeePayments>
-            var reader = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VehicleOwnershipChangeFeePayments(reader);
         }
 

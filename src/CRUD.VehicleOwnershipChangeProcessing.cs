@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing()
         {
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.V(Models.VehicleOwnershipChangeProcessing.ALL(string.Empty, 1, 25)));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V(Models.VehicleOwnershipChangeProcessing.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(int pEntryID)

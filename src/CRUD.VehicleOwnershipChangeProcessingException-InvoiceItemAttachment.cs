@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         //Get all InvoiceItemAttachments
         public static async Task<List<InvoiceItemAttachment>> InvoiceItemAttachment()
         {
-            var dr = await Utils.V(Models.InvoiceItemAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(Models.InvoiceItemAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceItemAttachment(dr);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeProcessingException>> VehicleOwnershipChangeProcessingException()
         {
             SqlDataReader rdr;
-            rdr = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeProcessingException.ALL("", 1, 25));
+            rdr = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleOwnershipChangeProcessingException(rdr);
         }
         public static async Task<List<VehicleOwnershipChangeProcessingException>> VehicleOwnershipChangeProcessingException(int EntryId)

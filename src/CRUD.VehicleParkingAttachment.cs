@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<List<VehicleParkingAttachment>> VehicleParkingAttachment()
         {
-            var r = await Utils.V(ErpWeb.Services.Models.VehicleParkingAttachment.ALL("", 1, 25));
+            var r = await Utils.V(ErpWeb.Services.Models.VehicleParkingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleParkingAttachment(r);
         }
 

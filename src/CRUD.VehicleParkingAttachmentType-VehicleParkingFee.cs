@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleParkingFee>> VehicleParkingFee()
         {
-            SqlDataReader sqlDr = await Utils.V(ErpWeb.Services.Models.VehicleParkingFee.ALL("", 1, 25));
+            SqlDataReader sqlDr = await Utils.V(ErpWeb.Services.Models.VehicleParkingFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleParkingFee(sqlDr);
         }
 

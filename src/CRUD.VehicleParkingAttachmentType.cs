@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 			List<VehicleParkingAttachmentType> result;
 			try
 			{
-				result = DTO.VehicleParkingAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleParkingAttachmentType.ALL("", 1, 25)));
+				result = DTO.VehicleParkingAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleParkingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 			} catch(Exception exception) { throw exception; }
 
 		    return result;

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         /// <returns>数据列表对象.</returns>
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleParkingPayments.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleParkingPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.VehicleParkingPayments(reader);
         }

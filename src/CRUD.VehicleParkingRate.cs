@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             // The arguments are fixed, so every call returns the same first window of at most 25
             // rows.
-            return DTO.VehicleParkingRate(await V(ErpWeb.Services.Models.VehicleParkingRate.ALL("", 1, 25)));
+            return DTO.VehicleParkingRate(await V(ErpWeb.Services.Models.VehicleParkingRate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         // Reads VehicleParkingRate rows filtered by EntryID

@@ -4,7 +4,7 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
     {
         public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }

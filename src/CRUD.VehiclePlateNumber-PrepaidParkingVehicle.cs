@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumber>> VehiclePlateNumber()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumber.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumber.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehiclePlateNumber(reader);
         }
 

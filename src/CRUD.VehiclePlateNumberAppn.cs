@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppn()
         {
-            SqlDataReader dr = await Utils.V(Models.VehiclePlateNumberAppn.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.VehiclePlateNumberAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehiclePlateNumberAppn(dr);
         }
         /// <summary>

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType()
         {
-            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }
 

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction()
         {
-            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL("", 1, 25)));
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(int EntryID)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateNumberAppnProcessingException>> VehiclePlateNumberAppnProcessingException()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehiclePlateNumberAppnProcessingException(dr);
         }
         public static async Task<List<VehiclePlateNumberAppnProcessingException>> VehiclePlateNumberAppnProcessingException(int EntryID)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VehicleRegistrationRate>> ALL_VEHICLE_REGISTRATION_RATE()
 		{
-			return DTO.VehicleRegistrationRate(await V(ErpWeb.Services.Models.VehicleRegistrationRate.ALL("", 1, 25)));
+			return DTO.VehicleRegistrationRate(await V(ErpWeb.Services.Models.VehicleRegistrationRate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<VehicleRegistrationRate>> VehicleRegistrationRate(int EntryID)

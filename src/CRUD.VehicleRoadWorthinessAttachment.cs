@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachment()
         {
-            return DTO.VehicleRoadWorthinessAttachment(await Utils.V(ErpWeb.Services.Models.VehicleRoadWorthinessAttachment.ALL("", 1, 25)));
+            return DTO.VehicleRoadWorthinessAttachment(await Utils.V(ErpWeb.Services.Models.VehicleRoadWorthinessAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachment(int STEntryID)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthinessAttachmentType>> VehicleRoadWorthinessAttachmentType()
         {
-            var cmdText = ErpWeb.Services.Models.VehicleRoadWorthinessAttachmentType.ALL("", 1, 25);
+            var cmdText = ErpWeb.Services.Models.VehicleRoadWorthinessAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             var sqlDataReader = await Utils.V(cmdText);
 
             return DTO.VehicleRoadWorthinessAttachmentType(sqlDataReader);

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleTag>> VehicleTag()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleTag.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleTag.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var result = DTO.VehicleTag(reader);
             return result;
         }

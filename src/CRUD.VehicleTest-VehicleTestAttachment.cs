@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             List<VehicleTest> list;
             try
             {
-                list = DTO.VehicleTest(await Utils.V(ErpWeb.Services.Models.VehicleTest.ALL("", 1, 25)));
+                list = DTO.VehicleTest(await Utils.V(ErpWeb.Services.Models.VehicleTest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception ex)
             {

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleType>> VehicleTypeFirstPage()
         {
-            var dr = await Utils.V(Models.VehicleType.ALL("", 1, 25));
+            var dr = await Utils.V(Models.VehicleType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleType(dr);
         }
 

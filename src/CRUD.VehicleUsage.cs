@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleUsage>> VehicleUsage()
         {
             SqlDataReader dr = null;
-            dr = await Utils.V(ErpWeb.Services.Models.VehicleUsage.ALL("", 1, 25));
+            dr = await Utils.V(ErpWeb.Services.Models.VehicleUsage.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleUsage(dr);
         }
 

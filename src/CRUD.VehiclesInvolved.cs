@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<VehiclesInvolved>> VehiclesInvolved()
         {
-            return DTO.VehiclesInvolved(await V(ErpWeb.Services.Models.VehiclesInvolved.ALL("", 1, 25)));
+            return DTO.VehiclesInvolved(await V(ErpWeb.Services.Models.VehiclesInvolved.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         private static async Task<List<VehiclesInvolved>> VehiclesInvolved(int iEntryID)

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehiclesInvolvedAttachment>> GetVehiclesInvolvedAttachment()
         {
-            var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehiclesInvolvedAttachment(dr);
         }
 

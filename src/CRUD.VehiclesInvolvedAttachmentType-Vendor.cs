@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #region Read
         public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType()
         {
-            SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL("", 1, 25));
+            SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>سطر سند</returns>
 		public static async Task<List<ViolationType>> ViolationType()
 		{
-			return DTO.ViolationType(await Utils.V(Models.ViolationType.ALL("", 1, 25)));
+			return DTO.ViolationType(await Utils.V(Models.ViolationType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 		/// <summary>
 		/// درج نوع سند

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models {
             return current;
         }
         public async static Task<List<VerificationLog>> GetVerificationLogs() {
-            return DTO.VerificationLog(await Utils.V(ErpWeb.Services.Models.VerificationLog.ALL("", 1, 25)));
+            return DTO.VerificationLog(await Utils.V(ErpWeb.Services.Models.VerificationLog.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<VerificationLog>> VerificationLog(int EntryID) {
             return DTO.VerificationLog(await Utils.V("Select * From tClmVerificationLog Where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VerificationMode>> VerificationMode()
         {
-            SqlDataReader MyDataReader = await Utils.V(ErpWeb.Services.Models.VerificationMode.ALL("", 1, 25));
+            SqlDataReader MyDataReader = await Utils.V(ErpWeb.Services.Models.VerificationMode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<VerificationMode> MyList = DTO.VerificationMode(MyDataReader);
             return MyList;
         }

@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models
         //get list of objects from SQL server
         public async static System.Threading.Tasks.Task<List<VerificationPin>> VerificationPin()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VerificationPin.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VerificationPin.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VerificationPin(sdr);
         }
 
         //get list of objects from SQL server
         public async static System.Threading.Tasks.Task<List<VerificationPin>> VerificationPin(int EntryID)
         {
-            using (SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VerificationPin.ALL("", 1, 25) + " WHERE (EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND (IsDeleted = 0)"))
+            using (SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VerificationPin.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " WHERE (EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") AND (IsDeleted = 0)"))
             {
                 return DTO.VerificationPin(sdr);
             }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         #region PIN Attempt CRUD
 
-        public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt() => DTO.VerificationPinAttempt(await Utils.V(Models.VerificationPinAttempt.ALL("", 1, 25)));
+        public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt() => DTO.VerificationPinAttempt(await Utils.V(Models.VerificationPinAttempt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt(int top) => DTO.VerificationPinAttempt(await Utils.V(global::A.OTWB.B(1808143) + top.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Vessel>> Vessel()
         {
-            return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL("", 1, 25)));
+            return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<Vessel>> Vessel(int EntryID)

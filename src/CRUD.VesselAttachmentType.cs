@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselAttachmentType>> VesselAttachmentType()
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselAttachmentType.ALL("", 1, 25));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselAttachmentType(rdr);
         }
 

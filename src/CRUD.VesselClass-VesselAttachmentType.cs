@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselClass>> VesselClass()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselClass.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselClass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselClass(dr);
         }
 

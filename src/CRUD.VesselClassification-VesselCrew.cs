@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselClassification>> VesselClassification()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.VesselClassification.ALL(string.Empty, 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselClassification.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselClassification(reader);
         }
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         // The PopulateCreateFields function populates the CREATE page fields.
         public static async Task<List<VesselCrewCertification>> PopulateCreateFields()
         {
-            List<VesselCrewCertification> CertificationList = DTO.VesselCrewCertification(await Utils.V(ErpWeb.Services.Models.VesselCrewCertification.ALL("", 1, 25)));
+            List<VesselCrewCertification> CertificationList = DTO.VesselCrewCertification(await Utils.V(ErpWeb.Services.Models.VesselCrewCertification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return CertificationList;
         }
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         #region "GET"
         public static async Task<List<VesselCrew>> VesselCrew()
         {
-            return DTO.VesselCrew(await Utils.V(ErpWeb.Services.Models.VesselCrew.ALL("", 1, 25)));
+            return DTO.VesselCrew(await Utils.V(ErpWeb.Services.Models.VesselCrew.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VesselCrew>> VesselCrew(string sSearch, int page, int pageSize)

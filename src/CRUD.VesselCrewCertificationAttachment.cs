@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachment()
         {
             SqlDataReader dr;
-			dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselCrewCertificationAttachment.ALL("", 1, 25));
+			dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselCrewCertificationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselCrewCertificationAttachment(dr);
         }
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         // VesselCrewCertificationAttachmentType: Gets default page
         public static async Task<List<VesselCrewCertificationAttachmentType>> VesselCrewCertificationAttachmentType()
         {
-            SqlDataReader r = await Utils.V(Models.VesselCrewCertificationAttachmentType.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.VesselCrewCertificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             // Execute Function
             return DTO.VesselCrewCertificationAttachmentType(r);

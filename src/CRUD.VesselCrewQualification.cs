@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification()
         {
-            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL("", 1, 25)));
+            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(int EntryID)

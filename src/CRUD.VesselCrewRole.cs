@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         //    All Records
         public static async Task<List<VesselCrewRole>> VesselCrewRole()
         {
-            var dR = await Utils.V(ErpWeb.Services.Models.VesselCrewRole.ALL("", 1, 25));
+            var dR = await Utils.V(ErpWeb.Services.Models.VesselCrewRole.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselCrewRole(dR);
         }
 

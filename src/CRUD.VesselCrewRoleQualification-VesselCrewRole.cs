@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<VesselCrewRoleQualification>> VesselCrewRoleQualification()
 		{
-			var sql = Models.VesselCrewRoleQualification.ALL("", 1, 25);
+			var sql = Models.VesselCrewRoleQualification.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 			var dr = await Utils.V(sql);
 			return DTO.VesselCrewRoleQualification(dr);
 		}

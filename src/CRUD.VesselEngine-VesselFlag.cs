@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<VesselEngine>> VesselEngine()
         {
-            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL("", 1, 25)));
+            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselFlag>> VesselFlag()
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VesselFlag(reader);
 
 

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<VesselFlagAttachment>> VesselFlagAttachment()
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(ErpWeb.Services.Models.VesselFlagAttachment.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(ErpWeb.Services.Models.VesselFlagAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselFlagAttachment(r);
         }
 

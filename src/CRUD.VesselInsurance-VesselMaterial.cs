@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VesselInsurance>> VesselInsurance()
         {
-            return DTO.VesselInsurance(await Utils.V(ErpWeb.Services.Models.VesselInsurance.ALL("", 1, 25)));
+            return DTO.VesselInsurance(await Utils.V(ErpWeb.Services.Models.VesselInsurance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<VesselInsurance>> VesselInsurance(string EntryId, string Date)
         {

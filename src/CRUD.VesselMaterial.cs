@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselMaterial>> VesselMaterial()
         {
-            var dr = await Utils.V(Models.VesselMaterial.ALL("", 1, 25));
+            var dr = await Utils.V(Models.VesselMaterial.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselMaterial(dr);
         }
         public static async Task<List<VesselMaterial>> VesselMaterial(int EntryID)

@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<VesselName>> VorNameActive()
         {
-            string q = Models.VesselName.ALL("", 1, 25);
+            string q = Models.VesselName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader sdr = await q.V();
             return DTO.VesselName(sdr);
         }

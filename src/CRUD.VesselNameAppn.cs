@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselNameAppn>> VesselNameAppn()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppn.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselNameAppn(reader);
         }
         public static async Task<List<VesselNameAppn>> VesselNameAppn(string EntryID, string UpdatedByFK, string UpdatedOn)

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<VesselNameAppnAttachmentType>> VesselNameAppnAttachmentType()
 		{
-			var rdr =await Utils.V(ErpWeb.Services.Models.VesselNameAppnAttachmentType.ALL("", 1, 25));
+			var rdr =await Utils.V(ErpWeb.Services.Models.VesselNameAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.VesselNameAppnAttachmentType(rdr);
 		}
 		public async static Task<List<VesselNameAppnAttachmentType>> VesselNameAppnAttachmentType(int pEntryID)

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing()
         {
-            return DTO.VesselNameAppnProcessing(await Utils.V(Models.VesselNameAppnProcessing.ALL("", 1, 25)));
+            return DTO.VesselNameAppnProcessing(await Utils.V(Models.VesselNameAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing(int EntryID)
         {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingException()
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingException.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.VesselNameAppnProcessingException(rdr);
         }
         /// <summary>

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselNameAppnProcessingAction>> VesselNameAppnProcessingAction()
         {
-            var dt = await Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingAction.ALL("", 1, 25));
+            var dt = await Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselNameAppnProcessingAction(dt);
 
         }

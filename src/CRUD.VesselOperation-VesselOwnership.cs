@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.VesselOperation(
                 await ErpWeb.Services.MyCode.Utils.V(
-                    Models.VesselOperation.ALL("", 1, 25)
+                    Models.VesselOperation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)
                     )
                 );
         }

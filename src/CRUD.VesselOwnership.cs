@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselOwnership>> OW()
         {
-            var oByPass = await GetDataReaderAsync(ErpWeb.Services.Models.VesselOwnership.ALL("", 1, 25));
+            var oByPass = await GetDataReaderAsync(ErpWeb.Services.Models.VesselOwnership.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselOwnership(oByPass);
         }
         public static async Task<List<VesselOwnership>> OW(string sV, int CPage, int PSize)

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             {
                 // Always uses the same fixed arguments, so callers cannot filter or page this
                 // list.
-                Task<System.Data.SqlClient.SqlDataReader> r = Utils.V(ErpWeb.Services.Models.VesselOwnershipAppn.ALL("", 1, 25));
+                Task<System.Data.SqlClient.SqlDataReader> r = Utils.V(ErpWeb.Services.Models.VesselOwnershipAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.VesselOwnershipAppn(await r);
             }
             catch (Exception e)

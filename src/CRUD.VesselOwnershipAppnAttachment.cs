@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment()
         {
-            var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachment.ALL("", 1, 25)); return DTO.VesselOwnershipAppnAttachment(Reader);
+            var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.VesselOwnershipAppnAttachment(Reader);
         }
 
         public static async Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment(int EntryID)

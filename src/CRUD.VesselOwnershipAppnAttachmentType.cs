@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
                             VesselOwnershipAppnAttachmentType()
         {
             SqlDataReader o = await Utils.V(
-                    ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL("", 1, 25));
+                    ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselOwnershipAppnAttachmentType(o);                    
         }
 

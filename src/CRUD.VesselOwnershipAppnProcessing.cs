@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessing()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessing.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselOwnershipAppnProcessing(reader);
         }
 

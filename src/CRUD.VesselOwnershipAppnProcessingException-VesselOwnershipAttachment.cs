@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAttachment>> VesselOwnershipAttachment()
         {
-            return DTO.VesselOwnershipAttachment(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachment.ALL("", 1, 25)));
+            return DTO.VesselOwnershipAttachment(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VesselOwnershipAttachment>> VesselOwnershipAttachment(int EntryID)

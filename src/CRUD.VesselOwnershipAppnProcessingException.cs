@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         ////</summary>   
         public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException() 
         {               
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselOwnershipAppnProcessingException(R);
         }
         ////<summary>  

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region VesselOwnershipAttachmentType
         public static async Task<List<VesselOwnershipAttachmentType>>VesselOwnershipAttachmentType(  )
         {
-            return DTO.VesselOwnershipAttachmentType(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachmentType.ALL("", 1, 25)));
+            return DTO.VesselOwnershipAttachmentType(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(int EntryID)
         {

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
             return Record;
         }
-        public static async Task<List<VesselRegisterAppn>> VesselRegisterAppn() { return DTO.VesselRegisterAppn(await Utils.V(Models.VesselRegisterAppn.ALL("", 1, 25))); }
+        public static async Task<List<VesselRegisterAppn>> VesselRegisterAppn() { return DTO.VesselRegisterAppn(await Utils.V(Models.VesselRegisterAppn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public static async Task<List<VesselRegisterAppn>> VesselRegisterAppn(int entryID) { return DTO.VesselRegisterAppn(await Utils.V("Select * from [VesselRegisterAppn] (nolock) Where ISNULL(IsDeleted, 0) = 0 and EntryID = " + entryID.ToString(CultureInfo.InvariantCulture))); }
         #endregion
     }

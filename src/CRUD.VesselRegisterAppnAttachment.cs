@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachment()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachment.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselRegisterAppnAttachment(reader);
         }
         public static async Task<List<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachment(int entryID)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VesselRegisterAppnAttachmentType>> VesselRegisterAppnAttachmentType()
         {
-            SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachmentType.ALL("", 1, 25));
+            SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselRegisterAppnAttachmentType(_dr);
         }
 

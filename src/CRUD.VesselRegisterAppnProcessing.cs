@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessing()
         {
-            SqlDataReader rd = await (Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessing.ALL("", 1, 25)));
+            SqlDataReader rd = await (Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return DTO.VesselRegisterAppnProcessing(rd);
 
         }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		//---VesselRegisterAppnProcessingAction CRUD Start---
         public static async Task<List<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingAction()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingAction.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselRegisterAppnProcessingAction(dr);
         }
         public static async Task<List<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingAction(int ID)

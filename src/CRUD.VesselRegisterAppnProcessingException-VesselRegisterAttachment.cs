@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAttachment>> VesselRegisterAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselRegisterAttachment(dr);
         }
 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAppnProcessingException>> VesselRegisterAppnProcessingException()
         {
-            SqlDataReader Result = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader Result = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselRegisterAppnProcessingException(Result);
         }
 

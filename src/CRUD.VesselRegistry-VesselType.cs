@@ -52,7 +52,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
         }
 		public static async Task<List<VesselRegistry>> GetVesselRegistries()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.VesselRegistry(dr);
         }

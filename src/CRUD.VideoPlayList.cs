@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>List objVideoPlayList</returns>
 		public async static Task<List<VideoPlayList>>  GetAllVideoPlayList() 
 		{
-			return DTO.VideoPlayList(await Utils.V(ErpWeb.Services.Models.VideoPlayList.ALL("", 1, 25)));
+			return DTO.VideoPlayList(await Utils.V(ErpWeb.Services.Models.VideoPlayList.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		}
 		// END POINTS:
 		public async static Task<List<VisitorAttachment>> VisitorAttachment() {
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VisitorAttachment.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VisitorAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.VisitorAttachment(dr);
 		}
 		public async static Task<List<VisitorAttachment>> VisitorAttachment(int EntryID) {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteBilling>> WasteBilling()
         {
-            return DTO.WasteBilling(await Utils.V(Models.WasteBilling.ALL("", 1, 25)));
+            return DTO.WasteBilling(await Utils.V(Models.WasteBilling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WasteBilling>> WasteBilling(int EntryID)
         {
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WasteBilling>> WasteBilling(string KeyField, string Keyword)
         {
-            return DTO.WasteBilling(await Utils.V(Models.WasteBilling.ALL("", 1, 25) + " AND " + Utils.SetQry("WasteBilling", "WasteBilling", KeyField, Keyword)));
+            return DTO.WasteBilling(await Utils.V(Models.WasteBilling.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " AND " + Utils.SetQry("WasteBilling", "WasteBilling", KeyField, Keyword)));
         }
 
         async public static Task<List<WasteBilling>> UPDATE(WasteBilling U)

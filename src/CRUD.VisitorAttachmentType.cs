@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType()
         {
-            SqlDataReader DR = await V(ErpWeb.Services.Models.VisitorAttachmentType.ALL("", 1, 25));
+            SqlDataReader DR = await V(ErpWeb.Services.Models.VisitorAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VisitorAttachmentType(DR);
         }
         public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(int EntryID)

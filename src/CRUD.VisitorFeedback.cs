@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VisitorFeedback>> VisitorFeedback()
         {
-            SqlDataReader RetDr = await Utils.V(ErpWeb.Services.Models.VisitorFeedback.ALL("", 1, 25));
+            SqlDataReader RetDr = await Utils.V(ErpWeb.Services.Models.VisitorFeedback.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.VisitorFeedback(RetDr);
         }

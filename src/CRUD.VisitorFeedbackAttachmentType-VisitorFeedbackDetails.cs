@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         //------------------------------------------------------------------------------ Visitor Feedback Attachment Type ------------------------------------------------------------------
-        public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType() => DTO.VisitorFeedbackAttachmentType(await Utils.V(ErpWeb.Services.Models.VisitorFeedbackAttachmentType.ALL("", 1, 25)));
+        public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType() => DTO.VisitorFeedbackAttachmentType(await Utils.V(ErpWeb.Services.Models.VisitorFeedbackAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType(int EntryID) => DTO.VisitorFeedbackAttachmentType(await Utils.V("SELECT * FROM VisitorFeedbackAttachmentType WHERE EntryID=" + EntryID.ToString()));
         public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType(string SqlWhere, int pageIndex, int pageSize) => DTO.VisitorFeedbackAttachmentType(await Utils.V(ErpWeb.Services.Models.VisitorFeedbackAttachmentType.ALL(SqlWhere, pageIndex, pageSize)));
         public static async Task<List<VisitorFeedbackAttachmentType>> VisitorFeedbackAttachmentType(string SqlWhere, string SqlExtra, int ExtraValue, int pageIndex, int pageSize) => DTO.VisitorFeedbackAttachmentType(await Utils.V(ErpWeb.Services.Models.VisitorFeedbackAttachmentType.ALL(SqlWhere, pageIndex, pageSize) + " " + SqlExtra + " " + ExtraValue.ToString()));

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
 			SqlDataReader DR;
 			DR = await Utils.V(
-			ErpWeb.Services.Models.VisitorFeedbackDetails.ALL("", 1, 25) );
+			ErpWeb.Services.Models.VisitorFeedbackDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) );
 			return DTO.VisitorFeedbackDetails(DR);
 
 		}

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WasteBillingPayments>> WasteBillingPaymentsList()
         {
             List<WasteBillingPayments> DRList;
-            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WasteBillingPayments.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WasteBillingPayments.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             DRList = DTO.WasteBillingPayments(dr);
             return DRList;
         }

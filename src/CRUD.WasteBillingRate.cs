@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WasteBillingRate>> WasteBillingRateAll()
         {
-            var dr = await MyCode.Utils.V(Models.WasteBillingRate.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.WasteBillingRate.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<WasteBillingRate> records = DTO.WasteBillingRate(dr);
             return records;
         }

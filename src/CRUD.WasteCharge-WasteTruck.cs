@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WasteCharge>> WasteChargeAll()
         {
-            List<WasteCharge> Z = DTO.WasteCharge(await ErpWeb.Services.MyCode.Utils.V(WasteCharge.ALL("", 1, 25)));
+            List<WasteCharge> Z = DTO.WasteCharge(await ErpWeb.Services.MyCode.Utils.V(WasteCharge.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
             return Z;
         }
 

@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteTruck>> WasteTruck()
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WasteTruck.ALL(string.Empty, 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WasteTruck.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WasteTruck(reader);
         }
 

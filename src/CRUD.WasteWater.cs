@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<WasteWater>> WasteWaterAll()
         {
-                            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WasteWater.ALL("", 1, 25));
+                            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WasteWater.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                             return DTO.WasteWater(dr);
         }
 

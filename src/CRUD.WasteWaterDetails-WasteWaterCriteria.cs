@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria()
         {
-            SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL("", 1, 25));
+            SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WasteWaterCriteria(DR);
         }
         public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(int id)

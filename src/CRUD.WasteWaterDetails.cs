@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WasteWaterDetails>> WasteWaterDetails()
         {
             // Create the SQL statement
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WasteWaterDetails.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WasteWaterDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WasteWaterDetails(sqlDataReader);
         }
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WebServiceLogging>> WebServiceLogging()
         {
-            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WebServiceLogging.ALL("", 1, 25)))
+            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WebServiceLogging.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.WebServiceLogging(dr);
             };

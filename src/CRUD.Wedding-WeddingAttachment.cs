@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WeddingAttachment>> WeddingAttachmentList()
         {
             #region Retrieve datatable
-            SqlDataReader data = await Utils.V(Models.WeddingAttachment.ALL("", 1, 25));
+            SqlDataReader data = await Utils.V(Models.WeddingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             #endregion
 
             return DTO.WeddingAttachment(data);

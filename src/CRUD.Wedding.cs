@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Wedding>> Wedding(int EntryID) { return DTO.Wedding(await Utils.V("SELECT * FROM Wedding (nolock) WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
 
-        public static async Task<List<Wedding>> AllWedding() { return DTO.Wedding(await Utils.V(ErpWeb.Services.Models.Wedding.ALL("", 1, 25))); }
+        public static async Task<List<Wedding>> AllWedding() { return DTO.Wedding(await Utils.V(ErpWeb.Services.Models.Wedding.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
 
         public static async Task<List<Wedding>> WeddingSearch(string registry, string bride, string weddingDate)
         {

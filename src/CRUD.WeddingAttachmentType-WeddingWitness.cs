@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList()
         {
-            string SQL = Models.WeddingAttachmentType.ALL("", 1, 25);
+            string SQL = Models.WeddingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingWitness>> WeddingWitness()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WeddingWitness.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WeddingWitness.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WeddingWitness(rdr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<WeekDayq>> WeekDayq()
         {
-			return DTO.WeekDayq(await V(ErpWeb.Services.Models.WeekDayq.ALL("", 1, 25)));
+			return DTO.WeekDayq(await V(ErpWeb.Services.Models.WeekDayq.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 		public async static Task<List<WeekDayq>> WeekDayq(string Columns, string FilterColumn, int FilterValue, int RowIndex, int TakeRows)
         {

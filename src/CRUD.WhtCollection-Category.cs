@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VatRemittance>> _VatRemittanceAll()
         {
-            return DTO.VatRemittance(await MyCode.Utils.V(Models.VatRemittance.ALL("", 1, 25)));
+            return DTO.VatRemittance(await MyCode.Utils.V(Models.VatRemittance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<VatRemittance>> _VatRemittanceAll(string SearchString, int RangeFrom, int RangeTo)

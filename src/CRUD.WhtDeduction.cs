@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<WhtDeduction>> WhtDeductions()
         {
-            return DTO.WhtDeduction(await Utils.V(Models.WhtDeduction.ALL("", 1, 25)));
+            return DTO.WhtDeduction(await Utils.V(Models.WhtDeduction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<WhtDeduction>> WhtDeduction(int EntryID)

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtDeductionAttachment>> WhtDeductionAttachment()
         {
-            string SQL = ErpWeb.Services.Models.WhtDeductionAttachment.ALL("", 1, 25);
+            string SQL = ErpWeb.Services.Models.WhtDeductionAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader Reader = await Utils.V(SQL);
 
             return DTO.WhtDeductionAttachment(Reader);

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 	{
 		public async static Task<List<WhtDeductionAttachmentType>> WhtDeductionAttachmentType()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtDeductionAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			var obj = DTO.WhtDeductionAttachmentType(dr);
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtOnBankInterest>> WhtOnBankInterest()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.WhtOnBankInterest.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.WhtOnBankInterest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WhtOnBankInterest(dr);
         }
 

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         static public async Task<List<WhtOnContract>> WhtOnContractFirstPage()
         {
             SqlDataReader oSDR = await V(
-                Models.WhtOnContract.ALL("", 1, 25));
+                Models.WhtOnContract.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<WhtOnContract> list = DTO.WhtOnContract(oSDR);
             return list;
         }

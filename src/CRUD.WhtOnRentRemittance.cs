@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtOnRentRemittance.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtOnRentRemittance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WhtOnRentRemittance(dr);
         }
 

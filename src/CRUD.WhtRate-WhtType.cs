@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WhtRate>> WhtRate()
         {
-            var rdr = await Utils.V(Models.WhtRate.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.WhtRate.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }

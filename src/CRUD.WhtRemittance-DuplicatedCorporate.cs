@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<WhtRemittance>> WhtRemittance()
 		{
-            return DTO.WhtRemittance (await V(ErpWeb.Services.Models.WhtRemittance.ALL(string.Empty, 1, 25)));
+            return DTO.WhtRemittance (await V(ErpWeb.Services.Models.WhtRemittance.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		/// <summary>

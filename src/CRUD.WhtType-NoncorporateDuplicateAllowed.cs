@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         // =============================
         public static async Task<List<WhtType>> WhtType()
         {
-            var qData = await Utils.V(ErpWeb.Services.Models.WhtType.ALL("", 1, 25));
+            var qData = await Utils.V(ErpWeb.Services.Models.WhtType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WhtType(qData);
         }
 

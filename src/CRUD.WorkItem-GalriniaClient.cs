@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async System.Threading.Tasks.Task<List<WorkItem>> WorkItem()
 		{
-			String sql = ErpWeb.Services.Models.WorkItem.ALL("", 1, 25);
+			String sql = ErpWeb.Services.Models.WorkItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
 			SqlDataReader dataReader = await Utils.V(sql);
 			return DTO.WorkItem(dataReader);
 		}

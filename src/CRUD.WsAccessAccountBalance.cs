@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsAccessAccountBalance>> WsAccessAccountBalanceFirstPage()
         {
 
-            var reader = await Utils.V(ErpWeb.Services.Models.WsAccessAccountBalance.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.WsAccessAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var rows = reader;
             return DTO.WsAccessAccountBalance(rows);

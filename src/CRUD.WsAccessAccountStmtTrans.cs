@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         }
         internal async static Task<List<WsAccessAccountStmtTrans>> WsAccessAccountStmtTrans()
         {
-            var stmt = await Utils.V(ErpWeb.Services.Models.WsAccessAccountStmtTrans.ALL("", 1, 25));
+            var stmt = await Utils.V(ErpWeb.Services.Models.WsAccessAccountStmtTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsAccessAccountStmtTrans(stmt);
         }
         internal async static Task<List<WsAccessAccountStmtTrans>> WsAccessAccountStmtTrans(string Query, string Sort, int PageNo, int PageSize)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<WsAccessApi>> WsAccessApi()
         {
-            SqlDataReader? dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsAccessApi.ALL("", 1, 25));
+            SqlDataReader? dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsAccessApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsAccessApi(dr);
         }
 

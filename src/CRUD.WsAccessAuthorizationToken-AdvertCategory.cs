@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AdvertCategory>> AdvertCategory()
         {
-            SqlDataReader dr = await MyCode.Utils.V(Models.AdvertCategory.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.AdvertCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AdvertCategory(dr);
         }
 

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         #region [ALL]
         public static async Task<System.Collections.Generic.List<WsAccessAuthorizationToken>> WsAccessAuthorizationToken()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsAccessAuthorizationToken.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsAccessAuthorizationToken.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsAccessAuthorizationToken(dr);
         }
         #endregion

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBankAccountBalance>> WsBankAccountBalance()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsBankAccountBalance.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsBankAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsBankAccountBalance(dr);
         }
 

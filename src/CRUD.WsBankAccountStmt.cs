@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Read - used by List</summary>
         public static async Task<List<WsBankAccountStmt>> WsBankAccountStmt()
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.WsBankAccountStmt.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.WsBankAccountStmt.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsBankAccountStmt(dr);
         }
 

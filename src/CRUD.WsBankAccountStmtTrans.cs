@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBankAccountStmtTrans>> GetWsBankAccountStmtTrans()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.WsBankAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.WsBankAccountStmtTrans.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             System.Collections.Generic.List<WsBankAccountStmtTrans> WsBankAccountStmtTrans = DTO.WsBankAccountStmtTrans(dr);
             return WsBankAccountStmtTrans;
         }

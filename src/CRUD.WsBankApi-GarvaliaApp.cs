@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBankApi>> SP()
         {
-            return DTO.WsBankApi(await Utils.V(ErpWeb.Services.Models.WsBankApi.ALL("", 1, 25)));
+            return DTO.WsBankApi(await Utils.V(ErpWeb.Services.Models.WsBankApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WsBankApi>> SP(int EntryID)
         {

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexApi>> GetWsBraberexApi()
         {
-            var SqlDataReader = await Utils.V(Models.WsBraberexApi.ALL("", 1, 25));
+            var SqlDataReader = await Utils.V(Models.WsBraberexApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsBraberexApi(SqlDataReader);
         }
 

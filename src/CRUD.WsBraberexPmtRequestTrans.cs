@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransAll()
         {
-            SqlDataReader result = await Utils.V(Models.WsBraberexPmtRequestTrans.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(Models.WsBraberexPmtRequestTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsBrarerexAccountStmt>> WsBrarerexAccountStmt()
         {
-            return DTO.WsBrarerexAccountStmt(await Utils.V(ErpWeb.Services.Models.WsBrarerexAccountStmt.ALL("", 1, 25)));
+            return DTO.WsBrarerexAccountStmt(await Utils.V(ErpWeb.Services.Models.WsBrarerexAccountStmt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<WsBrarerexAccountStmt>> WsBrarerexAccountStmt(string orderByClause, int pageNumber, int pageSize)

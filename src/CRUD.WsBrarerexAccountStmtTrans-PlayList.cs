@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans()
         {
-            SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBrarerexApi>> WsBrarerexApi()
         {
-            return DTO.WsBrarerexApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsBrarerexApi.ALL("", 1, 25)));
+            return DTO.WsBrarerexApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsBrarerexApi.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         private static async Task<WsBrarerexApi> GetForEdit(WsBrarerexApi WsBrarerexApi)

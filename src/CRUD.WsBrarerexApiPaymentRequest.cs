@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<WsBrarerexApiPaymentRequest>> GetAllWsBrarerexApiPaymentRequest()
         {
-            SqlDataReader oReader = await Utils.V(WsBrarerexApiPaymentRequest.ALL("", 1, 25));
+            SqlDataReader oReader = await Utils.V(WsBrarerexApiPaymentRequest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsBrarerexApiPaymentRequest(oReader);
         }
 

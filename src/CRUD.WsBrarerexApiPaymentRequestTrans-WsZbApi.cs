@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsZbApi>> WsZbApi()
         {
-            string StrSql = ErpWeb.Services.Models.WsZbApi.ALL("", 1, 25);
+            string StrSql = ErpWeb.Services.Models.WsZbApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader dr = await Utils.V(StrSql);
             var DataObject = DTO.WsZbApi(dr);
             return DataObject;

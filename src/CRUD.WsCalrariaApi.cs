@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Output: To get all the WsPartnerCalraria API</summary>
         public static async System.Threading.Tasks.Task<List<WsCalrariaApi>> WsCalrariaApi()
         {
-            SqlDataReader objSDR = await Utils.V(ErpWeb.Services.Models.WsCalrariaApi.ALL("", 1, 25));
+            SqlDataReader objSDR = await Utils.V(ErpWeb.Services.Models.WsCalrariaApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             List<WsCalrariaApi> list = DTO.WsCalrariaApi(objSDR);
             return list;

@@ -136,7 +136,7 @@ public static async Task<WsCalrariaBulkTransfer> DELETE(WsCalrariaBulkTransfer v
 }
 public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer()
 {
-		var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL("", 1, 25));
+		var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 		return DTO.WsCalrariaBulkTransfer(Reader);
 }
 public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(Int32 EntryID)

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTrans()
         {
-            return DTO.WsCalrariaBulkTransferTrans(await Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.ALL("", 1, 25)));
+            return DTO.WsCalrariaBulkTransferTrans(await Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<WsCalrariaBulkTransferTrans> GetPreviousVersion(WsCalrariaBulkTransferTrans oWsCalrariaBulkTransferTrans)
         {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsCalrariaGetBalance>> WsCalrariaGetBalance()
         {
-            var Data = await Utils.V(ErpWeb.Services.Models.WsCalrariaGetBalance.ALL("", 1, 25));
+            var Data = await Utils.V(ErpWeb.Services.Models.WsCalrariaGetBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsCalrariaGetBalance(Data);
         }
 

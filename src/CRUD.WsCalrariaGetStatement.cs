@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement()
         {
-            SqlDataReader dr = await Utils.V(Models.WsCalrariaGetStatement.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.WsCalrariaGetStatement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsCalrariaGetStatement(dr);
         }
 

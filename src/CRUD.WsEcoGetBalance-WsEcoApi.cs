@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoApi>> WsEcoApi()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.WsEcoApi.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.WsEcoApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsEcoApi(dr);
         }
 

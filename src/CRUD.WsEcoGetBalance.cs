@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<WsEcoGetBalance>> WsEcoGetBalanceFirstPage() => DTO.WsEcoGetBalance(await Utils.V(ErpWeb.Services.Models.WsEcoGetBalance.ALL("", 1, 25)));
+        public static async Task<List<WsEcoGetBalance>> WsEcoGetBalanceFirstPage() => DTO.WsEcoGetBalance(await Utils.V(ErpWeb.Services.Models.WsEcoGetBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public static async Task<List<WsEcoGetBalance>> WsEcoGetBalanceByEntryID(int entryID) => DTO.WsEcoGetBalance(await Utils.V(@"SELECT * from WsEcoGetBalance WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture)));
 

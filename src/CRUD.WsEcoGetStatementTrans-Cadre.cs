@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Cadre>> Cadre()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Cadre.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Cadre.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Cadre(reader);
         }
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsEcoGetStatementTrans.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsEcoGetStatementTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsEcoGetStatementTrans(dr);
         }
 

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsElvedorAccountBalance>> WsElvedorAccountBalance()
         {
 
-            return DTO.WsElvedorAccountBalance(await Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalance.ALL("", 1, 25)));
+            return DTO.WsElvedorAccountBalance(await Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public async static Task<List<WsElvedorAccountBalance>> WsElvedorAccountBalance(int EntryID)

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAll()
         {
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAll.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAll.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsElvedorAccountBalanceAll(dr);
         }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorAccountBalanceTrans>> WsElvedorAccountBalanceTrans()
         {
-            return DTO.WsElvedorAccountBalanceTrans(await Utils.V(Models.WsElvedorAccountBalanceTrans.ALL("", 1, 25)));
+            return DTO.WsElvedorAccountBalanceTrans(await Utils.V(Models.WsElvedorAccountBalanceTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

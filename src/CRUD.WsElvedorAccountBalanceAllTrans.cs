@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models{
 
 		public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans()
 		{
-			return DTO.WsElvedorAccountBalanceAllTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAllTrans.ALL("", 1, 25)));
+			return DTO.WsElvedorAccountBalanceAllTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAllTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans(int EntryID)

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorAccountStmt>> WsElvedorAccountStmt()
         {
-            var reader = await Utils.V(Models.WsElvedorAccountStmt.ALL("", 1, 25));  // default selection and paging
+            var reader = await Utils.V(Models.WsElvedorAccountStmt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));  // default selection and paging
             return DTO.WsElvedorAccountStmt(reader);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans()
         {
-            SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string conditionString = "", int page = 1, int searchRow=25)

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorApi>> WsElvedorApi()
         {
-            SqlDataReader DR = await Utils.V(Models.WsElvedorApi.ALL("", 1, 25)); return DTO.WsElvedorApi(DR);
+            SqlDataReader DR = await Utils.V(Models.WsElvedorApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.WsElvedorApi(DR);
         }
         public static async Task<List<WsElvedorApi>> WsElvedorApi(int QID)
         {

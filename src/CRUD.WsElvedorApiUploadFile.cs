@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         //---------------------------------------------------
         public static async Task<List<WsElvedorApiUploadFile>> WsElvedorApiUploadFile()
         {
-            var r = DTO.WsElvedorApiUploadFile(await V(ErpWeb.Services.Models.WsElvedorApiUploadFile.ALL("", 1, 25)));
+            var r = DTO.WsElvedorApiUploadFile(await V(ErpWeb.Services.Models.WsElvedorApiUploadFile.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return r;
         }
 

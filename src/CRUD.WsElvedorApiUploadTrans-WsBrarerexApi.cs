@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsElvedorApiUploadTrans>> WsElvedorApiUploadTrans()
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.WsElvedorApiUploadTrans.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.WsElvedorApiUploadTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsElvedorApiUploadTrans(rdr);
         }
 

@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 		public static async Task<List<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOther() {
-			var dr = await Utils.V(ErpWeb.Services.Models.WsElvedorGetAccountInOther.ALL("", 1, 25));
+			var dr = await Utils.V(ErpWeb.Services.Models.WsElvedorGetAccountInOther.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.WsElvedorGetAccountInOther(dr);
 		} //WsElvedorGetAccountInOther
 		public static async Task<List<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOther(int EntryID) {

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
       public static async Task<List<WsCalrariaGetStatementTrans>> GetWsCalrariaGetStatementTransALLCRUD()
       {
-         return DTO.WsCalrariaGetStatementTrans(await Utils.V(ErpWeb.Services.Models.WsCalrariaGetStatementTrans.ALL(string.Empty, 1, 25)));
+         return DTO.WsCalrariaGetStatementTrans(await Utils.V(ErpWeb.Services.Models.WsCalrariaGetStatementTrans.ALL(string.Empty, Utils.PageNumberDefault, Utils.PageSizeDefault)));
       }
 
       public static async Task<List<WsCalrariaGetStatementTrans>> GetWsCalrariaGetStatementTransalF1CRUD(int entryId)

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<WsElvedorPayApi>> WsElvedorPayApi()
         {
             SqlDataReader rs;
-            rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorPayApi.ALL("", 1, 25));
+            rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorPayApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsElvedorPayApi(rs);
         }
         private static async Task<List<WsElvedorPayApi>> WsElvedorPayApi(int EntryID)

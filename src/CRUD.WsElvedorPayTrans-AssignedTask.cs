@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<WsElvedorPayTrans>> DataAdapterAll() {
-            return DTO.WsElvedorPayTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorPayTrans.ALL("", 1, 25)));
+            return DTO.WsElvedorPayTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorPayTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WsElvedorPayTrans>> QueryAll(string whereClause, int pageNumber, int pageSize) {
             return DTO.WsElvedorPayTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorPayTrans.ALL(whereClause, pageNumber, pageSize)));

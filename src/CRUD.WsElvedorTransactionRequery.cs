@@ -113,7 +113,7 @@ return record;
 }
 public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery()
 {
-var dr = await Utils.V(Services.Models.WsElvedorTransactionRequery.ALL("", 1, 25));
+var dr = await Utils.V(Services.Models.WsElvedorTransactionRequery.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 return DTO.WsElvedorTransactionRequery(dr);
 }
 public static async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery(int intEntryId)

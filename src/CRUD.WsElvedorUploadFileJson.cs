@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonAll()
         {
-            return DTO.WsElvedorUploadFileJson(await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileJson.ALL("", 1, 25)));
+            return DTO.WsElvedorUploadFileJson(await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileJson.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsElvedorUploadFileJson>> WsElvedorUploadFileJson(int pk)

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans()
         {
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL("", 1, 25));
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 

@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CmsValueAttachment>> CmsValueAttachment()
         {
             SqlDataReader dr;
-            dr = await Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL("", 1, 25));
+            dr = await Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<CmsValueAttachment> lst = DTO.CmsValueAttachment(dr);
             return lst;
         }

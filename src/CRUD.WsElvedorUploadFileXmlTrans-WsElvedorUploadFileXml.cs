@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlTransRead()
         {
-            SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsElvedorUploadFileXml(reader);
         }
 

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans()
         {
-            return DTO.WsElvedorUploadFileXmlTrans(await Utils.GetDataReaderAsync(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL("", 1, 25)));
+            return DTO.WsElvedorUploadFileXmlTrans(await Utils.GetDataReaderAsync(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(int ID)

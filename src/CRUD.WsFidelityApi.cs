@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsFidelityApi>> WsFidelityApi()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsFidelityApi(dr);
         }
 

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<WsFidelityGetStatement>> WsFidelityGetStatement()
         {
-            var dbda = await Utils.V(ErpWeb.Services.Models.WsFidelityGetStatement.ALL("", 1, 25));
+            var dbda = await Utils.V(ErpWeb.Services.Models.WsFidelityGetStatement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var postList = DTO.WsFidelityGetStatement(dbda);
             return postList;
         }

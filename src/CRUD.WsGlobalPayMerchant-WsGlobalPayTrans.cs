@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsGlobalPayMerchant>> WsGlobalPayMerchant()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsGlobalPayMerchant.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsGlobalPayMerchant.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsGlobalPayMerchant(reader);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsGlobalPayTrans>> WsGlobalPayTrans()
         {
-            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL("", 1, 25));
+            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsGlobalPayTrans(r);
         }
 

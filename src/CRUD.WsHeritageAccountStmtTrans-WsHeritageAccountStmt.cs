@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt()
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL("", 1, 25));
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsHeritageAccountStmt(sdr);
         }
 

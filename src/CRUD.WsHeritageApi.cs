@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsHeritageApi>> GetWsHeritageApi()
         {
-            SqlDataReader rdr = await V(Models.WsHeritageApi.ALL("", 1, 25));
+            SqlDataReader rdr = await V(Models.WsHeritageApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsHeritageApi(rdr);
         }
 

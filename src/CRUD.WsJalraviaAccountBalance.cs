@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         //Retrieve
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance()
         {
-            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL("", 1, 25));
+            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsJalraviaAccountBalance(l_dr);
         }
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(int EntryID)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.WsJalraviaAccountStmtTrans(await Utils.V(ErpWeb.Services.Models.WsJalraviaAccountStmtTrans.ALL("", 1, 25)));
+                return DTO.WsJalraviaAccountStmtTrans(await Utils.V(ErpWeb.Services.Models.WsJalraviaAccountStmtTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch (Exception ex)
             {

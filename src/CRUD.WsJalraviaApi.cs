@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The <see cref="Task{List}"/>.</returns>
         public async static Task<List<WsJalraviaApi>> WsJalraviaApi()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsJalraviaApi.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsJalraviaApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsJalraviaApi(reader);
         }
 

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         #region "BL"
         public async static Task<List<WsNibssppApi>> WsNibssppApi()
         {
-            using (SqlDataReader dr = await V(ErpWeb.Services.Models.WsNibssppApi.ALL("", 1, 25)))
+            using (SqlDataReader dr = await V(ErpWeb.Services.Models.WsNibssppApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.WsNibssppApi(dr);
             }

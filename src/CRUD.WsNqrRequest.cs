@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsNqrRequest>> WsNqrRequest()
         {
-            SqlDataReader dr = await V(Models.WsNqrRequest.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.WsNqrRequest.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsNqrRequest(dr);
         }
 

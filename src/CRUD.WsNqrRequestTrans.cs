@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<WsNqrRequestTrans>> WsNqrRequestTrans()
     {
-      var R = await Utils.V(Models.WsNqrRequestTrans.ALL("", 1, 25));
+      var R = await Utils.V(Models.WsNqrRequestTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.WsNqrRequestTrans(R);
     }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 return DTO.WsNqrResponseTrans(
-                       await Utils.V(Models.WsNqrResponseTrans.ALL("", 1, 25)));
+                       await Utils.V(Models.WsNqrResponseTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             catch
             {

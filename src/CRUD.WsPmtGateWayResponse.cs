@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse()
         {
-            var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL("", 1, 25));
+            var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsPmtGateWayResponse(dr);
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(string firstKey, string secondKey)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest()
         {
-            SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.WsRechargeRequest.ALL("", 1, 25));
+            SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.WsRechargeRequest.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRechargeRequest(sqlData);
         }
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest(int EntryID)

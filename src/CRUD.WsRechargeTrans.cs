@@ -198,7 +198,7 @@ WHERE UM.IsActive=1 AND UM.IsDeleted is null AND UM.UserEntryID=" + oldRow.Creat
 
 		public static async Task<List<WsRechargeTrans>> WsRechargeTransList()
 		{
-			return DTO.WsRechargeTrans(await MyCode.Utils.V(ErpWeb.Services.Models.WsRechargeTrans.ALL("", 1, 25)));
+			return DTO.WsRechargeTrans(await MyCode.Utils.V(ErpWeb.Services.Models.WsRechargeTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<WsRechargeTrans>> WsRechargeTrans(int EntryID)

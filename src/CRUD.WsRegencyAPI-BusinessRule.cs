@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI()
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsRegencyAPI(reader);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtAddMerchantIn>> WsRmtAddMerchantInALL()
         {
-            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantIn.ALL("", 1, 25)))
+            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.WsRmtAddMerchantIn(dr);
             }
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtAddMerchantIn>> WsRmtAddMerchantInALL(string Search)
         {
-            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantIn.ALL(Search, 1, 25) + ""))
+            using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantIn.ALL(Search, Utils.PageNumberDefault, Utils.PageSizeDefault) + ""))
             {
                 return DTO.WsRmtAddMerchantIn(dr);
             }

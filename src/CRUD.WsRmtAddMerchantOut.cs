@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtAddMerchantOut>> WsRmtAddMerchantOut()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantOut.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtAddMerchantOut(reader);
         }
 

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdr()
         {
             List<WsRmtBankEnquiryHdr> _Model = default(List<WsRmtBankEnquiryHdr>);
-            SqlDataReader js1 = await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryHdr.ALL("", 1, 25));
+            SqlDataReader js1 = await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             _Model = DTO.WsRmtBankEnquiryHdr(js1);
 
             return _Model;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn()
         {
-            return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL("", 1, 25)));
+            return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<WsRmtBankEnquiryIn>> ReadAllR(Int32 R)
         {

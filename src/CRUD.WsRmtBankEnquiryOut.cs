@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
 
         public static async Task<List<WsRmtBankEnquiryOut>> WsRmtBankEnquiryOut()
         {
-            return DTO.WsRmtBankEnquiryOut(await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL("", 1, 25)));
+            return DTO.WsRmtBankEnquiryOut(await Utils.V(ErpWeb.Services.Models.WsRmtBankEnquiryOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

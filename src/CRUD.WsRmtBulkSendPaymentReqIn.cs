@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqIn()
         {
-            return DTO.WsRmtBulkSendPaymentReqIn(await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqIn.ALL("", 1, 25)));
+            return DTO.WsRmtBulkSendPaymentReqIn(await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqIn(int EI)
         {

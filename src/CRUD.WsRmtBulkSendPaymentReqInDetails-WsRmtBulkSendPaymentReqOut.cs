@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqInDetails.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqInDetails.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return (DTO.WsRmtBulkSendPaymentReqInDetails(rdr));
         }
         public static async Task<List<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails(int WsRmtBulkSendPaymentReqInDetailsID)

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr()
         {
-            var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL("", 1, 25));
+            var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 

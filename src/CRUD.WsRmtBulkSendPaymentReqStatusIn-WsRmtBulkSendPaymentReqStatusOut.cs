@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn()
         {
-            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL("", 1, 25)));
+            return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(int RecSerial)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public async static Task<List<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdr()
 		{
-			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtDeactivateMerchantHdr.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtDeactivateMerchantHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.WsRmtDeactivateMerchantHdr(dr);
 		}
 

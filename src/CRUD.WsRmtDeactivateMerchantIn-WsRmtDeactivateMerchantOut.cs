@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtDeactivateMerchantOut>> WsRmtDeactivateMerchantOut()
         {
-            SqlDataReader DS = await V(ErpWeb.Services.Models.WsRmtDeactivateMerchantOut.ALL("", 1, 25) + "");
+            SqlDataReader DS = await V(ErpWeb.Services.Models.WsRmtDeactivateMerchantOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + "");
             return DTO.WsRmtDeactivateMerchantOut(DS);
         }
 

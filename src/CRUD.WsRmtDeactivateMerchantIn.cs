@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn()
         {
-            var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.WsRmtDeactivateMerchantIn.ALL("", 1, 25));
+            var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.WsRmtDeactivateMerchantIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtDeactivateMerchantIn(reader);
         }
 

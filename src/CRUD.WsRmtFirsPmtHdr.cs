@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdr()
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtHdr.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtFirsPmtHdr(dr);
         }
         public static async Task<List<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdr(int EntryID)

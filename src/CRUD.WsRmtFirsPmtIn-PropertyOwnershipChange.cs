@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtFirsPmtIn>> WsRmtFirsPmtIn()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtFirsPmtIn(rdr);
         }
 

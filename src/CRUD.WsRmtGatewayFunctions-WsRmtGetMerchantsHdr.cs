@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtGatewayFunctions>> USP_ErpGateway_GetWsRmtGatewayFunctions()
         {
-            return DTO.WsRmtGatewayFunctions(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGatewayFunctions.ALL("", 1, 25)));
+            return DTO.WsRmtGatewayFunctions(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGatewayFunctions.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsRmtGatewayFunctions>> USP_ErpGateway_GetWsRmtGatewayFunctions(int O)

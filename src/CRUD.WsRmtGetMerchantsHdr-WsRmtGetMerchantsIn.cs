@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtGetMerchantsIn>> WsRmtGetMerchantsIn()
         {
-            SqlDataReader objsda = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGetMerchantsIn.ALL("", 1, 25));
+            SqlDataReader objsda = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGetMerchantsIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtGetMerchantsIn(objsda);
         }
 

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<WsRmtGetMerchantsHdr>>  WsRmtGetMerchantsHdr()
 		{
-			return DTO.WsRmtGetMerchantsHdr(await Utils.V(Models.WsRmtGetMerchantsHdr.ALL("", 1, 25)));
+			return DTO.WsRmtGetMerchantsHdr(await Utils.V(Models.WsRmtGetMerchantsHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<WsRmtGetMerchantsHdr>>  WsRmtGetMerchantsHdr(string EntryID, string Updatedby)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtGetMerchantsOut>> WsRmtGetMerchantsOutALL()
         {
-            var t = DTO.WsRmtGetMerchantsOut(await Utils.V(ErpWeb.Services.Models.WsRmtGetMerchantsOut.ALL("", 1, 25)));
+            var t = DTO.WsRmtGetMerchantsOut(await Utils.V(ErpWeb.Services.Models.WsRmtGetMerchantsOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return t;
         }
 

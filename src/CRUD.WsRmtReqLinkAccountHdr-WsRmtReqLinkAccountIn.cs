@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WsRmtReqLinkAccountIn>> WsRmtReqLinkAccountIn()
         {
-            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountIn.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtReqLinkAccountIn(rd);
         }
 

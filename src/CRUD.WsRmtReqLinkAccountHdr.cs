@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdr()
         {
-            var dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountHdr.ALL("", 1, 25));
+            var dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.WsRmtReqLinkAccountHdr(dataReader);
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region WsRmtReqLinkAccountOut
         public static async Task<List<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutReadAll()
         {
-            return DTO.WsRmtReqLinkAccountOut(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountOut.ALL("", 1, 25)));
+            return DTO.WsRmtReqLinkAccountOut(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutRead(int PkFK)
         {

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdr()
         {
-            return DTO.WsRmtSinglePaymentReqHdr(await V(ErpWeb.Services.Models.WsRmtSinglePaymentReqHdr.ALL("", 1, 25)));
+            return DTO.WsRmtSinglePaymentReqHdr(await V(ErpWeb.Services.Models.WsRmtSinglePaymentReqHdr.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdr(int EntryID)

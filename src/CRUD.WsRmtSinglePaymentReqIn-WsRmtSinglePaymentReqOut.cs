@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqIn()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqIn.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqIn.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsRmtSinglePaymentReqIn(reader);
         }
 

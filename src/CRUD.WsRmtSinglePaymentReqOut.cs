@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtSinglePaymentReqOut>> WsRmtSinglePaymentReqOut()
         {
-            return DTO.WsRmtSinglePaymentReqOut(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqOut.ALL("", 1, 25)));
+            return DTO.WsRmtSinglePaymentReqOut(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WsRmtSinglePaymentReqOut>> WsRmtSinglePaymentReqOut(string DynamicSQLWhereCommand, int PageNumber, int PageSize)
         {

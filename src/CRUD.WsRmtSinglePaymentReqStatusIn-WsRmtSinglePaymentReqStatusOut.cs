@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         {
 
 
-            return DTO.WsRmtSinglePaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusIn.ALL("", 1, 25)));
+            return DTO.WsRmtSinglePaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<WsRmtSinglePaymentReqStatusIn> Validate_WsRmtSinglePaymentReqStatusIn_Update(WsRmtSinglePaymentReqStatusIn Row_)

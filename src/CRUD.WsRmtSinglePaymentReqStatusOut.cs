@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WsRmtSinglePaymentReqStatusOut>> WsRmtSinglePaymentReqStatusOut()
         {
-            return DTO.WsRmtSinglePaymentReqStatusOut(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusOut.ALL("", 1, 25)));
+            return DTO.WsRmtSinglePaymentReqStatusOut(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         /// <summary>

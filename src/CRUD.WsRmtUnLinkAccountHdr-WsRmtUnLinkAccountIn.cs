@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<WsRmtUnLinkAccountHdr>> GetWsRmtUnLinkAccountHdr()
         {
-            using (var sdr = await Utils.V(WsRmtUnLinkAccountHdr.ALL("", 1, 25)))
+            using (var sdr = await Utils.V(WsRmtUnLinkAccountHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)))
             {
                 return DTO.WsRmtUnLinkAccountHdr(sdr);
             }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader objDR;
 
-            objDR = await Utils.V(ErpWeb.Services.Models.WsRmtUnLinkAccountIn.ALL("", 1, 25));
+            objDR = await Utils.V(ErpWeb.Services.Models.WsRmtUnLinkAccountIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return(DTO.WsRmtUnLinkAccountIn(objDR));
         }
         public static async Task<List<WsRmtUnLinkAccountIn>> WsRmtUnLinkAccountIn(int intPK)

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
         #endregion
         #region SELECT
         public static async Task<List<WsRmtUnLinkAccountOut>> Take50() {
-            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtUnLinkAccountOut.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtUnLinkAccountOut.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtUnLinkAccountOut(dr);
         }
         public static async Task<List<WsRmtUnLinkAccountOut>> WsRmtUnLinkAccountOut(int EntryID) {

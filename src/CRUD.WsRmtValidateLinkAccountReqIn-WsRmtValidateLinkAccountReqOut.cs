@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtValidateLinkAccountReqIn>> WsRmtValidateLinkAccountReqIn()
         {
-            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtValidateLinkAccountReqIn.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtValidateLinkAccountReqIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsRmtValidateLinkAccountReqIn(dataReader);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtValidateLinkAccountReqOut>> WsRmtValidateLinkAccountReqOut(String name)
         {
             string Cond = "";
-            var reader = await V(Models.WsRmtValidateLinkAccountReqOut.ALL(Cond, 1, 25));
+            var reader = await V(Models.WsRmtValidateLinkAccountReqOut.ALL(Cond, MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsRmtValidateLinkAccountReqOut(reader);
         }
 

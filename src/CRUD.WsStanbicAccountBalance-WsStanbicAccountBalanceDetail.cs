@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         }//WsStanbicAccountBalanceDetail
         public static async Task<List<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetail()
         {
-            string webSql = ErpWeb.Services.Models.WsStanbicAccountBalanceDetail.ALL("", 1, 25);
+            string webSql = ErpWeb.Services.Models.WsStanbicAccountBalanceDetail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             SqlDataReader wsData = await Utils.V(webSql);
 
             return DTO.WsStanbicAccountBalanceDetail(wsData);

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<WsStanbicAccountBalance>> WsStanbicAccountBalanceAll()
 		{
-			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicAccountBalance.ALL("", 1, 25));
+			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
 			return (DTO.WsStanbicAccountBalance(reader));
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetail()
         {
-            var sdr = await V(ErpWeb.Services.Models.WsStanbicAccountStmtDetail.ALL("", 1, 25));
+            var sdr = await V(ErpWeb.Services.Models.WsStanbicAccountStmtDetail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsStanbicAccountStmtDetail(sdr);
         }
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static async Task<List<WsStanbicApi>> WsStanbicApi() => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicApi.ALL("", 1, 25)));
+        public static async Task<List<WsStanbicApi>> WsStanbicApi() => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicApi.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         public static async Task<List<WsStanbicApi>> WsStanbicApi(int id) => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V($@"
             select * from [WsStanbicApi]  with(nolock)
                 Where (IsDeleted = 0 Or IsDeleted Is Null) And EntryID = " + id.ToString(CultureInfo.InvariantCulture)));

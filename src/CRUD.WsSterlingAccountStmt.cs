@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #region WsSterlingAccountStmt
         public static async Task<List<WsSterlingAccountStmt>> WsSterlingAccountStmt()
         {
-            return DTO.WsSterlingAccountStmt(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsSterlingAccountStmt.ALL("", 1, 25)));
+            return DTO.WsSterlingAccountStmt(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsSterlingAccountStmt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsSterlingAccountStmt>> WsSterlingAccountStmt(int EntryId)

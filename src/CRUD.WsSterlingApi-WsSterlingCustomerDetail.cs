@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         internal static async Task<List<WsSterlingApi>> WsSterlingApi()
         {
             return DTO.WsSterlingApi(await Utils.V
-                    (ErpWeb.Services.Models.WsSterlingApi.ALL("", 1, 25))
+                    (ErpWeb.Services.Models.WsSterlingApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))
                 );
         }
         internal static async Task<List<WsSterlingApi>> WsSterlingApi(int EntryID)

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region WsSterlingCustomerDetail
         public static async Task<List<WsSterlingCustomerDetail>> WsSterlingCustomerDetail()
         {
-            SqlDataReader r = await Utils.V(Models.WsSterlingCustomerDetail.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.WsSterlingCustomerDetail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsSterlingCustomerDetail(r);
         }
 

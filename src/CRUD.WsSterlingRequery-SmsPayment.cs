@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery()
         {
-            return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL("", 1, 25)));
+            return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(int ACTION)
         {

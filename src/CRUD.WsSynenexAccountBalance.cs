@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance()
         {
-            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL("", 1, 25)));
+            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         }
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance()
         {
-            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexBalance.ALL("", 1, 25));
+            SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexBalance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsSynenexBalance(GetDrFromDB);
         }
 

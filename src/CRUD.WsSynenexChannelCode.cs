@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         #endregion
         public static async Task<List<WsSynenexChannelCode>> WsSynenexChannelCode()
         {
-            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.WsSynenexChannelCode.ALL("", 1, 25));
+            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.WsSynenexChannelCode.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             var Data = DTO.WsSynenexChannelCode(SDR);
             return Data;

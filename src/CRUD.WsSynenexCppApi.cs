@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsSynenexCppApi>> WsSynenexCppApi()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.WsSynenexCppApi.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.WsSynenexCppApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsSynenexCppApi(sdr);
         }
         public static async Task<List<WsSynenexCppApi>> WsSynenexCppApi(int EntryID)

@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         /// :::::::::::::::::::::::::::::::::::::::::::::::::::::::::::::
         public static async Task<List<Models.WsSynenexCppTrans>> ReadAllWsSynenexCppTrans( )
         {
-            SqlDataReader LO_R = await Utils.V(Models.WsSynenexCppTrans.ALL("", 1, 25));
+            SqlDataReader LO_R = await Utils.V(Models.WsSynenexCppTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.WsSynenexCppTrans(LO_R);
         }

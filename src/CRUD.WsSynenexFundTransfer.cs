@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<WsSynenexFundTransfer>> WsSynenexFundTransfer()
 		{
-			var objSQLDataReader = await Utils.V(ErpWeb.Services.Models.WsSynenexFundTransfer.ALL("", 1, 25));
+			var objSQLDataReader = await Utils.V(ErpWeb.Services.Models.WsSynenexFundTransfer.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.WsSynenexFundTransfer(objSQLDataReader);
         }

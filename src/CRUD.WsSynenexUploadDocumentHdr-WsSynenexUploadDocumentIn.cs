@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>		
 		public async static Task<List<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrs()
 		{
-			return DTO.WsSynenexUploadDocumentHdr(await MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.ALL("", 1, 25)));
+			return DTO.WsSynenexUploadDocumentHdr(await MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 		
 		/// <summary>

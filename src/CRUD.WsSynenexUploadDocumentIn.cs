@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task< List<WsSynenexUploadDocumentIn> > WsSynenexUploadDocumentIn()
         {     
-            SqlDataReader dr = await Utils.V(Models.WsSynenexUploadDocumentIn.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.WsSynenexUploadDocumentIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             
             List<WsSynenexUploadDocumentIn> i = DTO.WsSynenexUploadDocumentIn(dr);            
             return i;

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<WsSynenexUploadPmtSchHdr>> GetWsSynenexUploadPmtSchHdr()
 		{
-			return DTO.WsSynenexUploadPmtSchHdr(await Utils.V(ErpWeb.Services.Models.WsSynenexUploadPmtSchHdr.ALL("", 1, 25)));
+			return DTO.WsSynenexUploadPmtSchHdr(await Utils.V(ErpWeb.Services.Models.WsSynenexUploadPmtSchHdr.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 		}
 
 		public static async System.Threading.Tasks.Task<List<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdr(int EntryID)

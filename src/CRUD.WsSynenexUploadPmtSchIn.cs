@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUploadPmtSchIn>> GetWsSynenexUploadPmtSchIn()
         {
-            var sqlDataReader = await V(ErpWeb.Services.Models.WsSynenexUploadPmtSchIn.ALL("", 1, 25));
+            var sqlDataReader = await V(ErpWeb.Services.Models.WsSynenexUploadPmtSchIn.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsSynenexUploadPmtSchIn(sqlDataReader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #region Select All Manual
         public static async Task<List<WsSynenexUserAccounts>> WsSynenexUserAccounts()
         {
-            SqlDataReader oSqlDataReader = await Utils.V(Models.WsSynenexUserAccounts.ALL("", 1, 25));
+            SqlDataReader oSqlDataReader = await Utils.V(Models.WsSynenexUserAccounts.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsSynenexUserAccounts(oSqlDataReader);
         }
         #endregion

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTrans()
         {
-            return DTO.WsSynenexUserAccountsTrans(await Utils.V(ErpWeb.Services.Models.WsSynenexUserAccountsTrans.ALL("", 1, 25)));
+            return DTO.WsSynenexUserAccountsTrans(await Utils.V(ErpWeb.Services.Models.WsSynenexUserAccountsTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<int> Delete(WsSynenexUserAccountsTrans WsSynenexUserAccountsTrans1)

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader rd;
 
-            rd = await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL("", 1, 25));
+            rd = await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.WsSynenexUserNameReset(rd);
         }

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #region CRUD support methods
         public static async Task<List<WsTsaRcAPI>> WsTsaRcAPI()
         {
-            var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL("", 1, 25));
+            var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsTsaRcAPI(oReader);
         }
             

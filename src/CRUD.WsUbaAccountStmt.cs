@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbaAccountStmt>> GetAllWsUbaAccountStmt()
         {
-            SqlDataReader lReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsUbaAccountStmt.ALL("", 1, 25));
+            SqlDataReader lReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsUbaAccountStmt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsUbaAccountStmt(lReader);
         }
         public static async Task<List<WsUbaAccountStmt>> GetWsUbaAccountStmt_filtered(string accountnumber, string transpartybankaccountnumber, string transdatetime)

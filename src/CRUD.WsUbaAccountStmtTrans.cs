@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<WsUbaAccountStmtTrans>> WsUbaAccountStmtTrans()
         {
-            SqlDataReader dr = await V(ErpWeb.Services.Models.WsUbaAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.WsUbaAccountStmtTrans.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             List<WsUbaAccountStmtTrans> data = DTO.WsUbaAccountStmtTrans(dr);
             return data;
         }

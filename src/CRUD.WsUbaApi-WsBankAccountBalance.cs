@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsUbaApi>> WsUbaApi()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsUbaApi.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsUbaApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsUbaApi(reader);
         }
         public static async Task<List<WsUbaApi>> WsUbaApi(int entryId)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmt()
         {
-            var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL("", 1, 25));
+            var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;
         }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUbnApi>> WsUbnApi()
         {
-            return DTO.WsUbnApi(await Utils.V(ErpWeb.Services.Models.WsUbnApi.ALL("", 1, 25)));
+            return DTO.WsUbnApi(await Utils.V(ErpWeb.Services.Models.WsUbnApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsUbnApi>> WsUbnApi(int EntryID)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of Equipment objects.</returns>
         public static async Task<List<Equipment>> Equipment()
         {
-            SqlDataReader myReader = await V(Models.Equipment.ALL("", 1, 25));
+            SqlDataReader myReader = await V(Models.Equipment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<Equipment> Equipment = DTO.Equipment(myReader);
             return Equipment;
         }

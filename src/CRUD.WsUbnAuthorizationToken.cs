@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUbnAuthorizationToken>> WsUbnAuthorizationToken()
         {
-            var sqlCommand = ErpWeb.Services.Models.WsUbnAuthorizationToken.ALL("", 1, 25);
+            var sqlCommand = ErpWeb.Services.Models.WsUbnAuthorizationToken.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             var dt = await Utils.V(sqlCommand);
             return DTO.WsUbnAuthorizationToken(dt);
         }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         internal static async System.Threading.Tasks.Task<List<WsUnityAccountStmt>> WsUnityAccountStmt()
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUnityAccountStmt.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUnityAccountStmt.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsUnityAccountStmt(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Get
         public static async Task<List<WsUnityApi>> WsUnityApi()
         {
-            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsUnityApi(result);
         }
         public static async Task<List<WsUnityApi>> WsUnityApi(string filter, int start, int end)

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUniversalAPI>> WsUniversalAPI()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.WsUniversalAPI(dr);
         }
         public static async Task<List<WsUniversalAPI>> WsUniversalAPI(int EntryID)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region WsUniversalRequestpin
         public static async Task<List<WsUniversalRequestPin>> WsUniversalRequestPin()//All are Selects
         {
-            return DTO.WsUniversalRequestPin(await Utils.V(ErpWeb.Services.Models.WsUniversalRequestPin.ALL("", 1, 25)));
+            return DTO.WsUniversalRequestPin(await Utils.V(ErpWeb.Services.Models.WsUniversalRequestPin.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<WsUniversalRequestPin>> WsUniversalRequestPin(int EntryID)//All are Selects
         {

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             return await Utils.M("[$Prefix$_WebServices].dbo.[WsUniversalRequestTrans]", _Error.Substring(5).Replace("[EntryID]=", "WHERE EntryID="));
         }
         public async static Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans()
-        { return DTO.WsUniversalRequestTrans(await Utils.V(ErpWeb.Services.Models.WsUniversalRequestTrans.ALL("", 1, 25))); }
+        { return DTO.WsUniversalRequestTrans(await Utils.V(ErpWeb.Services.Models.WsUniversalRequestTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
         public async static Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(int EntryID)
         { return DTO.WsUniversalRequestTrans(await Utils.V("SELECT * FROM [$Prefix$_WebServices].[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE Entryid = " + EntryID.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(string Customer, string Vehicle, string StartDate)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi()
         {
-            return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL("", 1, 25)));
+            return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(int entryID)
         {

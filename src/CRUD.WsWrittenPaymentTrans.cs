@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
             return DTO.WsWrittenPaymentTrans(await V(OTWB.B(2068144) + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTrans() {
-            return DTO.WsWrittenPaymentTrans(await V(Models.WsWrittenPaymentTrans.ALL("", 1, 25)));
+            return DTO.WsWrittenPaymentTrans(await V(Models.WsWrittenPaymentTrans.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTrans(string Filter, int Page, int RecordsPerPage) {

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans()
         {
-            var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL("", 1, 25));
+            var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }

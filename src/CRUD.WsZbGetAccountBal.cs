@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         #region Queries
         public static async Task<List<WsZbGetAccountBal>> WsZbGetAccountBal()
         {
-            return DTO.WsZbGetAccountBal(await Utils.V(ErpWeb.Services.Models.WsZbGetAccountBal.ALL("", 1, 25)));
+            return DTO.WsZbGetAccountBal(await Utils.V(ErpWeb.Services.Models.WsZbGetAccountBal.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }//WsZbGetAccountBal
 
         public static async Task<List<WsZbGetAccountBal>> WsZbGetAccountBal(int EntryId)

@@ -58,7 +58,7 @@ select IsActive from vwSS_Users_UserData where UserData_EntryID = " + E.CreatedB
         public static async Task<List<WsZbGetStatement>> WsZbGetStatement()
         {
             //        إرجاع جميع الكيانات في جدول الانتماء إلى الشركة
-            SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.WsZbGetStatement.ALL("", 1, 25));
+            SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.WsZbGetStatement.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsZbGetStatement(DR);
         }
 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTrans()
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WsZbGetStatementTrans.ALL("", 1, 25));
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WsZbGetStatementTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsZbGetStatementTrans(sqlDataReader);
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTrans(int EntryID)

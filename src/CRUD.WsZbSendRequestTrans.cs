@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsZbSendRequestTrans>> WsZbSendRequestTransList()
         {
-            SqlDataReader idr = await Utils.V(ErpWeb.Services.Models.WsZbSendRequestTrans.ALL("", 1, 25));
+            SqlDataReader idr = await Utils.V(ErpWeb.Services.Models.WsZbSendRequestTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsZbSendRequestTrans(idr);
         }
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbSendRequestUser>> WsZbSendRequestUser()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsZbSendRequestUser.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsZbSendRequestUser.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WsZbSendRequestUser(reader);
         }
 

@@ -188,7 +188,7 @@ a.*, 'UN' [Action] from UserData a where a.EntryID=" + lRecord.CreatedBy.Value.T
         }
         async static public Task<List<XSysCategoryMenu>> XSysCategoryMenu()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.XSysCategoryMenu.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.XSysCategoryMenu.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.XSysCategoryMenu(dr);
         }
     }

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<XSysGateway>> XSysGateway()
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.XSysGateway.ALL("", 1, 25)); ;
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.XSysGateway.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); ;
             return DTO.XSysGateway(reader);
         }
         public static async Task<List<XSysGateway>> XSysGateway(int EntryID)

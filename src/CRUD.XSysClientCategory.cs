@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<XSysClientCategory>> XSysClientCategory()
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClientCategory.ALL("", 1, 25));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClientCategory.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.XSysClientCategory(reader);
         }
 

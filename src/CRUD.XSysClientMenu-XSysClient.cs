@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysClient>> XSysClientAllIfAdmin()
         {
-            var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClient.ALL("", 1, 25));
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClient.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.XSysClient(rdr);
         }
         public static async Task<List<XSysClient>> XSysClientAll(int CurClientFk)

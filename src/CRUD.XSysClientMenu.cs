@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<XSysClientMenu>> XSysClientMenu()
         {
-            return DTO.XSysClientMenu(await Utils.V(ErpWeb.Services.Models.XSysClientMenu.ALL("", 1, 25)));
+            return DTO.XSysClientMenu(await Utils.V(ErpWeb.Services.Models.XSysClientMenu.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async System.Threading.Tasks.Task<List<XSysClientMenu>> XSysClientMenu(int EntryID)

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysMenuCategory>> XSysMenuCategory()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.XSysMenuCategory.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.XSysMenuCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.XSysMenuCategory(dr);
         }
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             return existing;
         }
 
-        public static async Task<List<AlertType>> AlertType() => DTO.AlertType(await Utils.V(Models.AlertType.ALL("", 1, 25)));
+        public static async Task<List<AlertType>> AlertType() => DTO.AlertType(await Utils.V(Models.AlertType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
 
         public static async Task<List<AlertType>> AlertType(int EntryID) => DTO.AlertType(await Utils.V("" + EntryID.ToString(CultureInfo.InvariantCulture)));
 

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CsvBankTrans>> CsvBankTrans()
         {
             SqlDataReader Dr;
-            Dr =  await V(ErpWeb.Services.Models.CsvBankTrans.ALL("", 1, 25));
+            Dr =  await V(ErpWeb.Services.Models.CsvBankTrans.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CsvBankTrans(Dr);
         }
 

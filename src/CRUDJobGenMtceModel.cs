@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         #region "JobGenMTCE"
         public static async Task<List<JobGenMtce>> JobGenMtce()
         {
-            SqlDataReader rsp = await MyCode.Utils.V(Models.JobGenMtce.ALL("", 1, 25));
+            SqlDataReader rsp = await MyCode.Utils.V(Models.JobGenMtce.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.JobGenMtce(rsp);
         }
         public static async Task<List<JobGenMtce>> JobGenMtce(int PrimaryKey)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MeetingVehiclePass>> MeetingVehiclePass()
         {
-            return DTO.MeetingVehiclePass(await Utils.V(ErpWeb.Services.Models.MeetingVehiclePass.ALL("", 1, 25)));
+            return DTO.MeetingVehiclePass(await Utils.V(ErpWeb.Services.Models.MeetingVehiclePass.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<MeetingVehiclePass>> MeetingVehiclePass(int EntryID)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AllatiaBankTransVat>> AllatiaBankTransVat()
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransVat.ALL("", 1, 25));
+            var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransVat.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.AllatiaBankTransVat(dr);
         }
 

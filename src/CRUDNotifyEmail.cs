@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region CRUD GridView
         public static async Task<List<NotifyEmail>> NotifyEmail()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NotifyEmail(dr);
         }
 

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingAttachmentType>> Browse()
         {
-            SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL("", 1, 25)));
+            SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return DTO.PayrollFilingAttachmentType(reader);
         }
 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsEquipmentDistribution>> ProbateAssetsEquipmentDistributionALL()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.ProbateAssetsEquipmentDistribution.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.ProbateAssetsEquipmentDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             var data = DTO.ProbateAssetsEquipmentDistribution(reader);
             return data;
         }

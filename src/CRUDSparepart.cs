@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Sparepart>> Sparepart()
         {
-            using var sqldReader = await Utils.V(Models.Sparepart.ALL("", 1, 25));
+            using var sqldReader = await Utils.V(Models.Sparepart.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Sparepart(sqldReader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<TaxFilingPayments>> TaxFilingPayments()
 		{
-			SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingPayments.ALL("", 1, 25));
+			SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingPayments.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.TaxFilingPayments(dr);
 		}
 		public static async Task<List<TaxFilingPayments>> TaxFilingPayments(string TaxFilingFK, string LinkedFK, string DateValue)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns VatFilingAttachmentType object.</returns>
         public static async Task<List<VatFilingAttachmentType>> VatFilingAttachmentType()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.VatFilingAttachmentType.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.VatFilingAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VatFilingAttachmentType(reader);
         }
 

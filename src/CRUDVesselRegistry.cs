@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VesselRegisterAttachmentType>> VesselRegisterAttachmentType()
         {
-            SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselRegisterAttachmentType(reader);
         }
         

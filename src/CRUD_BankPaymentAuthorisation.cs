@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BankPaymentAuthorisation>> BankPaymentAuthorisation()
 		{
-			var dr = await Utils.V(Models.BankPaymentAuthorisation.ALL("", 1, 25));
+			var dr = await Utils.V(Models.BankPaymentAuthorisation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.BankPaymentAuthorisation(dr);
 		}
 

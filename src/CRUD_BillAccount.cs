@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillAccount>> BillAccount()
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BillAccount.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BillAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BillAccount(rdr);
         }
 

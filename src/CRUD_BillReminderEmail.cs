@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillReminderEmail>> BillReminderEmailSearch(string keywords)
         {
-            return DTO.BillReminderEmail(await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(keywords, 1, 25)));
+            return DTO.BillReminderEmail(await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(keywords, Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string EntryID, string EntityFK, string TaskFK)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<CacCompany>> GetCacCompanies()
 		{
-			SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CacCompany.ALL("", 1, 25));
+			SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CacCompany.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.CacCompany(sdr);
 		}
 		public static async Task<List<CacCompany>> CacCompany(int entryId)

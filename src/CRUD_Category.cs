@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Category>> Category()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Category.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Category.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.Category(dr);
         }

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ChatNotes>> ChatNotes()
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatNotes.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatNotes.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ChatNotes(dr);
         }
 

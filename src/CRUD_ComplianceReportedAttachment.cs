@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<ComplianceReportedAttachment>> ComplianceReportedAttachment()
         {
-            SqlDataReader rdr = await Utils.V(Models.ComplianceReportedAttachment.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.ComplianceReportedAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ComplianceReportedAttachment(rdr);
         } // End ALL
 

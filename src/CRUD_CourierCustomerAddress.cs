@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress()
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.CourierCustomerAddress.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.CourierCustomerAddress.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<CourierCustomerAddress> o = DTO.CourierCustomerAddress(r);
             return o;
         }

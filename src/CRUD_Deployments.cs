@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Deployment>> Deployment()
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Deployment.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Deployment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.Deployment(reader);
         }
 

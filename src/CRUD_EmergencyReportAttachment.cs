@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment()
         {
-            return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL("", 1, 25)));
+            return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string RecordID = "", int StartRowIndex = 0, int MaximumRows = 0)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePaypoint>> EmployeePaypoint()
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.EmployeePaypoint.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.EmployeePaypoint.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.EmployeePaypoint(dr);
         }
 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction()
         {
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL("", 1, 25)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string parentFK, int pageSize, int pageIndex)
         {

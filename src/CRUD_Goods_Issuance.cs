@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GoodsIssuance>> GoodsIssuance()
         {
-            var _SqlDataReader = await V(Models.GoodsIssuance.ALL("", 1, 25));
+            var _SqlDataReader = await V(Models.GoodsIssuance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.GoodsIssuance(_SqlDataReader);
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // Select
         public async static Task<List<MeetingMinutes>> MeetingMinutesALL()
         {
-            return DTO.MeetingMinutes(await Utils.V(ErpWeb.Services.Models.MeetingMinutes.ALL("", 1, 25)));
+            return DTO.MeetingMinutes(await Utils.V(ErpWeb.Services.Models.MeetingMinutes.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MenuAssign>> MenuAssign()
         {
-            var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL("", 1, 25));
+            var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.MenuAssign(response);
         }
         public static async Task<List<MenuAssign>> MenuAssign(int EntryID)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotEncumberanceAttachmentType>> PlotEncumberanceAttachmentType()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotEncumberanceAttachmentType(dr);
         }
         public static async Task<List<PlotEncumberanceAttachmentType>> PlotEncumberanceAttachmentType(string OrderBy, int SkipRecord, int CurrentPageSize)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RequestProvider>> RequestProvider()
         {
             // This returns only the first page of 25 rows, with an empty filter.
-            return DTO.RequestProvider(await MyCode.Utils.V(Models.RequestProvider.ALL("", 1, 25)));
+            return DTO.RequestProvider(await MyCode.Utils.V(Models.RequestProvider.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<RequestProvider>> RequestProvider(int EntryID)

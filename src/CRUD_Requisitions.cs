@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> GoodsReceivedNotes()
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.GoodsReceivedNotes(rdr);
         }
         public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> GoodsReceivedNotes(int count)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<ShopLocationAttachment>> ShopLocationAttachment()
         {
-            SqlDataReader rd = await Utils.V(Models.ShopLocationAttachment.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(Models.ShopLocationAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.ShopLocationAttachment(rd);
         }
 

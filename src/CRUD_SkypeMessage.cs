@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL("", 1, 25));
+                SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.SkypeMessage(rdr);
             }
             catch (Exception ex)

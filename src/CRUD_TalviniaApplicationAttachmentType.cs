@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.TalviniaApplicationAttachmentType(await ErpWeb.Services.Models.TalviniaApplicationAttachmentType.ALL("", 1, 25).V());
+                return DTO.TalviniaApplicationAttachmentType(await ErpWeb.Services.Models.TalviniaApplicationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V());
             }
             catch (Exception ex)
             {

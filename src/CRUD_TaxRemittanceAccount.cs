@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxRemittanceAccount>> TaxRemittanceAccount()
         {
-            return DTO.TaxRemittanceAccount(await Utils.V(ErpWeb.Services.Models.TaxRemittanceAccount.ALL("", 1, 25)));
+            return DTO.TaxRemittanceAccount(await Utils.V(ErpWeb.Services.Models.TaxRemittanceAccount.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<VesselType>> VesselType()// Select All
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VesselType.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VesselType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselType(sdr);
         }
 

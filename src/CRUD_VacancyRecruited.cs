@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VacancyRecruited>> VacancyRecruited()
 		{
-			return DTO.VacancyRecruited(await MyCode.Utils.V(ErpWeb.Services.Models.VacancyRecruited.ALL("", 1, 25)));
+			return DTO.VacancyRecruited(await MyCode.Utils.V(ErpWeb.Services.Models.VacancyRecruited.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
 		}
 
 		public static async Task<List<VacancyRecruited>> VacancyRecruited(int VacancyRecruitedFK)

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselNameAppnAttachment>> FirstRow()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppnAttachment.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppnAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VesselNameAppnAttachment(reader);
         }
 

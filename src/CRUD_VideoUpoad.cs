@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VideoUpoad>> VideoUpoad()
         {
-            SqlDataReader i = await Utils.V(ErpWeb.Services.Models.VideoUpoad.ALL("", 1, 25));
+            SqlDataReader i = await Utils.V(ErpWeb.Services.Models.VideoUpoad.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VideoUpoad(i);
         }
 

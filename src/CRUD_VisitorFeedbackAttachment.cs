@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List VisitorFeedbackAttachment</returns>
         public static async Task<List<VisitorFeedbackAttachment>> VisitorFeedbackAttachment()
         {
-            SqlDataReader drd = await Utils.V(Models.VisitorFeedbackAttachment.ALL("", 1, 25));
+            SqlDataReader drd = await Utils.V(Models.VisitorFeedbackAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VisitorFeedbackAttachment(drd);
         }
     } // CRUD Class Ends

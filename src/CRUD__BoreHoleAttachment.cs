@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BoreHoleAttachment>> BoreHoleAttachment()
         {
             SqlDataReader DR;
-            DR = await Utils.V(ErpWeb.Services.Models.BoreHoleAttachment.ALL("", 1, 25));
+            DR = await Utils.V(ErpWeb.Services.Models.BoreHoleAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.BoreHoleAttachment(DR);
         }
 

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<PlotSurveyAttachment>> GetAllPlotSurveyAttachments() {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotSurveyAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotSurveyAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.PlotSurveyAttachment(dr);
         }
 

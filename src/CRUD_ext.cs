@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<ProbateLiabilitiesDistribution>> ProbateLiabilitiesDistribution()
         {
-            SqlDataReader Dr = await ErpWeb.Services.Models.ProbateLiabilitiesDistribution.ALL("", 1, 25).V();
+            SqlDataReader Dr = await ErpWeb.Services.Models.ProbateLiabilitiesDistribution.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault).V();
             return DTO.ProbateLiabilitiesDistribution(Dr);
         }
 

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingRegistrationFee>> WeddingRegistrationFee()
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.WeddingRegistrationFee.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.WeddingRegistrationFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.WeddingRegistrationFee(dr);
         }
     }

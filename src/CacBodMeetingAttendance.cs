@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		public static async System.Threading.Tasks.Task<List<CacBodMeetingAttendance>> CacBodMeetingAttendance()
 		{
 			SqlDataReader dr = null;
-			dr = await V(Models.CacBodMeetingAttendance.ALL("", 1, 25));
+			dr = await V(Models.CacBodMeetingAttendance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return DTO.CacBodMeetingAttendance(dr);
 		}
 		public static async System.Threading.Tasks.Task<List<CacBodMeetingAttendance>> CacBodMeetingAttendanceWHERE(string Where)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         // Distinct Methods:
         public static async Task<List<Correspondence>> Correspondence()
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Correspondence.ALL("", 1, 25));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Correspondence.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.Correspondence(reader);
         }

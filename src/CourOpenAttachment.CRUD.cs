@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CourtFilingAttachment>> CourtFilingAttachment()
         {
             SqlDataReader sdr = await Utils.V(Models
-                .CourtFilingAttachment.ALL("", 1, 25));
+                .CourtFilingAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.CourtFilingAttachment(sdr);
         }

@@ -16,14 +16,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.SharesForfeitureType-CacCapitalAllotmentForfeiture.cs
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture()
         {
-          var dr = await Utils.V($@"{CacCapitalAllotmentForfeiture.ALL("", 1, 25)}");
+          var dr = await Utils.V($@"{CacCapitalAllotmentForfeiture.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
         #endif
     
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(int userId)
         {
-          var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL("", 1, 25) + "where UserId = " + userId.ToString(CultureInfo.InvariantCulture)}");
+          var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + "where UserId = " + userId.ToString(CultureInfo.InvariantCulture)}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
     
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
           {
             throw new Exception($"Date is not valid.");
           }   
-          var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL("", 1, 25) + $" where UserId = {userId} and Date = {date}"}");
+          var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + $" where UserId = {userId} and Date = {date}"}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 

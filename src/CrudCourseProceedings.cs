@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseProceedings>> CourseProceedings()
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL("", 1, 25));
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.CourseProceedings(DRr);
         }
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentAttachmentType>> ShipmentAttachmentType()
         {
-            return DTO.ShipmentAttachmentType(await Utils.V(ErpWeb.Services.Models.ShipmentAttachmentType.ALL("", 1, 25)));
+            return DTO.ShipmentAttachmentType(await Utils.V(ErpWeb.Services.Models.ShipmentAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<ShipmentAttachmentType>> ShipmentAttachmentType(string searchTerm, int pageIndex, int pageSize)

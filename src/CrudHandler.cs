@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded()
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.InvoiceTaxIncluded.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.InvoiceTaxIncluded.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceTaxIncluded(sdr);
         }
 

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupplierCriteria>> SupplierCriteria()
         {
-            var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL("", 1, 25));
+            var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.SupplierCriteria(Obj);
         }
 

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleImage>> GetVehicleImages()
         {
-            SqlDataReader reader = await Utils.V(Models.VehicleImage.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.VehicleImage.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleImage(reader);
         }
         public static async Task<VehicleImage> GetVerifiedVehicleImage(VehicleImage image)

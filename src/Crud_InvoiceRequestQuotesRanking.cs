@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List with InvoiceRequestQuotesRankings</returns>
         public static async Task<List<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRanking()
         {
-            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL("", 1, 25));
+            SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
         #endregion

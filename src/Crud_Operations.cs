@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         #region NoncorporateDuplicateFullName.ALL
         public static async Task<List<NoncorporateDuplicateFullName>> NoncorporateDuplicateFullName()
         {
-            SqlDataReader readerNoncorporateDuplicateFullName = await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateFullName.ALL("", 1, 25));
+            SqlDataReader readerNoncorporateDuplicateFullName = await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateFullName.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.NoncorporateDuplicateFullName(readerNoncorporateDuplicateFullName);
         }
         #endregion

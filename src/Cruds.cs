@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<DivorceAttachment>> DivorceAttachment()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DivorceAttachment.ALL("", 1, 25)); return DTO.DivorceAttachment(dr);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DivorceAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)); return DTO.DivorceAttachment(dr);
         }
         
         /// <summary>

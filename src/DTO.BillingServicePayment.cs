@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
             System.Collections.Generic.List<BillingServiceItem> V;
             System.Data.SqlClient.SqlDataReader O;
 
-            string V0 = ErpWeb.Services.Models.BillingServiceItem.ALL("", 1, 25);
+            string V0 = ErpWeb.Services.Models.BillingServiceItem.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             O = await ErpWeb.Services.MyCode.Utils.V(V0);
             V = DTO.BillingServiceItem(O);
             return V;

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VerificationAuthorisation>> VerificationAuthorisation()
         {
-            return DTO.VerificationAuthorisation(await Utils.V(Models.VerificationAuthorisation.ALL("", 1, 25)));
+            return DTO.VerificationAuthorisation(await Utils.V(Models.VerificationAuthorisation.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
         public static async Task<List<VerificationAuthorisation>> VerificationAuthorisation(string SimpleQuery, int StartRowIndex, int MaximumRows)
         {

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL("", 1, 25));
+                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolAccreditation>> SchoolAccreditation()
         {
-            SqlDataReader r = await MyCode.Utils.V(Models.SchoolAccreditation.ALL("", 1, 25));
+            SqlDataReader r = await MyCode.Utils.V(Models.SchoolAccreditation.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
 
             return DTO.SchoolAccreditation(r);
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction()
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 
             return blog;

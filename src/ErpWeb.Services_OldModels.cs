@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CpRiderClosing>> CpRiderClosing()
         {
-            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CpRiderClosing.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CpRiderClosing.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault));
             return DTO.CpRiderClosing(dr);
         }
         /// <summary>

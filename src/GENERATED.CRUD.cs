@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (entryID != 0)
 				return await MobileAppRatingByEntryID(entryID);
-			var myReader = await Utils.V(Models.MobileAppRating.ALL("", 1, 25));
+			var myReader = await Utils.V(Models.MobileAppRating.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 			return  DTO.MobileAppRating(myReader);
 		}
 		public async static System.Threading.Tasks.Task<List<MobileAppRating>> CreateMobileAppRating(MobileAppRating mobileAppRating)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> Registry()
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------

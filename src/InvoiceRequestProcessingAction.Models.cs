@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<InvoiceRequestProcessingAction>> InvoiceRequestProcessingAction()
     {    
-            SqlDataReader A = await Utils.V(Models.InvoiceRequestProcessingAction.ALL("", 1, 25));
+            SqlDataReader A = await Utils.V(Models.InvoiceRequestProcessingAction.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.InvoiceRequestProcessingAction(A);
     }

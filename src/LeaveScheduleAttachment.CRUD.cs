@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachment>> LeaveScheduleAttachment()
         {
-            var DT = await Utils.V(ErpWeb.Services.Models.LeaveScheduleAttachment.ALL("", 1, 25));
+            var DT = await Utils.V(ErpWeb.Services.Models.LeaveScheduleAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.LeaveScheduleAttachment(DT);
         }
 

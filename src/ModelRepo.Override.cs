@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalChange>> CacCapitalChange()
         {
-            return DTO.CacCapitalChange(await Utils.V(ErpWeb.Services.Models.CacCapitalChange.ALL("", 1, 25)));
+            return DTO.CacCapitalChange(await Utils.V(ErpWeb.Services.Models.CacCapitalChange.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<CacCapitalChange>> CacCapitalChange(string Filter, int pageIndex, int pageSize)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<JobVehicleInsurance>> JobVehicleInsurance()
 		{
-			var a1 = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobVehicleInsurance.ALL("", 1, 25));
+			var a1 = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobVehicleInsurance.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.JobVehicleInsurance(a1);
 		}

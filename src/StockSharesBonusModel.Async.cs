@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             //fill stocksharesBonuslist
             SqlDataReader oDr;
-            oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL("", 1, 25));
+            oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.StockSharesBonus(oDr);
         }
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<XSysClientCategoryList>> L00()
         {
-            SqlDataReader lDr = await Utils.V(ErpWeb.Services.Models.XSysClientCategoryList.ALL("", 1, 25));
+            SqlDataReader lDr = await Utils.V(ErpWeb.Services.Models.XSysClientCategoryList.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.XSysClientCategoryList(lDr);
         }
 

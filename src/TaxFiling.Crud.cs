@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         
         public static async System.Threading.Tasks.Task<List<TaxFilingProcessingException>> TaxFilingProcessingException()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingException.ALL("", 1, 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingException.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.TaxFilingProcessingException(DR);
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<UserDataAttachment>> UserDataAttachmentALLFirstPageCommittedAsync()
         {
-            return DTO.UserDataAttachment(await V(UserDataAttachment.ALL("", 1, 25)));
+            return DTO.UserDataAttachment(await V(UserDataAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
         }
 
         public static async Task<List<UserDataAttachment>> UserDataAttachmentALLCommittedAsync(string filter = "", int pageNumber = 1, int pageSize = 10)

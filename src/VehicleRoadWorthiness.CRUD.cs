@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthiness>> all()
         {
-            SqlDataReader _rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleRoadWorthiness.ALL("", 1, 25));
+            SqlDataReader _rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleRoadWorthiness.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             return DTO.VehicleRoadWorthiness(_rdr);
         }
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment()
             {
-                return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL("", 1, 25)));
+                return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
             /// <summary>
             /// VesselAttachment select by EntryID

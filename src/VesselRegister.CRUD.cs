@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselRegister>> VesselRegister()
         {
-            var dr = ErpWeb.Services.Models.VesselRegister.ALL("", 1, 25);
+            var dr = ErpWeb.Services.Models.VesselRegister.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault);
             return DTO.VesselRegister(await V(dr));
         }
         public static async Task<List<VesselRegister>> VesselRegister(string CodingID, int restrictionCondition, int UserEntryID)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt()
         {
-            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(Models.WsJalraviaAccountStmt.ALL("", 1, 25)));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(Models.WsJalraviaAccountStmt.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));
         }
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(int EntryID)

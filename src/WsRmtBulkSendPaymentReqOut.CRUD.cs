@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {	
 		public static async Task<List<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOut()		
 		{		
-			return DTO.WsRmtBulkSendPaymentReqOut(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqOut.ALL("", 1, 25)));		
+			return DTO.WsRmtBulkSendPaymentReqOut(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqOut.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));		
 		}
 		public static async Task<List<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOut(string CustomWhereCondition, int PageIndex, int PageSize)		
 		{		

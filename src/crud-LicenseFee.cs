@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseFee>> LicenseFee()
         {
             SqlDataReader dr = await Utils.V(
-                ErpWeb.Services.Models.LicenseFee.ALL("", 1, 25));
+                ErpWeb.Services.Models.LicenseFee.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
 
             return DTO.LicenseFee(dr);
         }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Course>> Course()
         {
-            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL("", 1, 25)));
+            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             return x;
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services
         {
             public static async Task<List<ChatAttachmentType>> ChatAttachmentType()
             {
-                var sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatAttachmentType.ALL("", 1, 25));
+                var sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
                 return DTO.ChatAttachmentType(sqlDataReader);
             }
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services
             /// </summary>
             public static async Task<List<PublicEventPermitProcessing>> PublicEventPermitProcessing()
             {
-                return DTO.PublicEventPermitProcessing(await Utils.V(Models.PublicEventPermitProcessing.ALL("", 1, 25)));
+                return DTO.PublicEventPermitProcessing(await Utils.V(Models.PublicEventPermitProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault)));
             }
 
             /// <summary>

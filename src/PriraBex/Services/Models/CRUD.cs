@@ -15,7 +15,7 @@ namespace PriraBex.Services.Models
         public static async Task<List<EmploymentApplication>> EmploymentApplication()
         {
             List<EmploymentApplication> o;
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
             o = DTO.EmploymentApplication(rdr);
             return o;
         }
