@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 + (BillItemFK < 1 ? "" : withParents ? "&BillItemFK=" + BillItemBillItemFK.ToStringUrlParameters(withParents) + "" : "&BillItemFK=" + BillItemFK.ToString() + "")
                 + "&BudgetYear=" + (BudgetYear < 1 ? "" : BudgetYear.ToString() + "")
                 + "&BudgetMonth=" + (BudgetMonth == null ? "" : BudgetMonth.ToString() + "")
-                + "&BudgetAmount=" + (BudgetAmount < (decimal)1 ? "" : BudgetAmount.ToString() + "")
+                + "&BudgetAmount=" + (BudgetAmount < 1 ? "" : BudgetAmount.ToString() + "")
                 + "&ActualAmount=" + (ActualAmount == null ? "" : ActualAmount.ToString() + "")
                 + "&VarianceNotes=" + (string.IsNullOrEmpty(VarianceNotes) ? "" : VarianceNotes + "")
                 + "&CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "")

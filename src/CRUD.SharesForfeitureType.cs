@@ -242,8 +242,8 @@ namespace ErpWeb.Services.Models
                         " AND SecurityGroupMaps.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                         " AND UserLog.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                         "' AND UserEntryID = " + DatabaseModel.CreatedBy.Value.ToString() +
-                        " AND ISNULL(SecurityGroup.CanApproveForOthersInSameGroup, 0) = " + ((int)1).ToString() +
-                        " AND ISNULL(SecurityGroupMaps.CanApproveForOthersInSameGroup, 0) = " + ((int)1).ToString());
+                        " AND ISNULL(SecurityGroup.CanApproveForOthersInSameGroup, 0) = " + 1.ToString() +
+                        " AND ISNULL(SecurityGroupMaps.CanApproveForOthersInSameGroup, 0) = " + 1.ToString());
 
                         if (OtherUsers != null && OtherUsers.Count > 0 && OtherUsers[0].IsActive && !OtherUsers[0].IsDeleted)
                         {

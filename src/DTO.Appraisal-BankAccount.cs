@@ -36,8 +36,8 @@ namespace ErpWeb.Services.Models
                     // key of 0.
                     Appraisal ba = new Appraisal
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-                        AppraiseeFK = Utils.GetDBInt32(rdr["AppraiseeFK"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+                        AppraiseeFK = Utils.GetDBInt32(rdr["AppraiseeFK"], 0),
                         AppraiserFK = Utils.GetDBInt32(rdr["AppraiserFK"], 0),
                         DateAppraised = Utils.GetDBDateTime(rdr["DateAppraised"]),
                         AppraisalPeriodFK = Utils.GetDBInt32Null(rdr["AppraisalPeriodFK"]),
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], ""),
                         ProjectStaffingFK = Utils.GetDBInt32Null(rdr["ProjectStaffingFK"]),
                         StaffIssueAssignmentFK = Utils.GetDBInt32Null(rdr["StaffIssueAssignmentFK"])
@@ -93,14 +93,14 @@ namespace ErpWeb.Services.Models
                     // A missing column name causes a failure at this point, not later.
                     AppraisalCriteria ba = new AppraisalCriteria
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         CriteriaName = Utils.GetDBString(rdr["CriteriaName"], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0)
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     s.Add(ba);
                 }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                     // DB null. A score of 0 therefore can't be told apart from a missing score.
                     AppraisalDetails ba = new AppraisalDetails
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         AppraisalFK = Utils.GetDBInt32(rdr["AppraisalFK"], 0),
                         DepartmentAppraisalCriteriaFK = Utils.GetDBInt32(rdr["DepartmentAppraisalCriteriaFK"], 0),
                         ActualScore = Utils.GetDBInt32(rdr["ActualScore"], 0),
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], "")
                     };
                     s.Add(ba);
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                     // stops more than one flag being true on the same row.
                     AppraisalNotes ba = new AppraisalNotes
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         AppraisalFK = Utils.GetDBInt32(rdr["AppraisalFK"], 0),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
                         IsHodNotes = Utils.GetDBBool(rdr["IsHodNotes"], false),
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], "")
                     };
                     s.Add(ba);
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
                     // not check that StartDate comes before EndDate.
                     AppraisalPeriod ba = new AppraisalPeriod
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         PeriodName = Utils.GetDBString(rdr["PeriodName"], ""),
                         StartDate = Utils.GetDBDateTime(rdr["StartDate"]),
                         EndDate = Utils.GetDBDateTime(rdr["EndDate"]),
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0)
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     s.Add(ba);
                 }
@@ -271,14 +271,14 @@ namespace ErpWeb.Services.Models
                 {
                     ApprovalType ba = new ApprovalType
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         ApprovalTypeName = Utils.GetDBString(rdr["ApprovalTypeName"], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0)
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     s.Add(ba);
                 }
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
                     // ApprovedBy and ApprovedOn stay null when the column is DB null.
                     Approvals ba = new Approvals
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         BaseTable = Utils.GetDBString(rdr["BaseTable"], ""),
                         RequestNotes = Utils.GetDBString(rdr["RequestNotes"], ""),
                         RequestSQL = Utils.GetDBString(rdr["RequestSQL"], ""),
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], "")
                     };
                     s.Add(ba);
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
                     // DepreciationPolicy is kept as a string and is not parsed here.
                     AssetType ba = new AssetType
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         AssetTypeName = Utils.GetDBString(rdr["AssetTypeName"], ""),
                         DepreciationPolicy = Utils.GetDBString(rdr["DepreciationPolicy"], ""),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0)
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     s.Add(ba);
                 }
@@ -402,14 +402,14 @@ namespace ErpWeb.Services.Models
                 {
                     AuditType ba = new AuditType
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         AuditTypeName = Utils.GetDBString(rdr["AuditTypeName"], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0)
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     s.Add(ba);
                 }
@@ -446,7 +446,7 @@ namespace ErpWeb.Services.Models
                     // or 0 comes back for DB null depends on that getter.
                     BalanceCheck ba = new BalanceCheck
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         TagId = Utils.GetDBString(rdr["TagId"], ""),
                         DeviceID = Utils.GetDBString(rdr["DeviceID"], ""),
                         NfcCardFK = Utils.GetDBInt32Null(rdr["NfcCardFK"]),
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], "")
                     };
                     s.Add(ba);
@@ -499,9 +499,9 @@ namespace ErpWeb.Services.Models
                     // query must return both columns.
                     Bank ba = new Bank
                     {
-                        EntryID = Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         BankName = Utils.GetDBString(rdr["BankName"], ""),
-                        AddressCountryFK = Utils.GetDBInt32(rdr["AddressCountryFK"], (Int32)0),
+                        AddressCountryFK = Utils.GetDBInt32(rdr["AddressCountryFK"], 0),
                         CentralBankCode = Utils.GetDBString(rdr["CentralBankCode"], ""),
                         CustomerFK = Utils.GetDBInt32Null(rdr["CustomerFK"]),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
@@ -509,7 +509,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], ""),
                         IsInactive = Utils.GetDBBool(rdr["IsInactive"], false)
                         ,NIPCode = Utils.GetDBString(rdr["NIPCode"], "")

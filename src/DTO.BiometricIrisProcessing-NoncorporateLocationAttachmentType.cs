@@ -61,10 +61,10 @@ namespace ErpWeb.Services.Models
                     // getter matched to the column's nullability when a column is added.
                     var ba = new BiometricIrisProcessing
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        BiometricIrisFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["BiometricIrisFK"], (int)0),
-                        BiometricIrisProcessingActionFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["BiometricIrisProcessingActionFK"], (int)0),
-                        ActionBy = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ActionBy"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        BiometricIrisFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["BiometricIrisFK"], 0),
+                        BiometricIrisProcessingActionFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["BiometricIrisProcessingActionFK"], 0),
+                        ActionBy = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ActionBy"], 0),
                         DateStarted = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateStarted"]),
                         DateCompleted = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateCompleted"]),
                         Notes = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["Notes"], ""),
@@ -72,8 +72,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     // No key check is made, so duplicate EntryID rows from a join are kept as
@@ -119,21 +119,21 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new BiometricIrisProcessingAction
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        ProcessingActionFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ProcessingActionFK"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        ProcessingActionFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ProcessingActionFK"], 0),
                         ParentFK = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["ParentFK"]),
-                        ActionBy = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ActionBy"], (int)0),
+                        ActionBy = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ActionBy"], 0),
                         ActionRequired = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["ActionRequired"], ""),
-                        ExpectedDuration = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ExpectedDuration"], (int)0),
-                        DurationUnit = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["DurationUnit"], (int)0),
+                        ExpectedDuration = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ExpectedDuration"], 0),
+                        DurationUnit = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["DurationUnit"], 0),
                         SortOrder = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SortOrder"], ""),
-                        IsRequired = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsRequired"], (bool)false),
+                        IsRequired = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsRequired"], false),
                         CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     s.Add(ba);
@@ -176,9 +176,9 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new BiometricIrisProcessingException
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        BiometricIrisFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["BiometricIrisFK"], (int)0),
-                        ExceptionTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ExceptionTypeFK"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        BiometricIrisFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["BiometricIrisFK"], 0),
+                        ExceptionTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ExceptionTypeFK"], 0),
                         DateRaised = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateRaised"]),
                         DateResolved = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateResolved"]),
                         ExceptionNotes = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["ExceptionNotes"], ""),
@@ -187,8 +187,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     s.Add(ba);
@@ -231,8 +231,8 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new CorporateLocationAttachment
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        CorporateLocationFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CorporateLocationFK"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        CorporateLocationFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CorporateLocationFK"], 0),
                         Filename = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["Filename"], ""),
                         FileSize = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["FileSize"]),
                         MimeType = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["MimeType"], ""),
@@ -242,8 +242,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     s.Add(ba);
@@ -286,15 +286,15 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new CorporateLocationAttachmentType
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
                         CorporateLocationAttachmentTypeName = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["CorporateLocationAttachmentTypeName"], ""),
-                        IsRequired = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsRequired"], (bool)false),
+                        IsRequired = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsRequired"], false),
                         CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                     };
                     s.Add(ba);
                 }
@@ -336,14 +336,14 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new CustomerEmail
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerFK"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerFK"], 0),
                         EmailAddress = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["EmailAddress"], ""),
                         DateUsageStarted = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateUsageStarted"]),
                         DateUsageStopped = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateUsageStopped"]),
-                        IsSuspended = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsSuspended"], (bool)false),
-                        IsPersonalEmail = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPersonalEmail"], (bool)false),
-                        IsmailingList = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsmailingList"], (bool)false),
+                        IsSuspended = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsSuspended"], false),
+                        IsPersonalEmail = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPersonalEmail"], false),
+                        IsmailingList = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsmailingList"], false),
                         VerificationCode = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["VerificationCode"], ""),
                         DateVerificationCodeSent = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateVerificationCodeSent"]),
                         DateCodeVerified = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateCodeVerified"]),
@@ -353,8 +353,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                         EmailPassword = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["EmailPassword"], ""),
                     };
@@ -398,17 +398,17 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new CustomerPhone
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
                         CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CustomerFK"]),
-                        PhoneCountryCodeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["PhoneCountryCodeFK"], (int)0),
-                        PhoneNumber = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["PhoneNumber"], (decimal)0m),
+                        PhoneCountryCodeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["PhoneCountryCodeFK"], 0),
+                        PhoneNumber = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["PhoneNumber"], 0m),
                         Extension = ErpWeb.Services.MyCode.Utils.GetDBInt16Null(rdr["Extension"]),
                         DateUsageStarted = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateUsageStarted"]),
                         DateUsageStopped = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateUsageStopped"]),
-                        IsSuspended = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsSuspended"], (bool)false),
-                        IsMobileLine = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsMobileLine"], (bool)false),
-                        IsFaxLine = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsFaxLine"], (bool)false),
-                        IsLandLine = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsLandLine"], (bool)false),
+                        IsSuspended = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsSuspended"], false),
+                        IsMobileLine = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsMobileLine"], false),
+                        IsFaxLine = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsFaxLine"], false),
+                        IsLandLine = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsLandLine"], false),
                         VerificationCode = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["VerificationCode"], ""),
                         DateVerificationCodeSent = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateVerificationCodeSent"]),
                         DateCodeVerified = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateCodeVerified"]),
@@ -418,10 +418,10 @@ namespace ErpWeb.Services.Models
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
-                        IsWhatsApp = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsWhatsApp"], (bool)false),
+                        IsWhatsApp = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsWhatsApp"], false),
                         LoginEmail = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["LoginEmail"], ""),
                         VerificationCount = ErpWeb.Services.MyCode.Utils.GetDBByteNull(rdr["VerificationCount"]),
                     };
@@ -465,18 +465,18 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new LocationServiceProvider
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        ServiceProviderFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ServiceProviderFK"], (int)0),
-                        CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerFK"], (int)0),
-                        AddressLocationFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["AddressLocationFK"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        ServiceProviderFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["ServiceProviderFK"], 0),
+                        CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerFK"], 0),
+                        AddressLocationFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["AddressLocationFK"], 0),
                         DateStarted = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateStarted"]),
                         DateStopped = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateStopped"]),
                         CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     s.Add(ba);
@@ -519,8 +519,8 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new NoncorporateLocationAttachment
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0),
-                        NoncorporateLocationFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["NoncorporateLocationFK"], (int)0),
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0),
+                        NoncorporateLocationFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["NoncorporateLocationFK"], 0),
                         Filename = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["Filename"], ""),
                         FileSize = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["FileSize"]),
                         MimeType = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["MimeType"], ""),
@@ -530,8 +530,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false),
-                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0),
+                        IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     s.Add(ba);

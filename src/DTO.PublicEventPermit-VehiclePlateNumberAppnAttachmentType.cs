@@ -55,7 +55,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -102,7 +102,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -141,7 +141,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0)
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0)
 };
 s.Add(ba);
             }
@@ -183,7 +183,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -227,7 +227,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -268,7 +268,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -306,7 +306,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0)
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0)
 };
 s.Add(ba);
             }
@@ -348,7 +348,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -391,7 +391,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0),
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0),
 SysRef=Utils.GetDBString(rdr["SysRef"],"")
 };
 s.Add(ba);
@@ -430,7 +430,7 @@ CreatedOn=Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 UpdatedBy=Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 UpdatedOn=Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
 IsDeleted=Utils.GetDBBool(rdr["IsDeleted"],false),
-SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],(long)0)
+SysRowVersion=Utils.GetDBInt64(rdr["SysRowVersion"],0)
 };
 s.Add(ba);
             }

@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
                         EntryID = Utils.GetDBInt32(rdr[A.OTWB.B(29234)], 0)
                         ,CorporateOfficer = Utils.GetDBInt32(rdr[A.OTWB.B(173619)], 0)
                         ,RequiredBy = Utils.GetDBDateTime(rdr[A.OTWB.B(173652)])
-                        ,NumberRequired = Utils.GetDBInt16(rdr[A.OTWB.B(173673)], (short)0)
+                        ,NumberRequired = Utils.GetDBInt16(rdr[A.OTWB.B(173673)], 0)
                         ,TitleOfPosition = Utils.GetDBString(rdr[A.OTWB.B(173702)], A.XMIS.B(8521))
                         ,Notes = Utils.GetDBString(rdr[A.OTWB.B(29674)], A.XMIS.B(8521))
                         ,PreferredSex = Utils.GetDBString(rdr[A.OTWB.B(173733)], A.XMIS.B(8521))

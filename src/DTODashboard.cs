@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                     // member between these two forms changes what callers see for an empty column.
                     var item = new XSysClient
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
 						SubDomain = Utils.GetDBString(rdr["SubDomain"], ""),
 						ElvalorUrl = Utils.GetDBString(rdr["ElvalorUrl"], ""),
 						AltUrl = Utils.GetDBString(rdr["AltUrl"], ""),
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 						ClientContacts = Utils.GetDBString(rdr["ClientContacts"], ""),
 						AccountOfficers = Utils.GetDBString(rdr["AccountOfficers"], ""),
 						DateStarted = Utils.GetDBDateTime(rdr["DateStarted"]),
-						IsSuspended = Utils.GetDBBool(rdr["IsSuspended"], (Boolean)false),
+						IsSuspended = Utils.GetDBBool(rdr["IsSuspended"], false),
 						DbName = Utils.GetDBString(rdr["DbName"], ""),
 						DbSizeGB = Utils.GetDBInt32Null(rdr["DbSizeGB"]),
 						ActiveUsers = Utils.GetDBInt32Null(rdr["ActiveUsers"]),
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                         MenuCategoryListEmployee = Utils.GetDBString(rdr["MenuCategoryListEmployee"], ""),
                         MenuCategoryListCustomer = Utils.GetDBString(rdr["MenuCategoryListCustomer"], ""),
                         MenuCategoryListUser = Utils.GetDBString(rdr["MenuCategoryListUser"], ""),
-                        IsOffLine = Utils.GetDBBool(rdr["IsOffLine"], (Boolean)false),
+                        IsOffLine = Utils.GetDBBool(rdr["IsOffLine"], false),
 
                         SeoKeywords = Utils.GetDBString(rdr["SeoKeywords"], ""),
                         SeoDescription = Utils.GetDBString(rdr["SeoDescription"], ""),
@@ -82,8 +82,8 @@ namespace ErpWeb.Services.Models
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0)
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
 					};
                     // Each row becomes exactly one item. Duplicate rows from a join are not
                     // merged.
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models
 					// instead.
 					var item = new XSysClientMenu
 					{
-						EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-						xSysClientFK = (Int32)Utils.GetDBInt32(rdr["xSysClientFK"], (Int32)0),
+						EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+						xSysClientFK = (Int32)Utils.GetDBInt32(rdr["xSysClientFK"], 0),
 						ObjectMenuFK = Utils.GetDBInt32Null(rdr["ObjectMenuFK"]),
 						CategoryFK = Utils.GetDBInt32Null(rdr["CategoryFK"]),
 						Notes = Utils.GetDBString(rdr["Notes"], ""),
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						ACLRoleFK = Utils.GetDBInt32Null(rdr["ACLRoleFK"]),
 
 						// JOINED
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
                     // absent value from an empty string here.
                     var item = new XSysGateway
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
                         GatewayName = Utils.GetDBString(rdr["GatewayName"], ""),
                         ProductID = Utils.GetDBString(rdr["ProductID"], ""),
                         FullName = Utils.GetDBString(rdr["FullName"], ""),
@@ -252,8 +252,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						Key4 = Utils.GetDBString(rdr["Key4"], ""),
 						Value4 = Utils.GetDBString(rdr["Value4"], ""),
 					};
@@ -312,15 +312,15 @@ namespace ErpWeb.Services.Models
                     // walking the hierarchy must test for null.
                     var item = new XSysClientCategory
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
 						ParentFK = Utils.GetDBInt32Null(rdr["ParentFK"]),
 						CategoryName = Utils.GetDBString(rdr["CategoryName"], ""),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 					};
                     // Rows keep query order, so any tree order must come from the query.
                     rt.Add(item);
@@ -376,15 +376,15 @@ namespace ErpWeb.Services.Models
 					// the column held no usable value, not a real key.
 					var item = new XSysClientCategoryList
 					{
-						EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-						CategoryFK = (Int32)Utils.GetDBInt32(rdr["CategoryFK"], (Int32)0),
-						ClientFK = (Int32)Utils.GetDBInt32(rdr["ClientFK"], (Int32)0),
+						EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+						CategoryFK = (Int32)Utils.GetDBInt32(rdr["CategoryFK"], 0),
+						ClientFK = (Int32)Utils.GetDBInt32(rdr["ClientFK"], 0),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 					};
 					// Each row becomes one item; repeated pairs are kept.
 					rt.Add(item);
@@ -440,15 +440,15 @@ namespace ErpWeb.Services.Models
                     // when it is unused.
                     var item = new ObjectsLinks
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-                        DashboardProceduresFK = (Int32)Utils.GetDBInt32(rdr["DashboardProceduresFK"], (Int32)0),
-                        ObjectsFK = (Int32)Utils.GetDBInt32(rdr["ObjectsFK"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        DashboardProceduresFK = (Int32)Utils.GetDBInt32(rdr["DashboardProceduresFK"], 0),
+                        ObjectsFK = (Int32)Utils.GetDBInt32(rdr["ObjectsFK"], 0),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     // Rows keep query order.
@@ -506,8 +506,8 @@ namespace ErpWeb.Services.Models
                     // audit dates.
                     var item = new DepartmentKpiActual
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-                        DepartmentKpiFK = (Int32)Utils.GetDBInt32(rdr["DepartmentKpiFK"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        DepartmentKpiFK = (Int32)Utils.GetDBInt32(rdr["DepartmentKpiFK"], 0),
                         ActualQuantity = Utils.GetDBInt32Null(rdr["ActualQuantity"]),
                         ActualDate = Utils.GetDBDateTime(rdr["ActualDate"]),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
@@ -515,8 +515,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     // Rows keep query order, so any ordering by date must come from the query.
@@ -574,19 +574,19 @@ namespace ErpWeb.Services.Models
                     // DeploymentFK stay null when empty.
                     var item = new EmployeeKpi
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-                        EmployeeFK = (Int32)Utils.GetDBInt32(rdr["EmployeeFK"], (Int32)0),
-                        KeyPerformanceIndicatorFK = (Int32)Utils.GetDBInt32(rdr["KeyPerformanceIndicatorFK"], (Int32)0),
-                        TargetQuantity = (Int32)Utils.GetDBInt32(rdr["TargetQuantity"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EmployeeFK = (Int32)Utils.GetDBInt32(rdr["EmployeeFK"], 0),
+                        KeyPerformanceIndicatorFK = (Int32)Utils.GetDBInt32(rdr["KeyPerformanceIndicatorFK"], 0),
+                        TargetQuantity = (Int32)Utils.GetDBInt32(rdr["TargetQuantity"], 0),
                         TargetDate = Utils.GetDBDateTimeNull(rdr["TargetDate"]),
-                        AssessmentFrequencyFK = (Int32)Utils.GetDBInt32(rdr["AssessmentFrequencyFK"], (Int32)0),
+                        AssessmentFrequencyFK = (Int32)Utils.GetDBInt32(rdr["AssessmentFrequencyFK"], 0),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], ""),
                         DeploymentFK = Utils.GetDBInt32Null(rdr["DeploymentFK"]),
                     };
@@ -644,8 +644,8 @@ namespace ErpWeb.Services.Models
                     // and EmployeeKpiFK falls back to 0.
                     var item = new EmployeeKpiActual
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], (Int32)0),
-                        EmployeeKpiFK = (Int32)Utils.GetDBInt32(rdr["EmployeeKpiFK"], (Int32)0),
+                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EmployeeKpiFK = (Int32)Utils.GetDBInt32(rdr["EmployeeKpiFK"], 0),
                         ActualQuantity = Utils.GetDBInt32Null(rdr["ActualQuantity"]),
                         ActualDate = Utils.GetDBDateTime(rdr["ActualDate"]),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
@@ -653,8 +653,8 @@ namespace ErpWeb.Services.Models
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], (Boolean)false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], (Int64)0),
+                        IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], ""),
                     };
                     // Rows keep query order.

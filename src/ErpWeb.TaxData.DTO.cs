@@ -38,15 +38,15 @@ namespace ErpWeb.Services.Models
                     // in the query does not matter.
                     ErpWeb.Services.Models.TaxNoticeAttachmentType taxnoticeattachmenttype = new ErpWeb.Services.Models.TaxNoticeAttachmentType
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
                         , TaxNoticeAttachmentTypeName = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["TaxNoticeAttachmentTypeName"], "")
-                        , IsRequired = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsRequired"], (bool)false)
+                        , IsRequired = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsRequired"], false)
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     // The list keeps the order in which the query returns rows. Nothing is sorted
                     // here, so any order must come from the SQL.
@@ -90,18 +90,18 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxNoticeDelivery taxnoticedelivery = new ErpWeb.Services.Models.TaxNoticeDelivery
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , TaxNoticeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxNoticeFK"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , TaxNoticeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxNoticeFK"], 0)
                         , DateDelivered = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateDelivered"])
-                        , DeliveredBy = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["DeliveredBy"], (int)0)
+                        , DeliveredBy = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["DeliveredBy"], 0)
                         , ReceivedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["ReceivedBy"])
                         , Notes = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["Notes"], "")
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxnoticedeliveryList.Add(taxnoticedelivery);
@@ -141,8 +141,8 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxPayer taxpayer = new ErpWeb.Services.Models.TaxPayer
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerFK"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , CustomerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerFK"], 0)
                         , DateRegistered = ErpWeb.Services.MyCode.Utils.GetDBDateTime(rdr["DateRegistered"])
                         , DateDefunct = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["DateDefunct"])
                         , TaxID = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["TaxID"], "")
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxpayerList.Add(taxpayer);
@@ -192,15 +192,15 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxPayerCategory taxpayercategory = new ErpWeb.Services.Models.TaxPayerCategory
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , CustomerTaxAuthorityFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerTaxAuthorityFK"], (int)0)
-                        , TaxCategoryFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxCategoryFK"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , CustomerTaxAuthorityFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerTaxAuthorityFK"], 0)
+                        , TaxCategoryFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxCategoryFK"], 0)
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxpayercategoryList.Add(taxpayercategory);
@@ -238,9 +238,9 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxPayerIdentification taxpayeridentification = new ErpWeb.Services.Models.TaxPayerIdentification
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , TaxPayerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxPayerFK"], (int)0)
-                        , IdentificationTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["IdentificationTypeFK"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , TaxPayerFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxPayerFK"], 0)
+                        , IdentificationTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["IdentificationTypeFK"], 0)
                         , IssuedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["IssuedBy"])
                         , RefCode = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["RefCode"], "")
                         , IssuedDate = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["IssuedDate"])
@@ -250,8 +250,8 @@ namespace ErpWeb.Services.Models
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxpayeridentificationList.Add(taxpayeridentification);
@@ -290,18 +290,18 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxRate taxrate = new ErpWeb.Services.Models.TaxRate
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , TaxTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxTypeFK"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , TaxTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxTypeFK"], 0)
                         , TaxAuthorityFK = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["TaxAuthorityFK"])
-                        , AppliedRate = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["AppliedRate"], (decimal)0)
-                        , StartYear = ErpWeb.Services.MyCode.Utils.GetDBInt16(rdr["StartYear"], (short)0)
+                        , AppliedRate = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["AppliedRate"], 0)
+                        , StartYear = ErpWeb.Services.MyCode.Utils.GetDBInt16(rdr["StartYear"], 0)
                         , StartMonth = ErpWeb.Services.MyCode.Utils.GetDBByteNull(rdr["StartMonth"])
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxrateList.Add(taxrate);
@@ -340,18 +340,18 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxRemittanceAccount taxremittanceaccount = new ErpWeb.Services.Models.TaxRemittanceAccount
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , TaxTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxTypeFK"], (int)0)
-                        , TaxAuthorityFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxAuthorityFK"], (int)0)
-                        , CustomerBankAccountFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerBankAccountFK"], (int)0)
-                        , IsPreferred = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPreferred"], (bool)false)
-                        , IsClosed = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsClosed"], (bool)false)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , TaxTypeFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxTypeFK"], 0)
+                        , TaxAuthorityFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["TaxAuthorityFK"], 0)
+                        , CustomerBankAccountFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["CustomerBankAccountFK"], 0)
+                        , IsPreferred = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPreferred"], false)
+                        , IsClosed = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsClosed"], false)
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxremittanceaccountList.Add(taxremittanceaccount);
@@ -389,18 +389,18 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxTable taxtable = new ErpWeb.Services.Models.TaxTable
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
-                        , TaxYear = ErpWeb.Services.MyCode.Utils.GetDBInt16(rdr["TaxYear"], (short)0)
-                        , Position = ErpWeb.Services.MyCode.Utils.GetDBByte(rdr["Position"], (byte)0)
-                        , Amount = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["Amount"], (decimal)0)
-                        , AppliedRate = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["AppliedRate"], (decimal)0)
-                        , TaxDeducted = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["TaxDeducted"], (decimal)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
+                        , TaxYear = ErpWeb.Services.MyCode.Utils.GetDBInt16(rdr["TaxYear"], 0)
+                        , Position = ErpWeb.Services.MyCode.Utils.GetDBByte(rdr["Position"], 0)
+                        , Amount = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["Amount"], 0)
+                        , AppliedRate = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["AppliedRate"], 0)
+                        , TaxDeducted = ErpWeb.Services.MyCode.Utils.GetDBDecimal(rdr["TaxDeducted"], 0)
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                     };
                     taxtableList.Add(taxtable);
                 }
@@ -438,22 +438,22 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxType taxtype = new ErpWeb.Services.Models.TaxType
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
                         , TaxTypeName = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["TaxTypeName"], "")
-                        , PaymentFrequencyFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["PaymentFrequencyFK"], (int)0)
-                        , IsPaidByCorporate = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidByCorporate"], (bool)false)
-                        , IsPaidByNoncorporate = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidByNoncorporate"], (bool)false)
-                        , IsPaidToState = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidToState"], (bool)false)
+                        , PaymentFrequencyFK = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["PaymentFrequencyFK"], 0)
+                        , IsPaidByCorporate = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidByCorporate"], false)
+                        , IsPaidByNoncorporate = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidByNoncorporate"], false)
+                        , IsPaidToState = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidToState"], false)
                         , AccountChartFK = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["AccountChartFK"])
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
-                        , IsPaidToLocal = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidToLocal"], (bool)false)
-                        , IsPaidToFederal = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidToFederal"], (bool)false)
+                        , IsPaidToLocal = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidToLocal"], false)
+                        , IsPaidToFederal = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsPaidToFederal"], false)
                     };
                     taxtypeList.Add(taxtype);
                 }
@@ -490,15 +490,15 @@ namespace ErpWeb.Services.Models
                 {
                     ErpWeb.Services.Models.TaxableItem taxableitem = new ErpWeb.Services.Models.TaxableItem
                     {
-                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], (int)0)
+                        EntryID = ErpWeb.Services.MyCode.Utils.GetDBInt32(rdr["EntryID"], 0)
                         , TaxableItemName = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["TaxableItemName"], "")
                         , RevenueFK = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["RevenueFK"])
                         , CreatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["CreatedBy"])
                         , CreatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["CreatedOn"])
                         , UpdatedBy = ErpWeb.Services.MyCode.Utils.GetDBInt32Null(rdr["UpdatedBy"])
                         , UpdatedOn = ErpWeb.Services.MyCode.Utils.GetDBDateTimeNull(rdr["UpdatedOn"])
-                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], (bool)false)
-                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], (long)0)
+                        , IsDeleted = ErpWeb.Services.MyCode.Utils.GetDBBool(rdr["IsDeleted"], false)
+                        , SysRowVersion = ErpWeb.Services.MyCode.Utils.GetDBInt64(rdr["SysRowVersion"], 0)
                         , SysRef = ErpWeb.Services.MyCode.Utils.GetDBString(rdr["SysRef"], "")
                     };
                     taxableitemList.Add(taxableitem);

@@ -102,9 +102,9 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				@"?"
-					+ (EntryID is int && (Int64)EntryID >= (Int64)1 ? @"EntryID=" + EntryID.ToString() + @"|" : "")
-					+ (HealthInsurancePlanFK is int && (Int64)HealthInsurancePlanFK < (Int64)1  ? "" : withParents ? @"HealthInsurancePlanFK=ò" + HealthInsurancePlanHealthInsurancePlanFK.ToStringUrlParameters(withParents)+@"ò|" : @"HealthInsurancePlanFK=" + HealthInsurancePlanFK.ToString() + @"|")
-					+ (PremiumAmount is decimal && (decimal)PremiumAmount < (decimal)1  ? "" : @"PremiumAmount=" + PremiumAmount.ToString() + @"|")
+					+ (EntryID is int && (Int64)EntryID >= 1 ? @"EntryID=" + EntryID.ToString() + @"|" : "")
+					+ (HealthInsurancePlanFK is int && (Int64)HealthInsurancePlanFK < 1  ? "" : withParents ? @"HealthInsurancePlanFK=ò" + HealthInsurancePlanHealthInsurancePlanFK.ToStringUrlParameters(withParents)+@"ò|" : @"HealthInsurancePlanFK=" + HealthInsurancePlanFK.ToString() + @"|")
+					+ (PremiumAmount is decimal && (decimal)PremiumAmount < 1  ? "" : @"PremiumAmount=" + PremiumAmount.ToString() + @"|")
 					+ (!PremiumAnnualFrequencyFK.HasValue  ? "" : withParents ? @"PremiumAnnualFrequencyFK=ò" + FrequencyPremiumAnnualFrequencyFK.ToStringUrlParameters(withParents)+@"ò|" : @"PremiumAnnualFrequencyFK=" + PremiumAnnualFrequencyFK.ToString() + @"|")
 					+ @"DateStarted="+DateStarted.ToString()+@"|"
 					+ (!DateStopped.HasValue  ? "" : @"DateStopped="+DateStopped.ToString()+@"|")

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                 + (this.EntryID < 1 ? "&EntryID!null" : "&EntryID!" + this.EntryID.ToString() + "")
                 + (this.IceCheckFK == null ? "" : withParents ? "&IceCheckIceCheckFK!" + this.IceCheckIceCheckFK.ToStringUrlParameters(withParents) + "'" : "&IceCheckFK!" + this.IceCheckFK.ToString() + "")
                 + (this.IcePaymentFK == null ? "" : withParents ? "&IcePaymentIcePaymentFK!" + this.IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + "'" : "&IcePaymentFK!" + this.IcePaymentFK.ToString() + "")
-                + (this.Amount < (decimal)1 ? "&Amount!null" : "&Amount!" + this.Amount.ToString() + "")
+                + (this.Amount < 1 ? "&Amount!null" : "&Amount!" + this.Amount.ToString() + "")
                 + (this.CustomerBankAccountFK < 1 ? "" : withParents ? "&CustomerBankAccountCustomerBankAccountFK!" + this.CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "'" : "&CustomerBankAccountFK!" + this.CustomerBankAccountFK.ToString() + "")
                 + (this.ObjectsFK == null ? "" : withParents ? "&ObjectsObjectsFK!" + this.ObjectsObjectsFK.ToStringUrlParameters(withParents) + "'" : "&ObjectsFK!" + this.ObjectsFK.ToString() + "")
                 + (this.Eid == null ? "&Eid!null" : "&Eid!" + this.Eid.ToString() + "")

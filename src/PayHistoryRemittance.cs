@@ -25,12 +25,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Primary Key: Eg. 1
         /// </summary>
-        int _EntryID = (int)0;
+        int _EntryID = 0;
 
         /// <summary>
         /// Required: Eg. 208
         /// </summary>
-        int _CustomerFK = (int)0;
+        int _CustomerFK = 0;
 
         /// <summary>
         /// Eg. 362
@@ -40,17 +40,17 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Required: Eg. 635.66
         /// </summary>
-        decimal _NetAmount = (decimal)0;
+        decimal _NetAmount = 0;
 
         /// <summary>
         /// Required: Eg. False
         /// </summary>
-        bool _IsDeductionBeneficiary = (bool)false;
+        bool _IsDeductionBeneficiary = false;
 
         /// <summary>
         /// Required: Eg. 228
         /// </summary>
-        int _PayRollProcessFK = (int)0;
+        int _PayRollProcessFK = 0;
 
         /// <summary>
         /// Eg. 1
@@ -60,12 +60,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Required: Eg. True
         /// </summary>
-        bool _IsDeduction = (bool)false;
+        bool _IsDeduction = false;
 
         /// <summary>
         /// Required: Eg. 9
         /// </summary>
-        int _EmployerFK = (int)0;
+        int _EmployerFK = 0;
 
         /// <summary>
         /// Eg. 874255
@@ -90,12 +90,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Required: Eg. False
         /// </summary>
-        bool _IsDeleted = (bool)false;
+        bool _IsDeleted = false;
 
         /// <summary>
         /// Eg. 1471155602743692864
         /// </summary>
-        long _SysRowVersion = (long)0;
+        long _SysRowVersion = 0;
 
         /// <summary>
         /// Max Length is 150. Eg. 7028427f-70fd-41cd-82be-6aebe9fc634c

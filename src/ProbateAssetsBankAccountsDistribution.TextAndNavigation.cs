@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 + (ProbateRelativesFK < 1 ? ""
                 : withParents ? ",\"ProbateRelativesFK\":\"" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "\"" 
                 : ",\"ProbateRelativesFK\":\"" + ProbateRelativesFK.ToString() + "\"")                                   //-----*亲属(亲属)   辅助类主键从字段[ProbateRelatives.EntryID]到达
-                + (AmountDue < (Decimal)1 ? ",\"AmountDue\":null" : ",\"AmountDue\":\"" + AmountDue.ToString() + "\"")                                    //-----*到期款项
+                + (AmountDue < 1 ? ",\"AmountDue\":null" : ",\"AmountDue\":\"" + AmountDue.ToString() + "\"")                                    //-----*到期款项
                 + (CreatedBy == null ? ",\"CreatedBy\":null" : ",\"CreatedBy\":\"" + CreatedBy.ToString() + "\"")                                              //-----系统字段
                 + (CreatedOn == null ? ",\"CreatedOn\":null" : ",\"CreatedOn\":\"" + CreatedOn.ToString() + "\"")                                             //-----系统字段
                 + (UpdatedBy == null ? ",\"UpdatedBy\":null" : ",\"UpdatedBy\":\"" + UpdatedBy.ToString() + "\"")                                             //-----系统字段

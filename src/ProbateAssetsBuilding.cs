@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 + (AddressLocationFK < 1 ? ""
                 : withParents ? ",\"AddressLocationFK\":\"" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "\"" 
                 : ",\"AddressLocationFK\":\"" + AddressLocationFK.ToString() + "\"")                                   //-----*地点(地点)   辅助类主键从字段[AddressLocation.EntryID]到达
-                + (CurrentValuation < (Decimal)1 ? ",\"CurrentValuation\":null" : ",\"CurrentValuation\":\"" + CurrentValuation.ToString() + "\"")                                    //-----（不动产）当时的估值，只是个估计值
+                + (CurrentValuation < 1 ? ",\"CurrentValuation\":null" : ",\"CurrentValuation\":\"" + CurrentValuation.ToString() + "\"")                                    //-----（不动产）当时的估值，只是个估计值
                 + ",\"ValuationDate\":\"" + ValuationDate.ToString() + "\""                                  //-----*评估日期
                 + (String.IsNullOrEmpty(Notes) ? ",\"Notes\":null" : ",\"Notes\":\"" + Notes + "\"")                                                             //-----备注
                 + (ProbateAttachmentFK == null ? ""
