@@ -33,8 +33,8 @@ namespace ErpWeb.Services.Models
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "," + pageNo.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)
-				+ "," + pageSize.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowFirst(int id, String search = "")
 		{
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowLast(int id, String search = "")
 		{
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowPrevious(int id, String search = "")
 		{
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowNext(int id, String search = "")
 		{
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion ConnectionStringsUtility
 		//Types of columns:

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
           int pageNumber,
           int pageSize)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + sortOrder.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.AllatiaSignatoryEmail(reader);
         }
 
@@ -51,15 +51,15 @@ namespace ErpWeb.Services.Models
             string values = "";
             string assignments = "";
 
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.Id.ToString(CultureInfo.InvariantCulture), true);
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1877223);
             assignments = assignments + global::A.OTWB.B(1877232) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryId.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryId.ToString(CultureInfo.InvariantCulture), true);
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1883545);
             assignments = assignments + global::A.OTWB.B(1883592) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryFK.ToString(CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1883645) + value;
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1883704);
@@ -109,16 +109,16 @@ namespace ErpWeb.Services.Models
             string oldValue = "";
             AllatiaSignatoryPhone original = await CRUD.AllatiaSignatoryPhoneCheckUpdate(phone);
 
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1492638) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.Id.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.Id.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1877232) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryId.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.AllatiaAccountSignatoryId.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryId.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.AllatiaAccountSignatoryId.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1883592) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.AllatiaAccountSignatoryFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryFK.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.AllatiaAccountSignatoryFK.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1883751) + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(phone.SignatoryPhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.SignatoryPhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
@@ -129,8 +129,8 @@ namespace ErpWeb.Services.Models
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(phone.UpdatedOn));
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(original.UpdatedOn));
             if (value != oldValue) changes = changes + global::A.OTWB.B(1492464) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1492516) + value;
 
             if (changes == "")
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string value = "";
             var data = await CRUD.AllatiaSignatoryPhoneCheckUpdate(phone);
-            value = phone.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            value = phone.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))
                 value = global::A.OTWB.B(1525);
             where = where + global::A.OTWB.B(1492638) + value;

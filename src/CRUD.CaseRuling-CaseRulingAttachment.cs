@@ -127,10 +127,10 @@ namespace ErpWeb.Services.Models
             CaseRulingAttachment l = await PostValidation(g);
             CaseRulingAttachment oldValues = l;
             l = null;
-            OldValue = Utils.valNull(g.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            OldValue = Utils.valNull(g.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Where = Where + " AND EntryID=" + OldValue;
-            OldValue = Utils.valNull(g.CaseRulingFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-            NewValue = Utils.valNull(oldValues.CaseRulingFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            OldValue = Utils.valNull(g.CaseRulingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            NewValue = Utils.valNull(oldValues.CaseRulingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if(OldValue != NewValue) Changes = Changes + ", CaseRulingFK="+OldValue;
             OldValue = Utils.valNull(g.Filename);
             NewValue = Utils.valNull(oldValues.Filename);
@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
             OldValue = Utils.valNull(Utils.ToDateString(g.UpdatedOn));
             NewValue = Utils.valNull(Utils.ToDateString(oldValues.UpdatedOn));
             if(OldValue != NewValue) Changes = Changes + ", UpdatedOn="+OldValue;
-            OldValue = Utils.valNull(g.IsDeleted.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-            NewValue = Utils.valNull(oldValues.IsDeleted.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            OldValue = Utils.valNull(g.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            NewValue = Utils.valNull(oldValues.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if(OldValue != NewValue) Changes = Changes + ", IsDeleted="+OldValue;
             if(Changes== "")
                 return null;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             CaseRulingAttachment l = await PostValidation(g);
             CaseRulingAttachment oldValues = l;
             l = null;
-            value = g.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            value = g.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if(String.IsNullOrEmpty(value))
                 value = "null";
             Where = Where + " AND EntryID=" + value;

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ChatGroup>> ChatGroup(int iID)
         {
-            SqlDataReader rdr = await Utils.V(OTWB.B(1845380) + iID.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(OTWB.B(1845380) + iID.ToString(CultureInfo.InvariantCulture));
             return DTO.ChatGroup(rdr);
         }
         public static async Task<List<ChatGroup>> ChatGroup(string strSearch, string iPage, string iShow)
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             strOut += OTWB.B(2226) + bufferString;
             strCols += OTWB.B(1515435);
             readableResult = readableResult + OTWB.B(1515456) + bufferString;
-            bufferString = Utils.valNull(objMain.IsEmployeeOnly.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            bufferString = Utils.valNull(objMain.IsEmployeeOnly.ToString(CultureInfo.InvariantCulture), true);
             strOut += OTWB.B(2226) + bufferString;
             strCols += OTWB.B(1845277);
             readableResult = readableResult + OTWB.B(1845310) + bufferString;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             ChatGroup serverData = currentData;
             currentData = null;
 
-            string bufferString = Utils.valNull(objMain.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            string bufferString = Utils.valNull(objMain.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strOut += OTWB.B(1492638) + bufferString;
 
             bufferString = Utils.valNull(objMain.ChatGroupName);
@@ -95,8 +95,8 @@ namespace ErpWeb.Services.Models
             bufferString2 = Utils.valNull(Utils.ToDateString(serverData.UpdatedOn));
             if (bufferString != bufferString2) strCols = strCols + OTWB.B(1492464) + bufferString;
 
-            bufferString = Utils.valNull(objMain.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            bufferString2 = Utils.valNull(serverData.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            bufferString = Utils.valNull(objMain.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            bufferString2 = Utils.valNull(serverData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (bufferString != bufferString2) strCols = strCols + OTWB.B(1492516) + bufferString;
 
             bufferString = Utils.valNull(objMain.DepartmentFK.ToString(), true);
@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
             bufferString2 = Utils.valNull(serverData.ParentFK.ToString(), true);
             if (bufferString != bufferString2) strCols = strCols + OTWB.B(1515456) + bufferString;
 
-            bufferString = Utils.valNull(objMain.IsEmployeeOnly.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            bufferString2 = Utils.valNull(serverData.IsEmployeeOnly.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            bufferString = Utils.valNull(objMain.IsEmployeeOnly.ToString(CultureInfo.InvariantCulture), true);
+            bufferString2 = Utils.valNull(serverData.IsEmployeeOnly.ToString(CultureInfo.InvariantCulture), true);
             if (bufferString != bufferString2) strCols = strCols + OTWB.B(1845310) + bufferString;
 
             if (strCols == "")
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             ChatGroup currentData = await ChatGroupCheck(objMain);
             ChatGroup serverData = currentData;
             currentData = null;
-            string sessionRowVersion = objMain.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            string sessionRowVersion = objMain.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(sessionRowVersion)) { sessionRowVersion = OTWB.B(1525); }
             strOut += OTWB.B(1492638) + sessionRowVersion;

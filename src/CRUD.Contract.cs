@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<Contract>> GetContractsPage(int pageNumber)
 		{
-			SqlDataReader a = await MyCode.Utils.V(global::A.OTWB.B(2593764) + pageNumber.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture));
+			SqlDataReader a = await MyCode.Utils.V(global::A.OTWB.B(2593764) + pageNumber.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.Contract(a);
 		}
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception(global::A.OTWB.B(2593992));
 			}
-			SqlDataReader a = await MyCode.Utils.V(Contract.ALL(contractNumber, pageNumber, rowsPerPage) + global::A.OTWB.B(1493668) + customerFK + global::A.OTWB.B(1493675) + filterValue.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture));
+			SqlDataReader a = await MyCode.Utils.V(Contract.ALL(contractNumber, pageNumber, rowsPerPage) + global::A.OTWB.B(1493668) + customerFK + global::A.OTWB.B(1493675) + filterValue.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.Contract(a);
 		}
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 			string value = "";
 			string values = "";
 			string assignments = "";
-			value = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+			value = MyCode.Utils.valNull(attachment.ContractFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(2594509) + value;
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(2594546);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			string where = "";
 			string id = "";
 			await CRUD.Post(attachment);
-			id = attachment.EntryID.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture);
+			id = attachment.EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(id))
 			{
 				id = global::A.OTWB.B(1525);
@@ -148,10 +148,10 @@ namespace ErpWeb.Services.Models
 			string newValue = "";
 			string oldValue = "";
 			ContractAttachment existing = await CRUD.Post(attachment);
-			newValue = MyCode.Utils.valNull(attachment.EntryID.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+			newValue = MyCode.Utils.valNull(attachment.EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(1492638) + newValue;
-			newValue = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
-			oldValue = MyCode.Utils.valNull(existing.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+			newValue = MyCode.Utils.valNull(attachment.ContractFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
+			oldValue = MyCode.Utils.valNull(existing.ContractFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(2594571) + newValue;
@@ -198,8 +198,8 @@ namespace ErpWeb.Services.Models
 			{
 				changes = changes + global::A.OTWB.B(1492464) + newValue;
 			}
-			newValue = MyCode.Utils.valNull(attachment.IsDeleted.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
-			oldValue = MyCode.Utils.valNull(existing.IsDeleted.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+			newValue = MyCode.Utils.valNull(attachment.IsDeleted.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
+			oldValue = MyCode.Utils.valNull(existing.IsDeleted.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(1492516) + newValue;

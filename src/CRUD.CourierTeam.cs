@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeam>> GetCourierTeam(int id)
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(global::A.OTWB.B(2446216) + ((id)).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.CourierTeam(await MyCode.Utils.V(global::A.OTWB.B(2446216) + ((id)).ToString(global::System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CourierTeam>> GetCourierTeam(string value)
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, string column, int value, int page, int pageSize)
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(global::System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, int page, int pageSize, string suffix)
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string values = "";
             string updates = "";
-            string value = MyCode.Utils.valNull(item.CourierTeamFK.ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+            string value = MyCode.Utils.valNull(item.CourierTeamFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(2446547) + value;
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1535366);
@@ -79,11 +79,11 @@ namespace ErpWeb.Services.Models
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1492493);
             updates = updates + global::A.OTWB.B(1492516) + value;
-            value = MyCode.Utils.valNull(((item.SendEarlyNotice).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            value = MyCode.Utils.valNull(((item.SendEarlyNotice).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(2446590);
             updates = updates + global::A.OTWB.B(2446625) + value;
-            value = MyCode.Utils.valNull(((item.SendLateNotice).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            value = MyCode.Utils.valNull(((item.SendLateNotice).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(2446666);
             updates = updates + global::A.OTWB.B(2446699) + value;
@@ -96,10 +96,10 @@ namespace ErpWeb.Services.Models
             string updates = "";
             string where = "";
             CourierTeamMembers existing = await CheckBeforeUpdate(item);
-            string newValue = MyCode.Utils.valNull(((item.EntryID).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            string newValue = MyCode.Utils.valNull(((item.EntryID).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             where = where + global::A.OTWB.B(1492638) + newValue;
-            newValue = MyCode.Utils.valNull(((item.CourierTeamFK).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
-            string oldValue = MyCode.Utils.valNull(((existing.CourierTeamFK).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            newValue = MyCode.Utils.valNull(((item.CourierTeamFK).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            string oldValue = MyCode.Utils.valNull(((existing.CourierTeamFK).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             if (newValue != oldValue) updates = updates + global::A.OTWB.B(1535397) + newValue;
             newValue = MyCode.Utils.valNull(((item.CourierCustomerFK).ToString()), true);
             oldValue = MyCode.Utils.valNull(((existing.CourierCustomerFK).ToString()), true);
@@ -113,14 +113,14 @@ namespace ErpWeb.Services.Models
             newValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString((item.UpdatedOn)));
             oldValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString((existing.UpdatedOn)));
             if (newValue != oldValue) updates = updates + global::A.OTWB.B(1492464) + newValue;
-            newValue = MyCode.Utils.valNull(((item.IsDeleted).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
-            oldValue = MyCode.Utils.valNull(((existing.IsDeleted).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            newValue = MyCode.Utils.valNull(((item.IsDeleted).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            oldValue = MyCode.Utils.valNull(((existing.IsDeleted).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             if (newValue != oldValue) updates = updates + global::A.OTWB.B(1492516) + newValue;
-            newValue = MyCode.Utils.valNull(((item.SendEarlyNotice).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
-            oldValue = MyCode.Utils.valNull(((existing.SendEarlyNotice).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            newValue = MyCode.Utils.valNull(((item.SendEarlyNotice).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            oldValue = MyCode.Utils.valNull(((existing.SendEarlyNotice).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             if (newValue != oldValue) updates = updates + global::A.OTWB.B(2446625) + newValue;
-            newValue = MyCode.Utils.valNull(((item.SendLateNotice).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
-            oldValue = MyCode.Utils.valNull(((existing.SendLateNotice).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            newValue = MyCode.Utils.valNull(((item.SendLateNotice).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
+            oldValue = MyCode.Utils.valNull(((existing.SendLateNotice).ToString(global::System.Globalization.CultureInfo.InvariantCulture)), true);
             if (newValue != oldValue) updates = updates + global::A.OTWB.B(2446699) + newValue;
             if (updates == "") return default(List<CourierTeamMembers>);
             return DTO.CourierTeamMembers(await MyCode.Utils.K(global::A.OTWB.B(2446738), updates.Substring(2), where.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string key = "";
             CourierTeamMembers existing = await CheckBeforeUpdate(item);
-            key = ((item.EntryID).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture));
+            key = ((item.EntryID).ToString(global::System.Globalization.CultureInfo.InvariantCulture));
             if (string.IsNullOrEmpty(key)) key = global::A.OTWB.B(1525);
             where = where + global::A.OTWB.B(1492638) + key;
             return await MyCode.Utils.M(global::A.OTWB.B(2446738), where.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));

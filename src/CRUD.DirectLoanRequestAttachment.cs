@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequestAttachment>> QueryByIdAsync(int id)
         {
-            System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2428161) + id.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2428161) + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DirectLoanRequestAttachment(dataReader);
         }
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequestAttachment>> PageReadFilteredAsync(string where, string column, int value, int currentPage, int pageSize)
         {
-            System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachment.ALL(where, currentPage, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachment.ALL(where, currentPage, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DirectLoanRequestAttachment(dataReader);
         }
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             values = values + global::A.OTWB.B(2226) + value;
             columns = columns + global::A.OTWB.B(2428556);
             sets = sets + global::A.OTWB.B(2428631) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(obj.IsRequired.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(obj.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             values = values + global::A.OTWB.B(2226) + value;
             columns = columns + global::A.OTWB.B(1511118);
             sets = sets + global::A.OTWB.B(1511143) + value;
@@ -140,13 +140,13 @@ namespace ErpWeb.Services.Models
             string value = "";
             string dbValue = "";
             DirectLoanRequestAttachmentType current = await CRUD.UpdateDirectLoanRequestAttachmentType(obj);
-            value = ErpWeb.Services.MyCode.Utils.valNull(obj.EntryID.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(obj.DirectLoanRequestAttachmentTypeName);
             dbValue = ErpWeb.Services.MyCode.Utils.valNull(current.DirectLoanRequestAttachmentTypeName);
             if (value != dbValue) sets = sets + global::A.OTWB.B(2428631) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(obj.IsRequired.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-            dbValue = ErpWeb.Services.MyCode.Utils.valNull(current.IsRequired.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(obj.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            dbValue = ErpWeb.Services.MyCode.Utils.valNull(current.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (value != dbValue) sets = sets + global::A.OTWB.B(1511143) + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(obj.UpdatedBy.ToString(), true);
             dbValue = ErpWeb.Services.MyCode.Utils.valNull(current.UpdatedBy.ToString(), true);
@@ -154,8 +154,8 @@ namespace ErpWeb.Services.Models
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(obj.UpdatedOn));
             dbValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(current.UpdatedOn));
             if (value != dbValue) sets = sets + global::A.OTWB.B(1492464) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(obj.IsDeleted.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-            dbValue = ErpWeb.Services.MyCode.Utils.valNull(current.IsDeleted.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(obj.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            dbValue = ErpWeb.Services.MyCode.Utils.valNull(current.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (value != dbValue) sets = sets + global::A.OTWB.B(1492516) + value;
             if (sets == "") return null;
             SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.K(global::A.OTWB.B(2428712), sets.Substring(2), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));

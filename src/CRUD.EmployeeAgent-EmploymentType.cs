@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
             fOEmploymentType = dOEmploymentType;
             dOEmploymentType = null;
 
-            ColValue = Utils.valNull( oEmploymentType.EntryID.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true );
+            ColValue = Utils.valNull( oEmploymentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true );
             wSql = wSql + " And EntryID = " + ColValue;
 
             ColValue = Utils.valNull( oEmploymentType.EmploymentTypeName );
@@ -127,8 +127,8 @@ namespace ErpWeb.Services.Models {
                 vSql = vSql + ",UpdatedOn = "+ ColValue;
             }
 
-            ColValue = Utils.valNull( oEmploymentType.IsDeleted.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true );
-            vChangeLog = Utils.valNull( fOEmploymentType.IsDeleted.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true );
+            ColValue = Utils.valNull( oEmploymentType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true );
+            vChangeLog = Utils.valNull( fOEmploymentType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true );
             if (ColValue != vChangeLog) {
                 vSql = vSql + ",IsDeleted = " + ColValue;
             }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models {
             fOEmploymentType = dOEmploymentType;
             dOEmploymentType = null;
 
-            ColValue = oEmploymentType.EntryID.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            ColValue = oEmploymentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(ColValue)) {
                 ColValue = "NULL";
             }

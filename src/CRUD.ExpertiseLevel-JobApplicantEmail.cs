@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<ExpertiseLevel>> GetExpertiseLevel(int ID)
     {
-      return DTO.ExpertiseLevel(await MyCode.Utils.V(global::A.OTWB.B(2470350) + ID.ToString((IFormatProvider) CultureInfo.InvariantCulture)));
+      return DTO.ExpertiseLevel(await MyCode.Utils.V(global::A.OTWB.B(2470350) + ID.ToString(CultureInfo.InvariantCulture)));
     }
 
     public static async Task<List<ExpertiseLevel>> GetExpertiseLevelsByCategory(string Category)
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
       int UserID,
       int Viewer)
     {
-      return DTO.ExpertiseLevel(await MyCode.Utils.V(Models.ExpertiseLevel.ALL(Category, UserID, Viewer) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Page.ToString((IFormatProvider) CultureInfo.InvariantCulture)));
+      return DTO.ExpertiseLevel(await MyCode.Utils.V(Models.ExpertiseLevel.ALL(Category, UserID, Viewer) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Page.ToString(CultureInfo.InvariantCulture)));
     }
 
     public static async Task<List<ExpertiseLevel>> GetExpertiseLevelsSorted(
@@ -56,11 +56,11 @@ namespace ErpWeb.Services.Models
       string value = "";
       string values = "";
       string updates = "";
-      value = MyCode.Utils.valNull(item.JobApplicantFK.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      value = MyCode.Utils.valNull(item.JobApplicantFK.ToString(CultureInfo.InvariantCulture), true);
       values = values + global::A.OTWB.B(2226) + value;
       columns += global::A.OTWB.B(2470735);
       updates = updates + global::A.OTWB.B(2470768) + value;
-      value = MyCode.Utils.valNull(item.EmailAddress.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      value = MyCode.Utils.valNull(item.EmailAddress.ToString(CultureInfo.InvariantCulture), true);
       where = where + global::A.OTWB.B(1498018) + value;
       values = values + global::A.OTWB.B(2226) + value;
       columns += global::A.OTWB.B(1498059);
@@ -96,14 +96,14 @@ namespace ErpWeb.Services.Models
       string newValue = "";
       string oldValue = "";
       JobApplicantEmail existing = await CRUD.GetEditableJobApplicantEmail(item);
-      newValue = MyCode.Utils.valNull(item.EntryID.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      newValue = MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
       where = where + global::A.OTWB.B(1492638) + newValue;
-      newValue = MyCode.Utils.valNull(item.JobApplicantFK.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
-      oldValue = MyCode.Utils.valNull(existing.JobApplicantFK.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      newValue = MyCode.Utils.valNull(item.JobApplicantFK.ToString(CultureInfo.InvariantCulture), true);
+      oldValue = MyCode.Utils.valNull(existing.JobApplicantFK.ToString(CultureInfo.InvariantCulture), true);
       if (newValue != oldValue)
         updates = updates + global::A.OTWB.B(2470768) + newValue;
-      newValue = MyCode.Utils.valNull(item.EmailAddress.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
-      oldValue = MyCode.Utils.valNull(existing.EmailAddress.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      newValue = MyCode.Utils.valNull(item.EmailAddress.ToString(CultureInfo.InvariantCulture), true);
+      oldValue = MyCode.Utils.valNull(existing.EmailAddress.ToString(CultureInfo.InvariantCulture), true);
       if (newValue != oldValue)
         updates = updates + global::A.OTWB.B(1498088) + newValue;
       newValue = MyCode.Utils.valNull(item.UpdatedBy.ToString(), true);
@@ -114,8 +114,8 @@ namespace ErpWeb.Services.Models
       oldValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString(existing.UpdatedOn));
       if (newValue != oldValue)
         updates = updates + global::A.OTWB.B(1492464) + newValue;
-      newValue = MyCode.Utils.valNull(item.IsDeleted.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
-      oldValue = MyCode.Utils.valNull(existing.IsDeleted.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      newValue = MyCode.Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+      oldValue = MyCode.Utils.valNull(existing.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
       if (newValue != oldValue)
         updates = updates + global::A.OTWB.B(1492516) + newValue;
       if (updates == "")
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
       string where = "";
       string entryId = "";
       await CRUD.GetEditableJobApplicantEmail(item);
-      entryId = item.EntryID.ToString((IFormatProvider) CultureInfo.InvariantCulture);
+      entryId = item.EntryID.ToString(CultureInfo.InvariantCulture);
       if (string.IsNullOrEmpty(entryId))
         entryId = global::A.OTWB.B(1525);
       where = where + global::A.OTWB.B(1492638) + entryId;

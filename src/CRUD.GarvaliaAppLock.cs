@@ -69,16 +69,16 @@ namespace ErpWeb.Services.Models
             // The key always goes into the condition part, kept apart from the changed fields.
             cUpd += OTWB.B(1492638) + erpNew;
             //
-            erpOld = rO.GarvaliaDeviceFK.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            erpOld = rO.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture);
             erpOld = valNull(erpOld, true);
-            erpNew = valNull(el.GarvaliaDeviceFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            erpNew = valNull(el.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true);
             // Only fields whose invariant-culture text differs from the stored row are sent, so
             // untouched columns keep their stored values.
             if (erpOld != erpNew) cUpdBit += OTWB.B(2281033) + erpNew; //päivitetykö
             //
-            erpOld = rO.GarvaliaAppFK.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            erpOld = rO.GarvaliaAppFK.ToString(CultureInfo.InvariantCulture);
             erpOld = valNull(erpOld, true);
-            erpNew = valNull(el.GarvaliaAppFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            erpNew = valNull(el.GarvaliaAppFK.ToString(CultureInfo.InvariantCulture), true);
             if (erpOld != erpNew) cUpdBit += OTWB.B(2281120) + erpNew; //päivitetykö
             //
             erpOld = valNull(ToDateString(rO.DateStopped));
@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
             erpNew = valNull(ToDateString(el.UpdatedOn));
             if (erpOld != erpNew) cUpdBit += OTWB.B(1492464) + erpNew; //päivitetykö
             //
-            erpOld = valNull(rO.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            erpNew = valNull(el.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            erpOld = valNull(rO.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            erpNew = valNull(el.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (erpOld != erpNew) cUpdBit += OTWB.B(1492516) + erpNew; //päivitetykö
             //
             if (cUpdBit == "") return null;

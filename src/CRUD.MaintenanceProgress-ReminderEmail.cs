@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<MaintenanceProgress>> MaintenanceProgress(int ID)
     {
-      SqlDataReader item = await Utils.V("SELECT * from viewMaintenanceProgress where EntryID=" + ID.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+      SqlDataReader item = await Utils.V("SELECT * from viewMaintenanceProgress where EntryID=" + ID.ToString(CultureInfo.InvariantCulture));
       return DTO.MaintenanceProgress(item);
     }
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
       int MaxRetries,
       int MaxItemsPerRetry)
     {
-      SqlDataReader item = await Utils.V(ErpWeb.Services.Models.MaintenanceProgress.ALL(Additional, MaxRetries, MaxItemsPerRetry) + " AND (SiteFK IS NULL " + Condition + "OR SiteFK=" + SiteByUser.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+      SqlDataReader item = await Utils.V(ErpWeb.Services.Models.MaintenanceProgress.ALL(Additional, MaxRetries, MaxItemsPerRetry) + " AND (SiteFK IS NULL " + Condition + "OR SiteFK=" + SiteByUser.ToString(CultureInfo.InvariantCulture));
       return DTO.MaintenanceProgress(item);
     }
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
       string Value = "";
       string Values = "";
       string Updates = "";
-      Value = Utils.valNull(item.ChatUserFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+      Value = Utils.valNull(item.ChatUserFK.ToString(CultureInfo.InvariantCulture), true);
       Filter = Filter + " and chatuserfk=" + Value;
       Values = Values + ", " + Value;
       FieldNames += ", chatuserfk";

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
             var Ascat = await CRUD.GetCurrent(category);
 
-            id = category.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            id = category.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))
             {
                 id = OTWB.B(1525);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MedicalProfile>> SearchMedicalProfiles(string code, string text, int number, int page, int size)
         {
             var reader = await Utils.V(Models.MedicalProfile.ALL(code, page, size) + OTWB.B(1493668) + text + OTWB.B(1493675)
-                + number.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+                + number.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var profiles = DTO.MedicalProfile(reader);
             return profiles;
         }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 	        values = values + OTWB.B(2226) + value;
 	        columns += OTWB.B(2755386);
 	        assignments = assignments + OTWB.B(2755465) + value;
-	        value = Utils.valNull(item.IsRequired.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+	        value = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
 	        values = values + OTWB.B(2226) + value;
 	        columns += OTWB.B(1511118);
 	        assignments = assignments + OTWB.B(1511143) + value;
@@ -104,14 +104,14 @@ namespace ErpWeb.Services.Models
 	        MissingPersonReportAttachmentType persisted = await GetOldData(item);
 	        attachmentType1 = persisted;
 	        int entryId = item.EntryID;
-	        newValue = Utils.valNull(entryId.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+	        newValue = Utils.valNull(entryId.ToString(CultureInfo.InvariantCulture), true);
 	        condition = condition + OTWB.B(1492638) + newValue;
 	        newValue = Utils.valNull(item.MissingPersonReportAttachmentTypeName);
 	        oldValue = Utils.valNull(attachmentType1.MissingPersonReportAttachmentTypeName);
 	        if (newValue != oldValue)
 		        assignments = assignments + OTWB.B(2755465) + newValue;
-	        newValue = Utils.valNull(item.IsRequired.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
-	        oldValue = Utils.valNull(attachmentType1.IsRequired.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+	        newValue = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+	        oldValue = Utils.valNull(attachmentType1.IsRequired.ToString(CultureInfo.InvariantCulture), true);
 	        if (newValue != oldValue)
 		        assignments = assignments + OTWB.B(1511143) + newValue;
 	        newValue = Utils.valNull(item.UpdatedBy.ToString(), true);
@@ -122,8 +122,8 @@ namespace ErpWeb.Services.Models
 	        oldValue = Utils.valNull(Utils.ToDateString(attachmentType1.UpdatedOn));
 	        if (newValue != oldValue)
 		        assignments = assignments + OTWB.B(1492464) + newValue;
-	        newValue = Utils.valNull(item.IsDeleted.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
-	        oldValue = Utils.valNull(attachmentType1.IsDeleted.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+	        newValue = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+	        oldValue = Utils.valNull(attachmentType1.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 	        if (newValue != oldValue)
 		        assignments = assignments + OTWB.B(1492516) + newValue;
 	        if (assignments == "")

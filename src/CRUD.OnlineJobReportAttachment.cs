@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 			string ir = "";
 			string _or = "";
 			string valID = "";
-			valID = valNull(DTOObject.OnlineJobReportFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			valID = valNull(DTOObject.OnlineJobReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			ir += @" OnlineJobReportFK=" + valID;
 			_or += @", " + valID;
 			names += "OnlineJobReportFK,";
@@ -80,10 +80,10 @@ namespace ErpWeb.Services.Models
 			string val = "";
 			string oldVal = "";
 			string valID = "";
-			valID = valNull(DTOObject.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			valID = valNull(DTOObject.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			names += " EntryID=" + valID;
-			val = valNull(DTOObject.OnlineJobReportFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-			oldVal = valNull(OldDTOObject.OnlineJobReportFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			val = valNull(DTOObject.OnlineJobReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+			oldVal = valNull(OldDTOObject.OnlineJobReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (val != oldVal) newValues += " OnlineJobReportFK=" + val;
 			val = valNull(DTOObject.Filename);
 			oldVal = valNull(OldDTOObject.Filename);
@@ -106,8 +106,8 @@ namespace ErpWeb.Services.Models
 			val = valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DTOObject.UpdatedOn));
 			oldVal = valNull(ErpWeb.Services.MyCode.Utils.ToDateString(OldDTOObject.UpdatedOn));
 			if (val != oldVal) newValues += " UpdatedOn=" + val;
-			val = valNull(DTOObject.IsDeleted.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-			oldVal = valNull(OldDTOObject.IsDeleted.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			val = valNull(DTOObject.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+			oldVal = valNull(OldDTOObject.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (val != oldVal) newValues += " IsDeleted=" + val;
 			// don't update empty records
 			if (newValues == "")
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			oldEntry = null;
 			string names = "";
 			string valID = "";
-			valID = DTOObject.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+			valID = DTOObject.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(valID))
 			{
 				valID = "null";
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(int EntryID)
 		{
-			var rdr = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM OnlineJobReportAttachments WHERE EntryID=" + EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)
+			var rdr = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM OnlineJobReportAttachments WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)
 							);
 			return DTO.OnlineJobReportAttachment(rdr);
 		}

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<PlotEncumberanceProcessing>> PlotEncumberanceProcessing(int EntryID)
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(A.OTWB.B(2802098) + EntryID.ToString((IFormatProvider) CultureInfo.InvariantCulture));
+      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(A.OTWB.B(2802098) + EntryID.ToString(CultureInfo.InvariantCulture));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
       int TopRows,
       int lang)
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString((IFormatProvider) CultureInfo.InvariantCulture));
+      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
       string attNum1 = "";
       string attNum2 = "";
       int processingActionFk = processingAction.ProcessingActionFK;
-      string str1 = Utils.valNull(processingActionFk.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      string str1 = Utils.valNull(processingActionFk.ToString(CultureInfo.InvariantCulture), true);
       fieldNames = fieldNames + A.OTWB.B(1589170) + str1;
       fieldValues = fieldValues + A.OTWB.B(2226) + str1;
       attNum1 = attNum1 + A.OTWB.B(1589223);
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
       attNum1 = attNum1 + A.OTWB.B(1515435);
       attNum2 = attNum2 + A.OTWB.B(1515456) + str2;
       processingActionFk = processingAction.ActionBy;
-      string str3 = Utils.valNull(processingActionFk.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      string str3 = Utils.valNull(processingActionFk.ToString(CultureInfo.InvariantCulture), true);
       fieldNames = fieldNames + A.OTWB.B(1588574) + str3;
       fieldValues = fieldValues + A.OTWB.B(2226) + str3;
       attNum1 = attNum1 + A.OTWB.B(1529909);
@@ -102,12 +102,12 @@ namespace ErpWeb.Services.Models
       attNum1 = attNum1 + A.OTWB.B(1589311);
       attNum2 = attNum2 + A.OTWB.B(1589344) + str4;
       processingActionFk = processingAction.ExpectedDuration;
-      string str5 = Utils.valNull(processingActionFk.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      string str5 = Utils.valNull(processingActionFk.ToString(CultureInfo.InvariantCulture), true);
       fieldValues = fieldValues + A.OTWB.B(2226) + str5;
       attNum1 = attNum1 + A.OTWB.B(1589383);
       attNum2 = attNum2 + A.OTWB.B(1589420) + str5;
       processingActionFk = processingAction.DurationUnit;
-      string str6 = Utils.valNull(processingActionFk.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      string str6 = Utils.valNull(processingActionFk.ToString(CultureInfo.InvariantCulture), true);
       fieldValues = fieldValues + A.OTWB.B(2226) + str6;
       attNum1 = attNum1 + A.OTWB.B(1589463);
       attNum2 = attNum2 + A.OTWB.B(1589492) + str6;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
       attNum1 = attNum1 + A.OTWB.B(1589527);
       attNum2 = attNum2 + A.OTWB.B(1589550) + str7;
       bool flag = processingAction.IsRequired;
-      string str8 = Utils.valNull(flag.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
+      string str8 = Utils.valNull(flag.ToString(CultureInfo.InvariantCulture), true);
       fieldValues = fieldValues + A.OTWB.B(2226) + str8;
       attNum1 = attNum1 + A.OTWB.B(1511118);
       attNum2 = attNum2 + A.OTWB.B(1511143) + str8;

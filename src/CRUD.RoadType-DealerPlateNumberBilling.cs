@@ -128,11 +128,11 @@ namespace ErpWeb.Services.Models
 
             DealerPlateNumberBilling _data = await VerifyDealerPlateNumberBilling(data);
             oldData = _data; _data = null;
-            val = Utils.valNull(data.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            val = Utils.valNull(data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             valuesWithColNameWithajex += " AND EntryID=" + val;
 
-            val = Utils.valNull(data.DealerPlateNumberDetailsFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-            oldVal = Utils.valNull(oldData.DealerPlateNumberDetailsFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            val = Utils.valNull(data.DealerPlateNumberDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            oldVal = Utils.valNull(oldData.DealerPlateNumberDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (val != oldVal) valuesWithColName += ", DealerPlateNumberDetailsFK=" + val;
             val = Utils.valNull(Utils.ToDateString(data.IssuedDate));
             oldVal = Utils.valNull(Utils.ToDateString(oldData.IssuedDate));
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             string val = "";
             DealerPlateNumberBilling oldData = await VerifyDealerPlateNumberBilling(data);
 
-            val = data.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            val = data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "null";
             valuesWithColName += " AND EntryID=" + val;
             return await Utils.M(

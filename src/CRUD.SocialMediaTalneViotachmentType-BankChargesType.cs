@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         //List by number
         public static async System.Threading.Tasks.Task<List<ErpWeb.Services.Models.SocialMediaTalneViotachmentType>> ListSocialMediaTalneViotachmentType(int P)
         {            
-            return DTO.SocialMediaTalneViotachmentType(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2360207) + P.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.SocialMediaTalneViotachmentType(await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2360207) + P.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         //List by value
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         //List with sort by
         public static async System.Threading.Tasks.Task<List<SocialMediaTalneViotachmentType>> ListSocialMediaTalneViotachmentType(string C, string SB, int O, int P, int N)
         {            
-            return DTO.SocialMediaTalneViotachmentType(await V(ErpWeb.Services.Models.SocialMediaTalneViotachmentType.ALL(C, P, N) + global::A.OTWB.B(1493668) + SB + global::A.OTWB.B(1493675) + O.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.SocialMediaTalneViotachmentType(await V(ErpWeb.Services.Models.SocialMediaTalneViotachmentType.ALL(C, P, N) + global::A.OTWB.B(1493668) + SB + global::A.OTWB.B(1493675) + O.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         //List with sort by
@@ -103,15 +103,15 @@ namespace ErpWeb.Services.Models
             LF = LF + global::A.OTWB.B(2226) + FN;
             AF = AF + global::A.OTWB.B(2360745);
             LV = LV + global::A.OTWB.B(2360788) + FN;
-            FN = ErpWeb.Services.MyCode.Utils.valNull(BankChargesTypeE.IsTurnoverBased.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            FN = ErpWeb.Services.MyCode.Utils.valNull(BankChargesTypeE.IsTurnoverBased.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             LF = LF + global::A.OTWB.B(2226) + FN;
             AF = AF + global::A.OTWB.B(2360837);
             LV = LV + global::A.OTWB.B(2360872) + FN;
-            FN = ErpWeb.Services.MyCode.Utils.valNull(BankChargesTypeE.IsFixedCharge.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            FN = ErpWeb.Services.MyCode.Utils.valNull(BankChargesTypeE.IsFixedCharge.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             LF = LF + global::A.OTWB.B(2226) + FN;
             AF = AF + global::A.OTWB.B(2360913);
             LV = LV + global::A.OTWB.B(2360944) + FN;
-            FN = ErpWeb.Services.MyCode.Utils.valNull(BankChargesTypeE.IsPenalty.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+            FN = ErpWeb.Services.MyCode.Utils.valNull(BankChargesTypeE.IsPenalty.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             LF = LF + global::A.OTWB.B(2226) + FN;
             AF = AF + global::A.OTWB.B(2360981);
             LV = LV + global::A.OTWB.B(2361004) + FN;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<StaffIssueAssignment>> StaffIssueAssignmentById(int id)
         {
-            return DTO.StaffIssueAssignment(await Utils.V(OTWB.B(1942958) + id.ToString((IFormatProvider)CultureInfo.InvariantCulture)));
+            return DTO.StaffIssueAssignment(await Utils.V(OTWB.B(1942958) + id.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<StaffIssueAssignment>> StaffIssueAssignmentByKeys(string firstKey, string secondKey, string thirdKey)
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueAssignment>> StaffIssueAssignmentAllByField(string text, string fieldName, int fieldValue, int first, int second)
         {
-            return DTO.StaffIssueAssignment(await Utils.V(StaffIssueAssignment.ALL(text, first, second) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString((IFormatProvider)CultureInfo.InvariantCulture)));
+            return DTO.StaffIssueAssignment(await Utils.V(StaffIssueAssignment.ALL(text, first, second) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<StaffIssueAssignment>> StaffIssueAssignmentAllWithClause(string text, int first, int second, string clause)
@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
             string value = "";
             string values = "";
             string pairs = "";
-            value = Utils.valNull(item.StaffIssueProgressFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(item.StaffIssueProgressFK.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + OTWB.B(1943609) + value;
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(1943666);
             pairs = pairs + OTWB.B(1943711) + value;
-            value = Utils.valNull(item.ActionRating.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(item.ActionRating.ToString(CultureInfo.InvariantCulture), true);
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(1943762);
             pairs = pairs + OTWB.B(1943791) + value;
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(1943826);
             pairs = pairs + OTWB.B(1943857) + value;
-            value = Utils.valNull(item.FeedbackBy.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(item.FeedbackBy.ToString(CultureInfo.InvariantCulture), true);
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(1943894);
             pairs = pairs + OTWB.B(1943919) + value;
@@ -104,19 +104,19 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
             StaffIssueFeedback oldItem = await CRUD.StaffIssueFeedback(item);
-            newValue = Utils.valNull(item.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + OTWB.B(1492638) + newValue;
-            newValue = Utils.valNull(item.StaffIssueProgressFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = Utils.valNull(oldItem.StaffIssueProgressFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            newValue = Utils.valNull(item.StaffIssueProgressFK.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = Utils.valNull(oldItem.StaffIssueProgressFK.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) updates = updates + OTWB.B(1943711) + newValue;
-            newValue = Utils.valNull(item.ActionRating.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = Utils.valNull(oldItem.ActionRating.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            newValue = Utils.valNull(item.ActionRating.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = Utils.valNull(oldItem.ActionRating.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) updates = updates + OTWB.B(1943791) + newValue;
             newValue = Utils.valNull(item.ActionComment);
             oldValue = Utils.valNull(oldItem.ActionComment);
             if (newValue != oldValue) updates = updates + OTWB.B(1943857) + newValue;
-            newValue = Utils.valNull(item.FeedbackBy.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = Utils.valNull(oldItem.FeedbackBy.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            newValue = Utils.valNull(item.FeedbackBy.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = Utils.valNull(oldItem.FeedbackBy.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) updates = updates + OTWB.B(1943919) + newValue;
             newValue = Utils.valNull(item.UpdatedBy.ToString(), true);
             oldValue = Utils.valNull(oldItem.UpdatedBy.ToString(), true);
@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
             newValue = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
             oldValue = Utils.valNull(Utils.ToDateString(oldItem.UpdatedOn));
             if (newValue != oldValue) updates = updates + OTWB.B(1492464) + newValue;
-            newValue = Utils.valNull(item.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            oldValue = Utils.valNull(oldItem.IsDeleted.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            newValue = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = Utils.valNull(oldItem.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) updates = updates + OTWB.B(1492516) + newValue;
             if (updates == "") return null;
             return DTO.StaffIssueFeedback(await Utils.K(OTWB.B(1943950), updates.Substring(2), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string entryId = "";
             await CRUD.StaffIssueFeedback(item);
-            entryId = item.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            entryId = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = OTWB.B(1525);
             condition = condition + OTWB.B(1492638) + entryId;
             return await Utils.M(OTWB.B(1943950), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<StudentRegistration>> StudentRegistration(int ID)
         {
             List<StudentRegistration> L;
-            var rSet = await Utils.V("select * from [StudentRegistration] where EntryID=" + ID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+            var rSet = await Utils.V("select * from [StudentRegistration] where EntryID=" + ID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             L = DTO.StudentRegistration(rSet);
             return L;
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<StudentRegistration>> StudentRegistration(string WHERE, string OrderBy, int Page, int PageIndex, int PageSize)
         {
             List<StudentRegistration> L;
-            var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL(WHERE, PageIndex, PageSize) + " " + OrderBy + " OFFSET " + Page.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY");
+            var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL(WHERE, PageIndex, PageSize) + " " + OrderBy + " OFFSET " + Page.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY");
             L = DTO.StudentRegistration(rSet);
             return L;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string sFields = "", sqlParams = "", Values = "", fields = "", sql1 = "";
 
             var Get = T.ClassRegistrationFK;
-            var str = Get.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            var str = Get.ToString(System.Globalization.CultureInfo.InvariantCulture);
             fields = Utils.valNull(str, true);
             sFields = sFields + ", [tbl].[ClassRegistrationFK]";
             Values = Values + ", " + fields;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             sqlParams = sqlParams + ", Date=" + fields;
             sql1 = sql1 + " AND Date = " + fields;
             var Get2 = T.IsPermitted;
-            var str2 = Get2.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            var str2 = Get2.ToString(System.Globalization.CultureInfo.InvariantCulture);
             fields = Utils.valNull(str2, true);
             sFields = sFields + ", [tbl].[IsPermitted]";
             Values = Values + ", " + fields;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             string sql = "";
 
             var Get = T.ClassRegistrationFK;
-            var str = Get.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            var str = Get.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var fields = Utils.valNull(str, true);
             sql = sql + ", ClassRegistrationFK=" + fields;
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
 
             var Get2 = T.IsPermitted;
-            var str2 = Get2.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            var str2 = Get2.ToString(System.Globalization.CultureInfo.InvariantCulture);
             fields = Utils.valNull(str2);
             sql = sql + ", IsPermitted=" + fields;
 
@@ -229,13 +229,13 @@ namespace ErpWeb.Services.Models
 
 
             var Get3 = T.IsActive;
-            var str3 = (Get3 ? 1 : 0).ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            var str3 = (Get3 ? 1 : 0).ToString(System.Globalization.CultureInfo.InvariantCulture);
             fields = Utils.valNull(str3);
             sql = sql + ", IsActive=" + fields;
 
 
             var Get4 = T.IsDeleted;
-            var str4 = (Get4 ? 1 : 0).ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+            var str4 = (Get4 ? 1 : 0).ToString(System.Globalization.CultureInfo.InvariantCulture);
             fields = Utils.valNull(str4);
             sql = sql + ", IsDeleted=" + fields;
 

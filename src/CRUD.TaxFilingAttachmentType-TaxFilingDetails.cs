@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
 			TaxFilingAttachmentType taxFilingAttachmentType = await CRUD.CheckTaxFilingAttachmentType(TaxFilingAttachmentType);
 
-			value = TaxFilingAttachmentType.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+			value = TaxFilingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
 
 			if (string.IsNullOrEmpty(value))
 			{

@@ -100,8 +100,8 @@ namespace ErpWeb.Services.Models {
 			soldvalue = Utils.valNull(Utils.ToDateString(oTaxIdVerificationLog.UpdatedOn));
 			snewvalue = Utils.valNull(Utils.ToDateString(oOldRow.UpdatedOn));
 			if (soldvalue != snewvalue) sreturnstr = sreturnstr + global::A.OTWB.B(1492464) + soldvalue;
-			soldvalue = Utils.valNull(oTaxIdVerificationLog.IsDeleted.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
-			snewvalue = Utils.valNull(oOldRow.IsDeleted.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			soldvalue = Utils.valNull(oTaxIdVerificationLog.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+			snewvalue = Utils.valNull(oOldRow.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (soldvalue != snewvalue) sreturnstr = sreturnstr + global::A.OTWB.B(1492516) + soldvalue;
 			if (sreturnstr != "") {
 				SqlDataReader oR = await Utils.K(global::A.OTWB.B(1801966), sreturnstr.Substring(2), s.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
 			string sid="";
 			TaxIdVerificationLog oOldRow = await ValidateActionAndGetOldRow(oTaxIdVerificationLog);
 			s = "";
-			sid = oTaxIdVerificationLog.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+			sid = oTaxIdVerificationLog.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(sid)) {
 				sid = global::A.OTWB.B(1525);
 			}

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VacancyAttachmentType>> VacancyAttachmentType(int ID)
         {
-            System.Data.SqlClient.SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2431727) + ID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2431727) + ID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VacancyAttachmentType(DR);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VacancyAttachmentType>> VacancyAttachmentType(string Keyword)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleRoadWorthinessAttachmentType>> VehicleRoadWorthinessAttachmentType(string q, string columnName, int value, int page, int pageSize)
         {
             if (!string.IsNullOrEmpty(columnName) && !Regex.IsMatch(columnName, "^[A-Za-z_][A-Za-z0-9_]*$")) throw new Exception("INVALID_COLUMN_NAME");
-            var cmdText = ErpWeb.Services.Models.VehicleRoadWorthinessAttachmentType.ALL(q, page, pageSize) + "" + columnName + "" + value.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            var cmdText = ErpWeb.Services.Models.VehicleRoadWorthinessAttachmentType.ALL(q, page, pageSize) + "" + columnName + "" + value.ToString(CultureInfo.InvariantCulture);
             var sqlDataReader = await Utils.V(cmdText);
 
             return DTO.VehicleRoadWorthinessAttachmentType(sqlDataReader);
@@ -93,13 +93,13 @@ namespace ErpWeb.Services.Models
 
             var oldEntity = await Get(entity);
 
-            value = Utils.valNull(entity.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause = whereClause + ", " + nameof(entity.EntryID) + "=" + value;
 			value = Utils.valNull(entity.VehicleRoadWorthinessAttachmentTypeName);
 			value2 = Utils.valNull(oldEntity.VehicleRoadWorthinessAttachmentTypeName);
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.VehicleRoadWorthinessAttachmentTypeName) + "=" + value;
-			value = Utils.valNull((entity.IsRequired).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-			value2 = Utils.valNull((oldEntity.IsRequired).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+			value = Utils.valNull((entity.IsRequired).ToString(CultureInfo.InvariantCulture), true);
+			value2 = Utils.valNull((oldEntity.IsRequired).ToString(CultureInfo.InvariantCulture), true);
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.IsRequired) + "=" + value;
 			value = Utils.valNull((entity.UpdatedBy).ToString(), true);
 			value2 = Utils.valNull((oldEntity.UpdatedBy).ToString(), true);
@@ -107,8 +107,8 @@ namespace ErpWeb.Services.Models
 			value = Utils.valNull(Utils.ToDateString(entity.UpdatedOn));
 			value2 = Utils.valNull(Utils.ToDateString(oldEntity.UpdatedOn));
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedOn) + "=" + value;
-			value = Utils.valNull((entity.IsDeleted).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-			value2 = Utils.valNull((oldEntity.IsDeleted).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
+			value = Utils.valNull((entity.IsDeleted).ToString(CultureInfo.InvariantCulture), true);
+			value2 = Utils.valNull((oldEntity.IsDeleted).ToString(CultureInfo.InvariantCulture), true);
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.IsDeleted) + "=" + value;
 
 			if (updateSet == "") return null;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var entryId = "";
 
             var oldEntity = await Get(entity);
-            entryId = entity.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
+            entryId = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId="null";
 
 			whereClause = whereClause + ", " + nameof(entity.EntryID) + "=" + entryId;

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>		
 		public async static Task<List<WsSynenexUploadDocumentHdr>> ALLBySysRowID(int SysRowID)
 		{
-			return DTO.WsSynenexUploadDocumentHdr(await MyCode.Utils.V("WSNIBSS.spSelectWsSynenexUploadDocumentHdr " + SysRowID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)));
+			return DTO.WsSynenexUploadDocumentHdr(await MyCode.Utils.V("WSNIBSS.spSelectWsSynenexUploadDocumentHdr " + SysRowID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
 		/// <summary>
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			string SQLUpdateParams = "";
 			string colval = "";
 
-			colval = MyCode.Utils.valNull(WsSynenexUploadDocumentIn.WsSynenexUploadDocumentHdrFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			colval = MyCode.Utils.valNull(WsSynenexUploadDocumentIn.WsSynenexUploadDocumentHdrFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			SQLColumns = SQLColumns  +", "+"WsSynenexUploadDocumentHdrFK";
 			SQLUpdateParams = SQLUpdateParams  +", "+"WsSynenexUploadDocumentHdrFK = "+colval;
 			SQLWhere = SQLWhere + " AND WsSynenexUploadDocumentHdrFK = " + colval;
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 			SQLUpdateParams = SQLUpdateParams  +", "+"InvoiceDate = "+colval;
 			SQLValues = SQLValues  +", "+colval;
 
-			colval = MyCode.Utils.valNull(WsSynenexUploadDocumentIn.AmountPayable.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			colval = MyCode.Utils.valNull(WsSynenexUploadDocumentIn.AmountPayable.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			SQLColumns = SQLColumns  +", "+"AmountPayable";
 			SQLUpdateParams = SQLUpdateParams  +", "+"AmountPayable = "+colval;
 			SQLValues = SQLValues  +", "+colval;
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 			SQLUpdateParams = SQLUpdateParams  +", "+"TransactionId = "+colval;
 			SQLValues = SQLValues  +", "+colval;
 
-			colval = MyCode.Utils.valNull(WsSynenexUploadDocumentIn.VendorFK.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
+			colval = MyCode.Utils.valNull(WsSynenexUploadDocumentIn.VendorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			SQLColumns = SQLColumns  +", "+"VendorFK";
 			SQLUpdateParams = SQLUpdateParams  +", "+"VendorFK = "+colval;
 			SQLValues = SQLValues  +", "+colval;

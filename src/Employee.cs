@@ -804,7 +804,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
         public static string RowFirst(int id, string search = "")
         {
-            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@allEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@allEntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         /// <summary>
         /// Get the sql dataset fragment containing the last entry in the table.
@@ -814,7 +814,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
         public static string RowLast(int id, string search = "")
         {
-            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@allEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@allEntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         /// <summary>
         /// Get the sql dataset fragment containing the previous entry in the table.
@@ -824,7 +824,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
         public static string RowPrevious(int id, string search = "")
         {
-            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@previousEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@previousEntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         /// <summary>
         /// Get the sql dataset fragment containing the next entry in the table.
@@ -834,7 +834,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc call with list of entries from tables and extra information about links in list</returns> 
         public static string RowNext(int id, string search = "")
         {
-            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@nextEntryID = " + id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + @"";
+            return "DECLARE	@return_value int		EXEC	@return_value = [dbo].[" + SysDataSP + @"]			@" + ErpWeb.Services.MyCode.Config.Token_EntryID + @" = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",			@" + ErpWeb.Services.MyCode.Config.Token_UserToken + @" = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",			@Employee = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",			@nextEntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         #endregion
         #region AllChildren

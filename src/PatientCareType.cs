@@ -88,27 +88,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID1=" + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID2=" + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID3=" + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID4=" + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "', @MasterName='PatientCareType', @WhereCond=" + Utils.valNull(search) + ", @ID4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 
         }
 

@@ -171,27 +171,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { 
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") + ",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") + ",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowFirst(int id, string search = "")
         { 
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") +",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowFirst=1,@SearchRow="+ id.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") +",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowFirst=1,@SearchRow="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowLast(int id, string search = "")
         { 
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "10000") +",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search="+ ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowLast=1,@SearchRow="+ id.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "10000") +",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search="+ ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowLast=1,@SearchRow="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowPrevious(int id, string search = "")
         { 
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") +",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search="+ ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowPrevious=1,@SearchRow="+ id.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") +",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search="+ ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowPrevious=1,@SearchRow="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowNext(int id, string search = "")
         { 
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") + ",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search="+ ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowNext=1,@SearchRow="+ id.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"10000") + ",@SessionToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"10000") + "',@ModelName='TaxRegistrationProcessingException',@Search="+ ErpWeb.Services.MyCode.Utils.valNull(search) +",@RowNext=1,@SearchRow="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         

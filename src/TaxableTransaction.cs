@@ -62,31 +62,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))
-                + OTWB.B(16427) + valNull(search) + OTWB.B(16452) + pageNo.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                + OTWB.B(16427) + valNull(search) + OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))
-                + OTWB.B(16427) + valNull(search) + OTWB.B(16506) + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                + OTWB.B(16427) + valNull(search) + OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))
-                + OTWB.B(16427) + valNull(search) + OTWB.B(16535) + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                + OTWB.B(16427) + valNull(search) + OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))
-                + OTWB.B(16427) + valNull(search) + OTWB.B(16562) + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                + OTWB.B(16427) + valNull(search) + OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))
-                + OTWB.B(16427) + valNull(search) + OTWB.B(16597) + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+                + OTWB.B(16427) + valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }
