@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         #region Childrens
         public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesAssetTypeFKs(string sqlFilter = "") {
-            return ((ICollection<GoodsReceivedNotes>)(await DTO.GoodsReceivedNotes("Asset_Type_ID =  " + EntryID + " " + sqlFilter)));
+            return await DTO.GoodsReceivedNotes("Asset_Type_ID =  " + EntryID + " " + sqlFilter);
         }
 
         #endregion

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             CancellationTokenSource taskCTS = new CancellationTokenSource();
             CancellationToken taskToken = taskCTS.Token;
 
-            var instance = (AssignedTask)this;
+            var instance = this;
             var primaryKeyValue = instance.EntryID;
             var sql = AssignedTaskDetails.SELECTSQL(sqlFilter) + " WHERE T0.AssignedTaskFK = " + primaryKeyValue.ToString() ;
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             CancellationTokenSource taskCTS = new CancellationTokenSource();
             CancellationToken taskToken = taskCTS.Token;
 
-            var instance = (AssignedTask)this;
+            var instance = this;
             var primaryKeyValue = instance.EntryID;
             var sql = ProjectStaffing.SELECTSQL(sqlFilter) + " WHERE T0.AssignedTaskFK = " + primaryKeyValue.ToString() ;
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             CancellationTokenSource taskCTS = new CancellationTokenSource();
             CancellationToken taskToken = taskCTS.Token;
 
-            var instance = (AssignedTask)this;
+            var instance = this;
             var primaryKeyValue = instance.EntryID;
             var sql = StaffIssueAssignment.SELECTSQL(sqlFilter) + " WHERE T0.AssignedTaskFK = " + primaryKeyValue.ToString() ;
 

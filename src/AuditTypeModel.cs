@@ -32,10 +32,10 @@ namespace ErpWeb.Services.Models
 
         #region Childrens
         public virtual async Task<ICollection<FinancialAudit>> FinancialAuditAuditTypeFKs(string sqlFilter = "") {
-            return ((ICollection<FinancialAudit>)(await DTO.FinancialAudit("Audit_Type_ID =  " + EntryID + " " + sqlFilter)));
+            return await DTO.FinancialAudit("Audit_Type_ID =  " + EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<TaxAudit>> TaxAuditAuditTypeFKs(string sqlFilter = "") {
-            return ((ICollection<TaxAudit>)(await DTO.TaxAudit("Audit_Type_ID =  " + EntryID + " " + sqlFilter)));
+            return await DTO.TaxAudit("Audit_Type_ID =  " + EntryID + " " + sqlFilter);
         }
 
         #endregion

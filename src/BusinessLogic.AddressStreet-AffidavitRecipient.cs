@@ -28,10 +28,10 @@ namespace ErpWeb.Services.Models
 
             if (AddressStreet.EntryID > 0) // Edit or Delete, based on EntryID
             {
-                if ((AddressStreet.AdjoiningStreet1 != null) && (AddressStreet.AdjoiningStreet1 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AdjoiningStreet1 != null) && (AddressStreet.AdjoiningStreet1 == AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"Adjoining Street 1 can't be identical to the subject address!");
 
-                if ((AddressStreet.AdjoiningStreet2 != null) && (AddressStreet.AdjoiningStreet2 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AdjoiningStreet2 != null) && (AddressStreet.AdjoiningStreet2 == AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"Adjoining Street 2 can't be identical to the subject address!");
 
                 if ((AddressStreet.AdjoiningStreet1 != null) && (AddressStreet.AdjoiningStreet2 != null))
@@ -44,15 +44,15 @@ namespace ErpWeb.Services.Models
                     throw new Exception(InvalidAdjoiningStreets + @"If Adjoining Street 2 is specified, Adjoining Street 1 must also be specified!");
                 }
 
-                if ((AddressStreet.AddressStreetAdjoiningStreet1?.AdjoiningStreet1 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet1?.AdjoiningStreet1 == AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 1 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 1!");
-                if ((AddressStreet.AddressStreetAdjoiningStreet1?.AdjoiningStreet2 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet1?.AdjoiningStreet2 == AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 1 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 2!");
 
 
-                if ((AddressStreet.AddressStreetAdjoiningStreet2?.AdjoiningStreet1 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet2?.AdjoiningStreet1 == AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 2 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 1!");
-                if ((AddressStreet.AddressStreetAdjoiningStreet2?.AdjoiningStreet2 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet2?.AdjoiningStreet2 == AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 2 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 2!");
 
             } // edit or delete

@@ -87,11 +87,11 @@ namespace ErpWeb.Services.Models
 				emailBody = emailBody + "TestFee: " + vehicleTestFee.TestFee.ToString() + "<br />";
 				// When CurrencyFK has a value, the CurrencyCurrencyFK navigation must already be
 				// loaded, because its CurrencyName is read directly.
-				if (vehicleTestFee.CurrencyFK.HasValue) emailBody = emailBody + "Currency: " + vehicleTestFee.CurrencyFK.ToString() + " - " + (vehicleTestFee.CurrencyCurrencyFK as Currency).CurrencyName + "<br />";
+				if (vehicleTestFee.CurrencyFK.HasValue) emailBody = emailBody + "Currency: " + vehicleTestFee.CurrencyFK.ToString() + " - " + vehicleTestFee.CurrencyCurrencyFK.CurrencyName + "<br />";
 				emailBody = emailBody + "FeeFrequency: " + vehicleTestFee.FeeFrequencyFK.ToString() + "<br />";
 				// StartDate is cast to DateTime with no null check, so a fee must have a start
 				// date before it gets here. Dates are written day-first as dd-MM-yyyy.
-				emailBody = emailBody + "StartDate: " + ((DateTime)vehicleTestFee.StartDate).ToString("dd-MM-yyyy") + "<br />";
+				emailBody = emailBody + "StartDate: " + vehicleTestFee.StartDate.ToString("dd-MM-yyyy") + "<br />";
 				if (vehicleTestFee.ExpiryDate != null) emailBody = emailBody + "ExpiryDate: " + ((DateTime)vehicleTestFee.ExpiryDate).ToString("dd-MM-yyyy") + "<br />";
 				// The posting chart number is formatted with Utils.IntegerMaskEntry, the same mask
 				// used when entering it.

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("where"))sqlFilter = "where " + sqlFilter;
             // The filter is appended straight after the EntryID value. The cast throws if DTO
             // returns something other than a List.
-            return (List<BusinessRuleOverride>)await DTO.BusinessRuleOverride("&EntryID%27"+ EntryID.ToString()+sqlFilter);
+            return await DTO.BusinessRuleOverride("&EntryID%27"+ EntryID.ToString()+sqlFilter);
         }
 
 

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             s_c = s_c + ",DivorceAttachmentTypeName";
             s_v = s_v + "," + _1_;
 
-            _1_ = Utils.valNull(((bool)C.IsRequired).ToString());
+            _1_ = Utils.valNull(C.IsRequired.ToString());
             strSS = strSS + "	,IsRequired						=" + _1_;
             s_c = s_c + ",IsRequired";
             s_v = s_v + "," + _1_;

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
                         if (lstConfig == null || lstConfig.Count == 0)
                         {
-                            List<UserData> lstUser = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID = " + objCurrValues.CreatedBy.Value.ToString() + " AND ReportType = " + (int)Utils.ReportType.Edit + " AND HierarchyLevel = " + ((int)Utils.HierarchyLevel.Self).ToString());
+                            List<UserData> lstUser = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID = " + objCurrValues.CreatedBy.Value.ToString() + " AND ReportType = " + Utils.ReportType.Edit + " AND HierarchyLevel = " + Utils.HierarchyLevel.Self.ToString());
                             if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive == true && lstUser[0].IsDeleted == false)
                             {
                                 DataTable dt = await Utils.GetDTAsync("Select 1 Where IsNull(Dbo.GetReportsToHierarchyUsers(" + obj.UpdatedBy.Value.ToString() + ", " + objCurrValues.CreatedBy.Value.ToString() + ", 'Users'), '') <> '' ", false, "", "");

@@ -40,11 +40,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankReconciliation>> BankReconciliation(string fk, int page,int rows)
         {
-            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL((string) fk,page,rows)));
+            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL(fk,page,rows)));
         }
         public static async Task<List<BankReconciliation>> BankReconciliation(string filetrs, int page)
         {
-            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL((string) filetrs,page,25)));
+            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL(filetrs,page,25)));
         }
         public static async Task<List<BankReconciliation>> BankReconciliation(string filters, string field, int value, int page, int limit)
         {
@@ -642,12 +642,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankReconciliation>> BankReconciliation(string filetrs1, int page, string filetsDates)
         {
-            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL((string) filetrs1,page,25) + @"" + (string)filetsDates));
+            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL(filetrs1,page,25) + @"" + filetsDates));
         }
         /// <param name="filetsDates">you need to check if function decyear gets back a valid dateString to add this argument with a constructing refis like " and [CreatedOn]" </param>
         public static async Task<List<BankReconciliation>> BankReconciliation(string filters, int page, int limit, string filetsDates)
         {
-            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL((string)filters, page, limit) + (string)filetsDates));
+            return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL(filters, page, limit) + filetsDates));
         }
     }
 }

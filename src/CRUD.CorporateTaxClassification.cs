@@ -26,17 +26,17 @@ namespace ErpWeb.Services.Models
             string VALS = "";
             string UPDCOLS = "";
     
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.CorporateFK).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.CorporateFK.ToString(CultureInfo.InvariantCulture), true) ;
             COLConstraints += " AND a.CorporateFK = " + FKEYVal;
             COLS += ", CorporateFK";
             UPDCOLS += ", CorporateFK = " + FKEYVal;
             VALS += ", " + FKEYVal;
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.TaxClassificationFK).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.TaxClassificationFK.ToString(CultureInfo.InvariantCulture), true) ;
             COLConstraints += " AND a.TaxClassificationFK = " + FKEYVal;
             COLS += ", TaxClassificationFK";
             UPDCOLS += ", TaxClassificationFK = " + FKEYVal;
             VALS += ", " + FKEYVal;
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.TaxAuthorityFK).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.TaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true) ;
             COLConstraints += " AND a.TaxAuthorityFK = " + FKEYVal;
             COLS += ", TaxAuthorityFK";
             UPDCOLS += ", TaxAuthorityFK = " + FKEYVal;
@@ -85,19 +85,19 @@ namespace ErpWeb.Services.Models
             CorporateTaxClassification oldObj = await GetVerified(CorporateTaxClassification);
             CorporateTaxClassification newObj = oldObj;
             oldObj = null;
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.EntryID).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.EntryID.ToString(CultureInfo.InvariantCulture), true) ;
             COLConstraints +=  @" AND a.EntryID = " + FKEYVal;
             
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.CorporateFK).ToString(CultureInfo.InvariantCulture), true) ;
-            oldFKEYVal = Utils.valNull(((int)newObj.CorporateFK).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.CorporateFK.ToString(CultureInfo.InvariantCulture), true) ;
+            oldFKEYVal = Utils.valNull(newObj.CorporateFK.ToString(CultureInfo.InvariantCulture), true) ;
             if (FKEYVal != oldFKEYVal) UPDCOLS +=  @", CorporateFK = " + FKEYVal;
             
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.TaxClassificationFK).ToString(CultureInfo.InvariantCulture), true) ;
-            oldFKEYVal = Utils.valNull(((int)newObj.TaxClassificationFK).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.TaxClassificationFK.ToString(CultureInfo.InvariantCulture), true) ;
+            oldFKEYVal = Utils.valNull(newObj.TaxClassificationFK.ToString(CultureInfo.InvariantCulture), true) ;
             if (FKEYVal != oldFKEYVal) UPDCOLS +=  @", TaxClassificationFK = " + FKEYVal;
             
-            FKEYVal = Utils.valNull(((int)CorporateTaxClassification.TaxAuthorityFK).ToString(CultureInfo.InvariantCulture), true) ;
-            oldFKEYVal = Utils.valNull(((int)newObj.TaxAuthorityFK).ToString(CultureInfo.InvariantCulture), true) ;
+            FKEYVal = Utils.valNull(CorporateTaxClassification.TaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true) ;
+            oldFKEYVal = Utils.valNull(newObj.TaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true) ;
             if (FKEYVal != oldFKEYVal) UPDCOLS +=  @", TaxAuthorityFK = " + FKEYVal;
             
             FKEYVal = Utils.valNull(CorporateTaxClassification.UpdatedBy.ToString(),true);
@@ -110,8 +110,8 @@ namespace ErpWeb.Services.Models
             if (FKEYVal != oldFKEYVal) UPDCOLS +=  @", UpdatedOn = " + FKEYVal;
             
             
-            FKEYVal = Utils.valNull(((bool)CorporateTaxClassification.IsDeleted).ToString(CultureInfo.InvariantCulture), true);
-            oldFKEYVal = Utils.valNull(((bool)newObj.IsDeleted).ToString(CultureInfo.InvariantCulture), true);
+            FKEYVal = Utils.valNull(CorporateTaxClassification.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            oldFKEYVal = Utils.valNull(newObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (FKEYVal != oldFKEYVal) UPDCOLS +=  @", IsDeleted = " + FKEYVal;
             
             if (UPDCOLS == "") return null;

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    var objMgrDt = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existingCorrespondenceAttachmentType.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + ((int)UserManager.UserLevelExpansionType.All).ToString() + global::A.OTWB.B(16477) + ((int)UserManager.UserLevelExpansionType.Individual).ToString());
+                    var objMgrDt = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existingCorrespondenceAttachmentType.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + UserManager.UserLevelExpansionType.All.ToString() + global::A.OTWB.B(16477) + UserManager.UserLevelExpansionType.Individual.ToString());
                     if (objMgrDt != null && objMgrDt.Count > 0 && objMgrDt[0].IsActive == true && objMgrDt[0].IsDeleted == false)
                     {
                         var ds = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + TESTCorrespondenceAttachmentType.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + existingCorrespondenceAttachmentType.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969));

@@ -10,21 +10,21 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CpDriverFromDestination>> Config(string DestinationScheduleFK, int fro, int to)
     {
 
-        var reader = (SqlDataReader)await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to));
+        var reader = await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to));
         return DTO.CpDriverFromDestination(reader);
     }
 
     public static async Task<List<CpDriverFromDestination>> Config(string DestinationScheduleFK, string whr, int ScheduledDate, int fro, int to)
     {
 
-        var reader = (SqlDataReader)await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to) + " Where " + whr + " And ScheduledDate = " + ScheduledDate.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        var reader = await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to) + " Where " + whr + " And ScheduledDate = " + ScheduledDate.ToString(System.Globalization.CultureInfo.InvariantCulture));
         return DTO.CpDriverFromDestination(reader);
     }
 
     public static async Task<List<CpDriverFromDestination>> Config(string DestinationScheduleFK, int fro, int to, string whr)
     {
 
-        var reader = (SqlDataReader)await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to) + whr);
+        var reader = await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to) + whr);
         return DTO.CpDriverFromDestination(reader);
     }
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             str4 = str4 + ", " + str3;
             str1 = str1 + ", IsDeleted";
             str5 = str5 + ", IsDeleted = " + str3;
-        var reader = (SqlDataReader)await MyCode.Utils.I("CpDriverToDestination", str1.Substring(2), str4.Substring(2), str5.Substring(2), str2.Substring(5).Replace(", Null",", NULL"));
+        var reader = await MyCode.Utils.I("CpDriverToDestination", str1.Substring(2), str4.Substring(2), str5.Substring(2), str2.Substring(5).Replace(", Null",", NULL"));
         return DTO.CpDriverToDestination(reader);
     }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             str4 = MyCode.Utils.valNull(r.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (str3 != str4) str1 = str1 + ", IsDeleted = " + str3;
         if (str1 == "") return null;
-        var reader = (SqlDataReader)await MyCode.Utils.K("CpDriverToDestination", str1.Substring(2), str2.Substring(2).Replace(", Null",", NULL"));
+        var reader = await MyCode.Utils.K("CpDriverToDestination", str1.Substring(2), str2.Substring(2).Replace(", Null",", NULL"));
         return DTO.CpDriverToDestination(reader);
     }
 

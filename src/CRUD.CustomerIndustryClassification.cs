@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
                 if (configs != null && configs.Count > 0) return originalEntry;
 
-                var data = await DTO.UserData("SELECT * FROM Users WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND LastID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND EntryID = " + originalEntry.CreatedBy.Value.ToString() + " AND CrudLevel >= " + ((int)Utils.CrudLevel.Soft).ToString() + " AND IsActive = " + ((int)Utils.IsActive.Yes).ToString());
+                var data = await DTO.UserData("SELECT * FROM Users WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND LastID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND EntryID = " + originalEntry.CreatedBy.Value.ToString() + " AND CrudLevel >= " + Utils.CrudLevel.Soft.ToString() + " AND IsActive = " + ((int)Utils.IsActive.Yes).ToString());
 
                 if (data != null && data.Count > 0 && data[0].IsActive && !data[0].IsDeleted)
                 {

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (!passedData.UpdatedBy.HasValue || !rv.CreatedBy.HasValue || rv.CreatedBy.Value == passedData.UpdatedBy.Value) { return rv; }
             List<Config> CU = await DTO.Config(Lib.TCompany + passedData.UpdatedBy.Value.ToString() + Lib.TSecurityLink);
             if (CU != null && CU.Count > 0) { return rv; }
-            List<UserData> UD = await DTO.UserData(Lib.TProfile + Utils.GetSessionValue(Sessions.UserEntryID, Lib.TNBNull) + Lib.TSID + Utils.GetSessionValue(Sessions.SessionID, Lib.TNBNull) + Lib.TWId + rv.CreatedBy.Value.ToString() + Lib.TMId + ((int)Lib.WIEntry._Manager).ToString() + Lib.TDId + ((int)Lib.WIRDesignation._GeneralManager).ToString());
+            List<UserData> UD = await DTO.UserData(Lib.TProfile + Utils.GetSessionValue(Sessions.UserEntryID, Lib.TNBNull) + Lib.TSID + Utils.GetSessionValue(Sessions.SessionID, Lib.TNBNull) + Lib.TWId + rv.CreatedBy.Value.ToString() + Lib.TMId + Lib.WIEntry._Manager.ToString() + Lib.TDId + Lib.WIRDesignation._GeneralManager.ToString());
             if(UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted) {
                 DataTable dt = await Utils.GetDTAsync("SELECT dbo.IsTeamMate(" + passedData.UpdatedBy.Value.ToString() + ", " + rv.CreatedBy.Value.ToString() + ");", false);
                 if(dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Utils.QNullX) { 

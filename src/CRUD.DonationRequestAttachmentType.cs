@@ -156,11 +156,11 @@ from sysUserLogin a  where createdbyuserid IN (" + _b.UpdatedBy.Value.ToString()
 
         public async static Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType()
         {
-            return DTO.DonationRequestAttachmentType((SqlDataReader)await Utils.V((ErpWeb.Services.Models.DonationRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
+            return DTO.DonationRequestAttachmentType(await Utils.V((ErpWeb.Services.Models.DonationRequestAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))));
         }
         public async static Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(int _a)
         {
-            return DTO.DonationRequestAttachmentType((SqlDataReader)await Utils.V(@"select 
+            return DTO.DonationRequestAttachmentType(await Utils.V(@"select 
                     P.*, dbo.fun_DonationRequestAttachmentTypeD2C(P.CreatedBy) as CreatedByName, dbo.fun_DonationRequestAttachmentTypeD2C(P.UpdatedBy) as UpdatedByName  
                     from DonationRequestAttachmentType P ((nolock))  where EntryID=" + _a.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
@@ -168,14 +168,14 @@ from sysUserLogin a  where createdbyuserid IN (" + _b.UpdatedBy.Value.ToString()
         public async static Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(string _a)
         {
             if (_a.ToLower() != "null" && _a.Length > 150) throw new Exception("Invalid _DonationRequestAttachmentTypeName");
-            return DTO.DonationRequestAttachmentType((SqlDataReader)await Utils.V(@"select
+            return DTO.DonationRequestAttachmentType(await Utils.V(@"select
                     P.*, dbo.fun_DonationRequestAttachmentTypeD2C(P.CreatedBy) as CreatedByName, dbo.fun_DonationRequestAttachmentTypeD2C(P.UpdatedBy) as UpdatedByName 
                     from DonationRequestAttachmentType P ((nolock)) where DonationRequestAttachmentTypeName=N'" + Utils.SingleQuotesExceptNull(_a)));
         }
 
         public async static Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(string _DonationRequestAttachmentTypeName, int _pPageNumber, int _pRecordsPerPage)
         {
-            return DTO.DonationRequestAttachmentType((SqlDataReader)await Utils.V(ErpWeb.Services.Models.DonationRequestAttachmentType.ALL(_DonationRequestAttachmentTypeName, _pPageNumber, _pRecordsPerPage)));
+            return DTO.DonationRequestAttachmentType(await Utils.V(ErpWeb.Services.Models.DonationRequestAttachmentType.ALL(_DonationRequestAttachmentTypeName, _pPageNumber, _pRecordsPerPage)));
         }
     }
 }

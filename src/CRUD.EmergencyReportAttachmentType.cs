@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config(" and ConfigCode in (" + model.UpdatedBy.Value + ")");
                 if (configs != null && configs.Count > 0) return old_model;
-                List<UserData> users = await DTO.UserData(" and UserData.UserName = " + GetSessionValue(Sessions.UserEntryID) + " and UserData.SessionID = " + GetSessionValue(Sessions.SessionID) + " and UserData.UserEntryID = " + old_model.CreatedBy.Value + " and UserData.GroupEntryID = " + (int)Models.UserGroup.ItUsers + " and UserData.ProductEntryID = " + (int)Product.Production);
+                List<UserData> users = await DTO.UserData(" and UserData.UserName = " + GetSessionValue(Sessions.UserEntryID) + " and UserData.SessionID = " + GetSessionValue(Sessions.SessionID) + " and UserData.UserEntryID = " + old_model.CreatedBy.Value + " and UserData.GroupEntryID = " + Models.UserGroup.ItUsers + " and UserData.ProductEntryID = " + (int)Product.Production);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable data = await GetDTAsync(" and UserData.UserEntryID = " + model.UpdatedBy.Value + ", " + old_model.CreatedBy.Value + "");

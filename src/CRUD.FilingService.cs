@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             List<FilingService> _ds = await FilingService(dto.EntryID);
             if (_ds == null || _ds.Count != 1)
                 throw new Exception("لا يوجد معاملة بهذا الرقم");
-            FilingService _DTO = (FilingService)_ds[0];
+            FilingService _DTO = _ds[0];
 
             if (_DTO.SysRowVersion != dto.SysRowVersion)
                 throw new Exception("المعاملة تغيرت قيمها منذ تم بدء التغيير");

@@ -69,15 +69,15 @@ namespace ErpWeb.Services.Models
             string s_EntityName = "", s_Select_statement = "", s_Column_names = "", Values_List = ""; //prepare query
             var s_value = "";
             await BusinessLogic.ValidateBeforePost(row, Utils.CrudAction.Create);
-            s_value = Utils.valNull(((int)row.Hotel).ToString(CultureInfo.InvariantCulture), true);
+            s_value = Utils.valNull(row.Hotel.ToString(CultureInfo.InvariantCulture), true);
             s_Column_names += "," + s_value; s_Select_statement += OpenFilter.AND + "[UpdatedBy]" + OpenFilter.EQUAL + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
-            s_value = Utils.valNull(((int)row.Guest).ToString(CultureInfo.InvariantCulture), true);
+            s_value = Utils.valNull(row.Guest.ToString(CultureInfo.InvariantCulture), true);
             s_Column_names += "," + s_value; s_Select_statement += OpenFilter.AND + "[Checkin]" + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
             s_value = Utils.valNull(Utils.ToDateString(row.Checkin));
             s_Column_names += "," + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
             s_value = Utils.valNull(Utils.ToDateString(row.Checkout));
             s_Column_names += "," + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
-            s_value = Utils.valNull(((int)row.Identification).ToString(CultureInfo.InvariantCulture), true);
+            s_value = Utils.valNull(row.Identification.ToString(CultureInfo.InvariantCulture), true);
             s_Column_names += "," + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
             s_value = Utils.valNull(row.Notes);
             s_Column_names += "," + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;

@@ -20,32 +20,32 @@ namespace ErpWeb.Services.Models
             IdentificationType portfolioPlan = await Update(IdentificationType);
             string sID = IdentificationType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sID))
-                sID = 1525.S() as string;
+                sID = 1525.S();
             sValues = sValues + 1492638.S() + sID;
-            int id = await ErpWeb.Services.MyCode.Utils.M(2687810.S() as string, (sValues.Substring(5)).Replace(1492606.S() as string, 1492621.S() as string));
+            int id = await ErpWeb.Services.MyCode.Utils.M(2687810.S(), (sValues.Substring(5)).Replace(1492606.S(), 1492621.S()));
             return id;
         }
         public static async Task<IdentificationType> Update(IdentificationType IdentificationType)
         {
             List<IdentificationType> IdentificationTypes = await CRUD.IdentificationType(IdentificationType.EntryID);
             if (IdentificationTypes == null || IdentificationTypes.Count != 1)
-                throw new Exception(1492669.S() as string);
+                throw new Exception(1492669.S());
             IdentificationType UpdatedIdentificationType = IdentificationTypes[0];
             if (UpdatedIdentificationType.SysRowVersion != IdentificationType.SysRowVersion)
-                throw new Exception(1492740.S() as string);
+                throw new Exception(1492740.S());
             if (IdentificationType.UpdatedBy.HasValue && UpdatedIdentificationType.CreatedBy.HasValue && UpdatedIdentificationType.CreatedBy.Value != IdentificationType.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(14533.S() + IdentificationType.UpdatedBy.Value.ToString() + 14705.S());
                 if (configs != null && configs.Count > 0)
                     return UpdatedIdentificationType;
 
-                List<UserData> users = await DTO.UserData(393123.S() + GetSessionValue(Sessions.UserEntryID, 1525.S() as string) + 16392.S() + GetSessionValue(Sessions.SessionID, 1525.S() as string) + 393186.S() + UpdatedIdentificationType.CreatedBy.Value.ToString() + 16452.S() + 1.ToString() + 16477.S() + 1.ToString());
+                List<UserData> users = await DTO.UserData(393123.S() + GetSessionValue(Sessions.UserEntryID, 1525.S()) + 16392.S() + GetSessionValue(Sessions.SessionID, 1525.S()) + 393186.S() + UpdatedIdentificationType.CreatedBy.Value.ToString() + 16452.S() + 1.ToString() + 16477.S() + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable result = await GetDTAsync(1492892.S() + IdentificationType.UpdatedBy.Value.ToString() + 2226.S() + UpdatedIdentificationType.CreatedBy.Value.ToString() + 1492969.S(), false);
                     if (result == null || result.Rows.Count == 0 || result.Rows[0][0].ToString() == 1534.S())
                     {
-                        throw new Exception(1492988.S() as string);
+                        throw new Exception(1492988.S());
                     }
                     result = null;
                 }
@@ -68,18 +68,18 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IdentificationType>> IdentificationType(string WhereClause, string OrderBy, string AlphaFilter)
         {
-            if (WhereClause.ToLower() != 1525.S() as string && WhereClause.Length > 150)
+            if (WhereClause.ToLower() != 1525.S() && WhereClause.Length > 150)
             {
-                throw new Exception(2687936.S() as string);
+                throw new Exception(2687936.S());
             }
             int Num;
-            if (OrderBy.ToLower() != 1525.S() as string && !int.TryParse(OrderBy, out Num))
+            if (OrderBy.ToLower() != 1525.S() && !int.TryParse(OrderBy, out Num))
             {
-                throw new Exception(2688076.S() as string);
+                throw new Exception(2688076.S());
             }
-            if (AlphaFilter.ToLower() != 1525.S() as string && !int.TryParse(AlphaFilter, out Num))
+            if (AlphaFilter.ToLower() != 1525.S() && !int.TryParse(AlphaFilter, out Num))
             {
-                throw new Exception(2688175.S() as string);
+                throw new Exception(2688175.S());
             }
             string sqlQuery = 2688262.S() + SingleQuotesExceptNull(WhereClause) + 2688416.S() + OrderBy + 2688497.S() + AlphaFilter + 1508159.S();
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(sqlQuery);
@@ -124,17 +124,17 @@ namespace ErpWeb.Services.Models
             sFields += 1492337.S();
             sContextKeys = sContextKeys + 1492360.S() + sField;
 
-            sField = 1525.S() as string;
+            sField = 1525.S();
             sContextKey = sContextKey + 2226.S() + sField;
             sFields += 1492389.S();
             sContextKeys = sContextKeys + 1492412.S() + sField;
 
-            sField = 1525.S() as string;
+            sField = 1525.S();
             sContextKey = sContextKey + 2226.S() + sField;
             sFields += 1492441.S();
             sContextKeys = sContextKeys + 1492464.S() + sField;
 
-            sField = 1534.S() as string;
+            sField = 1534.S();
             sContextKey = sContextKey + 2226.S() + sField;
             sFields += 1492493.S();
             sContextKeys = sContextKeys + 1492516.S() + sField;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             sFields += 2688703.S();
             sContextKeys = sContextKeys + 2688722.S() + sField;
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(2688747.S(), (sFields.Substring(2)), (sContextKey.Substring(2)), (sContextKeys.Substring(2)), (sValues.Substring(5)).Replace(1492606.S() as string, 1492621.S() as string));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(2688747.S(), (sFields.Substring(2)), (sContextKey.Substring(2)), (sContextKeys.Substring(2)), (sValues.Substring(5)).Replace(1492606.S(), 1492621.S()));
             return DTO.IncomeSource(reader);
         }
     }

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 List<Config> ldbUser = await DTO.Config(global::A.OTWB.B(14533) + aModel.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (ldbUser == null || ldbUser.Count == 0)
                 {
-                    List<UserData> ldbCheckUser = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + aOldModel.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + ((int)DBTable.User).ToString() + global::A.OTWB.B(16477) + ((int)dtoUserData.Columns.EntryID).ToString());
+                    List<UserData> ldbCheckUser = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + aOldModel.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + DBTable.User.ToString() + global::A.OTWB.B(16477) + dtoUserData.Columns.EntryID.ToString());
                     if (ldbCheckUser != null && ldbCheckUser.Count > 0 && ldbCheckUser[0].IsActive && !ldbCheckUser[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892) + aModel.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + aOldModel.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
             if (MaintenanceAction.UpdatedBy != null && ExistingMaintenanceAction.CreatedBy != null && MaintenanceAction.UpdatedBy != ExistingMaintenanceAction.CreatedBy)
             {
-                List<Config> configRecords = await DTO.Config(" WHERE ConfigID=" + MaintenanceAction.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND LebelID=" + ((int)Utils.ENTRYIDs.Users).ToString());
+                List<Config> configRecords = await DTO.Config(" WHERE ConfigID=" + MaintenanceAction.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND LebelID=" + Utils.ENTRYIDs.Users.ToString());
                 
                 if (configRecords == null || configRecords.Count == 0)
                 {

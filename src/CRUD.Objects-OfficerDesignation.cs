@@ -35,8 +35,8 @@ namespace ErpWeb.Services.Models
                                     " WHERE [EntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                     " AND [SessionID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                     " AND [EntryTypeCode] = " + _ObjectsFrom.CreatedBy.Value.ToString() +
-                                    " AND [ModulePrivilege] >= " + ((int)ScreenUtils.ModulePrivilege.SemiAuthorized).ToString() +
-                                    " AND [MenuPrivilege] >= " + ((int)ScreenUtils.MenuPrivilege.Edit).ToString());
+                                    " AND [ModulePrivilege] >= " + ScreenUtils.ModulePrivilege.SemiAuthorized.ToString() +
+                                    " AND [MenuPrivilege] >= " + ScreenUtils.MenuPrivilege.Edit.ToString());
                 if (userData != null && userData.Count > 0
                     && userData[0].IsActive
                     && !userData[0].IsDeleted)

@@ -12,13 +12,13 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<PlotEncumberanceProcessing>> PlotEncumberanceProcessing()
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
+      SqlDataReader sqlDataReader1 = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
     public static async Task<List<PlotEncumberanceProcessing>> PlotEncumberanceProcessing(int EntryID)
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(A.OTWB.B(2802098) + EntryID.ToString(CultureInfo.InvariantCulture));
+      SqlDataReader sqlDataReader1 = await Utils.V(A.OTWB.B(2802098) + EntryID.ToString(CultureInfo.InvariantCulture));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         throw new Exception(A.OTWB.B(1588935));
       if (DateValue.ToLower() != A.OTWB.B(1525) && !DateTime.TryParse(DateValue, out date))
         throw new Exception(A.OTWB.B(1495405));
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(A.OTWB.B(2802368) + Param1 + A.OTWB.B(2801796) + Param2 + A.OTWB.B(1588574) + Param3 + A.OTWB.B(1494544) + DateValue);
+      SqlDataReader sqlDataReader1 = await Utils.V(A.OTWB.B(2802368) + Param1 + A.OTWB.B(2801796) + Param2 + A.OTWB.B(1588574) + Param3 + A.OTWB.B(1494544) + DateValue);
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
       int TopRows,
       int lang)
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang));
+      SqlDataReader sqlDataReader1 = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
       int TopRows,
       int lang)
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
+      SqlDataReader sqlDataReader1 = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
       int lang,
       string Condition)
     {
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + Condition);
+      SqlDataReader sqlDataReader1 = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + Condition);
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
       string s2 = fieldValues.Substring(2);
       string s3 = attNum1.Substring(2);
       string s4 = attNum2.Substring(2);
-      SqlDataReader sqlDataReader1 = (SqlDataReader) await Utils.I(A.OTWB.B(2802530), s3, s2, s4, s1);
+      SqlDataReader sqlDataReader1 = await Utils.I(A.OTWB.B(2802530), s3, s2, s4, s1);
       return DTO.PlotEncumberanceProcessingAction(sqlDataReader1);
     }
 

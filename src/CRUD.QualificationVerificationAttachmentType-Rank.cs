@@ -51,36 +51,36 @@ namespace ErpWeb.Services.Models
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType()
         {
             var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault));
-            return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }
 
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(int EqualsEntryID)
         {
             var _SqlDataReader = await V("QualificationVerificationAttachmentTypestype.EntryID = " + EqualsEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
-            return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName)
         {
             if (TypeName.ToLower() != "null" && (TypeName.Length > 150)) { throw new Exception("Parameter TypeName is not valid."); }
             var _SqlDataReader = await V("QualificationVerificationAttachmentTypestype.TypeName" + (TypeName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(TypeName)));
-            return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName, int Page, int PageSize)
         {
             var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL(TypeName, Page, PageSize));
-            return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }
 
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName, int Page, int PageSize, string SQLSTMT)
         {
             var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL(TypeName, Page, PageSize) + SQLSTMT);
-            return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }
 
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName, string SQLSTMT, int UpdatedBy, int Page, int PageSize)
         {
             var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL(TypeName, Page, PageSize) + " AND " + SQLSTMT + " = " + UpdatedBy.ToString(System.Globalization.CultureInfo.InvariantCulture));
-            return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }
 
         public async static Task<List<Rank>> Create(Rank _Rank)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             InsertKeysTSQL = InsertKeysTSQL + ", " + "Seniority" + " = " + VAL;
             InsertValues = InsertValues + ", " + VAL;
             var _SqlDataReader = await ErpWeb.Services.MyCode.Utils.I("[Ranks]", InsertKeys.Substring(2), InsertValues.Substring(2), InsertKeysTSQL.Substring(2), InsertValuesTSQL.Substring(5).Replace("<|not|>", " not "));
-            return DTO.Rank((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
+            return DTO.Rank(_SqlDataReader);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
                     if (string.IsNullOrEmpty(key))
                             key = global::A.OTWB.B(1525);
                     whereClause += global::A.OTWB.B(1492638) + key;
-                    return (global::System.Int32)await global::ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(2051230), whereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+                    return await global::ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(2051230), whereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             }
 
             public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingException() {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> data = await DTO.Config(global::A.OTWB.B(14533) + tObj.UpdatedBy.Value + global::A.OTWB.B(14705));
                 if (data != null && data.Count > 0)
                     return errorObj;
-                List<UserData> db = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + errorObj.CreatedBy.Value + global::A.OTWB.B(16452) + (int)Employment.Permanent + global::A.OTWB.B(16477) + (int)Staff.Admin);
+                List<UserData> db = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + errorObj.CreatedBy.Value + global::A.OTWB.B(16452) + Employment.Permanent + global::A.OTWB.B(16477) + Staff.Admin);
                 if (db != null && db.Count > 0 && db[0].IsActive && !db[0].IsDeleted)
                 {
                     DataTable tDT = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + tObj.UpdatedBy.Value + global::A.OTWB.B(2226) + errorObj.CreatedBy.Value + global::A.OTWB.B(1492969), false, "", "");

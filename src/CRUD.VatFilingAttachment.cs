@@ -26,23 +26,23 @@ namespace ErpWeb.Services.Models
             string ColumnLocalLanguageName = "", Columns = "", Values = "", msg = "";
             string txtValue;
 
-            txtValue = Utils.valNull((item as VatFilingAttachmentType).VatFilingAttachmentTypeName);
+            txtValue = Utils.valNull(item.VatFilingAttachmentTypeName);
             ColumnLocalLanguageName += "\r\n    ,VatFilingAttachmentTypeName = " + txtValue;
             msg += @",""VatFilingAttachmentTypeName"":" + txtValue;
             Columns += @", ""VatFilingAttachmentTypeName""";
             Values += @", " + txtValue;
 
-            txtValue = Utils.valNull((item as VatFilingAttachmentType).IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            txtValue = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             msg += @",""IsRequired"":" + txtValue;
             Columns += @", ""IsRequired""";
             Values += @", " + txtValue;
 
-            txtValue = Utils.valNull((item as VatFilingAttachmentType).CreatedBy.ToString(), true);
+            txtValue = Utils.valNull(item.CreatedBy.ToString(), true);
             msg += @",""CreatedBy"":" + txtValue;
             Columns += @", ""CreatedBy""";
             Values += @", " + txtValue;
 
-            txtValue = Utils.valNull(Utils.ToDateString((item as VatFilingAttachmentType).CreatedOn));
+            txtValue = Utils.valNull(Utils.ToDateString(item.CreatedOn));
             msg += @",""CreatedOn"":" + txtValue;
             Columns += @", ""CreatedOn""";
             Values += @", " + txtValue;
@@ -76,27 +76,27 @@ namespace ErpWeb.Services.Models
             string old_txtValue, new_txtValue;
 
             var Current = await VatFilingAttachmentTypeValidate(item);
-            new_txtValue = Utils.valNull((item as VatFilingAttachmentType).EntryID.ToString(CultureInfo.InvariantCulture), true);
+            new_txtValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             key = key + @",""EntryID"":" + new_txtValue;
 
-            old_txtValue = Utils.valNull((item as VatFilingAttachmentType).VatFilingAttachmentTypeName);
-            new_txtValue = Utils.valNull((Current as VatFilingAttachmentType).VatFilingAttachmentTypeName);
+            old_txtValue = Utils.valNull(item.VatFilingAttachmentTypeName);
+            new_txtValue = Utils.valNull(Current.VatFilingAttachmentTypeName);
             if (old_txtValue != new_txtValue) new_values = new_values + @",""VatFilingAttachmentTypeName"":" + old_txtValue;
 
-            old_txtValue = Utils.valNull((item as VatFilingAttachmentType).IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            new_txtValue = Utils.valNull((Current as VatFilingAttachmentType).IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            old_txtValue = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            new_txtValue = Utils.valNull(Current.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (old_txtValue != new_txtValue) new_values = new_values + @",""IsRequired"":" + old_txtValue;
 
-            old_txtValue = Utils.valNull((item as VatFilingAttachmentType).UpdatedBy.ToString(), true);
-            new_txtValue = Utils.valNull((Current as VatFilingAttachmentType).UpdatedBy.ToString(), true);
+            old_txtValue = Utils.valNull(item.UpdatedBy.ToString(), true);
+            new_txtValue = Utils.valNull(Current.UpdatedBy.ToString(), true);
             if (old_txtValue != new_txtValue) new_values = new_values + @",""UpdatedBy"":" + old_txtValue;
 
-            old_txtValue = Utils.valNull(Utils.ToDateString((item as VatFilingAttachmentType).UpdatedOn));
-            new_txtValue = Utils.valNull(Utils.ToDateString((Current as VatFilingAttachmentType).UpdatedOn));
+            old_txtValue = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
+            new_txtValue = Utils.valNull(Utils.ToDateString(Current.UpdatedOn));
             if (old_txtValue != new_txtValue) new_values = new_values + @",""UpdatedOn"":" + old_txtValue;
 
-            old_txtValue = Utils.valNull((item as VatFilingAttachmentType).IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            new_txtValue = Utils.valNull((Current as VatFilingAttachmentType).IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            old_txtValue = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            new_txtValue = Utils.valNull(Current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (old_txtValue != new_txtValue) new_values = new_values + @",""IsDeleted"":" + old_txtValue;
 
             if (new_values == "") return null;

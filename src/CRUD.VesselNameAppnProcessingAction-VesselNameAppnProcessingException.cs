@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingException(int entryId)
         {
-            using (SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingException.ALL("", 1, (int)MyCode.Sys.MaxRecords) + $" AND EntryID={entryId} ORDER BY EntryID DESC"))
+            using (SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingException.ALL("", 1, MyCode.Sys.MaxRecords) + $" AND EntryID={entryId} ORDER BY EntryID DESC"))
                 return DTO.VesselNameAppnProcessingException(rdr);
         }
         #endregion

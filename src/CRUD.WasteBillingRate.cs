@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Configs = await DTO.Config(Constant.CK_ConfigChild + _WasteBillingRate.UpdatedBy.Value.ToString() + Constant.CK_ConfigChild_Tbl);
                 if (Configs == null || Configs.Count == 0)
                 {
-                    List<UserData> accounts = await DTO.UserData(Constant.CK_UserData + Sessions.UserEntryID.GetSessionValue() + Constant.CK_UserData_AND + Sessions.SessionID.GetSessionValue() + Constant.CK_UserData_UserID + recordOld.CreatedBy.Value.ToString() + Constant.CK_UserData_Tbl + ((int)MyCode.Utils.UserAccessLevel.IsHigherLevelUser).ToString() + Constant.CK_UserData_AND + ((int)MyCode.Utils.WebConfigLocations.Payment_Polo).ToString());
+                    List<UserData> accounts = await DTO.UserData(Constant.CK_UserData + Sessions.UserEntryID.GetSessionValue() + Constant.CK_UserData_AND + Sessions.SessionID.GetSessionValue() + Constant.CK_UserData_UserID + recordOld.CreatedBy.Value.ToString() + Constant.CK_UserData_Tbl + MyCode.Utils.UserAccessLevel.IsHigherLevelUser.ToString() + Constant.CK_UserData_AND + MyCode.Utils.WebConfigLocations.Payment_Polo.ToString());
                     if (accounts != null && accounts.Count > 0 && accounts[0].IsActive == true && accounts[0].IsDeleted == false)
                     {
                         DataTable checkResult = await MyCode.Utils.GetDTAsync(Constant.CK_Table_List + _WasteBillingRate.UpdatedBy.Value.ToString() + Constant.CK_Table_List_AND + recordOld.CreatedBy.Value.ToString() + Constant.CK_Table_List_Tbl, false);

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 if (oConfigs == null || oConfigs.Count == 0)//se non è configurato prosegue
                 {
                     // Non ammetto che gli AUTORIZZATORI abbiano updated Diverso da CreatedBy
-                    List<UserData>? users = await DTO.UserData("and A.UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Sessions.no_session) + " and A.UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Sessions.no_session) + " and A.CustomerID=" + oWsAccessAuthorizationsDb.CreatedBy.Value.ToString() + " And A.TypeUserAbilityID=" + (int)Constants.TypeUserAbility.AUTORIZZATORE + " And A.TypeUserStatusID=" + (int)Constants.TypeUserStatus.ATTIVO);
+                    List<UserData>? users = await DTO.UserData("and A.UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Sessions.no_session) + " and A.UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Sessions.no_session) + " and A.CustomerID=" + oWsAccessAuthorizationsDb.CreatedBy.Value.ToString() + " And A.TypeUserAbilityID=" + Constants.TypeUserAbility.AUTORIZZATORE + " And A.TypeUserStatusID=" + Constants.TypeUserStatus.ATTIVO);
 
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             WsUbnAccountStmt entityOld;
 
             var ret = await WsUbnAccountStmt(entity.EntryID);
-            var retData = ret as List<WsUbnAccountStmt>;
+            var retData = ret;
             if (retData == null || retData.Count != 1) throw new Exception("Data not Found");
             entityOld = retData[0];
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             List<PayrollFilingAttachmentType> ret_lst = await CRUD.PayrollFilingAttachmentType(EntryID.EntryID);
             if (ret_lst == null || ret_lst.Count != 1) throw new Exception(OTWB.B(1492669));
-            PayrollFilingAttachmentType Key = (PayrollFilingAttachmentType)ret_lst[0];
+            PayrollFilingAttachmentType Key = ret_lst[0];
 
             if (Key.SysRowVersion != EntryID.SysRowVersion) throw new Exception(OTWB.B(1492740));
 

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
             if (MenuAssign.IsDeleted != null)
             {
-                str = (bool)MenuAssign.IsDeleted ? Constants.BITYES : Constants.BITNO;
+                str = MenuAssign.IsDeleted ? Constants.BITYES : Constants.BITNO;
                 ColumnNames_1 = ColumnNames_1 + "," + "IsDeleted";
                 ColumnValues_2 = ColumnValues_2 + "," + str;
             }

@@ -83,7 +83,7 @@ public partial class ChatBotClient
     {
         try
         {
-            ICollection<ChatBotIntro> Items = (ICollection<ChatBotIntro>)JsonConvert.DeserializeObject<ICollection<ChatBotIntro>>(0 == 0 ? "[]" : (await ErpWeb.Services.Models.Json.EXEC_SQL("dtoChatBotIntro_Read @EntryID=" + EntryID + ", @ChatBotClientFK=NULL__Int32, " + sqlFilter + " ")).ContentAsJson()).ReplaceDates();
+            ICollection<ChatBotIntro> Items = JsonConvert.DeserializeObject<ICollection<ChatBotIntro>>(0 == 0 ? "[]" : (await ErpWeb.Services.Models.Json.EXEC_SQL("dtoChatBotIntro_Read @EntryID=" + EntryID + ", @ChatBotClientFK=NULL__Int32, " + sqlFilter + " ")).ContentAsJson()).ReplaceDates();
             return Items;
         }
         catch (Exception exc) { throw new ErpException("Err=40010" + " [" + ErpWeb.Services.Models.DTO.ErrorMessage_X("40010") + "]" + ((exc != null && exc.Message != null) ? "<br />" + exc.Message : "") + ((exc != null && exc.InnerException != null && exc.InnerException.Message != null) ? "<br />" + exc.InnerException.Message : "") + ""); }
@@ -93,7 +93,7 @@ public partial class ChatBotClient
     {
         try
         {
-            ICollection<ChatBotNumbers> Items = (ICollection<ChatBotNumbers>)JsonConvert.DeserializeObject<ICollection<ChatBotNumbers>>(0 == 0 ? "[]" : (await ErpWeb.Services.Models.Json.EXEC_SQL("dtoChatBotNumbers_Read @EntryID=" + EntryID + ", @ChatBotClientFK=NULL__Int32, " + sqlFilter + " ")).ContentAsJson()).ReplaceDates();
+            ICollection<ChatBotNumbers> Items = JsonConvert.DeserializeObject<ICollection<ChatBotNumbers>>(0 == 0 ? "[]" : (await ErpWeb.Services.Models.Json.EXEC_SQL("dtoChatBotNumbers_Read @EntryID=" + EntryID + ", @ChatBotClientFK=NULL__Int32, " + sqlFilter + " ")).ContentAsJson()).ReplaceDates();
             return Items;
         }
         catch (Exception exc) { throw new ErpException("Err=40010" + " [" + ErpWeb.Services.Models.DTO.ErrorMessage_X("40010") + "]" + ((exc != null && exc.Message != null) ? "<br />" + exc.Message : "") + ((exc != null && exc.InnerException != null && exc.InnerException.Message != null) ? "<br />" + exc.InnerException.Message : "") + ""); }

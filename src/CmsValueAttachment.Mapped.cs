@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CmsValueFK < 1 ? null : this._CmsValueCmsValueFK ?? (this._CmsValueCmsValueFK = DTO.CmsValue_X("SELECT * FROM tbCmsValue WHERE [EntryID]=" + this.CmsValueFK).FirstOrDefault()) as CmsValue;
+                return CmsValueFK < 1 ? null : this._CmsValueCmsValueFK ?? (this._CmsValueCmsValueFK = DTO.CmsValue_X("SELECT * FROM tbCmsValue WHERE [EntryID]=" + this.CmsValueFK).FirstOrDefault());
             }
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.AttachmentType.HasValue ? null : this._CmsValueAttachmentTypeAttachmentType ?? (this._CmsValueAttachmentTypeAttachmentType = DTO.CmsValueAttachmentType_X("SELECT * FROM tbCmsValueAttachmentType WHERE [EntryID]=" + this.AttachmentType).FirstOrDefault()) as CmsValueAttachmentType;
+                return !this.AttachmentType.HasValue ? null : this._CmsValueAttachmentTypeAttachmentType ?? (this._CmsValueAttachmentTypeAttachmentType = DTO.CmsValueAttachmentType_X("SELECT * FROM tbCmsValueAttachmentType WHERE [EntryID]=" + this.AttachmentType).FirstOrDefault());
             }
         }
 

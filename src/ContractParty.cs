@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StampDuty>> StampDutyPayableBys(string sqlFilter = "")
         {
-            return await DTO.StampDuty(new StampDuty_Search { PayableBy_1 = this.EntryID }.Search() + sqlFilter) as ICollection<StampDuty>;
+            return await DTO.StampDuty(new StampDuty_Search { PayableBy_1 = this.EntryID }.Search() + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

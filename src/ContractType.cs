@@ -86,17 +86,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Contract>> ContractContractTypeFKs(string sqlFilter = "")
         {
-            return await DTO.Contract(new Contract_Search { ContractTypeFK_1 = this.EntryID }.Search() + sqlFilter) as ICollection<Contract>;
+            return await DTO.Contract(new Contract_Search { ContractTypeFK_1 = this.EntryID }.Search() + sqlFilter);
         }
 
         public virtual async Task<ICollection<IcePayment>> IcePaymentWhtContractTypeFKs(string sqlFilter = "")
         {
-            return await DTO.IcePayment(new IcePayment_Search { WhtContractTypeFK_1 = this.EntryID }.Search() + sqlFilter) as ICollection<IcePayment>;
+            return await DTO.IcePayment(new IcePayment_Search { WhtContractTypeFK_1 = this.EntryID }.Search() + sqlFilter);
         }
 
         public virtual async Task<ICollection<WhtOnContract>> WhtOnContractContractTypeFKs(string sqlFilter = "")
         {
-            return await DTO.WhtOnContract(new WhtOnContract_Search { ContractTypeFK_1 = this.EntryID }.Search() + sqlFilter) as ICollection<WhtOnContract>;
+            return await DTO.WhtOnContract(new WhtOnContract_Search { ContractTypeFK_1 = this.EntryID }.Search() + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

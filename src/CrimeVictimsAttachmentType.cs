@@ -72,7 +72,7 @@ from b0 "; } }
 
         public virtual async Task<ICollection<CrimeVictimsAttachment>> CrimeVictimsAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.CrimeVictimsAttachment("[AttachmentTypeFK]=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter)) as ICollection<CrimeVictimsAttachment>;
+            return await DTO.CrimeVictimsAttachment("[AttachmentTypeFK]=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
 
 

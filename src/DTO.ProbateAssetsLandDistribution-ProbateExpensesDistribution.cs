@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             // Only the call that runs the query is awaited. The rows below are read with the
             // synchronous Read, so fetching the rows still blocks the thread running this method.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 // A null here covers both a failed cast and a null result from the query call.
                 if (rdr == null)
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string sql)
         {
             // The "as" cast turns a reader of any other type into null instead of throwing.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateAssetsMovableItems>> ProbateAssetsMovableItems(string sql)
         {
             // A reader of another type makes the cast give null, which takes the null-return path.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateAssetsMovableItemsDistribution>> ProbateAssetsMovableItemsDistribution(string sql)
         {
             // A null result, or a result that is not a SqlDataReader, ends in a null return.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -506,7 +506,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateAssetsShares>> ProbateAssetsShares(string sql)
         {
             // A cast failure or a null result gives a null return, not an empty list.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -617,7 +617,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistribution(string sql)
         {
             // A result that is not a SqlDataReader is treated as no reader and gives null.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -716,7 +716,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateAssetsVehicles>> ProbateAssetsVehicles(string sql)
         {
             // A null result, or a result that is not a SqlDataReader, gives a null return.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -819,7 +819,7 @@ namespace ErpWeb.Services.Models
         {
             // A cast failure and a null query result look the same to the caller, since both
             // return null.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -918,7 +918,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateExpenses>> ProbateExpenses(string sql)
         {
             // A cast failure or a null query result returns null instead of an empty list.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -1029,7 +1029,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ProbateExpensesDistribution>> ProbateExpensesDistribution(string sql)
         {
             // A result that is null or not a SqlDataReader gives a null return.
-            using (var rdr = await Utils.V(sql) as SqlDataReader)
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                     // member between these two forms changes what callers see for an empty column.
                     var item = new XSysClient
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						SubDomain = Utils.GetDBString(rdr["SubDomain"], ""),
 						ElvalorUrl = Utils.GetDBString(rdr["ElvalorUrl"], ""),
 						AltUrl = Utils.GetDBString(rdr["AltUrl"], ""),
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models
 					// instead.
 					var item = new XSysClientMenu
 					{
-						EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
-						xSysClientFK = (Int32)Utils.GetDBInt32(rdr["xSysClientFK"], 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						xSysClientFK = Utils.GetDBInt32(rdr["xSysClientFK"], 0),
 						ObjectMenuFK = Utils.GetDBInt32Null(rdr["ObjectMenuFK"]),
 						CategoryFK = Utils.GetDBInt32Null(rdr["CategoryFK"]),
 						Notes = Utils.GetDBString(rdr["Notes"], ""),
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
                     // absent value from an empty string here.
                     var item = new XSysGateway
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
                         GatewayName = Utils.GetDBString(rdr["GatewayName"], ""),
                         ProductID = Utils.GetDBString(rdr["ProductID"], ""),
                         FullName = Utils.GetDBString(rdr["FullName"], ""),
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
                     // walking the hierarchy must test for null.
                     var item = new XSysClientCategory
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						ParentFK = Utils.GetDBInt32Null(rdr["ParentFK"]),
 						CategoryName = Utils.GetDBString(rdr["CategoryName"], ""),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
@@ -376,9 +376,9 @@ namespace ErpWeb.Services.Models
 					// the column held no usable value, not a real key.
 					var item = new XSysClientCategoryList
 					{
-						EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
-						CategoryFK = (Int32)Utils.GetDBInt32(rdr["CategoryFK"], 0),
-						ClientFK = (Int32)Utils.GetDBInt32(rdr["ClientFK"], 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						CategoryFK = Utils.GetDBInt32(rdr["CategoryFK"], 0),
+						ClientFK = Utils.GetDBInt32(rdr["ClientFK"], 0),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
@@ -440,9 +440,9 @@ namespace ErpWeb.Services.Models
                     // when it is unused.
                     var item = new ObjectsLinks
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
-                        DashboardProceduresFK = (Int32)Utils.GetDBInt32(rdr["DashboardProceduresFK"], 0),
-                        ObjectsFK = (Int32)Utils.GetDBInt32(rdr["ObjectsFK"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+                        DashboardProceduresFK = Utils.GetDBInt32(rdr["DashboardProceduresFK"], 0),
+                        ObjectsFK = Utils.GetDBInt32(rdr["ObjectsFK"], 0),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
@@ -506,8 +506,8 @@ namespace ErpWeb.Services.Models
                     // audit dates.
                     var item = new DepartmentKpiActual
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
-                        DepartmentKpiFK = (Int32)Utils.GetDBInt32(rdr["DepartmentKpiFK"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+                        DepartmentKpiFK = Utils.GetDBInt32(rdr["DepartmentKpiFK"], 0),
                         ActualQuantity = Utils.GetDBInt32Null(rdr["ActualQuantity"]),
                         ActualDate = Utils.GetDBDateTime(rdr["ActualDate"]),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
@@ -574,12 +574,12 @@ namespace ErpWeb.Services.Models
                     // DeploymentFK stay null when empty.
                     var item = new EmployeeKpi
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
-                        EmployeeFK = (Int32)Utils.GetDBInt32(rdr["EmployeeFK"], 0),
-                        KeyPerformanceIndicatorFK = (Int32)Utils.GetDBInt32(rdr["KeyPerformanceIndicatorFK"], 0),
-                        TargetQuantity = (Int32)Utils.GetDBInt32(rdr["TargetQuantity"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EmployeeFK = Utils.GetDBInt32(rdr["EmployeeFK"], 0),
+                        KeyPerformanceIndicatorFK = Utils.GetDBInt32(rdr["KeyPerformanceIndicatorFK"], 0),
+                        TargetQuantity = Utils.GetDBInt32(rdr["TargetQuantity"], 0),
                         TargetDate = Utils.GetDBDateTimeNull(rdr["TargetDate"]),
-                        AssessmentFrequencyFK = (Int32)Utils.GetDBInt32(rdr["AssessmentFrequencyFK"], 0),
+                        AssessmentFrequencyFK = Utils.GetDBInt32(rdr["AssessmentFrequencyFK"], 0),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
@@ -644,8 +644,8 @@ namespace ErpWeb.Services.Models
                     // and EmployeeKpiFK falls back to 0.
                     var item = new EmployeeKpiActual
                     {
-                        EntryID = (Int32)Utils.GetDBInt32(rdr["EntryID"], 0),
-                        EmployeeKpiFK = (Int32)Utils.GetDBInt32(rdr["EmployeeKpiFK"], 0),
+                        EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+                        EmployeeKpiFK = Utils.GetDBInt32(rdr["EmployeeKpiFK"], 0),
                         ActualQuantity = Utils.GetDBInt32Null(rdr["ActualQuantity"]),
                         ActualDate = Utils.GetDBDateTime(rdr["ActualDate"]),
                         Notes = Utils.GetDBString(rdr["Notes"], ""),

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierAgent>> CourierAgent(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierServiceProvider>> CourierServiceProvider(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierCharges>> CourierCharges(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierChargesPremium>> CourierChargesPremium(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -475,7 +475,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PremiumFeature>> PremiumFeature(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CashFlowNotice>> CashFlowNotice(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -642,7 +642,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CashFlowMandate>> CashFlowMandate(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -722,7 +722,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CashFlow>> CashFlow(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // The list is fully built before the using block ends, so disposal here cannot cut
                 // off rows still being read.

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _EntryID = (Int32)value;
+                _EntryID = value;
             }
         }
         [Display(Name = "Detention Request")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _DetentionRequestFK = (Int32)value;
+                _DetentionRequestFK = value;
             }
         }
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _DetentionRequestProcessingActionFK = (Int32)value;
+                _DetentionRequestProcessingActionFK = value;
             }
         }
         [Display(Name = "Action By")]
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _ActionBy = (Int32)value;
+                _ActionBy = value;
             }
         }
         [DataType(DataType.Date)]
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _DateStarted = (DateTime)value;
+                _DateStarted = value;
             }
         }
         [Display(Name = "Date Completed")]
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _DateCompleted = (DateTime?)value;
+                _DateCompleted = value;
             }
         }
         [MaxLength(150)]
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _Notes = (String)value;
+                _Notes = value;
             }
         }
         [Display(Name = "Created By")]
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _CreatedBy = (Int32?)value;
+                _CreatedBy = value;
             }
         }
         [DataType(DataType.Date)]
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _CreatedOn = (DateTime?)value;
+                _CreatedOn = value;
             }
         }
         [Display(Name = "Updated By")]
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _UpdatedBy = (Int32?)value;
+                _UpdatedBy = value;
             }
         }
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _UpdatedOn = (DateTime?)value;
+                _UpdatedOn = value;
             }
         }
         [Display(Name = "Deleted?")]
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _IsDeleted = (Boolean)value;
+                _IsDeleted = value;
             }
         }
 
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _SysRowVersion = (long)value;
+                _SysRowVersion = value;
             }
         }
         [Display(Name = "Sys Ref")][MaxLength(150)]
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             }
             set
             {
-                _SysRef = (string)value;
+                _SysRef = value;
             }
         }
 

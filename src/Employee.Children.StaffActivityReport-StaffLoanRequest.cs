@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < StaffActivityReport > modelList = await DTO.StaffActivityReport(OTWB.B(4027502) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < StaffActivityReport > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < StaffActivityReport >> GetStaffActivityReportListAlternate(string Condition)
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < StaffActivityReport > modelList = await DTO.StaffActivityReport(OTWB.B(4027627) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < StaffActivityReport > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < StaffIssuesMonitoring >> GetStaffIssueMonitoringList(string Condition)
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < StaffIssuesMonitoring > modelList = await DTO.StaffIssuesMonitoring(OTWB.B(4027875) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < StaffIssuesMonitoring > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < PropertyOwnershipChangeProcessing >> GetPropertyOwnershipChangeProcessingList(string Condition)
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < PropertyOwnershipChangeProcessing > modelList = await DTO.PropertyOwnershipChangeProcessing(OTWB.B(4026588) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < PropertyOwnershipChangeProcessing > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < PlotEncumberanceProcessing >> GetPlotEncumberProcessingList(string Condition)
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < PlotEncumberanceProcessing > modelList = await DTO.PlotEncumberanceProcessing(OTWB.B(4026180) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < PlotEncumberanceProcessing > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < PlotOwnerShipChangeProcessing >> GetPlotOwnerShipChangeProcessingList(string Condition)
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < PlotOwnerShipChangeProcessing > modelList = await DTO.PlotOwnerShipChangeProcessing(OTWB.B(4026316) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < PlotOwnerShipChangeProcessing > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < SoftwareLicenseDeployed >> GetSoftwareLicenseDeployedList(string Condition)
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < SoftwareLicenseDeployed > modelList = await DTO.SoftwareLicenseDeployed(OTWB.B(4027366) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < SoftwareLicenseDeployed > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < ReversalRequestProcessing >> GetPlotReversalRequestProcessingList(string Condition)
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < ReversalRequestProcessing > modelList = await DTO.ReversalRequestProcessing(OTWB.B(4026876) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < ReversalRequestProcessing > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < SearchWarrant >> GetSearchWarrantList(string Condition)
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < SearchWarrant > modelList = await DTO.SearchWarrant(OTWB.B(4027010) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < SearchWarrant > ;
+			return modelList;
 		}
 
 		public async Task < ICollection < SearchWarrantProcessing >> GetSearchWarrantProcessingList(string Condition)
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 				Condition = OTWB.B(1479106) + Condition;
 			}
 			List < SearchWarrantProcessing > modelList = await DTO.SearchWarrantProcessing(OTWB.B(4027236) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-			return modelList as ICollection < SearchWarrantProcessing > ;
+			return modelList;
 		}
 
         public async Task<ICollection<PayRollProcessProcessing>> GetPayrollProcessingList(string Condition)
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
             }
             List<PayRollProcessProcessing> modelList = await DTO.PayRollProcessProcessing(OTWB.B(4026048) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-            return modelList as ICollection<PayRollProcessProcessing>;
+            return modelList;
         }
 
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
             }
             List<StaffLoanRequest> modelList = await DTO.StaffLoanRequest(OTWB.B(4028005) + this.EntryID.ToString() + Condition + OTWB.B(1490921));
-            return modelList as ICollection<StaffLoanRequest>;
+            return modelList;
         }
     }
  }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentEmployeePreviousWorkHistoryFKs(string sqlFilter = "")
 		{
-			return (List<EmployeePreviousWorkHistoryAttachment>) await DTO.EmployeePreviousWorkHistoryAttachment("Source" + this.EntryID.ToString() + ((sqlFilter=="")? "" : ("&" + sqlFilter)));
+			return await DTO.EmployeePreviousWorkHistoryAttachment("Source" + this.EntryID.ToString() + ((sqlFilter=="")? "" : ("&" + sqlFilter)));
 		}
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             string SQLfilter = OTWB.B(181379);
             if (sqlFilter != OTWB.B(181388)) SQLfilter = OTWB.B(181370) + sqlFilter;
-            return await DTO.FsTrans(OTWB.B(181424) + this.ToStringUrlParameters() + SQLfilter) as ICollection<FsTrans>;
+            return await DTO.FsTrans(OTWB.B(181424) + this.ToStringUrlParameters() + SQLfilter);
         }
 
         public override string ToString()

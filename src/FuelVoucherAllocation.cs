@@ -73,17 +73,17 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("EmployeeVehicleFK")]
         [InverseProperty("FuelVoucherAllocationEmployeeVehicleFKs")]
-        public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK { get {return EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + EmployeeVehicleFK.ToString() +"").FirstOrDefault() as EmployeeVehicle);}}
+        public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK { get {return EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + EmployeeVehicleFK.ToString() +"").FirstOrDefault());}}
         private EmployeeVehicle  _EmployeeVehicleEmployeeVehicleFK;
 
         [ForeignKey("FuelTypeFK")]
         [InverseProperty("FuelVoucherAllocationFuelTypeFKs")]
-        public virtual FuelType FuelTypeFuelTypeFK { get {return FuelTypeFK == null ? null : _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString() +"").FirstOrDefault() as FuelType);}}
+        public virtual FuelType FuelTypeFuelTypeFK { get {return FuelTypeFK == null ? null : _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString() +"").FirstOrDefault());}}
         private FuelType  _FuelTypeFuelTypeFK;
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("FuelVoucherAllocationPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get {return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() +"").FirstOrDefault() as PostingChart);}}
+        public virtual PostingChart PostingChartPostingChartFK { get {return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() +"").FirstOrDefault());}}
         private PostingChart  _PostingChartPostingChartFK;
 
 

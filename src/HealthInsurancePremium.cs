@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 				@"?"
 					+ (EntryID is int && (Int64)EntryID >= 1 ? @"EntryID=" + EntryID.ToString() + @"|" : "")
 					+ (HealthInsurancePlanFK is int && (Int64)HealthInsurancePlanFK < 1  ? "" : withParents ? @"HealthInsurancePlanFK=ò" + HealthInsurancePlanHealthInsurancePlanFK.ToStringUrlParameters(withParents)+@"ò|" : @"HealthInsurancePlanFK=" + HealthInsurancePlanFK.ToString() + @"|")
-					+ (PremiumAmount is decimal && (decimal)PremiumAmount < 1  ? "" : @"PremiumAmount=" + PremiumAmount.ToString() + @"|")
+					+ (PremiumAmount is decimal && PremiumAmount < 1  ? "" : @"PremiumAmount=" + PremiumAmount.ToString() + @"|")
 					+ (!PremiumAnnualFrequencyFK.HasValue  ? "" : withParents ? @"PremiumAnnualFrequencyFK=ò" + FrequencyPremiumAnnualFrequencyFK.ToStringUrlParameters(withParents)+@"ò|" : @"PremiumAnnualFrequencyFK=" + PremiumAnnualFrequencyFK.ToString() + @"|")
 					+ @"DateStarted="+DateStarted.ToString()+@"|"
 					+ (!DateStopped.HasValue  ? "" : @"DateStopped="+DateStopped.ToString()+@"|")

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
     {
       return "PageNo=0"
         + "&PageSize=0"
-        + "&EntryID=" + (EntryID >=1 ?  (int)EntryID + "":"")
+        + "&EntryID=" + (EntryID >=1 ?  EntryID + "":"")
         + "&InvoiceItemAttachmentTypeName=" + (String.IsNullOrEmpty(InvoiceItemAttachmentTypeName) ? "" : "" + InvoiceItemAttachmentTypeName + "")
         + "&IsRequired=" + (IsRequired) + ""
         + "&CreatedBy=" + (CreatedBy.HasValue ? (int)CreatedBy + "":"")

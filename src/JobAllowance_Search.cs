@@ -142,24 +142,24 @@ namespace ErpWeb.Services.Models
                                   "{\"Function\":\"" + SysDataSP + "\"" +
                                 "" + ",\"UserEntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID) + "\"" +
                                 "" + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\"" +
-                                    (EntryID_1 == null ? "" : ",\"X_EntryID\":\"" + Utils.valNull((string)EntryID_1.ToString(), true) + "\"") +
-                                    (EntryID_2 == null ? "" : ",\"Y_EntryID\":\"" + Utils.valNull((string)EntryID_2.ToString(), true) + "\"") +
-                                    (JobFK_1 == null ? "" : ",\"X_JobFK\":\"" + Utils.valNull((string)JobFK_1.ToString(), true) + "\"") +
-                                    (JobFK_2 == null ? "" : ",\"Y_JobFK\":\"" + Utils.valNull((string)JobFK_2.ToString(), true) + "\"") +
-                                    (NoncorporateFK_1 == null ? "" : ",\"X_NoncorporateFK\":\"" + Utils.valNull((string)NoncorporateFK_1.ToString(), true) + "\"") +
-                                    (NoncorporateFK_2 == null ? "" : ",\"Y_NoncorporateFK\":\"" + Utils.valNull((string)NoncorporateFK_2.ToString(), true) + "\"") +
-                                    (Amount_1 == null ? "" : ",\"X_Amount\":\"" + Utils.valNull((string)Amount_1.ToString(), true) + "\"") +
-                                    (Amount_2 == null ? "" : ",\"Y_Amount\":\"" + Utils.valNull((string)Amount_2.ToString(), true) + "\"") +
-                                    (CurrencyFK_1 == null ? "" : ",\"X_CurrencyFK\":\"" + Utils.valNull((string)CurrencyFK_1.ToString(), true) + "\"") +
-                                    (CurrencyFK_2 == null ? "" : ",\"Y_CurrencyFK\":\"" + Utils.valNull((string)CurrencyFK_2.ToString(), true) + "\"") +
-                                    (TransDate_1 == null ? "" : ",\"X_TransDate\":\"" + Utils.valNull((string)Utils.ToDateString(TransDate_1)) + "\"") +
-                                    (TransDate_2 == null ? "" : ",\"Y_TransDate\":\"" + Utils.valNull((string)Utils.ToDateString(TransDate_2)) + "\"") +
-                                    (Reference_1 == null ? "" : ",\"X_Reference\":\"" + Utils.valNull((string)HttpUtility.JavaScriptStringEncode(Reference_1), false) + "\"") +
-                                    (Notes_1 == null ? "" : ",\"X_Notes\":\"" + Utils.valNull((string)HttpUtility.JavaScriptStringEncode(Notes_1), false) + "\"") +
-                                    (CostAllocation_1 == null ? "" : ",\"X_CostAllocation\":\"" + Utils.valNull((string)CostAllocation_1.ToString(), true) + "\"") +
-                                    (CostAllocation_2 == null ? "" : ",\"Y_CostAllocation\":\"" + Utils.valNull((string)CostAllocation_2.ToString(), true) + "\"") +
-                                    (ItemCount_1 == null ? "" : ",\"X_ItemCount\":\"" + Utils.valNull((string)ItemCount_1.ToString(), true) + "\"") +
-                                    (ItemCount_2 == null ? "" : ",\"Y_ItemCount\":\"" + Utils.valNull((string)ItemCount_2.ToString(), true) + "\"") + "}";
+                                    (EntryID_1 == null ? "" : ",\"X_EntryID\":\"" + Utils.valNull(EntryID_1.ToString(), true) + "\"") +
+                                    (EntryID_2 == null ? "" : ",\"Y_EntryID\":\"" + Utils.valNull(EntryID_2.ToString(), true) + "\"") +
+                                    (JobFK_1 == null ? "" : ",\"X_JobFK\":\"" + Utils.valNull(JobFK_1.ToString(), true) + "\"") +
+                                    (JobFK_2 == null ? "" : ",\"Y_JobFK\":\"" + Utils.valNull(JobFK_2.ToString(), true) + "\"") +
+                                    (NoncorporateFK_1 == null ? "" : ",\"X_NoncorporateFK\":\"" + Utils.valNull(NoncorporateFK_1.ToString(), true) + "\"") +
+                                    (NoncorporateFK_2 == null ? "" : ",\"Y_NoncorporateFK\":\"" + Utils.valNull(NoncorporateFK_2.ToString(), true) + "\"") +
+                                    (Amount_1 == null ? "" : ",\"X_Amount\":\"" + Utils.valNull(Amount_1.ToString(), true) + "\"") +
+                                    (Amount_2 == null ? "" : ",\"Y_Amount\":\"" + Utils.valNull(Amount_2.ToString(), true) + "\"") +
+                                    (CurrencyFK_1 == null ? "" : ",\"X_CurrencyFK\":\"" + Utils.valNull(CurrencyFK_1.ToString(), true) + "\"") +
+                                    (CurrencyFK_2 == null ? "" : ",\"Y_CurrencyFK\":\"" + Utils.valNull(CurrencyFK_2.ToString(), true) + "\"") +
+                                    (TransDate_1 == null ? "" : ",\"X_TransDate\":\"" + Utils.valNull(Utils.ToDateString(TransDate_1)) + "\"") +
+                                    (TransDate_2 == null ? "" : ",\"Y_TransDate\":\"" + Utils.valNull(Utils.ToDateString(TransDate_2)) + "\"") +
+                                    (Reference_1 == null ? "" : ",\"X_Reference\":\"" + Utils.valNull(HttpUtility.JavaScriptStringEncode(Reference_1), false) + "\"") +
+                                    (Notes_1 == null ? "" : ",\"X_Notes\":\"" + Utils.valNull(HttpUtility.JavaScriptStringEncode(Notes_1), false) + "\"") +
+                                    (CostAllocation_1 == null ? "" : ",\"X_CostAllocation\":\"" + Utils.valNull(CostAllocation_1.ToString(), true) + "\"") +
+                                    (CostAllocation_2 == null ? "" : ",\"Y_CostAllocation\":\"" + Utils.valNull(CostAllocation_2.ToString(), true) + "\"") +
+                                    (ItemCount_1 == null ? "" : ",\"X_ItemCount\":\"" + Utils.valNull(ItemCount_1.ToString(), true) + "\"") +
+                                    (ItemCount_2 == null ? "" : ",\"Y_ItemCount\":\"" + Utils.valNull(ItemCount_2.ToString(), true) + "\"") + "}";
 
             return searchString;
         }

@@ -88,7 +88,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 			{
 				return this.ParkingLocationFK < 1
 						? null
-						: this._ParkingLocationParkingLocationFK ?? (this._ParkingLocationParkingLocationFK = (ParkingLocation)DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString()).FirstOrDefault());
+						: this._ParkingLocationParkingLocationFK ?? (this._ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -100,7 +100,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 			{
 				return this.OwnerManager < 1
 						? null
-						: this._CustomerOwnerManager ?? (this._CustomerOwnerManager = (Customer)DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OwnerManager.ToString()).FirstOrDefault());
+						: this._CustomerOwnerManager ?? (this._CustomerOwnerManager = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OwnerManager.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -60,7 +60,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPayEntitlement]"
 
 		public virtual async System.Threading.Tasks.Task<ICollection<PayGradeEntitlement>> PayGradeEntitlementPayEntitlementFKs(string sqlFilter = "")
 		{
-			return (ICollection<PayGradeEntitlement>)await DTO.PayGradeEntitlement("SELECT * FROM [dbo].[tbPayGradeEntitlement] WHERE PayEntitlementFK=" + this.EntryID) ;
+			return await DTO.PayGradeEntitlement("SELECT * FROM [dbo].[tbPayGradeEntitlement] WHERE PayEntitlementFK=" + this.EntryID) ;
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachmentAttachmentTypes(string sqlFilter = "")
         {
             List<EmployeeGuarantorAttachment> List_EmployeeGuarantorAttachmentAttachmentTypes = new List<EmployeeGuarantorAttachment>();
-            List_EmployeeGuarantorAttachmentAttachmentTypes = (List<EmployeeGuarantorAttachment>)await Task.Run(() => DTO.EmployeeGuarantorAttachment_X("SELECT * FROM tbEmployeeGuarantorAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
+            List_EmployeeGuarantorAttachmentAttachmentTypes = await Task.Run(() => DTO.EmployeeGuarantorAttachment_X("SELECT * FROM tbEmployeeGuarantorAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
 
             return List_EmployeeGuarantorAttachmentAttachmentTypes;
         }

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
             var recs = await DTO.ProbateRegistrationPayment("Exec sProbateRegistrationPayment_RowsForProbateApplicationFee " + this.EntryID + " " + sqlFilter + "");
-            var List = recs as List<ProbateRegistrationPayment>;
+            var List = recs;
             return List;
         }
 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                    (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy + "") +
                    (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn + "") +
                    "&IsDeleted=" + IsDeleted + "" +
-                   "&SysRowVersion=" + ((long)SysRowVersion) + "" +
+                   "&SysRowVersion=" + SysRowVersion + "" +
                    (string.IsNullOrEmpty(SysRef) ? "" : $"&SysRef={SysRef}") +
                    "";
         }

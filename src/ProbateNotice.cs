@@ -42,12 +42,12 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return (this.ToStringUrlParameters(withParents: false).Replace(@"""", "\'").Replace("fld_", "").Replace(" ", "") + "" as string);
+            return this.ToStringUrlParameters(withParents: false).Replace(@"""", "\'").Replace("fld_", "").Replace(" ", "") + "";
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return (this.ToStringUrlParameters(withParents).Replace(@"""", "\'").Replace("fld_", "") + "" as string).Replace(@"\", @"\\").Replace(@"`", @"\`").Replace(@"${", @"$\{");
+            return (this.ToStringUrlParameters(withParents).Replace(@"""", "\'").Replace("fld_", "") + "").Replace(@"\", @"\\").Replace(@"`", @"\`").Replace(@"${", @"$\{");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return (this.ToStringUrlParameters(withParents: false).Replace("{", "").Replace("}", "").Replace(" ", "") + "" as string);
+            return this.ToStringUrlParameters(withParents: false).Replace("{", "").Replace("}", "").Replace(" ", "") + "";
         }
 
         #region Relationships / Navigation ... Including LookUp Relationships

@@ -117,11 +117,11 @@ namespace ErpWeb.Services.Models
         {
 				if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 					sqlFilter = " and " + sqlFilter;
-				return await DTO.SchoolCertificateIssuedAttachment(((new string[]  
+				return await DTO.SchoolCertificateIssuedAttachment((new string[]  
 				  {"schoolCertificateIssuedFK="
 				  , EntryID.ToString()
 				  , sqlFilter
-				  }) as string[]).TrimJoin());
+				  }).TrimJoin());
         }
         #endregion
 

@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 				_result = new List<SkypeMessage>();
 			}
 			List<SkypeMessage> _result2 = _result;
-			return (ICollection<SkypeMessage>)_result2;
+			return _result2;
 		}
 		
 		public virtual async Task<ICollection<SkypeParticipants>> SkypeParticipantsSkypeTopicFKs(string sqlFilter = "")
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 				_result = new List<SkypeParticipants>();
 			}
 			List<SkypeParticipants> _result2 = _result;
-			return (ICollection<SkypeParticipants>)_result2;
+			return _result2;
 		}
 		[InverseProperty("SkypeTopicStartedBys")]
 		[ForeignKey("StartedBy")]

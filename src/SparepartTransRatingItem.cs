@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<SparepartTransRating>> SparepartTransRatingSparepartTransRatingItemFKs(string sqlFilter = "")
         {
-            return (ICollection<SparepartTransRating>)DTO.SparepartTransRating_X("SELECT * FROM tbSparepartTransRating WHERE SparepartTransRatingItemFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
+            return DTO.SparepartTransRating_X("SELECT * FROM tbSparepartTransRating WHERE SparepartTransRatingItemFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         #endregion        

@@ -99,13 +99,13 @@ namespace ErpWeb.Services.Models
   /// name, and EntryID is passed as a typed "name|type|value" argument.
   /// </summary>
   public virtual async Task<ICollection<StaffIssueFeedback>> StaffIssueFeedbackStaffIssueProgressFKs (string sqlFilter = "") {
-   return (ICollection<StaffIssueFeedback>) await APIRestClient.GeAsync<StaffIssueFeedback>("StaffIssueFeedback_GetBy_StaffIssueProgressFK_x" + sqlFilter, new string[] { "id|Int32|" + this.EntryID} );
+   return await APIRestClient.GeAsync<StaffIssueFeedback>("StaffIssueFeedback_GetBy_StaffIssueProgressFK_x" + sqlFilter, new string[] { "id|Int32|" + this.EntryID} );
   }
   /// <summary>
   /// Same fetch pattern as the feedback list, for attachments tied to this progress entry.
   /// </summary>
   public virtual async Task<ICollection<StaffIssueProgressAttachment>> StaffIssueProgressAttachmentStaffIssueProgressFKs (string sqlFilter = "") {
-   return (ICollection<StaffIssueProgressAttachment>) await APIRestClient.GeAsync<StaffIssueProgressAttachment>("StaffIssueProgressAttachment_GetBy_StaffIssueProgressFK_x" + sqlFilter, new string[] { "id|Int32|" + this.EntryID} );
+   return await APIRestClient.GeAsync<StaffIssueProgressAttachment>("StaffIssueProgressAttachment_GetBy_StaffIssueProgressFK_x" + sqlFilter, new string[] { "id|Int32|" + this.EntryID} );
   }
   #endregion
   /// <summary>

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                                    + (DateAppointed_2.HasValue ? A.OTWB.B(349241) + Utils.valNull(Utils.ToDateString(DateAppointed_2)) : "")
                                    + (DateTerminated_1.HasValue ? A.OTWB.B(349284) + Utils.valNull(Utils.ToDateString(DateTerminated_1)) : "")
                                    + (DateTerminated_2.HasValue ? A.OTWB.B(349329) + Utils.valNull(Utils.ToDateString(DateTerminated_2)) : "")
-                                   + (null != Notes_1 ? A.OTWB.B(17503) + Utils.valNull((String)Notes_1, false) : "");
+                                   + (null != Notes_1 ? A.OTWB.B(17503) + Utils.valNull(Notes_1, false) : "");
         }
     }
 }

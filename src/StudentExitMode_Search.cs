@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " 'RptDataPaged', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" 
 			+ (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-			+ (ExitModeName_1 == null ? "" : ", @ExitModeName_1 = " + ErpWeb.Services.MyCode.Utils.valNull((string)ExitModeName_1, false))
+			+ (ExitModeName_1 == null ? "" : ", @ExitModeName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ExitModeName_1, false))
 			 ;
 		}
 		#endregion Properties

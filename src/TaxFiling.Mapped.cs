@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingAttachment>> TaxFilingAttachmentTaxFilingFKs(string sqlFilter = "")
     {
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingAttachment>)await DTO.TaxFilingAttachment("SELECT * FROM tbTaxFilingAttachment WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
+      return await DTO.TaxFilingAttachment("SELECT * FROM tbTaxFilingAttachment WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>> TaxFilingDetailsTaxFilingFKs(string sqlFilter = "")
@@ -170,12 +170,12 @@ namespace ErpWeb.Services.Models
       {
         sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>)await DTO.TaxFilingDetails("SELECT * FROM tbTaxFilingDetails WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
+      return await DTO.TaxFilingDetails("SELECT * FROM tbTaxFilingDetails WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingParties>> TaxFilingPartiesTaxFilingFKs(string sqlFilter = "")
     {
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingParties>)await DTO.TaxFilingParties("SELECT * FROM tbTaxFilingParties WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
+      return await DTO.TaxFilingParties("SELECT * FROM tbTaxFilingParties WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>> TaxFilingProcessingTaxFilingFKs(string sqlFilter = "")
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
       {
         sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>)await DTO.TaxFilingProcessing("SELECT * FROM tbTaxFilingProcessing WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
+      return await DTO.TaxFilingProcessing("SELECT * FROM tbTaxFilingProcessing WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>> TaxFilingProcessingExceptionTaxFilingFKs(string sqlFilter = "")
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
       {
         sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>)await DTO.TaxFilingProcessingException("SELECT * FROM tbTaxFilingProcessingException WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
+      return await DTO.TaxFilingProcessingException("SELECT * FROM tbTaxFilingProcessingException WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
     }
     
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxFilingCustomerTaxAuthorityFKs")]

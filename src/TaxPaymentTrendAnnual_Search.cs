@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Nullable<Decimal> _TotalPaid_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private String _Notes_2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Nullable<DateTime> _LastRefreshDate_2;
-        private string _SysDataSP = (string)OTWB.B(745259);
+        private string _SysDataSP = OTWB.B(745259);
 
         public TaxPaymentTrendAnnual_Search() { }
 
@@ -138,20 +138,20 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return (string)OTWB.B(5722) + SysDataSP + (string)OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, (string)OTWB.B(1525)) + (string)OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, (string)OTWB.B(1525))
-                + (EntryID_1.HasValue ? (string)OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-                + (EntryID_2.HasValue ? (string)OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (CustomerTaxAuthorityFK_1.HasValue ? (string)OTWB.B(287631) + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true) : "")
-                + (CustomerTaxAuthorityFK_2.HasValue ? (string)OTWB.B(287692) + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true) : "")
-                + (TaxTypeFK_1.HasValue ? (string)OTWB.B(237125) + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_1.ToString(), true) : "")
-                + (TaxTypeFK_2.HasValue ? (string)OTWB.B(237160) + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_2.ToString(), true) : "")
-                + (pYear_1.HasValue ? (string)OTWB.B(371949) + ErpWeb.Services.MyCode.Utils.valNull(pYear_1.ToString(), true) : "")
-                + (pYear_2.HasValue ? (string)OTWB.B(371976) + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true) : "")
-                + (TotalPaid_1.HasValue ? (string)OTWB.B(745314) + ErpWeb.Services.MyCode.Utils.valNull(TotalPaid_1.ToString(), true) : "")
-                + (TotalPaid_2.HasValue ? (string)OTWB.B(745349) + ErpWeb.Services.MyCode.Utils.valNull(TotalPaid_2.ToString(), true) : "")
-                + (Notes_1 != null ? (string)OTWB.B(17503) + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "")
-                + (LastRefreshDate_1.HasValue ? (string)OTWB.B(744930) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastRefreshDate_1)) : "")
-                + (LastRefreshDate_2.HasValue ? (string)OTWB.B(744977) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastRefreshDate_2)) : "");
+            return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))
+                + (EntryID_1.HasValue ? OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_2.HasValue ? OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (CustomerTaxAuthorityFK_1.HasValue ? OTWB.B(287631) + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true) : "")
+                + (CustomerTaxAuthorityFK_2.HasValue ? OTWB.B(287692) + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true) : "")
+                + (TaxTypeFK_1.HasValue ? OTWB.B(237125) + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_1.ToString(), true) : "")
+                + (TaxTypeFK_2.HasValue ? OTWB.B(237160) + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_2.ToString(), true) : "")
+                + (pYear_1.HasValue ? OTWB.B(371949) + ErpWeb.Services.MyCode.Utils.valNull(pYear_1.ToString(), true) : "")
+                + (pYear_2.HasValue ? OTWB.B(371976) + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true) : "")
+                + (TotalPaid_1.HasValue ? OTWB.B(745314) + ErpWeb.Services.MyCode.Utils.valNull(TotalPaid_1.ToString(), true) : "")
+                + (TotalPaid_2.HasValue ? OTWB.B(745349) + ErpWeb.Services.MyCode.Utils.valNull(TotalPaid_2.ToString(), true) : "")
+                + (Notes_1 != null ? OTWB.B(17503) + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "")
+                + (LastRefreshDate_1.HasValue ? OTWB.B(744930) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastRefreshDate_1)) : "")
+                + (LastRefreshDate_2.HasValue ? OTWB.B(744977) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastRefreshDate_2)) : "");
         }
     }
 }

@@ -58,182 +58,182 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BilledVehicle>> BilledVehicleVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<BilledVehicle>)(DTO.BilledVehicle_X(A.OTWB.B(655822) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.BilledVehicle_X(A.OTWB.B(655822) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<EmployeeVehicle>> EmployeeVehicleVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<EmployeeVehicle>)(DTO.EmployeeVehicle_X(A.OTWB.B(655830) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.EmployeeVehicle_X(A.OTWB.B(655830) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<JobVehicleFuel>> JobVehicleFuelVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<JobVehicleFuel>)(DTO.JobVehicleFuel_X(A.OTWB.B(655839) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.JobVehicleFuel_X(A.OTWB.B(655839) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<JobVehicleMtce>> JobVehicleMtceVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<JobVehicleMtce>)(DTO.JobVehicleMtce_X(A.OTWB.B(655845) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.JobVehicleMtce_X(A.OTWB.B(655845) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MissingVehicleReport>> MissingVehicleReportVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<MissingVehicleReport>)(DTO.MissingVehicleReport_X(A.OTWB.B(655851) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.MissingVehicleReport_X(A.OTWB.B(655851) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ParkingReservation>> ParkingReservationVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<ParkingReservation>)(DTO.ParkingReservation_X(A.OTWB.B(655857) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.ParkingReservation_X(A.OTWB.B(655857) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PrepaidParkingVehicle>> PrepaidParkingVehicleVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<PrepaidParkingVehicle>)(DTO.PrepaidParkingVehicle_X(A.OTWB.B(655863) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.PrepaidParkingVehicle_X(A.OTWB.B(655863) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TrafficViolation>> TrafficViolationVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<TrafficViolation>)(DTO.TrafficViolation_X(A.OTWB.B(655875) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.TrafficViolation_X(A.OTWB.B(655875) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Trip>> TripVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<Trip>)(DTO.Trip_X(A.OTWB.B(655881) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.Trip_X(A.OTWB.B(655881) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Vehicle>> VehicleParentFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<Vehicle>)(DTO.Vehicle_X(A.OTWB.B(655887) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.Vehicle_X(A.OTWB.B(655887) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleAccidentReportInvolving>)(DTO.VehicleAccidentReportInvolving_X(A.OTWB.B(655899) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleAccidentReportInvolving_X(A.OTWB.B(655899) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleAlert>> VehicleAlertVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleAlert>)(DTO.VehicleAlert_X(A.OTWB.B(655911) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleAlert_X(A.OTWB.B(655911) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleAttachment>> VehicleAttachmentVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleAttachment>)(DTO.VehicleAttachment_X(A.OTWB.B(655917) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleAttachment_X(A.OTWB.B(655917) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleDriver>> VehicleDriverVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleDriver>)(DTO.VehicleDriver_X(A.OTWB.B(655923) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleDriver_X(A.OTWB.B(655923) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleHackney>> VehicleHackneyVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleHackney>)(DTO.VehicleHackney_X(A.OTWB.B(655929) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleHackney_X(A.OTWB.B(655929) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleInspection>> VehicleInspectionVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleInspection>)(DTO.VehicleInspection_X(A.OTWB.B(655935) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleInspection_X(A.OTWB.B(655935) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleInsurance>> VehicleInsuranceVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleInsurance>)(DTO.VehicleInsurance_X(A.OTWB.B(655941) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleInsurance_X(A.OTWB.B(655941) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleLicense>> VehicleLicenseVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleLicense>)(DTO.VehicleLicense_X(A.OTWB.B(655947) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleLicense_X(A.OTWB.B(655947) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleOwnershipChange>> VehicleOwnershipChangeVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleOwnershipChange>)(DTO.VehicleOwnershipChange_X(A.OTWB.B(655953) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleOwnershipChange_X(A.OTWB.B(655953) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleParking>> VehicleParkingVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleParking>)(DTO.VehicleParking_X(A.OTWB.B(655959) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleParking_X(A.OTWB.B(655959) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehiclePlateAssigned>> VehiclePlateAssignedVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehiclePlateAssigned>)(DTO.VehiclePlateAssigned_X(A.OTWB.B(655965) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehiclePlateAssigned_X(A.OTWB.B(655965) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppn>> VehiclePlateNumberAppnVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehiclePlateNumberAppn>)(DTO.VehiclePlateNumberAppn_X(A.OTWB.B(655971) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehiclePlateNumberAppn_X(A.OTWB.B(655971) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleRoadWorthiness>> VehicleRoadWorthinessVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleRoadWorthiness>)(DTO.VehicleRoadWorthiness_X(A.OTWB.B(655977) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleRoadWorthiness_X(A.OTWB.B(655977) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehiclesInvolved>> VehiclesInvolvedVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehiclesInvolved>)(DTO.VehiclesInvolved_X(A.OTWB.B(655983) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehiclesInvolved_X(A.OTWB.B(655983) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleTag>> VehicleTagVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleTag>)(DTO.VehicleTag_X(A.OTWB.B(655989) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleTag_X(A.OTWB.B(655989) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleTest>> VehicleTestVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleTest>)(DTO.VehicleTest_X(A.OTWB.B(655995) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleTest_X(A.OTWB.B(655995) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleUsage>> VehicleUsageVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<VehicleUsage>)(DTO.VehicleUsage_X(A.OTWB.B(656001) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.VehicleUsage_X(A.OTWB.B(656001) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<WasteTruck>> WasteTruckVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<WasteTruck>)(DTO.WasteTruck_X(A.OTWB.B(656007) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.WasteTruck_X(A.OTWB.B(656007) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<WsRegencyRequestTrans>> WsRegencyRequestTransVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<WsRegencyRequestTrans>)(DTO.WsRegencyRequestTrans_X(A.OTWB.B(656013) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.WsRegencyRequestTrans_X(A.OTWB.B(656013) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<WsUniversalRequestTrans>> WsUniversalRequestTransVehicleFKs(string sqlFilter = "")
         {
             if (EntryID < 1) return null;
-            return (System.Collections.Generic.ICollection<WsUniversalRequestTrans>)(DTO.WsUniversalRequestTrans_X(A.OTWB.B(656023) + EntryID + A.OTWB.B(655824) +
-            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100))));
+            return DTO.WsUniversalRequestTrans_X(A.OTWB.B(656023) + EntryID + A.OTWB.B(655824) +
+            (!string.IsNullOrEmpty(sqlFilter) ? A.OTWB.B(655826) + sqlFilter + A.OTWB.B(655828) : A.OTWB.B(654100)));
         }
         [ForeignKey("VehicleTypeFK")]
         [InverseProperty("VehicleVehicleTypeFKs")]

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             qryMinus += "CreatedBy|";
             qryPlus += _c + sId;
             blMessage += "CreatedBy = " + sId;
-            sId = ((DateTime?)_item.CreatedOn).ToDateString().valNull();
+            sId = _item.CreatedOn.ToDateString().valNull();
             qryMinus += "CreatedOn|";
             qryPlus += _c + sId;
             blMessage += "CreatedOn = " + sId;
@@ -103,8 +103,8 @@ namespace ErpWeb.Services.Models
             tempValue1 = _item.UpdatedBy.ToString().valNull(true);
             tempValue2 = tempItem2.UpdatedBy.ToString().valNull(true);
             if (tempValue1 != tempValue2) qryMinus += "UpdatedBy|" + tempValue1;
-            tempValue1 = ((DateTime?)_item.UpdatedOn).ToDateString().valNull();
-            tempValue2 = ((DateTime?)tempItem2.UpdatedOn).ToDateString().valNull();
+            tempValue1 = _item.UpdatedOn.ToDateString().valNull();
+            tempValue2 = tempItem2.UpdatedOn.ToDateString().valNull();
             if (tempValue1 != tempValue2) qryMinus += "UpdatedOn|" + tempValue1;
             tempValue1 = _item.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             tempValue2 = tempItem2.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);

@@ -90,10 +90,10 @@ namespace ErpWeb.Services.Models {
                  + (CurrencyFK_2 != null ? ",@CurrencyFK2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : "")
                  + (FeeFrequencyFK_1 != null ? ",@FeeFrequencyFK1=" + MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true) : "")
                  + (FeeFrequencyFK_2 != null ? ",@FeeFrequencyFK2=" + MyCode.Utils.valNull(FeeFrequencyFK_2.ToString(), true) : "")
-                 + (StartDate_1 != null ? ",@StartDate1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString((DateTime?)StartDate_1)) : "")
-                 + (StartDate_2 != null ? ",@StartDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString((DateTime?)StartDate_2)) : "")
-                 + (ExpiryDate_1 != null ? ",@ExpiryDate1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString((DateTime?)ExpiryDate_1)) : "")
-                 + (ExpiryDate_2 != null ? ",@ExpiryDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString((DateTime?)ExpiryDate_2)) : "")
+                 + (StartDate_1 != null ? ",@StartDate1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)) : "")
+                 + (StartDate_2 != null ? ",@StartDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2)) : "")
+                 + (ExpiryDate_1 != null ? ",@ExpiryDate1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpiryDate_1)) : "")
+                 + (ExpiryDate_2 != null ? ",@ExpiryDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpiryDate_2)) : "")
                  + (PostingChartFK_1 != null ? ",@PostingChartFK1=" + MyCode.Utils.valNull(PostingChartFK_1.ToString(), true) : "")
                  + (PostingChartFK_2 != null ? ",@PostingChartFK2=" + MyCode.Utils.valNull(PostingChartFK_2.ToString(), true) : "");
         }

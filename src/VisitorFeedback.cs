@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (this.Visitor<1) return null;
-                return _NoncorporateVisitor ?? (_NoncorporateVisitor = (Noncorporate)DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Visitor.ToString()).FirstOrDefault());
+                return _NoncorporateVisitor ?? (_NoncorporateVisitor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Visitor.ToString()).FirstOrDefault());
             }
 
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (!VisitedMda.HasValue) return null;
-                return _CorporateVisitedMda ?? (_CorporateVisitedMda = (Corporate)DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.VisitedMda.ToString()).FirstOrDefault());
+                return _CorporateVisitedMda ?? (_CorporateVisitedMda = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.VisitedMda.ToString()).FirstOrDefault());
             }
 
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (!VisitedEmployee.HasValue) return null;
-                return _EmployeeVisitedEmployee ?? (_EmployeeVisitedEmployee = (Employee)DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.VisitedEmployee.ToString()).FirstOrDefault());
+                return _EmployeeVisitedEmployee ?? (_EmployeeVisitedEmployee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.VisitedEmployee.ToString()).FirstOrDefault());
             }
 
         }
