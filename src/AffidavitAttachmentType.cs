@@ -59,7 +59,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
             {
                 conn.Open();
                 var tbl = new SqlDataAdapter($"SELECT * FROM [dbo].[fnAffidavitAttachment_SEARCH](@sqlFilter, default, default, default, default, default, default, default, default, @userEntryID, @sessionID, default, default, default, default, default, default, {EntryID}, default, default, default, default, default, default, default, default)", conn);
-                tbl.SelectCommand.Parameters.AddWithValue("@sqlFilter", string.IsNullOrEmpty(sqlFilter) ? (object)DBNull.Value : sqlFilter);
+                tbl.SelectCommand.Parameters.AddWithValue("@sqlFilter", string.IsNullOrEmpty(sqlFilter) ? DBNull.Value : sqlFilter);
                 tbl.SelectCommand.Parameters.AddWithValue("@userEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0"));
                 tbl.SelectCommand.Parameters.AddWithValue("@sessionID", Utils.GetSessionValue(Sessions.SessionID, "0"));
                 DataSet ds = new DataSet(); tbl.Fill(ds);

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models {
                     json = null;
                 }
             }
-            return string.IsNullOrEmpty(json) ? (System.Collections.Generic.ICollection<Models.WsUbnAuthorizationToken>)new List<Models.WsUbnAuthorizationToken>().AsReadOnly() : JsonConvert.DeserializeObject<Models.WsUbnAuthorizationToken[]>(json);
+            return string.IsNullOrEmpty(json) ? new List<Models.WsUbnAuthorizationToken>().AsReadOnly() : JsonConvert.DeserializeObject<Models.WsUbnAuthorizationToken[]>(json);
         }
 
         private static string _sysDataSP = "ErpWsUbn_SP";
