@@ -13,6 +13,18 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 
+        /// <summary>
+        /// A filter that a caller hands in as SQL text, to be joined to a query: empty, or conditions alone.
+        /// Refused are a statement separator, a comment, a quote left open, and the words that run another
+        /// statement; text inside quotes is a value and is not looked at.
+        /// </summary>
+        private static bool IsFilterCondition(string filter)
+        {
+            if (string.IsNullOrEmpty(filter)) return true;
+            string outsideQuotes = Regex.Replace(filter, "'(?:[^']|'')*'", " 0 ");
+            return !Regex.IsMatch(outsideQuotes, @"[;']|--|/\*|\b(select|insert|update|delete|merge|drop|create|alter|truncate|exec|execute|union|declare|set|grant|revoke|deny|waitfor|shutdown|dbcc|backup|restore|bulk|openrowset|openquery|opendatasource|use|kill|reconfigure)\b", RegexOptions.IgnoreCase);
+        }
+
         private static async Task<ParkingLocationOwner> ParkingLocationOwnerValidate(ParkingLocationOwner ParkingLocationOwner)
         {
             var _dtLast = await CRUD.ParkingLocationOwner(ParkingLocationOwner.EntryID);
@@ -89,6 +101,9 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ParkingLocationOwner>> ParkingLocationOwner(string SearchString, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter))
+                throw new Exception("Invalid filter");
+
             return DTO.ParkingLocationOwner(await Utils.V(ErpWeb.Services.Models.ParkingLocationOwner.ALL(SearchString, PageNumber, PageSize) + Filter));
         }
 
