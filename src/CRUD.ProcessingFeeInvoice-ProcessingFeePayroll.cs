@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("شماره صفحه معتبر نیست");
             if (PageSize.ToLower() != "null" && !int.TryParse(PageSize, out number))
                 throw new System.Exception("تعداد رکوردهای صفحه معتبر نیست");
-            return DTO.ProcessingFeeInvoice(await Utils.V("Exec [dbo].[ProcessingFeeInvoicePage] @Page = " + Page + ", @Where = " + where + ", @OrderBy = " + OrderBy + ", @PageSize = " + PageSize));
+            return DTO.ProcessingFeeInvoice(await Utils.V("Exec [dbo].[ProcessingFeeInvoicePage] @Page = " + Page + ", @Where = @Where, @OrderBy = @OrderBy, @PageSize = " + PageSize, new SqlParameter("@Where", (object)where ?? DBNull.Value), new SqlParameter("@OrderBy", (object)OrderBy ?? DBNull.Value)));
         }
 
         /// <summary>
