@@ -28,11 +28,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotOwnershipByRelatives>> PlotOwnershipByRelatives(string filter, string sortColumn, int sortIndex, int pageNumber, int rowsPerPage)
         {
+            if (!IsColumnName(sortColumn)) throw new ArgumentException("Invalid column name.", nameof(sortColumn));
             var dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage) + OTWB.B(1493668) + sortColumn + OTWB.B(1493675) + sortIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PlotOwnershipByRelatives(dr);
         }
         public static async Task<List<PlotOwnershipByRelatives>> PlotOwnershipByRelatives(string filter, int pageNumber, int rowsPerPage, string strOrderBy)
         {
+            if (!IsOrderByClause(strOrderBy)) throw new ArgumentException("Invalid order clause.", nameof(strOrderBy));
             var dr = await Utils.V(ErpWeb.Services.Models.PlotOwnershipByRelatives.ALL(filter, pageNumber, rowsPerPage) + strOrderBy);
             return DTO.PlotOwnershipByRelatives(dr);
         }
