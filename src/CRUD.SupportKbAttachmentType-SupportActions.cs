@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         [HttpGet]
         public static async Task<List<SupportKbAttachmentType>> SupportKbAttachmentType(string SearchKey = "", int Page = 1, int PageSize = 5, string Filter = "")
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.SupportKbAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.SupportKbAttachmentType.ALL(SearchKey, Page, PageSize) + Filter));
         }
         [HttpPost]
