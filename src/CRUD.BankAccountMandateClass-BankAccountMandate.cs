@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid request pk is not valid.");
             }
+            if (!IsFilterCondition(pParameterString)) throw new Exception("Invalid parameter string.");
 
             var x = Utils.V("" + pProcedure + " " + pParameterString);
             return DTO.BankAccountMandate(await x);
@@ -163,6 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountMandate>> GetByIdString(string pk, int BankAccountMandateFK, int SignatoryCount, string x)
         {
+            if (!IsFilterCondition(x)) throw new Exception("Invalid filter");
             var s = Utils.V(Models.BankAccountMandate.ALL(pk, BankAccountMandateFK, SignatoryCount) + x);
             return DTO.BankAccountMandate(await s);
         }
