@@ -364,6 +364,7 @@ namespace ErpWeb.Services.Models
 			/// </Description>
 			public static async Task<List<BankReconcilingItems>> BankReconcilingItemsALLByText(string text)
 			{
+				if (!IsFilterCondition(text)) throw new Exception("Invalid filter");
 				SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankReconcilingItems.ALL("", String.IsNullOrEmpty(text)?null:(" Where " + text.Replace("Where","")+")")));
 				return DTO.BankReconcilingItems(dr);
 			}
