@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAlert>> CustomerAlertU(string IDs, int CustomerFK, int AlertTypeFK, string HasBeenCleared)
         {
+            if (!IsFilterCondition(HasBeenCleared)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CustomerAlert.ALL(IDs, CustomerFK, AlertTypeFK) + HasBeenCleared);
             return DTO.CustomerAlert(dr);
         }
