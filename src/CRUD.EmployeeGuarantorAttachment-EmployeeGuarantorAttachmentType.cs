@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachment(string taskID, int pageNumber, int rowspPage, string VNumber)
         {
+            if (!IsFilterCondition(VNumber)) throw new Exception("Invalid filter");
             List<EmployeeGuarantorAttachment> V = null;
             SqlDataReader dataReader = await MyCode.Utils.V(Models.EmployeeGuarantorAttachment.ALL(taskID, pageNumber, rowspPage) +
                 VNumber);
