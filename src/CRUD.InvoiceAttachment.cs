@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment(string lan = "", int SearchBy = 0, string Search = "", int ORDERBy = 0, int PageNum = 1, int PageSize = 25)
         {
+        if (!IsColumnName(Search)) throw new ArgumentException("Invalid column name.", nameof(Search));
         var resReader = await Utils.V(ErpWeb.Services.Models.InvoiceAttachment.ALL(lan, PageNum, PageSize) + " Order by " + Search + " " + ORDERBy.ToString(CultureInfo.InvariantCulture)); return DTO.InvoiceAttachment(resReader);
         }
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment(string lan = "", int SearchBy = 0, int PageNum = 1, int PageSize = 25, string Criteria = "")
