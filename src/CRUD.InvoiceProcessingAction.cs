@@ -29,7 +29,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string wsw, string fieldName, int fieldValue, int pageSize, int pageNum)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageNum, pageSize) + " " + fieldName + " " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
+            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageNum, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceProcessingAction(reader);
         }
 
