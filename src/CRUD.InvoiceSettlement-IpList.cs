@@ -37,19 +37,20 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlementsOrdered(string txt, string OrderBy)
         {
-            SqlDataReader dr = await Utils.V("--Id" + ";" + txt + ";" + OrderBy);
+            SqlDataReader dr = await Utils.V("--Id" + ";@txt;@OrderBy", new SqlParameter("@txt", (object)txt ?? DBNull.Value), new SqlParameter("@OrderBy", (object)OrderBy ?? DBNull.Value));
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlementsPageOrdered(string txt, int pageIndex, int pageSize, string OrderBy)
         {
+            if (!IsOrderByClause(OrderBy)) throw new ArgumentException("Invalid order clause.", nameof(OrderBy));
             SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + OrderBy);
             return DTO.InvoiceSettlement(dr);
         }
 
         public static async Task<List<InvoiceSettlement>> SearchInvoiceSettlementsByCompany(string txt, string OrderBy, int CompanyId, int pageIndex, int pageSize)
         {
-            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + " --" + OrderBy + ";Id:" + CompanyId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.InvoiceSettlement.ALL(txt, pageIndex, pageSize) + " --@OrderBy;Id:" + CompanyId.ToString(CultureInfo.InvariantCulture), new SqlParameter("@OrderBy", (object)OrderBy ?? DBNull.Value));
             return DTO.InvoiceSettlement(dr);
         }
 
