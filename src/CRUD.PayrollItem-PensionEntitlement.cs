@@ -37,13 +37,15 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollItem>> SearchPayrollItems(string uid, string search, int memberPK, int start, int limit)
         {
-            SqlDataReader d = await Utils.V(PayrollItem.ALL(uid, start, limit) + " and (" + search + " and PensionGroupFK=" + memberPK.ToString(CultureInfo.InvariantCulture));
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
+            SqlDataReader d = await Utils.V(PayrollItem.ALL(uid, start, limit) + " and (" + search + ") and PensionGroupFK=" + memberPK.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollItem(d);
 
         }
 
         public static async Task<List<PayrollItem>> GetPayrollItemsWhere(string uid, int start, int limit, string additionalWhere)
         {
+            if (!IsFilterCondition(additionalWhere)) throw new Exception("Invalid filter");
             SqlDataReader d = await Utils.V(PayrollItem.ALL(uid, start, limit) + additionalWhere);
             return DTO.PayrollItem(d);
         }
