@@ -470,7 +470,7 @@ namespace ErpWeb.Services.Models
                                                                             " ON " + Database.UserData.EntryID + " = " + Database.UserRole.UserDataFK +
                                                                             " where " + Database.UserData.Table + "." + Database.UserData.EntryID + "=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                                                                             + " and " + Database.UserRole.Table + "." + Database.UserRole.SessionFK + "='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
-                                                                            + " and " + Database.UserRole.RoleFK + " = " + o.CreatedBy.Value.ToString() + " and " + Database.UserData.IsActive + "=" + ((int)Utils.BooleanIntegers.True).ToString() + " and " + Database.UserData.IsDeleted + "=" + ((int)Utils.BooleanIntegers.True).ToString()
+                                                                            + " and " + Database.UserRole.RoleFK + " = " + o.CreatedBy.Value.ToString() + " and " + Database.UserData.IsActive + "=" + ((int)Utils.BooleanIntegers.True).ToString() + " and " + Database.UserData.IsDeleted + "=" + ((int)Utils.BooleanIntegers.False).ToString()
 
                                                                             );
 
