@@ -25,8 +25,8 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config;
                 config = await DTO.Config("select AllowCreatorToUpdate AS xConfigVal from tblUsers where EntryID = " +
-                                     item.UpdatedBy.Value +
-                                     " union select AllowCreatorToUpdate AS xConfigVal from tblCompany");
+                                     item.UpdatedBy.Value + " and AllowCreatorToUpdate = 1" +
+                                     " union select AllowCreatorToUpdate AS xConfigVal from tblCompany where AllowCreatorToUpdate = 1");
                 if (config != null && config.Count > 0) return current;
                 List<UserData> users;
                 users = await DTO.UserData("EXEC spRetrieveCmsUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "empty") +
