@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     var tmp = await DTO.UserData("select * from t_user with (nolock) where entryid=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and EntryCode='" + Utils.GetSessionValue(Sessions.SessionID, "null") +
-                        "' and IsActive=1 and IsLoggedIn=1 and IsApproved=1 and EntryID=" + (old.CreatedBy.Value).ToString() + " and SupervisorIsActive=" + (1).ToString() + " and SupervisorIsDeleted=" + (1).ToString());
+                        "' and IsActive=1 and IsLoggedIn=1 and IsApproved=1 and EntryID=" + (old.CreatedBy.Value).ToString() + " and SupervisorIsActive=" + (1).ToString() + " and SupervisorIsDeleted=" + (0).ToString());
                     if (tmp != null && tmp.Count > 0 && tmp[0].IsActive && tmp[0].IsDeleted == false)
                     {
                         var out_val = await Utils.GetDTAsync("exec AccessControlPage @Page = 'Investment' , @HandledEntryID = " + Investment.UpdatedBy.Value.ToString() + ", @SupervisorEntryID = " + old.CreatedBy.Value.ToString() + "");
