@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             
             if (t.UpdatedBy.HasValue && tsd.CreatedBy.HasValue && tsd.CreatedBy.Value != t.UpdatedBy.Value)
             {
-                List<Config> cs = await DTO.Config("select ID,Name from Users where EntryID=" + t.UpdatedBy.Value.ToString() + "");
+                List<Config> cs = await DTO.Config("select ID,Name from Users where EntryID=" + t.UpdatedBy.Value.ToString() + " and IsAdmin=1");
                 if (cs != null && cs.Count > 0)
                     return tsd;
                 
