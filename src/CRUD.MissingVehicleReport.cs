@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 if (configList == null || configList.Count == 0)
                 {
                     var users = await DTO.UserData("AND T1.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND T1.SessionID = "
-                        + Utils.GetSessionValue(Sessions.SessionID) + " AND T1.Password = " + currentData.CreatedBy.Value + " AND [dbo].[fn_CheckPermission_KoHa4D](" + 1 + ", 'Employee1', 'Admin', T1.EmployeeFK, 1) = " + 1);
+                        + Utils.GetSessionValue(Sessions.SessionID) + " AND T1.EntryID = " + currentData.CreatedBy.Value + " AND [dbo].[fn_CheckPermission_KoHa4D](" + 1 + ", 'Employee1', 'Admin', T1.EmployeeFK, 1) = " + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         var dt = await Utils.GetDTAsync(" and exists(select 1 from [dbo].[Employee1] where [ControlBy] = " + data.UpdatedBy.Value + " AND EntryID = " + currentData.CreatedBy.Value + ") ");
