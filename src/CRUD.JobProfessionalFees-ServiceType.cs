@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
                 if (check != null && check.Count > 0 && check[0].IsActive && !check[0].IsDeleted)
                 {
-                    DataTable dt =await Utils.GetDTAsync("SELECT (case when us1.IsAdmin=1 THEN '1' else '0' end) from Session us1 where us1.UserEntryID in (" + serviceType.UpdatedBy.Value.ToString() + "," + old.CreatedBy.Value.ToString() + ") and us1.IsActive=1 and us1.IsDeleted=1",false,"","");
+                    DataTable dt =await Utils.GetDTAsync("SELECT (case when us1.IsAdmin=1 THEN '1' else '0' end) from Session us1 where us1.UserEntryID in (" + serviceType.UpdatedBy.Value.ToString() + "," + old.CreatedBy.Value.ToString() + ") and us1.IsActive=1 and us1.IsDeleted=0",false,"","");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                     {
                         throw new Exception("Error:005");
