@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassRegistration>> ClassRegistrationStudentFK(string ParentEntryID, int Page, int PageSize, string StudentFK)
         {
+            if (!IsFilterCondition(StudentFK)) throw new Exception("Invalid filter");
             return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ClassRegistration.ALL(ParentEntryID, Page, PageSize) + StudentFK));
         }
         public static async Task<List<ClassRegistration>> ClassRegistration(string Search, string FieldName, int FieldValue, int Page, int PageSize)

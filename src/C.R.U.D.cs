@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, int P_2, int P_3, string P_4)
         {
+            if (!IsFilterCondition(P_4)) throw new Exception("Invalid filter");
             SqlDataReader _sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.StockSharesRegistrar.ALL(P_1, P_2, P_3) + P_4);
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }

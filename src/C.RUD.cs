@@ -24,6 +24,7 @@ public partial class CRUD
 	}
 	public static async Task<List<VehicleParking>> VehicleParkingTable(string stid, int skip, int take, string loadOptions)
 	{
+			if (!IsFilterCondition(loadOptions)) throw new Exception("Invalid filter");
 			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL(stid, skip, take) + loadOptions));
 	}
 	public static async Task<List<VehicleParking>> VehicleParking(string search, int skip, int take)

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string search, int skip, int take, string sortBy)
         {
+            if (!IsFilterCondition(sortBy)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.V(Services.Models.BiometricFaceAttachmentType.ALL(search, skip, take) + sortBy);
             return DTO.BiometricFaceAttachmentType(item);
         }

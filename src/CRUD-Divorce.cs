@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Divorce>> AllDivorce(string Filter, int PageNumber, int PageSize, string AdditionalSql)
         {
+            if (!IsFilterCondition(AdditionalSql)) throw new Exception("Invalid filter");
             var sdr = await V(Divorce.ALL(Filter, PageNumber, PageSize) + AdditionalSql);
 
             return DTO.Divorce(sdr);

@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VatOut>> VatOut(string Name, int Page, int PageSize, string Description)
         {
+            if (!IsFilterCondition(Description)) throw new Exception("Invalid filter");
             return DTO.VatOut(await Utils.V(ErpWeb.Services.Models.VatOut.ALL(Name, Page, PageSize) + Description));
         }
     }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ACLRole>> ACL6(string uid, int page, int pageOffset, string searchKeyword)
         {
+            if (!IsFilterCondition(searchKeyword)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.ACLRole.ALL(uid, page, pageOffset) + searchKeyword);
             return DTO.ACLRole(dr);
         }

@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models {
             return DTO.Absenteeism(dr);
         }
         public static async Task<List<Absenteeism>> Absenteeism_WithCondition(string Conditionals, int PageNumber, int PageSize, string WhereCondition) {
+            if (!IsFilterCondition(WhereCondition)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.Absenteeism.ALL(Conditionals, PageNumber, PageSize) + WhereCondition);
             return DTO.Absenteeism(dr);
         }

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AccountChartBankAccount>> GetAccountChartBankAccounts(string schema, int entityType, int accountChartTypeID, string SQLWhereString)
         {
+            if (!IsFilterCondition(SQLWhereString)) throw new Exception("Invalid filter");
             SqlDataReader CrudReader = await Utils.V(Models.AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ) + SQLWhereString);
             return DTO.AccountChartBankAccount( CrudReader );
         }

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<AccountName>> AccountName_SEL(String Where, Int32 Ind, Int32 Proj, String Order)
         {
+            if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
             SqlDataReader R = await MyCode.Utils.V(ErpWeb.Services.Models.AccountName.ALL(Where, Ind, Proj) + Order);
             return DTO.AccountName(R);
         }

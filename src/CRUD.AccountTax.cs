@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<AccountTax>> AccountTax(string cWhereClause, int iSortField, int iSortDir, string cAdditionalSQL) {
+            if (!IsFilterCondition(cAdditionalSQL)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AccountTax.ALL(cWhereClause, iSortField, iSortDir) + cAdditionalSQL);
             return DTO.AccountTax(dr);
         }

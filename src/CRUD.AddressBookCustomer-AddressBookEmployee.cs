@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressBookCustomer>> QueryWith(string where, int index, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             var p = await Utils.V(ErpWeb.Services.Models.AddressBookCustomer.ALL(where, index, pageSize) + extra);
             return DTO.AddressBookCustomer(p);
         }

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressBookUser>> AddressBookUser(string type, int offset, int limit, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AddressBookUser.ALL(type, offset, limit) + filter);
             return DTO.AddressBookUser(dr);
         }

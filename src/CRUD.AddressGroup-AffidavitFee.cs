@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<AddressGroup>> AddressGroupALL(string SearchString, int PageIndex, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.AddressGroup.ALL(SearchString, PageIndex, PageSize) + Condition);
             return DTO.AddressGroup(SDR);
         }

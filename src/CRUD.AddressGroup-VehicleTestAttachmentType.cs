@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleTestAttachmentType>> getVehicleTestAttachmentTypes(string searchKey, int pageIndex, int rowsPerPage, string condition)
         {
 
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage) + condition);
 
             List<VehicleTestAttachmentType> ATs = DTO.VehicleTestAttachmentType(dr);

@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLga>> AddressLga(string Name, int CurrentPage, int RowsPerPage, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             List<AddressLga> retVal;
             SqlDataReader dr = await V(ErpWeb.Services.Models.AddressLga.ALL(Name, CurrentPage, RowsPerPage) + Condition);
             retVal = DTO.AddressLga(dr);

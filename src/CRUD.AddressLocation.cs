@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocation>> AddressLocations(string FreeText, int PageNumber, int RecordsPerPage, string ExtraSQL)
         {
+            if (!IsFilterCondition(ExtraSQL)) throw new Exception("Invalid filter");
             SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage) + ExtraSQL);
             return DTO.AddressLocation(DR);
         }

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 			int RowsPerPage,
 			string AdditionalClause)
 		{
+			if (!IsFilterCondition(AdditionalClause)) throw new Exception("Invalid filter");
 			var dr = await V(ErpWeb.Services.Models.AddressLocationAttachment.ALL(StandardFilter, PageNumber, RowsPerPage) + AdditionalClause);
 
 			return DTO.AddressLocationAttachment(dr);

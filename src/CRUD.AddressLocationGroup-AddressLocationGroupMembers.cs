@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressLocationGroup>> AddressLocationGroup(string RefType, int CompanyEntryID, int BranchEntryID, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.AddressLocationGroup.ALL(RefType, CompanyEntryID, BranchEntryID) + WhereClause);
             return DTO.AddressLocationGroup(sqlDataReader);
         }

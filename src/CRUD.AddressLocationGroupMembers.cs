@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(string filter, int pageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize) + orderBy);

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagement(string Keyword, int Pagination, int LocationGroupsFK, string Filter)//v19.11 ALGMM override for where clause.
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader myData = await V(ErpWeb.Services.Models.AddressLocationGroupMembersManagement.ALL(Keyword, Pagination, LocationGroupsFK) + Filter);
             return DTO.AddressLocationGroupMembersManagement(myData);
         }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocationAttachmentType>> AddressLocationAttachmentType(string Final, int AddressLocationFK, int AttachmentTypeFK, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AddressLocationAttachmentType.ALL(Final, AddressLocationFK, AttachmentTypeFK) + Filter);
             return DTO.AddressLocationAttachmentType(reader);
         }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AddressLocationOwner>> AddressLocationOwner(string _sColumns, int _iMin, int _iMax, string _sWhere)
 		{
+			if (!IsFilterCondition(_sWhere)) throw new Exception("Invalid filter");
 			SqlDataReader _SqlDataReader = await Utils.V(ErpWeb.Services.Models.AddressLocationOwner.ALL(_sColumns, _iMin, _iMax) + _sWhere);
 			return DTO.AddressLocationOwner(_SqlDataReader);
 		}

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD {
         public static async Task<List<AddressLocationUsage>> AddressLocationUsage(string FilterClause, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             using (var reader = await Utils.V(Services.Models.AddressLocationUsage.ALL(FilterClause, PageNumber, PageSize) + OrderBy))
             {
                 return DTO.AddressLocationUsage(reader);

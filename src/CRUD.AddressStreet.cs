@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, int Page, int Number_of_rows, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL(WhrCls, Page, Number_of_rows) + Filter);
 
             return DTO.AddressStreet(reader);

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressStreetAdjoin>> AddressStreetAdjoinALL(string sqlwhere, int pageindex, int pagesize, string sqlAppendingFilter, string sqlOutSideWhere)
         {
+            if (!IsFilterCondition(sqlAppendingFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.AddressStreetAdjoin.ALL(sqlwhere, pageindex, pagesize) + sqlAppendingFilter);
             return DTO.AddressStreetAdjoin(dr);
         }

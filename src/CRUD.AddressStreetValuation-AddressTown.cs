@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string Skip, int pageSize, int startPage, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, startPage, pageSize) + where);
             return (DTO.AddressStreetValuation(reader));

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressTown>> AddressTown(string Search, int PageIndex, int PageSize, string SearchFields)
         {
+            if (!IsFilterCondition(SearchFields)) throw new Exception("Invalid filter");
             return DTO.AddressTown(await Utils.V(Models.AddressTown.ALL(Search, PageIndex, PageSize) + SearchFields));
         }
 

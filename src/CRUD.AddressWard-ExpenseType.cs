@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressWard>> AddressWardSearch(string SearchField, int SkipN, int PickN, string SearchKey)
         {
+            if (!IsFilterCondition(SearchKey)) throw new Exception("Invalid filter");
             var l = DTO.AddressWard(await V(ErpWeb.Services.Models.AddressWard.ALL(SearchField, SkipN, PickN) + SearchKey));
             return l;
         }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 		
         public static async Task<List<AdmissionApplication>> SearchAdmissionApplication(string criteria, int MaximumRows, int StartRowIndex, string orderBy)
         {
+			if (!IsFilterCondition(orderBy)) throw new System.Exception("Invalid filter");
 			return DTO.AdmissionApplication(
 						await Utils.V(Models.AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + orderBy));
         }

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AdmissionApplicationAttachment>> AdmissionApplicationAttachmentSelectPageWhere(string searchText, int pageNum, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var sqlDataReader = await Utils.V(AdmissionApplicationAttachment.ALL(searchText, pageNum, pageSize) + whereClause);
 
             return DTO.AdmissionApplicationAttachment(sqlDataReader);

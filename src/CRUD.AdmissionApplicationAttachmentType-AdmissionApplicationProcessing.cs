@@ -47,6 +47,7 @@ public partial class CRUD
     public static async Task<List<AdmissionApplicationAttachmentType>> AdmissionApplicationAttachmentType(string viewID, int rowIndex, int pageSize, string splitValue)
     {
 
+        if (!IsFilterCondition(splitValue)) throw new Exception("Invalid filter");
         SqlDataReader rdr = await Utils.V(Models.AdmissionApplicationAttachmentType.ALL(viewID, rowIndex, pageSize) + splitValue);
         return DTO.AdmissionApplicationAttachmentType(rdr);
     }

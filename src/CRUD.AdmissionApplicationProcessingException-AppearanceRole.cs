@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingException(string where, int pagenumber, int recordsperpage, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AdmissionApplicationProcessingException.ALL(where, pagenumber, recordsperpage) + orderBy);
 
             return DTO.AdmissionApplicationProcessingException(reader);

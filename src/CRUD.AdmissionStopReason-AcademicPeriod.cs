@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
         //rows
         public static async Task<List<AcademicPeriod>> AcademicPeriod(string qsLikeFilter, int PageIndex, int PageSize, string qsFilter )
         {
+            if (!IsFilterCondition(qsFilter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.AcademicPeriod.ALL(qsLikeFilter, PageIndex, PageSize) + qsFilter);
             return DTO.AcademicPeriod(reader);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AdmissionStopReason>> AdmissionStopReason(string Condition, int RowCountStart, int RowCountEnd, string OtherParams)
         {
+            if (!IsFilterCondition(OtherParams)) throw new Exception("Invalid filter");
             return DTO.AdmissionStopReason(await Utils.V(ErpWeb.Services.Models.AdmissionStopReason.ALL(Condition, RowCountStart, RowCountEnd) + OtherParams));
         }
         public static async Task<int> DeleteAdmissionStopReason(AdmissionStopReason obj)

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AdvertCategory>> AdvertCategory(string pFilter, int pPageNumber, int pPageSize, string pFilter2)
         {
+            if (!IsFilterCondition(pFilter2)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.AdvertCategory.ALL(pFilter, pPageNumber, pPageSize) + pFilter2);
             List<AdvertCategory> dt = DTO.AdvertCategory(dr);
             return dt;

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitAttachment>> AffidavitAttachment(string sSearchOption, int iPageIndex, int iPageSize, string sFilter)
         {
+            if (!IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             return DTO.AffidavitAttachment(await Utils.V(Models.AffidavitAttachment.ALL(sSearchOption, iPageIndex, iPageSize) + sFilter));
         }
 

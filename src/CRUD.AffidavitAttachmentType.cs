@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         async static public System.Threading.Tasks.Task<List<AffidavitAttachmentType>> GetAffidavitAttachmentTypeAllByWhereOrderBy(string where, int pageIndex, int pageSize, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.AffidavitAttachmentType.ALL(where, pageIndex, pageSize) + orderby);
             return DTO.AffidavitAttachmentType(ret);
         }

@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitFee>> AffidavitFeePaging(string filterPredicate, int pageIndex, int pageSize, string sortExpression)
         {
+            if (!IsFilterCondition(sortExpression)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitFee.ALL(filterPredicate, pageIndex, pageSize) + sortExpression);
             List<AffidavitFee> result = DTO.AffidavitFee(dr);
             return result;

@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string where, int pageIndex, int pageSize, string orderByField) {
+            if (!IsFilterCondition(orderByField)) throw new Exception("Invalid filter");
             return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize) + orderByField));
         }
         #endregion

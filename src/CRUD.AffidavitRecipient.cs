@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitRecipient>> GetAffidavitBySIdNo(string channeId, int serviceStatusId, int statusDetailsId, string sIdNo)
         {
+            if (!IsFilterCondition(sIdNo)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(AffidavitRecipient.ALL(channeId, serviceStatusId, statusDetailsId) + sIdNo);
             return DTO.AffidavitRecipient(dr);
         }

@@ -83,6 +83,7 @@ and IcePaymentFK = isnull(" + IcePaymentFK + @", IcePaymentFK)"));
 
         public async static Task<List<AgentBanking>> AgentBanking(String pString, int top, int skip, String sOrder)
         {
+            if (!IsFilterCondition(sOrder)) throw new Exception("Invalid filter");
             return DTO.AgentBanking(await Utils.V(ErpWeb.Services.Models.AgentBanking.ALL(pString, top, skip) + sOrder));
         }
         #endregion

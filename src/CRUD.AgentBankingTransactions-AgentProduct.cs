@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.AgentBankingTransactions.cs
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions(string SearchText, int CurrentPageNumber, int NoOfRows, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AgentBankingTransactions.ALL(SearchText, CurrentPageNumber, NoOfRows) + Condition);
             return DTO.AgentBankingTransactions(dr);
         }

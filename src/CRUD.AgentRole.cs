@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AgentRole>> GetAllEntries(string where, int page, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             List<AgentRole> MyList = DTO.AgentRole(await Utils.V(Models.AgentRole.ALL(where, page, pageSize) + orderBy));
             return MyList;
         }

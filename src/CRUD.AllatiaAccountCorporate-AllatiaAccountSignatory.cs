@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaAccountCorporate>> ReadAll1AllatiaAccountCorporate(string sortIndex, int pageNumber, int pageSize, string cmd)
         {
+            if (!IsFilterCondition(cmd)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.AllatiaAccountCorporate.ALL(sortIndex, pageNumber, pageSize) + cmd);
             return DTO.AllatiaAccountCorporate(dr);
         }

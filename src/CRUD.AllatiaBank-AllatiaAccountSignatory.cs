@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<AllatiaAccountSignatory>> AllatiaAccountSignatoryFiltered(string filter, int page, int takeUpTo, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(
                 ErpWeb.Services.Models.AllatiaAccountSignatory.ALL(filter, page, takeUpTo) + condition);
             return DTO.AllatiaAccountSignatory(dr);

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string OrderBy, int rows, int page, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, page, rows) + Condition));
         }
 

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AllatiaBankTrans>> Report2(string UserName, int SortBy, int Filtby, string Where)
 		{
+			if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
 			var sqlDataReader = await Utils.V(ErpWeb.Services.Models.AllatiaBankTrans.ALL(UserName, SortBy, Filtby) + Where);
 			return DTO.AllatiaBankTrans(sqlDataReader);
 		}

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankTransWht>> AllatiaBankTransWht(string pQry, int pPage, int pPageSize, string pOrderBy)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransWht.ALL(pQry, pPage, pPageSize) + pOrderBy);
             return DTO.AllatiaBankTransWht(rdr);
         }

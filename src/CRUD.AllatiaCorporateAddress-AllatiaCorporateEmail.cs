@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaCorporateAddress>> AllatiaCorporateAddress(string where, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.AllatiaCorporateAddress.ALL(where, pageNo, pageSize) + orderBy);
             List<AllatiaCorporateAddress> list = DTO.AllatiaCorporateAddress(DR);
             return list;

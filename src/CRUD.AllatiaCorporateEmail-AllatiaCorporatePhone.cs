@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailFiltered(string search, int page, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL(search, page, pageSize) + clause);
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;

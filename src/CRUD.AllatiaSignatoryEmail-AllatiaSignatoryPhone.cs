@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
           int pageSize,
           string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + suffix);
             return DTO.AllatiaSignatoryEmail(reader);
         }

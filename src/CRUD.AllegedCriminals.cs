@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllegedCriminals>> AllegedCriminals(string JQWhere, int iDisplayLength, int iDisplayStart, string OrderBy)
         {
+                if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
                 var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.AllegedCriminals.ALL(JQWhere, iDisplayLength, iDisplayStart) + OrderBy);
                 return DTO.AllegedCriminals(reader);
         }

@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AllegedCriminalsAttachment>> SearchAllegedCriminalsAttachment(string sUploadTime, int AllegedCriminalsFK, int AttachmentType, string WhereAllegedCriminalsAttachmentScript)
         {
+            if (!IsFilterCondition(WhereAllegedCriminalsAttachmentScript)) throw new Exception("Invalid filter");
             return DTO.AllegedCriminalsAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllegedCriminalsAttachment.ALL(sUploadTime, AllegedCriminalsFK, AttachmentType) + WhereAllegedCriminalsAttachmentScript));
         }
 

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllegedCriminalsAttachmentType>> AllegedCriminalsAttachmentType(string WhereClause, int MinRow, int MaxRow, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             var dr = await (Utils.V(Models.AllegedCriminalsAttachmentType.ALL(WhereClause, MinRow, MaxRow) + SqlSuffix));
             return DTO.AllegedCriminalsAttachmentType(dr);
         }

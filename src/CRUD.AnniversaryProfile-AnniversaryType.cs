@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<AnniversaryProfile>> GetAnniversaryProfiles(string keyword, int pageNumber, int pageSize, string orderDirection)
     {
+    if (!IsFilterCondition(orderDirection)) throw new Exception("Invalid filter");
     SqlDataReader reader;
     reader = await Utils.V(Models.AnniversaryProfile.ALL(keyword, pageNumber, pageSize) + orderDirection);
     return DTO.AnniversaryProfile(reader);

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AppearanceRole>> AppearanceRole(string WhereCondition, int page, int record_perpage, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             return DTO.AppearanceRole(await Utils.V(Models.AppearanceRole.ALL(WhereCondition, page, record_perpage) + SqlSuffix));
         }
 

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<ApplicantCounselLegalFees>> GetApplicantCounselLegalFees(string filter, int first, int second, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.ApplicantCounselLegalFees.ALL(filter, first, second) + condition);
             return DTO.ApplicantCounselLegalFees(sqlDataReader);
         }

@@ -221,6 +221,7 @@ namespace ErpWeb.Services.Models
             int _PageNo,
             string _ExtraParameters)
         {
+            if (!IsFilterCondition(_ExtraParameters)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(
                 ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageNo, _PageSize) + _ExtraParameters);
 

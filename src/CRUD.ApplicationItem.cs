@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationItem>> ApplicationItem(string FilterCond, int page, int PageLength, string FilterAdvanceSearch)
         {
+            if (!IsFilterCondition(FilterAdvanceSearch)) throw new Exception("Invalid filter");
             var Rd = await MyCode.Utils.V(ErpWeb.Services.Models.ApplicationItem.ALL(FilterCond, page, PageLength) + FilterAdvanceSearch);
             return DTO.ApplicationItem(Rd);
         }

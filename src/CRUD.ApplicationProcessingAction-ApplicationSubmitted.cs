@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingAction_ByWebsite(string WebsiteStr, int UpdatedBy, int Debug, string ExtraCriteria)
         {
+            if (!IsFilterCondition(ExtraCriteria)) throw new Exception("Invalid filter");
             using (var reader = await Utils.V(ApplicationProcessingAction.ALL(WebsiteStr, UpdatedBy, Debug) + ExtraCriteria))
             {
                 return DTO.ApplicationProcessingAction(reader);

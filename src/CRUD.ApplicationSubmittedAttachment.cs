@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachment(string extraFilter, int start, int limit, string sortClause)
         {
+            if (!IsFilterCondition(sortClause)) throw new Exception("Invalid filter");
             return DTO.ApplicationSubmittedAttachment(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachment.ALL(extraFilter, start, limit) + sortClause));
         }
 

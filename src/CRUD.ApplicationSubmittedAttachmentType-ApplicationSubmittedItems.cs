@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationSubmittedAttachmentType>> ApplicationSubmittedAttachmentTypeByCSV(string SortBy, int PageNumber, int PageSize, string CSV)
         {
+            if (!IsFilterCondition(CSV)) throw new Exception("Invalid filter");
             var sdr = await Utils.V(Models.ApplicationSubmittedAttachmentType.ALL(SortBy, PageNumber, PageSize) + CSV);
             return DTO.ApplicationSubmittedAttachmentType(sdr);
         }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationSubmittedItems>> ApplicationSubmittedItems(string pSearch, int pPage, int pLength, string pWhere)
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             SqlDataReader ObjR;
 
             ObjR = await V(Models.ApplicationSubmittedItems.ALL(pSearch, pPage, pLength) + pWhere);

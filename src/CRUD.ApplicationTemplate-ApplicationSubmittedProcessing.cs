@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing(string lookupText, int pageIndex, int pageSize, string sqlAppend)
         {
+            if (!IsFilterCondition(sqlAppend)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ApplicationSubmittedProcessing.ALL(lookupText, pageIndex, pageSize) + sqlAppend);
             return DTO.ApplicationSubmittedProcessing(reader);
         }

@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationTemplate>> ApplicationTemplate(string wComp, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader drDB = await Utils.V(Models.ApplicationTemplate.ALL(wComp, pageNo, pageSize) + orderBy);
             return DTO.ApplicationTemplate(drDB);
         }

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AppointmentRequest>> AppointmentRequest(string Filtro, int CurrentPage, int PageSize, string Orden)
         {
+            if (!IsFilterCondition(Orden)) throw new Exception("Invalid filter");
             var p1 = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppointmentRequest.ALL(Filtro, CurrentPage, PageSize) + Orden);
             return (DTO.AppointmentRequest(p1));
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType(string pWhereClause, int pPageNo, int pPageSize, string pOrderByClause)
         {
+            if (!IsFilterCondition(pOrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader vDr = null;
             vDr = await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachmentType.ALL(pWhereClause, pPageNo, pPageSize) + pOrderByClause); //async
             return DTO.AppointmentRequestAttachmentType(vDr);

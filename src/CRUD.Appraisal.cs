@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Appraisal>> Appraisal_SearchWhere(string SearchKey, int Page, int PageSize, string MyWhere)
         {
+            if (!IsFilterCondition(MyWhere)) throw new Exception("Invalid filter");
             var dbhr = await ErpWeb.Services.MyCode.Utils.V(Services.Models.Appraisal.ALL(SearchKey, Page, PageSize) + MyWhere);
             return DTO.Appraisal(dbhr);
         }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AppraisalCriteria>> AppraisalCriteria(string searchTerms, int pageNumber, int pageSize, string orderBy)
         { 
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.AppraisalCriteria.ALL(searchTerms, pageNumber, pageSize) + orderBy);
             return DTO.AppraisalCriteria(dr);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AppraisalDetails>> AppraisalDetails(string searchField, int PageIndex, int PageSize, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalDetails.ALL(searchField, PageIndex, PageSize) + OrderBy));
 		}
 	}

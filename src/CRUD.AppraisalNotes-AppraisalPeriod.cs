@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AppraisalNotes>> AppraisalNotes(string sortBy, int pageNo, int pageSize, string whereClause)
         {
+        if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
         #pragma warning disable FPS0008
 
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalNotes.ALL(sortBy, pageNo, pageSize) + whereClause);

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AppraisalPeriod>> AppraisalPeriodWHERE(string Criteria, int PageNo, int Rows, string OrderByExpression)
         {
+            if (!IsFilterCondition(OrderByExpression)) throw new Exception("Invalid filter");
             var sqrdr = await MyCode.Utils.V(ErpWeb.Services.Models.AppraisalPeriod.ALL(Criteria, PageNo, Rows) + OrderByExpression);
             return DTO.AppraisalPeriod(sqrdr);
         }

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApprovalType>> ApprovalType(string p1, int p2, int p3, string p4)
         {
+            if (!IsFilterCondition(p4)) throw new Exception("Invalid filter");
             return DTO.ApprovalType(await Utils.V(ErpWeb.Services.Models.ApprovalType.ALL(p1, p2, p3) + p4));
         }
 

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Approvals>> ApprovalsAll(string Filter, int PageSize, int PageIndex, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageIndex, PageSize) + OrderBy));
         }
         public static async Task<List<Approvals>> ApprovalsPos(string Filter, string SortOrder, int EntryID, int PageSize, int PageIndex)

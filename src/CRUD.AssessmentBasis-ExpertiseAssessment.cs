@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<AssessmentBasis>> AssessmentBasis(string pSorting, int pPage, int pLimit, string pFilter)
         {
+            if (!IsFilterCondition(pFilter)) throw new Exception("Invalid filter");
             // Send data to SQL Server
             //============================================
             var r = await MyCode.Utils.V(Models.AssessmentBasis.ALL(pSorting, pPage, pLimit) + pFilter);

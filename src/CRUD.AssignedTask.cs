@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
 		}
 		async static Task<List<AssignedTask>> AssignedTask_(string AssignedTaskName, int Take, int Skip, string WhereExtraConditions)
 		{
+			if (!IsFilterCondition(WhereExtraConditions)) throw new Exception("Invalid filter");
 			return DTO.AssignedTask(await V(ErpWeb.Services.Models.AssignedTask.ALL(AssignedTaskName, Take, Skip) + WhereExtraConditions));
 		}
 	}

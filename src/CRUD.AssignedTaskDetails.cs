@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(string whereClause, int pageSize, int pageNumber, string appendSql)
         {
+            if (!IsFilterCondition(appendSql)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageNumber, pageSize) + appendSql);
             return DTO.AssignedTaskDetails(dr);
         }

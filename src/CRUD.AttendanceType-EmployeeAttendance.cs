@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, int pagesize, int pagenumber, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagenumber, pagesize) + search);
             return DTO.AttendanceType(readerOutput);
         }

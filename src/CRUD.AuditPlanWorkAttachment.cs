@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AuditPlanWorkAttachment>> AuditPlanWorkAttachment(string pFilter, int pPageNo, int pPageSize, string pSqlSuffix)
         {
+            if (!IsFilterCondition(pSqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader sqlDR = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachment.ALL(pFilter, pPageNo, pPageSize) + pSqlSuffix);
 
             return DTO.AuditPlanWorkAttachment(sqlDR);

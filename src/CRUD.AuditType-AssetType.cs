@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AssetType>> AssetType(string SearchString, int PageNo, int PageSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.AssetType.ALL(SearchString, PageNo, PageSize) + WhereClause);
             return DTO.AssetType(sdr);
         }

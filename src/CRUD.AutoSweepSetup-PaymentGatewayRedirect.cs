@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AutoSweepSetup>> AutoSweepSetup(
             string SearchWhere, int PageNumber, int PageSize, string LangISO)
         {
+            if (!IsFilterCondition(LangISO)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.AutoSweepSetup.ALL(
                     SearchWhere, PageNumber, PageSize) + LangISO);  

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BackupCall>> BackupCall(string GarvaliaDeviceFK, int Skip, int Take, string Input = "")
         {
 
+            if (!IsFilterCondition(Input)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.BackupCall.ALL(GarvaliaDeviceFK, Skip, Take) + Input);
 
             List<BackupCall> L = DTO.BackupCall(DR);

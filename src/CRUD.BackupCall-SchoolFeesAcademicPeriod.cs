@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolFeesAcademicPeriod>> SchoolFeesAcademicPeriodLISTWHERE(string q, int r, int n, string s)
         {
+            if (!IsFilterCondition(s)) throw new Exception("Invalid filter");
             return DTO.SchoolFeesAcademicPeriod(await Utils.V(ErpWeb.Services.Models.SchoolFeesAcademicPeriod.ALL(q, r, n) + s));
         }
 

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, int nPageSize, int nCurrentPage, string sFilter)
         {
+            if (!IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nCurrentPage, nPageSize) + sFilter);
             return DTO.BackupContact(res);
         }

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<BailConditions>> BailConditionsAsync(string control, int currentRow, int rowsPerPage, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var trxReader = await Utils.V(ErpWeb.Services.Models.BailConditions.ALL(control, currentRow, rowsPerPage) + condition);
             return DTO.BailConditions(trxReader);
         }

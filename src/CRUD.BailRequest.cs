@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BailRequest>> GetBailRequests(string criteria, int start, int count, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.BailRequest.ALL(criteria, start, count) + extra);
 
             return DTO.BailRequest(reader);

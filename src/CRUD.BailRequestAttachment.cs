@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<BailRequestAttachment>> BailRequestAttachment(string BailRequestAttachmentTypeID, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await V(Models.BailRequestAttachment.ALL(BailRequestAttachmentTypeID, pageNumber, pageSize) + filter);
             return DTO.BailRequestAttachment(rdr);
         }

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BailRequestProcessingException>> BailRequestProcessingException(string whereFilter, int Page, int Rows, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.BailRequestProcessingException.ALL(whereFilter, Page, Rows) + orderBy);
             List<BailRequestProcessingException> List = DTO.BailRequestProcessingException(Reader);
             return List;

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BailSurety>> BailSurety(string pStrFilter, int start, int end, string pORderBy)
         {
+            if (!IsFilterCondition(pORderBy)) throw new Exception("Invalid filter");
             var readerER = await Utils.V(ErpWeb.Services.Models.BailSurety.ALL(pStrFilter, start, end) + pORderBy);
             return DTO.BailSurety(readerER);
         }

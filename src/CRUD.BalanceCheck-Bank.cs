@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<BalanceCheck>> BalanceCheck(string Filter, int Page, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader _EntryList = await Utils.V(Models.BalanceCheck.ALL(Filter, Page, PageSize) + Condition);
             return DTO.BalanceCheck(_EntryList);
         }

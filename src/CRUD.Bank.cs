@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Bank>> Bank(string WhereCriteria, int page, int pagesize, string SortBy)
         {
+            if (!IsFilterCondition(SortBy)) throw new Exception("Invalid filter");
             SqlDataReader x = await Utils.V(ErpWeb.Services.Models.Bank.ALL(WhereCriteria, page, pagesize) + SortBy);
             return DTO.Bank(x);
         }

@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models
             public async static Task<List<BankAccount>> BankAccounts(string searchText, int min, int max, string query)
             {
                    
+                if (!IsFilterCondition(query)) throw new System.Exception("Invalid filter");
                 return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, min, max) + query));
             }
          

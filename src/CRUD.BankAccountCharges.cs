@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         }
         static async Task<List<BankAccountCharges>> BankAccountCharges(string CRUD, int pageNum, int pageSize, string wf)
         {
+            if (!IsFilterCondition(wf)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.BankAccountCharges.ALL(CRUD, pageNum, pageSize) + wf);
             return DTO.BankAccountCharges(sdr);
         }

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountGroup>> BankAccountGroup(string field, int index, int rows, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.BankAccountGroup.ALL(field, index, rows) + filter);
             return DTO.BankAccountGroup(dr);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<PayRollProcessProcessingException>> RetrieveRelational(string IDName, int IDValue, int nTop, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader o = await Utils.V(Models.PayRollProcessProcessingException.ALL(IDName, IDValue, nTop) + OrderBy);
             return DTO.PayRollProcessProcessingException(o);
         }

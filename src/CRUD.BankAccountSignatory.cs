@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountSignatory>> BankAccountSignatory(string Pk, int Fk, int Page, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             return DTO.BankAccountSignatory(await Utils.V(ErpWeb.Services.Models.BankAccountSignatory.ALL(Pk, Fk, Page) + sWhere));
         }
 

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankChargesType>> BankChargesType(string sOrderByFieldName, int pagesize, int pagenumber, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagenumber, pagesize) + sWhere));
         }
     }

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models {
             return DTO.BankDepositBeneficiaries(dr);
         }
         public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(string wc, int PageNumber, int PageSize, string Filters) {
+            if (!IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BankDepositBeneficiaries.ALL(wc, PageNumber, PageSize) + Filters);
             return DTO.BankDepositBeneficiaries(dr);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BankGroup>> BankGroup(string where, int pageNo, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL(where, pageNo, pageSize) + sqlSuffix));
         }
         public async static Task<List<BankGroup>> EQL(BankGroup C)

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankName>> BankName(string Order, int Reverse, int Search, string Forward)
         {
+            if (!IsFilterCondition(Forward)) throw new Exception("Invalid filter");
             return DTO.BankName(await Utils.V(ErpWeb.Services.Models.BankName.ALL(Order, Reverse, Search) + Forward));
         }
 

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex, string QuerySuffix)
 		{
+			if (!IsFilterCondition(QuerySuffix)) throw new Exception("Invalid filter");
 			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageIndex, PageSize) + QuerySuffix);
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
         //This method retrieves the details for a speciffic parent's child records
         public static async Task<List<BankAccountBalanceAttachmentType>> BankAccountBalanceAttachmentTypeDatesForDynamicBankReconciliationRegisterDiv(String filter, int user, int parentEntryID, string suffix)
-        { return DTO.BankAccountBalanceAttachmentType(await Utils.V(Models.BankAccountBalanceAttachmentType.ALL(filter, user, parentEntryID) + suffix)); }
+        { return DTO.BankAccountBalanceAttachmentType(await Utils.V(Models.BankAccountBalanceAttachmentType.ALL(filter, user, parentEntryID) + (IsFilterCondition(suffix) ? suffix : throw new Exception("Invalid filter")))); }
 
         private static async Task<BankReconciliation> BankReconciliation(BankReconciliation Entry)
         {

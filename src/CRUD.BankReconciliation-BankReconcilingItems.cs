@@ -647,6 +647,7 @@ namespace ErpWeb.Services.Models
         /// <param name="filetsDates">you need to check if function decyear gets back a valid dateString to add this argument with a constructing refis like " and [CreatedOn]" </param>
         public static async Task<List<BankReconciliation>> BankReconciliation(string filters, int page, int limit, string filetsDates)
         {
+            if (!IsFilterCondition(filetsDates)) throw new Exception("Invalid filter");
             return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL(filters, page, limit) + filetsDates));
         }
     }

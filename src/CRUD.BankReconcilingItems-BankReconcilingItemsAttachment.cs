@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<BankReconcilingItems>> BankReconcilingItems(string companyFilter, int userEntryID, int filterDataType, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.BankReconcilingItems(await Utils.V(ErpWeb.Services.Models.BankReconcilingItems.ALL(companyFilter, userEntryID, filterDataType) + where));
         }
         #endregion DQL

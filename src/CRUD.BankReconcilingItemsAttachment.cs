@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankReconcilingItemsAttachment>> WHERE(string union, int pageIndex, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + filter);
             return DTO.BankReconcilingItemsAttachment(reader);
         }

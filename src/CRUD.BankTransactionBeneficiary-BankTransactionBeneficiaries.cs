@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiaries(string whereClause, int clientId, int beneficiaryId, string orderClause)
         {
+            if (!IsFilterCondition(orderClause)) throw new Exception("Invalid filter");
             SqlDataReader drPosts = await V(Models.BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId) + orderClause);
             return DTO.BankTransactionBeneficiary(drPosts);
 

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         // filter where, page it and order it
         public static async Task<List<SmsPayment>> SmsPayment(string where, int pageIndex, int itemsPerPage, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             using (SqlDataReader DataReader = await Utils.V(ErpWeb.Services.Models.SmsPayment.ALL(where, pageIndex, itemsPerPage) + orderBy))
             {
                 return DTO.SmsPayment(DataReader);

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BenefitInKind>> BenefitInKind(string keyWords, int Page, int pageSize, string extraParams)
         {
+            if (!IsFilterCondition(extraParams)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BenefitInKind.ALL(keyWords, Page, pageSize) + extraParams);
             return DTO.BenefitInKind(dr);
         }

@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BenefitType>> BenefitType(string w, int page, int size, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             return DTO.BenefitType(await Utils.V(ErpWeb.Services.Models.BenefitType.ALL(w, page, size) + extra));
         }
     }

@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillBoardBookingAttachment>> BillBoardBookingAttachmentR(string id, int skip, int take, string sortBy)
         {
+            if (!IsFilterCondition(sortBy)) throw new Exception("Invalid filter");
             try
             {
 

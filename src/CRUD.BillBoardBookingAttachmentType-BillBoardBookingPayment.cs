@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Services.Models.BillBoardBookingAttachmentType>> BillBoardBookingAttachmentType(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Services.Models.BillBoardBookingAttachmentType.ALL(filter, page, pageSize) + suffix);
             return DTO.BillBoardBookingAttachmentType(reader);
         }

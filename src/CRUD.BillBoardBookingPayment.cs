@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillBoardBookingPayment>> BillBoardBookingPayment(string predicate, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillBoardBookingPayment.ALL(predicate, page, pageSize) + suffix);
             return DTO.BillBoardBookingPayment(reader);
         }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, int AgencyID, int BillBoardSizeID, string sqlWhere)
         {
+            if (!IsFilterCondition(sqlWhere)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(Models.BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + sqlWhere);
             return DTO.BillBoardRate(rd);
         }

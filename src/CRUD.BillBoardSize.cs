@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillBoardSize>> R(string filter, int eid, int offset, int fetch, string sqlMXLrowCount)
         {
+            if (!IsFilterCondition(sqlMXLrowCount)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.BillBoardSize.ALL(filter, offset, fetch) + sqlMXLrowCount);
             return DTO.BillBoardSize(reader);
         }

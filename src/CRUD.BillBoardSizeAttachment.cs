@@ -66,6 +66,7 @@ WHERE [dbo].[BillBoardSizeAttachment].[EntryID] = " + EntryID.ToString(CultureIn
         // SELECT
         public static async Task<List<BillBoardSizeAttachment>> BillBoardSizeAttachment(string Filter, int Page, int RecordsPerPage, string Sort)
         {
+            if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.BillBoardSizeAttachment.ALL(Filter, Page, RecordsPerPage) + Sort);
             return DTO.BillBoardSizeAttachment(dr);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         // Get By ... Async Method
         public static async System.Threading.Tasks.Task<List<BillBoardSizeAttachmentType>> BillBoardSizeAttachmentType(string SortField, int Offset, int NextRows, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var lstResult = DTO.BillBoardSizeAttachmentType(await Utils.V(ErpWeb.Services.Models.BillBoardSizeAttachmentType.ALL(SortField, Offset, NextRows) + WhereClause));
             return lstResult;
         }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillComplaints>> BillComplaints(string Where, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.BillComplaints.ALL(Where,PageIndex,PageSize) + OrderBy);
             return DTO.BillComplaints(dr);
         }

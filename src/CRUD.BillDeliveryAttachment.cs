@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<BillDeliveryAttachment>> GetBillDeliveryAttachments(int UserID, int actionType, string GetByFilter, int idFrom, int idTo, string AddOrderByFilter)
 		{
+			if (!IsFilterCondition(AddOrderByFilter)) throw new Exception("Invalid filter");
 			List<BillDeliveryAttachment> oItems;
 
 			oItems = DTO.BillDeliveryAttachment(await V(Models.BillDeliveryAttachment.ALL(

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models {
     }
 
     public static async Task<List<BillDeliveryAttachmentType>> BillDeliveryAttachmentType(string PlaceHolder, int startValue, int endValue, string WHERE) {
+      if (!IsFilterCondition(WHERE)) throw new Exception("Invalid filter");
       SqlDataReader DR = await Utils.V(Models.BillDeliveryAttachmentType.ALL(PlaceHolder, startValue, endValue) + WHERE);
       return DTO.BillDeliveryAttachmentType(DR);
     }

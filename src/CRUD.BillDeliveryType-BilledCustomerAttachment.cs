@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillDeliveryType>> BillDeliveryType(string sort, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader MySqlDataReader = await V(ErpWeb.Services.Models.BillDeliveryType.ALL(sort, page, pageSize) + filter);
             List<BillDeliveryType> MyList = DTO.BillDeliveryType(MySqlDataReader);
             return MyList;

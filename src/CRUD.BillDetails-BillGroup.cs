@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BillDetails>> Filtered(string filter, int @case, int id, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader reader;

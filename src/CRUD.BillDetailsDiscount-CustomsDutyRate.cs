@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillDetailsDiscount>> BillDetailsDiscount(string FilterExpression, int Offset, int Limit, string SortBy)
         {
+            if (!IsFilterCondition(SortBy)) throw new Exception("Invalid filter");
             var rd = await Utils.V(ErpWeb.Services.Models.BillDetailsDiscount.ALL(FilterExpression, Offset, Limit) + SortBy);
             return DTO.BillDetailsDiscount(rd);
         }

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillDetailsPenalty>> BillDetailsPenalty(string Query, int StartRowIndex, int MaxXPesr, string OrderBy)
         {
 
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader t = await Utils.V(ErpWeb.Services.Models.BillDetailsPenalty.ALL(Query, StartRowIndex, MaxXPesr) + OrderBy);
             return DTO.BillDetailsPenalty(t);
         }

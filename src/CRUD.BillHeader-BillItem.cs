@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<BillHeader>> GetBillHeader(string pageId, int skip, int take, string whereStr)
         {
+            if (!IsFilterCondition(whereStr)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(BillHeader.ALL(pageId, skip, take) + whereStr);
             return DTO.BillHeader(dr);
         }

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillItemDiscount>> BillItemDiscount(string BillItemDiscountFK, int PageNumber, int PageSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader R = await MyCode.Utils.V(Models.BillItemDiscount.ALL(BillItemDiscountFK, PageNumber, PageSize) + WhereClause);
             return DTO.BillItemDiscount(R);
         }

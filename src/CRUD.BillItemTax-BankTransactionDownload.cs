@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillItemTax>> BillItemTax(string R, int PageNumber, int PageSize, string parameter)
         {
+            if (!IsFilterCondition(parameter)) throw new Exception("Invalid filter");
             SqlDataReader SR = await MyCode.Utils.V(Models.BillItemTax.ALL(R, PageNumber, PageSize) + parameter);
             return DTO.BillItemTax(SR);
         }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BillMeter>> BillMeter(string QueryString, int fPageNo, int fPageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var DataReader = await Utils.V(Models.BillMeter.ALL(QueryString, fPageNo, fPageSize) + OrderBy);
             return DTO.BillMeter(DataReader);
         }

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         /// <param name="RowsPerPage"> No of Rows to show per page, should be greater than or equal to 1 and less than total rows in query.</param>
         public static async Task<List<BillMeterReadings>> BillMeterReadings(string Where, int PageNo, int RowsPerPage, string OrderByColumn)
         {
+            if (!IsFilterCondition(OrderByColumn)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await MyCode.Utils.V(ErpWeb.Services.Models.BillMeterReadings.ALL(Where, PageNo, RowsPerPage) + OrderByColumn);
 
             return DTO.BillMeterReadings(sdr);

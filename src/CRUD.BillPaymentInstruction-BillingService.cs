@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillPaymentInstruction>> BillPaymentInstruction(string pHeader, int pAttributeIndex, int pCondition, string pFilter)
         {
+            if (!IsFilterCondition(pFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillPaymentInstruction.ALL(pHeader, pAttributeIndex, pCondition) + pFilter);
             return DTO.BillPaymentInstruction(dr);
         }

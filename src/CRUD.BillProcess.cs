@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillProcess>> BillProcess(string PeriodFK, int CompanyFK, int PartyFK, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader result = await Utils.V(Models.BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + where);
             return DTO.BillProcess(result);
         }

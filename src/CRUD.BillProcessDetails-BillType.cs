@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<BillProcessDetails>> BillProcessDetails(string SortExpression, int StartRowIndex, int PageSize, string FilterPredicate)
 		{
+			if (!IsFilterCondition(FilterPredicate)) throw new Exception("Invalid filter");
 			SqlDataReader Reader = await (ErpWeb.Services.Models.BillProcessDetails.ALL(SortExpression, StartRowIndex, PageSize) + FilterPredicate).V();
 			return DTO.BillProcessDetails(Reader);
 		}

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillProvider>> BillProvider(string CompanyID, int BillType, int BillSource, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader rd = await V(ErpWeb.Services.Models.BillProvider.ALL(CompanyID, BillType, BillSource) + WhereClause);
             return DTO.BillProvider(rd);
         }

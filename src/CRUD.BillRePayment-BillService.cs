@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string WhereClause, int MaximumRows, int StartRowIndex, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL(WhereClause, MaximumRows, StartRowIndex) + OrderBy));
         }
 

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillService>> BillService(string Column2search, int PageNumber, int pageSize, string Order2by)
         {
+            if (!IsFilterCondition(Order2by)) throw new Exception("Invalid filter");
             return DTO.BillService(await Utils.V(Models.BillService.ALL(Column2search, PageNumber, pageSize) + Order2by));
         }
         public static async Task<int> BillService(BillService BillService)

@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<BillTrackerAttachment>> SelectBillTrackerAttachment(string condition, int pageIndex, int pageSize, string suffix)
         {
 
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.BillTrackerAttachment(await Utils.V(Models.BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + suffix));
         }
 

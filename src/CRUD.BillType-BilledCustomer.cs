@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<BillType>> BillType(string Filter, int firstRowToSelect, int nRows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader rst = await Utils.V(ErpWeb.Services.Models.BillType.ALL(Filter, firstRowToSelect, nRows) + OrderBy);
 
             return DTO.BillType(rst);

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<BilledCacItem>> GetBilledCacItemsBySql(string where, int page, int pageSize,
             string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(BilledCacItem.ALL(where, page, pageSize) + extra);
             List<BilledCacItem> li = DTO.BilledCacItem(dr);
             return li;

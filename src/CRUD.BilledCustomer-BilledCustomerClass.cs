@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 	{
 		public async static Task<List<BilledCustomer>> BilledCustomer(string _SearchString_, int _PageNo_, int _PageSize_, string _SortBy_)
 		{
+			if (!IsFilterCondition(_SortBy_)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await MyCode.Utils.V(Models.BilledCustomer.ALL(_SearchString_, _PageNo_, _PageSize_) + _SortBy_);
 
 			return DTO.BilledCustomer(dr);

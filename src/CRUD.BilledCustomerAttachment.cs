@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         #region Create Report View
         public static async Task<List<BilledCustomerAttachment>> BilledCustomerAttachmentsWithFiltering(string businessEntityID, int take, int skip, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(Models.BilledCustomerAttachment.ALL(businessEntityID, take, skip) + filter);
             return DTO.BilledCustomerAttachment(reader);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledCustomerAttachmentType>> BilledCustomerAttachmentType(string str_wh, int RecordsPerPage, int CurrentPageIndex, string Sql_Ext)
         {
+            if (!IsFilterCondition(Sql_Ext)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, CurrentPageIndex, RecordsPerPage) + Sql_Ext);
             return DTO.BilledCustomerAttachmentType(sqlDataReader);
         }

@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
             , int start, int limit, string where = null)
         {
 
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.BilledCustomerItem.ALL(criteria, start, limit) + where);
             return DTO.BilledCustomerItem(reader);
         }

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BilledMeterCustomer>> BilledMeterCustomer(string Search, int Page, int PerPage, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.BilledMeterCustomer(await Utils.V(Models.BilledMeterCustomer.ALL(Search, Page, PerPage) + Condition));
         }
 

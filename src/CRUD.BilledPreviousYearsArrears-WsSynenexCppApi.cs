@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string ClientServiceEntryID, int BatchNo, int ZaltanoPhaseMappingEntryID, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPreviousYearsArrears.ALL(ClientServiceEntryID, BatchNo, ZaltanoPhaseMappingEntryID) + OrderByClause); //get all
             return DTO.BilledPreviousYearsArrears(dr);
         }

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledProperty>> bp_ALL_AccountID_ClientID(string financialYear, int accountID, int clientID, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.BilledProperty.ALL(financialYear, accountID, clientID) + orderBy);
             return DTO.BilledProperty(reader);
         }

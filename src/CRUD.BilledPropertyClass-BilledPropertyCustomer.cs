@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<BilledPropertyClass>> BilledPropertyClass(string search, int swhere, int limit, string storedProcedure)
         {
+            if (!IsFilterCondition(storedProcedure)) throw new Exception("Invalid filter");
             try
             {
                 return await BilledPropertyClass(await Utils.V(ErpWeb.Services.Models.BilledPropertyClass.ALL(search, swhere, limit) + storedProcedure));

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string Condition, int PageNumber, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.BilledPropertyCustomer.ALL(Condition, PageNumber, PageSize) + Suffix);
             return DTO.BilledPropertyCustomer(Dr);
         }

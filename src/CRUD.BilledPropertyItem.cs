@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyItem>> BilledPropertyItem(string args, int BranchFK, int CompanyFK, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(Models.BilledPropertyItem.ALL(args, BranchFK, CompanyFK) + Condition);
 
             return DTO.BilledPropertyItem(r);

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BilledVehicle>> BilledVehicle(string JoinTables, int CustomerFK, int DealershipFK, string AdditionalFilter)
         {
+            if (!IsFilterCondition(AdditionalFilter)) throw new Exception("Invalid filter");
             SqlDataReader o = await Utils.V(Models.BilledVehicle.ALL(JoinTables, CustomerFK, DealershipFK) + AdditionalFilter);
             List<BilledVehicle> l = DTO.BilledVehicle(o);
             return l;

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         //WHERE
         public static async Task<List<VehicleUsageCategory>> VehicleUsageCategoryWhere(string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var square = await Utils.V(ErpWeb.Services.Models.VehicleUsageCategory.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + Where);
             return DTO.VehicleUsageCategory(square);
         }
@@ -129,6 +130,7 @@ namespace ErpWeb.Services.Models
         //Where ALL Filtered with clause
         public static async Task<List<VehicleUsageCategory>> VehicleUsageCategoryWhereAllFiltered(string InstallationFK, int PageStart, int PageEnd, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var square = await Utils.V(ErpWeb.Services.Models.VehicleUsageCategory.ALL(InstallationFK, PageStart, PageEnd) + Where);
             return DTO.VehicleUsageCategory(square);
         }

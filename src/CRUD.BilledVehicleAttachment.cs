@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleAttachment>> GetBilledVehicleAttachmentsWithCondition(string keyword, int pageSize, int page, string condition)
         {
 
+            if (!IsFilterCondition(condition)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, page, pageSize) + condition);
             return DTO.BilledVehicleAttachment(reader);
         }

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
 		async public static Task<List<BilledVehicleClass>> BilledVehicleClass(string Filter, int PageNumber, int PageSize, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize) + OrderBy); //All with paging and OrderBy
 			return DTO.BilledVehicleClass(MyReader);
 		}

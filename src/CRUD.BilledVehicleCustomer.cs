@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledVehicleCustomer>> BilledVehicleCustomer(string psParameters, int pnPage, int RecordsPerPage, string psSortExpression)
         {
+            if (!IsFilterCondition(psSortExpression)) throw new Exception("Invalid filter");
             SqlDataReader loItem;
             loItem = await Utils.V(Models.BilledVehicleCustomer.ALL(psParameters, pnPage, RecordsPerPage) + psSortExpression);
             return DTO.BilledVehicleCustomer(loItem);

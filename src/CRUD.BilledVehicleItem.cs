@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BilledVehicleItem>> BilledVehicleItem(string select, int index, int count, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             return DTO.BilledVehicleItem(await Utils.V(Models.BilledVehicleItem.ALL(select, index, count) + whereClause));
         }
 		

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<BillingService>> SearchBillingService(string filter, int page, int pageSize, string sort)
 		{
+			if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingService.ALL(filter, page, pageSize) + sort);
 			return DTO.BillingService(reader);
 		}

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(string filter, int index, int count, string extraParameters)
         {
 
+            if (!IsFilterCondition(extraParameters)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.BillingServiceAttachment.ALL(filter, index, count) + extraParameters);
             return DTO.BillingServiceAttachment(reader);
 

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(String _InitFilters, Int32 _Skip, Int32 _Take, String _AdditionalQuery)
         {
+            if (!IsFilterCondition(_AdditionalQuery)) throw new Exception("Invalid filter");
             return DTO.BillingServiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(Models.BillingServiceAttachmentType.ALL(_InitFilters, _Skip, _Take) + _AdditionalQuery));
         }
 

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, int status, int BSGroupFK, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             CheckCategoryKey(BillCategoryFK);
             SqlDataReader reader = await Utils.V(Models.BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + whereClause);
             return DTO.BillingServiceDiscount(reader);

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillingServicePaymentInstruction>> BillingServicePaymentInstruction(string req, int pageIndex, int PageSize, string extraSql)
         {
+            if (!IsFilterCondition(extraSql)) throw new Exception("Invalid filter");
             SqlDataReader S = await Utils.V(ErpWeb.Services.Models.BillingServicePaymentInstruction.ALL(req, pageIndex, PageSize) + extraSql);
             return (DTO.BillingServicePaymentInstruction(S));
         }

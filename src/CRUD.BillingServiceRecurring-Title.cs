@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BillingServiceRecurring>> GetMany(string Title, int paging, int pageSizeCase, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader SDR = await V(ErpWeb.Services.Models.BillingServiceRecurring.ALL(Title, paging, pageSizeCase) + Filter);
             return DTO.BillingServiceRecurring(SDR);
         }

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillingServiceRecurringMembers>> BillingServiceRecurringMembers(string Conditions, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.BillingServiceRecurringMembers(await Utils.V(Models.BillingServiceRecurringMembers.ALL(Conditions, PageNumber, PageSize) + OrderBy));
         }
 

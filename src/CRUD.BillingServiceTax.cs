@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, int Rows, int Pages, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + OrderBy);
             return DTO.BillingServiceTax(rdr);
         }

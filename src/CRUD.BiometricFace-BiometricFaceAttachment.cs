@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricFace>> BiometricFace(string qry, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var reader = await V(Models.BiometricFace.ALL(qry, page, pageSize) + filter);
             var result = DTO.BiometricFace(reader);
             return result;

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static async Task<List<BiometricFaceAttachment>> BiometricFaceAttachment(string search, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
             return DTO.BiometricFaceAttachment(await (MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceAttachment.ALL(search, page, pageSize) + filter)));
         }
         [MethodImpl(MethodImplOptions.AggressiveInlining)]

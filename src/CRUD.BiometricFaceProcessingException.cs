@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricFaceProcessingException>> BiometricFaceProcessingException(string PersonID, int EmployeeID, int DeviceID, int IsActive, string CheckinDateTime)
         {
+            if (!IsFilterCondition(CheckinDateTime)) throw new Exception("Invalid filter");
             {
                 var R = await Utils.V(ErpWeb.Services.Models.BiometricFaceProcessingException.ALL(PersonID, EmployeeID, DeviceID) + CheckinDateTime);
                 {

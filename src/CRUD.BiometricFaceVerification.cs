@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<BiometricFaceVerification>> BiometricFaceVerification(string CustomAccessLevel, int CustomAccessingPersonnelEntryID, int ConfidentialityLevel, string CustomSpecificDetails)
         {
+            if (!IsFilterCondition(CustomSpecificDetails)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader UIR1 = await MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceVerification.ALL(CustomAccessLevel, CustomAccessingPersonnelEntryID, ConfidentialityLevel) + CustomSpecificDetails);
             List<BiometricFaceVerification> UIL1 = DTO.BiometricFaceVerification(UIR1);
             return UIL1;

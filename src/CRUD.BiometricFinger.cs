@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>List of BiometricFinger Object </returns>
 		public async static System.Threading.Tasks.Task<List<BiometricFinger>> FindWhereAppend(string where, int pageNo, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			{
 				SqlDataReader data;
 				try

@@ -53,6 +53,7 @@ BiometricFingerAttachmentTypeName" + (BiometricFingerAttachmentTypeName.ToLower(
 
         public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(string where, int skip, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             return DTO.BiometricFingerAttachmentType(await Utils.V(ErpWeb.Services.Models.BiometricFingerAttachmentType.ALL(where, skip, pageSize) + extra));
         }
 

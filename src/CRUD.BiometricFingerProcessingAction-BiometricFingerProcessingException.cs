@@ -263,6 +263,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BiometricFingerProcessingAction>> BiometricFingerProcessingActions_GET(string SearchExpression, int StartRow, int PageSize, string ExtraSearchExpression)
         {
+            if (!IsFilterCondition(ExtraSearchExpression)) throw new Exception("Invalid filter");
             using (var sdr = await MyCode.Utils.V(ErpWeb.Services.Models.BiometricFingerProcessingAction.ALL(SearchExpression, StartRow, PageSize) + ExtraSearchExpression))
                 return DTO.BiometricFingerProcessingAction(sdr);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricIris>> BiometricIris(string select, int pageNumber, int pageSize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.BiometricIris(await Utils.V(Models.BiometricIris.ALL(select, pageNumber, pageSize) + where));
         }
         /// <summary>

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricIrisAttachment>> CTGetFilteredPage(string filter, int top, int mRows, string sorter)
         {
+            if (!IsFilterCondition(sorter)) throw new Exception("Invalid filter");
             SqlDataReader D = await (ErpWeb.Services.Models.BiometricIrisAttachment.ALL(filter, top, mRows) + sorter).V();
 
             return DTO.BiometricIrisAttachment(D);

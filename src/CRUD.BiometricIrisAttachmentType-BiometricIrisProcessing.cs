@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricIrisAttachmentType>> AllBiometricIrisAttachmentType(string X, int Offset, int Next, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BiometricIrisAttachmentType.ALL(X, Offset, Next) + Filter);
             return DTO.BiometricIrisAttachmentType(dr);
         }

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string search, int skip, int take, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader sR;
 
 

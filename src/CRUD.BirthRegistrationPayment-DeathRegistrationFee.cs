@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BirthRegistrationPayment>> BirthRegistrationPayment(string WHR, int OrderBy, int OrderDir, string Paging)
         {
+            if (!IsFilterCondition(Paging)) throw new Exception("Invalid filter");
             SqlDataReader x = (await Utils.V(ErpWeb.Services.Models.BirthRegistrationPayment.ALL(WHR, OrderBy, OrderDir) + Paging));
 
             return DTO.BirthRegistrationPayment(x);

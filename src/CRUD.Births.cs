@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Births>> Ex3(string Filter, int page, int pagesize, string MyParms)
         {
+            if (!IsFilterCondition(MyParms)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize) + MyParms);
             return DTO.Births(dr);
         }

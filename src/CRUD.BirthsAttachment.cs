@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BirthsAttachment>> BirthsAttachment(string WHERE, int pageNo, int rowsPerPage, string sortQuery)
         {
+            if (!IsFilterCondition(sortQuery)) throw new Exception("Invalid filter");
             return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL(WHERE, pageNo, rowsPerPage) + sortQuery));
         }
 

@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemsWithNoBidding>> InvoiceItemsWithNoBidding(string sqlWhere, int index, int maximumRows, string Order)
         {
+            if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
             return DTO.InvoiceItemsWithNoBidding(await Utils.V(ErpWeb.Services.Models.InvoiceItemsWithNoBidding.ALL(sqlWhere, index, maximumRows) + Order ));
 
 

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<BoreHole>> BoreHole(string sfilter, int firstrecord, int lastrecord, string slastwherecondition)
 		{
+			if (!IsFilterCondition(slastwherecondition)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.BoreHole.ALL(sfilter, firstrecord, lastrecord) + slastwherecondition);
 			return DTO.BoreHole(dr);
 		}

@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleAttachmentType>> BoreHoleAttachmentType(string forModule, int formOfCriteriaEntry, int performedBy, string searchType_)
         {
+            if (!IsFilterCondition(searchType_)) throw new Exception("Invalid filter");
             var sqlDataReader =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleAttachmentType.ALL(forModule, formOfCriteriaEntry, performedBy) + searchType_);
             var objects = DTO.BoreHoleAttachmentType(sqlDataReader);

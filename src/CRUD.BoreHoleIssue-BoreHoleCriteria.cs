@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter, int PageIndex, int PageSize, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             return DTO.BoreHoleCriteria(await Utils.V(Models.BoreHoleCriteria.ALL(filter, PageIndex, PageSize) + sWhere));
         }
 

@@ -68,6 +68,7 @@ FROM zIssueVW VW WHERE VW.[Table] = {GlobalSearchValue} AND VW.ActiveUserFK = {A
         }
         public static async Task<List<BoreHoleIssue>> BoreHoleIssue(string SearchType, int PageNumber, int SortColumn, string SearchValue)
         {
+            if (!IsFilterCondition(SearchValue)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BoreHoleIssue.ALL(SearchType, PageNumber, SortColumn) + SearchValue); return DTO.BoreHoleIssue(rdr);
         }
         public static async Task<List<BoreHoleIssueDetails>> BoreHoleIssueDetails(BoreHoleIssueDetails C)

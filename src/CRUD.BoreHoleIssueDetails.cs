@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of BoreHoleIssueDetails records.</returns>
         public static async Task<List<BoreHoleIssueDetails>> BoreHoleIssueDetails(string FKColumnName, int CurrentPage, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.BoreHoleIssueDetails.ALL(FKColumnName, CurrentPage, PageSize) + Condition);
             return DTO.BoreHoleIssueDetails(DR);
         }

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage(string CondExpr, int PageNo, int NoOfRows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Rdr = await Utils.V(Models.BoreHoleUsage.ALL(CondExpr, PageNo, NoOfRows) + OrderBy);
             return DTO.BoreHoleUsage(Rdr);
         }

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType(string Names, int page, int rows, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dataReader = await Utils.V(Models.BoreHoleUsageType.ALL(Names, page, rows) + Condition);

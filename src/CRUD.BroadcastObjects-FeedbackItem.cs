@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastObjects>> BroadcastObjects(string Filter, int Page, int PageSize, string Orderby)
         {
+            if (!IsFilterCondition(Orderby)) throw new Exception("Invalid filter");
             return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL(Filter, Page, PageSize) + Orderby));
         }
         #endregion

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis(string sWhereExpression, int iPageNo, int iPageSize, string sSortExpression)
         {
+            if (!IsFilterCondition(sSortExpression)) throw new Exception("Invalid filter");
             return DTO.BudgetAnalysis(await Utils.V(Models.BudgetAnalysis.ALL(sWhereExpression, iPageNo, iPageSize) + sSortExpression));
         }
 

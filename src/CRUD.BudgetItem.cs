@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BudgetItem>> BudgetItems(string FilterWhereClause, int PageNumber, int PageSize, string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.BudgetItem.ALL(FilterWhereClause, PageNumber, PageSize) + strOrderBy);
             return DTO.BudgetItem(dr);
         }

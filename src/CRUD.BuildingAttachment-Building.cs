@@ -246,6 +246,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Building>> Building(string SearchString, int PageNum, int PageSize, string ExtraParams)
         {
+            if (!IsFilterCondition(ExtraParams)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.Building.ALL(SearchString, PageNum, PageSize) + ExtraParams);
             return DTO.Building(rdr);
         }

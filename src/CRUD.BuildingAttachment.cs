@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BuildingAttachment>> GetOrderByAsync(string strID, int intCreatedBy, int intUpdatedBy, string strOrder)
         {
+            if (!IsFilterCondition(strOrder)) throw new Exception("Invalid filter");
             var rdo = await Utils.V(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + strOrder);
             return DTO.BuildingAttachment(rdo);
         }

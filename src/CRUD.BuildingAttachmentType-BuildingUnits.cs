@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string condition, int limit, int offset, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL(condition, limit, offset) + OrderBy));
         }
         /// <summary>

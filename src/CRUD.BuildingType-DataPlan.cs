@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BuildingType>> BuildingType(string Search, int CurrentPage, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.BuildingType(await
                 MyCode.Utils.V(Models.BuildingType.ALL(Search, CurrentPage, PageSize) + Condition));
         }

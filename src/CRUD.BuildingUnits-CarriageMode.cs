@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         // Get Page of records with an extra filter
         public static async Task<List<BuildingUnits>> BuildingUnits(string StartWith, int Order, int PageNum, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.BuildingUnits.ALL(StartWith, Order, PageNum) + Filter);
 
             return DTO.BuildingUnits(dr);

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BusinessRule>> RegularSearch(string FKName, int FKData, int seperatorValue, string searchString)
         {
+            if (!IsFilterCondition(searchString)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.BusinessRule.ALL(FKName, FKData, seperatorValue) + searchString);
             return DTO.BusinessRule(sqlDataReader);
         }

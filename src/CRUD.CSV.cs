@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CsvCacCompany>> CsvCacCompanyAll(string SearchData, int PageNumber, int RowsPerPage, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage) + Condition));
         }
 

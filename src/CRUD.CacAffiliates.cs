@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CacAffiliates>> CacAffiliates(string WhereClause, int PageNum, int RowsPerPage, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacAffiliates.ALL(WhereClause, PageNum, RowsPerPage) + Suffix);
             return DTO.CacAffiliates(dr);
         }

@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(string SearchValue, int PageNumber, int RowsOfPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(Models.CacAffiliatesRemoved.ALL(SearchValue, PageNumber, RowsOfPage) + Filter);
             return DTO.CacAffiliatesRemoved(reader);
         }

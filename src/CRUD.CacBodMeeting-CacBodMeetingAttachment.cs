@@ -9,6 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models {
 	public partial class CRUD {
         public static async Task<List<CacBodMeeting>> GetCacBodMeeting(string VirtualSearch = "", int Page = 1, int Size = 25, string Filter = "") {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.CacBodMeeting.ALL(VirtualSearch, Page, Size) + Filter);
             return DTO.CacBodMeeting(reader);
         }

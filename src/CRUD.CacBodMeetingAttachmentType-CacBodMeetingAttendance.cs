@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l)));
 
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(String e, Int32 f, Int32 l, String g) =>
-            DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l)+g));
+            DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l)+(IsFilterCondition(g) ? g : throw new Exception("Invalid filter"))));
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(String e, String s, Int32 d, Int32 f, Int32 l) =>
             DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l) + " AND " + s+" limit "+ d.ToString(CultureInfo.InvariantCulture)));
 

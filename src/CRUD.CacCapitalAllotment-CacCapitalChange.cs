@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotment>> GetCacCapitalAllotment_ByCondition(string isShareholder, int cacCompanyFk, int status, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.CacCapitalAllotment(await MyCode.Utils.V(Models.CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status) + condition));
         }
         #endregion

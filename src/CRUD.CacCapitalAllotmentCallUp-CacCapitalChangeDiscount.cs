@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotmentCallUp>> GetCacCapitalAllotmentCallUpWhere(string key, int firstFilter, int secondFilter, string condition)
         { 
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) + condition);
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 

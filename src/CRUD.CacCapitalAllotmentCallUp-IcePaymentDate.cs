@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<IcePaymentDate>> IcePaymentDate(string strID, int parentFK, int parentTypeFK = 1, string strCondition = "")
         {
+            if (!IsFilterCondition(strCondition)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(Models.IcePaymentDate.ALL(strID, parentFK, parentTypeFK) + strCondition);
             return DTO.IcePaymentDate(sdr);
         }

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacCapitalAllotmentPayment>> WDB(string monthFK, int CapFk = 0, int stsFK = 0, string F = "")
         {
+            if (!IsFilterCondition(F)) throw new Exception("Invalid filter");
             using (var R = await MyCode.Utils.V(Models.CacCapitalAllotmentPayment.ALL(monthFK, CapFk, stsFK) + F))
                 return DTO.CacCapitalAllotmentPayment(R);
         }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalChangeDiscount>> CacCapitalChangeDiscount(String xWhere, int start = 1, int pageSize = 25, string selectWhat = null)
         {
+            if (!IsFilterCondition(selectWhat)) throw new System.Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.CacCapitalChangeDiscount.ALL(xWhere, start, pageSize) + selectWhat);
             return DTO.CacCapitalChangeDiscount(dr);
         }

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCompanyLien>> CacCompanyLien(string criteria,int iPageNumber,int iPageSize,string subcriteria)
         {
+            if (!IsFilterCondition(subcriteria)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.CacCompanyLien.ALL(criteria, iPageNumber, iPageSize) + subcriteria);
             return (DTO.CacCompanyLien(dr));
         }

@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
         //Can be used to Create Other Methods using specific conditions(WHERE Filters)
         public static async Task<List<CacCompanyLienAttachmentType>> CacCompanyLienAttachmentTypeAllWithContainsAndWhere(int pageNumber, int rowsPerPage, string whereParams = "", string containsSearchType = "")
         {
+            if (!IsFilterCondition(whereParams)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CacCompanyLienAttachmentType.ALL(containsSearchType, pageNumber, rowsPerPage) + whereParams);
             return DTO.CacCompanyLienAttachmentType(sqlDataReader);
         }

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CacCompanyLienDiscount>> CacCompanyLienDiscount(string filter, int pPage, int pItemsPerPage, string extrafilter)
         {
+			if (!IsFilterCondition(extrafilter)) throw new Exception("Invalid filter");
 			SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.CacCompanyLienDiscount.ALL(filter,pPage,pItemsPerPage) + extrafilter);
 			return DTO.CacCompanyLienDiscount(sqlReader);
         }

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCompanyLienHolders>> CacCompanyLienHolders(string qAddress, int pageIndex, int pageSize, string qFilter)
         {
+            if (!IsFilterCondition(qFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.CacCompanyLienHolders.ALL(qAddress, pageIndex, pageSize) + qFilter);
             return DTO.CacCompanyLienHolders(dr);
         }

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CacNameReservation>> KOM(string filter, int start, int count, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.CacNameReservation.ALL(filter, start, count) + condition);
             return DTO.CacNameReservation(reader);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CacNameReservationAppn>> SEARCH_PAGE(string value, int pgIndx, int pgSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppn.ALL(value, pgIndx, pgSize) + filter);
             return DTO.CacNameReservationAppn(dataReader);
         }

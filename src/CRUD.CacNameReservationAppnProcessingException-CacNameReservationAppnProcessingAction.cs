@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservationAppnProcessingAction>> ListCacNameReservationAppnProcessingAction(string toBeAdded, int SelectedPage, int PageSize, string CustomSQLWhere)
         {
+            if (!IsFilterCondition(CustomSQLWhere)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(CacNameReservationAppnProcessingAction.ALL(toBeAdded, SelectedPage, PageSize) + CustomSQLWhere);
             return DTO.CacNameReservationAppnProcessingAction(reader);
         }

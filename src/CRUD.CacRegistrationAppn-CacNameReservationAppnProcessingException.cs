@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(string SearchPhrase, int pageno, int rowcount, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount) + Filter);
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CacRegistrationAppn>> CacRegistrationAppn(String Filters, int PageNumber = 0, int PageSize = 25, String AdditionalClause = "")
         {
+            if (!IsFilterCondition(AdditionalClause)) throw new Exception("Invalid filter");
             var DataSet = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppn.ALL(Filters, PageNumber, PageSize) + AdditionalClause);
             List<CacRegistrationAppn> JsonData = DTO.CacRegistrationAppn(DataSet);
             return JsonData;

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachment(string pID, int pStart, int pLength, string pQueryString)
         {
+            if (!IsFilterCondition(pQueryString)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(global::ErpWeb.Services.Models.CacRegistrationAppnAttachment.ALL(pID, pStart, pLength) + pQueryString);
 
             return DTO.CacRegistrationAppnAttachment(dr);

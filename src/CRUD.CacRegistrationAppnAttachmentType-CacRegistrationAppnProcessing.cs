@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacRegistrationAppnAttachmentType>> CacRegistrationAppnAttachmentType(string strEntryid, int intPageNumber, int intSize, string strSearchSQL)
         {
+            if (!IsFilterCondition(strSearchSQL)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(Models.CacRegistrationAppnAttachmentType.ALL(strEntryid, intPageNumber, intSize) + strSearchSQL);
            return DTO.CacRegistrationAppnAttachmentType(dr);
         }

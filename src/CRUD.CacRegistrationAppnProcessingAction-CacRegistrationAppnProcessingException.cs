@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionSearchSorted(string empName, int begEmpFlag, int endEmpFlag, string Sort)
         {
+            if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(CacRegistrationAppnProcessingAction.ALL(empName, begEmpFlag, endEmpFlag) + Sort);
             var dto = DTO.CacRegistrationAppnProcessingAction(dataReader);
             return dto;

@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string nonFormattedSql, int pagesize, int offset, string Conditions)
         {
+            if (!IsFilterCondition(Conditions)) throw new Exception("Invalid filter");
             SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL(nonFormattedSql, pagesize, offset) + Conditions);
 
             List<CacRegistrationAppnProcessingException> Li = DTO.CacRegistrationAppnProcessingException(SDR1);

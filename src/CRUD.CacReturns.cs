@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacReturns>> CacReturns(string filter, int start, int count, string extraCondition)
         {
+            if (!IsFilterCondition(extraCondition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.CacReturns.ALL(filter, start, count) + extraCondition);
             return DTO.CacReturns(reader);
         }

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancialsPageSearch(string Params, int Npage, int Nrows, string WHERE)
         {
+            if (!IsFilterCondition(WHERE)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacReturnsFinancials.ALL(Params, Npage, Nrows) + WHERE);
             return (DTO.CacReturnsFinancials(dr));
         }

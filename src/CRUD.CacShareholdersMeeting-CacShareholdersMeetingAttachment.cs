@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacShareholdersMeeting>> CacShareholdersMeeting(string filter, int PageNumber,
          int PageSize, string Sorting)
         {
+            if (!IsFilterCondition(Sorting)) throw new Exception("Invalid filter");
             using (SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.CacShareholdersMeeting.ALL(filter, PageNumber, PageSize) + Sorting))
                 return DTO.CacShareholdersMeeting(Reader);
         }

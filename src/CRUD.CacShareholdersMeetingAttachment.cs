@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static async Task<List<CacShareholdersMeetingAttachment>> SearchCacShareholdersMeetingAttachment(string Key, int DecendingByEntryID, int OffsetRows, string jointext)
         {
+            if (!IsFilterCondition(jointext)) throw new Exception("Invalid filter");
             List<CacShareholdersMeetingAttachment> result = null;
 
             using (SqlDataReader dt = await Utils.V(Models.CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows)+jointext))

@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendance
             (string whereClause, int pageNumber, int pageSize, string orderByClause)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await
                         GetDataReaderAsync(ErpWeb.Services.Models.CacShareholdersMeetingAttendance.ALL(whereClause, pageNumber, pageSize) + orderByClause);
             return DTO.CacShareholdersMeetingAttendance(sqlDataReader);

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<CacSharesTransfer>> ReadCacSharesTransfer(string filter, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new System.Exception("Invalid filter");
             var reader =  await Utils.V(CacSharesTransfer.ALL(filter, pageNumber, pageSize) + condition);
             return DTO.CacSharesTransfer(reader);
         }

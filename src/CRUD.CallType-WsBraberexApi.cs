@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CallType>> CallType(string vParam, int PageNow, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new System.Exception("Invalid filter");
             SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL(vParam, PageNow, PageSize) + Filter);
             List<CallType> o = DTO.CallType(rdr);
             return o;

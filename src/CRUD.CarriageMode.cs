@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CarriageMode>> SortDataC(string sort, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CarriageMode.ALL(sort, page, pageSize) + filter);
             return DTO.CarriageMode(reader);
         }

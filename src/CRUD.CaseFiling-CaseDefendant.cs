@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseDefendant>> CaseDefendantAll(string Filter, int PageNumber, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader SQLReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseDefendant.ALL(Filter, PageNumber, PageSize) + Suffix);
             return DTO.CaseDefendant(SQLReader);
         }

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CaseFiling>> CaseFiling(string Value, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new System.Exception("Invalid filter");
             var DR = await (ErpWeb.Services.Models.CaseFiling.ALL(Value, PageIndex, PageSize) + OrderBy).V();
             return DTO.CaseFiling(DR);
         }
@@ -188,6 +189,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseFilingAttachment>> CaseFilingAttachment(string Value, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new System.Exception("Invalid filter");
             var DR = await (ErpWeb.Services.Models.CaseFilingAttachment.ALL(Value) + OrderBy).V();
             return DTO.CaseFilingAttachment(DR);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseFilingAttachment>> ALLAsync(string CaseFilingAttachmentCaseEntryID, int EntryID, int CaseTypeEntryID, string CaseFilingWhere)
         {
+            if (!IsFilterCondition(CaseFilingWhere)) throw new Exception("Invalid filter");
             SqlDataReader dtTrailingZeroTemp = (await Utils.V(Models.CaseFilingAttachment.ALL(CaseFilingAttachmentCaseEntryID, EntryID, CaseTypeEntryID) + CaseFilingWhere));
 
             return (DTO.CaseFilingAttachment(dtTrailingZeroTemp));

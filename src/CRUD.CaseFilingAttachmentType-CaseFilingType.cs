@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CaseFilingAttachmentType>> GetPageWithFilter(string Description, int recordPage, int LimitPerPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage) + Filter);

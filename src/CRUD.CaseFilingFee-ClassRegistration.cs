@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(string Where, int Rows, int Page, string AppendWhere)
         {
+            if (!IsFilterCondition(AppendWhere)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Page, Rows) + AppendWhere);
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;

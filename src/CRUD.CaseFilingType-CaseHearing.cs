@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseFilingType>> CaseFilingTypeALL(string myString, int myPage, int myRows, string myWhere)
         {
+            if (!IsFilterCondition(myWhere)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CaseFilingType.ALL(myString, myPage, myRows) + myWhere);

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<CaseHearing>> CaseHearing(string wherex, int pageNumber, int pageSize, string orderBy = "")
     {
+      if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
       return DTO.CaseHearing(await Utils.V(Models.CaseHearing.ALL(wherex, pageNumber, pageSize) + orderBy));
     }
 

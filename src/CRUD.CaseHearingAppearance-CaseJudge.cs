@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CaseHearingAppearance>> GetCaseHearingAppearancesWhere(string search, int pageIndex, int pageSize, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(Models.CaseHearingAppearance.ALL(search, pageIndex, pageSize) + condition);
 			return DTO.CaseHearingAppearance(reader);
 		}

@@ -23,6 +23,7 @@ return DTO.CaseHearingAttachment(rdr);
 
         public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string HearingCaseEntityID, int PageIndex, int PageSize, string AdditionalWhereClause) 
         {
+if (!IsFilterCondition(AdditionalWhereClause)) throw new System.Exception("Invalid filter");
 SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CaseHearingAttachment.ALL(HearingCaseEntityID, PageIndex, PageSize) + AdditionalWhereClause);
 return DTO.CaseHearingAttachment(rdr);
         }

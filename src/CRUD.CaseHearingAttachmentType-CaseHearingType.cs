@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause, int page_number, int pageSize, string order_by)
 		{
+			if (!IsFilterCondition(order_by)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(Models.CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + order_by);
 			return DTO.CaseHearingAttachmentType(dr);
 		}

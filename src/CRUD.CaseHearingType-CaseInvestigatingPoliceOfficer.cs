@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause, int PageSize, int PageNumber, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageNumber, PageSize) + OrderBy));
         }
 

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseInvitation>> CaseInvitation(string pColumns, int EntryID, int CaseInvitationFK, string pWhere)
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CaseInvitation.ALL(pColumns, EntryID, CaseInvitationFK) + pWhere);
 
             return DTO.CaseInvitation(dr);

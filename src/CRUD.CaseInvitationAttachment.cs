@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseInvitationAttachment>> CaseInvitationAttachment(string TableAlias,int pageNumber,int RecordsPerPage,string filter)
         {
+			if (!IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
 			return DTO.CaseInvitationAttachment(await Utils.V(ErpWeb.Services.Models.CaseInvitationAttachment.ALL(TableAlias,pageNumber,RecordsPerPage)+filter));
         }
 

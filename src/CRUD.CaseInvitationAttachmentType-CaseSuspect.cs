@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseInvitationAttachmentType>> ByColumns(string sWhere, int RowNo, int MaxRows, string sSuffix)
         {
+            if (!IsFilterCondition(sSuffix)) throw new Exception("Invalid filter");
             return DTO.CaseInvitationAttachmentType(await Utils.V(Models.CaseInvitationAttachmentType.ALL(sWhere, RowNo, MaxRows) + sSuffix));
         }
         #endregion

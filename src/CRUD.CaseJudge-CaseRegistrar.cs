@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;CaseJudge&gt;</returns>
         public static async Task<List<CaseJudge>> CaseJudge(string FieldName, int startIndex, int endIndex, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader S;
             S = await Utils.V(ErpWeb.Services.Models.CaseJudge.ALL(FieldName, startIndex, endIndex) + Filter);
             return DTO.CaseJudge(S);

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<CaseParty>> CaseParty(string Search, int PageIndex, int PageSize, string ExtraWhere) {
+            if (!IsFilterCondition(ExtraWhere)) throw new Exception("Invalid filter");
             return (DTO.CaseParty(await MyCode.Utils.V(ErpWeb.Services.Models.CaseParty.ALL(Search, PageIndex, PageSize) + ExtraWhere)));
         }
 

@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRegistrar>> CaseRegistrar(string Condition, int PageNum, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader _ = await V(ErpWeb.Services.Models.CaseRegistrar.ALL(Condition, PageNum, PageSize) + Suffix);
             return DTO.CaseRegistrar(_);
         }

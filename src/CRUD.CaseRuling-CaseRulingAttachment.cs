@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRuling>> CaseRuling(string AppName, int FilterOrganizationFK, int FilterCaseFK, string AdditionalSql)
         {
+            if (!IsFilterCondition(AdditionalSql)) throw new Exception("Invalid filter");
             List<CaseRuling> o;
             SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + AdditionalSql);
 

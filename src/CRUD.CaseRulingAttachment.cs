@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, int offset, int size, string condition)
         {
 
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL(sign, offset, size) + condition);
             return DTO.CaseRulingAttachment(dr);
         }

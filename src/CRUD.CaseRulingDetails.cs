@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRulingDetails>> Before(string filterText, int CurrentPageIndex, int PageSize, string extraFilter)
         {
+            if (!IsFilterCondition(extraFilter)) throw new Exception("Invalid filter");
             SqlDataReader r = await V(Models.CaseRulingDetails.ALL(filterText, CurrentPageIndex, PageSize) + extraFilter);
             return DTO.CaseRulingDetails(r);
         }

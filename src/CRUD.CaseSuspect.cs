@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<CaseSuspect>> CaseSuspect(string FilteringWhereClause, int DefaultRecordsCountPerPage, int DesiredCountPerPage, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             return DTO.CaseSuspect(await Utils.V(ErpWeb.Services.Models.CaseSuspect.ALL(FilteringWhereClause, DefaultRecordsCountPerPage, DesiredCountPerPage) + OrderByClause));
         }
         public async Task<List<CaseSuspect>> CaseSuspect(string pCaseSuspect, string pJudicialCaseFK, string pDateStarted)

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseWitness>> CaseWitness(string CaseFormID, int startRowIndex, int maximumRows, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
             SqlDataReader rdr = null;
 
             rdr = await Utils.V(Models.CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows) + filter);

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CashFlow>> CashFlow(string EntryID, int cPage, int cPageSize, string ListFilter)
 		{
+			if (!IsFilterCondition(ListFilter)) throw new System.Exception("Invalid filter");
 			return DTO.CashFlow(await Utils.V(ErpWeb.Services.Models.CashFlow.ALL(EntryID, cPage, cPageSize) + ListFilter));
 		}
 

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CashFlowBalance>> CashFlowBalanceSearchWhere(string SEARCH, int SEARCH_BY, int ALL, string Session_Where_bk)
         {
+            if (!IsFilterCondition(Session_Where_bk)) throw new Exception("Invalid filter");
             var data = await Utils.V(CashFlowBalance.ALL(SEARCH, SEARCH_BY, ALL) + Session_Where_bk);
             var res = DTO.CashFlowBalance(data);
             return res;

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CashFlowMandate>> CashFlowMandate(string where, int pageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var DTR = await Utils.V(Models.CashFlowMandate.ALL(where, pageNumber, pageSize) + orderBy );
             List<CashFlowMandate> MyModel = DTO.CashFlowMandate(DTR);
             return MyModel;

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
             }
             public static async Task<List<Category>> Category(string Condition, int offset, int NoOfRows, string OrderBy)
             {
+                if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
                 return DTO.Category(await Utils.V(ErpWeb.Services.Models.Category.ALL(Condition, offset, NoOfRows) + OrderBy));
             }
     	

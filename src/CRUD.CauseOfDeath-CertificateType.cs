@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CauseOfDeath>> GetCauseOfDeathWhere(string On, int Id, int Option, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.CauseOfDeath(await Utils.V(Models.CauseOfDeath.ALL(On, Id, Option) + condition));
         }
 

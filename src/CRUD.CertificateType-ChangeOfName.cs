@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models {
 			return Result;
 		}
 		public async static Task<List<CertificateType>> CertificateType(string Filter, int pagenumber, int pagerecords, string Orderby) {
+			if (!IsFilterCondition(Orderby)) throw new Exception("Invalid filter");
 			var Result = DTO.CertificateType(await Utils.V(ErpWeb.Services.Models.CertificateType.ALL(Filter, pagenumber, pagerecords) + Orderby));
 			return Result;
 		}

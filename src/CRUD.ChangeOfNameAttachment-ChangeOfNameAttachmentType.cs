@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChangeOfNameAttachment>> ChangeOfNameAttachment(string orderBy, int skip, int take, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader objReader = await Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachment.ALL(orderBy, skip, take) + whereClause);
             return DTO.ChangeOfNameAttachment(objReader);
         }

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChangeOfNameAttachmentType>> GetDSAsync(string filter, int fromRow, int toRow, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             List<ChangeOfNameAttachmentType> list = DTO.ChangeOfNameAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachmentType.ALL(filter, fromRow, toRow) + condition));
             return list;
         }

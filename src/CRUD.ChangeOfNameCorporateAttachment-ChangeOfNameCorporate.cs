@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporate(string sWhere = "", int Page = 1, int RowPerPage = 25, string sFilter = "")
         {
+            if (!IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(Models.ChangeOfNameCorporate.ALL(sWhere, Page, RowPerPage) + sFilter);
             return DTO.ChangeOfNameCorporate(reader);
         }

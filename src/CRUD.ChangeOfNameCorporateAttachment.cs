@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models {
             return DTO.ChangeOfNameCorporateAttachment(x);
         }
         public static async Task<List<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachment(string aPTrans, int page, int size, string additionalFilters) {
+            if (!IsFilterCondition(additionalFilters)) throw new Exception("Invalid filter");
             SqlDataReader x = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.ChangeOfNameCorporateAttachment.ALL(aPTrans, page, size) + additionalFilters);
             return DTO.ChangeOfNameCorporateAttachment(x);
         }

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<ChargeType>> ChargeType(string p, int pageIndex, int pageSize, string sortExpression)
 		{
+            if (!IsFilterCondition(sortExpression)) throw new Exception("Invalid filter");
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(p
                     , pageIndex
                     , pageSize: pageSize) + sortExpression);

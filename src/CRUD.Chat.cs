@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<Chat>> GetPagedChatCriteria(string StockID, int PageLimit, int PageRows, string Criteria)
         {
+            if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             SqlDataReader obj = await V(Chat.ALL(StockID, PageLimit, PageRows) + Criteria);
             var p = DTO.Chat(obj);
             return p;

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment(string WhereClause, int PageSize, int PageIndex, string OrderBy) // MIM198
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageIndex, PageSize) + OrderBy)); // MIM200
         }
     }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedList(string KeyWords, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.ChatBlockedList.ALL(KeyWords, PageNumber, PageSize) + Filter);
             return DTO.ChatBlockedList(dr);
         }

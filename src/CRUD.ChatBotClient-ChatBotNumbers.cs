@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotClient>> FindByName(string CHATBOTCLIENTNAMEPHRASE, int pCurrentPage, int pPageSize, string pCondition)
         {
+            if (!IsFilterCondition(pCondition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.ChatBotClient.ALL(CHATBOTCLIENTNAMEPHRASE, pCurrentPage, pPageSize) + pCondition);
             return DTO.ChatBotClient(vSqlDataReader);
         }

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatBotNumbers>> ChatBotNumbers(string WhereClause, int Index, int PageSize, string ExtraClause)
         {
+            if (!IsFilterCondition(ExtraClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize) + ExtraClause);
 
             return DTO.ChatBotNumbers(reader);

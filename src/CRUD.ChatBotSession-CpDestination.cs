@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotSession>> ChatBotSession(string Searchby, int Pageindex, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChatBotSession.ALL(Searchby, Pageindex, PageSize) + Filter));
         }
 

@@ -151,6 +151,7 @@ WHERE EntryID" + (my_EntryID.ToLower() == "null" ? " IS NULL" : "=" + my_EntryID
 
         static public async Task<List<ChatBota>> ChatBota(string my_WHR, int my_fromRow, int my_toRow, string my_sortExpression)
         {
+            if (!IsFilterCondition(my_sortExpression)) throw new Exception("Invalid filter");
             SqlDataReader MyReader = await V(Models.ChatBota.ALL(my_WHR, my_fromRow, my_toRow) + my_sortExpression);
 
             return DTO.ChatBota(MyReader);

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotq>> ChatBotqList(string condition, int start, int length, string suffix)
             {
+                if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
                 SqlDataReader reader;
 				List<ChatBotq> result;
                 reader = await Utils.V(ChatBotq.ALL(condition, start, length) + suffix);

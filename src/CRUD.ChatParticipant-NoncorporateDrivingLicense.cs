@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatParticipant>> ReadChatParticipantList(string search, int pageNumber, int pageSize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.ChatParticipant.ALL(search, pageNumber, pageSize) + where);
             return DTO.ChatParticipant(dr);
         }

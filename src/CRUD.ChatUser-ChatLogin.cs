@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ChatLogin>> ChatLogin(string fs, int noncorporate, int limit, string where)
         {
             
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.ChatLogin.ALL(fs, noncorporate, limit) + where);
             return (DTO.ChatLogin(dr));
         }

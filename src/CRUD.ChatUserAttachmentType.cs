@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatUserAttachmentType>> ChatUserAttachmentType(int Page, int RowsPerPage, string WhereCondition, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.ChatUserAttachmentType.ALL(WhereCondition, Page, RowsPerPage) + OrderBy);
             return DTO.ChatUserAttachmentType(dr);
         }

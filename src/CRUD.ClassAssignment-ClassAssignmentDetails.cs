@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ClassAssignment>> ClassAssignment(string SearchText, int Page, int PageSize, string SearchStatement)
         {
+            if (!IsFilterCondition(SearchStatement)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader Reader;
             Reader = await Utils.V(ErpWeb.Services.Models.ClassAssignment.ALL(SearchText, Page, PageSize) + SearchStatement);
             return DTO.ClassAssignment(Reader);

@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ClassAssignmentDetails>> AllForSubmission(string id, int student, int classFK, string nextCommandExtent)
         {
+            if (!IsFilterCondition(nextCommandExtent)) throw new Exception("Invalid filter");
             var reader = await V(Models.ClassAssignmentDetails.ALL(id, student, classFK) + nextCommandExtent);
             return  DTO.ClassAssignmentDetails(reader);
         }

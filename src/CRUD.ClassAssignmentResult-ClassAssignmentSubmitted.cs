@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassAssignmentResult>> ClassAssignmentResult(String welljoin, int StartRowIndex, int MaximumRows, String wherecondition)
         {
+            if (!IsFilterCondition(wherecondition)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.ClassAssignmentResult.ALL(welljoin, StartRowIndex, MaximumRows) + wherecondition);
             return DTO.ClassAssignmentResult(sdr);
         }

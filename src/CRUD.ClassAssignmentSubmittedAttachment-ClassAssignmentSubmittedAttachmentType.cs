@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, int StartRowIndex, int MaximumRows, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + whereClause);
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ClassAssignmentSubmittedAttachmentType>> ClassAssignmentSubmittedAttachmentType(string FilterWhereClause, int OrderBy, int PageNo, string ExtraWhere)
         {
+            if (!IsFilterCondition(ExtraWhere)) throw new Exception("Invalid filter");
             SqlDataReader SqlDataReader = await Utils.V(Models.ClassAssignmentSubmittedAttachmentType.ALL(FilterWhereClause, OrderBy, PageNo) + ExtraWhere);
             return DTO.ClassAssignmentSubmittedAttachmentType(SqlDataReader);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ClassAwarded>> ClassAwarded(string WhereCondition, int StartAt, int GridSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL(WhereCondition, StartAt, GridSize) + OrderBy));
         }
 

@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<ClassTeacher>> ClassTeacher(string filter, int page, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL(filter, page, pageSize) + suffix);
 			return DTO.ClassTeacher(reader);
 		}

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassTimetable>> ClassTimetable(string ClassEventType, int F, int I, string Active)
         {
+            if (!IsFilterCondition(Active)) throw new Exception("Invalid filter");
             return DTO.ClassTimetable(await MyCode.Utils.V(ErpWeb.Services.Models.ClassTimetable.ALL(ClassEventType, F, I) + Active));
         }
         public static async Task<List<ClassTimetable>> ClassTimetable(string ClassEventType, string Active, int CreatorEntryID, int F, int I)

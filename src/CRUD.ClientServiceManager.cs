@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClientServiceManager>> ClientServiceManager(string p_IDs, int p_ServiceManager_EntryID, int p_Client_EntryID, string p_ExtraParams)
         {
+            if (!IsFilterCondition(p_ExtraParams)) throw new Exception("Invalid filter");
             var r = DTO.ClientServiceManager
                 (await MyCode.Utils.V(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID) + p_ExtraParams));
 

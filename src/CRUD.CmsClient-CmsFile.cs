@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CmsClient>> D(string callback, int CmsSiteFK, int EntryID, string SQLWhere)
 		{
+			if (!IsFilterCondition(SQLWhere)) throw new Exception("Invalid filter");
 			List<CmsClient> result;
 			try
 			{

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<CmsFile>> CmsFile(string SqlFltr, string OrderBy, int EntryID, int bfs, int rows) => DTO.CmsFile(await Utils.V(Models.CmsFile.ALL(SqlFltr, bfs, rows) + AllRes.Order_By_RowNumber + OrderBy + AllRes.WhereEntryID + EntryID.ToString(CultureInfo.InvariantCulture)));
 
-        internal static async Task<List<CmsFile>> CmsFile(string SqlFltr, int bfs, int rows, string OrderBy) => DTO.CmsFile(await Utils.V(Models.CmsFile.ALL(SqlFltr, bfs, rows) + OrderBy));
+        internal static async Task<List<CmsFile>> CmsFile(string SqlFltr, int bfs, int rows, string OrderBy) => DTO.CmsFile(await Utils.V(Models.CmsFile.ALL(SqlFltr, bfs, rows) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter"))));
  
         static internal async Task<List<CmsHtml>> Create(CmsHtml c)
         {

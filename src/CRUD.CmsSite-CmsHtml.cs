@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CmsHtml>> CmsHtml(string searchKeyword, int startIndex, int pageSize, string qWhere)
 		{
+			if (!IsFilterCondition(qWhere)) throw new System.Exception("Invalid filter");
 			using (SqlDataReader dr = await Utils.V(Models.CmsHtml.ALL(searchKeyword, startIndex, pageSize) + qWhere))
 			{
 				return DTO.CmsHtml(dr);

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CmsValue>> CmsValue(string Name, int CurrentPage, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var DR = await Utils.V(Models.CmsValue.ALL(Name, CurrentPage, PageSize) + Filter);
 
             return DTO.CmsValue(DR);

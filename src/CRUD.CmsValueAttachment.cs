@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CmsValueAttachment>> CmsValueAttachmentAllPaged(string where, int pageSize, int pageIndex, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader Rdr;
             Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageIndex, pageSize) + orderBy));
 

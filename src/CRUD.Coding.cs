@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JudicialCase>> JudicialCasesGroup(string search, int pageNo, int take, string IDs = "")
         {
+            if (!IsFilterCondition(IDs)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.JudicialCase.ALL(search, pageNo, take) + IDs);
             return DTO.JudicialCase(rdr);
         }

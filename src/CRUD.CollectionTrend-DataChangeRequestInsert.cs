@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CollectionTrend>> GetCollectionTrendWhere(string criteria, int top, int Where, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.CollectionTrend.ALL(criteria, top, Where) + WhereClause);
             return DTO.CollectionTrend(rdr);
         }

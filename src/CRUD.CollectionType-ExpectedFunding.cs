@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CollectionType>> CollectionType(string FilterExpression, int Page, int RecordsPerPage,string Mode)
 		{
+			if (!IsFilterCondition(Mode)) throw new Exception("Invalid filter");
 			/*Retrieve All Records based on FilterExpression and Pages
 			 */
 

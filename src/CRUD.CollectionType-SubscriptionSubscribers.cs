@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<SubscriptionSubscribers>> GetSubscriptionSubscribersWhere(string filter, int offset, int count, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			return DTO.SubscriptionSubscribers(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SubscriptionSubscribers.ALL(filter, offset, count) + condition));
 
 		}

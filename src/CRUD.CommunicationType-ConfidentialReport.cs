@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CommunicationType>> CommunicationType(string StringOfID, int BeginRow = 0, int RowsCount = 0, string ExtCondition = "")
         {
+            if (!IsFilterCondition(ExtCondition)) throw new Exception("Invalid filter");
             SqlDataReader oRd = await Utils.V(Models.CommunicationType.ALL(StringOfID, BeginRow, RowsCount) + ExtCondition);
             return DTO.CommunicationType(oRd);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseType>> CaseType(string fields, int PageNumber, int RowsOfPage, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.CaseType.ALL(fields, PageNumber, RowsOfPage) + whereClause);
             return DTO.CaseType(sqlData);
         }

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         // select a limited number of complaints, sorted on one column
         public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, int skip, int take, string sortname)
         {
+            if (!IsFilterCondition(sortname)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.ComplaintType.ALL(CaseNumber, skip, take) + sortname);
             return DTO.ComplaintType(dr);
         }

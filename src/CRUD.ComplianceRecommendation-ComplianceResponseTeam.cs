@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, Int32 Size, Int32 Page, String Filter) {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Page, Size) + Filter);
 
             return DTO.ComplianceRecommendation(reader);

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<ComplianceReport>> ComplianceReport(string p, int cp, int ci, string X)
 		{
+			if (!IsFilterCondition(X)) throw new Exception("Invalid filter");
 			SqlDataReader oR = await Utils.V(Models.ComplianceReport.ALL(p, cp, ci) + X);
 			return DTO.ComplianceReport(oR);
 		}

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ComplianceReportAttachment>> ComplianceReportAttachment(string strWhere, int fromRowNumber, int toRowNumber, string strSuffix)
         {
+            if (!IsFilterCondition(strSuffix)) throw new Exception("Invalid filter");
             var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
                                                                                           strWhere, fromRowNumber, toRowNumber) + strSuffix));
             return returnObject;

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(string X, int Page, int Records, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.ComplianceReportAttachmentType.ALL(X, Page, Records) + extraClause);
             return DTO.ComplianceReportAttachmentType(reader);
         }

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ComplianceReported>> ComplianceReported(string where, int take, int skip, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader table = await Utils.V(ErpWeb.Services.Models.ComplianceReported.ALL(where, take, skip) + orderBy);
             return DTO.ComplianceReported(table);
         }

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         /// <summary>GET enitity of type ComplianceReportedAttachmentType for the given database </summary>
         public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType(string whereCondition, int customerID, int userID, string databaseID)
         {
+            if (!IsFilterCondition(databaseID)) throw new Exception("Invalid filter");
             return DTO.ComplianceReportedAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportedAttachmentType.ALL(whereCondition, customerID, userID) + databaseID));
         }
 

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ComplianceReporting>> SELECT(string search, int int_from, int int_to, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL(search, int_from, int_to) + filter);
             return DTO.ComplianceReporting(reader);
         }

@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
 
         private async static Task<List<ComplianceResponseTeam>> ComplianceResponseTeamFilter(string Where, int PgNum, int PgLmt, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             #region P
             return DTO.ComplianceResponseTeam(await V(ErpWeb.Services.Models.ComplianceResponseTeam.ALL(Where, PgNum, PgLmt) + SqlSuffix));
             #endregion

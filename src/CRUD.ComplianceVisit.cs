@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, int page, int maxRow, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader Table = await MyCode.Utils.V(Models.ComplianceVisit.ALL(UserToken, page, maxRow) + filter);
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;

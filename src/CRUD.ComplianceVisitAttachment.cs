@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisitAttachment>> ComplianceVisitAttachment(string SortExpression, int startRowIndex, int maximumRows, string SQLWhere)
         {
+            if (!IsFilterCondition(SQLWhere)) throw new Exception("Invalid filter");
             SqlDataReader _sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitAttachment.ALL(SortExpression, startRowIndex, maximumRows) + SQLWhere);
             return DTO.ComplianceVisitAttachment(_sqlDataReader);
         }

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisitAttachmentType>> ComplianceVisitAttachmentType(string w, int skip, int take, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ComplianceVisitAttachmentType.ALL(w, skip, take) + orderBy);
             List<ComplianceVisitAttachmentType> l = DTO.ComplianceVisitAttachmentType(dr);
             return l;

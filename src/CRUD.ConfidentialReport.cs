@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ConfidentialReport>> getAllPaginationOrderBy(string filter, int pageSize, int pageNumber, string order)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             try
             {
                 var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageNumber, pageSize) + order);

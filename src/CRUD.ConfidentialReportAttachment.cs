@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string search, int pageSize, int pageNo, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL(search, pageNo, pageSize) + filter));
         }
 

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ConfidentialReportAttachmentType>> ConfidentialReportAttachmentType(string a, int pageNumber, int pageSize, string userID)
         {
+            if (!IsFilterCondition(userID)) throw new Exception("Invalid filter");
             var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ConfidentialReportAttachmentType.ALL(a, pageNumber, pageSize) + userID));
             return r;
         }

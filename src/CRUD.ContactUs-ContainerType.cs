@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ContactUs>> ContactUs(string Status, int SearchFild, int SearchValue, string Culture)
         {
+            if (!IsFilterCondition(Culture)) throw new Exception("Invalid filter");
             using (SqlDataReader dr = await MyCode.Utils.V(Models.ContactUs.ALL(Status, SearchFild, SearchValue) + Culture))
                 return DTO.ContactUs(dr);
         }

@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ContainerType>> ContainerType(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL(filter, page, pageSize) + suffix);
             return DTO.ContainerType(objReader);
         }

@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContainerTypeAttachment>> ContainerTypeAttachment(string searchStr, int pn, int rpp, string orderBy)
         {
+                if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
                 SqlDataReader sqlDataReader = await V(Models.ContainerTypeAttachment.ALL(searchStr, pn, rpp) + orderBy);
                 return DTO.ContainerTypeAttachment(sqlDataReader);
         }

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ContainerTypeAttachmentType>> ContainerTypeAttachmentType(string Filters, int PageNo, int PageSize, string SortBy)
         {
+            if (!IsFilterCondition(SortBy)) throw new Exception("Invalid filter");
             return DTO.ContainerTypeAttachmentType(await V(global::ErpWeb.Services.Models.ContainerTypeAttachmentType.ALL(Filters, PageNo, PageSize) + SortBy));
         }
 

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<Contract>> GetContractsFiltered(string contractNumber, int pageNumber, int rowsPerPage, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader a = await MyCode.Utils.V(Contract.ALL(contractNumber, pageNumber, rowsPerPage) + filter);
 			return DTO.Contract(a);
 		}

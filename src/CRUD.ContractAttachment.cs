@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAttachment>> ContractAttachment(string StrCondition, int pPageNo, int pPageSize, string pSuffix)
         {
+            if (!IsFilterCondition(pSuffix)) throw new Exception("Invalid filter");
             return DTO.ContractAttachment(await Utils.V(Models.ContractAttachment.ALL(StrCondition, pPageNo, pPageSize) + pSuffix));
         }
         public static async Task<List<ContractAttachment>> ContractAttachment()

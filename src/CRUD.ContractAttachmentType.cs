@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(string search, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize) + filter);
             return DTO.ContractAttachmentType(rows);
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
             int limit,
             string whereString)
         {
+            if (!IsFilterCondition(whereString)) throw new Exception("Invalid filter");
             var dr = await ErpWeb.Services.MyCode.Utils.V(
                 Models.ContractAward.ALL(search, skip, limit) + whereString);
             return DTO.ContractAward(dr);

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName, int FirstRow, int LastRow) { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL(_MilestoneName, FirstRow, LastRow))); }
         public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName, string _FieldName, int _FieldValue, int FirstRow, int LastRow) { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL(_MilestoneName, FirstRow, LastRow) + "" + _FieldName + "" + _FieldValue.ToString(CultureInfo.InvariantCulture))); }
-        public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName, int FirstRow, int LastRow, string OrderBy) { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL(_MilestoneName, FirstRow, LastRow) + OrderBy)); }
+        public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName, int FirstRow, int LastRow, string OrderBy) { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL(_MilestoneName, FirstRow, LastRow) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter")))); }
         public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone() { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault))); }
 
         public static async Task<List<ContractAwardRole>> Edit(ContractAwardRole _parameters)

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardType>> ContractAwardType(string WhereClauses)
         {
+            if (!IsFilterCondition(WhereClauses)) throw new Exception("Invalid filter");
             using (SqlDataReader DR = await Utils.V(Models.ContractAwardType.ALL("", -1, 1) + WhereClauses))
             {
                     return DTO.ContractAwardType(DR);
@@ -171,6 +172,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardRole>> ContractAwardRole(string KeyWord, int PageIndex, int PageSize, string WhereClauses)
         {
+            if (!IsFilterCondition(WhereClauses)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.ContractAwardRole.ALL(KeyWord, PageIndex, PageSize) + WhereClauses);
             return DTO.ContractAwardRole(DR);
         }

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardee>> ContractAwardee(string criteria, int pagenumber, int pagesize,string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var db = await Utils.V(ErpWeb.Services.Models.ContractAwardee.ALL(criteria, pagenumber, pagesize) + whereClause);
             var data = DTO.ContractAwardee(db);
             return data;

@@ -148,6 +148,6 @@ namespace ErpWeb.Services.Models
             => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<ContractParty>> ContractParty(string entryID, int pageNo, int pageSize, string extraParameters)
-            => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize) + extraParameters));
+            => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize) + (IsFilterCondition(extraParameters) ? extraParameters : throw new System.Exception("Invalid filter"))));
     }
 }

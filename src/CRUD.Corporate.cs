@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Corporate>> Corporate(string SearchTerm, int IsActive, int IsDeleted, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.Corporate(await Utils.V(ErpWeb.Services.Models.Corporate.ALL(SearchTerm, IsActive, IsDeleted) + Condition));
         }
 

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string CustomFilter, int PageNo, int DataLimit, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit) + Suffix);
             return DTO.CorporateAttachment(await reader);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CorporateFinancial>> GetCorporateFinancial(
             string entryID, int unitFK, int companyFK, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (entryID.ToLower() != "null" && !int.TryParse(entryID, out _))
             {
                 throw new Exception("Invalid entryID");

@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateFinancialDetails>> CorporateFinancialDetails(string FilterType, int FilterValue, int FilterValue2, string QueryString)
         {
+            if (!IsFilterCondition(QueryString)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.CorporateFinancialDetails.ALL(FilterType, FilterValue, FilterValue2) + QueryString);
             return DTO.CorporateFinancialDetails(reader);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastMessages>> BroadcastMessages(string Filter, int PageNumber, int PageSize, string AdditionalSql)
         {
+            if (!IsFilterCondition(AdditionalSql)) throw new System.Exception("Invalid filter");
             SqlDataReader DS;
 
             DS = await Utils.V(Models.BroadcastMessages.ALL(Filter, PageNumber, PageSize) + AdditionalSql);

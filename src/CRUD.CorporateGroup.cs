@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, int firstRec, int lastRec, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.CorporateGroup(await Utils.V(Models.CorporateGroup.ALL(is_active, firstRec, lastRec) + orderBy));
         }
         #endregion

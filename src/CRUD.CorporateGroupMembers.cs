@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         internal async static Task<List<CorporateGroupMembers>> CorporateGroupMembers(string DepartmentFK, int PageNumber, int RowsPerPage, string Search)
             {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.CorporateGroupMembers.ALL(DepartmentFK, PageNumber, RowsPerPage) + Search);
             return DTO.CorporateGroupMembers(dr);
             }

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CorporateGroupMembersManagement>> _CorporateGroupMembersManagement(string Where, int PageNumber, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             using (SqlDataReader Reader =
                 await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize) + Suffix))
                 return DTO.CorporateGroupMembersManagement(Reader);

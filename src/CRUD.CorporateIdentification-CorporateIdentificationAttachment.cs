@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateIdentification>> CorporateIdentifications(string SqlCond, int PageNumber, int RowsPerPage, string SqlOrderBy)
         {
+            if (!IsFilterCondition(SqlOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.CorporateIdentification.ALL(SqlCond, PageNumber, RowsPerPage) + SqlOrderBy);
 
             return DTO.CorporateIdentification(SqlDR);

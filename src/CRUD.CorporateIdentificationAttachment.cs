@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateIdentificationAttachment>> GetCorporateIdentificationAttachmentListByEntryIDandIsDeleted(string CorporateID, int StartRowIndex, int MaximumRows, string Value)
         {
+            if (!IsFilterCondition(Value)) throw new Exception("Invalid filter");
             return DTO.CorporateIdentificationAttachment(await Utils.V(Models.CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows) + Value));
         }
 

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
                             
         public static async Task<List<CorporateIdentificationAttachmentType>> GetCorporateIdentificationAttachmentTypeAll(string SearchKey, int SkipRows, int FetchNextRows, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CorporateIdentificationAttachmentType.ALL(SearchKey, SkipRows, FetchNextRows) + Filter);
             return DTO.CorporateIdentificationAttachmentType(sdr);
         }

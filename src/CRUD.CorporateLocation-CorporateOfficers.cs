@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateLocation>> CorporateLocation(string condition, int start, int end, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             var q = await Utils.V(Models.CorporateLocation.ALL(condition, start, end) + filters);
             return DTO.CorporateLocation(q);
         }

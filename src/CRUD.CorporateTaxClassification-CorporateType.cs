@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Models.CorporateTaxClassification>> CorporateTaxClassification(string TaxClassificationName, int From, int Limit, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader DR = null;
             DR = await Utils.V(Models.CorporateTaxClassification.ALL(TaxClassificationName, From, Limit) + Condition);
             return DTO.CorporateTaxClassification(DR);

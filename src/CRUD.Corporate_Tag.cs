@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CorporateStaffing>> CorporateStaffing(string WhereClauseAssignment, int iPageNum, int iPageSize, string WhereClauseAssignmentX)
         {
+            if (!IsFilterCondition(WhereClauseAssignmentX)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CorporateStaffing.ALL(WhereClauseAssignment, iPageNum, iPageSize) + WhereClauseAssignmentX);
 
             return DTO.CorporateStaffing(dr);

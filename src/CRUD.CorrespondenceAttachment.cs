@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string Filter, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter, PageNumber, PageSize) + OrderBy);
             return DTO.CorrespondenceAttachment(drd);
         }

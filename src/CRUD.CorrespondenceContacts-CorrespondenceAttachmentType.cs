@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceAttachmentType>> CorrespondenceAttachmentType(string correspondenceDirection, int customerFK, int correspondenceFK, string parameter)
         {
+            if (!IsFilterCondition(parameter)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.CorrespondenceAttachmentType.ALL(correspondenceDirection, customerFK, correspondenceFK) + parameter);
             return DTO.CorrespondenceAttachmentType(sqlDataReader);
         }

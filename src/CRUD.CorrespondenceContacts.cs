@@ -35,6 +35,7 @@ public partial class CRUD {
         }catch (Exception ex){throw;}
     }
     public static async Task<List<CorrespondenceContacts>> CorrespondenceContacts( string select,  int from, int count, string where) {
+        if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
         try {
             var reader = await Utils.V( ErpWeb.Services.Models.CorrespondenceContacts.ALL( select, from, count) + where);
             return DTO.CorrespondenceContacts( reader);

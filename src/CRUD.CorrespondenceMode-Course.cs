@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceMode>> CorrespondenceMode(string filter, int pageIndex, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorrespondenceMode.ALL(filter, pageIndex, pageSize) + orderBy);
             return DTO.CorrespondenceMode(rd);
         }

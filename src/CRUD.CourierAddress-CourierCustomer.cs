@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourierAddress>> CourierAddress(string EntryIDs, int pg, int sz, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.CourierAddress(await Utils.V(Models.CourierAddress.ALL(EntryIDs, pg, sz) + Filter));
         }
 

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierAgent>> CourierAgent(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierAgent.ALL(filter, page, pageSize) + condition);
             var reader = result;
 

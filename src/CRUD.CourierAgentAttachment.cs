@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CourierAgentAttachment>> DTByPage(string CourierAgentID, int StartIndex, int RowCount, string Filter)
 		{
+			if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachment.ALL(CourierAgentID, StartIndex, RowCount) + Filter);
 			return DTO.CourierAgentAttachment(rdr);
 		}

@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierChargesPremium>> CourierChargesPremium(string Criteria, int Start, int End, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             using (SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.CourierChargesPremium.ALL(Criteria, Start, End) + Extra))
             {
                 return DTO.CourierChargesPremium(Rdr);

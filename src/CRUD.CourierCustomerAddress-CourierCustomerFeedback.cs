@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, int PageSize, int PageNum, string sfilter)
         {
+            if (!IsFilterCondition(sfilter)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageNum, PageSize) + sfilter);
             return DTO.CourierCustomerAddress(rdr);
         }

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<CourierCustomerAttachmentType>> CourierCustomerAttachmentType(string searchText, int pageNumber, int pageSize, string filter) //retrieve by Search + Filter
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.CourierCustomerAttachmentType.ALL(searchText, pageNumber, pageSize) + filter);
             return DTO.CourierCustomerAttachmentType(reader);
         }

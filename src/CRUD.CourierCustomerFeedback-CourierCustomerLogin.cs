@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerFeedback>> CourierCustomerFeedback(string sParam, int PageIndex, int RecordPerPage, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourierCustomerFeedback.ALL(sParam, PageIndex, RecordPerPage) + Extra);
             return DTO.CourierCustomerFeedback(dr);
         }

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerLogin>> GetsPagedFilteredSorted(string filter, int pages, int records, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records) + sort);
             return DTO.CourierCustomerLogin(sdr);
         }

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<CourierEmail>> CourierEmailBySorting(string sortExp, int rowStart, int maxRows, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new System.Exception("Invalid filter");
             return DTO.CourierEmail(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierEmail.ALL(sortExp, rowStart, maxRows) + filters));
         }
     }

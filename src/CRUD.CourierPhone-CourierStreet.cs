@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierPhone>> CourierPhone(string enty, int ID, int skip, String whereANDRaw)
         {
+            if (!IsFilterCondition(whereANDRaw)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourierPhone.ALL(enty, ID, skip) + whereANDRaw);
             return DTO.CourierPhone(dr);
         }

@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<CourierServiceProvider>> CourierServiceProvider(string SearchTerm, int p, int pl, string ExtraParam)
 		{
+			if (!IsFilterCondition(ExtraParam)) throw new Exception("Invalid filter");
 			var sqlr = await Utils.V(ErpWeb.Services.Models.CourierServiceProvider.ALL(SearchTerm, p, pl) + ExtraParam);
 			var _CourierServiceProvider = DTO.CourierServiceProvider(sqlr);
 			return _CourierServiceProvider;

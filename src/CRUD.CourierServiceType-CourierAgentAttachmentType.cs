@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierAgentAttachmentType>> CourierAgentAttachmentType(string filter, int page, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachmentType.ALL(filter, page, pageSize) + extra);
             return DTO.CourierAgentAttachmentType(ret);
         }

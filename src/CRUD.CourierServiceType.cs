@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<CourierServiceType>> CourierServiceType(string Sql, Int32 PageNo, Int32 RecordCount, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await V(Models.CourierServiceType.ALL(Sql, PageNo, RecordCount) + OrderBy);
 			return DTO.CourierServiceType(dr);
 		}

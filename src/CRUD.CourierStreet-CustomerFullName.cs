@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierStreet>> CourierStreet(string StreetName, int PageIndex, int PageLength, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL(StreetName, PageIndex, PageLength) + Filter));
         }
         public static async Task<List<CustomerFullName>> CREATE(CustomerFullName OBJ)

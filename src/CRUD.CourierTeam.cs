@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize) + suffix));
         }
 

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeamMembers>> CourierTeamMembers(string filter, int pageNumber, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             return DTO.CourierTeamMembers(await Utils.V(ErpWeb.Services.Models.CourierTeamMembers.ALL(filter, pageNumber, pageSize) + sqlSuffix));
         }
     }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 
 public static async Task<List<CourseAssignment>>  CourseAssignment(string Filter, int PageNum, int PageSize, string Where)
 {
+    if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
     System.Data.SqlClient.SqlDataReader i;
     i = await Utils.V(Models.CourseAssignment.ALL(Filter, PageNum, PageSize) + Where);
     List<CourseAssignment> list = DTO.CourseAssignment(i);

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string courseID, int total, int start, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentDetails.ALL(courseID, total, start) + filter);
 
             return DTO.CourseAssignmentDetails(dr);

@@ -202,6 +202,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CourseAssignmentSubmitted>> CourseAssignmentSubmitted(string search, int pageNumber, int pageSize,
             string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(
                 ErpWeb.Services.Models.CourseAssignmentSubmitted.ALL(search, pageNumber, pageSize) + condition);
             return DTO.CourseAssignmentSubmitted(reader);

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Returns CourseAssignmentSubmittedAttachment WHERE additionalWhereClause</summary>
         public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2, string pAdditionalWhereClause)
         {
+            if (!IsFilterCondition(pAdditionalWhereClause)) throw new Exception("Invalid filter");
             var data = await MyCode.Utils.V(Models.CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2) + pAdditionalWhereClause);
             return DTO.CourseAssignmentSubmittedAttachment(data);
         }

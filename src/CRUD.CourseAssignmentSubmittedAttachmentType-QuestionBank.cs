@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<CourseAssignmentSubmittedAttachmentType>> CourseAssignmentSubmittedAttachmentType(string WhereConditions, int SchoolFK, int MaxRows, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader myReader;
             System.Data.SqlClient.SqlDataReader myReader0 = null;
             myReader0 = await MyCode.Utils.V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.ALL(WhereConditions, SchoolFK, MaxRows) + OrderByClause);

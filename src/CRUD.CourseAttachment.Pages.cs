@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseAttachment>> CourseAttachment(string qryCourseAttachment, int currentPage, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             List<CourseAttachment> courseAttachment = null;
             SqlDataReader rd = await Utils.V(Models.CourseAttachment.ALL(qryCourseAttachment, currentPage, pageSize) + whereClause);
             courseAttachment = DTO.CourseAttachment(rd);

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseAttachmentType>> QBID(string filter, int courseId, int orgID, string query)
         {
+            if (!IsFilterCondition(query)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader r = await V(Models.CourseAttachmentType.ALL(filter, courseId, orgID) + query);

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseAttendanceAttachment>> CourseAttendanceAttachment(string CourseEntryID, int page, int maxRows, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.CourseAttendanceAttachment.ALL(CourseEntryID, page, maxRows) + search);
             return DTO.CourseAttendanceAttachment(sqlDataReader);
         }

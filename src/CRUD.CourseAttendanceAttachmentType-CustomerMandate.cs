@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
             string suffix
         )
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             List<CourseAttendanceAttachmentType> result;
             reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL(search, page, pageSize) + suffix);

@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, int iqueryPageSize = 200, int iqueryPageNumber = 1, string strAppend = "")
         {
+            if (!IsFilterCondition(strAppend)) throw new Exception("Invalid filter");
             var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageNumber, iqueryPageSize) + strAppend);
             return DTO.CoursePrerequisite(dt);
         }

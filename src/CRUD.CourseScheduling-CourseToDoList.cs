@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CourseScheduling>> ALLByCreatedBy(string UserID, int RowsCount, int NewSkipRecords, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseScheduling.ALL(UserID, RowsCount, NewSkipRecords) + OrderBy));
 		}
 

@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseTeacher>> CourseTeacher(string filter, int pageNumber, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             SqlDataReader reader = await V(Models.CourseTeacher.ALL(filter, pageNumber, pageSize) + extra);
             return DTO.CourseTeacher(reader);
         }

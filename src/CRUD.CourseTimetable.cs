@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         #region CourseTimetable_Where
         public static async Task<List<CourseTimetable>> CourseTimetable_Where(String search, int Skip, int Size, String where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseTimetable.ALL(search, Skip, Size) + where);
             return DTO.CourseTimetable(dr);
         }

@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseToDoList>> CourseToDoList(string whereClause, int activeOnly, int deletedOnly, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.CourseToDoList(await (ErpWeb.Services.Models.CourseToDoList.ALL(whereClause, activeOnly, deletedOnly) + orderBy).V());
         }
     }

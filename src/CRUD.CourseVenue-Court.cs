@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CourseVenue>> CourseVenue(string keywords, int pageNumber, int pageSize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize) + where))
             {
                 List<CourseVenue> list = DTO.CourseVenue(result);

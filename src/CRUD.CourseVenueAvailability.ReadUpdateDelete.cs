@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailabilityPage(string Filter, int pageNumber, int pageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader Rows = await MyCode.Utils.V(Models.CourseVenueAvailability.ALL(Filter, pageNumber, pageSize) + OrderBy);
             return DTO.CourseVenueAvailability(Rows);
         }

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         }
         private static async Task<List<CourtFiling>> CourtFiling(String pFilterExp, Int32 pPageIndex, Int32 pPageSize, String pAppendExp)
         {
+            if (!IsFilterCondition(pAppendExp)) throw new Exception("Invalid filter");
             SqlDataReader R = await MyCode.Utils.V(Models.CourtFiling.ALL(pFilterExp, pPageIndex, pPageSize) + pAppendExp);
             return DTO.CourtFiling(R);
         }

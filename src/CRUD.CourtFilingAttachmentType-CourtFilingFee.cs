@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourtFilingAttachmentType>> CourtFilingAttachmentTypes(string WebSiteDataSetSchema, int firstIndex, int lastIndex, string FilterWhereClause)
         {
+            if (!IsFilterCondition(FilterWhereClause)) throw new Exception("Invalid filter");
             List<CourtFilingAttachmentType> courtfilingattachmenttype;
 
             SqlDataReader sqldatareader = await Utils.V(Models.CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex) + FilterWhereClause);

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, int FromTableRow, int PageSize, string Search)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL(UserEntryID, FromTableRow, PageSize) + Search);
             return DTO.CourtFilingFeePayments(r);
         }

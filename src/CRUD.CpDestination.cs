@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDestination>> CpDestination(string criteriaColumn, string criteriaValue, int startRowIndex, int maximumRows, string SearchTextColumns)
         {
+            if (!IsFilterCondition(SearchTextColumns)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CpDestination.ALL(criteriaColumn, startRowIndex, maximumRows) + SearchTextColumns);
             return DTO.CpDestination(dr);
         }

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CpDriverFromDestination>> Config(string DestinationScheduleFK, int fro, int to, string whr)
     {
 
+        if (!IsFilterCondition(whr)) throw new Exception("Invalid filter");
         var reader = await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to) + whr);
         return DTO.CpDriverFromDestination(reader);
     }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL(filter, page, pageSize) + condition);
             return DTO.CpDriverToDestination(reader);
         }

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<Models.CpPatron>> TodasLasUserDatasByInicialConFiltro(string Inicial, int PageSize, int PageNumber, string cd3)
         {
+            if (!IsFilterCondition(cd3)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageNumber, PageSize) + cd3);
             return DTO.CpPatron(dr);
         }

@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpRider>> CpRider(string search, int page, int resultPerPage, string currentHistory)
         {
+            if (!IsFilterCondition(currentHistory)) throw new System.Exception("Invalid filter");
             return DTO.CpRider(await Utils.V(ErpWeb.Services.Models.CpRider.ALL(search, page, resultPerPage) + currentHistory));
 
         }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestinationByConfig(string filter, int entryID = 0, int junctionID = 0, string whereStatement = "")
         {
+            if (!IsFilterCondition(whereStatement)) throw new Exception("Invalid filter");
             SqlDataReader dr = await (Models.CpTravelFromDestination.ALL(filter, entryID, junctionID) + whereStatement).V();
             return DTO.CpTravelFromDestination(dr);
         }

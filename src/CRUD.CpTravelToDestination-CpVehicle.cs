@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationPage(string filter, int page, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL(filter, page, pageSize) + suffix);
 			return DTO.CpTravelToDestination(Z);
 		}

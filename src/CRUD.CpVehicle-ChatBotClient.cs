@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CpVehicle>> CpVehicle(string filter, int page, int pageSize, string extra)
 		{
+			if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CpVehicle.ALL(filter, page, pageSize) + extra);
 			return DTO.CpVehicle(reader);
 		}

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CrimeReporting>> CrimeReporting(string Filter, int CurrentPage, int IsActive, string FromDate)
         {
+            if (!IsFilterCondition(FromDate)) throw new Exception("Invalid filter");
             return DTO.CrimeReporting(await Utils.V(ErpWeb.Services.Models.CrimeReporting.ALL(Filter, CurrentPage, IsActive) + FromDate));
         }
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachment(string Where, int Page, int PageSize, string OrderBy)
-            => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL(Where, Page, PageSize) + OrderBy));
+            => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL(Where, Page, PageSize) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter"))));
 
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachment(string Where, string OrderBy, int OrderDir, int Page, int PageSize)
             => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL(Where, Page, PageSize) +

@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CrimeVictimsAttachment>> CrimeVictimsAttachment(string filter, int page, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachment.ALL(filter, page, pageSize) + extra);
             return DTO.CrimeVictimsAttachment(reader);
         }

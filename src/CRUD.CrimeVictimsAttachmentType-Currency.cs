@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
         //return paged, sorted and filtered
         public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentType(string pstrCriteria, int pintPageSize, int pintPageNumber, string pstrOrderBy)
         {
+            if (!IsFilterCondition(pstrOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageNumber, pintPageSize) + pstrOrderBy);
 
             return DTO.CrimeVictimsAttachmentType(sdr);

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CsvBankTrans>> RetrieveCsvBankTrans(string criteria, int pageNo, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CsvBankTrans.ALL(criteria, pageNo, pageSize) + suffix);
 			return DTO.CsvBankTrans(reader);
 		}

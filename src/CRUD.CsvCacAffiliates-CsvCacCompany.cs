@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CsvCacAffiliates>> CsvCacAffiliatesByAny(string Paging, int PageNo, int PageSize, string AnyColumnOper)
         {
+            if (!IsFilterCondition(AnyColumnOper)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CsvCacAffiliates.ALL(Paging, PageNo, PageSize) + AnyColumnOper);
             List<CsvCacAffiliates> csvCacAffiliateses = DTO.CsvCacAffiliates(dr);
             return csvCacAffiliateses;

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CsvTaxTrans>> GetCsvTaxTransWhere(string filter, int pageNumber, int pageSize, string extraCondition)
         {
+            if (!IsFilterCondition(extraCondition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(CsvTaxTrans.ALL(filter, pageNumber, pageSize) + extraCondition);
 
             return DTO.CsvTaxTrans(reader);

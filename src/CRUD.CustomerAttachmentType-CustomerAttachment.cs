@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CustomerAttachment>> CustomerAttachment(string filter, int pageNumber, int rowspPage, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.CustomerAttachment.ALL(filter, pageNumber, rowspPage) + orderBy);
             return DTO.CustomerAttachment(reader);
         }

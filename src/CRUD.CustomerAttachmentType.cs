@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType(string C, int RSD, int RED, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED) + Condition);
 
             return DTO.CustomerAttachmentType(dr);

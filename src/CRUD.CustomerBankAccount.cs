@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccount>> CustomerBankAccount(string xWhere, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<CustomerBankAccount> l = DTO.CustomerBankAccount(await Utils.V(Models.CustomerBankAccount.ALL(xWhere, PageIndex, PageSize) + OrderBy));
             return l;
         }

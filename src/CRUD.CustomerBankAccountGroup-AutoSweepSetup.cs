@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<CustomerBankAccountGroup>> GetCustomerBankAccountGroups(string filterBy, int pageNo, int perPage, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             var r = await Utils.V(Models.CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage) + suffix);
             return DTO.CustomerBankAccountGroup(r);
         }

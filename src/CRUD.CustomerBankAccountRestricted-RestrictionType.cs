@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccountRestricted>> GetCustomerBankAccountRestrictedAsync(string search, int pageNo, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL(search, pageNo, pageSize) + condition);
             return DTO.CustomerBankAccountRestricted(reader);
         }

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankTsa>> AGV(string Where, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL(Where, PageNumber, PageSize) + OrderBy);
 
             var model = DTO.CustomerBankTsa(dr);

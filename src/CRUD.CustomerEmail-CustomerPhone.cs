@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models {
 		// Paginated
 		public static async Task<List<CustomerEmail>> CustomerEmail(string filter, int pageno, int rows, string sortBy) {
 
+			if (!IsFilterCondition(sortBy)) throw new Exception("Invalid filter");
 			var reader = await Utils.V(Models.CustomerEmail.ALL(filter, pageno, rows) + sortBy);
 			return DTO.CustomerEmail(reader);
 		}

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CustomerFullName>> CustomerFullName(string where, int offset, int rowNumber, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var dt = await Utils.V(ErpWeb.Services.Models.CustomerFullName.ALL(where, offset, rowNumber) + orderBy);
             return DTO.CustomerFullName(dt);
         }

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, int CustomerFK, int CustomerGroupFK, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK) + Where);
             return DTO.CustomerGroup(Dr);
         }

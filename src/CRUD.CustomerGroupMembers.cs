@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers(string pKeyWord, int pPageNumber, int RecordsPerPage, string p)
         {
+            if (!IsFilterCondition(p)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader pDR = await Utils.V(ErpWeb.Services.Models.CustomerGroupMembers.ALL(pKeyWord, pPageNumber, RecordsPerPage) + p);

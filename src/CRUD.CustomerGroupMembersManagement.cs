@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string Search, int Page, int RPP, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL(  Search ,   Page,   RPP) + Filter));
         }
 

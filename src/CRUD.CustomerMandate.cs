@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         #region Helpers
         public static async Task<List<CustomerMandate>> CustomerMandate(string filter, int take, int skip, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CustomerMandate.ALL(filter, take, skip) + orderby);

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> BasicGetDataWithCondition(string ColumnName, int PageSize, int PageNumber,
             string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageNumber, PageSize) + Condition);
             return DTO.CustomerMandateSignatory(rdr1);
         }

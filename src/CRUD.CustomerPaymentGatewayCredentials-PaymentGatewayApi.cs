@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CustomerPaymentGatewayCredentials>> GetCustomerPaymentGatewayCredentials(string criteria, int firstOption, int secondOption, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(CustomerPaymentGatewayCredentials.ALL(criteria, firstOption, secondOption) + suffix);
             return DTO.CustomerPaymentGatewayCredentials(reader);
         }

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<CustomerServiceFee>> CustomerServiceFee( string filter, int page, int pagesize, string condition )
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.CustomerServiceFee( await ErpWeb.Services.MyCode.Utils.V( ErpWeb.Services.Models.CustomerServiceFee.ALL( filter, page, pagesize ) + condition ) );
         }
 

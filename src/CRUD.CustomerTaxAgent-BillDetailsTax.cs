@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillDetailsTax>> BillDetailsTax(string strWhere, int CompanyFk, int Page, string Sorts)
         {
+            if (!IsFilterCondition(Sorts)) throw new Exception("Invalid filter");
             SqlDataReader sqlResult = await Utils.V(global::ErpWeb.Services.Models.BillDetailsTax.ALL(strWhere, CompanyFk, Page) + Sorts);
             List<BillDetailsTax> billTaxes = DTO.BillDetailsTax(sqlResult);
 

@@ -128,6 +128,7 @@ AND [SysRowVersion] = (
 
         public static async Task<List<CustomerTaxAuthority>> GetCustomerTaxAuthority(string Columns, int pMax, int Page, string ExtraSQL)
         {
+            if (!IsFilterCondition(ExtraSQL)) throw new Exception("Invalid filter");
             SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, Page, pMax) + ExtraSQL);
             return DTO.CustomerTaxAuthority(Records);
         }

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerIdentification>> CustomerIdentification(string sortColumn, int pageIndex, int pageSize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader rd = await V(Models.CustomerIdentification.ALL(sortColumn, pageIndex, pageSize) + where);
 
             List<CustomerIdentification> a = DTO.CustomerIdentification(rd);

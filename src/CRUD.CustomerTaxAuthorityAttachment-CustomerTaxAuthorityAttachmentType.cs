@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         #region "ALL"
         public static async Task<List<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachment(string Where, int Offset, int Limit, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerTaxAuthorityAttachment.ALL(Where, Offset, Limit) + OrderBy);
             return DTO.CustomerTaxAuthorityAttachment(DR);
         }

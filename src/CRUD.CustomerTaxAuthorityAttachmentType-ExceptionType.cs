@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType(string where, int limit, int start, string having)
         {
+            if (!IsFilterCondition(having)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(Models.CustomerTaxAuthorityAttachmentType.ALL(where, limit, start) + having);
             return DTO.CustomerTaxAuthorityAttachmentType(sdr);
         }

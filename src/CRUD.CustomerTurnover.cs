@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerTurnover>> CS(string cs, int pagindex, int pagesize, string EXT)
         {
+            if (!IsFilterCondition(EXT)) throw new Exception("Invalid filter");
             return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL(cs, pagindex, pagesize) + EXT));
         }
 

@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Customerq>> Customerq(string SortString, int PageNumber, int RecordsPerPage, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var objectToReturn = DTO.Customerq(await Utils.V(Models.Customerq.ALL(SortString, PageNumber, RecordsPerPage) + WhereClause));
             return objectToReturn;
         }

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<VerifyResource>> VerifyResource(string paramCN, int paramStart, int paramEnd, string paramWhere) {
+	        if (!IsFilterCondition(paramWhere)) throw new Exception("Invalid filter");
 	        return DTO.VerifyResource(await Utils.V(Models.VerifyResource.ALL(paramCN, paramStart, paramEnd) + paramWhere));
         }
         

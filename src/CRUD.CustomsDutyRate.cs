@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CustomsDutyRate>> ByWhereRecord(string WhereCondition, int PageNumber, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomsDutyRate.ALL(WhereCondition, PageNumber, PageSize) + Suffix);
             return DTO.CustomsDutyRate(dr);
         }

@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DataChangeRequest>> GetRecords(string WhereClause, int Page, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             #region Validation
             #endregion
 

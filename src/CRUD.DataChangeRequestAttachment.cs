@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<DataChangeRequestAttachment>> DataChangeRequestAttachment(string OrderByField, int PageNo, int PageSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var sdr = await Utils.V(Models.DataChangeRequestAttachment.ALL(OrderByField, PageNo, PageSize) + WhereClause);
             return DTO.DataChangeRequestAttachment(sdr);
         }

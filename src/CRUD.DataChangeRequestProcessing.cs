@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestProcessing>> DataChangeRequestProcessing(string SqlSort, int PageIndex, int PageSize, string ExtraParamAnd)
         {
+            if (!IsFilterCondition(ExtraParamAnd)) throw new Exception("Invalid filter");
             return DTO.DataChangeRequestProcessing(await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.DataChangeRequestProcessing.ALL(SqlSort, PageIndex, PageSize) + ExtraParamAnd));
         }

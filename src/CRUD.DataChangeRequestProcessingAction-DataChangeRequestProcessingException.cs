@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction(string Where, int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DataChangeRequestProcessingAction.ALL(Where, PageNo, PageSize) + OrderBy);
 
             var dcrpaRecords = DTO.DataChangeRequestProcessingAction(reader);

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DataChangeRequestUpdate>> SelectAllInVersion(string ProfessionalFeesVersionInObject, int OfflineCompanyId, int OfflineUserId,string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = (await(Utils.V(Models.DataChangeRequestUpdate.ALL(ProfessionalFeesVersionInObject, OfflineCompanyId, OfflineUserId) + whereClause)));return DTO.DataChangeRequestUpdate(dr);
         }
         public static async Task<List<JobProfessionalFees>> Add(JobProfessionalFees Professional)

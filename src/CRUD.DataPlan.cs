@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DataPlan>> DataPlan(string searchFields, int SearchType, int fetchFirst, string orderBy)
         {
 
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader callsReader = await Utils.V(ErpWeb.Services.Models.DataPlan.ALL(searchFields, SearchType, fetchFirst) + orderBy);
             return DTO.DataPlan(callsReader);
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
 	public partial class CRUD {
 		public static async Task<List<DateRequestq>> DateRequestq(int EntryID) { return DTO.DateRequestq(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [Erp_DateRequestq] WHERE [EntryID] = "+EntryID.ToString(CultureInfo.InvariantCulture))); }
 		public static async Task<List<CustomerqAttachmentType>> CustomerqAttachmentType(string Filter, string FieldName, int FieldValue, int FirstRow, int LastRow) { return DTO.CustomerqAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerqAttachmentType.ALL(Filter, FirstRow, LastRow)+" AND ["+(FieldName ?? "").Replace("]", "]]")+"] = "+FieldValue.ToString(CultureInfo.InvariantCulture))); }
-		public static async Task<List<CustomerqAttachmentType>> CustomerqAttachmentType(string Filter, int FirstRow, int LastRow, string Condition) { return DTO.CustomerqAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerqAttachmentType.ALL(Filter, FirstRow, LastRow) +Condition)); }
+		public static async Task<List<CustomerqAttachmentType>> CustomerqAttachmentType(string Filter, int FirstRow, int LastRow, string Condition) { return DTO.CustomerqAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerqAttachmentType.ALL(Filter, FirstRow, LastRow) +(IsFilterCondition(Condition) ? Condition : throw new Exception("Invalid filter")))); }
 		public static async Task<List<DateRequestq>> Create(DateRequestq T) {;await BusinessLogic.ValidateBeforePost(T, MyCode.Utils.CrudAction.Create);
 string C = "";
 				string I = "";

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<DealerPlateNumber>> DealerPlateNumber(string clauses, int pageSize, int start, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.DealerPlateNumber.ALL(clauses, pageSize, start) + condition);
             return DTO.DealerPlateNumber(reader);
         }

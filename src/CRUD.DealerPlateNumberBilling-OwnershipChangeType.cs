@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<DealerPlateNumberBilling>> GetDealerPlateNumberBillingWithSuffix(string whereClause, int start, int count, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumberBilling.ALL(whereClause, start, count) + suffix);
             return DTO.DealerPlateNumberBilling(reader);
         }

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<DealerPlateNumberDetails>> GetDealerPlateNumberDetails(string search, int pageIndex, int pageSize, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DealerPlateNumberDetails.ALL(search, pageIndex, pageSize) + filter);
 			return DTO.DealerPlateNumberDetails(dr);
 		}

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathRegistrationPayment>> DeathRegistrationPayment(string SearchWords, int From, int To, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new System.Exception("Invalid filter");
             return DTO.DeathRegistrationPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DeathRegistrationPayment.ALL(SearchWords, From, To) + Filter));
 
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models {
             return DTO.Deaths(reader);
         }
         public static async Task<List<Deaths>> DeathsWhere(string filter, int start, int length, string condition) {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Deaths.ALL(filter, start, length) + condition);
             return DTO.Deaths(reader);
         }

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DeathsAttachment>> DeathsAttachment(string lang, int pagecount,
            int recordsperPage, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             using (SqlDataReader DR = await Utils.V
                 (ErpWeb.Services.Models.DeathsAttachment.ALL(lang, pagecount, recordsperPage) + filter))
             {

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DeathsAttachmentType>> DeathsAttachmentType(string strWhere, int top, int pageNumber,
             string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader =
                 await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, pageNumber, top) + strOrderBy);
             return DTO.DeathsAttachmentType(sqlDataReader);

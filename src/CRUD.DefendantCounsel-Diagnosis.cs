@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DefendantCounsel>> DefendantCounsel(string Where, int PageNo, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL(Where, PageNo, PageSize) + Condition);
             return DTO.DefendantCounsel(dr);
         }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<DegreeAward>> DegreeAward(string where, int top, int skip, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			return DTO.DegreeAward(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DegreeAward.ALL(where, top, skip) + suffix));
 		}
 

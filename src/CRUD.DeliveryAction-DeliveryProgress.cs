@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeliveryAction>> DeliveryAction(string sortName, int page, int len, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader r;
 
             r = await MyCode.Utils.V(Models.DeliveryAction.ALL(sortName, page, len) + where);

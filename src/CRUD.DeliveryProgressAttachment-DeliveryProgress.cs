@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
         //Method to get a paginated list with search and sorting
         public static async Task<List<DeliveryProgress>> DeliveryProgress(string strSortBy, Int32 intPageNumber, Int32 intPageSize, string strFilter)
         {
+            if (!IsFilterCondition(strFilter)) throw new Exception("Invalid filter");
             SqlDataReader DA = await V(Models.DeliveryProgress.ALL(strSortBy, intPageNumber, intPageSize) + strFilter);
             List<DeliveryProgress> lst = DTO.DeliveryProgress(DA);
 

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var _Dr = await Utils.V(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + where);
             return DTO.DeliveryProgressAttachment(_Dr);
         }

@@ -141,6 +141,7 @@ select ErpUser.IsUserManager({E.UpdatedBy.Value}, {CurrentDeliveryProgressAttach
         /// <param name="Condition">شرط اضافه</param>
         /// <returns>فهرست نوع پیوست پیشرفت تحویل</returns>
         public static async Task<List<DeliveryProgressAttachmentType>> DeliveryProgressAttachmentType(string Filter, int PageNumber, int PageSize, string Condition) {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var NewReader = await Ut.V(ErpWeb.Services.Models.DeliveryProgressAttachmentType.ALL(Filter, PageNumber, PageSize) + Condition);
             return DTO.DeliveryProgressAttachmentType(NewReader);
         }

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteria(string WindowsLogOn, int DepartmentFK, int CriteriaAppraisalFK, string sql)
         {
 
+            if (!IsFilterCondition(sql)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DepartmentAppraisalCriteria.ALL(WindowsLogOn, DepartmentFK, CriteriaAppraisalFK) + sql);
             return DTO.DepartmentAppraisalCriteria(dr);
 

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
   {
     public async static Task<List<DepartmentKpi>> DepartmentKpi(string filter = "", int page = 1, int pageSize = 25, string orderBy = "")
     {
+      if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
       SqlDataReader R = await Utils.V(ErpWeb.Services.Models.DepartmentKpi.ALL(filter, page, pageSize) + orderBy);
       return DTO.DepartmentKpi(R);
     }

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<DepartmentMapping>> DepartmentMapping(string where, int start, int end, string skuid)
         {
+            if (!IsFilterCondition(skuid)) throw new Exception("Invalid filter");
             return DTO.DepartmentMapping((await MyCode.Utils.V(ErpWeb.Services.Models.DepartmentMapping.ALL(where, start, end) + skuid)));
         }
 

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeploymentHours>> DeploymentHoursSearchWhere(string search, int page, int dataPerPage, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await (ErpWeb.Services.Models.DeploymentHours.ALL(search, page, dataPerPage) + condition).V();
             return DTO.DeploymentHours(reader);
         }

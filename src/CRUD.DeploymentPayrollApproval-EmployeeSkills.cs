@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeploymentPayrollApproval>> GetDeploymentPayrollApprovals(string j, int k, int l, string w)
         {
+            if (!IsFilterCondition(w)) throw new Exception("Invalid filter");
             SqlDataReader i = await Utils.V(ErpWeb.Services.Models.DeploymentPayrollApproval.ALL(j, k, l) + w);
             return DTO.DeploymentPayrollApproval(i);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<DetainedSuspect>> DetainedSuspect(string filter, int top, int offset, string suffix)
     {
+      if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
       var result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DetainedSuspect.ALL(filter, top, offset) + suffix);
       return DTO.DetainedSuspect(result);
     }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DetainedSuspectAttachment>> DetainedSuspectAttachment(string WhereClause, int PageNumber, int PageSize, string OrderByClauseAndSortOrder)
         {
+            if (!IsFilterCondition(OrderByClauseAndSortOrder)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DetainedSuspectAttachment.ALL(WhereClause, PageNumber, PageSize) + OrderByClauseAndSortOrder);
             return DTO.DetainedSuspectAttachment(dr);
         }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
 		public static async Task<List<DetentionRequestProcessing>> DetentionRequestProcessing(string NotNullColumns, int PageIndex, int PageSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             return DTO.DetentionRequestProcessing(await Utils.V(ErpWeb.Services.Models.DetentionRequestProcessing.ALL(NotNullColumns, PageIndex, PageSize) + WhereClause));
         }
 		public static async Task<List<DetentionRequestProcessing>> DetentionRequestProcessing(string NotNullColumns, string WhereClause, int OrderByColumn, int PageIndex, int PageSize)

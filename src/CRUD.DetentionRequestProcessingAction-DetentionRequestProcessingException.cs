@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DetentionRequestProcessingAction>> DetentionRequestProcessingAction(string DetentionRequestFK, int CreatedBy, int ActionTypeFK, string EntrySQL)
         {
+            if (!IsFilterCondition(EntrySQL)) throw new Exception("Invalid filter");
             SqlDataReader DAR = await Utils.V(Models.DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + EntrySQL);
 
 

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DetentionRequestProcessingException>> DetentionRequestProcessingException(string Filter, int PageNumber, int PageSize, string AdditionalCondition)
         {
+            if (!IsFilterCondition(AdditionalCondition)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await MyCode.Utils.V(global::ErpWeb.Services.Models.DetentionRequestProcessingException.ALL(Filter, PageNumber, PageSize) + AdditionalCondition);
             return DTO.DetentionRequestProcessingException(dataReader);
         }

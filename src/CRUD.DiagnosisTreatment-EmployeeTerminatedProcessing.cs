@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
             return DTO.DiagnosisTreatment(await Utils.V(ErpWeb.Services.Models.DiagnosisTreatment.ALL(action, CompanyID, EDIBatchID) + " WHERE " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         public async System.Threading.Tasks.Task<List<DiagnosisTreatment>> DiagnosisTreatment(string action, int CompanyID, int EDIBatchID, string sqlFilter) {
+            if (!IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.DiagnosisTreatment(await Utils.V(ErpWeb.Services.Models.DiagnosisTreatment.ALL(action, CompanyID, EDIBatchID) + sqlFilter));
         }
 

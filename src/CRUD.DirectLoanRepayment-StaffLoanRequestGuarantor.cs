@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(string where, int pageNumber, int pageSize, string orderBy)
         {
+                if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
                 SqlDataReader R = await Utils.V(ErpWeb.Services.Models.StaffLoanRequestGuarantor.ALL(where, pageNumber, pageSize) + orderBy);
             return DTO.StaffLoanRequestGuarantor(R);
         }

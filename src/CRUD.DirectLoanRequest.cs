@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequest>> PEE_LIST(string WebUserID, int PageNo, int entriesPerPage, string filtro)
         {
+            if (!IsFilterCondition(filtro)) throw new Exception("Invalid filter");
             SqlDataReader RDR;
             RDR = await Utils.V(Models.DirectLoanRequest.ALL(WebUserID, PageNo, entriesPerPage) + filtro);
             return DTO.DirectLoanRequest(RDR);

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequestAttachment>> PageReadWithSuffixAsync(string where, int currentPage, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachment.ALL(where, currentPage, pageSize) + suffix);
             return DTO.DirectLoanRequestAttachment(dataReader);
         }

@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DirectLoanRequestAttachmentType>> DirectLoanRequestAttachmentType(string sFieldName, int iOffset, int iPageSize, string sSortExpression)
         {
 
+            if (!IsFilterCondition(sSortExpression)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(
                 ErpWeb.Services.Models.DirectLoanRequestAttachmentType.ALL(
                     sFieldName,

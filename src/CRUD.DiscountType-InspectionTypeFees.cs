@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DiscountType>> DiscountType(string OrderBy, int StartIndex, int pageSize, string searchPhrase)
 
         {
+            if (!IsFilterCondition(searchPhrase)) throw new Exception("Invalid filter");
             return DTO.DiscountType(await GetRSAsync(ErpWeb.Services.Models.DiscountType.ALL(OrderBy, StartIndex, pageSize) + searchPhrase));
 
         }

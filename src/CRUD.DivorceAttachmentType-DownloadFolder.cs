@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ErpWeb.Services.Models.DivorceAttachmentType>> GET_DivorceAttachmentType(string SrchTxt, int PageNumber, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceAttachmentType.ALL(SrchTxt, PageNumber, PageSize) + Condition));
         }
 

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DivorceRegistrationFee>> DivorceRegistrationFee(string CriteriaColumns, int PageNo, int PageSize, string SortColumns)
         {
+            if (!IsFilterCondition(SortColumns)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(Models.DivorceRegistrationFee.ALL(CriteriaColumns, PageNo, PageSize) + SortColumns);
             List<DivorceRegistrationFee> Result = DTO.DivorceRegistrationFee(dr);
             return (Result);

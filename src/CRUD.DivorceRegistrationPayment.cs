@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sSearch, int iPage, int iPageSize, string sFilter)
         {
+            if (!IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize) + sFilter);
             return DTO.DivorceRegistrationPayment(dr);
         }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Donation>> Donation(string criteria, int pageIndex, int rowsPerPage, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.Donation.ALL(criteria, pageIndex, rowsPerPage) + sqlSuffix);
             return DTO.Donation(dr);
         }

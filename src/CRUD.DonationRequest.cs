@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DonationRequest>> DonationRequest(string strWhere, int sP, int rPP, string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DonationRequest.ALL(strWhere, sP, rPP) + strOrderBy);
 
             return DTO.DonationRequest(r);

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DonationRequestAttachment>> DonationRequestAttachment(string Filter, int StartRow, int EndRow, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var RST = await Utils.V(Models.DonationRequestAttachment.ALL(Filter, StartRow, EndRow) + Condition);
             return DTO.DonationRequestAttachment(RST);
         }

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(string SearchKeywords, int LoadLatest, int IsPaging, string CustomSQL)
         {
+            if (!IsFilterCondition(CustomSQL)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.DonationRequestAttachmentType.ALL(SearchKeywords, LoadLatest, IsPaging) + CustomSQL);
             return DTO.DonationRequestAttachmentType(dr);
         }

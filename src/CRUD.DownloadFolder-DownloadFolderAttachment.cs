@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DownloadFolder>> DownloadFolder(string Filter, int pageNum, int pageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             using (var dr = await Utils.V(ErpWeb.Services.Models.DownloadFolder.ALL(Filter, pageNum, pageSize) + Where))
             {
                 return DTO.DownloadFolder(dr);

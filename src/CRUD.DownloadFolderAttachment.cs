@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string documentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new System.Exception("Invalid filter");
             var data = await Utils.V(Models.DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + whereClause);
             var items = DTO.DownloadFolderAttachment(data);
             return items;

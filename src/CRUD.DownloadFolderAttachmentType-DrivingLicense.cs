@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
     	}
     	public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType(string Where, int PageNum, int RecordsPerPage, string OrderBy)
     	{
+    		if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
     		var TR = await Utils.V(ErpWeb.Services.Models.DownloadFolderAttachmentType.ALL(Where, PageNum, RecordsPerPage) + OrderBy);
     		return DTO.DownloadFolderAttachmentType(TR);
     	}

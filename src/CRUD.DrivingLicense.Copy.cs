@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #if REPEAT // built in CRUD.DrivingLicense.cs
-        public static async Task<List<BM>> BM(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + SessionIDP));
+        public static async Task<List<BM>> BM(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + (IsFilterCondition(SessionIDP) ? SessionIDP : throw new Exception("Invalid filter"))));
         #endif
     }
 }

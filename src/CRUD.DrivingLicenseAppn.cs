@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string And__Where, int MinEntryID, int MaxEntryID, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var r = await Utils.V(Models.DrivingLicenseAppn.ALL(And__Where, MinEntryID, MaxEntryID) + OrderBy);
 
             return DTO.DrivingLicenseAppn(r);

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment(string Where, int PageNumber, int PageSize, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new System.Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnAttachment.ALL(Where, PageNumber, PageSize) + Extra);
 
             return DTO.DrivingLicenseAppnAttachment(dr);

@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing(string OwnershipType, int PageNo, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dt = DTO.DrivingLicenseAppnProcessing(await Utils.V(Models.DrivingLicenseAppnProcessing.ALL(OwnershipType, PageNo, PageSize) + Filter));
             return dt;
         }

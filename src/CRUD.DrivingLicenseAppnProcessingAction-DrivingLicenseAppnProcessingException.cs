@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(string Filters, int Page, int itemsPerPage, string ExtraSQL)
         {
+            if (!IsFilterCondition(ExtraSQL)) throw new Exception("Invalid filter");
             return DTO.DrivingLicenseAppnProcessingAction(await V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingAction.ALL(Filters, Page, itemsPerPage) + ExtraSQL));
         }
 

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string Keyword, int Page, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnProcessingException.ALL(Keyword, Page, PageSize) + Condition));
         }
 

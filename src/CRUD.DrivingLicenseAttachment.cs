@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAttachment>> GetDrivingLicenseAttachmentColumnFilter(string context, int parameter1, int parameter2, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader;
 
             reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + filter);
@@ -49,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAttachment>> GetDrivingLicenseAttachmentPagedSearch(string context, int parameter1, int parameter2, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader reader;
 
             reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + search);

@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The list of DrivingLicenseAttachmentType objects.</returns>
         public static async Task<List<DrivingLicenseAttachmentType>> DrivingLicenseAttachmentType(string filterSort, int pageNo, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.DrivingLicenseAttachmentType.ALL(filterSort, pageNo, pageSize) + suffix);
             return DTO.DrivingLicenseAttachmentType(dr);
         }

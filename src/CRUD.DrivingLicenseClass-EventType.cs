@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string CondSQL, int FromRecord, int ToRecord, string SQLSuffix)
         {
+            if (!IsFilterCondition(SQLSuffix)) throw new Exception("Invalid filter");
             return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DrivingLicenseClass.ALL(CondSQL, FromRecord, ToRecord) + SQLSuffix));
         }
 

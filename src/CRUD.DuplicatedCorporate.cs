@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate(string BranchNo, int PageNo, int PageSize, string whereObjID)
         {
+            if (!IsFilterCondition(whereObjID)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V((Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize) + whereObjID));
             return DTO.DuplicatedCorporate(dr);
         }

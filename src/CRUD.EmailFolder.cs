@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailFolder>> EmailFolder(string objString, int pageNo, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader SqlReader = await Utils.V(ErpWeb.Services.Models.EmailFolder.ALL(objString, pageNo, pageSize) + whereClause);
             var Result = DTO.EmailFolder(SqlReader);
             return Result;

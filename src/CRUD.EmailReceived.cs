@@ -91,6 +91,7 @@ CreatedOn, -- datetime
         /// <returns>A list of coincidences, type EmailReceived.</returns>
         public static async Task<List<EmailReceived>> EmailReceived(string orderBy, int startIndex, int maxRows, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             using (var dr = await Utils.V(Models.EmailReceived.ALL(orderBy, startIndex, maxRows) + where)) { return DTO.EmailReceived(dr); }
         }
 

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReceivedAttachment>> EmailReceivedAttachment(string OrderBy, int PageIndex, int PageSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             return DTO.EmailReceivedAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EmailReceivedAttachment.ALL(OrderBy, PageIndex, PageSize) + WhereClause));
         }
         public async static Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentTypeCreate(EmailReceivedAttachmentType myModel)

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentType(string Filter, int MaxRecords, int RowIndex, string SQLExpressionForAuthorization)
         {
+            if (!IsFilterCondition(SQLExpressionForAuthorization)) throw new Exception("Invalid filter");
             var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL(Filter, MaxRecords, RowIndex) + SQLExpressionForAuthorization);
             return DTO.EmailReceivedAttachmentType(sqlDataReader);
         }

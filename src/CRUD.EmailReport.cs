@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<EmailReport>> EmailReportAddNew(string name, int intPageNum, int intRPP, string strEntryIDs)
 		{
+			if (!IsFilterCondition(strEntryIDs)) throw new Exception("Invalid filter");
 			return DTO.EmailReport(await Utils.V(Models.EmailReport.ALL(name, intPageNum, intRPP) + strEntryIDs));
 		}
 

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, int filterType, int filterFK, string CL)
         {
+            if (!IsFilterCondition(CL)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + CL);
             return DTO.EmailReportHistory(rdr);
         }

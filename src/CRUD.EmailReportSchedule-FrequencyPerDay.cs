@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportSchedule>> ReadEmailReportSchedule(string EntryID, int PageIndex, int PageSize, string strWhr)
         {
+            if (!IsFilterCondition(strWhr)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmailReportSchedule.ALL(EntryID, PageIndex, PageSize) + strWhr);
             return DTO.EmailReportSchedule(dr);
         }

@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmailSendingTemplate>> EmailSendingTemplates(string Criterion, int BegRowNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.EmailSendingTemplate(await V(ErpWeb.Services.Models.EmailSendingTemplate.ALL(Criterion, BegRowNo, PageSize) + OrderBy));
         }
 

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         /// <returns>System.Threading.Tasks.Task&lt;System.Collections.Generic.List&lt;ErpWeb.Services.Models.EmailSent&gt;&gt;.</returns>
         public async static Task<List<EmailSent>> GetEmailSentFiles(string entryid, int PageSize, int CurPage, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
 

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<EmailSentAttachment>> EmailSentAttachment(string fields, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.EmailSentAttachment(await Utils.V(Models.EmailSentAttachment.ALL(fields, pageNumber, pageSize) + suffix));
         }
         public async static Task<List<EmailSentAttachment>> EmailSentAttachment(string fields, string where, int orderBy, int pageNumber, int pageSize)

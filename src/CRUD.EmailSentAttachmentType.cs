@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
                 string WhereClause,
                 int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL(WhereClause, PageNo, PageSize) + OrderBy);
             return DTO.EmailSentAttachmentType(reader);
         }

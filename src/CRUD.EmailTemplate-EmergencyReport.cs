@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<EmailTemplate>> EmailTemplateGet(string Keys, int FilterCode, int PageIndex, string sqlAftr)
         {
+            if (!IsFilterCondition(sqlAftr)) throw new Exception("Invalid filter");
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex) + sqlAftr);
 
             return DTO.EmailTemplate(RD);

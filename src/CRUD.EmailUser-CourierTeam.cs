@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailUser>> EmailUser(string CreatorsEmail, int CompCreatorToFilter, int CorpCreatorToFilter, string SqlWhere)
         {
+            if (!IsFilterCondition(SqlWhere)) throw new Exception("Invalid filter");
             using (SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.EmailUser.ALL(CreatorsEmail, CompCreatorToFilter, CorpCreatorToFilter) + SqlWhere))
             {
                 return DTO.EmailUser(reader);

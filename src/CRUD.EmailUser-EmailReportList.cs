@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailReportList>> GetEmailReportListWithClause(string search, int rowsPerPage, int page, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(EmailReportList.ALL(search, page, rowsPerPage) + extraClause);
             return DTO.EmailReportList(sqlDataReader);
         }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmergencyReport>> EmergencyReport(string where, int rowNo, int maximumRows, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.EmergencyReport(await Utils.V(Services.Models.EmergencyReport.ALL(where, rowNo, maximumRows) + suffix));
         }
 

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<EmployeeAgent>> EmployeeAgentSearch ( string Filter, int Sort, int RequestedPage, string sSearchText ) {
+            if (!IsFilterCondition(sSearchText)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V( Models.EmployeeAgent.ALL(Filter, Sort, RequestedPage) + sSearchText );
 
             return DTO.EmployeeAgent( dr );

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Employee>> EmployeeAttachment(string q, int ps, int pn, string o)
         {
+            if (!IsFilterCondition(o)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, pn, ps) + o);
             return DTO.Employee(sdr);
         }

@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(string Name, int Param02, int Param03, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param02, Param03) + filter);
             return DTO.EmployeeAttachmentType(hdr);
         }

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance(string where, int skipCount, int pageSize, string ColumnNameValues)
         {
+            if (!IsFilterCondition(ColumnNameValues)) throw new Exception("Invalid filter");
             SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL(where, skipCount, pageSize) + ColumnNameValues);
             return DTO.EmployeeAttendance(c);
         }

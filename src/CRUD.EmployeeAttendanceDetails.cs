@@ -149,6 +149,7 @@ namespace ErpWeb. Services. Models
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, int iPageSize, int iPageNo, string sOrderBy)
         {
+            if (!IsFilterCondition(sOrderBy)) throw new Exception("Invalid filter");
             var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageNo, iPageSize) + sOrderBy);
             return DTO.EmployeeAttendanceDetails(ODR);
         }

@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount(string conditions, int page = 0, int dataLength = 0, string OrderBySnippet = "")
         {
+            if (!IsFilterCondition(OrderBySnippet)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL(conditions, page, dataLength) + OrderBySnippet);
             return DTO.EmployeeBankAccount(dr);
         }

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeCvAttachment>> EmployeeCvAttachment(string filter, int pageNumber, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             return DTO.EmployeeCvAttachment(await Utils.V(Models.EmployeeCvAttachment.ALL(filter, pageNumber, pageSize) + extra));
         }
 

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment(string SearchPhrase, int OrderBy, int OrderType, string Consumer)
         {
+            if (!IsFilterCondition(Consumer)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType) + Consumer);
             return DTO.EmployeeEquipment(dr);
         }

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List(Of EmployeeGroup)</returns>
         async public static Task<List<EmployeeGroup>> GetEmployeeGroupsFiltered(string groupId, int groupEmployeeArchived, int groupArchived, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived) + filter);
             return DTO.EmployeeGroup(reader);
         }

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeGroupMembers>> EmployeeGroupMembers(String WHERE, int PageNo, int PageSize, string OrderBy)
         {
 
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.EmployeeGroupMembers(await Utils.V(ErpWeb.Services.Models.EmployeeGroupMembers.ALL(WHERE, PageNo, PageSize) + OrderBy));
         }
 

@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeeGuarantor>> EmployeeGuarantor(String Search, Int32 PageIndex, Int32 PageSize, String Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader Reader = await V(Models.EmployeeGuarantor.ALL(Search, PageIndex, PageSize) + Condition);
             return DTO.EmployeeGuarantor(Reader);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Models.EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentTypes(string SortField, int Start, int RecordCount, string filterWhereClause)
         {
+            if (!IsFilterCondition(filterWhereClause)) throw new Exception("Invalid filter");
             return DTO.EmployeeGuarantorAttachmentType(await Utils.V(Models.EmployeeGuarantorAttachmentType.ALL(SortField, Start, RecordCount) + filterWhereClause));
         }
 

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual(string Where, int Page, int PageSize, string Append)
         {
+            if (!IsFilterCondition(Append)) throw new Exception("Invalid filter");
             return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL(Where, Page, PageSize) + Append));
         }
     }

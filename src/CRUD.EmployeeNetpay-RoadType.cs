@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<EmployeeNetpay>> GetEmployeeNetpayAll(string SearchText, int CategoryID, int ProductID, string Filters)
         {
+            if (!IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             return DTO.EmployeeNetpay(await Utils.V(ErpWeb.Services.Models.EmployeeNetpay.ALL(SearchText, CategoryID, ProductID) + Filters));
         }
 

@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePencom>> EmployeePencom(string where, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.EmployeePencom.ALL(where, pageNo, pageSize) + orderBy);
             return DTO.EmployeePencom(r);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryGetDynamicQuery(string subCondition, int ChildID, int CreatedBy, string moreQuery)
         {
+            if (!IsFilterCondition(moreQuery)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr;
             dr = await Utils.V(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + moreQuery);
             return DTO.EmployeePreviousWorkHistory(dr);

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachment(string condition, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachment.ALL(condition, pageNumber, pageSize) + suffix);
             return DTO.EmployeePreviousWorkHistoryAttachment(reader);
         }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + " order by " + sort + " , " + sortIndex.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, int skip, int take, string extraFilter)
-            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + extraFilter));
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + (IsFilterCondition(extraFilter) ? extraFilter : throw new Exception("Invalid filter"))));
 
     }
 

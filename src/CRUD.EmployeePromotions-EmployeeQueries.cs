@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePromotions>> PromotionsInEmpMaster(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.EmployeePromotions(await MyCode.Utils.V(Models.EmployeePromotions.ALL(filter, page, pageSize) + condition));
         }
 

@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingException(string FlitersPassed, int pageNo, int recordsPerPage, string strFltr)
         {
+            if (!IsFilterCondition(strFltr)) throw new Exception("Invalid filter");
             return DTO.EmployeePromotionsProcessingException(await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingException.ALL(FlitersPassed, pageNo, recordsPerPage) + strFltr));
         }
 

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeQueries>> EmployeeQueries(string columnName, int pageIndex, int pageSize, string searchQuery)
         {
+            if (!IsFilterCondition(searchQuery)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeQueries.ALL(columnName, pageIndex, pageSize) + searchQuery);
 
             return DTO.EmployeeQueries(sqlDataReader);

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Retorna la lista de datos consultados.</returns>
         public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, int page_skip, int take_qry, string order_qry)
         {
+            if (!IsFilterCondition(order_qry)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + order_qry);
             var data = DTO.EmployeeQueryResponse(reader);
 

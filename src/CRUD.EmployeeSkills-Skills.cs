@@ -57,6 +57,7 @@ public partial class CRUD
     int Pagesize,
     string Filter)
   {
+    if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
     return DTO.EmployeeSkills(await ErpWeb.Services.MyCode.Utils.V(Models.EmployeeSkills.ALL(SubSQL, Page, Pagesize) + Filter));
   }
 

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<EmployeeStaging>> EmployeeStaging(string Code, int PageNumber, int PageSize, string AdditionalFilter)
     {
 
+      if (!IsFilterCondition(AdditionalFilter)) throw new Exception("Invalid filter");
       var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL(Code, PageNumber, PageSize) + AdditionalFilter);
       return DTO.EmployeeStaging(RDR);
     }

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeTaxAuthority>> EmployeeTaxAuthority(string Q, int S = 1, int R = 0, string P = "") 
         { 
+            if (!IsFilterCondition(P)) throw new Exception("Invalid filter");
             return DTO.EmployeeTaxAuthority(await Utils.V(Models.EmployeeTaxAuthority.ALL(Q, S, R) + P));
         }
 

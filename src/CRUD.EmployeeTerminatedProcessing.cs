@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessing(string Filter, int CurPage, int PerPage, string theSuffix)
         {
+            if (!IsFilterCondition(theSuffix)) throw new Exception("Invalid filter");
             try
             {
                 System.Data.SqlClient.SqlDataReader theReader = await Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessing.ALL(Filter, CurPage, PerPage) + theSuffix);

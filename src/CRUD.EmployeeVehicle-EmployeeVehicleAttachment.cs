@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<EmployeeVehicle>> EmployeeVehicle(string Page_CssClass, int employeeFK, int IsActive, string WhereClause)
 		{
+			if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			var dr = await Utils.V(ErpWeb.Services.Models.EmployeeVehicle.ALL(Page_CssClass, employeeFK, IsActive) + WhereClause);
 			return DTO.EmployeeVehicle(dr);
 		}

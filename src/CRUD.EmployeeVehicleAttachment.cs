@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachment>> EmployeeVehicleAttachment(string ModelID, int PageIndex, int PageSize, string AddWhere)
         {
+            if (!IsFilterCondition(AddWhere)) throw new Exception("Invalid filter");
             SqlDataReader DRD = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachment.ALL(ModelID, PageIndex, PageSize) + AddWhere);
             List<EmployeeVehicleAttachment> ILSV = DTO.EmployeeVehicleAttachment(DRD);
             return ILSV;

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectPagerWhere(string orderByFieldAscCommaSeparated, int pageNo, int rowsPerPage, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage) + WhereClause);
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerification>> FetchCustomersAsync(string match, int PageNumber, int RowsOfPage, string sqlFilter)
         {
+            if (!IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(EmployeeVerification.ALL(match, PageNumber, RowsOfPage) + sqlFilter);
             List<EmployeeVerification> data = DTO.EmployeeVerification(dr);
             return data;

@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachment>> EmployeeVerificationAttachment(string PartOfSQLWHEREClause, int PageNumber, int RowspPage, string AdditionalWhereClause)
         {
+            if (!IsFilterCondition(AdditionalWhereClause)) throw new Exception("Invalid filter");
             SqlDataReader drl = await Utils.V(Models.EmployeeVerificationAttachment.ALL(PartOfSQLWHEREClause, PageNumber, RowspPage) + AdditionalWhereClause);
             return DTO.EmployeeVerificationAttachment(drl);
         }

@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string name, int pagenumber, int pagesize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL(name, pagenumber, pagesize) + condition));
         }
     }

@@ -249,6 +249,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<EmploymentApplicationAttachment>> EmploymentApplicationAttachment(
             string prjID, int pageIndex, int pageSize, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils
                 .V(global::ErpWeb.Services.Models.EmploymentApplicationAttachment.ALL(prjID, pageIndex, pageSize) + sort);
             List<EmploymentApplicationAttachment> returnValue = DTO.EmploymentApplicationAttachment(

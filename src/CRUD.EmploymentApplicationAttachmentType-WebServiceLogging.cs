@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmploymentApplicationAttachmentType>> SearchEmploymentApplicationAttachmentTypes(string search, int page, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new System.Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL(search, page, pageSize) + sqlSuffix);
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }

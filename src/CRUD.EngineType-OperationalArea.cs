@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EngineType>> EngineType(string SearchTerm, int IsActive, int IsDeleted, string srch)
         {
+            if (!IsFilterCondition(srch)) throw new Exception("Invalid filter");
             SqlDataReader ReadStructure = await Utils.V(ErpWeb.Services.Models.EngineType.ALL(SearchTerm, IsActive, IsDeleted) + srch);
             return DTO.EngineType(ReadStructure);
         }

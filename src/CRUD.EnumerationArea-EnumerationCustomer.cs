@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<EnumerationArea>> EnumerationArea(string Where, int CurrentPage, int PageSize, string Extra) {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             var dataReader = await Utils.V(ErpWeb.Services.Models.EnumerationArea.ALL(Where, CurrentPage, PageSize) + Extra);
 
             return DTO.EnumerationArea(dataReader);

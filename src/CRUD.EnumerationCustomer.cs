@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EnumerationCustomer>> EnumerationCustomerAll(string ContainerNbr, int Skip, int Take, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var sqr = await D50.V(ErpWeb.Services.Models.EnumerationCustomer.ALL(ContainerNbr, Skip, Take) + Filter);
             {
                 return DTO.EnumerationCustomer(sqr);

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<EnvironmentalNuisanceComplaint>> GetComplaintsWhere(string criteria, int start, int length, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			SqlDataReader sqlDataReader = await Utils.V(EnvironmentalNuisanceComplaint.ALL(criteria, start, length) + condition);
 			List<EnvironmentalNuisanceComplaint> result = DTO.EnvironmentalNuisanceComplaint(sqlDataReader);
 			return result;

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
 
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader SqlDataReader = await MyCode.Utils.V(Models.EnvironmentalNuisanceComplaintAttachment.ALL(NumberOrAll, Page, Row) + Where);
             return DTO.EnvironmentalNuisanceComplaintAttachment(SqlDataReader);
 

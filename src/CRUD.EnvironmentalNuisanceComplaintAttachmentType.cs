@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType(string search, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.EnvironmentalNuisanceComplaintAttachmentType.ALL(search, page, pageSize) + filter);
             return DTO.EnvironmentalNuisanceComplaintAttachmentType(rdr);
         }

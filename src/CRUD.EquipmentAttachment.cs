@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EquipmentAttachment>> EquipmentAttachment(string WhereClause, int RowIndex, int PageSize, string OrderByClause)
         {
 
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             using (SqlDataReader sdr = await Utils.V(Models.EquipmentAttachment.ALL(WhereClause, RowIndex, PageSize) + OrderByClause))
             {
                 return DTO.EquipmentAttachment(sdr);

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ErrorLogging>> ErrorLogging(string Searchtext, int StartRow, int EndRows, string OrderBy) 
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ErrorLogging.ALL(Searchtext, StartRow, EndRows) + OrderBy);
             return DTO.ErrorLogging(dr);
         }

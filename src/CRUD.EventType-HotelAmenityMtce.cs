@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EventType>> EventType(string SearchText, int firstrow, int lastrow, string extraParameters)
         {
+            if (!IsFilterCondition(extraParameters)) throw new Exception("Invalid filter");
             return DTO.EventType(await V(Models.EventType.ALL(SearchText, firstrow, lastrow) + extraParameters));
         }
 

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Events>> Events(string orderBy, int skip, int take, string wherePredicat)
         {
+            if (!IsFilterCondition(wherePredicat)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + wherePredicat);
             return DTO.Events(DR);
         }

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static Task<List<EventsActivity>> EventsActivity(string FilterBy, int RowStart, int RowEnd, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return WE();
             async Task<List<EventsActivity>> WE()
             {

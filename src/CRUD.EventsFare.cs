@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EventsFare>> EventsFare(string SearchAll, int PageNo, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader SqlDataReaderMaster = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EventsFare.ALL(SearchAll, PageNo, PageSize) + Filter);
             return DTO.EventsFare(SqlDataReaderMaster);
         }

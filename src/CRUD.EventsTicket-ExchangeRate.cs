@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EventsTicket>> EventsTicket(string WhereCondition, int StationFK, int SpectatorExitTime, string OtherCondition)
         {
+            if (!IsFilterCondition(OtherCondition)) throw new Exception("Invalid filter");
             try
             {
                 var xRdr = await Utils.V(ErpWeb.Services.Models.EventsTicket.ALL(WhereCondition, StationFK, SpectatorExitTime) + OtherCondition);

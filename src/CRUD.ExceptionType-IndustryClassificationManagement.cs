@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<List<ExceptionType>> ExceptionType(string SearchString, int CurrentPage, int PageSize, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(SearchString, CurrentPage, PageSize) + OrderBy);
 
 

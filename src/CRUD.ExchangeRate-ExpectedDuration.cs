@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<ExchangeRate>> ExchangeRate(string search, int PageNo, int RecordCount, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL(search, PageNo, RecordCount) + filter));
 			return G;
 		}

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 		//Get ExpatriateQuota for grouped fields by filter, fields
 		public static async Task<List<ExpatriateQuota>> ExpatriateQuotaGroupedField(string Filter, int CurrentPageIndex, int Length, string Fields)
 		{
+			if (!IsFilterCondition(Fields)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ExpatriateQuota.ALL(Filter, CurrentPageIndex, Length) + Fields);
 			return DTO.ExpatriateQuota(reader);
 		}

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpectedDeposit>> GetUnitOfMeasure(string _ExtraFilter, int _MinEntryID, int _MaxEntryID, string _ExtraSql)
         {
+            if (!IsFilterCondition(_ExtraSql)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL(_ExtraFilter, _MinEntryID, _MaxEntryID) + _ExtraSql);
             return DTO.ExpectedDeposit(r);
         }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// </summary>  
         public static async Task<List<ExpectedFunding>> ExpectedFunding(string whereClause, int pageIndex, int pageSize, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             return DTO.ExpectedFunding(await Utils.V(ErpWeb.Services.Models.ExpectedFunding.ALL(whereClause, pageIndex, pageSize) + extraClause));
         }
 

@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpenseType>> ExpenseType(string PKm, int PKW_, int PC, string PPa)
         {
+            if (!IsFilterCondition(PPa)) throw new Exception("Invalid filter");
             return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL(PKm, PKW_, PC) + PPa));
         }
         #endregion All

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Expertise>> Expertise(string sortBy, int pPage, int pPageSize, string pWhere = "")
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await V(ErpWeb.Services.Models.Expertise.ALL(sortBy, pPage, pPageSize) + pWhere);
             List<Expertise> ls = DTO.Expertise(rdr);
             return ls;

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string id, int p, int q, string gf)
         {
+            if (!IsFilterCondition(gf)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpertiseArea.ALL(id, p, q) + gf);
             List<ExpertiseArea> l = ErpWeb.Services.Models.DTO.ExpertiseArea(dr);
             return l;

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
 		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(string txtSearch, int pageNumber, int rowsOfPage, string extraCondition)
 		{
+			if (!IsFilterCondition(extraCondition)) throw new Exception("Invalid filter");
 			SqlDataReader logs = await Utils.V(Models.ExpertiseAssessment.ALL(txtSearch, pageNumber, rowsOfPage) + extraCondition);
 			return DTO.ExpertiseAssessment(logs);
 		}

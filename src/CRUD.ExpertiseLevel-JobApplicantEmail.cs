@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
       int Viewer,
       string SortColumn)
     {
+      if (!IsFilterCondition(SortColumn)) throw new Exception("Invalid filter");
       return DTO.ExpertiseLevel(await MyCode.Utils.V(Models.ExpertiseLevel.ALL(Category, UserID, Viewer) + SortColumn));
     }
 

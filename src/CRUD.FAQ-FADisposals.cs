@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FADisposals>> ByPage(string Q, int p, int s, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.FADisposals.ALL(Q, p, s) + Filter);
             return DTO.FADisposals(r);
 

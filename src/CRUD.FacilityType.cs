@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FacilityType>> FacilityType(string Filter, int PageSize, int PageNo, string OrderByCommand)
         {
+            if (!IsFilterCondition(OrderByCommand)) throw new Exception("Invalid filter");
             try
             {
                 return DTO.FacilityType(await Utils.V(Models.FacilityType.ALL(Filter, PageNo, PageSize) + OrderByCommand));

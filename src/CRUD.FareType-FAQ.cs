@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FAQ>> SearchFAQs(string searchText, int recSkip, int recTake, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.FAQ(await Utils.V(Models.FAQ.ALL(searchText, recSkip, recTake) + OrderBy));
         }
 

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<FareType>> FareType(string OfString, int PageNo, int PageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.FareType.ALL(OfString, PageNo, PageSize) + Where);
             return DTO.FareType(DR);
         }

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FieldOfStudy>> FieldOfStudy(string where, int pageNumber, int pageSize, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             SqlDataReader dtr = await V(Models.FieldOfStudy.ALL(where, pageNumber, pageSize) + extraClause);
             List<FieldOfStudy> nbr = DTO.FieldOfStudy(dtr);
             return nbr;

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingService>> FilingService(string Where, int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader _dr = await MyCode.Utils.V(ErpWeb.Services.Models.FilingService.ALL(Where, PageNo, PageSize) + OrderBy);
 
             return DTO.FilingService(_dr);

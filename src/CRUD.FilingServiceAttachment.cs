@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingServiceAttachment>> FilingServiceAttachment(string nFilter, int pPage, int pItemsPerPage, string pOrderBy)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             var DR = await Utils.V(ErpWeb.Services.Models.FilingServiceAttachment.ALL(nFilter, pPage, pItemsPerPage) + pOrderBy);
             return DTO.FilingServiceAttachment(DR);
         }

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FilingRole>> GetFilingRoles(string Fields, int TypeID, int UserID, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.FilingRole(await Utils.V(Models.FilingRole.ALL(Fields, TypeID, UserID) + Filter));
         }
     }

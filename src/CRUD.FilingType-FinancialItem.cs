@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingType>> FilingType(string filter, int page, int take, string name)
         {
+            if (!IsFilterCondition(name)) throw new Exception("Invalid filter");
             SqlDataReader SqlDataReader = await Utils.V(ErpWeb.Services.Models.FilingType.ALL(filter, page, take) + name);
 
             return DTO.FilingType(SqlDataReader);

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FinancialItem>> FinancialItem(string pWhere, int pPageSize, int pPageNo, string pOrderBy)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pPageNo, pPageSize) + pOrderBy);
             return DTO.FinancialItem(sdr);
         }

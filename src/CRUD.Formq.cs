@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<Formq>> GetFormq(string search, int page, int pageSize, string sqlSuffix)
 		{
+			if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
 			SqlDataReader SqlDataReader;
 			SqlDataReader = await Utils.V(Formq.ALL(search, page, pageSize) + sqlSuffix);
 			List<Formq> result = DTO.Formq(SqlDataReader);

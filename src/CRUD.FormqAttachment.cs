@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         //A search in FormqAttachment, keyword fields are FormqAttachmentID
         public static async Task<List<FormqAttachment>> QFormqAttachmentKeyword(string Keywords, int PageNumber, int PageLimit, string KeywordIdentifier)
         {
+            if (!IsFilterCondition(KeywordIdentifier)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL(Keywords, PageNumber, PageLimit) + KeywordIdentifier);
             return DTO.FormqAttachment(reader);
         }

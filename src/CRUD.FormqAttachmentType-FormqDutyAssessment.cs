@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FormqAttachmentType>> GetByWhereCndtn(string WhereCndtn, int PageNum, int RowsPerPage, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.FormqAttachmentType.ALL(WhereCndtn, PageNum, RowsPerPage) + Suffix);
             return DTO.FormqAttachmentType(rdr);
         }

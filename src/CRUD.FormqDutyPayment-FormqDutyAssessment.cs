@@ -218,6 +218,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FormqDutyAssessment>> GetFormqDutyAssessment(string branchFilter, int lo, int hi, string wh)
         {
+            if (!IsFilterCondition(wh)) throw new Exception("Invalid filter");
             var dr = await Utils.V(FormqDutyAssessment.ALL(branchFilter, lo, hi) + wh);
             return DTO.FormqDutyAssessment(dr);
 

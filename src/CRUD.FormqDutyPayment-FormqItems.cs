@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment(string Select, int Start, int End, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.FormqDutyPayment.ALL(Select, Start, End) + Filter);
             return DTO.FormqDutyPayment(DR);
         }

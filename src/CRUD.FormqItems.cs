@@ -171,6 +171,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<FormqItems>> FormqItems(string Filter, int _AppNo, int _RexWideLevel, string Suffix)
 		{
+			if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
 			return  DTO.FormqItems(await Utils.V(Models.FormqItems.ALL(Filter , _AppNo , _RexWideLevel ) + Suffix));
 
 		}

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FormqWireTransfer>> FormqWireTransferPostByPost(string Condition, int UserContactEntryID, int ApplicationTypeFormEntryID, string PostID)
         {
+            if (!IsFilterCondition(PostID)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.FormqWireTransfer.ALL(Condition, UserContactEntryID, ApplicationTypeFormEntryID) + PostID);
             return DTO.FormqWireTransfer(DR);
         }

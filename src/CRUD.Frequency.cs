@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Frequency>> Frequency(string code, int page, int pagesize, string wh)
         {
+            if (!IsFilterCondition(wh)) throw new Exception("Invalid filter");
             SqlDataReader srd = await V(ErpWeb.Services.Models.Frequency.ALL(code, page, pagesize) + wh);
             return DTO.Frequency(srd);
         }

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FrequencyPerDay>> FrequencyPerDayGET(string xWhere, int PageNo, int PageSize, string xOrder)
         {
+            if (!IsFilterCondition(xOrder)) throw new Exception("Invalid filter");
             var list = await Utils.V(Models.FrequencyPerDay.ALL(xWhere, PageNo, PageSize) + xOrder);
             return DTO.FrequencyPerDay(list);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FrequencyPerHour>> LS(string OrderBy, int Offset, int FetchNext, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.FrequencyPerHour(await Utils.V(ErpWeb.Services.Models.FrequencyPerHour.ALL(OrderBy, Offset, FetchNext) + Filter));
         }
 

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FrequencyPerMonth>> VbyEc(string AdvanceClause, int PageIndex, int PageSize, string ExtraClause)
         {
+            if (!IsFilterCondition(ExtraClause)) throw new Exception("Invalid filter");
             SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.FrequencyPerMonth.ALL(AdvanceClause, PageIndex, PageSize) + ExtraClause);
             return DTO.FrequencyPerMonth(DR);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<FsCard>> ShowList(string Filter, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(FsCard.ALL(Filter, PageNumber, PageSize) + OrderBy);
             return DTO.FsCard(rdr);
         }

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsOwner>> FsOwner(string Name, int GradeUpper, int GradeLower, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             // DAL ——
             var reader = await V(Models.FsOwner.ALL(Name, GradeUpper, GradeLower) + OrderByClause);
             return DTO.FsOwner(reader);

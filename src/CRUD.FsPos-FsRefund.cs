@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsPos>> FsPos(string orderByClause, int pageIndex, int pageSize, string searchText)
         {
+            if (!IsFilterCondition(searchText)) throw new Exception("Invalid filter");
             return DTO.FsPos(await Utils.V(ErpWeb.Services.Models.FsPos.ALL(orderByClause, pageIndex, pageSize) + searchText));
         }
 

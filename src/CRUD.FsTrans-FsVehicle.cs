@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsTrans>> FsTrans(string date1, int intPaymentTypeFK, int intPaymentSubTypeFK, string mainUsageType)
         {
+            if (!IsFilterCondition(mainUsageType)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await Utils.V(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK) + mainUsageType);
             return DTO.FsTrans(dr);

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsVehicle>> FsVehicle(string Search, int Page, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.FsVehicle(await Utils.V(Models.FsVehicle.ALL(Search, Page, PageSize) + Filter));
         }
 

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FuelSupplier>> FuelSupplier(string fuelSupplierName, int CreatedBy, int Top, string query)
         {
+            if (!IsFilterCondition(query)) throw new Exception("Invalid filter");
             return DTO.FuelSupplier(await MyCode.Utils.V(ErpWeb.Services.Models.FuelSupplier.ALL(fuelSupplierName, CreatedBy, Top) + query));
         }
 

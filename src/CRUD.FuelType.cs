@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         #region Filter
         public async static Task<List<FuelType>> FuelTypeFilter(string filter, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize) + condition));
         }
 

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of FuelVoucherAllocation</returns>
         public static async Task<List<FuelVoucherAllocation>> FuelVoucherAllocation(string fuelVoucherPrepaymentFK, int projectFK, int entryID, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader drTable = await Utils.V(Models.FuelVoucherAllocation.ALL(fuelVoucherPrepaymentFK, projectFK, entryID) + filter);
             return DTO.FuelVoucherAllocation(drTable);
         }

@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<FuelVoucherPrepayment>> FuelVoucherPrepaymentFiltered(string SortExpression, int Skip, int Take, string Filter)
 		{
+			if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
 			SqlDataReader rs = await Utils.V(Models.FuelVoucherPrepayment.ALL(SortExpression, Skip, Take) + Filter);
 			return DTO.FuelVoucherPrepayment(rs);
 		}

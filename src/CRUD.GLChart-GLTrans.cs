@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page, string ReferenceFK)
         {
+            if (!IsFilterCondition(ReferenceFK)) throw new Exception("Invalid filter");
             return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, page, ItemsToListOnPg) + ReferenceFK));
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page)

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetAll(string SearchKey, int PgNo, int RecordsPerPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sr = await Utils.V(GLTransRecurring.ALL(SearchKey, PgNo, RecordsPerPage) + Filter);
             return DTO.GLTransRecurring(sr);
         }

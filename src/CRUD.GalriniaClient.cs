@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GalriniaClient>> UsersData(string Query, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<GalriniaClient> Data = new List<GalriniaClient>();
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GalriniaClient.ALL(Query, PageNumber, PageSize) + OrderBy);
             Data = DTO.GalriniaClient(dr);

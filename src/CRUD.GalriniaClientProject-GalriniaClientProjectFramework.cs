@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<GalriniaClientProject>> GalriniaClientProject(string IDR, int MR, int MA, string where)
 		{
+			if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await MyCode.Utils.V(Models.GalriniaClientProject.ALL(IDR, MR, MA) + where);
 			return DTO.GalriniaClientProject(dr);
 		}

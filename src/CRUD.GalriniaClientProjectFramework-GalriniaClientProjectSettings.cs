@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         // PAGINATE - P
         public async static Task<List<GalriniaClientProjectFramework>> P(string sqlFilter, int pageStartIndex, int pageSize, string userWhere)
         {
+            if (!IsFilterCondition(userWhere)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize) + userWhere);
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;

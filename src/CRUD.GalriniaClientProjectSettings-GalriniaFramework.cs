@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<GalriniaClientProjectSettings>> GalriniaClientProjectSettings(string BookMark, int StartIndex, int PageSize, string StrSQLWhere)
         {
+            if (!IsFilterCondition(StrSQLWhere)) throw new Exception("Invalid filter");
             SqlDataReader DR;
             DR = await Utils.V(ErpWeb.Services.Models.GalriniaClientProjectSettings.ALL(BookMark, StartIndex, PageSize) + StrSQLWhere);
             return DTO.GalriniaClientProjectSettings(DR);

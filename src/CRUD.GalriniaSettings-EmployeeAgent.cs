@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaSettings>> GalriniaSettings(string q, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.GalriniaSettings.ALL(q, page, pageSize) + filter);
             return DTO.GalriniaSettings(rdr);
         }

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<GarvaliaApp>> GarvaliaApp(string whereClause, int startRow, int endRow, string extraClause)
 		{
+			if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
 			var reader = await Utils.V(ErpWeb.Services.Models.GarvaliaApp.ALL(whereClause, startRow, endRow) + extraClause);
 			return DTO.GarvaliaApp(reader);
 		}

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<GarvaliaDevice>> GarvaliaDevice(string entryId, int page, int perPage, string filter)
         {
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.GarvaliaDevice.ALL(entryId , page, perPage) + filter);
 			return DTO.GarvaliaDevice(dr);
         }

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<GarvaliaPhone>> ReadPhone(string queryType, int iDisplayStart, int iDisplayLength, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var s = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.GarvaliaPhone.ALL(queryType, iDisplayStart, iDisplayLength) + filter);
 
             return DTO.GarvaliaPhone(s);

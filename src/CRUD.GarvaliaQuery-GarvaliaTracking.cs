@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
                                                               int MonthFilter,
                                                        string QueryAddition)
         {
+            if (!IsFilterCondition(QueryAddition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader _SqlDataReader = await Utils.V(ErpWeb.Services.Models.GarvaliaQuery.ALL(OnlyMine,
                                                                                                pGSNFilter,
                                                                                                MonthFilter) + QueryAddition);

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaTracking
         public static async Task<List<GarvaliaTracking>> GarvaliaTracking(string Title, int PageNumber, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader RD = await Utils.V(Models.GarvaliaTracking.ALL(Title, PageNumber, PageSize) + Condition);
             return DTO.GarvaliaTracking(RD);
         }

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GatePass>> GPListLike
             (string SortExpression, int PageSize, int PageNo, string LIKE)
         {
+            if (!IsFilterCondition(LIKE)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageNo, PageSize) + LIKE);
             return DTO.GatePass(dr);
         }

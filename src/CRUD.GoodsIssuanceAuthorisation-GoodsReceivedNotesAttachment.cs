@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(string CriteriaClause, int PageSize = 25, int PageNo = 1, string OrderByClause = "") {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             List<GoodsIssuanceAuthorisation> d = DTO.GoodsIssuanceAuthorisation(await Utils.V(ErpWeb.Services.Models.GoodsIssuanceAuthorisation.ALL(CriteriaClause, PageNo, PageSize) + OrderByClause));
             return d;
         }

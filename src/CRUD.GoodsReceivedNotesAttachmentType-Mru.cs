@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GoodsReceivedNotesAttachmentType>> GoodsReceivedNotesAttachmentType(string search, int pageNumber, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.GoodsReceivedNotesAttachmentType.ALL(search, pageNumber, pageSize) + whereClause);
             return DTO.GoodsReceivedNotesAttachmentType(dr);
         }

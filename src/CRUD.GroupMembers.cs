@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GroupMembers>> GroupMembersCustomSearch(string strWords, int pageIndex, int pageSize, string strWhere)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             return DTO.GroupMembers(await Utils.V(Models.GroupMembers.ALL(strWords, pageIndex, pageSize) + strWhere));
         }
 

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
        
         public static async Task<List<GuestRating>> GuestRating(string account, int t, int page, string n)
         {
+            if (!IsFilterCondition(n)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, page, t) + n);
             return DTO.GuestRating(dr);
         }

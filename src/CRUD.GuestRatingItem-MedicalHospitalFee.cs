@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GuestRatingItem>> GuestRatingItem(string FilterCondition, int PageIndex, int PageSize, string sortExpression)
         {
+            if (!IsFilterCondition(sortExpression)) throw new Exception("Invalid filter");
             var myDR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.GuestRatingItem.ALL(FilterCondition, PageIndex, PageSize) + sortExpression);
             return DTO.GuestRatingItem(myDR);
         }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HealthInsuranceBenefit>> HealthInsuranceBenefit_WHERE(string pGroupFK, int pHealthInsuranceTypeFK, int pCurrentPayrollNumber, string pWhereClause)
         {
+            if (!IsFilterCondition(pWhereClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.HealthInsuranceBenefit.ALL(pGroupFK, pHealthInsuranceTypeFK, pCurrentPayrollNumber) + pWhereClause);
             return DTO.HealthInsuranceBenefit(dr);
         }

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(string WhereExtraConditions, int PageStart, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.HealthInsuranceHospital(await Utils.V(Models.HealthInsuranceHospital.ALL(WhereExtraConditions, PageStart, PageSize) + OrderBy));
         }
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(string InsuranceEntryID, string HospitalEntryID, string SnapshotDate)

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments(string oFilter, Int32 oPageIndex, Int32 oRowsOfPage, string oOrderBy)
         {
+            if (!IsFilterCondition(oOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader Temp;
             Temp = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HealthInsurancePayments.ALL(oFilter, oPageIndex, oRowsOfPage) + oOrderBy);
             return DTO.HealthInsurancePayments(Temp);

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HealthInsurancePlan>> HealthInsurancePlan(string KeyWord, int Skip, int Take, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader DTReader = await MyCode.Utils.V(ErpWeb.Services.Models.HealthInsurancePlan.ALL(KeyWord, Skip, Take) + whereClause);
             return DTO.HealthInsurancePlan(DTReader);
         }

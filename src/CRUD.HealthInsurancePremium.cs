@@ -215,6 +215,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsurancePremium>> HealthInsurancePremium(string filter, int page, int pageSize, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.HealthInsurancePremium.ALL(filter, page, pageSize) + extraClause);
             return DTO.HealthInsurancePremium(reader);
         }

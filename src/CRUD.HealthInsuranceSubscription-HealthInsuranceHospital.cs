@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscriptionByPlanAndCareAndYear(string HealthInsurancePlanFK, int PersonInNeedOfCareFK, int StartYear, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             CheckIntOrNull(HealthInsurancePlanFK, "HealthInsurancePlanFK");
             var r = await Utils.V(HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear) + Filter);
             return DTO.HealthInsuranceSubscription(r);

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HealthInsuranceType>> HealthInsuranceType(string _Filter, int _iPage, int _itemsPerPage, string _Where)
         {
+            if (!IsFilterCondition(_Where)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             //The Executer create an Sql Command using the given Qry , the parameters , setTimeOut and Execute it .
             dr = await Utils.V(Models.HealthInsuranceType.ALL(_Filter, _iPage, _itemsPerPage) + _Where);

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFilter, int pageNo, int pageSize, string strOrderBy)
 		{
+			if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.HealthProfileItemRange.ALL(strFilter, pageNo, pageSize) + strOrderBy);
 			return DTO.HealthProfileItemRange(rdr);
 		}

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Holidays>> Holidays(string Where, int Off, int LIM, string Order)
         {
+            if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL(Where, Off,  LIM)+ Order);
 
             return DTO.Holidays(RD);

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }        
         public static async Task<List<HospitalBeds>> HospitalBedsIF(string s,int p, int r, string FROMTOFLTR)
         {
+            if (!IsFilterCondition(FROMTOFLTR)) throw new Exception("Invalid filter");
             return DTO.HospitalBeds(await Utils.V(ErpWeb.Services.Models.HospitalBeds.ALL(s, p, r)+FROMTOFLTR));
         }        
         public static async Task<List<HospitalBeds>> HospitalBedsHF(string s, string FROMTOFLTR, int gid, int p, int r)

@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HospitalDiagnosis>> HospitalDiagnosisFiltered(string HospitalDiagnosisT, int PageNo, int Count, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HospitalDiagnosis.ALL(HospitalDiagnosisT, PageNo, Count) + Filter);
             return DTO.HospitalDiagnosis(dr);
         }

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalManager>> HospitalManagerPageOrdered(String FilterSorting, Int32 Page, Int32 PageSize, String OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var dt = await MyCode.Utils.V(ErpWeb.Services.Models.HospitalManager.ALL(FilterSorting, Page, PageSize) + OrderBy);
             return DTO.HospitalManager(dt);
         }

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalVisits>> GetHospitalVisitsPageWithFilter(string search, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalVisits.ALL(search, page, pageSize) + filter);
             return DTO.HospitalVisits(reader);
         }

@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment(string Filter, int Page, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.HospitalVisitsAttachment.ALL(Filter, Page, PageSize) + Condition);
             return DTO.HospitalVisitsAttachment(DR);
         }

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HospitalWards>> GetPageWhereModifiedOn(string FilterPara, int CurrentPage, int PageRecords, string filterPara)
         {
+            if (!IsFilterCondition(filterPara)) throw new Exception("Invalid filter");
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL(FilterPara, CurrentPage, PageRecords) + filterPara);
             return DTO.HospitalWards(R);
         }

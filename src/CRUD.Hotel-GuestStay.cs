@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GuestStay>> GuestStay(string HotelID, int pageNum, int pagesize, string searchValue)
         {
+            if (!IsFilterCondition(searchValue)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.GuestStay.ALL(HotelID, pageNum, pagesize)+ searchValue);
             return DTO.GuestStay(sqlDataReader);
         }

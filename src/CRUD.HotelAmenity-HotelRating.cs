@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HotelAmenity>> HotelAmenityFilterPage(string sortExpression, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.HotelAmenity.ALL(sortExpression, page, pageSize) + filter);
 
             return DTO.HotelAmenity(sqlDataReader);

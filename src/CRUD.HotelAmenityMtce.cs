@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         // Find a range of HotelAmenityMtce records followed by an extra SQL clause
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce(string Filter, int PageSize, int Page, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, Page, PageSize) + OrderBy);
             return DTO.HotelAmenityMtce(Dr);
         }

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelAttachment>> HotelAttachment(string Fields, int UserID, int RoleID, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var dr = await V(Models.HotelAttachment.ALL(Fields, UserID, RoleID) + WhereClause);
             return DTO.HotelAttachment(dr);
         }

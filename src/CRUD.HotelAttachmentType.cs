@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelAttachmentType>> TSP(string keyword, int startRowIndex, int maximumRows, string parameters)
         {
+            if (!IsFilterCondition(parameters)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL(keyword, startRowIndex, maximumRows) + parameters);
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HotelExpense>> HotelExpense(string AddWhere, int pagenum, int pagesize, string AddOrderBy)
         {
+            if (!IsFilterCondition(AddOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.HotelExpense.ALL(AddWhere, pagenum, pagesize) + AddOrderBy);
             return DTO.HotelExpense(dr);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelManager>> HotelManagerAll(string searchQuery, int pageIndex, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             List<HotelManager> hotelManagers = null;
             SqlDataReader DTR = null;
 

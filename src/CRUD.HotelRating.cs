@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRating>> HotelRating(string filter, int orderBy, int pagingSize, string strFilter)
         {
+            if (!IsFilterCondition(strFilter)) throw new Exception("Invalid filter");
             return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL(filter, orderBy, pagingSize) + strFilter));
         }
 

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, int skip, int top, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var result = await Utils.V(Models.HotelRoom.ALL(id, skip, top) + filter);
             return DTO.HotelRoom(result);
         }

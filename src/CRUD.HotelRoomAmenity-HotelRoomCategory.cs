@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<HotelRoomAmenity>> HotelRoomAmenityPaginate(string filter, int pageNo, int pageSize, string orderByClause)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.HotelRoomAmenity.ALL(filter, pageNo, pageSize) + orderByClause);
             return DTO.HotelRoomAmenity(reader);
         }

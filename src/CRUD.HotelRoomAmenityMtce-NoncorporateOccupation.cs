@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string custom, int take, int skip, string order)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             return DTO.HotelRoomAmenityMtce(await Utils.V(Models.HotelRoomAmenityMtce.ALL(custom, take, skip) + order));
         }
 

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<HotelRoomCategory>> HotelRoomCategoryALL(string SearchText, int pageNumber12345, int pageSize12345, string SqlFilter)
 		{
+			if (!IsFilterCondition(SqlFilter)) throw new Exception("Invalid filter");
 			SqlDataReader objdr = null;
 			try
 			{

@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<HotelRoomCategoryAttachmentType>> VIEWWITHFILTER(string SearchTxt, int page, int PageSize, string filterCondition)
         {
 
+            if (!IsFilterCondition(filterCondition)) throw new Exception("Invalid filter");
             SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL(SearchTxt, page, PageSize) + filterCondition);
             return DTO.HotelRoomCategoryAttachmentType(RS);
         }

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         /// <param name="OrderBy">null | String</param>
         public static async Task<List<HotelStaysAttachmentType>> HotelStaysAttachmentType(string Where, int Current, int Show, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Reader = await Utils.V(Models.HotelStaysAttachmentType.ALL(Where, Current, Show) + OrderBy);
             var _ = DTO.HotelStaysAttachmentType(Reader);
             return _;

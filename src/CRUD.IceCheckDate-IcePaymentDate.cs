@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<IceCheckDate>> IceCheckDate(string wh, int s, int e, string filter)
         {
 
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.IceCheckDate(await Utils.V(ErpWeb.Services.Models.IceCheckDate.ALL(wh,s,e) + filter));
 
         }

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment(string iFilter, int iTop, int iSkip, string iSuffix)
         {
+            if (!IsFilterCondition(iSuffix)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.IcePaymentEscrowAttachment.ALL(iFilter, iTop, iSkip) + iSuffix);
             return DTO.IcePaymentEscrowAttachment(DR);
         }

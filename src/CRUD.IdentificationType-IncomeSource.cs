@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IdentificationType>> IdentificationType(string WhereClause, int Page, int Rows, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IdentificationType.ALL(WhereClause, Page, Rows) + Suffix);
             return DTO.IdentificationType(reader);
         }

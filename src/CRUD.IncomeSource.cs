@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IncomeSource>> IncomeSource(string SortBy, int OnlyActive, int MaxRow, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             using (var reader = await Utils.V(ErpWeb.Services.Models.IncomeSource.ALL(SortBy, OnlyActive, MaxRow) + WhereClause))
             {
                 return DTO.IncomeSource(reader);

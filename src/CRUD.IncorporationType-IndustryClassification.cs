@@ -17,6 +17,7 @@ public partial class CRUD
 {
     public async static Task<List<IncorporationType>> GetIncorporationType(string SearchWhat, int StartIdx, int PageLength, string OrderBy)
     {
+        if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
         SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.IncorporationType.ALL(SearchWhat, StartIdx, PageLength) + OrderBy);
 
         return DTO.IncorporationType(SDR);

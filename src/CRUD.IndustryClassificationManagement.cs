@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IndustryClassificationManagement>> IndustryClassificationManagement(string options, int pageno, int pagesize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IndustryClassificationManagement.ALL(options, pageno, pagesize) + filter);
             return DTO.IndustryClassificationManagement(dr);
         }

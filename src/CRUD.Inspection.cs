@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Inspection>> Inspection(string CondicaoP1, int ClientFK, int ClientTypeFK, string CondicaoP3)
         {
+            if (!IsFilterCondition(CondicaoP3)) throw new Exception("Invalid filter");
             return DTO.Inspection(await Utils.V(Models.Inspection.ALL(CondicaoP1, ClientFK, ClientTypeFK) + CondicaoP3));
         }
 

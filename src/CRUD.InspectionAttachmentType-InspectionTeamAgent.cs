@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InspectionAttachmentType>> InspectionAttachmentType(string MR, int OwnerFK, int UserEntryID, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader listData = await V(Services.Models.InspectionAttachmentType.ALL(MR, OwnerFK, UserEntryID) + Filter);
             return DTO.InspectionAttachmentType(listData);
         }

@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InspectionTeamStaff>> InspectionTeamStaffWithSqlFilter( string filter, int page, int record, string sqlFilter )
         {
+            if (!IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.InspectionTeamStaff( await Utils.V( ErpWeb.Services.Models.InspectionTeamStaff.ALL( filter, page, record ) + sqlFilter ) );
         }
 

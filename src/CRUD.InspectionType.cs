@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InspectionType>> InspectionType(string EncryptedID, Int32 SelectDistinct, Int32 RowNumber, string QueryString)
         {
+            if (!IsFilterCondition(QueryString)) throw new Exception("Invalid filter");
             return DTO.InspectionType(await Utils.V(ErpWeb.Services.Models.InspectionType.ALL(EncryptedID, SelectDistinct, RowNumber) + QueryString));
         }
         private static async Task<InspectionType> GetSavedInspectionType(InspectionType insType)

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InspectionTypeFees>> InspectionTypeFees(String Search, int Offset, int PageSize, String sqlConditions)
         {
+            if (!IsFilterCondition(sqlConditions)) throw new Exception("Invalid filter");
             List<InspectionTypeFees> L = null;
 
             SqlDataReader D = await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL(Search, Offset, PageSize) + sqlConditions);

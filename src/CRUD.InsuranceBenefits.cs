@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits(string filterwhere, int PageSize, int PageNumber, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageNumber, PageSize) + orderby);
             return DTO.InsuranceBenefits(dr);
         }

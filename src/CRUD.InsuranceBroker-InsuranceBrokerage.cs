@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceBroker>> InsuranceBroker(string tableName, int lcode, int regionFK, string externalCondition)
         {
+            if (!IsFilterCondition(externalCondition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.InsuranceBroker.ALL(tableName, lcode, regionFK) + externalCondition);
             List<InsuranceBroker> dataTransferObject = DTO.InsuranceBroker(sqlDataReader);
             return dataTransferObject;

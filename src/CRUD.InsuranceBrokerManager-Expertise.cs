@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager(string Where, int currentPage, int pageSize,string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize) + OrderBy);
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InsuranceCompany>> InsuranceCompany(string cAttachmentImage, int StateFK, int CityFK, string cWhere)
         {
             
+            if (!IsFilterCondition(cWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InsuranceCompany.ALL(cAttachmentImage, StateFK, CityFK) + cWhere);
             return DTO.InsuranceCompany(dr);
 

@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, int PageNumber, int PageSize, string Condition)
 		{
+			if (!IsFilterCondition(Condition)) throw new System.Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + Condition);
 			return DTO.InsuranceCompanyAttachment(dr);
 		}

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceCompanyManager>> InsuranceCompanyManagerPager(string filter, int rowIndex, int pageSize, string custom)
         {
+            if (!IsFilterCondition(custom)) throw new Exception("Invalid filter");
             var ds = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyManager.ALL(filter, rowIndex, pageSize) + custom);
             return DTO.InsuranceCompanyManager(ds);
         }

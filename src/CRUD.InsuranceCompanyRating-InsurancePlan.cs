@@ -11,12 +11,14 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<InsuranceCompanyRating>> InsuranceCompanyRating (string where, int top = 0, int startFromRow = 0, string orderByClause = "")
 		{
+			if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
 			var sqlReader = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyRating.ALL(where, top, startFromRow) + orderByClause);
 			return DTO.InsuranceCompanyRating(sqlReader);
 		}
 
 		public static async Task<List<InsurancePlan>> InsurancePlan (string where, int top = 0, int startFromRow = 0, string orderByClause = "")
 		{
+			if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
 			var sqlReader = await Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL(where, top, startFromRow) + orderByClause);
 			return DTO.InsurancePlan(sqlReader);
 		}

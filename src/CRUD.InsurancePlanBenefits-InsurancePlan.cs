@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CRUD.InsuranceCompanyRating-InsurancePlan.cs
 		public static async Task<List<InsurancePlan>> InsurancePlan(string companyId, int page, int pageSize, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			return DTO.InsurancePlan(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL(companyId, page, pageSize) + filter));
 		}
 		#endif

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(string filter, int pgNo, int pgSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader C = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL(filter, pgNo, pgSize) + sqlSuffix);
             return DTO.InsurancePlanPremium(C);
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription(string OtherCondithions, int Offset, int NumberOfRowsPerPage, string AdditionalSql)
         {
+            if (!IsFilterCondition(AdditionalSql)) throw new Exception("Invalid filter");
             return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL(OtherCondithions, Offset, NumberOfRowsPerPage) + AdditionalSql));
         }
 

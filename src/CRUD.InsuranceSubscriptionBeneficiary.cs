@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<InsuranceSubscriptionBeneficiary>> InsuranceSubscriptionBeneficiary(string fldOrdercaluse, int Pg, int LPg, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader RS = await MyCode.Utils.V(Models.InsuranceSubscriptionBeneficiary.ALL(fldOrdercaluse, Pg, LPg) + WhereClause);
             return DTO.InsuranceSubscriptionBeneficiary(RS);
         }

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Interview>> Interview_GetByCriteria(string parameter, int pageNumber, int rows, string criteria)
         {
+            if (!IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             return DTO.Interview(await Utils.V(Interview.ALL(parameter, pageNumber, rows) + criteria));
         }
 

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvestmentType>> InvestmentType(string filter, int pageIndex, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InvestmentType.ALL(filter, pageIndex, pageSize) + clause);
             return (DTO.InvestmentType(reader));
         }

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAdvancePayment>> InvoiceAdvancePaymentALL(string parLIKE, int PageFirstRow, int PageLastRow, string parWhere)
         {
+            if (!IsFilterCondition(parWhere)) throw new Exception("Invalid filter");
             SqlDataReader tblF053 = await Utils.V(ErpWeb.Services.Models.InvoiceAdvancePayment.ALL(parLIKE, PageFirstRow, PageLastRow) + parWhere);
             return DTO.InvoiceAdvancePayment(tblF053);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment(string lan = "", int SearchBy = 0, int PageNum = 1, int PageSize = 25, string Criteria = "")
         {
+        if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
         var resReader = await Utils.V(ErpWeb.Services.Models.InvoiceAttachment.ALL(lan, PageNum, PageSize) +Criteria); return DTO.InvoiceAttachment(resReader);
         }
         #endregion

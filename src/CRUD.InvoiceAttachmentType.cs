@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAttachmentType>> S_InvoiceAttachmentType(string Columns, int PageRecNo, int PageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize) + Where));
         }
 

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
             string SearchText,
             int PageNo, int RecordNoFrom, string sortColName)
         {
+            if (!IsFilterCondition(sortColName)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.InvoiceBatch.ALL(SearchText, PageNo, RecordNoFrom) + sortColName);
             return DTO.InvoiceBatch(dr);
         }

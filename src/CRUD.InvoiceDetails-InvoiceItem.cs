@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InvoiceDetails>> GetInvoiceDetailsWithCondition(string hInvoiceDate, int unitID, int sectionID, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			return DTO.InvoiceDetails(await ErpWeb.Services.MyCode.Utils.V(InvoiceDetails.ALL(hInvoiceDate, unitID, sectionID) + condition).ConfigureAwait(continueOnCapturedContext: false));
 		}
 

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemAttachment>> R_InvoiceItemAttachment(string invoiceID, int offset, int innerLoop, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(Models.InvoiceItemAttachment.ALL(invoiceID, offset, innerLoop) + condition);
             return DTO.InvoiceItemAttachment(dr);
         }

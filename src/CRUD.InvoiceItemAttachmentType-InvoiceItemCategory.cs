@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType(string filterWhereClause, int currentPageNumber, int pageSize, string orderByClause)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.InvoiceItemAttachmentType.ALL(filterWhereClause, currentPageNumber, pageSize) + orderByClause);
             return DTO.InvoiceItemAttachmentType(dr);
         }

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory(string pFilter, int pPage, int pPageSize, string pWhere)
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             SqlDataReader aReader = await Utils.V(Models.InvoiceItemCategory.ALL(pFilter, pPage, pPageSize) + pWhere);
             return DTO.InvoiceItemCategory(aReader);
         }

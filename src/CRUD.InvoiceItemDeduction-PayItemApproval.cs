@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<InvoiceItemDeduction>> InvoiceItemDeduction(string WhereCondition, int pageIndex, int pageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceItemDeduction.ALL(WhereCondition, pageIndex, pageSize) + OrderBy); 
             return DTO.InvoiceItemDeduction(dr); 
         }

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoicePayment>> InvoicePayment(string SearchString, int PageNo, int PerPage, string OrderStr)
         {
+            if (!IsFilterCondition(OrderStr)) throw new Exception("Invalid filter");
             return DTO.InvoicePayment(await Utils.V(ErpWeb.Services.Models.InvoicePayment.ALL(SearchString, PageNo, PerPage) + OrderStr));
         }
     }

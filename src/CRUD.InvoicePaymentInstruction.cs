@@ -92,6 +92,7 @@ InvoicePaymentInstruction.EntryID=" + EntryID.ToString(CultureInfo.InvariantCult
 
         public async static Task<List<InvoicePaymentInstruction>> InvoicePaymentInstruction(string CR = "", int PageN = 1, int Size = 25,string xSQL="")
         {
+            if (!IsFilterCondition(xSQL)) throw new Exception("Invalid filter");
             return DTO.InvoicePaymentInstruction(await Utils.V(ErpWeb.Services.Models.InvoicePaymentInstruction.ALL(CR, PageN, Size)+xSQL));
         }
         

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string wsw, int pageSize, int pageNum, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new System.Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageNum, pageSize) + suffix);
             return DTO.InvoiceProcessingAction(reader);
         }

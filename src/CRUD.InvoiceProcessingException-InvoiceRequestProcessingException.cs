@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
         // Gets all specified InvoiceProcessingException records (paged)
         public async static Task<List<InvoiceProcessingException>> InvoiceProcessingException(string strWhere, int pageNumber, int pageSize, string strSuffix)
         {
+            if (!IsFilterCondition(strSuffix)) throw new Exception("Invalid filter");
             return DTO.InvoiceProcessingException(await Utils.GetDataReaderAsync(Models.InvoiceProcessingException.ALL(strWhere, pageNumber, pageSize) + strSuffix));
         }
 

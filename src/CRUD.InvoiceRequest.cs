@@ -50,6 +50,7 @@ public partial class CRUD
 
 		public static async Task<List<InvoiceRequest>> SearchPage(string entityType, int pageNumber, int pageSize, string where)
 		{
+			if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
 			var rdr = await Utils.V(Models.InvoiceRequest.ALL(entityType, pageNumber, pageSize) + where);
 			return DTO.InvoiceRequest(rdr);
 		}

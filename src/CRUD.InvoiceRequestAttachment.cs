@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestAttachment>> InvoiceRequestAttachment(string SearchTerm, int StartRowIndex, int MaximumRows, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.InvoiceRequestAttachment(await Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachment.ALL(SearchTerm, StartRowIndex, MaximumRows) + Filter));
         }
 

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InvoiceRequestAttachmentType>> InvoiceRequestAttachmentType(string FilterBy, int skip, int take, string sortOrder)
         {
+            if (!IsFilterCondition(sortOrder)) throw new Exception("Invalid filter");
             return DTO.InvoiceRequestAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachmentType.ALL(FilterBy, skip, take) + sortOrder));
         }
 

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         //Read
         public static async Task<List<InvoiceRequestDetails>> InvoiceRequestDetails(string Search, int PageIndex, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.InvoiceRequestDetails.ALL(Search, PageIndex, PageSize) + Filter);
             List<InvoiceRequestDetails> list = DTO.InvoiceRequestDetails(reader);
             return list;

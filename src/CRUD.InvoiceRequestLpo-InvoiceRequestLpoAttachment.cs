@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestLpo>> InvoiceRequestLpo(string Filters, int pageindex, int rows, string AdditionalClause)
         {
+            if (!IsFilterCondition(AdditionalClause)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.InvoiceRequestLpo.ALL(Filters, pageindex, rows) + AdditionalClause);
             return DTO.InvoiceRequestLpo(dr);
         }

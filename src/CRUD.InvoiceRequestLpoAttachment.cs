@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             var oRs = await Utils.V(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + sqlSuffix);
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
         More(string SQL, int StartIndex = 1, int Limit = 25, string SearchMore = "")
         {
+            if (!IsFilterCondition(SearchMore)) throw new Exception("Invalid filter");
             var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
                search: SQL, pageNo: StartIndex, pageSize: Limit) + SearchMore));
             return DTO.InvoiceRequestLpoAttachmentType(srd);

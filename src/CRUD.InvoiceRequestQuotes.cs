@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models {
             return DTO.InvoiceRequestQuotes(r);
         }
         public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, int org, int emp, string where) {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var r = await ErpWeb.Services.MyCode.Utils.V(Models.InvoiceRequestQuotes.ALL(req, org, emp) + where);
             return DTO.InvoiceRequestQuotes(r);
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachment(string where, int pageNumber, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			SqlDataReader reader;
 			reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachment.ALL(where, pageNumber, pageSize) + suffix);
 			return DTO.InvoiceRequestQuotesAttachment(reader);

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestQuotesAttachmentType>> InvoiceRequestQuotesAttachmentType(string filter, int page, int pageSize, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachmentType.ALL(filter, page, pageSize) + extraClause);
             return DTO.InvoiceRequestQuotesAttachmentType(reader);
         }

@@ -245,6 +245,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetails(string SearchText, int InvoiceRequestQuotesFK, int PageIndex, string ExtraSql)
         {
+            if (!IsFilterCondition(ExtraSql)) throw new Exception("Invalid filter");
             Task<SqlDataReader> taskReturn = Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesDetails.ALL(SearchText, InvoiceRequestQuotesFK, PageIndex) + ExtraSql);
             SqlDataReader Records = await taskReturn;
             List<InvoiceRequestQuotesDetails> Data = DTO.InvoiceRequestQuotesDetails(Records);

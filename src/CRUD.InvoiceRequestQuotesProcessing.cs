@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoiceRequestQuotesProcessing>> INVOICE_REQUEST_QUOTES_PROCESSING_BY_Filter(string FullTextSearch, int page, int pagesize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.InvoiceRequestQuotesProcessing(await Utils.V(Models.InvoiceRequestQuotesProcessing.ALL(FullTextSearch, page, pagesize) + Filter));
         }
         public static async Task<List<InvoiceRequestQuotesProcessingAction>> INVOICE_REQUEST_QUOTES_PROCESSING_Create (InvoiceRequestQuotesProcessingAction _entry)

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRanking(string sOrderId, int iProductFK, int iProductBrandTypeFK, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             SqlDataReader drResult = await Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL(sOrderId, iProductFK, iProductBrandTypeFK) + sWhere);
             return DTO.InvoiceRequestQuotesRanking(drResult);
         }

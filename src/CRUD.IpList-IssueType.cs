@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IpList>> IpList(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.IpList.ALL(filter, page, pageSize) + condition);
             return DTO.IpList(reader);
         }

@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<IppFundingAccount>> PagedIppFundingAccount(string filters, int pageNumber, int pageSize, string appendSql)
 		{
+			if (!IsFilterCondition(appendSql)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(Models.IppFundingAccount.ALL(filters, pageNumber, pageSize) + appendSql);
 			return DTO.IppFundingAccount(dr);
 		}

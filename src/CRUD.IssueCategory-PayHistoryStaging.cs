@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryStaging>> PayHistoryStagingFiltered(string strSearch, int intSkipRows = 0, int intTakeRows = 0, string strUserFilterSQL = "")
         {
+            if (!IsFilterCondition(strUserFilterSQL)) throw new Exception("Invalid filter");
             SqlDataReader odr = await Utils.V(Models.PayHistoryStaging.ALL(strSearch, intSkipRows, intTakeRows) + strUserFilterSQL);
             var obj1 = DTO.PayHistoryStaging(odr);
             return obj1;

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IssueCategoryAssignment>> IssueCategoryAssignment(string c, int b, int a, string j)
         {
+            if (!IsFilterCondition(j)) throw new Exception("Invalid filter");
             return DTO.IssueCategoryAssignment(await Utils.V(ErpWeb.Services.Models.IssueCategoryAssignment.ALL(c, b, a) + j));
 
         }

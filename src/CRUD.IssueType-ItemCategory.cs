@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueType>> IssueType(string EntryCode, int Count, int PageNo, string InternalID)
         {
+            if (!IsFilterCondition(InternalID)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, PageNo, Count) + InternalID);
             return DTO.IssueType(reader);
         }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
                                      String OrderBy
            )
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             //EntryID,ItemCategoryName,SysRowVersion,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted
 
             SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL(

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ItemShipment>> ItemShipment(string search,int page,int pageSize,string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             try
             {
                 var read = await  MyCode.Utils.GetDataReaderAsync(Models.ItemShipment.ALL(search, page, pageSize) + filter);

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
  
         public static async Task<List<JobAdvancePayment>> JobAdvancePayment(string Filter, int EntryID, int MaxResult, string OrderBy) 
         { 
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             if ((OrderBy != null) && OrderBy.Any(ch => !char.IsLetterOrDigit(ch) && (" _,.[]".IndexOf(ch) < 0))) 
             { 
                 throw new Exception("Invalid value for OrderBy. Please check your Job Fields for more Guide"); 

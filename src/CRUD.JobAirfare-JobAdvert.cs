@@ -284,6 +284,7 @@ Select Top 1
         }
         public static async Task<List<JobAdvert>> JobAdvert(string Filter, int PageNo, int PageSize, string Append)
         {
+            if (!IsFilterCondition(Append)) throw new Exception("Invalid filter");
             return DTO.JobAdvert(await Utils.V(ErpWeb.Services.Models.JobAdvert.ALL(Filter, PageNo, PageSize) + Append));
         }
         #endregion

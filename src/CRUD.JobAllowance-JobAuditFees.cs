@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<JobAllowance>> JobAllowance(string sF, int sS, int iD, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             var r = await Utils.V(Models.JobAllowance.ALL(sF, sS, iD) + sWhere);
             return DTO.JobAllowance(r);
         }

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobApplicant>> JobApplicant(string COSearchValue, int COpageNo, int COpageSize, string param)
         {
+            if (!IsFilterCondition(param)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.JobApplicant.ALL(COSearchValue, COpageNo, COpageSize) + param);
             return DTO.JobApplicant(dr);
         }

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobApplicantAttachment>> GetPagedItems(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachment.ALL(filter, page, pageSize) + condition);
             return DTO.JobApplicantAttachment(reader);
         }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobApplicantAttachmentType>> JobApplicantAttachmentType(string ID, int CompanyID, int UserID, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader dr = null;
             dr = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachmentType.ALL(ID, CompanyID, UserID) + Where);
             return DTO.JobApplicantAttachmentType(dr);

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string w, int pn, int ps, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			return DTO.JobApplicantEmail(await MyCode.Utils.V(Models.JobApplicantEmail.ALL(w, pn, ps) + suffix));
 		}
 

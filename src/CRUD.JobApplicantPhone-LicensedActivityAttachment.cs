@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         // Get All JobApplicantPhone With Where And Appended Clause
         public static async Task<List<JobApplicantPhone>> JobApplicantPhone(string W, int Offset, int Limit, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             var A = await V(ErpWeb.Services.Models.JobApplicantPhone.ALL(W, Offset, Limit) + Extra);
             return DTO.JobApplicantPhone(A);
         }

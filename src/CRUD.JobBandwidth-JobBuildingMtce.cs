@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobBandwidth>> JobBandwidth(string Action, int StartIndex, int EndIndex, string sReq)
         {
+            if (!IsFilterCondition(sReq)) throw new Exception("Invalid filter");
             var sQry = await Utils.V(Models.JobBandwidth.ALL(Action, StartIndex, EndIndex) + sReq);
             return DTO.JobBandwidth(sQry);
         }

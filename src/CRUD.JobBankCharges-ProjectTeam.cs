@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobBankCharges>> ReadJobBankChargesWhere(string EntityName, int EntityPk, int JobFk, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader awaited = await Utils.V(JobBankCharges.ALL(EntityName, EntityPk, JobFk) + Condition);
             return DTO.JobBankCharges(awaited);
         }

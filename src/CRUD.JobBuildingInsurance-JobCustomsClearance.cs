@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobBuildingInsurance>> JobBuildingInsurance(string filters, int LoadOptions, int JobFK = 0, string whr = "")
         {
+            if (!IsFilterCondition(whr)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.JobBuildingInsurance.ALL(filters, LoadOptions, JobFK) + whr);
             return DTO.JobBuildingInsurance(reader);
         }

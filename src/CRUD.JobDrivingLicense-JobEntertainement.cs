@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobDrivingLicense>> JobDrivingLicense(string RefNo, int page, int rowCount, string factParam)
         {
+            if (!IsFilterCondition(factParam)) throw new Exception("Invalid filter");
             return DTO.JobDrivingLicense(await Utils.V(ErpWeb.Services.Models.JobDrivingLicense.ALL(RefNo, page, rowCount) + factParam));
         }
 

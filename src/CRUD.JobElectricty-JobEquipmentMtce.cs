@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<JobElectricty>> JobElectricty(string w, int f, int v, string a)
         {
+            if (!IsFilterCondition(a)) throw new Exception("Invalid filter");
             return DTO.JobElectricty(await Utils.V(Models.JobElectricty.ALL(w, f, v) + a));
         }
 

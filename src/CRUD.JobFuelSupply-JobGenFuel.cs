@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobFuelSupply>> JobFuelSupply(string StrFC, int PageIndex, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.JobFuelSupply.ALL(StrFC, PageIndex, PageSize) + Condition);
             return DTO.JobFuelSupply(sqlDataReader);
         }

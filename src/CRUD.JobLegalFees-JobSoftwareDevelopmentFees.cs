@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobLegalFees>> JobLegalFeesQUERY(string SalesmenCanView, int FirstRowNumber, int LastRowNumber, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.JobLegalFees.ALL(SalesmenCanView, FirstRowNumber, LastRowNumber) + WhereClause);
             return DTO.JobLegalFees(sqlDataReader);
         }

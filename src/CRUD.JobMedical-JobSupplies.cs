@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<JobMedical>> JobMedical(string sortExpression, int pageNum, int pageSize, string whereClause) {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             return DTO.JobMedical(await Utils.V(ErpWeb.Services.Models.JobMedical.ALL(sortExpression, pageNum, pageSize) + whereClause));
         }
 

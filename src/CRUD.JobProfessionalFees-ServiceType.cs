@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<JobProfessionalFees>> JobProfessionalFeesFilter(string jobEntryId, int pageIndex, int pageSize, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(Models.JobProfessionalFees.ALL(jobEntryId, pageIndex, pageSize)+search);
             return DTO.JobProfessionalFees(r);
         }

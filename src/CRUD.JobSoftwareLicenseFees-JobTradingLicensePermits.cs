@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<System.Collections.Generic.List<JobSoftwareLicenseFees>> JobSoftwareLicenseFees(string search, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.JobSoftwareLicenseFees(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobSoftwareLicenseFees.ALL(search, pageNumber, pageSize) + filter));
         }
 

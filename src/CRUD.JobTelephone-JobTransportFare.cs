@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<JobTelephone>> JobTelephone(string CreatedBy, int PageIndex, int PageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.JobTelephone.ALL(CreatedBy, PageIndex, PageSize) + filter);
             // Convert to Database Objects
             return DTO.JobTelephone(rdr);

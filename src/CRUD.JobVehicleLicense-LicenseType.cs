@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobVehicleLicense>> JobVehicleLicense(string OwnerNamePart, int PageNo, int RowsOfPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await MyCode.Utils.V(Models.JobVehicleLicense.ALL(OwnerNamePart, PageNo, RowsOfPage) + Filter);
             return DTO.JobVehicleLicense(rdr);
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         internal static async System.Threading.Tasks.Task<List<JudicialCaseFollower>> JudicialCaseFollower(string filter, int startRowIndex, int maximumRows, string timeFilter)
         {
+            if (!IsFilterCondition(timeFilter)) throw new Exception("Invalid filter");
             var reader = await MyCode.Utils.V(ErpWeb.Services.Models.JudicialCaseFollower.ALL(filter, startRowIndex, maximumRows) + timeFilter);
             return DTO.JudicialCaseFollower(reader);
         }

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<JudicialCourt>> QueryJudicialCourts(string _QUO, int _CLS, int _PGE, string _OB)
         {
+            if (!IsFilterCondition(_OB)) throw new Exception("Invalid filter");
             try
             {
                 return (DTO.JudicialCourt(await (Utils.V(Models.JudicialCourt.ALL(_QUO, _CLS, _PGE) + _OB))));

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<JobOpening>> JobOpeningsFiltered(string scope, int start, int count, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.JobOpening.ALL(scope, start, count) + filter);
             return DTO.JobOpening(reader);
         }

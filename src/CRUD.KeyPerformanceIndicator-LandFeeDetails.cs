@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<KeyPerformanceIndicator>> KeyPerformanceIndicator(string searchKey, int skip, int take, string whereSql = "")
         {
+            if (!IsFilterCondition(whereSql)) throw new Exception("Invalid filter");
             var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.KeyPerformanceIndicator.ALL(searchKey, skip, take) + whereSql);
             var objList = DTO.KeyPerformanceIndicator(rdr);
             return objList;

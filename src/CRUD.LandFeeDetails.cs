@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LandFeeDetails>> LandFeeDetails(string filter, int pageNumber, int pageSize,
             string toSummary)
         {
+            if (!IsFilterCondition(toSummary)) throw new Exception("Invalid filter");
             return DTO.LandFeeDetails(await Utils.V(ErpWeb.Services.Models.LandFeeDetails.ALL(filter, pageNumber, pageSize) + toSummary));
         }
 

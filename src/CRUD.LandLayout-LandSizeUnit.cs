@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models {
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout_Where(string filter, int pageNo, int pageSize, string condition) {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize) + condition);
             return DTO.LandLayout(reader);
         }

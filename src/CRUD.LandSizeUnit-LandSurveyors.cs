@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LandSizeUnit>> LandSizeUnit_Filter(string Search, int pageNumber, int pageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var reader = await V(Models.LandSizeUnit.ALL(Search, pageNumber, pageSize) + Where);
             return DTO.LandSizeUnit(reader);
         }

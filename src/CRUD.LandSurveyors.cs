@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyorsWithCondition(string Filter, int UILanguage, int SFamID, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID) + Condition);
             await task;
             var r = task.Result;

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveSchedule>> LeaveSchedule(string Field, int Page, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             List<LeaveSchedule> li;
             SqlDataReader dr = await MyCode.Utils.V(Models.LeaveSchedule.ALL(Field, Page, PageSize) + Suffix);
             li = DTO.LeaveSchedule(dr);

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, int firstKey, int secondKey, string additionalFilter)
         {
+            if (!IsFilterCondition(additionalFilter)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await MyCode.Utils.V(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey) + additionalFilter);
             return DTO.LeaveScheduleAttachmentType(dataReader);
         }

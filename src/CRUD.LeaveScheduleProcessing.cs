@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string filter, int pageIndex, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader sda = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.LeaveScheduleProcessing.ALL(filter, pageIndex, pageSize) + suffix);
             return DTO.LeaveScheduleProcessing(sda);
         }

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
             string Filter, int PageIndex, int PageSize, string Clause
         )
         {
+            if (!IsFilterCondition(Clause)) throw new Exception("Invalid filter");
             return DTO.LeaveScheduleProcessingAction(await Utils.V(Models.LeaveScheduleProcessingAction.ALL(
                   Filter, PageIndex, PageSize
             ) + Clause));

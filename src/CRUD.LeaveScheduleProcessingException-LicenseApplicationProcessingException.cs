@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionsByDateRange(string strWhr, int pageNumber, int pageSize, string strFromDate)
         {
+            if (!IsFilterCondition(strFromDate)) throw new Exception("Invalid filter");
             SqlDataReader drLeaveScheduleProcessingException = await Utils.V(ErpWeb.Services.Models.LeaveScheduleProcessingException.ALL(strWhr, pageNumber, pageSize) + strFromDate);
             return DTO.LeaveScheduleProcessingException(drLeaveScheduleProcessingException);
         }

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveUtilization>> LeaveUtilization(string ParentFKList, int PageNumber, int RowsPerPage, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.LeaveUtilization(await Utils.V(global::ErpWeb.Services.Models.LeaveUtilization.ALL(ParentFKList, PageNumber, RowsPerPage) + Where));
         }
 

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<LegalProceeding>> LegalProceeding(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader Kf = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LegalProceeding.ALL(search, page, pageSize) + condition);
             List<ErpWeb.Services.Models.LegalProceeding> Lf = DTO.LegalProceeding(Kf);
             return Lf;

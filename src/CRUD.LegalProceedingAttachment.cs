@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, int from, int size, string strWhere)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(Models.LegalProceedingAttachment.ALL(CaseID, from, size) + strWhere);
 
             var lst = DTO.LegalProceedingAttachment(rd);

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails(string key, int sortType, int sortCol, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(Models.LegalProceedingDetails.ALL(key, sortType, sortCol) + filter);
             return DTO.LegalProceedingDetails(dr);
         }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + global::A.OTWB.B(1493668) + WHERE + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(string _Filter, int skipped, int PageSize, string OrderBy) =>
-            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + OrderBy));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter"))));
 
         public static async Task<List<LicenseApplication>> CreateAsync(LicenseApplication P)
         {

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplication>> LicenseApplication(string _ID, int Page, int Limit, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.LicenseApplication(await MyCode.Utils.V(ErpWeb.Services.Models.LicenseApplication.ALL(_ID, Page, Limit) + Condition));
         }
         #endregion

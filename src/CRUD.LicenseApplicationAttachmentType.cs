@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationAttachmentType>> LicenseApplicationAttachmentType(string search, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(Models.LicenseApplicationAttachmentType.ALL(search, pageNumber, pageSize) + filter);
             return DTO.LicenseApplicationAttachmentType(reader);
         }

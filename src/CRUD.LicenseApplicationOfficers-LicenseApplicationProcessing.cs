@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationOfficers>> GetLicenseApplicationOfficers(string LicenseApplicationFK, int ExOfficioFK, int EboStatus, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(LicenseApplicationOfficers.ALL(LicenseApplicationFK, ExOfficioFK, EboStatus) + OrderBy);
             return DTO.LicenseApplicationOfficers(reader);
         }

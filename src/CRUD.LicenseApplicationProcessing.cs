@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationProcessing>> LicenseApplicationProcessing(string likeValue, int pageSize, int pageNumber, string filterValue)
         {
+            if (!IsFilterCondition(filterValue)) throw new Exception("Invalid filter");
             List<LicenseApplicationProcessing> Rslt = DTO.LicenseApplicationProcessing(
                      await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageNumber, pageSize) + filterValue)
                      );

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationProcessingException>> LicenseApplicationProcessingException(string EntryID, int PageNumber, int PageSize, string sortOrder)
         {
+            if (!IsFilterCondition(sortOrder)) throw new Exception("Invalid filter");
             var RDR = await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingException.ALL(EntryID, PageNumber, PageSize) + sortOrder);
             return DTO.LicenseApplicationProcessingException(RDR);
         }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LicenseFeePayments>> LicenseFeePaymentsPageWithClause(string filter, int page, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await
                 Utils.V(LicenseFeePayments.ALL(filter, page, pageSize) + clause);
             return DTO.LicenseFeePayments(sdr);

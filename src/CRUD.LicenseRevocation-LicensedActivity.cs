@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseRevocation>> LicenseRevocation(string Filter, Int32 PageNumber, Int32 PageSize, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             var activity = await Utils.V(ErpWeb.Services.Models.LicenseRevocation.ALL(Filter, PageNumber, PageSize) + SqlSuffix);
 
             return DTO.LicenseRevocation(activity);

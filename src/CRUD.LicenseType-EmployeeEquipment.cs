@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<LicenseType>> GET_ALL_LIC(string str, int page, int size, string tid)
 		{
+			if (!IsFilterCondition(tid)) throw new Exception("Invalid filter");
 			SqlDataReader dt = await V(Models.LicenseType.ALL(str, page, size) + tid);
 			return DTO.LicenseType(dt);
 		}

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedActivity>> LicensedActivity(string WhereClause, int PageSize, int PageNumber, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageNumber, PageSize) + OrderByClause);
             return DTO.LicensedActivity(mySqlDataReader);
         }

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Models.LicensedActivityAttachment>> LicensedActivityAttachment(string search, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.LicensedActivityAttachment.ALL(search, pageNumber, pageSize) + filter);
             return DTO.LicensedActivityAttachment(dr);
         }

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LicensedActivityRate>> LicensedActivityRate(string X, int U, int W, string V)
         {
+            if (!IsFilterCondition(V)) throw new Exception("Invalid filter");
             SqlDataReader A1 = await Utils.V(Models.LicensedActivityRate.ALL(X, U, W) + V);
             List<LicensedActivityRate> result = DTO.LicensedActivityRate(A1);
             return result;

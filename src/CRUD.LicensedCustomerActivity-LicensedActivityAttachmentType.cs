@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<LicensedActivityAttachmentType>> LicensedActivityAttachmentType(string EntryID, int LicensedCustomerActivityFK, int AttachmentTypeFK, string autoNumberWhereClause)
         {
+            if (!IsFilterCondition(autoNumberWhereClause)) throw new Exception("Invalid filter");
             List<LicensedActivityAttachmentType> c;
             using (SqlDataReader r = await V(Models.LicensedActivityAttachmentType.ALL(EntryID, LicensedCustomerActivityFK, AttachmentTypeFK) + autoNumberWhereClause))
             {

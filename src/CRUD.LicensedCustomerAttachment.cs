@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByCondition(string FieldName, int Skip, int Take, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.LicensedCustomerAttachment(await Utils.V(ErpWeb.Services.Models.LicensedCustomerAttachment.ALL(FieldName, Skip, Take) + Condition));
         }
 

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType(string SortCol, int PgNo, int PgSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             return DTO.LicensedCustomerAttachmentType(await Utils.V((ErpWeb.Services.Models.LicensedCustomerAttachmentType.ALL(SortCol, PgNo, PgSize) + WhereClause)));
         }
 

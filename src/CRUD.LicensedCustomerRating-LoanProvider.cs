@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerRating>> LicensedCustomerRating(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.LicensedCustomerRating.ALL(search, page, pageSize) + condition);
 
             return DTO.LicensedCustomerRating(reader);

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LinkBook>> LinkBook(string SearchString, int UserID, int LoginYear, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var data = Utils.V(ErpWeb.Services.Models.LinkBook.ALL(SearchString, UserID, LoginYear) + Filter);
             return DTO.LinkBook(await data);
         }

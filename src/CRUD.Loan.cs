@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<Loan>> LoanNearID(string search, int NearID, int perPage, string sqlExpression)
         {
+            if (!IsFilterCondition(sqlExpression)) throw new Exception("Invalid filter");
             SqlDataReader sqlRead = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Loan.ALL(search, NearID, perPage) + sqlExpression);
             return ErpWeb.Services.Models.DTO.Loan(sqlRead);
         }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LoanProvider>> LoanProvider(string FilterWhereCondition, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             //Read ...
             List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + OrderBy));
             return _obj;

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LoanPurpose>> LoanPurpose(string criteria, int pageNo, int pageSize, string sortColumn)
         {
+            if (!IsFilterCondition(sortColumn)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.LoanPurpose.ALL(criteria, pageNo, pageSize) + sortColumn);
             return DTO.LoanPurpose(dr);
         }

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<LoanReconciliation>> LoanReconciliation(string EntryId, int DateFlag, int ClosingRepID, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.LoanReconciliation.ALL(EntryId, DateFlag, ClosingRepID) + Filter);
             return DTO.LoanReconciliation(R);
         }

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LoanRepaymentSchedule>> LoanRepaymentSchedule(string pFilter, int pPageNo, int pPageSize, string pRoles)
         {
             
+            if (!IsFilterCondition(pRoles)) throw new Exception("Invalid filter");
             /***************************************************/
             //Dims
             SqlDataReader oReader;

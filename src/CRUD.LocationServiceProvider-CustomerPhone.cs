@@ -181,6 +181,6 @@ namespace ErpWeb.Services.Models
         private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, string table, int columnValue, int skip, int take) => DTO.CustomerPhone(await Utils.V(Models.CustomerPhone.ALL(filter, skip, take) + $@"{nL}{table}{nR}.{nL}{nameof(Model.EntryID)}{nR}=" + columnValue.ToString(CultureInfo.InvariantCulture)));
 
         [SuppressMessage("Design", "CA1062:Validate arguments of public methods", Justification = "<Pending>")]
-        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, int skip, int take, string sql) => DTO.CustomerPhone(await Utils.V(Models.CustomerPhone.ALL(filter, skip, take) + sql));
+        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, int skip, int take, string sql) => DTO.CustomerPhone(await Utils.V(Models.CustomerPhone.ALL(filter, skip, take) + (IsFilterCondition(sql) ? sql : throw new Exception("Invalid filter"))));
     }
 }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LocationType>> LocationType(string sWhere, int florB, int ceilB, string sSuffix)
         {
+            if (!IsFilterCondition(sSuffix)) throw new Exception("Invalid filter");
             return DTO.LocationType(await Utils.V(Models.LocationType.ALL(sWhere, florB, ceilB) + sSuffix));
         }
 

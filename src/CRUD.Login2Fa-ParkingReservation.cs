@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Login2Fa>> Login2FaList(string mode, int start, int count, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Login2Fa.ALL(mode, start, count) + condition);
 
             return DTO.Login2Fa(reader);

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LucBilling>> LucBillingAdvancedSearch (string action, int entryID, int param, string advSearchSQL)
         {
+            if (!IsFilterCondition(advSearchSQL)) throw new Exception("Invalid filter");
             var dataReader = await Utils.V(Models.LucBilling.ALL(action, entryID, param) + advSearchSQL);
             return DTO.LucBilling (dataReader);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LucBuilding>> LucBuilding(string SQLWhere, int page, int PageSize, string SortFieldName)
         {
+            if (!IsFilterCondition(SortFieldName)) throw new Exception("Invalid filter");
             SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL(SQLWhere, page, PageSize) + SortFieldName);
             return DTO.LucBuilding(_SqlDataReader);
         }

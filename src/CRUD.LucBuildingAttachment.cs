@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<LucBuildingAttachment>> LucBuildingAttachment(string search, int first, int pageSize, string where)
         {           
+            if (!IsFilterCondition(where)) throw new System.Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.LucBuildingAttachment.ALL(search, first, pageSize) + where);
             return DTO.LucBuildingAttachment(dr);
         }

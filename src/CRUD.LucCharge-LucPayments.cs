@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LucCharge>> LucCharge(string cols, int page, int size, string ordBy)
         {
+            if (!IsFilterCondition(ordBy)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.LucCharge.ALL(cols, page, size) + ordBy);
             return DTO.LucCharge(r);
         }

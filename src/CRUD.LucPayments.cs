@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LucPayments>> LucPayments(string filter, int PageIndex, int PageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             try
             {
 

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LucRate>> GetLucRatesWhere(string filter, int pageIndex, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await V(LucRate.ALL(filter, pageIndex, pageSize) + condition);
             return DTO.LucRate(sqlDataReader);
         }

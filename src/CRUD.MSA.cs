@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PrepaidParkingZone>> PrepaidParkingZone(string filter, int PageNo, int PageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.PrepaidParkingZone(await Utils.V(ErpWeb.Services.Models.PrepaidParkingZone.ALL(filter, PageNo, PageSize) + suffix));
         }
 

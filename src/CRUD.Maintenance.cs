@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Maintenance>> Maintenance(string lastSysRowID, int direction, int actionStatus, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.Maintenance(await Utils.V(Models.Maintenance.ALL(lastSysRowID, direction, actionStatus) + filter));
         }
 

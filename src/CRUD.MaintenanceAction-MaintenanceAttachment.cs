@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MaintenanceAction>> MaintenanceAction_AllWhere(string pSearchText, int pPageSize, int pBlock, string pWhere)
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V( ErpWeb.Services.Models.MaintenanceAction.ALL(pSearchText, pPageSize, pBlock) + pWhere);
             return DTO.MaintenanceAction(reader);
         }

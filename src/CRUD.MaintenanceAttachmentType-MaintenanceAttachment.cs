@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MaintenanceAttachment>> MaintenanceAttachment(string Where, int Page, int PageSize, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             SqlDataReader SqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachment.ALL(Where, Page, PageSize) + Extra);
             return DTO.MaintenanceAttachment(SqlDataReader);
         }

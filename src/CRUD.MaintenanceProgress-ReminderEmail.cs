@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
       int MaxItemsPerRetry,
       string Additional)
     {
+      if (!IsFilterCondition(Additional)) throw new Exception("Invalid filter");
       SqlDataReader item = await Utils.V(ErpWeb.Services.Models.MaintenanceProgress.ALL(Filter, MaxRetries, MaxItemsPerRetry) + Additional);
       return DTO.MaintenanceProgress(item);
     }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<MaintenanceSchedule>> MaintenanceSchedule_Perpage(string SearchString, int page, int perpage, string strFilter)
         {
+            if (!IsFilterCondition(strFilter)) throw new Exception("Invalid filter");
             return DTO.MaintenanceSchedule(await Utils.V(Models.MaintenanceSchedule.ALL(SearchString, page, perpage) + strFilter));
         }
 

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MaintenanceType>> MaintenanceType(string p_sName, int p_iPageIndex, int p_iPageSize, string p_sOrderBy)
         {
+            if (!IsFilterCondition(p_sOrderBy)) throw new Exception("Invalid filter");
             List<MaintenanceType> MaintenanceTypes;
             IDataReader drSP;
             SqlDataReader dr;

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models {
         }
 
         static public async Task<List<MaritalProfile>> MaritalProfile(string WhereStringSansWhere, int LuID, int CompareFT, string OrderBy) {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Read = await ErpWeb.Services.MyCode.Utils.V(Models.MaritalProfile.ALL(WhereStringSansWhere, LuID, CompareFT) + OrderBy);
             return DTO.MaritalProfile(Read);
         }

@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MaritalStatus>> MaritalStatusBy(string order, int page, int take, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.MaritalStatus.ALL(order, page, take) + condition);
             return DTO.MaritalStatus(dr);
         }

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Mda>> Mda_SelectALL_Where(string SearchText, int iPageStart1, int iPageEnd, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.Mda.ALL(SearchText, iPageStart1, iPageEnd) + sWhere);
             return DTO.Mda(dr);
         }

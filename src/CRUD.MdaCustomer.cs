@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MdaCustomer>> MdaCustomer(string s, int From, int BLOCKSIZE, string sqlorderby)
         {
+            if (!IsFilterCondition(sqlorderby)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.MdaCustomer.ALL(s, From, BLOCKSIZE) + sqlorderby);
             return DTO.MdaCustomer(dr);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<MdaPayment>> GetAllPageNoRowsWithClause(string filter, int pageNo, int rows, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             // CO-ODINATE 1
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.MdaPayment.ALL(filter, pageNo, rows) + clause);
             // CO-ODINATE 6

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MdaValidation>> MdaValidation(string bankCodeNo, int top, int skip, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.MdaValidation(await Utils.V(Models.MdaValidation.ALL(bankCodeNo, top, skip) + condition));
         }
 

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         public static async
         Task<List<Medical>> GetMedicalList(string condition, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.Medical.ALL(condition, pageNumber, pageSize) + suffix);
 
             return DTO.Medical(dr);

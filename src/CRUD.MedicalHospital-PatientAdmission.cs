@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<MedicalHospital>> MedicalHospital(string Condition, int StartRowIndex, int MaximumRows, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			return DTO.MedicalHospital(await V(ErpWeb.Services.Models.MedicalHospital.ALL(Condition, StartRowIndex, MaximumRows) + OrderBy));
 		}
 		#endregion

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Medical Hospital Fee</summary>
         public static async Task<List<MedicalHospitalFee>> MedicalHospitalFee(string ByColumn, int PageNumber, int RecordsPerPage, string OrderBy = "")
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader result = await Utils.V(ErpWeb.Services.Models.MedicalHospitalFee.ALL(ByColumn, PageNumber, RecordsPerPage) + OrderBy);
             List<MedicalHospitalFee> MedicalHospitalFee = DTO.MedicalHospitalFee(result);
             return MedicalHospitalFee;

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MedicalItem>> MedicalItem(string UserName, int startRowIndex, int maximumRows, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.MedicalItem.ALL(UserName, startRowIndex, maximumRows) + orderby);
             return DTO.MedicalItem(reader);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MedicalSpecialists>> MedicalSpecialists(string Filter, int Page, int PageSize, string Order)
         {
+           if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
            return DTO.MedicalSpecialists(await Utils.V(Models.MedicalSpecialists.ALL(Filter, Page, PageSize) + Order));
         }
 

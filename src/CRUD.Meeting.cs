@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Meeting>> Meeting(string WhereClause, int FromRowNumber, int PageRowsCount, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Meeting.ALL(WhereClause, FromRowNumber, PageRowsCount) + OrderBy);
             return DTO.Meeting(dr);
         }

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MeetingAttachment>> MeetingAttachment(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize) + condition));
         }
 

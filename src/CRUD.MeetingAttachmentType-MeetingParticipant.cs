@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingAttachmentType>> MeetingAttachmentType(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.MeetingAttachmentType.ALL(filter, page, pageSize) + condition);
             var result = DTO.MeetingAttachmentType(reader);
             return result;

@@ -231,6 +231,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WsRechargeTrans>> GetWsRechargeTransFull(string searchText, int currentpage, int perpage, string qry)
         {
+            if (!IsFilterCondition(qry)) throw new Exception("Invalid filter");
             var myreader = await Utils.V(
                 Models.WsRechargeTrans.ALL(searchText, currentpage, perpage) + qry);
 

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MeetingRole>> MeetingRole(string DateF, int CompanyLocationFK, int PrimaryContactFK, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader rs = await Utils.V(Models.MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + Filter);
             return DTO.MeetingRole(rs);
         }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingRoles>> MeetingRoles(string WHERE, int PageIndex, int PageSize, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             return DTO.MeetingRoles(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingRoles.ALL(WHERE, PageIndex, PageSize) + SqlSuffix));
         }
         public static async Task<List<MeetingRoles>> MeetingRolesDateBetween(string FromDate, string ToDate)

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<MeetingToDos>> GetListByOrder(string filter, int pageIndex, int pageSize, string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             var s = new List<MeetingToDos>();
             SqlDataReader dr;
 

@@ -206,6 +206,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MedicalProfile>> FilterMedicalProfiles(string code, int page, int size, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.MedicalProfile.ALL(code, page, size) + condition);
             var profiles = DTO.MedicalProfile(reader);
             return profiles;

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipCategory>> MembershipCategory(string filter, int Start, int length, string additionalSql)
         {
+            if (!IsFilterCondition(additionalSql)) throw new Exception("Invalid filter");
             return DTO.MembershipCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategory.ALL(filter, Start, length) + additionalSql));
         }
     }

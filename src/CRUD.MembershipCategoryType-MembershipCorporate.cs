@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipCategoryType>> ListLine1RecordsStandard(string queryCondition, int page, int records, string LIMIT)
         {
+            if (!IsFilterCondition(LIMIT)) throw new Exception("Invalid filter");
             return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategoryType.ALL(queryCondition, page, records) + LIMIT));
         }
 

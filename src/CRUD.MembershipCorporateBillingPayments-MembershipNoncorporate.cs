@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string Keys, int PageNumber, int RowsPerPage, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader Reader;
             Reader = await Utils.V(ErpWeb.Services.Models.MembershipCorporateBillingPayments.ALL(Keys, PageNumber, RowsPerPage) + WhereClause);
             return DTO.MembershipCorporateBillingPayments(Reader);

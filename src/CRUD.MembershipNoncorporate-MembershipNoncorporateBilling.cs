@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         // GET LIST 
         public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string Filter, int Page, int Rows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return Models.DTO.MembershipNoncorporate(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporate.ALL(Filter, Page, Rows) + OrderBy));
         }
 

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         // SEARCH with an extra condition
         public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(String Search, Int32 page, Int32 items, String Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.MembershipNoncorporateBillingPayments(await Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBillingPayments.ALL(Search, page, items) + Filter));
         }
         // SEARCH CHILDREN with Parent information

@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<MenuRole>> MenuRole(string search, int page, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			var reader = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(search, page, pageSize) + suffix);
 			return DTO.MenuRole(reader);
 		}

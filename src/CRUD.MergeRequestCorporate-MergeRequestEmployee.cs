@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<MergeRequestCorporate>> MergeRequestCorporate(string condition, int pageIndex, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MergeRequestCorporate.ALL(condition, pageIndex, pageSize) + suffix);
             return DTO.MergeRequestCorporate(reader);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MergeRequestNoncorporate>> Load5(string columnName, int startRowIndex, int maximumRows, string andCriteria) // ColumnName, StartRowIndex, MaximumRows, AndCriteria
         {
+            if (!IsFilterCondition(andCriteria)) throw new Exception("Invalid filter");
             return DTO.MergeRequestNoncorporate(await Utils.V(MergeRequestNoncorporate.ALL(columnName, startRowIndex, maximumRows) + andCriteria));
         }
 

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MergeRequestOthers>> MergeRequestOthersCombined(String userID, int formFK, int subFormFK, String condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader rsTemp = await Utils.V(ErpWeb.Services.Models.MergeRequestOthers.ALL(userID, formFK, subFormFK) + condition);
 
             return DTO.MergeRequestOthers(rsTemp);

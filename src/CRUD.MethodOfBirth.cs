@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MethodOfBirth>> MethodOfBirth(string qualifiedMethodOfBirthName, int moduleMethodOfBirthEntryID, int SolnMethodOfBirthEntryID, string additionalFilter)
         {
+            if (!IsFilterCondition(additionalFilter)) throw new Exception("Invalid filter");
             SqlDataReader QR = await Utils.V(Models.MethodOfBirth.ALL(qualifiedMethodOfBirthName, moduleMethodOfBirthEntryID, SolnMethodOfBirthEntryID) + additionalFilter);
 
             return DTO.MethodOfBirth(QR);

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
             int PageNo, int PageSize, string SearchPhrase
         )
         {
+            if (!IsFilterCondition(SearchPhrase)) throw new Exception("Invalid filter");
             SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize) + SearchPhrase);
             return DTO.MissingItemReportAttachment(rows);
         }

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(string QueryString, int skip, int take, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.MissingItemReportAttachmentType(await Utils.V(Models.MissingItemReportAttachmentType.ALL(QueryString, skip, take) + Filter));
         }
         #endregion

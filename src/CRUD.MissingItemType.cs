@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<MissingItemType>> MissingItemType(string SearchString, int FROM, int TO, string PageFilter)
 		{			
+			if (!IsFilterCondition(PageFilter)) throw new Exception("Invalid filter");
 			SqlDataReader DR = await Utils.V(Services.Models.MissingItemType.ALL(SearchString, FROM, TO) + PageFilter);
 			return DTO.MissingItemType(DR);
 		}

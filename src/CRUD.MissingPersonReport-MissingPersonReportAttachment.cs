@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 			public static async Task<List<MissingPersonReport>> MissingPersonReport(string CaseSrno,int EntryID,int IsDeleted,string FieldOptions)
 			{
 
+				if (!IsFilterCondition(FieldOptions)) throw new Exception("Invalid filter");
 				SqlDataReader R = await Utils.V(ErpWeb.Services.Models.MissingPersonReport.ALL(CaseSrno,EntryID,IsDeleted) + FieldOptions);
 
 

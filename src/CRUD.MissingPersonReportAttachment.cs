@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         	return reportAttachmentList;
         }
         internal static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string search, int page, int pageSize, string condition) =>
-        	DTO.MissingPersonReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachment.ALL(search, page, pageSize) + condition));
+        	DTO.MissingPersonReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachment.ALL(search, page, pageSize) + (IsFilterCondition(condition) ? condition : throw new Exception("Invalid filter"))));
         internal static async Task<List<MissingPersonReportAttachmentType>> Insert(
           MissingPersonReportAttachmentType item)
         {

@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string searchTerm, int startRowIndex, int maximumRows, string countAndCondition)
         {
+            if (!IsFilterCondition(countAndCondition)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows) + countAndCondition);
             return DTO.MissingPersonReportAttachmentType(rdr);
         }

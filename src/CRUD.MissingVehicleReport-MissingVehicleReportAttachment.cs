@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingVehicleReport>> MissingVehicleReport(string searchExpression, int PageNumber, int PageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             return DTO.MissingVehicleReport(await Utils.V(ErpWeb.Services.Models.MissingVehicleReport.ALL(searchExpression, PageNumber, PageSize) + sqlSuffix));
         }
 

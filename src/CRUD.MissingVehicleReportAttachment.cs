@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string search, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize) + filter));
         }
 

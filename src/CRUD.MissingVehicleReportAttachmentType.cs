@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingVehicleReportAttachmentType>> MissingVehicleReportAttachmentType(string text, int offset, int fetch, string Searchtxt)
         {
+            if (!IsFilterCondition(Searchtxt)) throw new Exception("Invalid filter");
             SqlDataReader _sdr = await MyCode.Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachmentType.ALL(text, offset, fetch) + Searchtxt);
             List<MissingVehicleReportAttachmentType> _data = DTO.MissingVehicleReportAttachmentType(_sdr);
             return _data;

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<MobileApp>> MobileApp(string orderByClause, int pageNumber, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             return DTO.MobileApp(await Utils.V(ErpWeb.Services.Models.MobileApp.ALL(orderByClause, pageNumber, pageSize) + whereClause));
         }
 

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MobileNetwork>> MobileNetwork(string strFilter, int fromRow, int toRow, string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader rs;
 
             rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MobileNetwork.ALL(strFilter, fromRow, toRow) + strOrderBy);

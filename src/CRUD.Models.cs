@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsTsaRcRequest>> GetWsTsaRcRequests(string WhereClause, int Skip, int Take, string Columns)
         {
+            if (!IsFilterCondition(Columns)) throw new Exception("Invalid filter");
             return DTO.WsTsaRcRequest(await Utils.V(ErpWeb.Services.Models.WsTsaRcRequest.ALL(WhereClause, Skip, Take) + Columns));
         }
 

@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         //SELECT w COND
         public static async Task<List<Mru>> Mru(string Action, int UserID, int ObjectID, string queryCondition)
         {
+            if (!IsFilterCondition(queryCondition)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(Models.Mru.ALL(Action, UserID, ObjectID) + queryCondition);
 
             return DTO.Mru(dr);

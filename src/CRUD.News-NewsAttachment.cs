@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
             string Search, int PageNo, int PageSize, string Criteria
         )
         {
+            if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             SqlDataReader dr = await
                 Utils.V(Models.News.ALL(Search, PageNo, PageSize) + Criteria);
 

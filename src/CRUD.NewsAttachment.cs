@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Models.NewsAttachment>> NewsAttachment(string base64EncodedWhereCondition, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr =
                 await Utils.V(Models.NewsAttachment.ALL(base64EncodedWhereCondition, pageNo, pageSize) + orderBy);
             return DTO.NewsAttachment(dr);

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NewsCategory>> NewsCategory(string searchValue, int pageNumber,
             int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NewsCategory.ALL(searchValue, pageNumber, pageSize) + filter);
             return DTO.NewsCategory(dr);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NewsComment>> NewsComment(string whereCustom, int pageNumber, int rowsPerPage, string extraWhere)
         {
+            if (!IsFilterCondition(extraWhere)) throw new Exception("Invalid filter");
             var raw = await V(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage) + extraWhere);
             return DTO.NewsComment(raw);
         }

@@ -175,6 +175,7 @@ From NewsGroup " + _OC + " " + _OO);
         public static async Task<List<NewsGroup>> NewsGroup(string SmCI, int Page, int displayrowsperpage,
             string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NewsGroup.ALL(SmCI, Page, displayrowsperpage) + Condition);
             return DTO.NewsGroup(rdr);
         }

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NewsLetter>> NewsLetterNames(string Search, int UserEntryID, int RoleFK, string EntryID)
         {
+            if (!IsFilterCondition(EntryID)) throw new Exception("Invalid filter");
             List<NewsLetter> oReturn;
 
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + EntryID);

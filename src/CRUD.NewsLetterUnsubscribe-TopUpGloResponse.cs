@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TopUpGloResponse>> TopUpGloResponse(string Name, int PageNo, int PageSize, string FilterID)
         {
+            if (!IsFilterCondition(FilterID)) throw new Exception("Invalid filter");
             using (SqlDataReader DR = await V(global::ErpWeb.Services.Models.TopUpGloResponse.ALL(Name, PageNo, PageSize) + FilterID))
                 return DTO.TopUpGloResponse(DR);
         }

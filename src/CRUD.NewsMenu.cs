@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NewsMenu>> NewsMenus(string search, int pagenumber, int pagesize, string wherestr)
         {
+            if (!IsFilterCondition(wherestr)) throw new Exception("Invalid filter");
             var sqlReader = await Utils.V(ErpWeb.Services.Models.NewsMenu.ALL(search, pagenumber, pagesize) + wherestr);
             return DTO.NewsMenu(sqlReader);
         }

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NfcCard>> NfcCards(string where, int page, int pageSize, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.NfcCard.ALL(where, page, pageSize) + sort);
             return DTO.NfcCard(rdr);
         }

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<NfcCardAttachment>> AdvancedFilter(string query, int offset, int NumberOfRows, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NfcCardAttachment.ALL(query, offset, NumberOfRows) + filter);
 			return DTO.NfcCardAttachment(dr);
 		}

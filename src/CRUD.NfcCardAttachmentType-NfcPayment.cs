@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentTypeALL(string xSearch, int currentPage, int pageSize, string whereClause)
 		{
+			if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL(xSearch, currentPage, pageSize) + whereClause));
 		}
 

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NfcCollection>> GetAll(string entryId, int cardId, int collectionTypeId, string orderby, int offset, int nextrow)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.NfcCollection.ALL(entryId, cardId, collectionTypeId) + orderby);
             return DTO.NfcCollection(dr);
         }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Noncorporate>> Noncorporate(string Quick, int page, int perPage, string q)
         {
+            if (!IsFilterCondition(q)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.Noncorporate.ALL(Quick, page, perPage) + q);
             List<Noncorporate> list = DTO.Noncorporate(dr);
             return list;

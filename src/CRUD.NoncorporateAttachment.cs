@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateAttachment>> NoncorporateAttachment(string fields, int take, int skip,string join)
         {
+            if (!IsFilterCondition(join)) throw new Exception("Invalid filter");
             var dr = await ERP.V(Models.NoncorporateAttachment.ALL(fields, take, skip)+join);
             return DTO.NoncorporateAttachment(dr);
         }

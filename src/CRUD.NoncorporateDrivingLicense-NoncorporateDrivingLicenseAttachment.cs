@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateDrivingLicense>> NoncorporateDrivingLicense(string searchWords = "", int pageOffset = 1, int pageLimit = 25, string sqlFilter = "") 
         {
+            if (!IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             using (SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateDrivingLicense.ALL(searchWords, pageOffset, pageLimit) + sqlFilter)) 
             { 
                 return DTO.NoncorporateDrivingLicense(reader); 

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateDrivingLicenseAttachmentType>> NoncorporateDrivingLicenseAttachmentType(string _Filter, int _PageNumber, int _PageSize, string _Order)
         {
+            if (!IsFilterCondition(_Order)) throw new Exception("Invalid filter");
             SqlDataReader Data = await Utils.V(global::ErpWeb.Services.Models.NoncorporateDrivingLicenseAttachmentType.ALL(_Filter, _PageNumber, _PageSize) + _Order);
             return DTO.NoncorporateDrivingLicenseAttachmentType(Data);
         }

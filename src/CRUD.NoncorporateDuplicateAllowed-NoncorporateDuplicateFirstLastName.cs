@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             int startRowIndex,
             int maximumRows,
             string orderBy
-        ) => !IsOrderByClause(orderBy) ? throw new ArgumentException("Invalid order clause.", nameof(orderBy)) : DTO.NoncorporateDuplicateAllowed(await V(Models.NoncorporateDuplicateAllowed.ALL(removedWords, startRowIndex, maximumRows) + orderBy));
+        ) => !IsOrderByClause(orderBy) ? throw new ArgumentException("Invalid order clause.", nameof(orderBy)) : DTO.NoncorporateDuplicateAllowed(await V(Models.NoncorporateDuplicateAllowed.ALL(removedWords, startRowIndex, maximumRows) + (IsFilterCondition(orderBy) ? orderBy : throw new Exception("Invalid filter"))));
         #endif
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(
         ) => DTO.NoncorporateDuplicateFirstLastName(await V(Models.NoncorporateDuplicateFirstLastName.ALL("", MyCode.Utils.PageNumberDefault, MyCode.Utils.PageSizeDefault)));

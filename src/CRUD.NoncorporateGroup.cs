@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string fields, int rutcompany, int userid, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var data = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid) + filter);
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<NoncorporateGroupMembers>> NoncorporateGroupMembersPaged(string predicate, int intDisplaySet, int intMaxRows, string orderBy)
 		{
+			if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			var rdr = await Utils.V(ErpWeb.Services.Models.NoncorporateGroupMembers.ALL(predicate, intDisplaySet, intMaxRows) + orderBy);
             return DTO.NoncorporateGroupMembers(rdr);
 		}

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         #region NonCorp_Members
         public static async Task<List<NoncorporateGroupMembersManagement>> NonCorp_Members(string pPatientName, int pPageIndex, int pPageSize, string pWhere)
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             return DTO.NoncorporateGroupMembersManagement(await Utils.V(ErpWeb.Services.Models.NoncorporateGroupMembersManagement.ALL(pPatientName, pPageIndex, pPageSize) + pWhere));
         }
         #endregion

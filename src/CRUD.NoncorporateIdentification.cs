@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateIdentification>> SuffixSearch(string SortCol, int take, int skip, string SortDir)
         {
+            if (!IsFilterCondition(SortDir)) throw new Exception("Invalid filter");
             return DTO.NoncorporateIdentification(await Utils.V(ErpWeb.Services.Models.NoncorporateIdentification.ALL(SortCol, take, skip) + SortDir));
         }
 

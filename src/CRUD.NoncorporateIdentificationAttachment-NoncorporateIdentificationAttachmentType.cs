@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachment(string sortBy, int startRowIndex, int maximumRows, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             List<NoncorporateIdentificationAttachment> attachments = null;
             var dr = await V(Models.NoncorporateIdentificationAttachment.ALL(sortBy, startRowIndex, maximumRows) + whereClause);
             attachments = DTO.NoncorporateIdentificationAttachment(dr);

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         }
         public static async T.Task<List<LocationServiceProvider>> LocationServiceProvider(string SearchText, int PageIndex, int PageSize, string addCondetion)
         {
+            if (!IsFilterCondition(addCondetion)) throw new Exception("Invalid filter");
             SqlDataReader R = await V(ErpWeb.Services.Models.LocationServiceProvider.ALL(SearchText, PageIndex, PageSize) + addCondetion);
             return DTO.LocationServiceProvider(R);
         }

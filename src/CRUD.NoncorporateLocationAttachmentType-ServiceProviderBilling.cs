@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         //item contains only sysrowid and pagenum
         public static async Task<List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType(string keyword, int pageNum, int maxItems, string whereStr)
         {
+            if (!IsFilterCondition(whereStr)) throw new Exception("Invalid filter");
             var sqlDataReader = await MyCode.Utils.V(Models.NoncorporateLocationAttachmentType.ALL(keyword, pageNum, maxItems) + whereStr);
             return DTO.NoncorporateLocationAttachmentType(sqlDataReader);
         }

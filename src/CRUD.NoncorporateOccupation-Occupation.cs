@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<NoncorporateOccupation>> NoncorporateOccupation(string userText, int pageSize, int pageNumber, string extraConditions)
         {
+            if (!IsFilterCondition(extraConditions)) throw new Exception("Invalid filter");
             try
             {
                 var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageNumber, pageSize) + extraConditions);

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporatePassport>> NoncorporatePassport(string strWhere, int Skip, int Take, string strSort)
         {
+            if (!IsFilterCondition(strSort)) throw new Exception("Invalid filter");
             SqlDataReader sqlDr = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL(strWhere, Skip, Take) + strSort);
             return DTO.NoncorporatePassport(sqlDr);
         }

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string pLeqIdInput, int pageNo = 0, int pagePerCount = 10000, string pSearch = null)
         {
+            if (!IsFilterCondition(pSearch)) throw new Exception("Invalid filter");
             var T = DTO.NoncorporatePassportAttachment(
 
                 await Utils.V(Models.NoncorporatePassportAttachment.ALL(pLeqIdInput, pageNo, pagePerCount) + pSearch)

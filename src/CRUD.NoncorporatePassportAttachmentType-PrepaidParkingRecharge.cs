@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NoncorporatePassportAttachmentType>> NoncorporatePassportAttachmentType(string Filter, int RowNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<NoncorporatePassportAttachmentType> items = DTO.NoncorporatePassportAttachmentType(await MyCode.Utils.V(Models.NoncorporatePassportAttachmentType.ALL(Filter, RowNumber, PageSize) + OrderBy));
             return items;
         }

@@ -12,6 +12,7 @@ public partial class CRUD
 
 public async static Task<List<NoncorporateQualification>> NoncorporateQualification(string sort, int page, int pageSize, string filter)
 {
+if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 try
 {
 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NoncorporateQualification.ALL(sort, page, pageSize) + filter);

@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateMaritalProfile>> NoncorporateMaritalProfile(string appendWhere, int skip, int take, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             var reader = await V(ErpWeb.Services.Models.NoncorporateMaritalProfile.ALL(appendWhere, skip, take) + sort);
 
             return DTO.NoncorporateMaritalProfile(reader);

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NoncorporateRelatives>> NoncorporateRelatives(string sortby, int filterScheme = 0, int filterWhat = 0, string filterValue = "")
         {
+            if (!IsFilterCondition(filterValue)) throw new Exception("Invalid filter");
             SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.NoncorporateRelatives.ALL(sortby, filterScheme, filterWhat) + filterValue);
             return DTO.NoncorporateRelatives(myReader);
         }

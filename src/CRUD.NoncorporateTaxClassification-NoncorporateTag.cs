@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
             int second,
             string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateTag.ALL(filter, first, second) + condition);
             return DTO.NoncorporateTag(reader);
         }

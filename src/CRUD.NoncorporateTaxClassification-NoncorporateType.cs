@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateTaxClassification>> NoncorporateTaxClassification(string sWHERE, int iROW_NUMBER, int iROW_NUMBER_to, string sSuffix)
         {
+            if (!IsFilterCondition(sSuffix)) throw new Exception("Invalid filter");
             return DTO.NoncorporateTaxClassification(await (MyCode.Utils.V(Models.NoncorporateTaxClassification.ALL(sWHERE, iROW_NUMBER, iROW_NUMBER_to) + sSuffix)));
         }
 

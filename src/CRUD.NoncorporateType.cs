@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         /// <returns>NoncorporateType 的分頁查詢結果</returns>
         public async Task<List<NoncorporateType>> NoncorporateTypeConditionPagingQueryAsync(string kw, int pageIndex, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.NoncorporateType.ALL(kw, pageIndex, pageSize) + condition);
             return DTO.NoncorporateType(reader);
         }

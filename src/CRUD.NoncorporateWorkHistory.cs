@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateWorkHistory>> NoncorporateWorkHistory(string IsActiveFilter, int PageNo, int RowsPerPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.NoncorporateWorkHistory(await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistory.ALL(IsActiveFilter, PageNo, RowsPerPage) + Filter));
         }
 

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateWorkHistoryAttachment>> NoncorporateWorkHistoryAttachment(string SearchText, int PageNo, int Rows, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistoryAttachment.ALL(SearchText, PageNo, Rows) + Filter);
             return DTO.NoncorporateWorkHistoryAttachment(sdr);
         }

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NoticeType>> NoticeType(string WhereCondition, int pageSize, int startFromPageNo, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, startFromPageNo, pageSize) + OrderBy);
             return DTO.NoticeType(reader);
         }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<Notify>> GetNotify(string key, int start, int end, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await V(Notify.ALL(key, start, end) + filter);
 			return DTO.Notify(reader);
 		}

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<System.Collections.Generic.List<NotifyAttachment>> NotifyAttachment(String Search, Int32 PageIndex, Int32 RowsPerPage, String SortOrder)
         {
+            if (!IsFilterCondition(SortOrder)) throw new Exception("Invalid filter");
             var dr = await V(ErpWeb.Services.Models.NotifyAttachment.ALL(Search, PageIndex, RowsPerPage) + SortOrder);
             return DTO.NotifyAttachment(dr);
         }

@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifyAttachmentType>> NotifyAttachmentType(string strAndFilter, int offset, int limit, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyAttachmentType.ALL(strAndFilter, offset, limit) + orderBy);
             return DTO.NotifyAttachmentType(dr);
         }

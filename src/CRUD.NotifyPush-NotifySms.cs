@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NotifyPush>> NotifyPush(string spName, int userid, int num, string q)
         {
+            if (!IsFilterCondition(q)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NotifyPush.ALL(spName, userid, num) + q);
             return DTO.NotifyPush(rdr);
         }

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifySms>> GetNotifySms(string search, int pageNo, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var R = await MyCode.Utils.V(Models.NotifySms.ALL(search, pageNo, pageSize) + condition);
             return DTO.NotifySms(R);
         }

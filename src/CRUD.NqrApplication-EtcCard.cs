@@ -255,6 +255,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EtcCard>> SELCARD2(string EmailAddress, int limit, int pageNo, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, pageNo, limit) + where));
         }
 

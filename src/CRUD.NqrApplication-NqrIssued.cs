@@ -84,6 +84,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
 
         public static async Task<List<NqrApplication>> NqrApplication(string WHERE, int PAGENO, int PAGESIZE, string ORDERBY)
         {
+            if (!IsFilterCondition(ORDERBY)) throw new Exception("Invalid filter");
             SqlDataReader C = await MyCode.Utils.V(Models.NqrApplication.ALL(WHERE, PAGENO, PAGESIZE) + ORDERBY);
 
             return DTO.NqrApplication(C);

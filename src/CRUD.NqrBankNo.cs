@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<NqrBankNo>> NqrBankNo(string CustomWhere, int PageNo, int PageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.NqrBankNo(await Utils.V(Models.NqrBankNo.ALL(CustomWhere, PageNo, PageSize) + orderBy));
         }
 

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NqrIssued>> NqrIssuedWhere(string sWhere, int PageSize = 15, int PageNo = 1, string sortOrder = "")
         {
+            if (!IsFilterCondition(sortOrder)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await Utils.V(Models.NqrIssued.ALL(sWhere, PageNo, PageSize) + sortOrder);
             return DTO.NqrIssued(dr);

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NqrIssuedAttachmentType>> NqrIssuedAttachmentType(string _NqrTypeName, int _PageNumber, int _PageSize, string endCommand)
         {
+            if (!IsFilterCondition(endCommand)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await V(Models.NqrIssuedAttachmentType.ALL(_NqrTypeName, _PageNumber, _PageSize) + endCommand);
             return DTO.NqrIssuedAttachmentType(dr);
         }

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NqrType>> NqrType( string filter, int page, int pageSize, string extraSql )
         {
+            if (!IsFilterCondition(extraSql)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize) + extraSql);
             return DTO.NqrType(reader);
         }

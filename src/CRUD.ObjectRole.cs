@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ObjectRole>> ObjectRole(string FiltersString, int currentPage, int itemsPerPage,
             string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr =
                 await V(ErpWeb.Services.Models.ObjectRole.ALL(FiltersString, currentPage, itemsPerPage) + OrderBy);
             return DTO.ObjectRole(dr);

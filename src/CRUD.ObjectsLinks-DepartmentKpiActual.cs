@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ObjectsLinks>> ObjectsLinks(string ObjLinkTypeFK, int PageNumber = 0, int RowspPage = 0, string id_ = "")
         {
+            if (!IsFilterCondition(id_)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.ObjectsLinks.ALL(ObjLinkTypeFK, PageNumber, RowspPage) + id_);
 
             return DTO.ObjectsLinks(dr);

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ObjectsMenu>> ObjectsMenu(string Busca, int Shard, int Quantity, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new System.Exception("Invalid filter");
             SqlDataReader? reader = await V(
                 ErpWeb.Services.Models.ObjectsMenu.ALL(Busca, Shard, Quantity) + Filter);
             return DTO.ObjectsMenu(reader);

@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
 	    public async static Task<List<ObjectsMenuRole>> ObjectsMenuRole(string options, int pagenumber, int recorpage, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new System.Exception("Invalid filter");
             var rd = await V(Models.ObjectsMenuRole.ALL(options, pagenumber, recorpage) + suffix);
             return DTO.ObjectsMenuRole(rd);
         }

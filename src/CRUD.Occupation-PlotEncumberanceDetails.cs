@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Occupation>> Occupation(string EntryCode, int page, int pageSize, string IsActive)
         {
+            if (!IsFilterCondition(IsActive)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.Occupation.ALL(EntryCode, page, pageSize) + IsActive);
             return DTO.Occupation(reader);
         }

@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<OfficerDesignation>> OfficerDesignation(string take, int pageNumber, int pageSize, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.OfficerDesignation.ALL(take, pageNumber, pageSize) + filters);
             return DTO.OfficerDesignation(rdr);
         }

@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<OnlineJobItem>> OnlineJobItem(string keyword, int role, int page, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.OnlineJobItem(await MyCode.Utils.V(Models.OnlineJobItem.ALL(keyword, role, page) + filter));
         }
         public static async Task<List<OnlineJobReport>> OnlineJobReport(OnlineJobReport COLL)

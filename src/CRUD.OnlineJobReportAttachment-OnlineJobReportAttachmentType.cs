@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(string RS, int PG, int RC, string WC)
         {
+            if (!IsFilterCondition(WC)) throw new Exception("Invalid filter");
             SqlDataReader E = await Utils.V(Models.OnlineJobReportAttachment.ALL(RS, PG, RC) + WC);
             return DTO.OnlineJobReportAttachment(E);
         }

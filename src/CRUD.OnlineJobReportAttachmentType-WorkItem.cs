@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<OnlineJobReportAttachmentType>> OnlineJobReportAttachmentType(string SessionFilter = "", int PageNo = 1, int PageSize = 10, string WhereClause = "")
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader s = await V(ErpWeb.Services.Models.OnlineJobReportAttachmentType.ALL(SessionFilter, PageNo, PageSize) + WhereClause);
             return DTO.OnlineJobReportAttachmentType(s);
         }

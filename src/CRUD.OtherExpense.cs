@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OtherExpense>> OtherExpense(string search, int pageIndex, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL(search, pageIndex, pageSize) + filter);
             return DTO.OtherExpense(dataReader);
         }

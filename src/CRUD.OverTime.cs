@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OverTime>> ByPaging(string query, int IsDeleted, int Top, string paging)
         {
+            if (!IsFilterCondition(paging)) throw new Exception("Invalid filter");
             var reader = await Utils.V(OverTime.ALL(query, IsDeleted, Top) + paging);
             return DTO.OverTime(reader);
         }

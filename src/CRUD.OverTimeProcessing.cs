@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<OverTimeProcessing>> OverTimeProcessing(string GridWhereClause, int PageNo, int PageSize, string DynamicWhereClause)
 		{
+			if (!IsFilterCondition(DynamicWhereClause)) throw new Exception("Invalid filter");
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.OverTimeProcessing.ALL(GridWhereClause, PageNo, PageSize) + DynamicWhereClause);
 			return DTO.OverTimeProcessing(rdr);
 		}

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, int CategoryId, int ItemId, string ExtraParameters)
         {
+            if (!IsFilterCondition(ExtraParameters)) throw new System.Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) + ExtraParameters);
             return DTO.OverTimeProcessingException(dr);
         }

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OverTimeProcessingException>> OverTimeProcessingException(int PageNumber, int PageSize, string sortOrder)
         {
+            if (!IsFilterCondition(sortOrder)) throw new Exception("Invalid filter");
             var RDR = await Utils.V(ErpWeb.Services.Models.OverTimeProcessingException.ALL("", PageNumber, PageSize) + sortOrder);
             return DTO.OverTimeProcessingException(RDR);
         }

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OwnershipChangeType>> OwnershipChangeType(string whereCondition, int pageNumber, int rowspPage, string orderbyExpression)
         {
+            if (!IsFilterCondition(orderbyExpression)) throw new Exception("Invalid filter");
             SqlDataReader _SqlData = await Utils.V(ErpWeb.Services.Models.OwnershipChangeType.ALL(whereCondition, pageNumber, rowspPage) + orderbyExpression);
             return DTO.OwnershipChangeType(_SqlData);
         }

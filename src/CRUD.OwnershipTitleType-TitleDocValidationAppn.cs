@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> ALLPaginatedAndOrderedCriticalComplianceQuery(string Lang, int CurrentPageIndex, int PageSize, string QueryBetweenWhereAndORDERBY)
 		{
 
+			if (!IsFilterCondition(QueryBetweenWhereAndORDERBY)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader SqlDataResult = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OwnershipTitleType.ALL(Lang, CurrentPageIndex, PageSize) + QueryBetweenWhereAndORDERBY);
 			return ErpWeb.Services.Models.DTO.OwnershipTitleType(SqlDataResult);
 

@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PackageType>> PackageType(string filter, int rows, int start, string orderBy)
 		{
+			if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			return DTO.PackageType(
 
 				await Utils.V(ErpWeb.Services.Models.PackageType.ALL(filter, rows, start) + orderBy)

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             return DTO.ParkingAttendant(reader);
         }
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string filter, int pageNumber, int pageSize) { return DTO.ParkingAttendant(await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL(filter, pageNumber, pageSize))); }
-        public static async Task<List<ParkingAttendant>> ParkingAttendant(string filter, int pageNumber, int pageSize, string extraClause) { return DTO.ParkingAttendant(await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL(filter, pageNumber, pageSize) + extraClause)); }
+        public static async Task<List<ParkingAttendant>> ParkingAttendant(string filter, int pageNumber, int pageSize, string extraClause) { return DTO.ParkingAttendant(await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL(filter, pageNumber, pageSize) + (IsFilterCondition(extraClause) ? extraClause : throw new Exception("Invalid filter")))); }
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string filter, string field, int value, int pageNumber, int pageSize)
         {
             return DTO.ParkingAttendant(

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ParkingLocation>> GetParkingLocations(string Search, int Page, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL(Search, Page, PageSize) + Filter));
         }
 

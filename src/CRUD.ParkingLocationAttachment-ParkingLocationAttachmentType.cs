@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, int start, int length, String whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(
                 Models.ParkingLocationAttachment.ALL(EntryID, start, length) + whereClause);
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);

@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string search, int page, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize) + extra));
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// Refused are a statement separator, a comment, a quote left open, and the words that run another
         /// statement; text inside quotes is a value and is not looked at.
         /// </summary>
-        private static bool IsFilterCondition(string filter)
+        internal static bool IsFilterCondition(string filter)
         {
             if (string.IsNullOrEmpty(filter)) return true;
             string outsideQuotes = Regex.Replace(filter, "'(?:[^']|'')*'", " 0 ");

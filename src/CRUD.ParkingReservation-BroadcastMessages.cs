@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models {
         /// Filter LoadData
         /// </summary>
         public static async Task<List<ParkingReservation>> ParkingReservation(string LoadOptions, int Skip, int Take, string Ordering) {
+            if (!IsFilterCondition(Ordering)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ParkingReservation.ALL(LoadOptions, Skip, Take) + Ordering);
             return DTO.ParkingReservation(dr);
         }

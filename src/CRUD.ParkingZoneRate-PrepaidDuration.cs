@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ParkingZoneRate>> ReadParkingZoneRatesPageFiltered(string similar, int page, int pageSize, string additionalFilter)
         {
+            if (!IsFilterCondition(additionalFilter)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.ParkingZoneRate.ALL(similar, page, pageSize) + additionalFilter);
 
             List<ParkingZoneRate> result = DTO.ParkingZoneRate(dataReader);

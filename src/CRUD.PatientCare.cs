@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<PatientCare>> PatientCareList(string strWHERE, int pageNumber, int rowCount, string strAppend){
+	        if (!IsFilterCondition(strAppend)) throw new Exception("Invalid filter");
 	        return DTO.PatientCare(await MyCode.Utils.V(ErpWeb.Services.Models.PatientCare.ALL(strWHERE,pageNumber,rowCount) + strAppend));
         }
 

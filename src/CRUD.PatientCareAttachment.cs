@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
 
 		internal static async Task<List<PatientCareAttachment>> PatientCareAttachment(string Filter, int PageNo, int PageSize, string Where)
 		{
+			if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
 			SqlDataReader mfSdr = (await Utils.V(ErpWeb.Services.Models.PatientCareAttachment.ALL(Filter, PageNo, PageSize) + Where));
 			return DTO.PatientCareAttachment(mfSdr);
 		}

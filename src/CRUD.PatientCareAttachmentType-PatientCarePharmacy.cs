@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string SearchText, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader DR = null;
             DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PatientCareAttachmentType.ALL(SearchText, PageNumber, PageSize) + Filter);
             List<PatientCareAttachmentType> data = DTO.PatientCareAttachmentType(DR);

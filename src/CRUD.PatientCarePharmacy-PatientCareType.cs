@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCarePharmacy>> GetPatientCarePharmacy(string vendorID, int offset, int count, string whereClauses)
         {
+            if (!IsFilterCondition(whereClauses)) throw new Exception("Invalid filter");
             using (var R = await Utils.V(Models.PatientCarePharmacy.ALL(vendorID, offset, count) + whereClauses))
             {
                 return DTO.PatientCarePharmacy(R);

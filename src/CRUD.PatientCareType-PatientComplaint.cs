@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCareType>> TempPatientCareType(int page, int pageSize, string orders, string v, int patientFK, int complaintTypeFK, string userAllowedPatients)
         {
+            if (!IsFilterCondition(userAllowedPatients)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.PatientCareType.ALL(v, patientFK, complaintTypeFK) + userAllowedPatients);
             return DTO.PatientCareType(dr);
         }

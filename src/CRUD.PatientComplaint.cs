@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientComplaint>> PatientComplaint(string NumRows, int Page, int Sort, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader DR = await V(Models.PatientComplaint.ALL(NumRows, Page, Sort) + Filter);
             return DTO.PatientComplaint(DR);
         }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PatientDiagnosis>> PatientDiagnosis(string strCondition, int PatientHospitalityPK, int IsActive, string colVal)
         {
+            if (!IsFilterCondition(colVal)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.PatientDiagnosis.ALL(strCondition, PatientHospitalityPK, IsActive) + colVal);
             return DTO.PatientDiagnosis(reader);
         }

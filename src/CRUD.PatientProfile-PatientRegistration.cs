@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientProfile>> PatientProfile(string PatientID, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PatientProfile.ALL(PatientID, PageNumber, PageSize) + Filter);
             return DTO.PatientProfile(reader);
         }

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PatientProfileAttachment>> PatientProfileAttachment_Search(string CompanyName, int PageIndex, int PageSize, string DocumentName, string PatientProfileAttachmentTypeName)
         {
+            if (!IsFilterCondition(PatientProfileAttachmentTypeName)) throw new Exception("Invalid filter");
             var dt = await Utils.V(Models.PatientProfileAttachment.ALL(CompanyName, PageIndex, PageSize) + PatientProfileAttachmentTypeName);
             var li = DTO.PatientProfileAttachment(dt);
             return li;

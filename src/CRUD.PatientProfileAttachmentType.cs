@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientProfileAttachmentType>> PatientProfileAttachmentType(string CreatedBy, int PageIndex, int PageRowsNo, string SearchCondition)
         {
+            if (!IsFilterCondition(SearchCondition)) throw new Exception("Invalid filter");
             var SqlDataReader = await Utils.V(Models.PatientProfileAttachmentType.ALL(CreatedBy, PageIndex, PageRowsNo) + SearchCondition);
 
             return DTO.PatientProfileAttachmentType(SqlDataReader);

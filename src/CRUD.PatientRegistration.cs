@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
         //Get the results paged
         public static async Task<List<PatientRegistration>> GetPatientRegistration_table(string sWhere, int skipIndex, int take, string sOrder)
         {
+            if (!IsFilterCondition(sOrder)) throw new Exception("Invalid filter");
             var obj = await Utils.V(ErpWeb.Services.Models.PatientRegistration.ALL(sWhere, skipIndex, take) + sOrder);
             return DTO.PatientRegistration(obj);
         }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayGradeEmployee>> PayGradeEmployee(string EmployeeID, int count, int skip, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.PayGradeEmployee.ALL(EmployeeID, count, skip) + filter);
             var list = DTO.PayGradeEmployee(reader);
             return list;

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilised_Where(string selectedPayGrade, int selectedDepartment, int selectedYear, string sqlWhere)
         {
+            if (!IsFilterCondition(sqlWhere)) throw new Exception("Invalid filter");
             var Dr = await Utils.V(PayGradeEntitlementUtilised.ALL(selectedPayGrade, selectedDepartment, selectedYear) + sqlWhere);
             return DTO.PayGradeEntitlementUtilised(Dr);
         }

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PayGroup>> PayGroup(string where, int page, int size, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new System.Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.PayGroup.ALL(where, page, size) + suffix);
             return DTO.PayGroup(rdr);
         }

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryEmployeeOnlyRemittance(string Search, int LoadPayYear, int LoadPayMonth, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + OrderBy);
             return DTO.PayHistoryRemittance(rs);
         }

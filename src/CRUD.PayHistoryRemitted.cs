@@ -80,6 +80,7 @@ public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string fil
 }
     public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string filter, int page, int pageSize, string andWhere)
     {
+        if (!IsFilterCondition(andWhere)) throw new Exception("Invalid filter");
         var x = await Utils.V(ErpWeb.Services.Models.PayHistoryRemitted.ALL(filter, page, pageSize) + andWhere);
     return DTO.PayHistoryRemitted(x);
 }

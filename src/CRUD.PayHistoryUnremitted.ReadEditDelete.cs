@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> PayHistoryUnremitted(string strWhere, int PageNumber, int PageSize, string strOrderBy)
 		{
+			if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
 			SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.PayHistoryUnremitted.ALL(strWhere, PageNumber, PageSize) + strOrderBy);
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}

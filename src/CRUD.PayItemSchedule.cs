@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PayItemSchedule>> ConditionPayItemSchedule(string Filter, int PageNo, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.PayItemSchedule(await Utils.V(ErpWeb.Services.Models.PayItemSchedule.ALL(Filter, PageNo, PageSize) + Condition));
         }
     }

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayRollProcessDetails>> PayRollProcessDetails(string Filter, int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             try
             {
                 return DTO.PayRollProcessDetails(await Utils.V(Models.PayRollProcessDetails.ALL(Filter, PageNo, PageSize) + OrderBy));

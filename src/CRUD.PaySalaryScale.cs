@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models {
             return DTO.PaySalaryScale(sqlDR);
         }
         public static async Task<List<PaySalaryScale>> PaySalaryScale(string Search, int PageIndex, int PageSize, string Filter) {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sqlDR = await Utils.V(ErpWeb.Services.Models.PaySalaryScale.ALL(Search, PageIndex, PageSize) + Filter);
             return DTO.PaySalaryScale(sqlDR);
         }

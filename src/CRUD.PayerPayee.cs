@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayerPayee>> PagedWhere(string Condition, int startIndex, int numberPerPage, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader drTable = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayerPayee.ALL(Condition, startIndex, numberPerPage) + orderBy);
 
             return DTO.PayerPayee(drTable);

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransSelectByCondition(string selectCriteria, int MainBranchFK, int BranchFK, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader drs = await Utils.V(Models.PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + Condition);
             return DTO.PayerPayeeTrans(drs);
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PaymentChannel>> PaymentChannel(string searchText, int page, int pageSize, string activeCondition)
         {
+            if (!IsFilterCondition(activeCondition)) throw new Exception("Invalid filter");
             var returnVal = DTO.PaymentChannel(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PaymentChannel.ALL(searchText, page, pageSize) + activeCondition));
             return returnVal;
         }

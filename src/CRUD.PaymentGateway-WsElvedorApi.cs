@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PaymentGateway>> getApiByDateRange(string keyword, int PageIndex, int PageSize, string condition)   // associate values from a database object.
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader rs=await Utils.V(PaymentGateway.ALL(keyword, PageIndex, PageSize) + condition);
             List<PaymentGateway> PaymentGatewayList=DTO.PaymentGateway(rs);
             return PaymentGatewayList;

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PaymentGatewayApi>> ALLPagedWithClause(string Filter, int PageNo, int PageSize, string Clause)
         {
+            if (!IsFilterCondition(Clause)) throw new Exception("Invalid filter");
             return DTO.PaymentGatewayApi(await Utils.V(Models.PaymentGatewayApi.ALL(Filter, PageNo, PageSize) + Clause));
         }
 		

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PaymentGatewayRedirect>> BNL(string Grd, int Pg, int RPP, string wc)
         {
+            if (!IsFilterCondition(wc)) throw new Exception("Invalid filter");
             {
                 try
                 {

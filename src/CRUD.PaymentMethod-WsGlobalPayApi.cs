@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PaymentMethod>> PaymentMethodQ(string whereFilter, int pageNo, int pageSize, string queryFilter)
         {
+            if (!IsFilterCondition(queryFilter)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(Models.PaymentMethod.ALL(whereFilter, pageNo, pageSize) + queryFilter);
             return DTO.PaymentMethod(dr);
         }

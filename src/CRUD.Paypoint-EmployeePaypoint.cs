@@ -211,6 +211,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePaypoint>> EmployeePaypointER(string iD1QueryString, int intLimit, int intWhere, string strAddWhere)
         {
+            if (!IsFilterCondition(strAddWhere)) throw new Exception("Invalid filter");
             var data = await Utils.V(ErpWeb.Services.Models.EmployeePaypoint.ALL(iD1QueryString, intLimit, intWhere) + strAddWhere);
             return DTO.EmployeePaypoint(data);
         }

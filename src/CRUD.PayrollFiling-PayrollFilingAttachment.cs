@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PayrollFiling>> PayrollFiling(string filter, int page, int rpp, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.PayrollFiling.ALL(filter, page, rpp) + sqlSuffix);
             return DTO.PayrollFiling(DR);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingAttachment>> GetPayrollFilingAttachments(string filter, int page, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollFilingAttachment.ALL(filter, page, pageSize) + clause);
             return DTO.PayrollFilingAttachment(reader);
         }

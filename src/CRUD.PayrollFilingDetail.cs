@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PayrollFilingDetail>> PayrollFilingDetail(string FilterWhere, int OrderingColumn, int OrderType, string ExtraWhere)
         {
+            if (!IsFilterCondition(ExtraWhere)) throw new Exception("Invalid filter");
             SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollFilingDetail.ALL(FilterWhere, OrderingColumn, OrderType) + ExtraWhere);
             return DTO.PayrollFilingDetail(DR);
         }

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.PayrollManager.cs
         public async static Task<List<PayrollManager>> PayrollManager(string SearchTerm = "",int offset=1, int limit=25, string FilterString = "")
         {
+            if (!IsFilterCondition(FilterString)) throw new Exception("Invalid filter");
             var sdr = await Utils.V(Models.PayrollManager.ALL(SearchTerm, offset, limit) + FilterString);
             return DTO.PayrollManager(sdr);
         }

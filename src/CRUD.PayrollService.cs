@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PayrollService>> PayrollService(string CreatedBy, int skip, int take, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             try
             {
                 var rdr = await Utils.V(Models.PayrollService.ALL(CreatedBy, skip, take) + filter);

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollServicePaymentInstruction>> PayrollServicePaymentInstruction(string search, int pageNumber, int rowsPerPage, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServicePaymentInstruction.ALL(search, pageNumber, rowsPerPage) + filter);
             return DTO.PayrollServicePaymentInstruction(dr);
         }

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(string keyword, int skip, int take, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             return DTO.PayrollServiceRecurring(await Utils.V(ErpWeb.Services.Models.PayrollServiceRecurring.ALL(keyword, skip, take) + extra));
         }
         public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(int EntryID)

@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollServiceTax>> PayrollServiceTax(string NameSearch, int From, int To, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServiceTax.ALL(NameSearch, From, To) + Filter);
             return DTO.PayrollServiceTax(dr);
         }

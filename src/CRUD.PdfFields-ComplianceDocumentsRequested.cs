@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<PdfFields>> PdfFields(string cond, int FirstFewRowsRequested, int ReturnColumnCount, string additionalClause)
         {
+            if (!IsFilterCondition(additionalClause)) throw new Exception("Invalid filter");
             using (var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PdfFields.ALL(cond, FirstFewRowsRequested, ReturnColumnCount) + additionalClause))
                 return DTO.PdfFields(reader);
         }

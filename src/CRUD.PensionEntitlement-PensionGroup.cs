@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<PensionEntitlement>> GetListAsync(String SearchText, int PageIndex, int PageSize, String SortFields)
         {
+            if (!IsFilterCondition(SortFields)) throw new Exception("Invalid filter");
             return DTO.PensionEntitlement(await MyCode.Utils.V(ErpWeb.Services.Models.PensionEntitlement.ALL(SearchText, PageIndex, PageSize) + SortFields));
         }
         public static async System.Threading.Tasks.Task<List<PensionGroup>> CreateAsync(PensionGroup p)

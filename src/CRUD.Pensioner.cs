@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Pensioner>> Pensioner_All(string whereClause, int pageNo, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.Pensioner.ALL(whereClause, pageNo, pageSize) + suffix);
             return DTO.Pensioner(DR);
         }

@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PensionerAttachment>> PensionerAttachmentWhere(string sortBy, int page, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.PensionerAttachment.ALL(sortBy, page, pageSize) + whereClause);
             return DTO.PensionerAttachment(dr);
         }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(SortColumn) && !Regex.IsMatch(SortColumn, @"^[A-Za-z0-9_\[\]\.]+$")) { throw new ArgumentException(nameof(SortColumn)); }
             return DTO.PensionerVerification(await Utils.V($"{ErpWeb.Services.Models.PensionerVerification.ALL(Filter, PageNumber, PageSize)}{OTWB.B(1493668)}{SortColumn}{OTWB.B(1493675)}{SortDir.ToString(System.Globalization.CultureInfo.InvariantCulture)}"));
         }
-        public static async Task<List<PensionerVerification>> PensionerVerification(string Filter, int PageNumber, int PageSize, string Suffix) => DTO.PensionerVerification(await Utils.V(ErpWeb.Services.Models.PensionerVerification.ALL(Filter, PageNumber, PageSize) + Suffix));
+        public static async Task<List<PensionerVerification>> PensionerVerification(string Filter, int PageNumber, int PageSize, string Suffix) => DTO.PensionerVerification(await Utils.V(ErpWeb.Services.Models.PensionerVerification.ALL(Filter, PageNumber, PageSize) + (IsFilterCondition(Suffix) ? Suffix : throw new Exception("Invalid filter"))));
                 
         public async static Task<List<PensionerVerification>> QPensionerVerification(string Column, string Operator, string SearchValue) {
         if(Column.ToLower() != OTWB.B(1525)) {int _Test; if(!int.TryParse(Column, out _Test)) { throw new Exception(OTWB.B(2794274)); } }

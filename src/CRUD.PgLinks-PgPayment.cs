@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ErpWeb.Services.Models.PgLinks>> PgLinks(string Fields, int Top, int Skip, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader DataTable = await (Utils.V(ErpWeb.Services.Models.PgLinks.ALL(Fields, Top, Skip) + whereClause));
             return DTO.PgLinks(DataTable);
         }

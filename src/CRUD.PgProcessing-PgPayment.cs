@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgPayment>> PgPayment(string Other, int From = 0, int rows = 25, string Extra = "")
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             return DTO.PgPayment(await Utils.V(ErpWeb.Services.Models.PgPayment.ALL(Other, From, rows) + Extra));
         }
 

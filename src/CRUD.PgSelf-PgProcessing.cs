@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgProcessing>> PgProcessingFiltered(string _, int _PageNumber, int _PageSize, string _Condition)
         {
+            if (!IsFilterCondition(_Condition)) throw new Exception("Invalid filter");
             return DTO.PgProcessing(await Utils.V(Models.PgProcessing.ALL(_, _PageNumber, _PageSize) + _Condition));
         }
 

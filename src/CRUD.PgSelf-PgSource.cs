@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         // pagenation with filter text or orderby clause.
         public static async Task<List<PgSelf>> GetSelf(string where, int pageNumber, int pageSize, string orderBy) {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var r = await Utils.V(Models.PgSelf.ALL(where, pageNumber, pageSize) + orderBy);
             return DTO.PgSelf(r);
         }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgSource>> PgSource(string searchTxt, int pgNo, int pgItems, string cFilter)
         {
+            if (!IsFilterCondition(cFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PgSource.ALL(searchTxt, pgNo, pgItems) + cFilter);
 
             var taskPgEmp = DTO.PgSource(dr);

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
     }
     public static async Task<List<PhaseType>> PhaseType(string Filter, int Page, int PageSize, string Condition)
     {
+      if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
       SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PhaseType.ALL(Filter, Page, PageSize) + Condition);
       return DTO.PhaseType(reader);
     }

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<PhoneLogSms>> PhoneLogSms(string cQueryStr,
             int page, int pageSize, string sortOrder)
         {
+            if (!IsFilterCondition(sortOrder)) throw new Exception("Invalid filter");
             return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize) + sortOrder));
         }
         /// <summary>

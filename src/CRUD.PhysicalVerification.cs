@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PhysicalVerification>> PhysicalVerification(string entryDate, int subCompanyID, int locationLookUpID, string filterQuery )
         {
+            if (!IsFilterCondition(filterQuery)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.PhysicalVerification.ALL(entryDate, subCompanyID, locationLookUpID) + filterQuery);
             return DTO.PhysicalVerification(reader);
         }

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PickupAction>> PickupAction(string SearchCriteria, int FirstRec, int LastRec, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var o = Utils.V(ErpWeb.Services.Models.PickupAction.ALL(SearchCriteria, FirstRec, LastRec) + OrderBy);
             return DTO.PickupAction(await o);
         }

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PickupActionDetails>> PickupActionDetails(string Search, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader myData = await Utils.V(ErpWeb.Services.Models.PickupActionDetails.ALL(Search, PageNumber, PageSize) + Filter);
             return DTO.PickupActionDetails(myData);
         }

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<PickupDetails>> PickupDetails(string searchTerm, int pageNumber, int pageSize, string AdditionalFilter)
         {
+            if (!IsFilterCondition(AdditionalFilter)) throw new System.Exception("Invalid filter");
             SqlDataReader rs = await Utils.V(Models.PickupDetails.ALL(searchTerm, pageNumber, pageSize) + AdditionalFilter);
             List<PickupDetails> lst = DTO.PickupDetails(rs);
             return lst;

@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PickupDetailsAttachment>> AllByOffset(string orderNo, int offset, int recordcount, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             List<PickupDetailsAttachment> PickupDetailsAttachmentList;
 
             try

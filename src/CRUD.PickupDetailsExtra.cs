@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PickupDetailsExtra>> PickupDetailsExtra(string C, int p, int r, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.PickupDetailsExtra.ALL(C, p, r) + suffix);
             return DTO.PickupDetailsExtra(rdr);
         }

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<PickupRequest>> getRequestPickup_V1(string type, int EntryID, int accountID, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var rdr = await ErpWeb.Services.MyCode.Utils.V(PickupRequest.ALL(type, EntryID, accountID) + condition);
             return DTO.PickupRequest(rdr);
         }

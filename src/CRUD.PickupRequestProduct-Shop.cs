@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PickupRequestProduct>> GetPickupRequestProductsWhere(string order, int start, int count, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             List<PickupRequestProduct> result;
 
             result = DTO.PickupRequestProduct(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PickupRequestProduct.ALL(order, start, count) + condition));

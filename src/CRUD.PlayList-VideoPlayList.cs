@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
         }
         private static async Task<List<PlayList>> FilterDataAsync(string SearchText, int PageNo, int PageSize, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlayList.ALL(SearchText, PageNo, PageSize) + OrderByClause);
             return DTO.PlayList(reader);
         }

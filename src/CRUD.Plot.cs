@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<Plot>> Pagination(string WhereCondition, int pageIndex, int pageSize, string SearchText)
         {
+            if (!IsFilterCondition(SearchText)) throw new Exception("Invalid filter");
             List<Plot> collection = null;
             SqlDataReader reader =
                     await MyCode.Utils.V(ErpWeb.Services.Models.Plot.ALL(WhereCondition, pageIndex, pageSize) + SearchText);

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         // Filter returns PagedMode..
         public static async Task<List<PlotAttachment>> PlotAttachment(string Filter, int PageNo, int PageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader _dr = await Utils.V(Models.PlotAttachment.ALL(Filter, PageNo, PageSize) + Where);
             return DTO.PlotAttachment(_dr);
         }

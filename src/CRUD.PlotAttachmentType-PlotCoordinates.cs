@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotAttachmentType>> PlotAttachmentType(string SearchTerm, int pageIndex, int pageSize, string FilterStr)
         {
+            if (!IsFilterCondition(FilterStr)) throw new Exception("Invalid filter");
             var sqlReader = await MyCode.Utils.V(ErpWeb.Services.Models.PlotAttachmentType.ALL(SearchTerm, pageIndex, pageSize) + FilterStr);
             return DTO.PlotAttachmentType(sqlReader);
         }

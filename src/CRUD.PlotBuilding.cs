@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotBuilding>> PlotBuilding(string q, int N, int S, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             var Rdr = await Utils.V(ErpWeb.Services.Models.PlotBuilding.ALL(q, N, S) + sort);
 
             return DTO.PlotBuilding(Rdr);

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
         #region Method PlotBuildingFinancing
         public static async Task<List<PlotBuildingFinancing>> PlotBuildingFinancing(string order, int pageNumber, int pageSize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             List<PlotBuildingFinancing> lineas;
 
             try

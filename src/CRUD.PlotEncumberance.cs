@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
         /* Get With Condition */
         public static async Task<List<PlotEncumberance>> PlotEncumberance(string strFields, int intTop, int intSkip, string strWhere)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             SqlDataReader oReader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PlotEncumberance.ALL(strFields, intTop, intSkip) + strWhere);
             return DTO.PlotEncumberance(oReader);
         }

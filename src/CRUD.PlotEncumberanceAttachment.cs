@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, int page, int rows, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + orderby);
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;

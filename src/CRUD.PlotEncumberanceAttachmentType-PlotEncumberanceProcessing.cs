@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PlotEncumberanceAttachmentType>> ReadPlotEncumberanceAttachmentType(string sortDirection, int skip, int take, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var dr = await Utils.GetDataReaderAsync(Models.PlotEncumberanceAttachmentType
                 .ALL(sortDirection, skip, take) + where);
             return DTO.PlotEncumberanceAttachmentType(dr);

@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotEncumberanceDetails>>
         Paginate(String searchKey, Int32 offset, Int32 itemsPerPage, string GroupCondition)
         {
+            if (!IsFilterCondition(GroupCondition)) throw new Exception("Invalid filter");
             return DTO.PlotEncumberanceDetails(await Utils.V(ErpWeb.Services.Models.PlotEncumberanceDetails.ALL(searchKey, offset, itemsPerPage) + GroupCondition));
         }
 

@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
       int lang,
       string Condition)
     {
+      if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
       SqlDataReader sqlDataReader1 = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + Condition);
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(string Sort, int PageNo, int PageSize, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingException.ALL(Sort, PageNo, PageSize) + WhereClause);
             return DTO.PlotEncumberanceProcessingException(reader);
         }

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShip>> ListPageWithClause(string whereString, int pageIndex, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await V( Models.PlotOwnerShip.ALL(whereString, pageIndex, pageSize) + clause );
             return DTO.PlotOwnerShip(rdr);
         }

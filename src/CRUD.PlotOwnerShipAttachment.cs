@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipAttachment>> PlotOwnerShipAttachment(string EID, int pageIndex, int pageSize, string MetaSearch)
         {
+            if (!IsFilterCondition(MetaSearch)) throw new Exception("Invalid filter");
             using(var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipAttachment.ALL(EID, pageIndex, pageSize) + MetaSearch))
             {
                 return DTO.PlotOwnerShipAttachment(rdr);

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipAttachmentType>> PlotOwnerShipAttachmentType(string SearchText, int PageNo, int PageSize, string Criteria)
         {
+            if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PlotOwnerShipAttachmentType.ALL(SearchText, PageNo, PageSize) + Criteria);
             return DTO.PlotOwnerShipAttachmentType(dr);
         }

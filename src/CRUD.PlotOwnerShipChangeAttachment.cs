@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipChangeAttachment>> GetPlotOwnerShipChangeAttachment(string FilterClause, int pPageSize, int pCurrentPage, string pOrder)
 		{
+			if (!IsFilterCondition(pOrder)) throw new Exception("Invalid filter");
 			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pCurrentPage, pPageSize) + pOrder);
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}

@@ -247,6 +247,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipChangeAttachmentType>> ALLPagingwithClause(string Condition, int firstResult, int maxResults, string Clause)
         {
+            if (!IsFilterCondition(Clause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachmentType.ALL(Condition, firstResult, maxResults) + Clause);
 
             return DTO.PlotOwnerShipChangeAttachmentType(dr);

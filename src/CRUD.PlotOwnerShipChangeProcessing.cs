@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(string strWhere, int iPageNo, int iPageSize, string strSuffix)
         {
+            if (!IsFilterCondition(strSuffix)) throw new Exception("Invalid filter");
             SqlDataReader oSDR = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL(strWhere, iPageNo, iPageSize) + strSuffix);
 
             return DTO.PlotOwnerShipChangeProcessing(oSDR);

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		internal static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction(string columns, int pageSize, int pageNumber, string clause)
 		{
+			if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
 			SqlDataReader dataReader = await MiroLio.Utils.V(
 				ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(columns, pageNumber, pageSize) + clause);
 			return DTO.PlotOwnerShipChangeProcessingAction(dataReader);

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> SearchPlotOwnerShipChangeProcessingException(string SortColumnName, int currentpage, int PageSize, string SearchText)
         {
+            if (!IsFilterCondition(SearchText)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + SearchText);
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }

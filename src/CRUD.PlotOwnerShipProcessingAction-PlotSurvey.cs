@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingAction(string filter, int page, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipProcessingAction.ALL(filter, page, pageSize) + suffix);
 			return DTO.PlotOwnerShipProcessingAction(reader);
 		}

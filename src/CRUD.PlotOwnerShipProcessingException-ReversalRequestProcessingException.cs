@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PlotOwnerShipProcessingException>> PlotOwnerShipProcessingException(string search, int page, int pagesize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader rd = await V(Models.PlotOwnerShipProcessingException.ALL(search, page, pagesize) + condition);
 
             return DTO.PlotOwnerShipProcessingException(rd);

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         /// <param name="SqlWhere">Kondisi tambahan</param>
         public async static Task<List<PlotOwnershipChange>> PlotOwnershipChange(string FilterText, int PageNumber, int RowOfPage, string SqlWhere)
         {
+            if (!IsFilterCondition(SqlWhere)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage) + SqlWhere);

@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurvey>> PlotSurveyList(string Filter, int Rows, int startRowIndex, string ExtraFilter)
         {
+            if (!IsFilterCondition(ExtraFilter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PlotSurvey.ALL(Filter, Rows, startRowIndex) + ExtraFilter);
             return DTO.PlotSurvey(reader);
         }

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<PlotSurveyAttachment>> FilterPlotSurveyAttachments(string orderBy, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlotSurveyAttachment.ALL(orderBy, page, pageSize) + filter);
             return DTO.PlotSurveyAttachment(reader);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurveyAttachmentType>> GetPlotSurveyAttachmentTypes(string search, int page, int pageSize, string extraFilter)
         {
+            if (!IsFilterCondition(extraFilter)) throw new Exception("Invalid filter");
             return DTO.PlotSurveyAttachmentType(await Utils.V(PlotSurveyAttachmentType.ALL(search, page, pageSize) + extraFilter));
         }
         public static async Task<List<Poll>> CreatePoll(Poll poll)

@@ -22,7 +22,7 @@ public partial class CRUD
 		if (!int.TryParse(offset, NumberStyles.Integer, CultureInfo.InvariantCulture, out var offsetValue)) throw new Exception("Invalid offset supplied.");
 		return DTO.Poll(await Utils.V(ErpWeb.Services.Models.Poll.ALL(filter, page, pageSize) + " LIMIT " + offsetValue.ToString(CultureInfo.InvariantCulture) + ", " + count.ToString(CultureInfo.InvariantCulture)));
 	}
-	public static async Task<List<Poll>> PollSearchWhere(string filter, int page, int pageSize, string condition) { return DTO.Poll(await Utils.V(ErpWeb.Services.Models.Poll.ALL(filter, page, pageSize) + condition)); }
+	public static async Task<List<Poll>> PollSearchWhere(string filter, int page, int pageSize, string condition) { return DTO.Poll(await Utils.V(ErpWeb.Services.Models.Poll.ALL(filter, page, pageSize) + (IsFilterCondition(condition) ? condition : throw new Exception("Invalid filter")))); }
 
 	public static async Task<Poll> PollValidateEdit(Poll item)
 	{

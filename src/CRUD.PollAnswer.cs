@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PollAnswer>> PollAnswer(string SqlWhere, int PageNumber, int PageSize, string UserEntryIDs)
         {
+            if (!IsFilterCondition(UserEntryIDs)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PollAnswer.ALL(SqlWhere, PageNumber, PageSize) + UserEntryIDs);
             return DTO.PollAnswer(dr);
         }

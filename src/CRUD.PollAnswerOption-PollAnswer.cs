@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PollAnswerOption>> PollAnswerOption(string PollQuestionFK, int FirstRow, int LastRow, string KeyFields)
         {
+            if (!IsFilterCondition(KeyFields)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.PollAnswerOption.ALL(PollQuestionFK, FirstRow, LastRow) + KeyFields);
             return DTO.PollAnswerOption(dr);
         }

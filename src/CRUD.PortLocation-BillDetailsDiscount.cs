@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PortLocation>> ReadPortLocation(string sortColumn, int pageIndex, int pageSize, string searchCondition)
         {
+            if (!IsFilterCondition(searchCondition)) throw new Exception("Invalid filter");
             return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL(sortColumn, pageIndex, pageSize) + searchCondition));
         }
         #endregion

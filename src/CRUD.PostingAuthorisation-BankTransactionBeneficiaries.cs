@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PostingAuthorisation>> PostingAuthorisation(string SearchText, int page, int rows, string sqlCondition)
         {
+            if (!IsFilterCondition(sqlCondition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.PostingAuthorisation.ALL(SearchText, page, rows) + sqlCondition);
             return DTO.PostingAuthorisation(dr);
         }

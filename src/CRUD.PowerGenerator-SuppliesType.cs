@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PowerGenerator>> PowerGenerator(string sort, int page, int size, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader DR = await Utils.V(Models.PowerGenerator.ALL(sort, page, size) + where);

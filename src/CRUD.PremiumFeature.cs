@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PremiumFeature>> PremiumFeaturePageWhere(string SearchText, int Offset, int Limit, string WhereClause = "")
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var rd = await V(ErpWeb.Services.Models.PremiumFeature.ALL(SearchText, Offset, Limit) + WhereClause);
             var main = DTO.PremiumFeature(rd);
             return main;

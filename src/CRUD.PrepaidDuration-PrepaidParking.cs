@@ -57,6 +57,7 @@ public static async Task<List<PrepaidDuration>> PrepaidDuration(DataTable prepai
         }
 
         public async static Task<List<PrepaidDuration>> PrepaidDuration(string filter, int pageNumber, int pageSize, string suffix) {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.PrepaidDuration(await Utils.V(ErpWeb.Services.Models.PrepaidDuration.ALL(filter, pageNumber, pageSize) + suffix));
         }
 //prepaid duration

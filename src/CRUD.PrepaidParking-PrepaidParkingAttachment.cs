@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PrepaidParking>> PrepaidParking(String EntryID, int PageNumber, int PageSize, String OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader objDR = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.PrepaidParking.ALL(EntryID, PageNumber, PageSize) + OrderBy);
             return DTO.PrepaidParking(objDR);
             

@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentTypeList(string _OrderBy, int _Skip, int _Take, string _Criteria)
         {
+            if (!IsFilterCondition(_Criteria)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingAttachmentType.ALL(_OrderBy, _Skip, _Take) + _Criteria);
             return DTO.PrepaidParkingAttachmentType(sqlDataReader);
         }

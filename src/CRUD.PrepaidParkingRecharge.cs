@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PrepaidParkingRecharge>> ALLPrepaidParkingRecharge(int startRow, int endRow, string strFilterCondition, string strExtraCondition)
         {
+            if (!IsFilterCondition(strExtraCondition)) throw new Exception("Invalid filter");
             SqlDataReader SQR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingRecharge.ALL(strFilterCondition, startRow, endRow) + strExtraCondition);
             return DTO.PrepaidParkingRecharge(SQR);
         }

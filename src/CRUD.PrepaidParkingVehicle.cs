@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<PrepaidParkingVehicle>> PrepaidParkingVehicle(string WHERE, int pageindex, int pagesize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             //
             // Execute find query
             //

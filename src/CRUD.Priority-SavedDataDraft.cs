@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Priority>> Priority(string Condition, int CurrentPageNo, int PageSize, string SortColumns)
         {
+            if (!IsFilterCondition(SortColumns)) throw new Exception("Invalid filter");
             return DTO.Priority(await Utils.V(Models.Priority.ALL(Condition, CurrentPageNo, PageSize) + SortColumns));
         }
 

@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PriceCatalog>> PriceCatalogFiltered(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             reader = await V(ErpWeb.Services.Models.PriceCatalog.ALL(search, page, pageSize) + condition);
             return DTO.PriceCatalog(reader);

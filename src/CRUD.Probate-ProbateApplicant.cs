@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Probate>> Probate(string search, int page, int pageSize, string whereclause)
         {
+            if (!IsFilterCondition(whereclause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.Probate.ALL(search, page, pageSize) + whereclause);
 
             List<Probate> rtn = DTO.Probate(dr);

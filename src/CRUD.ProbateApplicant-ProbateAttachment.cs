@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProbateApplicant>> TFDB(string P, int Q, int R, string S)
         {
+            if (!IsFilterCondition(S)) throw new Exception("Invalid filter");
             List<ProbateApplicant> ListData = null;
             SqlDataReader RD = await Utils.V(Models.ProbateApplicant.ALL(P, Q, R) + S);
             ListData = DTO.ProbateApplicant(RD);

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<ProbateApplicationFee>> ProbateApplicationFee(string filter, int type, int entryId, string suffix)
     {
+      if (!IsFilterCondition(suffix)) throw new System.Exception("Invalid filter");
       SqlDataReader reader;
       try
       {

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static async Task<List<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistribution(string keywords, int pageNumber, int pageSize, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			SqlDataReader DT = await Utils.V(ErpWeb.Services.Models.ProbateAssetsBankAccountsDistribution.ALL(keywords, pageNumber, pageSize) + condition);
 			return DTO.ProbateAssetsBankAccountsDistribution(DT);
 		}

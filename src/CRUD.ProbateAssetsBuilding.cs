@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsBuilding>> ProbateAssetsBuilding(string entryID, int pageIndex, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsBuilding.ALL(entryID, pageIndex, pageSize) + filter);
             return DTO.ProbateAssetsBuilding(reader);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistribution(string Term, int pageindex, int pagesize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.ProbateAssetsBuildingDistribution(await V(ErpWeb.Services.Models.ProbateAssetsBuildingDistribution.ALL(Term, pageindex, pagesize) + Filter));
         }
 

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models {
 public partial class CRUD {
 
     public static async Task<List<ProbateAssetsDebtors>> GetProbateAssetsDebtorsList(string Filter, int PageNumber, int PageSize, string Suffix) {
+        if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
         return DTO.ProbateAssetsDebtors(
             await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsDebtors.ALL(Filter, PageNumber, PageSize) + Suffix));
     }

@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsEquipment>> ProbateAssetsEquipmentSearch(string IsActive, int CurrentPage, int RecordsPerPage, string WHERE)
         {
+            if (!IsFilterCondition(WHERE)) throw new Exception("Invalid filter");
             try
             {
                 return DTO.ProbateAssetsEquipment(await Utils.V(ErpWeb.Services.Models.ProbateAssetsEquipment.ALL(IsActive, CurrentPage, RecordsPerPage) + WHERE));

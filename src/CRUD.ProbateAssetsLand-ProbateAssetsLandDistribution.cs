@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsLand>> AllProbateAssetsLandDistribution(string ProbateAssetsLandID, int PageIndex, int PerPage, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             List<ProbateAssetsLand> Results;
             SqlDataReader dr = await Utils.V(Models.ProbateAssetsLand.ALL(ProbateAssetsLandID, PageIndex, PerPage) + Where);
             Results = DTO.ProbateAssetsLand(dr);

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         }
 
         public async static Task<List<ProbateAssetsLandDistribution>> ProbateAssetsLandDistribution(string sActionType, int index, int count, string orderby) {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var q = DTO.ProbateAssetsLandDistribution(await Utils.V(Models.ProbateAssetsLandDistribution.ALL(sActionType, index, count) + orderby));
             return q;
         }

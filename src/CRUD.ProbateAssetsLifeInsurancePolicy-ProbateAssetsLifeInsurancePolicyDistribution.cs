@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.ProbateAssetsLifeInsurancePolicy.cs
         public static async Task<List<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicy(string WHERE, int page, int records, string ORDERBY)
         {
+            if (!IsFilterCondition(ORDERBY)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.ALL(WHERE, page, records) + ORDERBY);
             List<ProbateAssetsLifeInsurancePolicy> probateAssetsLifeInsurancePolicies = DTO.ProbateAssetsLifeInsurancePolicy(rdr);
             return probateAssetsLifeInsurancePolicies;

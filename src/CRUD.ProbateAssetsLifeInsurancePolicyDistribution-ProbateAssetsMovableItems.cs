@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string Filter, int Top, int Page, string Entry)
         {
+            if (!IsFilterCondition(Entry)) throw new Exception("Invalid filter");
             return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(Filter, Page, Top) + Entry));
         }
 

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ProbateAssetsMovableItems>> ProbateAssetsMovableItemsLAN(String Find, Int32 FormNumber, Int32 ID, String WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ProbateAssetsMovableItems.ALL(Find, FormNumber, ID) + WhereClause);
             return DTO.ProbateAssetsMovableItems(R);
         }

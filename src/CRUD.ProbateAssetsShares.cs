@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsShares>> ProbateAssetsShares(string field, int value, int ClientId, string expresionAnd)
         {
+            if (!IsFilterCondition(expresionAnd)) throw new Exception("Invalid filter");
             SqlDataReader SqlData = await enums.V(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId) + expresionAnd);
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistribution(string Sorting, Int32 StartIndex, Int32 PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             List<ProbateAssetsSharesDistribution> result = DTO.ProbateAssetsSharesDistribution(await Utils.V(Models.ProbateAssetsSharesDistribution.ALL(Sorting, StartIndex, PageSize) + Condition));
 
             return result;

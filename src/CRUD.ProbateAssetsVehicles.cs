@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsVehicles>> ProbateAssetsVehicles(string order, int skip, int numberofrows, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.ProbateAssetsVehicles(await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsVehicles.ALL(order, skip, numberofrows) + where));
         }
 

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models {
         /// Se obtiene una página de registros de 'ProbateAttachment' del esquema [dbo] con una cláusula adicional.
         /// </summary>
         public static async Task<List<ProbateAttachment>> ProbateAttachment(string filter, int page, int pageSize, string suffix) {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ProbateAttachment.ALL(filter, page, pageSize) + suffix);
             return DTO.ProbateAttachment(R);
         }

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateExpensesDistribution>> ProbateExpensesDistribution(string search, int skip, int take,string extraWhere)
         {
+            if (!IsFilterCondition(extraWhere)) throw new Exception("Invalid filter");
             return DTO.ProbateExpensesDistribution(await Utils.V(ErpWeb.Services.Models.ProbateExpensesDistribution.ALL(search, skip, take) + extraWhere));
         }
 

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ProbateNotice>> ProbateNotice(string QueryClause, int PageNumber, int RecordPerPage, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader DataReader_TableNames = await Utils
                      .V(ErpWeb.Services.Models.ProbateNotice.ALL(QueryClause, PageNumber,
                 RecordPerPage) + WhereClause)

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ProbateParty>> ProbateParty(string Search, int PageNum, int PageSize, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.ProbateParty.ALL(Search, PageNum, PageSize) + sWhere);
             return DTO.ProbateParty(dr);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sOrder, int LimitStart, int LimitRange, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange) + sWhere);
             return DTO.ProbateRegistrationPayment(dr);
         }

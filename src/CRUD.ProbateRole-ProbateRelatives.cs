@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateRelatives>> ProbateRelatives(string sort, int jp, int i, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader res;
             res = await Utils.V(ErpWeb.Services.Models.ProbateRelatives.ALL(sort, jp, i) + filter);
             return DTO.ProbateRelatives(res);

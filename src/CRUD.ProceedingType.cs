@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProceedingType>> SearchProceedingTypesWithClause(string ALL, int Page, int Rows, String pt)
         {
+            if (!IsFilterCondition(pt)) throw new Exception("Invalid filter");
             return DTO.ProceedingType(await V(ErpWeb.Services.Models.ProceedingType.ALL(ALL, Page, Rows) + pt));
         }
 

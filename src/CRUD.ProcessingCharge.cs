@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ProcessingCharge>> ProcessingCharge(string q, int PgNo, int Nr, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader dR = await MyCode.Utils.V(Models.ProcessingCharge.ALL(q, PgNo, Nr) + filter);
 			return DTO.ProcessingCharge(dR);
 		}

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         ///</summary>
         public async static Task<List<ProcessingFeeInvoice>> ProcessingFeeInvoice(string where, int Page, int PageSize, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new System.Exception("Invalid filter");
             return DTO.ProcessingFeeInvoice(await Utils.V(ErpWeb.Services.Models.ProcessingFeeInvoice.ALL(where, Page, PageSize) + Extra));
         }
 

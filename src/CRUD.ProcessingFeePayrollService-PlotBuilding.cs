@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProcessingFeePayrollService>> GetProcessingFeePayrollService(string filter, int skip, int take, string idd)
         {
+            if (!IsFilterCondition(idd)) throw new Exception("Invalid filter");
             var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL(filter, skip, take) + idd); return DTO.ProcessingFeePayrollService(Reader);
         }
 

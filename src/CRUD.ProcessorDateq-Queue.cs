@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
 		public async static System.Threading.Tasks.Task<List<ProcessorDateq>> R_ProcessorDateq(string SearchText, int LoginID, int OwnerFK, string WhereClause)
 		{
+			if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader dt = await V(Models.ProcessorDateq.ALL(SearchText, LoginID, OwnerFK) + WhereClause);
 			return DTO.ProcessorDateq(dt);
 		}

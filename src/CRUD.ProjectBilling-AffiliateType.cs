@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProjectBilling>> ProjectBilling(string eWhere, int iStart, int iEnd, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.ProjectBilling(
                  await Utils.V(ErpWeb.Services.Models.ProjectBilling.ALL(eWhere, iStart, iEnd) + orderBy));
         }

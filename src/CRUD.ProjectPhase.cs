@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProjectPhase>> ProjectPhase(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new System.Exception("Invalid filter");
             return DTO.ProjectPhase(await Utils.V(ErpWeb.Services.Models.ProjectPhase.ALL(filter, page, pageSize) + condition));
         }
     }

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Project>> RHDB(string q,int page,int limit,string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var tmpReader = await Utils.V(Project.ALL(q,page,limit) + whereClause);
             return DTO.Project(tmpReader);
         }

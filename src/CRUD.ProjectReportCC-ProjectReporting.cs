@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProjectReportCC>> ProjectReportCCPageOrderDesc(string where, int page, int maxRows, string strOrderDesc)
         {
 
+            if (!IsFilterCondition(strOrderDesc)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProjectReportCC.ALL(where, page, maxRows) + strOrderDesc);
             return DTO.ProjectReportCC(rdr);
         }

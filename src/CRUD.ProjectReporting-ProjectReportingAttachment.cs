@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReporting>> ProjectReportings(string JoinTables, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var myReader = await V(Models.ProjectReporting.ALL(JoinTables, PageNumber, PageSize) + Filter);
             return (DTO.ProjectReporting(myReader));
         }

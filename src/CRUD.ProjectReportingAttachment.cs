@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         private static async System.Threading.Tasks.Task<List<ProjectReportingAttachment>> GetProjectReportingAttachmentsFiltered(string criteria, int skip, int take, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return ErpWeb.Services.Models.DTO.ProjectReportingAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachment.ALL(criteria, skip, take) + condition));
         }
 

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReportingAttachmentType>> LOOKUPS(string id, int MaxRows, int Page, string SearchString)
         {
+            if (!IsFilterCondition(SearchString)) throw new Exception("Invalid filter");
             using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, Page, MaxRows) + SearchString))
             {
                 return DTO.ProjectReportingAttachmentType(D);

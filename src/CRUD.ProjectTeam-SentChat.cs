@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectTeam>> ProjectTeamWithClause(string SQL_Clause, int TOP_N_RESULT, int SAMPLE_PRM, string MIDDLE_SQL_Clause)
         {
+            if (!IsFilterCondition(MIDDLE_SQL_Clause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.ProjectTeam.ALL(SQL_Clause, TOP_N_RESULT, SAMPLE_PRM) + MIDDLE_SQL_Clause);
             return DTO.ProjectTeam(reader);
         }

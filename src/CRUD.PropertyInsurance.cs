@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PropertyInsurance>> ZJDB(string search, int page, int pageSize, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(PropertyInsurance.ALL(search, page, pageSize) + condition);
 			return DTO.PropertyInsurance(reader);
 		}

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<PropertyInsurancePayments>> PropertyInsurancePayments(string _Filter, int _SkipCount, int _PageSize, string _SortExpression)
         {
+            if (!IsFilterCondition(_SortExpression)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.PropertyInsurancePayments.ALL(_Filter, _SkipCount, _PageSize) + _SortExpression);
             return DTO.PropertyInsurancePayments(DR);
         }

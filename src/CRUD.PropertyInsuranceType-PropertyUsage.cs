@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyInsuranceType>> PropertyInsuranceType(string Q, int Page, int RecordsPerPage, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var objSqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyInsuranceType.ALL(Q, Page, RecordsPerPage) + Where);
             return DTO.PropertyInsuranceType(objSqlDataReader);
         }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChange>> PropertyOwnershipChange(string where, int page, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.PropertyOwnershipChange.ALL(where, page, pageSize) + orderBy);
             return DTO.PropertyOwnershipChange(dr);
         }

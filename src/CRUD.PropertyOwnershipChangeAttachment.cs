@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeAttachment>> GetPropertyOwnershipChangeAttachment(string type, int Type, int ownershipOrPropertyId, string FilterClause)
         {
+            if (!IsFilterCondition(FilterClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.PropertyOwnershipChangeAttachment.ALL(type, Type, ownershipOrPropertyId) + FilterClause);
             return DTO.PropertyOwnershipChangeAttachment(reader);
         }

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, int AgentUserID, int EntryID, string CustomWhereString)
         {
+            if (!IsFilterCondition(CustomWhereString)) throw new Exception("Invalid filter");
             var dataTable = await Utils.V(Models.PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, AgentUserID, EntryID) + CustomWhereString);
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);
             return dtos;

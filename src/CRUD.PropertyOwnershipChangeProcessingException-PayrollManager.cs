@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeProcessingException>> PropertyOwnershipChangeProcessingException(string searchText, int currentPage, int rowsPerPage, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader data = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessingException.ALL(searchText, currentPage, rowsPerPage) + filter);
             return DTO.PropertyOwnershipChangeProcessingException(data);
         }

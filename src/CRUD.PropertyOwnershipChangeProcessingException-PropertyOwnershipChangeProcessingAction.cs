@@ -229,6 +229,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string expression, int pageNo, int pageSize, string ssql)
         {
+            if (!IsFilterCondition(ssql)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + ssql);
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }

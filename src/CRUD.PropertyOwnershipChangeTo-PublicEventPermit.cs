@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo_WithSuffix(string FilterExp, int PageSize, int PageNumber, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageNumber, PageSize) + Suffix));
         }
 

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyUsage>> PropertyUsage(string PropertyUsageName, int PageNumber, int PageSize, string SortExpression)
         {
+            if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
             var PropertyUsage = await V(Services.Models.PropertyUsage.ALL(PropertyUsageName, PageNumber, PageSize) + SortExpression);
             return DTO.PropertyUsage(PropertyUsage);
         }

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         // READ filterleme yerine ID ile özel sorgulama(ORDER BY)
         public static async Task<List<PropertyValuationCode>> PropertyValuationCode(string filter, int Offset, int Count, string ORDER_ERPUserFK_Desc)
         {
+            if (!IsFilterCondition(ORDER_ERPUserFK_Desc)) throw new Exception("Invalid filter");
             var rows = DTO.PropertyValuationCode(await MyCode.Utils.V(Models.PropertyValuationCode.ALL(filter, Offset, Count) + ORDER_ERPUserFK_Desc));
             return rows;
         }

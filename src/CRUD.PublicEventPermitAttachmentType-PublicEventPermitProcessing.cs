@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
             string WhereValue, int pagenumber,
             int pagerows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.PublicEventPermitAttachmentType(
                 await Utils.V(Models.PublicEventPermitAttachmentType.ALL(WhereValue, pagenumber, pagerows) + OrderBy));
         }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionAllPaginated(string _Search, int _PageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var reader = await Utils.V(PublicEventPermitProcessingAction.ALL(_Search, _PageNumber, pageSize) + orderBy);
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Qualification>> GetQualificationsWhere(string criteria, int FK, int SQ, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(Models.Qualification.ALL(criteria, FK, SQ) + condition);
             return DTO.Qualification(reader);
         }

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
         /// <param name="SuffixStr">Query Suffix String</param>
         public static async System.Threading.Tasks.Task<List<QualificationAttachment>> QualificationAttachment(String CriteriaStr, int index, int size, String SuffixStr)
         {
+            if (!IsFilterCondition(SuffixStr)) throw new Exception("Invalid filter");
             SqlDataReader sqldrDTO = await Utils.V(Models.QualificationAttachment.ALL(CriteriaStr, index, size) + SuffixStr);
             return DTO.QualificationAttachment(sqldrDTO);
         }

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QualificationAttachmentType>> QualificationAttachmentType(string filterText, int pageNo, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.QualificationAttachmentType.ALL(filterText, pageNo, pageSize) + sqlSuffix);
             return DTO.QualificationAttachmentType(reader);
         }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Fetched record or records.</returns>
         public static async Task<List<QualificationType>> QualificationType(string recordState, int pageNum, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader oRdr = await MyCode.Utils.V(ErpWeb.Services.Models.QualificationType.ALL(recordState, pageNum, pageSize) + sqlSuffix);
             return ErpWeb.Services.Models.DTO.QualificationType(oRdr);   
         }

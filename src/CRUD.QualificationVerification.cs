@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, int pOffSet, int pFetchNext, string pWhere)
         {
+            if (!IsFilterCondition(pWhere)) throw new Exception("Invalid filter");
             using (SqlDataReader vR = await Utils.V(Models.QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + pWhere))
                 return DTO.QualificationVerification(vR);
         }

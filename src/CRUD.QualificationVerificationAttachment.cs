@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<QualificationVerificationAttachment>> QualificationVerificationAttachmentPageAdvanced(string condition, int pageNumber, int RPP, string AdvancedCondition)
         {
+            if (!IsFilterCondition(AdvancedCondition)) throw new Exception("Invalid filter");
             return DTO.QualificationVerificationAttachment(await Utils
             .V(ErpWeb.Services.Models.QualificationVerificationAttachment.ALL(condition, pageNumber, RPP) + AdvancedCondition));
         }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName, int Page, int PageSize, string SQLSTMT)
         {
+            if (!IsFilterCondition(SQLSTMT)) throw new Exception("Invalid filter");
             var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL(TypeName, Page, PageSize) + SQLSTMT);
             return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBank>> QuestionBank(string QuestionSummary, int PageNo, int ItemsPerPage, string ExtraCondition)
         {
+            if (!IsFilterCondition(ExtraCondition)) throw new Exception("Invalid filter");
             return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL(QuestionSummary, PageNo, ItemsPerPage) + ExtraCondition));
         }
 

@@ -170,6 +170,7 @@ WHERE QuestionBankAnswer.EntryID={ID}");
         public static async Task<List<QuestionBankAnswer>> QuestionBankAnswerWithClause(
         string Filter, int PageNo, int PageSize, string Clause)
         {
+            if (!IsFilterCondition(Clause)) throw new Exception("Invalid filter");
             SqlDataReader DR = await V(
             ErpWeb.Services.Models.QuestionBankAnswer.ALL(Filter, PageNo, PageSize) + Clause);
             return DTO.QuestionBankAnswer(DR);

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<QuestionBankAttachment>> QuestionBankAttachment_PQ(string Filter, int EntryID, int SkipCount, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V((Models.QuestionBankAttachment.ALL(Filter, EntryID, SkipCount) + Where));
             List<QuestionBankAttachment> QuestionBankAttachments = DTO.QuestionBankAttachment(dr);
 

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBankAttachmentType>> GetQuestionBankAttachmentTypesWhere(string action, int userId, int companyId, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(Models.QuestionBankAttachmentType.ALL(action, userId, companyId) + condition));
         }
 

@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionCategory>> QuestionCategory(string Filter, int pageIndex, int pageSize, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.QuestionCategory.ALL(Filter, pageIndex, pageSize) + SqlSuffix));
         }
 

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Queue>> QueueF(string SrchString, int p2, int skip, string ftype)
         {            
+            if (!IsFilterCondition(ftype)) throw new Exception("Invalid filter");
             SqlDataReader sqldr = await Utils.V(Models.Queue.ALL(SrchString, p2, skip)  + ftype);
             return DTO.Queue(sqldr);
         }

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<QueueLocation>> QueueLocation(string sort, int page, int size, string whereExpression)
         {
+            if (!IsFilterCondition(whereExpression)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.QueueLocation.ALL(sort, page, size) + whereExpression);
             return DTO.QueueLocation(rdr);
         }

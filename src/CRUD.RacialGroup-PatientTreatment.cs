@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientTreatment>> PatientTreatment(string filter, int pageIndex, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dbReader;
             dbReader = await MyCode.Utils.V(ErpWeb.Services.Models.PatientTreatment.ALL(filter, pageIndex, pageSize) + condition);
             return DTO.PatientTreatment(dbReader);

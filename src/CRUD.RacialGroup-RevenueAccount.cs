@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RacialGroup>> RacialGroup(string where, int desde, int hasta, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.RacialGroup(await V(Models.RacialGroup.ALL(where,desde,hasta) + orderBy ));
         }
 

@@ -48,6 +48,7 @@ found = loaded; if (found == null || found.Count != 1) throw new Exception("Rank
         }
         public static async Task<List<Rank>> GetRanksWhere(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var ranks = DTO.Rank(await Utils.V(ErpWeb.Services.Models.Rank.ALL(filter, page, pageSize) + condition));
             return ranks;
         }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RecipientType>> RecipientType(string filter, int startRow, int pageSize, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var reader = await V(Models.RecipientType.ALL(filter, startRow, pageSize) + orderby);
 
             return DTO.RecipientType(reader);

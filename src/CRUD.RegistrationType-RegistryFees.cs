@@ -132,6 +132,7 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
 
         public static async Task<List<RegistrationType>> RegistrationType(string SearchText, int Page, int ItemsPerPage, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var SqlReader =
                 await Utils.V(ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage) + Condition);
 

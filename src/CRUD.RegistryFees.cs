@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<RegistryFees>> RegistryFees(string Filter, int Skip, int Take, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.RegistryFees(await Utils.V(Models.RegistryFees.ALL(Filter, Skip, Take) + Condition));
         }
     }

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RelatedTransactionType>> RelatedTransactionType(string Module, int p, int n, string Sort)
         {
+            if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
             try
             {
                 return DTO.RelatedTransactionType(await Utils.V(ErpWeb.Services.Models.RelatedTransactionType.ALL(Module, p, n) + Sort));

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<RelationType>> RelationType(string filter, int pageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.RelationType.ALL(filter, pageNumber, pageSize) + orderBy);
             return DTO.RelationType(dr);
         }

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PublicEventPermitProcessingException>> PublicEventPermitProcessingException(string fld, int page, int size, string endsBy)
         {
+            if (!IsFilterCondition(endsBy)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PublicEventPermitProcessingException.ALL(fld, page, size) + endsBy);
             return DTO.PublicEventPermitProcessingException(dr);
         }

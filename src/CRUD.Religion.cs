@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         }  //List(1/View/CRUD for viewmodel with Where Criteria) 
         public static async Task<List<Religion>> Religion(string WhereCondition, int FromNo, int ToNo, string UserEntryIDWhereCondition)
         {
+            if (!IsFilterCondition(UserEntryIDWhereCondition)) throw new Exception("Invalid filter");
             var rdr = await (Models.Religion.ALL(WhereCondition, FromNo, ToNo) + UserEntryIDWhereCondition).ReadRecordFromDB();
 
             return DTO.Religion(rdr);

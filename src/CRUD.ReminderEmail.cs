@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<ReminderEmail>> ReminderEmail(string PageSize, int PageNo, int SearchType, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.ReminderEmail(await Utils.V(Models.ReminderEmail.ALL(PageSize, PageNo, SearchType) + Filter));
         }
         async public static Task<List<ReminderEmail>> UpdateAsync(ReminderEmail ReminderEmail)

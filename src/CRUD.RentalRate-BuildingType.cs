@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<RentalRate>> RentalRateGetAll(string searchString, int page, int pageSize, string anOrderParameter)
 		{
+			if (!IsFilterCondition(anOrderParameter)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL(searchString, page, pageSize) + anOrderParameter);
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;

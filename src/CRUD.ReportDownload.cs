@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of Download.</returns>
         public static async Task<List<ReportDownload>> ReportDownload(string Param, int USERFK, int CRUD, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new System.Exception("Invalid filter");
             SqlDataReader DataResultSet = await MyCode.Utils.V(ErpWeb.Services.Models.ReportDownload.ALL(Param, USERFK, CRUD) + Filter);
             return DTO.ReportDownload(DataResultSet);
         }

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Models.ReportDownloadDuplicate>> ReportDownloadDuplicate(string pagecount, int pagenumber, int CreatedBy, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var info = await Utils.V(Models.ReportDownloadDuplicate.ALL(pagecount, pagenumber, CreatedBy) + Condition);
             return DTO.ReportDownloadDuplicate(info);
         }

@@ -52,6 +52,7 @@ SELECT * FROM A WHERE 0=0
         }
         public async static Task<List<ReportName>> ReportName(string VX, int LimitRow, int LimitCol, string SortBy) //條件式查詢，抓取第N到第Col筆
         {
+            if (!IsFilterCondition(SortBy)) throw new Exception("Invalid filter");
             SqlDataReader W = await Utils.V(ErpWeb.Services.Models.ReportName.ALL(VX, LimitRow, LimitCol) + SortBy);
             return DTO.ReportName(W);
         }

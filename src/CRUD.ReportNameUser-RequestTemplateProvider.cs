@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProviderAsync(string FindStr, int frto_rec_no_PageIndex, int frto_rec_no_PageSize, string aa)
         {
+            if (!IsFilterCondition(aa)) throw new System.Exception("Invalid filter");
             SqlDataReader sdr = await V(global::ErpWeb.Services.Models.RequestTemplateProvider.ALL(FindStr, frto_rec_no_PageIndex, frto_rec_no_PageSize) + aa);
             var Table = DTO.RequestTemplateProvider(sdr);
             return Table;

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var Reader = await Utils.V(Models.RequestProvider.ALL(name, pagenumber, pagesize) + filter);
             return DTO.RequestProvider(Reader);
         }

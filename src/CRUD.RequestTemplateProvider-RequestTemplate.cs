@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<RequestTemplate>> RequestTemplate(string search, int pageNo, int pageSize, string additionalFilter)
         {
+            if (!IsFilterCondition(additionalFilter)) throw new Exception("Invalid filter");
             var result = await V(ErpWeb.Services.Models.RequestTemplate.ALL(search, pageNo, pageSize) + additionalFilter);
 
             return DTO.RequestTemplate(result);

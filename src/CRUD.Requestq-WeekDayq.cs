@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Requestq>> RequestqPage(string searchText, int pageNumber, int pageSize)                         => DTO.Requestq(await V(Models.Requestq.ALL(searchText, pageNumber, pageSize)));
         public static async Task<List<Requestq>> RequestqPageFiltered(string searchText, string filterColumn, int filterValue, int pageNumber, int pageSize) => DTO.Requestq(await V(Models.Requestq.ALL(searchText, pageNumber, pageSize).F(filterColumn, filterValue)));
-        public static async Task<List<Requestq>> RequestqPageWhere(string searchText, int pageNumber, int pageSize, string condition)   => DTO.Requestq(await V(Models.Requestq.ALL(searchText, pageNumber, pageSize) + condition));
+        public static async Task<List<Requestq>> RequestqPageWhere(string searchText, int pageNumber, int pageSize, string condition)   => DTO.Requestq(await V(Models.Requestq.ALL(searchText, pageNumber, pageSize) + (IsFilterCondition(condition) ? condition : throw new Exception("Invalid filter"))));
         public static async Task<List<Requestq>> RequestqUpdate(Requestq requestq)
         {
             await BusinessLogic.ValidateBeforePost(requestq, Utils.CrudAction.Edit);

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ResourceType>> ResourceType(string WhereClause, int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader sqReader = await Utils.V(ErpWeb.Services.Models.ResourceType.ALL(WhereClause, PageNo, PageSize) + OrderBy);
             return DTO.ResourceType(sqReader);
         }

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         async public static Task<List<RestrictionType>> RestrictionType(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.RestrictionType(await Utils.V(ErpWeb.Services.Models.RestrictionType.ALL(search, page, pageSize) + condition));
         }
 

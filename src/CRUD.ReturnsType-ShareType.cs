@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>List&lt;ReturnsType&gt;</returns>
 		public static async Task<List<ReturnsType>> ReturnsType(string Filter, int Page, int PageSize, string Suffix)
 		{
+			if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader dr =
 				await Utils.V(ErpWeb.Services.Models.ReturnsType.ALL(Filter, Page, PageSize) + Suffix);
 			return DTO.ReturnsType(dr);

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RevenueAccount>> RevenueAccount(string CustomSQLWhere, int PageNo, int PageSize, string SQLOutputFields)
         {
+            if (!IsFilterCondition(SQLOutputFields)) throw new Exception("Invalid filter");
             SqlDataReader drP = await V(ErpWeb.Services.Models.RevenueAccount.ALL(CustomSQLWhere, PageNo, PageSize) + SQLOutputFields);
             return DTO.RevenueAccount(drP);
         }

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ReversalRequest>> ReversalRequest(string Search, int PageIndex,
             int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize) + Filter));
             return DTO.ReversalRequest(data);
         }

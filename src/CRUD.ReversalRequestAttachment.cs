@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(string sViewName, int iStartRowNumber, int iEndRowNumber, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             List<ReversalRequestAttachment> Entries;
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL(sViewName, iStartRowNumber, iEndRowNumber) + sWhere);
             Entries = DTO.ReversalRequestAttachment(reader);

@@ -218,6 +218,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ReversalRequestAttachmentType>> ListAllFilteredMgmt(string FilterAscDESC, int PageNumber, int PageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader DataReader = await Utils.V(
                 ReversalRequestAttachmentType.ALL(FilterAscDESC, PageNumber, PageSize) + whereClause);
             return DTO.ReversalRequestAttachmentType(DataReader);

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         static async Task<List<ReversalRequestProcessing>> ReversalRequestProcessing(string WhereClause, int PageIndex, int PageSize, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader SDR = await V(ErpWeb.Services.Models.ReversalRequestProcessing.ALL(WhereClause, PageIndex, PageSize) + OrderByClause);
             return DTO.ReversalRequestProcessing(SDR);
         }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<ReversalRequestProcessingAction>> ReversalRequestProcessingAction(string UserEntryID, int ApplicationSubmittedFK, int ReversalRequestActionID, string _WHERE_)
         {
+            if (!IsFilterCondition(_WHERE_)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.ReversalRequestProcessingAction.ALL(UserEntryID, ApplicationSubmittedFK, ReversalRequestActionID) + _WHERE_);
             List<ReversalRequestProcessingAction> thisList = DTO.ReversalRequestProcessingAction(dr);
 

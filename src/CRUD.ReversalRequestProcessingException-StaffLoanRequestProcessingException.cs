@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ReversalRequestProcessingException>> ThisPurpose(string UserName, int PageNo, int PageSize, string Purpose)
         {
+            if (!IsFilterCondition(Purpose)) throw new Exception("Invalid filter");
             SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + Purpose);
 
             return DTO.ReversalRequestProcessingException(drw);

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RewardPoint>> GetPoints(string StakeholderFK, int offset, int fetch, string OrderBy)
         {
 
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader Table = await Utils.V(RewardPoint.ALL(StakeholderFK, offset, fetch) + OrderBy);

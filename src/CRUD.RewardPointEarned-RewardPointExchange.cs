@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<RewardPointEarned>> RewardPointEarned(string sortExpression, int pageIndex, int itemsPerPage, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader sqlRes = await MyCode.Utils.V(ErpWeb.Services.Models.RewardPointEarned.ALL(sortExpression, pageIndex, itemsPerPage) + filter);
             return DTO.RewardPointEarned(sqlRes);
         }

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models{
 		
 		#region All - With Paging
 		public static async Task<List<RewardPointExchange>> BrowseAsync(string Criteria, int minRow, int maxRow, string Sort){
+			if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
 			SqlDataReader rdrNext = await Utils.V(ErpWeb.Services.Models.RewardPointExchange.ALL(Criteria, minRow, maxRow) + Sort); return DTO.RewardPointExchange(rdrNext);	
 		}//BrowseAsync
 

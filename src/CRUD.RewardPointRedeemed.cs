@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<RewardPointRedeemed>> RewardPointRedeemed(string Col, int lowerLimit, int upperLimit, string WhereClause)
 		{
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var a = await Utils.V(ErpWeb.Services.Models.RewardPointRedeemed.ALL(Col, lowerLimit, upperLimit) + WhereClause);
 			return DTO.RewardPointRedeemed(a);
 		}

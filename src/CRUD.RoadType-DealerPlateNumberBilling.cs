@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RoadType>> RoadTypeSelect(string searchText, int skip, int max, string condition) =>
           DTO.RoadType(
-          await Utils.V(Models.RoadType.ALL(searchText, skip, max) + condition)
+          await Utils.V(Models.RoadType.ALL(searchText, skip, max) + (IsFilterCondition(condition) ? condition : throw new Exception("Invalid filter")))
         );
 
         /// <summary>

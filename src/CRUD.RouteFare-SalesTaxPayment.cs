@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         internal static async Task<List<RouteFare>> RouteFare(string filter, int pageNo, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader rs = (await Utils.V(ErpWeb.Services.Models.RouteFare.ALL(filter, pageNo, pageSize) + suffix));
             return DTO.RouteFare(rs);
         }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<RulingType>> RulingTypeALL(string whereClause, int pageNo, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.RulingType.ALL(whereClause, pageNo, pageSize) + suffix);
 
             return DTO.RulingType(dr);

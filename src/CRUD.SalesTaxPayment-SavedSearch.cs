@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;SalesTaxPayment&gt;.</returns>
         public async static Task<List<SalesTaxPayment>> SalesTaxPayment(string p_Search, int p_PageNo, int p_PageSize, string p_Filter)
         {
+            if (!IsFilterCondition(p_Filter)) throw new Exception("Invalid filter");
             var m_Cursor = await Utils.V(Models.SalesTaxPayment.ALL(p_Search, p_PageNo, p_PageSize) + p_Filter);
             return (DTO.SalesTaxPayment(m_Cursor));
         }

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SavedDataDraft>> SavedDataDraft(string SQLWhere)
         {
+            if (!IsFilterCondition(SQLWhere)) throw new Exception("Invalid filter");
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SavedDataDraft.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + SQLWhere);
             return DTO.SavedDataDraft(R);
         }
@@ -159,6 +160,7 @@ namespace ErpWeb.Services.Models
 
         SavedDataDraft(string Pg, int SysSchemaTable_FK, int SysSchemaTableField_FK, string SQLWhere)
         {
+            if (!IsFilterCondition(SQLWhere)) throw new Exception("Invalid filter");
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SavedDataDraft.ALL(Pg, SysSchemaTable_FK, SysSchemaTableField_FK) + SQLWhere);
             return DTO.SavedDataDraft(R);
         }

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ScheduledPayments>> ScheduledPayments(string s, int take, int loc, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var r = await Utils.V(ErpWeb.Services.Models.ScheduledPayments.ALL(s, take, loc) + where);
             return DTO.ScheduledPayments(r);
         }

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ScheduledReport>> ScheduledReport(string Filter, int PageNumber, int PageSize, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader SQLDR = await Utils.V(Models.ScheduledReport.ALL(Filter, PageNumber, PageSize) + SqlSuffix);
 
             return DTO.ScheduledReport(SQLDR);

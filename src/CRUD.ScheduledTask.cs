@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         /// <param name="script">Filter appended to the query</param>
         private static async Task<List<ScheduledTask>> ScheduledTaskSearchByScript(string propertyValue, int page, int pageSize, string script)
         {
+            if (!IsFilterCondition(script)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTask.ALL(propertyValue, page, pageSize) + script);
             return DTO.ScheduledTask(dr);
         }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
         /// <param name="filter"></param> 
         public static async System.Threading.Tasks.Task<List<ScheduledTaskHistory>> ScheduledTaskHistory(string sortColumn, int pageIndex, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTaskHistory.ALL(sortColumn, pageIndex, pageSize) + filter);
 
             return DTO.ScheduledTaskHistory(dr);

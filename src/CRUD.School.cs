@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         }
          public async static Task<List<School>> School(string WhereClause,int PageSize,int PageIndex, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageIndex, PageSize)+ orderby));
 
         }

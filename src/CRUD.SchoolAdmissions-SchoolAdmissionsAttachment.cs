@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Method SchoolAdmissionsFilteredList returns a List containing the SchoolAdmissions entities.</returns>
         public static async Task<List<SchoolAdmissions>> SchoolAdmissionsFilteredList(string ID, int UserID, int ClassID, string strFilter)
         {
+            if (!IsFilterCondition(strFilter)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.SchoolAdmissions.ALL(ID, UserID, ClassID) + strFilter);
 
             return DTO.SchoolAdmissions(rdr);

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachment(string LangID, int PageNumber, int RowperPage, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.SchoolAdmissionsAttachment(await Utils.V(Models.SchoolAdmissionsAttachment.ALL(LangID, PageNumber, RowperPage) + Where));
         }
 

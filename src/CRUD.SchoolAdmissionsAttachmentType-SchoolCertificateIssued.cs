@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolAdmissionsAttachmentType>> SchoolAdmissionsAttachmentTypeSearchFiltered(string search, int index, int count, string Filters)
         {
+            if (!IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             var DB = await Utils.V(ErpWeb.Services.Models.SchoolAdmissionsAttachmentType.ALL(search, index, count) + Filters);
             return DTO.SchoolAdmissionsAttachmentType(DB);
         }

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolAttachment>> SchoolAttachment(String SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, Int32 ObjectID, Int32 ObjectEntryID, String extraFilter)
         {
+            if (!IsFilterCondition(extraFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL(SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, ObjectID, ObjectEntryID) + extraFilter);
             return DTO.SchoolAttachment(dr);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<SchoolAttachmentType>> SchoolAttachmentType(string p, int currentPage, int rowsInPage, string additionalSql)
         {
+            if (!IsFilterCondition(additionalSql)) throw new Exception("Invalid filter");
             var con = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolAttachmentType.ALL(p, currentPage, rowsInPage) + additionalSql);
             return DTO.SchoolAttachmentType(await con);
         }

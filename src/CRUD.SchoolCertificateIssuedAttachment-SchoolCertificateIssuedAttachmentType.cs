@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SchoolCertificateIssuedAttachment>> JUDB(string Type, int PageNumber, int PageSize, string _Filter)
         {
+            if (!IsFilterCondition(_Filter)) throw new Exception("Invalid filter");
             var UDB = await Utils.V(Models.SchoolCertificateIssuedAttachment.ALL(Type, PageNumber, PageSize) + _Filter);
             var DEMO = DTO.SchoolCertificateIssuedAttachment(UDB);
             return DEMO;

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<SchoolCertificateIssuedAttachmentType>> SchoolCertificateIssuedAttachmentType(string search, int pageNumber, int pageSize, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			List<SchoolCertificateIssuedAttachmentType> P = DTO.SchoolCertificateIssuedAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCertificateIssuedAttachmentType.ALL(search, pageNumber, pageSize) +  condition));
 			return P;
 		}

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolAccreditation>> SchoolAccreditation(string Criteria, int Page, int Count, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.SchoolAccreditation.ALL(Criteria, Page, Count) + Filter);
             return DTO.SchoolAccreditation(Reader);
         }

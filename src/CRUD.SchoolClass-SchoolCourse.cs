@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<SchoolClass>> PagingClasses(string like, int take = 50, int skip = 0, string orderby = null)
 		{
+			if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
 			return DTO.SchoolClass(await Utils.V(Models.SchoolClass.ALL(like, take, skip) + orderby));
 		}
 

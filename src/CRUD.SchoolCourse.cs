@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<SchoolCourse>> EditSearch(String SchoolFK, Int32 PageNo, Int32 RowsPerPage, String Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.SchoolCourse(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourse.ALL(SchoolFK, PageNo, RowsPerPage) + Filter));
         }
 

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string FilterExpression, int Skip, int Take, string SortExpression)
         {
+            if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
             return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourseCurricula.ALL(FilterExpression, Skip, Take) + SortExpression));
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string FilterExpression, string SortExpression, int Limit, int Skip, int Take)

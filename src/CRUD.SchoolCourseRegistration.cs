@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolCourseRegistration>> SchoolCourseRegistration(string filtertext, int pageosition, int pagesize, string whereappendix)
         {
+            if (!IsFilterCondition(whereappendix)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolCourseRegistration.ALL(filtertext, pageosition, pagesize) + whereappendix);
             return DTO.SchoolCourseRegistration(DR);
         }

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
             int iPageSize,
             string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var jsonResult = await Utils.V(SchoolActivityModel.ALL(Active, iPageNumber, iPageSize) + Condition);
             return DTO.SchoolActivity(jsonResult);
         }

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolDegree>> SchoolDegree(string search, int pageIndex, int count, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader Rs = await Utils.V(ErpWeb.Services.Models.SchoolDegree.ALL(search, pageIndex, count) + filter);
             return DTO.SchoolDegree(Rs);
         }

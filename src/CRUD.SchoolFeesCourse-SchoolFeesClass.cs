@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models
             string p3
         )
         {
+            if (!IsFilterCondition(p3)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.SchoolFeesClass.ALL(p0, p1, p2) + p3);
             return DTO.SchoolFeesClass(rdr);
         }

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         /// <param name="end"></param>
         /// <param name="Clause"></param>
         /// <returns></returns>
-        public async System.Threading.Tasks.Task<List<SchoolFeesMain>> SchoolFeesMain(string Filter, int start, int end, string Clause) => DTO.SchoolFeesMain(await Utils.V(ErpWeb.Services.Models.SchoolFeesMain.ALL(Filter, start, end) + Clause));
+        public async System.Threading.Tasks.Task<List<SchoolFeesMain>> SchoolFeesMain(string Filter, int start, int end, string Clause) => DTO.SchoolFeesMain(await Utils.V(ErpWeb.Services.Models.SchoolFeesMain.ALL(Filter, start, end) + (IsFilterCondition(Clause) ? Clause : throw new Exception("Invalid filter"))));
 
         /// <summary>
         /// Get the table data for supplied data range filter and field value

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             global::A.OTWB.B(1493675) + page.ToString(CultureInfo.InvariantCulture)));
 
         static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolFeesScheduled>> SchoolFeesScheduled(string filter, int page, int pageSize, string displayColumns, string editProperties) => 
-            DTO.SchoolFeesScheduled(await Utils.V(global::ErpWeb.Services.Models.SchoolFeesScheduled.ALL(filter, page, pageSize) + editProperties));
+            DTO.SchoolFeesScheduled(await Utils.V(global::ErpWeb.Services.Models.SchoolFeesScheduled.ALL(filter, page, pageSize) + (IsFilterCondition(editProperties) ? editProperties : throw new Exception("Invalid filter"))));
 
         static async System.Threading.Tasks.Task<SchoolFeesScheduled> CheckSchoolFeesScheduled(SchoolFeesScheduled Data)
                         {List<SchoolFeesScheduled> _origDataList=await SchoolFeesScheduled(Data.EntryID);

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         #region SchoolFeesYear
         public async static Task<List<SchoolFeesYear>> SchoolFeesYear(string strWhere = "", Int32 pageNumber = 1, Int32 pageSize = 25, string strAppend = "")
         {
+            if (!IsFilterCondition(strAppend)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.SchoolFeesYear.ALL(strWhere, pageNumber, pageSize) + strAppend);
             return DTO.SchoolFeesYear(dr);
         }

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolManager>> GetManager(string username, int crudType, int memberId, string sConditions)
         {
+            if (!IsFilterCondition(sConditions)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.SchoolManager.ALL(username, crudType, memberId) + sConditions);
             var rsp = DTO.SchoolManager(reader);
             return rsp;

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         //Get entries grouped by menu columns, followed by the passed filter.
         static async Task<List<SchoolRating>> SchoolRating(string _Grp, int OFFSET, int LIMIT, string FILTER)
         {
+            if (!IsFilterCondition(FILTER)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(
                 Models.SchoolRating.ALL(_Grp, OFFSET, LIMIT) + FILTER);
             return DTO.SchoolRating(DR);

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolTimetable>> SchoolTimetables(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.SchoolTimetable(await Utils.V(ErpWeb.Services.Models.SchoolTimetable.ALL(filter, page, pageSize) + condition));
         }
 

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolYear>> SchoolYear(string entryID, int pageNumber, int pageSize, string filterWhere)
         {
+            if (!IsFilterCondition(filterWhere)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.SchoolYear.ALL(entryID, pageNumber, pageSize) + filterWhere);
             return DTO.SchoolYear(rd);
         }

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleOvernightParkingFee>> Search_VehicleOvernightParkingFees(string text, int pag, int rpag, string vType)
         {
+            if (!IsFilterCondition(vType)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL(text, pag, rpag) + vType);

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
                         , int pCurPage, int pPerPage
                         , string pSortField)
         {
+            if (!IsFilterCondition(pSortField)) throw new Exception("Invalid filter");
             return DTO.SearchWarrant(await V(ErpWeb.Services.Models.SearchWarrant.ALL(pCriteria, pCurPage, pPerPage) + pSortField));
         }
         public static async System.Threading.Tasks.Task<List<SearchWarrant>> SearchWarrant(

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<SearchWarrantProcessing>> SearchWarrantProcessing(string Field, int FieldValue, int Skip, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SearchWarrantProcessing.ALL(Field, FieldValue, Skip) + Condition);
             return DTO.SearchWarrantProcessing(R);
         }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SearchWarrantProcessingException>> Post(string TicketID, int ProcessingID, int NextProcessingID, string Notes)
         {
+            if (!IsFilterCondition(Notes)) throw new Exception("Invalid filter");
             var sdr = await Utils.V(Models.SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID) + Notes);
 
             return DTO.SearchWarrantProcessingException(sdr);

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<SecurityTpe>> GetSecurityTpeWhere(string temp, int page, int size, string QryWhere)
         {
+            if (!IsFilterCondition(QryWhere)) throw new Exception("Invalid filter");
             SqlDataReader oSqlDataReader = await
                 Utils.V(ErpWeb.Services.Models.SecurityTpe.ALL(temp, page, size) + QryWhere);
             return DTO.SecurityTpe(oSqlDataReader);

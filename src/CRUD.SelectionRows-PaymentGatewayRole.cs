@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SelectionRows>> roles(string key, int pageId, int level, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SelectionRows.ALL(key, pageId, level) + condition);
             return DTO.SelectionRows(dr);
         }

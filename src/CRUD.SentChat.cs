@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SentChat>> SentChat(string WHERECLS, int PAGENUM, int PAGESIZE, string ORDERBYCLS)
         {
+            if (!IsFilterCondition(ORDERBYCLS)) throw new Exception("Invalid filter");
             var sqlr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SentChat.ALL(WHERECLS, PAGENUM, PAGESIZE) + ORDERBYCLS);
             return DTO.SentChat(sqlr);
         }

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         /// </returns>
         public static async Task<List<SentChatAttachment>> SentChatAttachmentsFiltered(string searchWords, int pageNumber, int rowspPage, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage) + filter);
             return DTO.SentChatAttachment(reader);
         }

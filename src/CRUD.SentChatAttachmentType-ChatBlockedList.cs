@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType_SelectWhere(string search, int pageIndex, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.SentChatAttachmentType(await Utils.V(Models.SentChatAttachmentType.ALL(search, pageIndex, pageSize) + condition));
         }
 

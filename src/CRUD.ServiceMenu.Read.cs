@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ServiceMenu>> View(string search, int page, int pageSize, string searchKeyword)
         {
+            if (!IsFilterCondition(searchKeyword)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL(search, page, pageSize) + searchKeyword);
             return DTO.ServiceMenu(reader);
         }

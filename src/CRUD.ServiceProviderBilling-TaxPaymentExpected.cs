@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter, int page, int size,string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.ServiceProviderBilling.ALL(filter, page, size) + condition);
             return DTO.ServiceProviderBilling(reader);
         }

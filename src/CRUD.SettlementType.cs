@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SettlementType>> SettlementType(string WhereClause, int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader _rd = await MyCode.Utils.GetDataReaderAsync(ErpWeb.Services.Models.SettlementType.ALL(WhereClause, PageNo, PageSize) + OrderBy);
             return DTO.SettlementType(_rd);
         }

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ShareType>> ShareType(string WhereClause, int Page, int RowsPerPage, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader Reader = await Utils.V(Models.ShareType.ALL(WhereClause, Page, RowsPerPage) + OrderBy);
             List<ShareType> ShareTypeList = DTO.ShareType(Reader);
             return ShareTypeList;

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<SharesForfeitureType>> SharesForfeitureType(string sSubscriber, int iNationalityFK, int iSubscriberCode, string sWhere)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.SharesForfeitureType.ALL(sSubscriber, iNationalityFK, iSubscriberCode) + sWhere);
             List<SharesForfeitureType> lRet = DTO.SharesForfeitureType(dr);
             return lRet;

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Shipment>> Shipment(string filter, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.Shipment.ALL(filter, pageNumber, pageSize) + suffix);
             return Models.DTO.Shipment(dr);
 

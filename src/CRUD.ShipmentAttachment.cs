@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         // Get a specific ShipmentAttachment
         public static async Task<List<ShipmentAttachment>> ShipmentAttachment(string pWhereSQL, int pRowIndex, int pMaxrows, string pBookmark )
         {
+            if (!IsFilterCondition(pBookmark)) throw new Exception("Invalid filter");
             SqlDataReader RDR = await Utils.V(ErpWeb.Services.Models.ShipmentAttachment.ALL(pWhereSQL, pRowIndex, pMaxrows ) + pBookmark );
             return DTO.ShipmentAttachment(RDR);
         }

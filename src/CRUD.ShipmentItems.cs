@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
 
         public async static Task<List<ShipmentItems>> ShipmentItems (string Filter, int p, int rows, string extraWhere) {
+            if (!IsFilterCondition(extraWhere)) throw new Exception("Invalid filter");
             SqlDataReader sqlReader = await Utils.V(Models.ShipmentItems.ALL(Filter, p, rows) + extraWhere);
             return DTO.ShipmentItems(sqlReader);
         }

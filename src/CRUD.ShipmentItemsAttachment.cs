@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string sComplexCondition, int iReturnRows, int iOrderBy, string sJoin)
         {
+            if (!IsFilterCondition(sJoin)) throw new Exception("Invalid filter");
             SqlDataReader DR = await V(ErpWeb.Services.Models.ShipmentItemsAttachment.ALL(sComplexCondition, iReturnRows, iOrderBy) + sJoin);
             return DTO.ShipmentItemsAttachment(DR);
         }

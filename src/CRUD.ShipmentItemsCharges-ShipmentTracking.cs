@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentItemsCharges>> ShipmentItemsCharges(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ShipmentItemsCharges.ALL(filter, page, pageSize) + suffix);
             return DTO.ShipmentItemsCharges(reader);
         }

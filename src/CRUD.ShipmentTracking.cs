@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentTracking>> ShipmentTracking(string Columns, int StartIndex, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.ShipmentTracking.ALL(Columns, StartIndex, PageSize) + Condition);
 
             return DTO.ShipmentTracking(rdr);

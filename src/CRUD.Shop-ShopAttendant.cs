@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Shop>> Shop(string Where, int StartRow, int EndRow, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.Shop.ALL(Where, StartRow, EndRow) + OrderByClause);
             return DTO.Shop(DR);
         }

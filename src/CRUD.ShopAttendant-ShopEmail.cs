@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShopAttendant>> ShopAttendantList(string filter, int page, int pageSize, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             List<ShopAttendant> result = DTO.ShopAttendant(await MyCode.Utils.V(Models.ShopAttendant.ALL(filter, page, pageSize) + extra));
             return result;
         }

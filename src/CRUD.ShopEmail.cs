@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ShopEmail>> ShopEmail(string SearchTXT, int SearchEntryID, int ShopLocationFK, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ShopEmail.ALL(SearchTXT, SearchEntryID, ShopLocationFK) + Condition);
             return DTO.ShopEmail(dr);
         }

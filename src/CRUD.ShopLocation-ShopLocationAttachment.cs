@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShopLocation>> ShopLocationDynamic(string ConditionAND, int PageNumber, int RecordsPerPage, string SortExpression)
         {
+            if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
             return DTO.ShopLocation(await Utils.V(Models.ShopLocation.ALL(ConditionAND, PageNumber, RecordsPerPage) + SortExpression));
         }
 

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShopLocationAttachmentType>> ShopLocationAttachmentTypeALL(string portalTags, int page, int limit, string sortCols, int dir, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.ShopLocationAttachmentType(
                 await Utils.V(ErpWeb.Services.Models.ShopLocationAttachmentType.ALL(portalTags, page, limit) + condition)
             );

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ShopPhone>> ShopPhone(string search, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.ShopPhone(await Utils.V(ErpWeb.Services.Models.ShopPhone.ALL(search, pageNumber, pageSize) + filter));
         }
 

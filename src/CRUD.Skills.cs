@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Skills>> Skills(string WhereCondition, int PageNo, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.Skills.ALL(WhereCondition, PageNo, PageSize) + Suffix);
             return DTO.Skills(Dr);
         }

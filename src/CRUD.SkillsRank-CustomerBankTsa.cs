@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<SkillsRank>> ALLWithClause(string filter, int top, int skip, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.SkillsRank.ALL(filter, top, skip) + clause);
 
             return DTO.SkillsRank(rdr);

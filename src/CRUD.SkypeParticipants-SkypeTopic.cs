@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
             return DTO.SkypeParticipants(dr);
         }
         public static async Task<List<SkypeParticipants>> SkypeParticipants(string ConversationsEntryID, int UserEntryID, int IsExternal, string extra_where) {
+            if (!IsFilterCondition(extra_where)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SkypeParticipants.ALL(ConversationsEntryID, UserEntryID, IsExternal) + extra_where);
             return DTO.SkypeParticipants(dr);
         }

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SmsLog>> SmsLog(string Filter, int PageNo, int PageSize, string ExtraSql)
         {
+            if (!IsFilterCondition(ExtraSql)) throw new Exception("Invalid filter");
             var myReader = await Utils.V(ErpWeb.Services.Models.SmsLog.ALL(Filter, PageNo, PageSize) + ExtraSql);
             return DTO.SmsLog(myReader);
         }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models {
 			return oSocialMediaAccounts;
 		}
 		public static async Task<List<SocialMediaAccount>> XSocialMediaAccount(string sqlCommandWhere, System.Int32 iPage, System.Int32 iItemsPerPage, string sqlCommandExtra) {
+			if (!IsFilterCondition(sqlCommandExtra)) throw new Exception("Invalid filter");
 			var sqlDataReader = await V(ErpWeb.Services.Models.SocialMediaAccount.ALL(sqlCommandWhere, iPage, iItemsPerPage) + sqlCommandExtra);
 			List<SocialMediaAccount> oSocialMediaAccounts = DTO.SocialMediaAccount(sqlDataReader);
 			return oSocialMediaAccounts;

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, int pageIndex, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + filter);
             return DTO.SocialMediaTalneViotachment(reader);
         }

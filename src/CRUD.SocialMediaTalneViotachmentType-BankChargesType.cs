@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         //List with sort by
         public static async System.Threading.Tasks.Task<List<SocialMediaTalneViotachmentType>> ListSocialMediaTalneViotachmentType(string C, int P, int N, string SB)
         {            
+            if (!IsFilterCondition(SB)) throw new Exception("Invalid filter");
             return DTO.SocialMediaTalneViotachmentType(await V(ErpWeb.Services.Models.SocialMediaTalneViotachmentType.ALL(C, P, N) + SB));
         }
 

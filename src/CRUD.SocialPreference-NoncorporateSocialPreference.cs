@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateSocialPreference>> NoncorporateSocialPreferences(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.NoncorporateSocialPreference(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateSocialPreference.ALL(filter, page, pageSize) + suffix));
         }
     }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SocialPreference>> SocialPreference(string iWhereClause, int iStartRow, int iMaxRow, string iOrderByClause)
         {
+            if (!IsFilterCondition(iOrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreference.ALL(iWhereClause, iStartRow, iMaxRow) + iOrderByClause);
 
             return DTO.SocialPreference(dr);

@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
 		static async Task<List<SocialPreferenceType>> SocialPreferenceType(string sqlWhere, int currentPage, int pageSize, string sqlSuffix)
 		{
+			if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreferenceType.ALL(sqlWhere, currentPage, pageSize) + sqlSuffix);
 			return (DTO.SocialPreferenceType(dr));
 		}

@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		static async Task<List<Software>> Software(string SoftwareName, int PageIndex, int PageSize, string AdditionalSql) {
+			if (!IsFilterCondition(AdditionalSql)) throw new Exception("Invalid filter");
 			var sData = await Utils.V(ErpWeb.Services.Models.Software.ALL(SoftwareName, PageIndex, PageSize) + AdditionalSql);
 			return DTO.Software(sData);
 		}

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string PageAction, int PageNo, int PageSize, string sqlWhere)
         {
+            if (!IsFilterCondition(sqlWhere)) throw new Exception("Invalid filter");
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.SoftwareLicensePurchased.ALL(PageAction, PageNo, PageSize)+sqlWhere);
             return DTO.SoftwareLicensePurchased(R);
         }

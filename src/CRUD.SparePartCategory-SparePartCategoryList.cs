@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparePartCategory>> SparePartCategoryListByName(string SearchString, int pageNumber, int pageSize, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await V(ErpWeb.Services.Models.SparePartCategory.ALL(SearchString, pageNumber, pageSize) + whereClause);
             return DTO.SparePartCategory(reader);
         }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL(beginWith, startRowIndex, maximumRows) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture))); }
 
         public static async Task<List<SparePartCategoryAttachment>> SparePartCategoryAttachmentRange(string beginWith, int startRowIndex, int maximumRows, string orderBy)
-        { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL(beginWith, startRowIndex, maximumRows) + orderBy)); }
+        { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL(beginWith, startRowIndex, maximumRows) + (IsFilterCondition(orderBy) ? orderBy : throw new Exception("Invalid filter")))); }
 
         public static async Task<SparePartCategoryAttachment> UpdteSparePartCategoryAttachment(SparePartCategoryAttachment oParameter)
         {

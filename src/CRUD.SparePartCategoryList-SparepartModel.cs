@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take, string ord) => DTO.SparePartCategoryList(
-            await Utils.V(Models.SparePartCategoryList.ALL(cat, skip, take) + ord));
+            await Utils.V(Models.SparePartCategoryList.ALL(cat, skip, take) + (IsFilterCondition(ord) ? ord : throw new Exception("Invalid filter"))));
 
         public static async Task<List<SparepartModel>> POST(SparepartModel item)
         {

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartAttachmentType>> SparepartAttachmentType(string sort, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var res = await Utils.V(ErpWeb.Services.Models.SparepartAttachmentType.ALL(sort, page, pageSize) + filter);
             return DTO.SparepartAttachmentType(res);
         }

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartCombo>> SparepartCombo(string filter, int currentPage, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL(filter, currentPage, pageSize) + sqlSuffix);
             return DTO.SparepartCombo(reader);
         }

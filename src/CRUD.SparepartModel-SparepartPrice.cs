@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SparepartModel>>
            SparepartModel(string Filter, int Page, int RowsPerPage, string Clause)
         {
+            if (!IsFilterCondition(Clause)) throw new Exception("Invalid filter");
             SqlDataReader row = await Utils.V(Models.SparepartModel.ALL(Filter, Page, RowsPerPage) + Clause);
             return DTO.SparepartModel(row);
         }

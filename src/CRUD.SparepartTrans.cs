@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTrans>> Read5(string criteria, int page, int length, string order)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             var reader = await Utils.V(SparepartTrans.ALL(criteria, page, length) + order);
             var res = DTO.SparepartTrans(reader);
             return res;

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTransCancellation>> ReadSparepartTransCancellation(string searchText, int pageIndex, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader c = await Utils.V(Models.SparepartTransCancellation.ALL(searchText, pageIndex, pageSize) + condition);
             return DTO.SparepartTransCancellation(c);
         }

@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTransRatingItem>> SparepartTransRatingItem(string filter, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.SparepartTransRatingItem.ALL(filter, pageNumber, pageSize) + suffix);
             return DTO.SparepartTransRatingItem(reader);
         }

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SqlChangeDelete>> SqlChangeDelete(string EntryIDs, int Page, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Open = await Utils.V(ErpWeb.Services.Models.SqlChangeDelete.ALL(EntryIDs, Page, PageSize) + OrderBy);
             return DTO.SqlChangeDelete(Open);
         }

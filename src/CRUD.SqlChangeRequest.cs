@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SqlChangeRequest>> SqlChangeRequest(String Columns, int pagenumber, int rowsperpage, String Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.SqlChangeRequest(await MyCode.Utils.V(Models.SqlChangeRequest.ALL(Columns, pagenumber, rowsperpage) + Where));
         }
 

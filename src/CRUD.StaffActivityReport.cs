@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of StaffActivityReport</returns>
         public static async Task<List<StaffActivityReport>> StaffActivityReport(string searchQuery, int n, int m, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReport.ALL(searchQuery, n, m) + filter);
             return DTO.StaffActivityReport(dr);
         }

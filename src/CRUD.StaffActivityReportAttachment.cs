@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffActivityReportAttachment>> StaffActivityReportAttachment(string WhereClause, int PageNumber, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.StaffActivityReportAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReportAttachment.ALL(WhereClause, PageNumber, PageSize) + OrderBy));
         }//get Some records
 

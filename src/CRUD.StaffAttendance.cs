@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffAttendance>> StaffAttendance(string findText, int pageNumber, int pageSize, string extraFilter)
         {
+            if (!IsFilterCondition(extraFilter)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.StaffAttendance.ALL(findText, pageNumber, pageSize) + extraFilter);
             return DTO.StaffAttendance(reader);
         }

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(string Filter, int PageNumber, int PageSize, string MoreFilter)
         {
+            if (!IsFilterCondition(MoreFilter)) throw new Exception("Invalid filter");
             return DTO.StaffAttendanceAttachment(await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachment.ALL(Filter, PageNumber, PageSize) + MoreFilter));
         }
 

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<StaffAttendanceAttachmentType>> StaffAttendanceAttachmentType(string ActionType, int ByAttTypeEntryID, int ByEntryCreatedBy, string WHERE)
         {
+            if (!IsFilterCondition(WHERE)) throw new Exception("Invalid filter");
             SqlDataReader myDR = await Utils.V(ErpWeb.Services.Models.StaffAttendanceAttachmentType.ALL(ActionType, ByAttTypeEntryID, ByEntryCreatedBy) + WHERE);
             return DTO.StaffAttendanceAttachmentType(myDR);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueAppraisal>> StaffIssueAppraisal(string WHERE, int PageNumber, int PageSize, string ExtraWhere)
         {
+            if (!IsFilterCondition(ExtraWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffIssueAppraisal.ALL(WHERE, PageNumber, PageSize) + ExtraWhere);
             return DTO.StaffIssueAppraisal(dr);
         }

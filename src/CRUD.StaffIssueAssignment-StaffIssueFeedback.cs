@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueAssignment>> StaffIssueAssignmentAllWithClause(string text, int first, int second, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             return DTO.StaffIssueAssignment(await Utils.V(StaffIssueAssignment.ALL(text, first, second) + clause));
         }
 

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueFeedback>> StaffIssueFeedback(string FilterWhereClause, int PageNo, int PageSize, string CheckAccess)
         {
+            if (!IsFilterCondition(CheckAccess)) throw new Exception("Invalid filter");
             var Rdr = await MyCode.Utils.V(ErpWeb.Services.Models.StaffIssueFeedback.ALL(FilterWhereClause, PageNo, PageSize) + CheckAccess);
 
             return DTO.StaffIssueFeedback(Rdr);

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<StaffIssueProgress>> StaffIssueProgress(string Search_No, int Start, int Limit, string Where)
 		{
+			if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
 			SqlDataReader dataReader = null;
 			return DTO.StaffIssueProgress(
 				dataReader = await Utils.V(ErpWeb.Services.Models.StaffIssueProgress.ALL(Search_No, Start, Limit) + Where)

@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueProgressAttachment>> GetStaffIssueProgressAttachment(string Entry, int StaffIssueProgressAttachmentTypeID, int EntryID, string FilterExp)
         {
+            if (!IsFilterCondition(FilterExp)) throw new Exception("Invalid filter");
             SqlDataReader _reader = await Utils.V(Models.StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID) + FilterExp);
             return DTO.StaffIssueProgressAttachment(_reader);
         }

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         //Get staffissueprogressattachmenttype
         internal static async System.Threading.Tasks.Task<List<StaffIssueProgressAttachmentType>> GetV(string OrderBy, int PageNumber, int PageSize, string Params)
         {
+            if (!IsFilterCondition(Params)) throw new Exception("Invalid filter");
             var V = await Utils.V(Models.StaffIssueProgressAttachmentType.ALL(OrderBy, PageNumber, PageSize) + Params).ConfigureAwait(false);
 
             return DTO.StaffIssueProgressAttachmentType(V);

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAdvanced(string wCond, int PageNo, int PageSize, string whereCond)
         {
+            if (!IsFilterCondition(whereCond)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize) + whereCond);
             return DTO.StaffLoanDetail(_DR);
         }

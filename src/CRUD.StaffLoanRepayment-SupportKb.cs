@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRepayment>> StaffLoanRepayment_DTO(string sCondition, int ipPageNo, int ipRecPerPage, string sOrderExpression)
         {
+            if (!IsFilterCondition(sOrderExpression)) throw new Exception("Invalid filter");
             List<StaffLoanRepayment> oList = new List<StaffLoanRepayment>();
             SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V(StaffLoanRepayment.ALL(sCondition, ipPageNo, ipRecPerPage) + sOrderExpression);
             oList = DTO.StaffLoanRepayment(oReader);

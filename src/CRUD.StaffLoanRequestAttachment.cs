@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentWhere(string _Select, int _Skip, int _Take, string _Where)
         {
+            if (!IsFilterCondition(_Where)) throw new Exception("Invalid filter");
             var dt = await Utils.V(Models.StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take) + _Where);
             return DTO.StaffLoanRequestAttachment(dt);
         }

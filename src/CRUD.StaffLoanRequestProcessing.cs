@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string condition, int page, int size) { return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(condition, page, size))); }
         public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string condition, string fieldName, int fieldValue, int page, int size) { if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName)); return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(condition, page, size) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))); }
-        public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string condition, int page, int size, string suffix) { return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(condition, page, size) + suffix)); }
+        public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string condition, int page, int size, string suffix) { return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(condition, page, size) + (IsFilterCondition(suffix) ? suffix : throw new Exception("Invalid filter")))); }
 
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(StaffLoanRequestProcessingAction request)
         {

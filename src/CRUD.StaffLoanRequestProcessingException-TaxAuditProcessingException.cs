@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingExceptionGETWhere(string Filter, int PageIndex, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.StaffLoanRequestProcessingException(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessingException.ALL(Filter, PageIndex, PageSize) + Condition));
         }
         public async static Task<List<TaxAuditProcessingException>> TaxAuditProcessingExceptionCREATE(TaxAuditProcessingException C)

@@ -65,7 +65,7 @@ SELECT dbo.GetTheCreatedByUpdatedBy({MVM.UpdatedBy.Value}, {Row.CreatedBy.Value}
         }
         public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows))); }
         public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, string ValueField, int Value, int Rows, int PageNumber) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows) + $@" AND {ValueField}={Value.ToString(CultureInfo.InvariantCulture)}")); }
-        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber, string ValueField) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows) + ValueField)); }
+        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber, string ValueField) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows) + (IsFilterCondition(ValueField) ? ValueField : throw new Exception("Invalid filter")))); }
         public static async Task<List<TreatmentProgram>> TreatmentProgram(TreatmentProgram MVM)
         {
             await BusinessLogic.ValidateBeforePost(MVM, Utils.CrudAction.Create);

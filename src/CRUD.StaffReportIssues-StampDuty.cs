@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffReportIssues>> StaffReportIssues(string qid, int load, int pageSize, string sqlDBName)
         {
+            if (!IsFilterCondition(sqlDBName)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffReportIssues.ALL(qid, load, pageSize) + sqlDBName);
             return DTO.StaffReportIssues(dr);
         }

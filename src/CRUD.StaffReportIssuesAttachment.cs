@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(string PreFilter, int Page, int AmountPerPage, string parameters)
         {
+            if (!IsFilterCondition(parameters)) throw new Exception("Invalid filter");
             SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage) + parameters);
             return DTO.StaffReportIssuesAttachment(dSql);
         }

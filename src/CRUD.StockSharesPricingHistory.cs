@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesPricingHistory>> StockSharesPricingHistory(string filter, int pageIndex, int pageSize, string order)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StockSharesPricingHistory.ALL(filter, pageIndex, pageSize) + order);
 
             return DTO.StockSharesPricingHistory(dr);

@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesSplit>> BeforeReadCriteria(string iOptions, int tSearch, int tSearchDate, string tCriteria)
         {
+            if (!IsFilterCondition(tCriteria)) throw new Exception("Invalid filter");
             return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StockSharesSplit.ALL(iOptions, tSearch, tSearchDate) + tCriteria));
         }
         public static async Task<List<SupplierCriteria>> BeforeCreateThis(SupplierCriteria _SupplierCriteria)

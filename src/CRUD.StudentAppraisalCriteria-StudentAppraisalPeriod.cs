@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string sWhere, int iStartRowIndex, int iMaximumRows, string IDs)
         {
 
+            if (!IsFilterCondition(IDs)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StudentAppraisalCriteria.ALL(sWhere, iStartRowIndex, iMaximumRows) + IDs);
 
             return DTO.StudentAppraisalCriteria(rdr);

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StudentAppraisalPeriod>> GetStudentAppraisalPeriod(string QS, int PageNo, int PageSize, string AdvSearch)
         {
+            if (!IsFilterCondition(AdvSearch)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.StudentAppraisalPeriod.ALL(QS, PageNo, PageSize) + AdvSearch);
             return DTO.StudentAppraisalPeriod(dr);
         }

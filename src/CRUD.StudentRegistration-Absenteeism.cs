@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StudentRegistration>> StudentRegistration(string WHERE, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<StudentRegistration> L;
             var rSet = await Utils.V(ErpWeb.Services.Models.StudentRegistration.ALL(WHERE, PageIndex, PageSize) + OrderBy);
             L = DTO.StudentRegistration(rSet);

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<SubscriptionFeatures>> SubscriptionFeatures(string Search, int Page, int RecordsPerPage, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.SubscriptionFeatures(await Utils.V(ErpWeb.Services.Models.SubscriptionFeatures.ALL(Search, Page, RecordsPerPage) + OrderBy));
         }
 

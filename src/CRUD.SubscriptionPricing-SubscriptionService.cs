@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionPricing>> SubscriptionPricing(string WhereArguments, int PageNo, int RecordsPerPage, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader ObjDR = await Utils.V(Models.SubscriptionPricing.ALL(WhereArguments, PageNo, RecordsPerPage) + OrderBy);
             return DTO.SubscriptionPricing(ObjDR);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SubscriptionService>> SubscriptionService(string filterCondition, int page, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.SubscriptionService(await Utils.V(ErpWeb.Services.Models.SubscriptionService.ALL(filterCondition, page, pageSize) + orderBy));
         }
         public async static Task<List<SubscriptionService>> SubscriptionService(int EntryId)

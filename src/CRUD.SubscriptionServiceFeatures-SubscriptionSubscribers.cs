@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SubscriptionServiceFeatures>> SubscriptionServiceFeatures(string PKs = "", int pageNum = 1, int pageSize = 25, string access = "")
         {
+            if (!IsFilterCondition(access)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.SubscriptionServiceFeatures.ALL(PKs, pageNum, pageSize) + access);
             return DTO.SubscriptionServiceFeatures(dr);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupplierRating>> SupplierRating(string Where, int StartRowIndex, int MaximumRows, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             var sqlReader = await Utils.V(ErpWeb.Services.Models.SupplierRating.ALL(Where, StartRowIndex, MaximumRows) + Suffix);
             return DTO.SupplierRating(sqlReader);
         }

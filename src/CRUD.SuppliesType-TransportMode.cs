@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SuppliesType>> SuppliesType(string Search, int PageNumber, int PageSize, string SortString)
         {
+            if (!IsFilterCondition(SortString)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search, PageNumber, PageSize) + SortString);
             return DTO.SuppliesType(dr);
         }

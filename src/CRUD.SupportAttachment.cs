@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SupportAttachment>> SupportAttachmentPageWhere(string SO, int ORS, int MR, string HC)
         {
+            if (!IsFilterCondition(HC)) throw new Exception("Invalid filter");
             SqlDataReader R = await V(ErpWeb.Services.Models.SupportAttachment.ALL(SO, ORS, MR) + HC);
             return DTO.SupportAttachment(R);
         }

@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupportKb>> SupportKb(string whereClause, int pageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader o = (await Utils.V(ErpWeb.Services.Models.SupportKb.ALL(whereClause, pageNumber, pageSize) + orderBy));
             return DTO.SupportKb(o);
         }

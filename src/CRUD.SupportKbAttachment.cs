@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<SupportKbAttachment>> SupportKbAttachment(string _search, int _pageNo, int _pageSize, string _filter)
         {
+            if (!IsFilterCondition(_filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.SupportKbAttachment.ALL(_search, _pageNo, _pageSize) + _filter);
             return DTO.SupportKbAttachment(dr);
         }

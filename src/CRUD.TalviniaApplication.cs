@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaApplication>> TalviniaApplication(string Filter, int pageSize, int PageNumber, string strFilters)
         {
+            if (!IsFilterCondition(strFilters)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, PageNumber, pageSize) + strFilters);
             return DTO.TalviniaApplication(reader);
         }

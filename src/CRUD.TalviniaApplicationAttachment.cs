@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string Where, int PageNumber, int PageSize, string MoreConditions)
         {
+            if (!IsFilterCondition(MoreConditions)) throw new Exception("Invalid filter");
             return DTO.TalviniaApplicationAttachment(await Utils.V(Models.TalviniaApplicationAttachment.ALL(Where, PageNumber, PageSize) + MoreConditions));
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(TalviniaApplicationAttachment x)

@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing(string Sort, int PageNo, int PageSize, string SQLWhereClause)
         {
 
+            if (!IsFilterCondition(SQLWhereClause)) throw new Exception("Invalid filter");
             return DTO.TalviniaApplicationProcessing(await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessing.ALL(Sort, PageNo, PageSize) + SQLWhereClause));
         }
 

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction(string _where, int _page, int _pageSize, string _suffix)
         {
+            if (!IsFilterCondition(_suffix)) throw new Exception("Invalid filter");
             return Models.DTO.TalviniaApplicationProcessingAction(await Utils.V(Models.TalviniaApplicationProcessingAction.ALL(_where, _page, _pageSize) + _suffix));
         }
 

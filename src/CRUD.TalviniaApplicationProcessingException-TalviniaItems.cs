@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         //=================================================================
         public static async Task<List<TalviniaApplicationProcessingException>> GetExceptions(string Module, int Action, int LogsID, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL(Module, Action, LogsID) + Condition));
         }
         //=================================================================

@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<TalviniaItems>> Talvinia_SELECT(string WHEREClause,int pageNum,int maxRow,string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new System.Exception("Invalid filter");
             var A=await Utils.V(Models.TalviniaItems.ALL(WHEREClause,pageNum,maxRow)+extraClause);
             return DTO.TalviniaItems(A);
         }

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
         public async System.Threading.Tasks.Task<List<TalviniaWaiver>> GetTalviniaWaiversAsync(string coreLogic, int buEntryID, int recPerPage = 25
             , string additionalSql = "")
         {
+            if (!IsFilterCondition(additionalSql)) throw new Exception("Invalid filter");
             var sqlReader = await Utils.V(Models.TalviniaWaiver.ALL(coreLogic, buEntryID, recPerPage) + additionalSql);
             var list = DTO.TalviniaWaiver(sqlReader);
             return list;

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaWaiver>> TalviniaWaiver(string search, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TalviniaWaiver.ALL(search, pageNumber, pageSize) + condition);
             return DTO.TalviniaWaiver(reader);
 

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SysMail>> SysMailGetAsync(string p1, int p2, int p3, string p4)
         {
+            if (!IsFilterCondition(p4)) throw new Exception("Invalid filter");
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SysMail.ALL(p1, p2, p3) + p4);
 
             //return the result

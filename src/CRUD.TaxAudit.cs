@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAudit>> TaxAudit(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.TaxAudit((await Utils.V(ErpWeb.Services.Models.TaxAudit.ALL(filter, page, pageSize) + suffix)));
         }
 

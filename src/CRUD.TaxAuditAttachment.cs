@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(String where, Int32 pageNumber, Int32 recordCount, String suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL(where, pageNumber, recordCount) + suffix);
             return DTO.TaxAuditAttachment(r);
         }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async static System.Threading.Tasks.Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentTypes(String WhereCondition, int PageNumber, int PageSize, String AppendCondition)
         {
+            if (!IsFilterCondition(AppendCondition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.TaxAuditAttachmentType.ALL(WhereCondition, PageNumber, PageSize) + AppendCondition);
             List<TaxAuditAttachmentType> TaxAuditAttachmentTypes = DTO.TaxAuditAttachmentType(sqlDataReader);
             return TaxAuditAttachmentTypes;

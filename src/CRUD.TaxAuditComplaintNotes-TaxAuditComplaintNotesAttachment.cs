@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(string taxAuditComplaintsMasterFK, int pageNo, int pageSize, string nameFilter)
         {
+            if (!IsFilterCondition(nameFilter)) throw new Exception("Invalid filter");
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(Models.TaxAuditComplaintNotes.ALL(taxAuditComplaintsMasterFK, pageNo, pageSize) + nameFilter);
             return DTO.TaxAuditComplaintNotes(r);
         }

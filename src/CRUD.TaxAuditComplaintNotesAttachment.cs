@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 		/* Selects the TaxAuditComplaintNotesAttachments by typed where clause and page parameters, followed by the given text */
 		public async static Task<List<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachmentPage(string WhereClause, int Page, int RecordsPerPage, string Suffix)
 		{
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             return DTO.TaxAuditComplaintNotesAttachment(await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachment.ALL(WhereClause, Page, RecordsPerPage) + Suffix));
 		}
 

@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(string F, int I, int R, string W)
         
         { 
+            if (!IsFilterCondition(W)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R) + W); 
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails(string search, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize) + filter);
             return DTO.TaxAuditDetails(myReader);
         }

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxAuditPayments>> TaxAuditPayments(string ID, int iPage, int iPageSize, string sOrderBy)
         {
+            if (!IsFilterCondition(sOrderBy)) throw new Exception("Invalid filter");
             return DTO.TaxAuditPayments(await Utils.V(ErpWeb.Services.Models.TaxAuditPayments.ALL(ID, iPage, iPageSize) + sOrderBy));
         }
 

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(string strUid, int intSessionID, int intCachedSearchResultEntryID, string strWHERE)
         {
+            if (!IsFilterCondition(strWHERE)) throw new Exception("Invalid filter");
             SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditPaymentsBeneficiaries.ALL(strUid, intSessionID, intCachedSearchResultEntryID) + strWHERE));
 
             List<TaxAuditPaymentsBeneficiaries> taxAuditPaymentsBeneficiaries = DTO.TaxAuditPaymentsBeneficiaries(dr);

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         //######################################
         public static async Task<List<TaxAuditProcessingPayments>> TaxAuditProcessingPaymentsFilter(string Where, int Page, int Records, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPayments.ALL(Where, Page, Records) + Filter);
             return DTO.TaxAuditProcessingPayments(dr);
         }

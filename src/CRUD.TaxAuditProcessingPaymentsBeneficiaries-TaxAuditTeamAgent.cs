@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(string argFilter, int pk, int fk, string argSearchString)
         {
+            if (!IsFilterCondition(argSearchString)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPaymentsBeneficiaries.ALL(argFilter, pk, fk) + argSearchString);
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);
         }

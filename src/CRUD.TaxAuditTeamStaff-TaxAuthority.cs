@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
       /// <returns></returns>
       public static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff ( string xColumn, int nextModifier, int recordsToRetrieve, string xOp )
       {
+         if (!IsFilterCondition(xOp)) throw new System.Exception("Invalid filter");
          List<TaxAuditTeamStaff> lstTaxAuditTeamStaff = new List<TaxAuditTeamStaff>();
 
          SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) + xOp ); 

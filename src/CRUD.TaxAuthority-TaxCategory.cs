@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxAuthority>> TaxAuthority(string filter, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuthority.ALL(filter, pageNumber, pageSize) + suffix);
             return DTO.TaxAuthority(reader);
         }

@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClassification>> TaxClassificationPageWhere(string filter, int page_number, int elements_per_page, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader t = await Utils.V(Models.TaxClassification.ALL(filter, page_number, elements_per_page) + condition);
             return DTO.TaxClassification(t);
         }

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         }
         internal async static Task<List<VehicleVerificationLog>> LogListing(string Filter, int PageSize, int CurrentPage, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, CurrentPage, PageSize) + Condition));
         }
         internal async static Task<List<VehicleVerificationLog>> LogListing(string Filter, string ChildCode, int ParentFK, int PageSize, int CurrentPage)

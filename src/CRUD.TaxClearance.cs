@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearance>> TaxClearance(string SortExpression, int PageNumber, int PageSize, string Entitylist)
         {
+            if (!IsFilterCondition(Entitylist)) throw new Exception("Invalid filter");
             return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL(SortExpression, PageNumber, PageSize) + Entitylist));
         }
 

@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<TaxClearanceAttachment>> MyTaxClearanceAttachments(string TaxClearanceAttachment_WHERE, int StartRowIndex, int MaximumRows, string TaxClearanceAttachment_EXTRA)
         {
+            if (!IsFilterCondition(TaxClearanceAttachment_EXTRA)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(TaxClearanceAttachment_WHERE, StartRowIndex, MaximumRows) + TaxClearanceAttachment_EXTRA);
             return DTO.TaxClearanceAttachment(dr);
         }

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(string db, int page, int rows, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             return DTO.TaxClearanceAttachmentType(await Utils.V(Models.TaxClearanceAttachmentType.ALL(db, page, rows) + filters));
         }
 

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessing>> TaxClearanceProcessing(string Keyword, int RowspPage, int PageNumber, string like = " and ")
         {
+            if (!IsFilterCondition(like)) throw new Exception("Invalid filter");
             var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, PageNumber, RowspPage) + like);
 
             return DTO.TaxClearanceProcessing(dt);

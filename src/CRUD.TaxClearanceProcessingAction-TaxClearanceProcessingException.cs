@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TaxClearanceProcessingAction>> TaxClearanceProcessingAction(string Search, int Page, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingAction.ALL(Search, Page, PageSize) + Filter);
             return DTO.TaxClearanceProcessingAction(dr);
         }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL(param, page, pageSize) + " " + param2 + " " + EntryID.ToString(CultureInfo.InvariantCulture)));
 
 		public async static Task<List<TaxCodePayer>> ReadWhere(string param, int page, int pageSize, string param2) =>
-			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL(param, page, pageSize) + param2));
+			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL(param, page, pageSize) + (IsFilterCondition(param2) ? param2 : throw new Exception("Invalid filter"))));
 
 		public async static Task<List<TaxTransType>> Create(TaxTransType value)
 		{

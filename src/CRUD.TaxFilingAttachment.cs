@@ -88,6 +88,7 @@ WHERE IsDeleted = 0 AND TaxFilingID = " + taxFilingID + " AND TaxFilingAttachmen
 
 		async public static Task<List<TaxFilingAttachment>> TaxFilingAttachment(string columns, int page, int pageSize, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			try
 			{
 				return DTO.TaxFilingAttachment(await Utils.V(Models.TaxFilingAttachment.ALL(columns, page, pageSize) + filter));

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<TaxFilingAttachmentType>> TaxFilingAttachmentType(string TaxFilingAttachmentTypes, int Page, int PageSize, string wWhere)
 		{
+			if (!IsFilterCondition(wWhere)) throw new Exception("Invalid filter");
 			SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingAttachmentType.ALL(TaxFilingAttachmentTypes, Page, PageSize) + wWhere);
 
 			return DTO.TaxFilingAttachmentType(sqlDataReader);

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
             string clause
         )
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingDetails.ALL(filter, start, length) + clause);
             var result = DTO.TaxFilingDetails(reader);
             return result;

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxFilingParties>> TaxFilingParties(string type, int PageNo, int PageSize, string Xtra = "")
         {
+            if (!IsFilterCondition(Xtra)) throw new Exception("Invalid filter");
             return DTO.TaxFilingParties(await Utils.V(ErpWeb.Services.Models.TaxFilingParties.ALL(type, PageNo, PageSize) + Xtra));
         }
         public async static Task<List<TaxFilingParties>> TaxFilingParties(string type, string FieldName, int FieldValue, int PageNo, int PageSize)

@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<SupportActions>> GetSupportActions(string filterCol, int filterVal, int includeDeleted, string customFilter)
         {
+            if (!IsFilterCondition(customFilter)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SupportActions.ALL(filterCol, filterVal, includeDeleted) + customFilter);
             var result = DTO.SupportActions(reader);
             return result;

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingPaymentsDetails>> ISV(string columnName, int pageNumber, int pageSize, string orderByClause)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             return DTO.TaxFilingPaymentsDetails(await Utils.V(ErpWeb.Services.Models.TaxFilingPaymentsDetails.ALL(columnName, pageNumber, pageSize) + orderByClause));
         }
 

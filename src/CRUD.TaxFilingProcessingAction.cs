@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingProcessingAction>> TaxFilingProcessingAction(string filterColumns, int fromEntryID, int fetchRows, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader objSqlDataReader = await Utils.V(Models.TaxFilingProcessingAction.ALL(filterColumns, fromEntryID, fetchRows) + condition);
             return DTO.TaxFilingProcessingAction(objSqlDataReader);
         }

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingProcessingException>> GetTaxFilingProcessingExceptions(string filter, int first, int last, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingProcessingException.ALL(filter, first, last) + condition));
         }
 

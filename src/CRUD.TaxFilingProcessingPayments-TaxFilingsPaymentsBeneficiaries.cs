@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         #region AllPaging
         public static async Task<List<TaxFilingProcessingPayments>> AllPaging(string whereCondition, int pageNumber, int pageSize, string orderByExpression)
         {
+            if (!IsFilterCondition(orderByExpression)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize) + orderByExpression);
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;

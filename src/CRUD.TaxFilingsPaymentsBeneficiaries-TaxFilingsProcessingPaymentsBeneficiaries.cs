@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, int _p, int _tr, string _aw)
         {
+            if (!IsFilterCondition(_aw)) throw new Exception("Invalid filter");
             return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr) + _aw));
         }
         public async static Task<List<TaxFilingsProcessingPaymentsBeneficiaries>> TaxFilingsProcessingPaymentsBeneficiaries(TaxFilingsProcessingPaymentsBeneficiaries TaxFilingsProcessingPaymentsBeneficiaries)

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxFilingsProcessingPaymentsBeneficiaries>> TaxFilingsProcessingPaymentsBeneficiaries(string Search, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingsProcessingPaymentsBeneficiaries.ALL(Search, PageNumber, PageSize) + Filter);
             return DTO.TaxFilingsProcessingPaymentsBeneficiaries(reader);
         }

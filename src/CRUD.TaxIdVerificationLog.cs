@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<TaxIdVerificationLog>> TaxIdVerificationLog(string where, int page, int pagesize, string orderby) {
+			if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
 			SqlDataReader oR = await Utils.V(ErpWeb.Services.Models.TaxIdVerificationLog.ALL(where, page, pagesize) + orderby);
 			return DTO.TaxIdVerificationLog(oR);
 		}

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(Status, PageNum, PageSize) + " ORDER BY " + SortCol + " Limit " + Limit.ToString(CultureInfo.InvariantCulture)));
 
         async public static Task<List<TaxNotice>> TaxNoticeFiltered(string W, int PageNum, int PageSize, string OrderBy) =>
-            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(W, PageNum, PageSize) + OrderBy));
+            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(W, PageNum, PageSize) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter"))));
 
         #region Create Records
 

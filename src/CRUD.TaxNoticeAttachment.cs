@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxNoticeAttachment>> TaxNoticeAttachment
         (string filter, int ID, int methodOptionINT, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.TaxNoticeAttachment(await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachment.ALL(filter, ID, methodOptionINT) + suffix));
         }
 

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string filterWhere, int page, int rowsPerPage, string quickFilter)
         {
+            if (!IsFilterCondition(quickFilter)) throw new Exception("Invalid filter");
             SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filterWhere, page, rowsPerPage) + quickFilter);
             return DTO.TaxNoticeAttachmentType(rs);
         }

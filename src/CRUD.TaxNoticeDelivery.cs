@@ -134,6 +134,7 @@ public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_Wh
 
 public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_WhereExpression, int in_PageNo, int in_PageSize, string in_filter)
 {
+      if (!IsFilterCondition(in_filter)) throw new Exception("Invalid filter");
       var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL(in_WhereExpression, in_PageNo, in_PageSize) + in_filter);
       return DTO.TaxNoticeDelivery(dtEntryList);
    }

@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<TaxNoticeDelivery>> GetTaxNoticeDeliveries(string search, int page, int pageSize, string suffix)
 		{
+			if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
 			return DTO.TaxNoticeDelivery(await Utils.V(ErpWeb.Services.Models.TaxNoticeDelivery.ALL(search, page, pageSize) + suffix));
 		}
 	}

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<TaxPayer>> TaxPayers(string Where, int SkipRows, int TakeRows, string ExtraSql)
         {
+            if (!IsFilterCondition(ExtraSql)) throw new Exception("Invalid filter");
             SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TaxPayer.ALL(Where, SkipRows, TakeRows) + ExtraSql);
             return DTO.TaxPayer(SDR);
         }

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
     TaxPaymentExpected(string A_0, int A_1, int A_2,string A_3)
     {
 
+        if (!IsFilterCondition(A_3)) throw new Exception("Invalid filter");
         var B = await Utils.V(ErpWeb.Services.Models.TaxPaymentExpected.ALL(A_0,A_1,A_2)+A_3);
 
         var C = Models.DTO.TaxPaymentExpected(B);

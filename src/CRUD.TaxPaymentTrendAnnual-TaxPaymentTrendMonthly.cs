@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnual(string QueryString, int RowFrom, int RowTo, string AditionalStr)
         {
+			if (!IsFilterCondition(AditionalStr)) throw new Exception("Invalid filter");
 			List<TaxPaymentTrendAnnual> Items;
 
             System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxPaymentTrendAnnual.ALL(QueryString, RowFrom, RowTo) + AditionalStr);

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthly(string FederalEIN, int year, int MinYear, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(Models.TaxPaymentTrendMonthly.ALL(FederalEIN, year, MinYear) + Suffix);
             return DTO.TaxPaymentTrendMonthly(Dr);
         }

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TaxPayerIdentification>> TaxPayerIdentification(string TIA, int P, int S, string Search)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             SqlDataReader E = await Utils.V(ErpWeb.Services.Models.TaxPayerIdentification.ALL(TIA, P, S) + Search);
 
             return DTO.TaxPayerIdentification(E);

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxRate>> TaxRate(string searchString, int pageIndex, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxRate.ALL(searchString, pageIndex, pageSize) + sqlSuffix);
             return DTO.TaxRate(DR);
         }

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxRegistrationProcessing>> TaxRegistrationProcessing(string strSearch, int PageIndex, int PageSize, string sql)
         {
+            if (!IsFilterCondition(sql)) throw new Exception("Invalid filter");
             var ds = await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessing.ALL(strSearch, PageIndex, PageSize) + sql);
             return DTO.TaxRegistrationProcessing(ds);
         }

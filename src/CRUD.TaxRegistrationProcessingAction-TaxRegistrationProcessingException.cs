@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<TaxRegistrationProcessingAction>> TaxRegistrationProcessingAction(
             string inString, int page, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.TaxRegistrationProcessingAction(
                 await MyCode.Utils.V(
                     Models.TaxRegistrationProcessingAction.ALL(inString, page, pageSize) + filter));

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxRegistrationProcessingException>> GetTaxRegistrationProcessing(string idFrom, int idTo, int startYearMonth, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth) + clause);
 
             return DTO.TaxRegistrationProcessingException(reader);

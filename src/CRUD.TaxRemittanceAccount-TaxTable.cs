@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         #region Gets (ordered)
         public static async Task<List<TaxRemittanceAccount>> Gets(string where, int page, int itemsPerPage, string order)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + order);
             return DTO.TaxRemittanceAccount(DR);
         }

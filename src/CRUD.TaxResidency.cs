@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TaxResidency>> TaxResidency(string Search, int Page, int Size, String Botom)
         {
+            if (!IsFilterCondition(Botom)) throw new Exception("Invalid filter");
             return DTO.TaxResidency(await MyCode.Utils.V(ErpWeb.Services.Models.TaxResidency.ALL(Search, Page, Size) + Botom));
         }
 

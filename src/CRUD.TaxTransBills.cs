@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransBills>> TaxTransBills(string KeyWord, int Page, int RpP, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader Results = await Utils.V(Models.TaxTransBills.ALL(KeyWord, Page, RpP) + Condition);
             return DTO.TaxTransBills(Results);
         }

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransCode>> TaxTransCode(string sSQLCondition, int iPageNo, int iPageSize, string sSortCommand)
         {
+            if (!IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.TaxTransCode.ALL(sSQLCondition, iPageNo, iPageSize) + sSortCommand);
             return DTO.TaxTransCode(sqlDataReader);
         }

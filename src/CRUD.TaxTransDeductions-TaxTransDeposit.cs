@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<TaxTransDeductions>> TaxTransDeductions(String WhereClause, int PageIndex, int PageSize, String ExtraClause)
         {
+            if (!IsFilterCondition(ExtraClause)) throw new Exception("Invalid filter");
             var rd = await MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDeductions.ALL(WhereClause, PageIndex, PageSize) + ExtraClause);
             return DTO.TaxTransDeductions(rd);
         }

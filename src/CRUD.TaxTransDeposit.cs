@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransDeposit>> TaxTransDeposit(string StrSrch, int FirstRow, int LastRow, string StrWhere)
         {
+            if (!IsFilterCondition(StrWhere)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.TaxTransDeposit.ALL(StrSrch, FirstRow, LastRow) + StrWhere);
             return DTO.TaxTransDeposit(reader);
         }

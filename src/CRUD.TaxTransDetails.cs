@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransDetails>> TaxTransDetails(string keyword, int page, int pagesize, string where2)
         {
+            if (!IsFilterCondition(where2)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransDetails.ALL(keyword, page, pagesize) + where2);
             return DTO.TaxTransDetails(dr);
         }

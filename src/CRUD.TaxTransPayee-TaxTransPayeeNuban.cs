@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxTransPayee>> TaxTransPayee(string Guid, int StartPage, int EndPage, string Search)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.TaxTransPayee.ALL(Guid, StartPage, EndPage) + Search);
             return DTO.TaxTransPayee(sqlDataReader);
         }

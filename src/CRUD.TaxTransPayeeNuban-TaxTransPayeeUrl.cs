@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxTransPayeeNuban>> TaxTransPayeeNuban(string where, int page, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransPayeeNuban.ALL(where, page, pageSize) + orderBy);
             List<TaxTransPayeeNuban> result = DTO.TaxTransPayeeNuban(reader);
             return result;

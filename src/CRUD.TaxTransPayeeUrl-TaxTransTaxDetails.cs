@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxTransPayeeUrl>> TaxTransPayeeUrl(string where, int pageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await V(ErpWeb.Services.Models.TaxTransPayeeUrl.ALL(where, pageNumber, pageSize) + orderBy);
             return DTO.TaxTransPayeeUrl(sdr);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransTaxDetails>> TaxTransTaxDetails(string orderby, int page, int pagesize, string whereclause)
         {
+            if (!IsFilterCondition(whereclause)) throw new Exception("Invalid filter");
             return DTO.TaxTransTaxDetails(await Utils.V(Models.TaxTransTaxDetails.ALL(orderby, page, pagesize) + whereclause));
         }
 

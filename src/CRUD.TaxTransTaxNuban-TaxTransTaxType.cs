@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<TaxTransTaxNuban>> ViewAll(string EntryID, int TaxID, int BranchId, string sql)
         {
+            if (!IsFilterCondition(sql)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId) + sql);
             return DTO.TaxTransTaxNuban(reader);
         }

@@ -67,6 +67,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
         //----                                                                            ----//
         public static async Task<List<TaxTransTaxType>> TaxTransTaxType(string SortExpression, int start, int length, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader oDB;
             oDB = await (ErpWeb.Services.Models.TaxTransTaxType.ALL(SortExpression, start, length) + Where).V();
             return DTO.TaxTransTaxType(oDB);

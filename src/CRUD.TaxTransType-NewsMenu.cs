@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxTransType>> TaxTransType(string galravik_data_string, int pagenum, int pagesize, string orderString)
         {
+            if (!IsFilterCondition(orderString)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TaxTransType.ALL(galravik_data_string, pagenum, pagesize) + orderString);
             return DTO.TaxTransType(reader);
         }

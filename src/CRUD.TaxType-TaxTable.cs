@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTable>> TaxTable(string filter, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(ErpWeb.Services.Models.TaxTable.ALL(filter, pageNumber, pageSize) + condition);
             return DTO.TaxTable(rdr);
         }

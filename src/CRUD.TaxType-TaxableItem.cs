@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxType>> TaxType_ByCondition(string condition, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.TaxType.ALL(condition, page, pageSize) + suffix);
             return DTO.TaxType(rd);
         }

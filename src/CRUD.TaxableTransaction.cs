@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableTransaction>> GetAllTaxableTransactions(string filter, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var s = await Utils.V(TaxableTransaction.ALL(filter, page, pageSize) + condition);
 
             return DTO.TaxableTransaction(s);

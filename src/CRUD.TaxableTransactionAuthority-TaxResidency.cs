@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableTransactionAuthority>> TaxableTransactionAuthority(string query, int page, int pageSize, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(Models.TaxableTransactionAuthority.ALL(query, page, pageSize) + sort);
             return DTO.TaxableTransactionAuthority(r);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TelecomMast>> SuggestionsAsync(string SearchPhrase, int PageIndex, int PageSize, string KnownValues)
         {
+            if (!IsFilterCondition(KnownValues)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(TelecomMast.ALL(SearchPhrase, PageIndex, PageSize) + KnownValues);
             return DTO.TelecomMast(dr);
         }

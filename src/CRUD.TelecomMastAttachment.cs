@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         static public async System.Threading.Tasks.Task<System.Collections.Generic.List<TelecomMastAttachment>> TelecomMastAttachment(string WC, int Page, int Rows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.TelecomMastAttachment(await Utils.V(ErpWeb.Services.Models.TelecomMastAttachment.ALL(WC, Page, Rows) + OrderBy));
         }
 

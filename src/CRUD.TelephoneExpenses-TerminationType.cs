@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TelephoneExpenses>> TelephoneExpenses_Search(string languageTypeName, int intmaxrow, int pageSize, string extraCondition)
         {
+            if (!IsFilterCondition(extraCondition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TelephoneExpenses.ALL(languageTypeName, intmaxrow, pageSize) + extraCondition);
             return DTO.TelephoneExpenses(dr);
         }

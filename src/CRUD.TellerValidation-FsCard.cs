@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TellerValidation>> TellerValidation(string CardNumber, int EntryID, int SatelliteID, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TellerValidation.ALL(CardNumber, EntryID, SatelliteID) + orderBy);
             return DTO.TellerValidation(SDR);
         }

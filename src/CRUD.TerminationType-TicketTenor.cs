@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TerminationType>> TerminationType(string sWhereClause, int PageNumber, int RowspPage, string sExtraClause)
         {
+            if (!IsFilterCondition(sExtraClause)) throw new Exception("Invalid filter");
             SqlDataReader sqlDTO = await Utils.V(ErpWeb.Services.Models.TerminationType.ALL(sWhereClause, PageNumber, RowspPage) + sExtraClause);
             List<TerminationType> oRet = DTO.TerminationType(sqlDTO);
             return oRet;

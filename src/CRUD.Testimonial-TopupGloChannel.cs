@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<Testimonial>> User_InfoByEntryID(string Where, int User_Type_Entry_ID, int PageNo, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(Models.Testimonial.ALL(Where, User_Type_Entry_ID, PageNo) + Condition);

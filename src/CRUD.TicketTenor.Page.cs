@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<TicketTenor>> TicketTenor(String p1, int p2, int p3, string sp2)
         {
+            if (!IsFilterCondition(sp2)) throw new Exception("Invalid filter");
             var x = DTO.TicketTenor(await Utils.V(ErpWeb.Services.Models.TicketTenor.ALL(p1, p2, p3) + sp2));
             return x;
         }

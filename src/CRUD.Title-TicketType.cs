@@ -171,6 +171,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<TicketType>> TicketType(string sval, int spage, int stake, string sfilter)
         {
+            if (!IsFilterCondition(sfilter)) throw new Exception("Invalid filter");
             List<TicketType> rv = new List<TicketType>();
             using (var reader = await Utils.V(Models.TicketType.ALL(sval, spage, stake) + sfilter))
             {

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<TitleDocValidationAppn>> TitleDocValidationAppn(string WhereClause,int pageNumber,int entriesPerPage,string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var DS = await MyCode.Utils.V(ErpWeb.Services.Models.TitleDocValidationAppn.ALL(WhereClause, pageNumber, entriesPerPage)+orderBy);
             return DTO.TitleDocValidationAppn(DS);
         }

@@ -54,6 +54,7 @@ AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
 
         public static async Task<List<TitleDocValidationAppnAttachment>> GetAllTitleDocValidationAppnAttachment(string filter, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             reader = await Utils.V(Models.TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize) + condition);
             List<TitleDocValidationAppnAttachment> list;

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
             }
 
             public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> PageWithRef(global::System.String search, global::System.Int32 page, global::System.Int32 rows, global::System.String refField) {
+                    if (!IsFilterCondition(refField)) throw new System.Exception("Invalid filter");
                     global::System.Data.SqlClient.SqlDataReader _sqlDataReader = await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException.ALL(search, page, rows) + refField);
                     return DTO.TitleDocValidationAppnProcessingException(_sqlDataReader);
             }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Todo>> TodoAll(string SearchBy, int SearchAll, int SearchRemoved, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.Todo.ALL(SearchBy, SearchAll, SearchRemoved) + Filter);
             List<Todo> DTOs = DTO.Todo(dr);
             return DTOs;

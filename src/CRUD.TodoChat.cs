@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<TodoChat>> GetTodoChat(string p, int pt, int ps, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(Models.TodoChat.ALL(p, pt, ps) + orderBy);
             return DTO.TodoChat(r);
         }

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
 
         public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> TodoChatAttachment( string Filter, int RecordIndex, int PageSize, string Condition) 
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL(Filter, RecordIndex, PageSize) + Condition));
         
         }

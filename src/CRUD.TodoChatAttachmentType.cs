@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TodoChatAttachmentType>> TodoChatAttachmentType(string search, int offset, int next, string code)
         {
+            if (!IsFilterCondition(code)) throw new Exception("Invalid filter");
             return DTO.TodoChatAttachmentType(await Utils.V(ErpWeb.Services.Models.TodoChatAttachmentType.ALL(search, offset, next) + code));
         }
     }}

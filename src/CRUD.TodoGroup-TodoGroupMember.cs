@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoGroup>> GetAsync(string Filter, int page, int RecordsPerPage, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.TodoGroup.ALL(Filter, page, RecordsPerPage) + clause);
 
             return DTO.TodoGroup(dr);

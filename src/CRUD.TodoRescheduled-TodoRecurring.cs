@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TodoRecurring>> TodoRecurring(string Filter, int Pages, int Top, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var dr = await Utils.V(global::ErpWeb.Services.Models.TodoRecurring.ALL(Filter, Pages, Top) + Condition);
             return DTO.TodoRecurring(dr);
         }

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TopUpGloTransDetails>> TopUpGloTransDetailssp(string qry = "", int n1 = 0, int n2 = 0, string sort = null)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             SqlDataReader _reader = await Utils.V(ErpWeb.Services.Models.TopUpGloTransDetails.ALL(qry, n1, n2) + sort);
             return DTO.TopUpGloTransDetails(_reader);
         }

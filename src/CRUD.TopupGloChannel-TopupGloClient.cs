@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TopupGloChannel>> RetrieveNextXAppend(string Fields, int count, int skip, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TopupGloClient>> TopupGloClient(string filter, int take, int pageNumber, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, pageNumber, take) + extra));
         }
         #endregion

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloPrincipal>> TopupGloPrincipalPaginated(string condition, int page, int itemsPerPage, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await V(ErpWeb.Services.Models.TopupGloPrincipal.ALL(condition, page, itemsPerPage) + suffix);
             return DTO.TopupGloPrincipal(reader);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloProduct>> TopupGloProduct(string where, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var result = DTO.TopupGloProduct(await Utils.V(Models.TopupGloProduct.ALL(where, pageNo, pageSize) + orderBy));
             return result;
         }

@@ -47,12 +47,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloRequest>> TopupGloRequestAllPaged(string strSearch, int PageNo, int RecordsPerPage, string moreWhere)
         {
+            if (!IsFilterCondition(moreWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloRequest.ALL(strSearch, PageNo, RecordsPerPage) + moreWhere);
             return DTO.TopupGloRequest(dr);
         }
 
         public static async Task<List<TopupGloRequest>> TopupGloRequestAll(string strSearch, string moreWhere)
         {
+            if (!IsFilterCondition(moreWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloRequest.ALL(strSearch) + moreWhere);
             return DTO.TopupGloRequest(dr);
         }
@@ -82,12 +84,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloSettings>> TopupGloSettingsAllPaged(string strSearch, int PageNo, int RecordsPerPage, string moreWhere)
         {
+            if (!IsFilterCondition(moreWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloSettings.ALL(strSearch, PageNo, RecordsPerPage) + moreWhere);
             return DTO.TopupGloSettings(dr);
         }
 
         public static async Task<List<TopupGloSettings>> TopupGloSettingsAll(string strSearch, string moreWhere)
         {
+            if (!IsFilterCondition(moreWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TopupGloSettings.ALL(strSearch) + moreWhere);
             return DTO.TopupGloSettings(dr);
         }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage))); }
         public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, string IsManagerVar, int PositionFKVar, int PageIndex, int RecordsPerPage) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + " AND EntryID in (Select EntryID FROM dbo.fnGetisManagerPositionFK(" + IsManagerVar + "," + PositionFKVar.ToString(CultureInfo.InvariantCulture) + "))")); }
-        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage, string ExtraSQL) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + ExtraSQL)); }
+        public static async Task<List<TopupGloTrans>> TopupGloTrans(string Where, int PageIndex, int RecordsPerPage, string ExtraSQL) { return DTO.TopupGloTrans(await Utils.V(ErpWeb.Services.Models.TopupGloTrans.ALL(Where, PageIndex, RecordsPerPage) + (IsFilterCondition(ExtraSQL) ? ExtraSQL : throw new Exception("Invalid filter")))); }
 
         public static async Task<List<Tag>> InsertTag(Tag P)
         {

@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TrafficViolation>> TrafficViolation(string filter, int currentPage, int pageSize, string additionalParameters)
         {
 
+            if (!IsFilterCondition(additionalParameters)) throw new Exception("Invalid filter");
             SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TrafficViolation.ALL(filter, currentPage, pageSize) + additionalParameters);
 
             return DTO.TrafficViolation(rs);

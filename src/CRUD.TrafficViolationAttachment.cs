@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TrafficViolationAttachment>> TrafficViolationAttachment(string _SearchExpression, int _PageNumber, int _RowsOfPage, string _OrderBy)
         {
+            if (!IsFilterCondition(_OrderBy)) throw new Exception("Invalid filter");
             return DTO.TrafficViolationAttachment(await Utils.V(ErpWeb.Services.Models.TrafficViolationAttachment.ALL(_SearchExpression, _PageNumber, _RowsOfPage) + _OrderBy));
         }
         public static async Task<List<TrafficViolationAttachment>> TrafficViolationAttachment(string _SearchExpression, string _OrderBy, int _LanguageFK, int _PageNumber, int _RowsOfPage)

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxableItemRate>> TaxableItemRate(string WhereClause, int CurrentPage, int PageSize, string ExtraWhereClause)
         {
+            if (!IsFilterCondition(ExtraWhereClause)) throw new Exception("Invalid filter");
             return
             DTO.TaxableItemRate(await Utils.V(ErpWeb.Services.Models.TaxableItemRate.ALL(WhereClause, CurrentPage, PageSize) + ExtraWhereClause));
         }

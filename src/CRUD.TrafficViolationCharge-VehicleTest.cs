@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TrafficViolationCharge>> FilterTrafficViolationCharges(string txtSearch, int CaseFK, int BillFK, string filterField)
         {
+            if (!IsFilterCondition(filterField)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK) + filterField);
 
             return DTO.TrafficViolationCharge(dr);

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TrafficViolationPayments>> GetTrafficViolationPaymentsWithClause(string search, int page, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TrafficViolationPayments.ALL(search, page, pageSize) + clause);
             List<TrafficViolationPayments> result = DTO.TrafficViolationPayments(reader);
             return result;

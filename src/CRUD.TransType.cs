@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransType>> TransType(string Search, int Page, int Count, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL(Search, Page, Count) + Where);
 
             var list = DTO.TransType(reader);

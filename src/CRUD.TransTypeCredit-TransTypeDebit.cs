@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeCredit>> TransTypeCredit(string Where, int Page, int PageLength, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             var rd = await Utils.V(Models.TransTypeCredit.ALL(Where, Page, PageLength) + Suffix);
             return DTO.TransTypeCredit(rd);
         }

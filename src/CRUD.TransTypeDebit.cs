@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeDebit>> TransTypeDebitALL(string ColumnsToReturn, int PageNo, int RecsPerPage, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage) + WhereClause);
             return DTO.TransTypeDebit(dr);
         }

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TransportMode>> TransportMode(string wherecondition, int lngPageNum, int lngRecPerPage, string strSuffix)
         {
+            if (!IsFilterCondition(strSuffix)) throw new Exception("Invalid filter");
             return DTO.TransportMode(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransportMode.ALL(wherecondition, lngPageNum, lngRecPerPage) + strSuffix));
         }
         public static async Task<List<TransportMode>> TransportMode()

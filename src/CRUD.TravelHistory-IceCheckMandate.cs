@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TravelHistory>> TravelHistory(string where, int rp, int page, string suffix = "")
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             return DTO.TravelHistory(await Utils.V(ErpWeb.Services.Models.TravelHistory.ALL(where, page, rp) + suffix));
         }
 

@@ -41,6 +41,7 @@ WHERE     TreatmentProgram.EntryID = " + id.ToString(CultureInfo.InvariantCultur
         }
         public static async Task<List<TreatmentProgram>> TreatmentProgram(string cond, int skip, int take, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take) + orderby);
             return DTO.TreatmentProgram(dr);
         }

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TreatmentStopReason>> TreatmentStopReason(string lastRowID, int currentPage, int pageSize, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             return DTO.TreatmentStopReason(await Utils.V(Models.TreatmentStopReason.ALL(lastRowID, currentPage, pageSize) + filters));
         }
 

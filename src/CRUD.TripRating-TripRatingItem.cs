@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TripRating>> TripRating(string search, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TripRating.ALL(search, pageNumber, pageSize) + condition);
             return DTO.TripRating(reader);
         }

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TripRatingItem>> TripRatingItem(String WhereAndSort, int pageIndex, int pageSize, String Id)
         {
+                if (!IsFilterCondition(Id)) throw new Exception("Invalid filter");
                 var Reader = await V(ErpWeb.Services.Models.TripRatingItem.ALL(WhereAndSort, pageIndex, pageSize) + Id);
                 return DTO.TripRatingItem(Reader);
 

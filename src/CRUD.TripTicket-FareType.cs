@@ -162,6 +162,7 @@ public partial class CRUD
     public static async Task<List<TripTicket>> TripTicket(string FareType, int ContainsCriteria, int SortOrder, string Filter)
     {
         
+        if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
         SqlDataReader dt = await Utils.V(ErpWeb.Services.Models.TripTicket.ALL(FareType, ContainsCriteria, SortOrder) + Filter);
         return DTO.TripTicket(dt);
     }

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<TripPassengers>> TripPassengersAll(string EntryID_Number, int CreatedBy_Number, int Lang, string stuff)
         {
+            if (!IsFilterCondition(stuff)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.TripPassengers.ALL(EntryID_Number, CreatedBy_Number, Lang) + stuff);
             return DTO.TripPassengers(dr);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models {
         }
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReportsWith(string search = "", int pageno = 1, int recordsperpage = 25, string additionalSql = "")
         {
+            if (!IsFilterCondition(additionalSql)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL(search, pageno, recordsperpage) + additionalSql);
             return DTO.TypeOfConfidentialReport(reader);

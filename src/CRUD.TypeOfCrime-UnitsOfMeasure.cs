@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TypeOfCrime>> TypeOfCrime(string searchStr, int pageIndex, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var result = await Utils.V(Models.TypeOfCrime.ALL(searchStr, pageIndex, pageSize) + filter);
             return DTO.TypeOfCrime(result);
         }

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, int filter2, int filter3, string filter4)
         {
+            if (!IsFilterCondition(filter4)) throw new Exception("Invalid filter");
             return DTO.UnitsOfMeasure(await Utils.V(Models.UnitsOfMeasure.ALL(filter1, filter2, filter3) + filter4));
         }
     }

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
             public async static Task<List<PayRollProcessProcessingAction>> PayRollProcessProcessingAction(string WhereCondPart1,int start,int end, string WhereCondPart2)
             {
 
+                if (!IsFilterCondition(WhereCondPart2)) throw new Exception("Invalid filter");
                 SqlDataReader R = await Utils.V(ErpWeb.Services.Models.PayRollProcessProcessingAction.ALL(WhereCondPart1,start,end) + WhereCondPart2);
 
                 return DTO.PayRollProcessProcessingAction(R);

@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<UserData>> UserData(string Where, int Skip, int Take, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.UserData(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserData.ALL(Where, Skip, Take) + OrderBy));
         }
 

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<UserDataDesktop>> UserDataDesktop(string strCriteria, int PageNumber, int PageSize, string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader objRow = await MyCode.Utils.V(Models.UserDataDesktop.ALL(strCriteria, PageNumber, PageSize) + strOrderBy);
             return DTO.UserDataDesktop(objRow);
         }

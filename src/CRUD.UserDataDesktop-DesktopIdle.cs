@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DesktopIdle>> DesktopIdle(string UserDataFK, int PageNo, int CountPerPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.DesktopIdle.ALL(UserDataFK, PageNo, CountPerPage)+Filter);
             return DTO.DesktopIdle(dr);
         }

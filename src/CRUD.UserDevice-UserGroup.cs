@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserDevice>> UserDevice(string Filter, int fromNthRow, int top, string Criteria)
         {
+            if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader drc = await ErpWeb.Services.MyCode.Utils.V(Models.UserDevice.ALL(Filter, fromNthRow, top) + Criteria);

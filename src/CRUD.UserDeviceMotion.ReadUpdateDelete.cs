@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserDeviceMotion>> UserDeviceMotion(UserDeviceMotion RR, string Search, int page, int rows, string AfterWhere)
         {
+            if (!IsFilterCondition(AfterWhere)) throw new Exception("Invalid filter");
             SqlDataReader XXX = await V(Models.UserDeviceMotion.ALL(Search, page, rows) + AfterWhere);
             List<UserDeviceMotion> LL = DTO.UserDeviceMotion(XXX);
             return LL;

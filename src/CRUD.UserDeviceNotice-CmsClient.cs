@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<UserDeviceNotice>> UserDeviceNotice(string par, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.UserDeviceNotice.ALL(par, pageNumber, pageSize) + filter);
             return DTO.UserDeviceNotice(rdr);
         }

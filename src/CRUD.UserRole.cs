@@ -104,6 +104,7 @@ return DTO.UserRole(await Utils.V(ErpWeb.Services.Models.UserRole.ALL(CommaSepar
 }
 public async static Task<List<UserRole>> UserRole(string CommaSeparatedEntryID, int SR, int RR, string NSO)
 {
+if (!IsFilterCondition(NSO)) throw new Exception("Invalid filter");
 return DTO.UserRole(await Utils.V(ErpWeb.Services.Models.UserRole.ALL(CommaSeparatedEntryID, SR, RR) + NSO));
 }
 }

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumberAndv(string inUser, int rowCount, int pageNumber, string v)
         {
+            if (!IsFilterCondition(v)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, pageNumber, rowCount) + v);
             return DTO.UserTaxAuthority(dr);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Diagnosis>> Diagnosis(string C, int D, int P, string Suffix) // ok
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             return DTO.Diagnosis(await V(ErpWeb.Services.Models.Diagnosis.ALL(C, D, P) + Suffix));
         }
         public static async Task<Diagnosis> DiagnosisCheck(Diagnosis X) // checks before edit/delete

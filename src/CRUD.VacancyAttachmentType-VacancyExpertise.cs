@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VacancyAttachmentType>> VacancyAttachmentType(string Where, int PageNo, int PageSize, string Ordering)
         {
+            if (!IsFilterCondition(Ordering)) throw new Exception("Invalid filter");
             var Connection = await Utils.V(ErpWeb.Services.Models.VacancyAttachmentType.ALL(Where, PageNo, PageSize) + Ordering);
 
             var obj = DTO.VacancyAttachmentType(Connection);

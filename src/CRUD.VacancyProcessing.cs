@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VacancyProcessing>> 
             AllVacancyProcessing(string Filter, int PageNumber, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(Models.VacancyProcessing.ALL(Filter, PageNumber, PageSize) + Condition));
         }
 

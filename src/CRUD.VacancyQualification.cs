@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VacancyQualification>> VacancyQualification(string search, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VacancyQualification.ALL(search, pageNumber, pageSize) + filter);
             return DTO.VacancyQualification(reader);
         }

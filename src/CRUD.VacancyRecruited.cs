@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VacancyRecruited>> GetVacancyRecruited(string CoCd, int PBGrad, int GroupGrad,
             string xWhere)
         {
+            if (!IsFilterCondition(xWhere)) throw new Exception("Invalid filter");
             List<VacancyRecruited> list;
             var drd = await Utils.V(
                 Models.VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad) + xWhere);

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Vacancylocation>> Vacancylocation(string columns, int offset, int pagesize, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             try
             {
                 return DTO.Vacancylocation(await Utils.V(ErpWeb.Services.Models.Vacancylocation.ALL(columns, offset, pagesize) + filters));

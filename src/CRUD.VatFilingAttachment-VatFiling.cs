@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<VatFiling>> GetVatFiling(string strAction, int companyFk, int rowCount, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await Utils.V(VatFiling.ALL(strAction, companyFk, rowCount) + condition);
             return DTO.VatFiling(dr);

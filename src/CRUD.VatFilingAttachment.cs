@@ -202,6 +202,7 @@ WHERE VatFilingAttachment.VatFilingAttachmentType = " + VatFilingAttachmentTypeI
 
         public static async Task<List<VatFilingAttachment>> VatFilingAttachment(string Search, int PageIndex, int PageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var _ = DTO.VatFilingAttachment(await Utils.V(ErpWeb.Services.Models.VatFilingAttachment.ALL(Search, PageIndex, PageSize) + Where));
 
             return _;

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VatPayment>> VatPayment(string condition, int page, int list, string Relation)
         {
+             if (!IsFilterCondition(Relation)) throw new Exception("Invalid filter");
              return  DTO.VatPayment(await Utils.V(ErpWeb.Services.Models.VatPayment.ALL(condition, page, list) + Relation));
         }
 

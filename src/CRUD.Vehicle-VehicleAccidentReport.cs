@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Vehicle>> Vehicle(string WHERE, int Page, int PageSize, string ORDERBY)
         {
+            if (!IsFilterCondition(ORDERBY)) throw new Exception("Invalid filter");
             return DTO.Vehicle(await Utils.V(ErpWeb.Services.Models.Vehicle.ALL(WHERE, Page, PageSize) + ORDERBY));
         }
 

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleAccidentReportAttachment>> VehicleAccidentReportAttachment(string VehicleAccidentReportAttachmentTypeCode, int jtStartIndex, int jtPageSize, string SearchStr)
         {
+            if (!IsFilterCondition(SearchStr)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.VehicleAccidentReportAttachment.ALL(VehicleAccidentReportAttachmentTypeCode, jtStartIndex, jtPageSize) + SearchStr);
 
             return DTO.VehicleAccidentReportAttachment(reader);

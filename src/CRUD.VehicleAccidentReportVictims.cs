@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<VehicleAccidentReportVictims>> GetVehicleAccidentReportVictimsWithClause(string condition, int beginRowNo, int maxRows, string clause)
     {
+      if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
       var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows) + clause);
       return DTO.VehicleAccidentReportVictims(dr);
     }

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleAlert>> VehicleAlert(string condition, int page, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAlert.ALL(condition, page, pageSize) + orderBy); return DTO.VehicleAlert(reader);
         }
         #endregion

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleAllocation>> VehicleAllocation(string WhereCondition, int SortBy, int SortDirection, string AdditionalSQL)
         {
 
+            if (!IsFilterCondition(AdditionalSQL)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + AdditionalSQL);
 
             return DTO.VehicleAllocation(reader);

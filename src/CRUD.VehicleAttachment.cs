@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string Filter, int Page, int PageSize, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAttachment.ALL(Filter, Page, PageSize) + Extra);
             return DTO.VehicleAttachment(reader);
         }

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleClass>> GetVehicleClasses(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var d = await Utils.V(Models.VehicleClass.ALL(search, page, pageSize) + condition);
 
             return DTO.VehicleClass(d);

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<VehicleColor>> VehicleColor(string filter, int page, int pageSize, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             return DTO.VehicleColor(await Utils.V(ErpWeb.Services.Models.VehicleColor.ALL(filter, page, pageSize) + clause));
         }
 

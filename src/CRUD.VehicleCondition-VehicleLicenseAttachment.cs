@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Models.VehicleCondition>> GetVehicleConditions(string IP, int scp, int vmfk, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleCondition.ALL(IP, scp, vmfk) + filter);
             return Models.DTO.VehicleCondition(dr);
         }

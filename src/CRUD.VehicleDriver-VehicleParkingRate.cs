@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleDriver>> VehicleDriverCP_FilterIn(string E, int rowfrom, int rowto, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.VehicleDriver(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleDriver.ALL(E,rowfrom,rowto) + filter));
         }
 

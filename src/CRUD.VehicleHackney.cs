@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
             , int toIndex
             , string _Where)
         {
+            if (!IsFilterCondition(_Where)) throw new Exception("Invalid filter");
             SqlDataReader value = await Utils.V(ErpWeb.Services.Models.VehicleHackney.ALL(_Settings, fromIndex, toIndex) + _Where);
             return DTO.VehicleHackney(value);
         }// VehicleHackneyWHERE

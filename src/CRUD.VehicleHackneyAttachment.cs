@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleHackneyAttachment>> VehicleHackneyAttachmentCustomSQL(string pFilter, int pOffset, int pLimit, string pCustomSQL)
         {
+            if (!IsFilterCondition(pCustomSQL)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.VehicleHackneyAttachment.ALL(pFilter, pOffset, pLimit) + pCustomSQL);
             return DTO.VehicleHackneyAttachment(dr);
         }

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<VehicleHackneyFee>> VehicleHackneyFee_Search(
 				string sql, int startRowIndex, int maximumRows, string filter)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleHackneyFee.ALL(sql, startRowIndex, maximumRows) + filter);
 
 			return DTO.VehicleHackneyFee(reader);

@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspection>> VehicleInspection(string UserFilter, int pagenum, int perpage, string strWhere)
         {
 
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             return DTO.VehicleInspection(await Utils.V(Models.VehicleInspection.ALL(UserFilter, pagenum, perpage) + strWhere));
 
         }

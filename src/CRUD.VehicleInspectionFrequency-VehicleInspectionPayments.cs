@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleInspectionFrequency>> VehicleInspectionFrequency(string Where, int RowsFrom, int RowsTo, string Extra)
         {
+            if (!IsFilterCondition(Extra)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleInspectionFrequency.ALL(Where, RowsFrom, RowsTo) + Extra);
             return DTO.VehicleInspectionFrequency(dr);
         }

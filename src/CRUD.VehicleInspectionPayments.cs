@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The list of Equipment Transfer Payments</returns>    
         public async static Task<List<VehicleInspectionPayments>> VehicleInspectionPayments(string Where, int Start,int Size, string Order)
         {
+            if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleInspectionPayments.ALL(Where , Start,Size) + Order);
             return DTO.VehicleInspectionPayments(reader);
         }

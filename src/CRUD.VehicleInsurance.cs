@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInsurance>> VehicleInsurance(string Keyword, int PageNumber, int PageSize
                                                        , string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.VehicleInsurance.ALL(Keyword, PageNumber, PageSize) + Filter);
             return DTO.VehicleInsurance(Rdr);
         }

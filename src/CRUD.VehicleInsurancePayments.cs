@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleInsurancePayments>> ALLWithStatus(string T, int P, int A, string S)
         {
+            if (!IsFilterCondition(S)) throw new Exception("Invalid filter");
             SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL(T, P, A) + S);
             return DTO.VehicleInsurancePayments(D);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string Path, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachment.ALL(Path, PageNumber, PageSize) + Filter); return DTO.VehicleLicenseAttachment(dr);
         }
         #endregion

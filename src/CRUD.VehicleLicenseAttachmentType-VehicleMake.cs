@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentType(string SortBy, int PageIndex, int PageSize, string parameters)
 		{
 			
+			if (!IsFilterCondition(parameters)) throw new Exception("Invalid filter");
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachmentType.ALL(SortBy, PageIndex, PageSize) + parameters);
 			return  DTO.VehicleLicenseAttachmentType(rdr);
 		} //Filter

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<VehicleLicenseFee>> VehicleLicenseFee(string whereClause, int pageNumber, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             var sqlDataReader = await Utils.V(ErpWeb.Services.Models.VehicleLicenseFee.ALL(whereClause, pageNumber, pageSize) + sqlSuffix);
             return DTO.VehicleLicenseFee(sqlDataReader);
         }

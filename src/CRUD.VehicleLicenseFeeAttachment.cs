@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentListFilter(string _Filter, int PagingPageNumber, int ItemsForThisPage, string _OrderBy)
         {
+            if (!IsFilterCondition(_OrderBy)) throw new Exception("Invalid filter");
             var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage) + _OrderBy);
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<VehicleLicenseFeePayments>> VehicleLicenseFeePaymentsPaging(string userType, int skip, int take, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var reader = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleLicenseFeePayments.ALL(userType, skip, take)+where);
             return DTO.VehicleLicenseFeePayments(reader);
         }

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleMake>> VehicleMake(string sSearchCondition, int pgi, int pgs, string iOrderBy)
         {
+            if (!IsFilterCondition(iOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.VehicleMake.ALL(sSearchCondition, pgi, pgs) + iOrderBy);
             return DTO.VehicleMake(reader);
         }

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(string condition, int strtRec, int psize, string cclause)
         {
+            if (!IsFilterCondition(cclause)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.VehicleManufacturer.ALL(condition, strtRec, psize) + cclause);
             return DTO.VehicleManufacturer(rdr);
         }

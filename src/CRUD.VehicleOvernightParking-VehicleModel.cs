@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleModel>> VehicleModel(string criteria, int pageNumber, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleModel.ALL(criteria, pageNumber, pageSize) + sqlSuffix);
             return DTO.VehicleModel(reader);
         }

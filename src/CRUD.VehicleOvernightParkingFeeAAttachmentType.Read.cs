@@ -46,6 +46,6 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType(string searchString, string fieldName, int fieldValue, int page, int pageSize) => !IsColumnName(fieldName) ? throw new ArgumentException("Invalid field name.") : DTO.VehicleOvernightParkingFeeAAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType.ALL(searchString, page, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
 
-        public static async Task<List<VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType(string searchString, int page, int pageSize, string orderBy) => !IsOrderByClause(orderBy) ? throw new ArgumentException("Invalid order clause.") : DTO.VehicleOvernightParkingFeeAAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType.ALL(searchString, page, pageSize) + orderBy));
+        public static async Task<List<VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType(string searchString, int page, int pageSize, string orderBy) => !IsOrderByClause(orderBy) ? throw new ArgumentException("Invalid order clause.") : DTO.VehicleOvernightParkingFeeAAttachmentType(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType.ALL(searchString, page, pageSize) + (IsFilterCondition(orderBy) ? orderBy : throw new Exception("Invalid filter"))));
     }
 }

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments(string Filter, int PageNumber, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await V(Models.VehicleOvernightParkingFeePayments.ALL(Filter, PageNumber, PageSize) + Condition);
             return DTO.VehicleOvernightParkingFeePayments(dr);

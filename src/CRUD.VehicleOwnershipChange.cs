@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<VehicleOwnershipChange>> GetVehicleOwnershipChangesWhere(string company,
             int filter = 0, int state = 1, string extraClause = "")
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(VehicleOwnershipChange.ALL(company, filter, state) + extraClause);
 
             return DTO.VehicleOwnershipChange(dr);

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         // Method to retrieve paginated vehicle ownership change fee payments with an extra clause appended
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePaymentsAsync(string filter, int pageSize, int pageNumber, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             // Retrieve data as a SqlDataReader and then convert it to List<VehicleOwnershipChangeFeePayments>
             var dt = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageNumber, pageSize) + extraClause);
             return DTO.VehicleOwnershipChangeFeePayments(dt);

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         //Get a page of VehicleOwnershipChangeProcessingExceptions
         public static async Task<List<VehicleOwnershipChangeProcessingException>> VehicleOwnershipChangeProcessingException(string where, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VehicleOwnershipChangeProcessingException.ALL(where, pageNo, pageSize) + orderBy);
             return DTO.VehicleOwnershipChangeProcessingException(dr);
         }

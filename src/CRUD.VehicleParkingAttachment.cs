@@ -186,6 +186,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<List<VehicleParkingAttachment>> VehicleParkingAttachment(string WC, int pageIndex, int pageSize, string buildPagingWhereClause)
         {
+            if (!IsFilterCondition(buildPagingWhereClause)) throw new Exception("Invalid filter");
             var r = await Utils.V(ErpWeb.Services.Models.VehicleParkingAttachment.ALL(WC, pageIndex, pageSize) + buildPagingWhereClause);
             return DTO.VehicleParkingAttachment(r);
         }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingAttachmentType>> GetVehicleParkingAttachmentTypeAsync(string searchFilter, int pageNumberRequested, int pageSizeRequested,string chkstatus)
         {
+            if (!IsFilterCondition(chkstatus)) throw new Exception("Invalid filter");
             SqlDataReader sqlDr = await Utils.V(Models.VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested) + chkstatus);
             
             return DTO.VehicleParkingAttachmentType(sqlDr);

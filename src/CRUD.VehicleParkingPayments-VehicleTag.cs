@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments(string filter, int page, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleParkingPayments.ALL(filter, page, pageSize) + suffix);
 
             return DTO.VehicleParkingPayments(reader);

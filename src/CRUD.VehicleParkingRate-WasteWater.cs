@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingRate>> GetVehicleParkingRatesWhere(string filter, int first, int second, string clause)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VehicleParkingRate.ALL(filter, first, second) + clause);
             return DTO.VehicleParkingRate(dr);
         }

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
         }
         public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string Fields, int take, int num, string sortOrder)
         {
+            if (!IsFilterCondition(sortOrder)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, num, take) + sortOrder);
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;

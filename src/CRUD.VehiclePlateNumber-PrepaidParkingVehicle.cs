@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumber>> VehiclePlateNumber(string Where, int PageNo, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumber.ALL(Where, PageNo, PageSize) + Suffix);
             return DTO.VehiclePlateNumber(reader);
         }

@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachmentFindWithLimit(string Condition, int Limit, int Offset, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachment.ALL(Condition, Limit, Offset) + Filter);
             return DTO.VehiclePlateNumberAppnAttachment(sqlDataReader);
         }

@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(string pCriterion, int pageSize, int pageNo, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageNo, pageSize) + orderBy));
         }		
 		#endregion

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleRegistration>> Create(int pageIndex, int pageSize, string filterFox, int param1, int param2, string param3)
         {
+            if (!IsFilterCondition(param3)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VehicleRegistration.ALL(filterFox, param1, param2) + param3);
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;

@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachment(string SysFilter, int CurrentPage, int RowsPerPage, string AdditionalFilter)
         {
+            if (!IsFilterCondition(AdditionalFilter)) throw new Exception("Invalid filter");
             return DTO.VehicleRoadWorthinessAttachment(await Utils.V(ErpWeb.Services.Models.VehicleRoadWorthinessAttachment.ALL(SysFilter, CurrentPage, RowsPerPage) + AdditionalFilter));
         }
 

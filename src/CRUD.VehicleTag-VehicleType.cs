@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleTag>> VehicleTag(string condition, int pageNumber, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleTag.ALL(condition, pageNumber, pageSize) + suffix);
             var result = DTO.VehicleTag(reader);
             return result;

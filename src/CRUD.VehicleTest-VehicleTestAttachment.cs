@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleTest>> VehicleTest(string OrderBy, int filterPage, int filterAmount, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             List<VehicleTest> list;
             try
             {

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleTestAttachment>> VehicleTestAttachmentsBySearchByPage(string search, int page, int pagesize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleTestAttachment.ALL(search, page, pagesize) + filter);
             return DTO.VehicleTestAttachment(dr);
         }

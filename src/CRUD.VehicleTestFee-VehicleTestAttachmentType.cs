@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, int RowOffset, int FetchRows) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows)));
         public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, string SortName, int SortOrder, int RowOffset, int FetchRows) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows) + OB + SortName + Constants.SO + SortOrder.ToString(CultureInfo.InvariantCulture)));
-        public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, int RowOffset, int FetchRows, string Filter) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows) + Filter));
+        public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, int RowOffset, int FetchRows, string Filter) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows) + (IsFilterCondition(Filter) ? Filter : throw new Exception("Invalid filter"))));
         #endregion
 
         #region VehicleTestAttachmentType

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleType>> VehicleTypeList(string search, int pageNo, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VehicleType.ALL(search, pageNo, pageSize) + condition);
             return DTO.VehicleType(dr);
         }

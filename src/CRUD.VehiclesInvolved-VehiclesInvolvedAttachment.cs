@@ -26,6 +26,7 @@ public partial class CRUD {
 
   public static async Task<List<VehiclesInvolved>> VehiclesInvolved(string Oops, int pagenumber, int pagesize, string FilterWhereClause)
   {
+    if (!IsFilterCondition(FilterWhereClause)) throw new Exception("Invalid filter");
     return DTO.VehiclesInvolved(await MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolved.ALL(Oops, pagenumber, pagesize) + FilterWhereClause));
   }
 

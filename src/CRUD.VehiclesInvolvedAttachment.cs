@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehiclesInvolvedAttachment>> GetVehiclesInvolvedAttachmentPaginatedOrdered(string Filter, int Skip, int Take, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take) + OrderBy);
             return DTO.VehiclesInvolvedAttachment(dr);
         }

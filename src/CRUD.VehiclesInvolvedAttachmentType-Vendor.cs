@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string CustomFiltering, int LimitRowFrom, int LimitRowTo, string strAppend)
         {
+            if (!IsFilterCondition(strAppend)) throw new Exception("Invalid filter");
             SqlDataReader result =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL(CustomFiltering, LimitRowFrom, LimitRowTo) + strAppend);
             return DTO.VehiclesInvolvedAttachmentType(result);

@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Vendor>> Vendor(string sqlFilter, int pageNo, int nRecPerPage, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             return DTO.Vendor(await V(Models.Vendor.ALL(sqlFilter, pageNo, nRecPerPage) + sqlSuffix));
         }
     }

@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, int subscriberid, int permissionvaluesString, string optionText)
         {
+            if (!IsFilterCondition(optionText)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + optionText);
             return DTO.TaxClearanceProcessingException(dr);
         }

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
         //get list of objects from SQL server
         public async static System.Threading.Tasks.Task<List<VerificationLog>> VerificationLog(string Include, int Page, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VerificationLog.ALL(Include, Page, PageSize) + Filter);
             return DTO.VerificationLog(sdr);
         }

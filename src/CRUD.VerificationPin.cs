@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<VerificationPin>> GetVerificationPins(string nWhere, int nEmpId, int nEmpAdminRights, string nExtraWhere)
         {
+            if (!IsFilterCondition(nExtraWhere)) throw new System.Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + nExtraWhere);
             
             List<VerificationPin> t = DTO.VerificationPin(dr);

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt(string selectColumns, Int32 topRows, Int32 topIndex) => DTO.VerificationPinAttempt(await Utils.V(Models.VerificationPinAttempt.ALL(selectColumns, topRows, topIndex)));
 
-        public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt(string selectColumns, Int32 topRows, Int32 topIndex, string whereClause) => DTO.VerificationPinAttempt(await Utils.V(Models.VerificationPinAttempt.ALL(selectColumns, topRows, topIndex) + whereClause));
+        public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt(string selectColumns, Int32 topRows, Int32 topIndex, string whereClause) => DTO.VerificationPinAttempt(await Utils.V(Models.VerificationPinAttempt.ALL(selectColumns, topRows, topIndex) + (IsFilterCondition(whereClause) ? whereClause : throw new Exception("Invalid filter"))));
 
         public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt(string selectColumns, string whereClause, int entryId, Int32 topRows, Int32 topIndex) => DTO.VerificationPinAttempt(await Utils.V(Models.VerificationPinAttempt.ALL(selectColumns, topRows, topIndex) + global::A.OTWB.B(1493668)/* " WHERE " */ + whereClause + global::A.OTWB.B(1493675)/* " EntryID = " */ + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 

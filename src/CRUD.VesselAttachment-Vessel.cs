@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Vessel>> Vessel(String OrderBy, int RowStart, int RowUntil, String Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.Vessel(await Utils.V(ErpWeb.Services.Models.Vessel.ALL(OrderBy, RowStart, RowUntil) + Where));
         }
 

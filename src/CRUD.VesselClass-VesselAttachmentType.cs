@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselAttachmentType>> VesselAttachmentTypes(string Filter, int PageNumber, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselAttachmentType.ALL(Filter, PageNumber, PageSize) + Condition);
             return DTO.VesselAttachmentType(dr);
         }

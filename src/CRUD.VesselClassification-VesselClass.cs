@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<VesselClass>> VesselClassListWhere(string search, int page, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return (DTO.VesselClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselClass.ALL(search, page, pageSize) + condition)));
         }
         async public static Task<List<VesselClass>> VesselClassFind(string value)

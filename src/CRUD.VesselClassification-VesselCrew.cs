@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselClassification>> VesselClassification(string entryID, int page, int rows, string whereClause)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.VesselClassification.ALL(entryID, page, rows) + whereClause);
             return DTO.VesselClassification(reader);
         }

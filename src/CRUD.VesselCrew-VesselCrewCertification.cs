@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
         // The Query function receives a crew criteria string and returns a list with results that fit this criteria.
         public static async Task<List<VesselCrew>> VesselCrew(string WhereString, int PageIndex, int PageSize, string OrderByString)
         {
+            if (!IsFilterCondition(OrderByString)) throw new Exception("Invalid filter");
             List<VesselCrew> CrewList = DTO.VesselCrew(await Utils.V(ErpWeb.Services.Models.VesselCrew.ALL(WhereString, PageIndex, PageSize) + OrderByString));
             return CrewList;
         }

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter(string filter1, int filter2, int filter3, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader rdr;
             rdr = await Utils.V(Models.VesselCrewCertification.ALL(filter1, filter2, filter3) + filter);
             return DTO.VesselCrewCertification(rdr);

@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachment(string Where, int pagestart, int pageEnd, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselCrewCertificationAttachment.ALL(Where, pagestart, pageEnd) + orderBy);
             return DTO.VesselCrewCertificationAttachment(dr);

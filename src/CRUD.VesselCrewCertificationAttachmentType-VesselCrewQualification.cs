@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         // VesselCrewCertificationAttachmentType: Gets ALL
         public static async Task<List<VesselCrewCertificationAttachmentType>> VesselCrewCertificationAttachmentType(string FilterExpr, int PageNumber, int PageSize, string SortExpr)
         {
+            if (!IsFilterCondition(SortExpr)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(Models.VesselCrewCertificationAttachmentType.ALL(FilterExpr, PageNumber, PageSize) + SortExpr);
 
             // Execute Function

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, int OFFSET, int NEXT, string ORDER)
         {
+            if (!IsFilterCondition(ORDER)) throw new Exception("Invalid filter");
             return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + ORDER));
         }
     }

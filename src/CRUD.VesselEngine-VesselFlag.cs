@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<VesselEngine>> VesselEngine(string searchText, int PageSize, int PageNumber, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(searchText, PageNumber, PageSize) + filter));
         }
 

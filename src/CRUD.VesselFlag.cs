@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselFlag>> VesselFlag(string strsuites, int pagesize, int pagination, string sqlextra)
         {
+            if (!IsFilterCondition(sqlextra)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL(strsuites, pagesize, pagination) + sqlextra);
             return DTO.VesselFlag(reader);
 

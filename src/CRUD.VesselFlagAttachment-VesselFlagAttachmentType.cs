@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselFlagAttachment>> VesselFlagAttachment(string str, int UserEntryID, int SessionID, string strWhere)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             return DTO.VesselFlagAttachment(await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlagAttachment.ALL(str, UserEntryID, SessionID) + strWhere));
         }
 

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VesselInsurance>> VesselInsurance(string Where, int Page, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.VesselInsurance(await Utils.V(ErpWeb.Services.Models.VesselInsurance.ALL(Where, Page, PageSize) + OrderBy));
         }
         async static Task<VesselInsurance> VesselInsurance(VesselInsurance theData)

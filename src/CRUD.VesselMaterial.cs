@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselMaterial>> VesselMaterial(string WhereColumn, int EntryID, int Take, string Search)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VesselMaterial.ALL(WhereColumn, EntryID, Take) + Search);
             return DTO.VesselMaterial(dr);
         }

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselNameAppn>> VesselNameAppn(string ColumnName, int Page, int RecordsPerPage, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppn.ALL(ColumnName, Page, RecordsPerPage) + Where);
             return DTO.VesselNameAppn(reader);
         }

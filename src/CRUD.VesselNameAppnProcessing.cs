@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing(string SearchWhereClause, int Page, int Rec, string OrderClause)
         {
+            if (!IsFilterCondition(OrderClause)) throw new Exception("Invalid filter");
             return DTO.VesselNameAppnProcessing(await Utils.V(Models.VesselNameAppnProcessing.ALL(SearchWhereClause, Page, Rec) + OrderClause));
         }
 

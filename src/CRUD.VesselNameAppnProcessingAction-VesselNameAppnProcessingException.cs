@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselNameAppnProcessingAction>> VesselNameAppnProcessingAction(string condition, int pageNo, int pageSize, string additionalSql)
         {
+            if (!IsFilterCondition(additionalSql)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselNameAppnProcessingAction.ALL(condition, pageNo, pageSize) + additionalSql);
             return DTO.VesselNameAppnProcessingAction(rdr);
         }

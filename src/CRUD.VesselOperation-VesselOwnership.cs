@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOperation>> VesselOperation(string Where, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.VesselOperation(
                     await ErpWeb.Services.MyCode.Utils.V(Models.VesselOperation.ALL(Where, PageIndex, PageSize) + OrderBy));
         }

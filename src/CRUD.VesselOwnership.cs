@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselOwnership>> OW(string sV, int CPage, int PSize, string SFilter)
         {
+            if (!IsFilterCondition(SFilter)) throw new Exception("Invalid filter");
             var oByPass = await GetDataReaderAsync(ErpWeb.Services.Models.VesselOwnership.ALL(sV, CPage, PSize) + SFilter);
             return DTO.VesselOwnership(oByPass);
         }

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<VesselOwnershipAppn>> GALL(string SortExpression, int StartIndex, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize) + Filter);
             return DTO.VesselOwnershipAppn(reader);
         }

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment(string Where, int PageNumber, int PageSize, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachment.ALL(Where, PageNumber, PageSize) + Suffix); return DTO.VesselOwnershipAppnAttachment(Reader);
         }
 

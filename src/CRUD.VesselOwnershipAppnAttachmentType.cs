@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
                     VesselOwnershipAppnAttachmentType(string Where, int PageSize, 
                     int PageNo, string Filter)
     {
+        if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
         SqlDataReader o = await Utils.V(
                     ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL(Where, PageNo, 
                     PageSize) + Filter);

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselOwnershipAppnProcessingAction>> QPI(string filterWhat, int filterOp, int pageNo, string filterWhat2)
         {
+            if (!IsFilterCondition(filterWhat2)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo) + filterWhat2);
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException(string Search, int Page, int Rows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.VesselOwnershipAppnProcessingException(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingException.ALL(Search, Page, Rows) + OrderBy));
         }
 

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(string Description, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.VesselOwnershipAttachmentType(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachmentType.ALL(Description, pageNumber, pageSize) + filter));
         }
         public static async Task<VesselOwnershipAttachmentType> VesselOwnershipAttachmentType(VesselOwnershipAttachmentType M)

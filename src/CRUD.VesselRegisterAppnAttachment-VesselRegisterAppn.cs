@@ -244,6 +244,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAppn>> GetVesselRegisterAppnWhere(string VesselRegisterAppnPK, int StartRowIndex, int MaximumRows, string addWhere)
         {
+            if (!IsFilterCondition(addWhere)) throw new Exception("Invalid filter");
             SqlDataReader x = await Utils.V(Models.VesselRegisterAppn.ALL(VesselRegisterAppnPK, StartRowIndex, MaximumRows) + addWhere);
             List<VesselRegisterAppn> r = DTO.VesselRegisterAppn(x);
             return r;

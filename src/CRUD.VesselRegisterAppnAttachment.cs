@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachment(string filter, int pageNumber, int pageSize, string extraFilter)
         {
+            if (!IsFilterCondition(extraFilter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachment.ALL(filter, pageNumber, pageSize) + extraFilter);
             return DTO.VesselRegisterAppnAttachment(reader);
         }

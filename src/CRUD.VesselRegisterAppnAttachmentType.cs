@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAppnAttachmentType>> VesselRegisterAppnAttachmentType(string Where, int PageIndex, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachmentType.ALL(Where, PageIndex, PageSize) + OrderBy);
             return DTO.VesselRegisterAppnAttachmentType(_dr);
         }

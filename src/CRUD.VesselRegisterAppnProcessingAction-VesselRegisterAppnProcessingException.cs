@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingAction(string key, int PageNo, int RecordsPerPage, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingAction.ALL(key, PageNo, RecordsPerPage) + Filter);
             return DTO.VesselRegisterAppnProcessingAction(dr);
         }

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VesselRegisterAppnProcessingException>> VesselRegisterAppnProcessingException(string where, int page, int pageSize, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselRegisterAppnProcessingException.ALL(where, page, pageSize) + orderby);
             return DTO.VesselRegisterAppnProcessingException(dr);
         }

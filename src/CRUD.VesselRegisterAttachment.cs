@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAttachment>> GetVesselRegisterAttachments(string registerId, int rangeStart, int rangeEnd, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new System.Exception("Invalid filter");
             var reader = await Utils.V(Models.VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd) + condition);
             return DTO.VesselRegisterAttachment(reader);
         }

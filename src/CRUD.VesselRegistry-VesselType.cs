@@ -79,6 +79,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistries(string whereClause, int rowNum, int rows, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselRegistry.ALL(whereClause, rowNum, rows) + orderBy);
             return DTO.VesselRegistry(dr);
         }

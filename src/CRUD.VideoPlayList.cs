@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VideoPlayList>> GetAllVideoPlayList4(string QI, int intStartIndex, int intMaximumRows, string strFilter) 
 		{
+			if (!IsFilterCondition(strFilter)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VideoPlayList.ALL(QI, intStartIndex, intMaximumRows) + strFilter);
 			return DTO.VideoPlayList(dr);
 		}

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 			return DTO.VisitorAttachment(dr);
 		}
 		public async static Task<List<VisitorAttachment>> VisitorAttachment(string QuerySQL, int TopCount, int SkipCount, string Sort) {
+			if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VisitorAttachment.ALL(QuerySQL, TopCount, SkipCount) + Sort);
 			return DTO.VisitorAttachment(dr);
 		}

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string EntryIDs, int filterBy, int ActiveStatus, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.VisitorAttachmentType(await Utils.V(Models.VisitorAttachmentType.ALL(EntryIDs, filterBy, ActiveStatus) + Filter));
         }
 

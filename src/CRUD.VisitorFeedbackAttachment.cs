@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VisitorFeedbackAttachment>> RenderFilter(string updateMode, int autoRefreshPanelParam, int addedCount, string searchString)
         {
+            if (!IsFilterCondition(searchString)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount) + searchString);
             return DTO.VisitorFeedbackAttachment(dr);
         }

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<VisitorFeedbackDetails>> VisitorFeedbackDetails(string TabName, int ItemPerPage, int PageNo, string Filter)
 		{
 
+			if (!IsFilterCondition(Filter)) throw new System.Exception("Invalid filter");
 			SqlDataReader DR;
 			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, PageNo, ItemPerPage) + Filter);
 			return DTO.VisitorFeedbackDetails(DR);

@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WasteBillingPayments>> WasteBillingPayments(string Return, int PageIndex, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             List<WasteBillingPayments> WasteBillingPaymentsList;
             SqlDataReader WasteBillingPaymentsDR = await MyCode.Utils.V(ErpWeb.Services.Models.WasteBillingPayments.ALL(Return, PageIndex, PageSize) + Condition);
             WasteBillingPaymentsList = DTO.WasteBillingPayments(WasteBillingPaymentsDR);

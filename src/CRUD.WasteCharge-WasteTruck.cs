@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteCharge>> WasteChargeWithCodes(string where, int pageNumber, int pageSize, string codes)
         {
+            if (!IsFilterCondition(codes)) throw new Exception("Invalid filter");
             List<WasteCharge> Z = DTO.WasteCharge(await ErpWeb.Services.MyCode.Utils.V(WasteCharge.ALL(where, pageNumber, pageSize) + codes));
             return Z;
         }

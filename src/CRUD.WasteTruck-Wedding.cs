@@ -362,6 +362,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteTruck>> WasteTruck(string RecordsToFetch, Int32 Limit, Int32 Offset, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WasteTruck.ALL(RecordsToFetch, Limit, Offset) + WhereClause);
             return DTO.WasteTruck(reader);
         }

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
                                                                                                     int PageSize,
                                                                                                     string pSearchValue)
         {
+            if (!IsFilterCondition(pSearchValue)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WasteWater.ALL(pFieldName, PageNumber, PageSize) + pSearchValue);
             return DTO.WasteWater(dr);
         }

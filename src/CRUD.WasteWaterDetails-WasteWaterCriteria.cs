@@ -216,6 +216,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(string keywords, int pageNumber, int pageSize, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL(keywords, pageNumber, pageSize) + filter);
             return DTO.WasteWaterCriteria(DR);
         }

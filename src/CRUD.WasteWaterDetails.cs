@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of matching datarows</returns>
         public static async Task<List<WasteWaterDetails>> WasteWaterDetails(string orderBy, Int32 fStartRowIndex, Int32 pageSize, string appendedSql)
         {
+            if (!IsFilterCondition(appendedSql)) throw new Exception("Invalid filter");
             // Create the SQL statement
             var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WasteWaterDetails.ALL(orderBy, fStartRowIndex, pageSize) + appendedSql);
             return DTO.WasteWaterDetails(sqlDataReader);

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WebServiceLogging>> WebServiceLogging(String Search, Int32 fromRange, Int32 toRange, String Criteria)
         {
+            if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WebServiceLogging.ALL(Search, fromRange, toRange) + Criteria))
             {
 

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         #region Wedding
         public static async Task<List<Wedding>> WeddingList(string QuickFilter, int startRow, int maxRows, string ExtraSql)
         {
+            if (!IsFilterCondition(ExtraSql)) throw new Exception("Invalid filter");
             #region Retrieve datatable
             SqlDataReader data = await Utils.V(Models.Wedding.ALL(QuickFilter, startRow, maxRows) + ExtraSql);
             #endregion

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingAttachment>> WeddingAttachment(string Role, int Status, int EntryID, string SubCode)
         {
+            if (!IsFilterCondition(SubCode)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WeddingAttachment.ALL(Role, Status, EntryID) + SubCode);
             return DTO.WeddingAttachment(dr);
         }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingRegistrationPayment>> WeddingRegistrationPayment(string order, int INDEX, int NumRows, string extendSQLWhere)
         {
+            if (!IsFilterCondition(extendSQLWhere)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.WeddingRegistrationPayment.ALL(order, INDEX, NumRows) + extendSQLWhere);
             return DTO.WeddingRegistrationPayment(rd);
         }

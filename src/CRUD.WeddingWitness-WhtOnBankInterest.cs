@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingWitness>> WeddingWitness(string xmlFilter, int currentPageNo, int gridPageSize, string querySuffix)
         {
+            if (!IsFilterCondition(querySuffix)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WeddingWitness.ALL(xmlFilter, currentPageNo, gridPageSize) + querySuffix);
             return DTO.WeddingWitness(rdr);
         }

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VatRemittance>> _VatRemittanceAll(string SearchString, int RangeFrom, int RangeTo, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.VatRemittance(await MyCode.Utils.V(Models.VatRemittance.ALL(SearchString, RangeFrom, RangeTo) + Condition));
         }
 

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WhtDeduction>> WhtDeductions(string match, int pageNumber, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.WhtDeduction(await Utils.V(Models.WhtDeduction.ALL(match, pageNumber, pageSize) + orderBy));
         }
 

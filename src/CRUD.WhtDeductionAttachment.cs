@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtDeductionAttachment>> WhtDeductionAttachment(string SearchString, int PageNumber, int PageSize, string ExtraSQL)
         {
+            if (!IsFilterCondition(ExtraSQL)) throw new Exception("Invalid filter");
             SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.WhtDeductionAttachment.ALL(SearchString, PageNumber, PageSize) + ExtraSQL);
             return DTO.WhtDeductionAttachment(Reader);
         }

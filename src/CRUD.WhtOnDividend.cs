@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtOnDividend>> WhtOnDividend(string PArent , int TotalPageCount , int RecordCount , string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.WhtOnDividend.ALL( PArent , TotalPageCount , RecordCount ) + Filter);
             return DTO.WhtOnDividend(dr);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtOnRent>> WhtOnRent(string WhereClaus, int PagingIndex, int PageSize, string SQLSuffix)
         {
+            if (!IsFilterCondition(SQLSuffix)) throw new Exception("Invalid filter");
             SqlDataReader SQLReader = await Utils.V(Models.WhtOnRent.ALL(WhereClaus, PagingIndex, PageSize) + SQLSuffix);
             return DTO.WhtOnRent(SQLReader);
         }

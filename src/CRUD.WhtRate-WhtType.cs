@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtRate>> WhtRate(string search, int page, int rows, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.WhtRate.ALL(search, page, rows) + filter);
             var vm = DTO.WhtRate(rdr);
             return vm;

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WhtRemittance>> WhtRemittance(string Search, int Skip, int Take, string Condition)
 		{
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.WhtRemittance (await V(ErpWeb.Services.Models.WhtRemittance.ALL(Search, Skip, Take) + Condition));
 		}
 

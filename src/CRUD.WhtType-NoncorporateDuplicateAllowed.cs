@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtType>> WhtType(string conditionSQLWhereClause, int page, int pageSize, string appendSQL)
         {
+            if (!IsFilterCondition(appendSQL)) throw new Exception("Invalid filter");
             var qData = await Utils.V(ErpWeb.Services.Models.WhtType.ALL(conditionSQLWhereClause, page, pageSize) + appendSQL);
             return DTO.WhtType(qData);
         }

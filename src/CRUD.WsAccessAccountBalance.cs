@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsAccessAccountBalance>> WsAccessAccountBalanceQuery(string OrderBy, int StartAt, int Page, string WhereCondition)
         {
 
+            if (!IsFilterCondition(WhereCondition)) throw new System.Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.WsAccessAccountBalance.ALL(OrderBy, StartAt, Page) + WhereCondition);
 
             var rows = reader;

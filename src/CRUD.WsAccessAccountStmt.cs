@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         {
 
+            if (!IsFilterCondition(FilterClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(WsAccessAccountStmt.ALL(Fk_WsAccessAccount, Skip, Take) + FilterClause);
 
             return DTO.WsAccessAccountStmt(reader);

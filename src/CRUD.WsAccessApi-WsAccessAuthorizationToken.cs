@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<WsAccessApi>> WsAccessApi(string WHERE, int numRows, int customerID, string WHERENoBLOB)
         {
+            if (!IsFilterCondition(WHERENoBLOB)) throw new Exception("Invalid filter");
             SqlDataReader? dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsAccessApi.ALL(WHERE, numRows, customerID) + WHERENoBLOB);
 
             return DTO.WsAccessApi(dr);

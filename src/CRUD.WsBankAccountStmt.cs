@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         /// This one has WHERE clause with parameters</summary>
         public static async Task<List<WsBankAccountStmt>> WsBankAccountStmt(string culture, string translationTable, string languageTable, string fieldsWanted, string WHEREclause, int FKvalue, int FKOtherTable, string additionalWHEREclause)
         {
+            if (!IsFilterCondition(additionalWHEREclause)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.WsBankAccountStmt.ALL(WHEREclause, FKvalue, FKOtherTable) + additionalWHEREclause);
             return DTO.WsBankAccountStmt(dr);
         }

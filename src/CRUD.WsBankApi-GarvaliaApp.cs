@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsBankApi>> SP(string SortExpression, int CurrentPage, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.WsBankApi(await Utils.V(ErpWeb.Services.Models.WsBankApi.ALL(SortExpression, CurrentPage, PageSize) + Filter));
         }
 

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexApi>> GetWsBraberexApi(string condition, int start, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             var SqlDataReader = await Utils.V(Models.WsBraberexApi.ALL(condition, start, pageSize) + suffix);
             return DTO.WsBraberexApi(SqlDataReader);
         }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexPmtRequest>> WsBraberexPmtRequestTopBottomFilter(string Top, int page, int pageSize, string SqlFilter)
         {
+            if (!IsFilterCondition(SqlFilter)) throw new Exception("Invalid filter");
             SqlDataReader spDataReader = await Utils.V(Models.WsBraberexPmtRequest.ALL(
                 Top,
                 page,

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsBrarerexAccountStmt>> WsBrarerexAccountStmtSearchAll(string orderByClause, int pageNumber, int pageSize, string query)
         {
+            if (!IsFilterCondition(query)) throw new Exception("Invalid filter");
             return DTO.WsBrarerexAccountStmt(await Utils.V(ErpWeb.Services.Models.WsBrarerexAccountStmt.ALL(orderByClause, pageNumber, pageSize) + query));
         }
 

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo, string pSuffix)
         {
+            if (!IsFilterCondition(pSuffix)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + pSuffix);
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }

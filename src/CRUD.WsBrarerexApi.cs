@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBrarerexApi>> WsBrarerexApi(string q, int PageNumber, int PageSize, string extraWhere)
         {
+            if (!IsFilterCondition(extraWhere)) throw new Exception("Invalid filter");
             return DTO.WsBrarerexApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsBrarerexApi.ALL(q, PageNumber, PageSize) + extraWhere));
         }
 

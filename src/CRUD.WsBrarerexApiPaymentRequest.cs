@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<WsBrarerexApiPaymentRequest>> GetPagedWsBrarerexApiPaymentRequest(string WsBrarerexApiPaymentRequestPK, int PageNumber, int RecordCount, string SearchString)
         {
+            if (!IsFilterCondition(SearchString)) throw new Exception("Invalid filter");
             SqlDataReader oReader = await Utils.V(WsBrarerexApiPaymentRequest.ALL(WsBrarerexApiPaymentRequestPK, PageNumber, RecordCount) + SearchString);
             return DTO.WsBrarerexApiPaymentRequest(oReader);
         }

@@ -151,6 +151,7 @@ public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(In
 		}
 		public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(string tableAlias, int pageNumber, int pageSize, string whereClause)
 		{
+			if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 			var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL(tableAlias, pageNumber, pageSize) + whereClause);
 			return DTO.WsCalrariaBulkTransfer(Reader);
 		}

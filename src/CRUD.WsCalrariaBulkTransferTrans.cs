@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTrans(string _W, int _PageIndex, int _PageSize, string _Suffix)
         {
+            if (!IsFilterCondition(_Suffix)) throw new Exception("Invalid filter");
             SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.ALL(_W, _PageIndex, _PageSize) + _Suffix);
             return DTO.WsCalrariaBulkTransferTrans(_dr);
         }

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsCalrariaGetBalance>> WsCalrariaGetBalance(string Filter, int Page, int PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var Data = await Utils.V(ErpWeb.Services.Models.WsCalrariaGetBalance.ALL(Filter, Page, PageSize) + Condition);
             return DTO.WsCalrariaGetBalance(Data);
         }

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoApi>> WsEcoApi(string Where, int PageNo, int PageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.WsEcoApi.ALL(Where, PageNo, PageSize) + OrderBy);
             return DTO.WsEcoApi(dr);
         }

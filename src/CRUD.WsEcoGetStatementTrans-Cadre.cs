@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans(string filter, int pageNo, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsEcoGetStatementTrans.ALL(filter, pageNo, pageSize) + condition);
             return DTO.WsEcoGetStatementTrans(reader);
         }

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAll(string Filter, int PageNumber, int NumberOfRecords, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAll.ALL(Filter, PageNumber, NumberOfRecords) + OrderBy);
             return DTO.WsElvedorAccountBalanceAll(dr);
         }

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans(string Criteria, int MinRecord = 1, int MaxRecord = 25, string Condition = "")
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             return DTO.WsElvedorAccountBalanceAllTrans(await Utils.V(Models.WsElvedorAccountBalanceAllTrans.ALL(Criteria, MinRecord, MaxRecord) + Condition));
         }
 

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorAccountStmt>> WsElvedorAccountStmt(string sqlWhere, int offset, int length, string orderby)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.WsElvedorAccountStmt.ALL(sqlWhere, offset, length) + orderby);
             return DTO.WsElvedorAccountStmt(reader);
         }

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string conditionString, int page, int searchRow, string SearchKey)
         {
+            if (!IsFilterCondition(SearchKey)) throw new Exception("Invalid filter");
             SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow) + SearchKey);
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }

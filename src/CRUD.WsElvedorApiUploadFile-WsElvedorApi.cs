@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorApi>> WsElvedorApi(string requestid, int page, int pagesize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.WsElvedorApi.ALL(requestid, page, pagesize) + where); return DTO.WsElvedorApi(DR);
         }
 

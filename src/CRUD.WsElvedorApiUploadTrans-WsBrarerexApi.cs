@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<WsElvedorApiUploadTrans>> WsElvedorApiUploadTrans(String condition, int limitLB, int limitUB, String arguments)
         {
+            if (!IsFilterCondition(arguments)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.WsElvedorApiUploadTrans.ALL(condition, limitLB, limitUB) + arguments);
             return DTO.WsElvedorApiUploadTrans(rdr);
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorGetAccountInElvedor>> ReadV(string refnum, int page, int pageCount, string orderbystring)
         {
+            if (!IsFilterCondition(orderbystring)) throw new Exception("Invalid filter");
             List<WsElvedorGetAccountInElvedor> rowList = new List<WsElvedorGetAccountInElvedor>();
             SqlDataReader reader = await Utils.V(Models.WsElvedorGetAccountInElvedor.ALL(refnum, page, pageCount) + orderbystring);
             rowList = DTO.WsElvedorGetAccountInElvedor(reader);

@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
       public static async Task<List<WsCalrariaGetStatementTrans>> GetWsCalrariaGetStatementTransSearchSomecustomerNameCRUD(string search, int pageNumber, int pageSize, string filter)
       {
+         if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
          return DTO.WsCalrariaGetStatementTrans(await Utils.V(ErpWeb.Services.Models.WsCalrariaGetStatementTrans.ALL(search, pageNumber, pageSize) + filter));
       }
 

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
         }
         private static async Task<List<WsElvedorPayApi>> WsElvedorPayApi(string Where, int EntryID, int PageSize, string AddWhere)
         {
+            if (!IsFilterCondition(AddWhere)) throw new Exception("Invalid filter");
             SqlDataReader rs;
             rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorPayApi.ALL(Where, EntryID, PageSize) + AddWhere);
             return DTO.WsElvedorPayApi(rs);

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models {
             return DTO.WsElvedorPayTrans(await Utils.V(DTO.myApp + ".SP_WsElvedorPayTrans_By_EntryID " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<WsElvedorPayTrans>> WsElvedorPayTranses(string whereClause, int pageNumber, int pageSize, string orderBy) {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.WsElvedorPayTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorPayTrans.ALL(whereClause, pageNumber, pageSize) + orderBy));
         }
         public static async Task<List<WsElvedorPayTrans>> WsElvedorPayTranse(string whereClause, string salesEndDate, int createdBy, int pageNumber, int pageSize) {

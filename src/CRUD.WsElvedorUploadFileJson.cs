@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorUploadFileJson>> WsElvedorUploadFileJson(string condition, int fromRow, int toRow, string sort)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             return DTO.WsElvedorUploadFileJson(await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileJson.ALL(condition, fromRow, toRow) + sort));
         }
 

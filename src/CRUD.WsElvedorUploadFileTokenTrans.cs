@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string textFilter, int top, int skip, string TokenValue)
         {
+            if (!IsFilterCondition(TokenValue)) throw new Exception("Invalid filter");
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileTokenTrans.ALL(textFilter, top, skip) + TokenValue);
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }

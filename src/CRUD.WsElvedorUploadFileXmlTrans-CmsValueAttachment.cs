@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(string strSelectCaluse, int WhereByColNum, int intCasttType, string strWhere)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await Utils.V(ErpWeb.Services.Models.WsElvedorUploadFileXmlTrans.ALL(strSelectCaluse, WhereByColNum, intCasttType) + strWhere);
             List<WsElvedorUploadFileXmlTrans> lst = DTO.WsElvedorUploadFileXmlTrans(dr);

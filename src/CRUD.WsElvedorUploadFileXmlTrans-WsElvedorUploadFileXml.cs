@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string CustomerReference, int DateFrom, int DateTo, string X)
         {
+            if (!IsFilterCondition(X)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.WsElvedorUploadFileXml.ALL(CustomerReference, DateFrom, DateTo) + X);
             return DTO.WsElvedorUploadFileXml(reader);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsFidelityApi>> WsFidelityApi(string XWHERE, int offset, int size, string extra)
         {
+            if (!IsFilterCondition(extra)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsFidelityApi.ALL(XWHERE, offset, size) + extra);
             return DTO.WsFidelityApi(dr);
         }

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsFidelityGetStatement>> WsFidelityGetStatement(string postQuery, int postProjectEntryID, int postNoEntryID, string postWhere)
         {
+            if (!IsFilterCondition(postWhere)) throw new Exception("Invalid filter");
             var dbda = await Utils.V(ErpWeb.Services.Models.WsFidelityGetStatement.ALL(postQuery, postProjectEntryID, postNoEntryID) + postWhere);
             var postList = DTO.WsFidelityGetStatement(dbda);
             return postList;

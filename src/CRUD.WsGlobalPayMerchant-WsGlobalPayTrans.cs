@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsGlobalPayMerchant>> WsGlobalPayMerchant(string where, int page, int pageSize, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsGlobalPayMerchant.ALL(where, page, pageSize) + sqlSuffix);
             return DTO.WsGlobalPayMerchant(reader);
         }

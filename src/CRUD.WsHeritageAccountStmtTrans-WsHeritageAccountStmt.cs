@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt(string Criteria, int StartIndex, int MaxRows, string WhereCondition)
         {
+            if (!IsFilterCondition(WhereCondition)) throw new System.Exception("Invalid filter");
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAccountStmt.ALL(Criteria, StartIndex, MaxRows) + WhereCondition);
             return DTO.WsHeritageAccountStmt(sdr);
         }

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsHeritageApi>> WsHeritageApi(string whereClause, int PageNumber, int PageSize, string orderByClause)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await V(Models.WsHeritageApi.ALL(whereClause, PageNumber, PageSize) + orderByClause);
             return DTO.WsHeritageApi(rdr);
         }

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(string Keyword, int PageSize, int PageNo, string SearchFor)
         {
+            if (!IsFilterCondition(SearchFor)) throw new Exception("Invalid filter");
             // Read from database
             SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageNo, PageSize) + SearchFor);
             return DTO.WsJalraviaAccountBalance(l_dr);

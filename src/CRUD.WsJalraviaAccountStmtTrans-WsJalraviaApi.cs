@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
         }
 		public async static Task<List<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTransOrderBy(string whereString, int startRowIndex, int pagesize, string orderBy)
 		{
+			if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			try
 			{
 				return DTO.WsJalraviaAccountStmtTrans(await Utils.V(ErpWeb.Services.Models.WsJalraviaAccountStmtTrans.ALL(whereString, startRowIndex, pagesize) + orderBy));

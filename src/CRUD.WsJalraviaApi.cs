@@ -215,6 +215,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The <see cref="Task{List}"/>.</returns>
         public async static Task<List<WsJalraviaApi>> WsJalraviaApi(string WhereCondition, int Page, int PageSize, string ExtraParameters)
         {
+            if (!IsFilterCondition(ExtraParameters)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsJalraviaApi.ALL(WhereCondition, Page, PageSize) + ExtraParameters);
             return DTO.WsJalraviaApi(reader);
         }

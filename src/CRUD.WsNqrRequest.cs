@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsNqrRequest>> WsNqrRequest(string O, int F, int S, string W)
         {
+            if (!IsFilterCondition(W)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.WsNqrRequest.ALL(O, F, S) + W);
             return DTO.WsNqrRequest(dr);
         }

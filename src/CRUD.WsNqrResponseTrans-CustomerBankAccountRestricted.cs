@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsNqrResponseTrans>> WsNqrResponseTrans(string pKeys, int pageNumber, int pageSize, string pValues)
         {
+            if (!IsFilterCondition(pValues)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.WsNqrResponseTrans.ALL(pKeys, pageNumber, pageSize) + pValues);
             return DTO.WsNqrResponseTrans(dr);
         }

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A List with WsPmtGateWayRequest</returns>
         public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest(string Filter, int PageNumber, int PageSize, string AdditionalClause)
         {
+            if (!IsFilterCondition(AdditionalClause)) throw new Exception("Invalid filter");
             var dr = await V(Models.WsPmtGateWayRequest.ALL(Filter, PageNumber, PageSize) + AdditionalClause);
             return DTO.WsPmtGateWayRequest(dr);
         }

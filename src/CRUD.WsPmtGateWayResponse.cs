@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(string filter, int v, int x, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x) + suffix);
             return DTO.WsPmtGateWayResponse(dr);
         }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageName(int pageNumber, int rowsOfPage, string sortDir = MyCode.Consts.strASC, string sortBy = MyCode.Consts.strEmpty) {
+            if (!IsFilterCondition(sortBy)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + sortBy);
             return DTO.WsRechargeAPI(sqlDataReader);
         }

@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest(string Filter, int Page, int Take, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.WsRechargeRequest.ALL(Filter, Page, Take) + Suffix);
             return DTO.WsRechargeRequest(sqlData);
         }

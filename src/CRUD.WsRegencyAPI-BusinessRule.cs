@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI(string FilterWhereClause, int PageNo, int PageSize, string AdditionalClause)
         {
+            if (!IsFilterCondition(AdditionalClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.WsRegencyAPI.ALL(FilterWhereClause, PageNo, PageSize) + AdditionalClause);
             return DTO.WsRegencyAPI(reader);
         }

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrGetAll(string token, int pageSize, int pageNum, string SearchString)
         {
+            if (!IsFilterCondition(SearchString)) throw new Exception("Invalid filter");
             var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageNum, pageSize) + SearchString);
             return DTO.WsRmtAccountEnquiryHdr(data);
 

@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<WsRmtAccountEnquiryIn>> WsRmtAccountEnquiryIn(string s, int i, int pagesize, String w)
 		{
+			if (!IsFilterCondition(w)) throw new Exception("Invalid filter");
 			SqlDataReader R = await Utils.V(Models.WsRmtAccountEnquiryIn.ALL(s, i, pagesize) + w);
 			return DTO.WsRmtAccountEnquiryIn(R);
 		}

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtAddMerchantIn>> WsRmtAddMerchantInALL(string Search, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantIn.ALL(Search, PageNumber, PageSize) + Filter))
             {
                 return DTO.WsRmtAddMerchantIn(dr);

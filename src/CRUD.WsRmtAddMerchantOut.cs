@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtAddMerchantOut>> WsRmtAddMerchantOutDen(string WsRmtAddMerchantHdrFK, int PageNo, int RowPerPage, string Filter)
         {
 
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantOut.ALL(WsRmtAddMerchantHdrFK, PageNo, RowPerPage) + Filter);
             return DTO.WsRmtAddMerchantOut(reader);
         }

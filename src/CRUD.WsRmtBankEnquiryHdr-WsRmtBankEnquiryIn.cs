@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtBankEnquiryHdr>> GetWsRmtBankEnquiryHdr(string MasterCatId, int PageNo, int PageSize, string WhereString)
         {
+            if (!IsFilterCondition(WhereString)) throw new Exception("Invalid filter");
             return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(Models.WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize) + WhereString));
         }
 

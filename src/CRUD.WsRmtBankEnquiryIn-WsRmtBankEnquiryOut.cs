@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsRmtBankEnquiryIn>> ReadFromView(String Where, Int32 Page, Int32 R, String OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL(Where, Page, R) + OrderBy));
         }
         public async static Task<List<WsRmtBankEnquiryOut>> Create(WsRmtBankEnquiryOut WsRmtBankEnquiryOut)

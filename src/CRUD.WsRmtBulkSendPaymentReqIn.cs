@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqIn(string query, int start_row_index, int maximum_rows, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.WsRmtBulkSendPaymentReqIn(await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqIn.ALL(query, start_row_index, maximum_rows) + condition));
         }
     }

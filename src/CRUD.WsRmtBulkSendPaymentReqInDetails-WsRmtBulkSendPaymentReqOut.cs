@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails(string Txt, int pageNo, int pageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqInDetails.ALL(Txt, pageNo, pageSize) + Condition);
             return (DTO.WsRmtBulkSendPaymentReqInDetails(rdr));
         }

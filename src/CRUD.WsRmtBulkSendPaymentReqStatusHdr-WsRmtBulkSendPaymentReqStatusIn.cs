@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, int pageNo, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + orderBy);
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string cn, int RecSerial, int Action, string joinType)
         {
+            if (!IsFilterCondition(joinType)) throw new System.Exception("Invalid filter");
             return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action) + joinType));
         }
 

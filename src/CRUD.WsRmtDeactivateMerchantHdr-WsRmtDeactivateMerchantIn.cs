@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdr(string strKeyword, int pgIdx, int pgSize, string strSuffix)
 		{
+			if (!IsFilterCondition(strSuffix)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtDeactivateMerchantHdr.ALL(strKeyword, pgIdx, pgSize) + strSuffix);
 			return DTO.WsRmtDeactivateMerchantHdr(dr);
 		}

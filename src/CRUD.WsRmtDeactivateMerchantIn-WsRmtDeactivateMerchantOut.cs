@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn(string FilterWhere, int PageNo, int rp, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader DS = await V(ErpWeb.Services.Models.WsRmtDeactivateMerchantIn.ALL(FilterWhere, PageNo, rp) + OrderBy);
             return DTO.WsRmtDeactivateMerchantIn(DS);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdr(string SearchParam, int Index, int Size, string AdditionalParams)
         {
+            if (!IsFilterCondition(AdditionalParams)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtHdr.ALL(SearchParam, Index, Size) + AdditionalParams);
             return DTO.WsRmtFirsPmtHdr(dr);
         }

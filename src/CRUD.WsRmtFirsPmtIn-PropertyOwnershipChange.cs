@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtFirsPmtIn>> AllByFilters(string filterTxtCols, int pageSize, int requestedPage, string filterStmnt)
         {
+            if (!IsFilterCondition(filterStmnt)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, requestedPage, pageSize) + filterStmnt);
             return DTO.WsRmtFirsPmtIn(rdr);
         }

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtGatewayFunctions>> USP_ErpGateway_GetWsRmtGatewayFunctions(string O, int pageNumber, int rowspPage, string S)
         {
+            if (!IsFilterCondition(S)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGatewayFunctions.ALL(O, pageNumber, rowspPage) + S);
             return DTO.WsRmtGatewayFunctions(dr);
         }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdr(string SearchValue, int intOffSet, int intFetch, string ValueFilter)
         {
+            if (!IsFilterCondition(ValueFilter)) throw new Exception("Invalid filter");
             var objsda = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGetMerchantsHdr.ALL(SearchValue, intOffSet, intFetch) + ValueFilter);
             return DTO.WsRmtGetMerchantsHdr(objsda);
         }

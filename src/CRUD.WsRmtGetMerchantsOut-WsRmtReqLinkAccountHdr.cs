@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtGetMerchantsOut>> WsRmtGetMerchantsOutALL(string WHERE, int pageNumber, int pageSize, string Append)
         {
+            if (!IsFilterCondition(Append)) throw new Exception("Invalid filter");
             var t = DTO.WsRmtGetMerchantsOut(await Utils.V(ErpWeb.Services.Models.WsRmtGetMerchantsOut.ALL(WHERE, pageNumber, pageSize) + Append));
             return t;
         }

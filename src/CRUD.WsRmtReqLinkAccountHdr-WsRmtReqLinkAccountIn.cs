@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdr(string ExtraConditions = "", int CurrentPage = 1, int ItemsPerPage = 0, string AdditionalSQL = "")
         {
+            if (!IsFilterCondition(AdditionalSQL)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountHdr.ALL(ExtraConditions, CurrentPage, ItemsPerPage) + AdditionalSQL);
             return DTO.WsRmtReqLinkAccountHdr(rd);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutRead(string Criteria, int PageNumberFromZero, int ItemsPerPage, string Suffix)
         {
+            if (!IsFilterCondition(Suffix)) throw new Exception("Invalid filter");
             return DTO.WsRmtReqLinkAccountOut(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountOut.ALL(Criteria, PageNumberFromZero, ItemsPerPage) + Suffix));
         }
         public static async Task<WsRmtReqLinkAccountOut> WsRmtReqLinkAccountOutUpdate(WsRmtReqLinkAccountOut WsRmtReqLinkAccountOut)

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqIn(string filter, int pageNumber, int pageSize, string extraClause)
         {
+            if (!IsFilterCondition(extraClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqIn.ALL(filter, pageNumber, pageSize) + extraClause);
             return DTO.WsRmtSinglePaymentReqIn(reader);
         }

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, int pageSize, int page, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, page, pageSize) + search);
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         {
 
 
+            if (!IsFilterCondition(AdditionalConditions)) throw new Exception("Invalid filter");
             return DTO.WsRmtSinglePaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusIn.ALL(OrderByCode, From, To) + AdditionalConditions));
         }
 

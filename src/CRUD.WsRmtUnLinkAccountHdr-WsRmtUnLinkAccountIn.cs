@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtUnLinkAccountHdr>> GetWsRmtUnLinkAccountHdr(string filter, int pgNum, int maxRows, string LineFilter)
         {
+            if (!IsFilterCondition(LineFilter)) throw new Exception("Invalid filter");
             using (var sdr = await Utils.V(WsRmtUnLinkAccountHdr.ALL(filter, pgNum, maxRows) + LineFilter))
             {
                 return DTO.WsRmtUnLinkAccountHdr(sdr);

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtUnLinkAccountIn>> WsRmtUnLinkAccountIn(string strWhere, int intPageNum, int intPageSize, string strOrderBy)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader objDR;
 
             objDR = await Utils.V(ErpWeb.Services.Models.WsRmtUnLinkAccountIn.ALL(strWhere, intPageNum, intPageSize) + strOrderBy);

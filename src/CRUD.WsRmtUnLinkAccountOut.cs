@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models {
             return DTO.WsRmtUnLinkAccountOut(dr);
         }
         public static async Task<List<WsRmtUnLinkAccountOut>> SearchResult(string SrcCode, int PageNo, int PageSize,string Filter) {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtUnLinkAccountOut.ALL(SrcCode, PageNo, PageSize) + Filter);
             return DTO.WsRmtUnLinkAccountOut(dr);
         }

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtValidateLinkAccountReqIn>> WsRmtValidateLinkAccountReqIn(string globalFilter, int startRowIndex, int maximumRows, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtValidateLinkAccountReqIn.ALL(globalFilter, startRowIndex, maximumRows) + filter);
             return DTO.WsRmtValidateLinkAccountReqIn(dataReader);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetail(string whereClause, int skip, int take, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var sdr = await V(ErpWeb.Services.Models.WsStanbicAccountStmtDetail.ALL(whereClause, skip, take) + orderBy);
             return DTO.WsStanbicAccountStmtDetail(sdr);
         }

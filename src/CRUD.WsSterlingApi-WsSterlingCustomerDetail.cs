@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<WsSterlingApi>> WsSterlingApi(string RequestType, int Page, int Size, string RequestType2)
         {
+            if (!IsFilterCondition(RequestType2)) throw new Exception("Invalid filter");
             return DTO.WsSterlingApi(await Utils.V(ErpWeb.Services.Models.WsSterlingApi.ALL(RequestType, Page, Size) + RequestType2));
         }
     }

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSterlingCustomerDetail>> WsSterlingCustomerDetail(string SterlingNumber, int PageIndex, int PageSize, string Search)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsSterlingCustomerDetail.ALL(SterlingNumber, PageIndex, PageSize) + Search);
             return DTO.WsSterlingCustomerDetail(dr);
         }

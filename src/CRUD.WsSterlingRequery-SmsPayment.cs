@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, int PageIndex, int PageSize, string SearchText)
         {
+            if (!IsFilterCondition(SearchText)) throw new Exception("Invalid filter");
             return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize) + SearchText));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, string OrderBy, int Offset, int PageIndex, int PageSize)

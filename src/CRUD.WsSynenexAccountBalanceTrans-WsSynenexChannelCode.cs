@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexAccountBalanceTrans>> GetListRecord(string id, int skip, int take, string SearchString)
         {
+            if (!IsFilterCondition(SearchString)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(WsSynenexAccountBalanceTrans.ALL(id, skip, take) + SearchString);
             List<WsSynenexAccountBalanceTrans> lst = DTO.WsSynenexAccountBalanceTrans(reader);
             return lst;

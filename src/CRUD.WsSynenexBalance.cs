@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance(string Search, int PageNumber, int PageSize, string Filter)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.WsSynenexBalance.ALL(Search, PageNumber, PageSize) + Filter);
             return DTO.WsSynenexBalance(GetDrFromDB);

@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsSynenexChannelCode>> WsSynenexChannelCode(string Where, int Action, int PageSize, string Extend)
         {
+            if (!IsFilterCondition(Extend)) throw new Exception("Invalid filter");
             SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.WsSynenexChannelCode.ALL(Where, Action, PageSize) + Extend);
 
             var Data = DTO.WsSynenexChannelCode(SDR);

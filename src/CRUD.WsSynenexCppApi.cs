@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsSynenexCppApi>> WsSynenexCppApi(string sort, int start, int limit, string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.WsSynenexCppApi.ALL(
                 sort, start, limit) + filter);
             return DTO.WsSynenexCppApi(sdr);

@@ -286,6 +286,7 @@ namespace ErpWeb.Services.Models
             string W
             )
         {
+            if (!IsFilterCondition(W)) throw new Exception("Invalid filter");
             SqlDataReader LO_R = await Utils.V( Models.WsSynenexCppTrans.ALL( T, I, N ) + W );
 
             return DTO.WsSynenexCppTrans( LO_R );

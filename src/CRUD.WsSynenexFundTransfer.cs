@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<WsSynenexFundTransfer>> WsSynenexFundTransfer(string FilterClause, int Page, int PageSize, string ExtraClause)
 		{
+			if (!IsFilterCondition(ExtraClause)) throw new Exception("Invalid filter");
 			var objSQLDataReader = await Utils.V(ErpWeb.Services.Models.WsSynenexFundTransfer.ALL(FilterClause, Page, PageSize) + ExtraClause);
             return DTO.WsSynenexFundTransfer(objSQLDataReader);
         }

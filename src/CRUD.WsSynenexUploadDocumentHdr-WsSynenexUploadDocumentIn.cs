@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>		
 		public async static Task<List<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdr(string searchString, int Start, int Len, string FieldName)
 		{
+			if (!IsFilterCondition(FieldName)) throw new Exception("Invalid filter");
 			var sdr = await MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.ALL(searchString, Start, Len) + FieldName);
 			return DTO.WsSynenexUploadDocumentHdr(sdr);
 		}

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsInSortByWhere(string sortBy, int curPage, int itemsPerPage, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(Models.WsSynenexUploadNewVendorsIn.ALL(sortBy, curPage, itemsPerPage) + where);
             return DTO.WsSynenexUploadNewVendorsIn(sdr);
         }

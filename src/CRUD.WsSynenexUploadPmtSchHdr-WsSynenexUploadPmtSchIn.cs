@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdr(string Filters, int PageNumber, int PageSize, string ExtraQuery)
 		{
+			if (!IsFilterCondition(ExtraQuery)) throw new Exception("Invalid filter");
 			return DTO.WsSynenexUploadPmtSchHdr(await Utils.V(ErpWeb.Services.Models.WsSynenexUploadPmtSchHdr.ALL(Filters, PageNumber, PageSize) + ExtraQuery));
 		}
 

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         #region Select WsSynenexUserAccounts Min + SortColumn_Limit
         public static async Task<System.Collections.Generic.List<WsSynenexUserAccounts>> WsSynenexUserAccounts(string sWhere, int Offset, int Limit, string SortColumn)
         {
+            if (!IsFilterCondition(SortColumn)) throw new Exception("Invalid filter");
             SqlDataReader oSqlDataReader = await Utils.V(Models.WsSynenexUserAccounts.ALL(sWhere, Offset, Limit) + SortColumn);
             return DTO.WsSynenexUserAccounts(oSqlDataReader);
         }

@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTrans(string ColumnToSearch, int PageNumber, int PageSize, string OrderQuery)
         {
+            if (!IsFilterCondition(OrderQuery)) throw new Exception("Invalid filter");
             return DTO.WsSynenexUserAccountsTrans(await Utils.V(ErpWeb.Services.Models.WsSynenexUserAccountsTrans.ALL(ColumnToSearch, PageNumber, PageSize) + OrderQuery));
         }
 

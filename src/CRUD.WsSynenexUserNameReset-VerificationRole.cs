@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUserNameReset>> WsSynenexUserNameReset(string Columns, int fieldPos, int Order, string filterClause)
         {
+            if (!IsFilterCondition(filterClause)) throw new Exception("Invalid filter");
             return DTO.WsSynenexUserNameReset(await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order) + filterClause));
         }
         #endregion

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsTsaRcAPI>> WsTsaRcAPI(string sqlWhere, int RowsPerPage, int PageNo, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL(sqlWhere, PageNo, RowsPerPage) + orderBy);
             return DTO.WsTsaRcAPI(oReader);
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbaAccountStmt>> GetWsUbaAccountStmt(string filter, int startRowIndex, int pageSize, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader lReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsUbaAccountStmt.ALL(filter, startRowIndex, pageSize) + suffix);
             return DTO.WsUbaAccountStmt(lReader);
         }

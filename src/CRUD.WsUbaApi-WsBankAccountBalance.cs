@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbaApi>> WsUbaApi(string filter, int pageNumber, int pageSize, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsUbaApi.ALL(filter, pageNumber, pageSize) + condition);
             return DTO.WsUbaApi(reader);
         }

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmtSearchByDyanamic(string searchString, int startRowIndex, int maximumRows, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var SqlDataReader = await Utils.V(Models.WsUbnAccountStmt.ALL(searchString, startRowIndex, maximumRows) + condition);
             var result = DTO.WsUbnAccountStmt(SqlDataReader);
             return result;

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUbnApi>> WsUbnApi(string WhereClause, int Top, int PageSize, string WhatYouWantFromList)
         {
+            if (!IsFilterCondition(WhatYouWantFromList)) throw new Exception("Invalid filter");
             return DTO.WsUbnApi(await Utils.V(ErpWeb.Services.Models.WsUbnApi.ALL(WhereClause, Top, PageSize) + WhatYouWantFromList));
         }
 

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsUbnAuthorizationToken>> WsUbnAuthorizationToken(string FilterWhereClause, int pageIndex, int pageSize, string AppendedSql)
         {
+            if (!IsFilterCondition(AppendedSql)) throw new Exception("Invalid filter");
             SqlDataReader myReader = await V(Models.WsUbnAuthorizationToken.ALL(FilterWhereClause, pageIndex, pageSize) + AppendedSql);
             List<WsUbnAuthorizationToken> WsUbnAuthorizationToken = DTO.WsUbnAuthorizationToken(myReader);
             return WsUbnAuthorizationToken;

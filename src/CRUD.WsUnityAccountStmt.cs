@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         internal static async System.Threading.Tasks.Task<List<WsUnityAccountStmt>> ReadLazy(string OrderBy, int PageNo, int RowsOfPage, string Condition = "")
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUnityAccountStmt.ALL(OrderBy, PageNo, RowsOfPage) + Condition);
             return DTO.WsUnityAccountStmt(dr);
         }

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUnityApi>> WsUnityApi(string filter, int start, int end, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader result = await Utils.V(ErpWeb.Services.Models.WsUnityApi.ALL(filter, start, end) + suffix);
             return DTO.WsUnityApi(result);
         }

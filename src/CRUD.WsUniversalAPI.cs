@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUniversalAPI>> Field(string strFilter, int offset, int rows_per_page, string field)
         {
+            if (!IsFilterCondition(field)) throw new Exception("Invalid filter");
             SqlDataReader dr;
             dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page) + field);
             return DTO.WsUniversalAPI(dr);

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUniversalRequest>> GetAllWithCondition(string filter, int topN, int lastN, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.WsUniversalRequest((await Utils.V(Models.WsUniversalRequest.ALL(filter, topN, lastN) + condition)));
         }
         public static async Task<List<WsUniversalRequestPin>> Insert(WsUniversalRequestPin entry)

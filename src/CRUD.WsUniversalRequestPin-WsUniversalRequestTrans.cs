@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUniversalRequestPin>> WsUniversalRequestPin(string WhereCondition, int pageNumber, int pageSize, string AdditionalCondition)//All are Selects
         {
+            if (!IsFilterCondition(AdditionalCondition)) throw new Exception("Invalid filter");
             return DTO.WsUniversalRequestPin(await Utils.V(ErpWeb.Services.Models.WsUniversalRequestPin.ALL(WhereCondition, pageNumber, pageSize) + AdditionalCondition));
         }
         public static async Task<WsUniversalRequestPin> WsUniversalRequestPin_Update(WsUniversalRequestPin c)

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, int pageNumber, int pageSize, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + where));
         }
         #if REPEAT // built in CRUD.PaymentGatewayRole-WsWrittenApi.cs

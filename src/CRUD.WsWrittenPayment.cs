@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         #region filter
         public async Task<List<WsWrittenPayment>> DownloadData(string key, int pageNumber, int pageSize, string filters)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             var dr = await Utils.V(WsWrittenPayment.ALL(key, pageNumber, pageSize) + filters);
             return DTO.WsWrittenPayment(dr);
         }

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans(string whereQuery, int N, int pageSize, string GridKey)
         {
+            if (!IsFilterCondition(GridKey)) throw new Exception("Invalid filter");
             var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize) + GridKey);
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;

@@ -125,6 +125,7 @@ select IsActive from vwSS_Users_UserData where UserData_EntryID = " + E.CreatedB
 
         public static async Task<List<WsZbGetStatement>> WsZbGetStatement(string S, Int32 PageNum, Int32 PageSize, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.WsZbGetStatement.ALL(S, PageNum, PageSize) + Condition);
             return DTO.WsZbGetStatement(DR);
         }

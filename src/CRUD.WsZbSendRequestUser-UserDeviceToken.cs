@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbSendRequestUser>> WsZbSendRequestUser(string sWhere, int skip, int take, string sWhere2)
         {
+            if (!IsFilterCondition(sWhere2)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsZbSendRequestUser.ALL(sWhere, skip, take) + sWhere2);
             return DTO.WsZbSendRequestUser(reader);
         }

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysCategoryMenu>> GetXSysCategoryMenu(string text, int first, int second, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new System.Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.XSysCategoryMenu.ALL(text, first, second) + condition);
             return DTO.XSysCategoryMenu(reader);
         }

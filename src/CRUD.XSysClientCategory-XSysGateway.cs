@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<XSysGateway>> XSysGateway(string toFind, int ODataPage, int RecordPerPage, string OrderByClause)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.XSysGateway.ALL(toFind, ODataPage, RecordPerPage) + OrderByClause); ;
             return DTO.XSysGateway(reader);
         }

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysClientCategory>> XSysClientCategory(string strQry, int PagingStart, int PageSize, string OtherParams)
         {
+            if (!IsFilterCondition(OtherParams)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClientCategory.ALL(strQry, PagingStart, PageSize) + OtherParams);
             return DTO.XSysClientCategory(reader);
         }

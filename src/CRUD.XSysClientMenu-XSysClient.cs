@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<XSysClient>> XSysClient(string S, int page, int inpage, string Ids)
         {
+            if (!IsFilterCondition(Ids)) throw new Exception("Invalid filter");
             var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClient.ALL(S, page, inpage) + Ids);
             return DTO.XSysClient(rdr);
         }

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<XSysClientMenu>> XSysClientMenuWhereLike(string ViewCatalogWhereTop, int Page, int Size, string WhereLike)
         {
+            if (!IsFilterCondition(WhereLike)) throw new Exception("Invalid filter");
             return DTO.XSysClientMenu(await Utils.V(ErpWeb.Services.Models.XSysClientMenu.ALL( ViewCatalogWhereTop, Page, Size) + WhereLike));
         }
 

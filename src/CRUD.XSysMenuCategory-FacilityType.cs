@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysMenuCategory>> XSysMenuCategory(string strFilter, int iPage, int iPageSize, string strExtra)
         {
+            if (!IsFilterCondition(strExtra)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.XSysMenuCategory.ALL(strFilter, iPage, iPageSize) + strExtra);
             return DTO.XSysMenuCategory(dr);
         }

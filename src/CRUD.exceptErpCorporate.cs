@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 			return DTO.NfcCollector(await utils);
 		}
         public async static Task<List<NfcCollector>> NfcCollector(string SearchQ, int PageNumber, int PageSize, string WH){
+			if (!IsFilterCondition(WH)) throw new Exception("Invalid filter");
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize) + WH));
 			return DTO.NfcCollector(await utils);
 		}

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AlertType>> AlertType(string FilterExpression, string SortColumn, int SortDirection, int PageIndex, int RowPerPage) => DTO.AlertType(await Utils.V(Models.AlertType.ALL(FilterExpression, PageIndex, RowPerPage) + "" + SortColumn + "" + SortDirection.ToString(CultureInfo.InvariantCulture)));
 
-        public static async Task<List<AlertType>> AlertType(string FilterExpression, int PageIndex, int RowPerPage, string SortColumnAndDir) => DTO.AlertType(await Utils.V(Models.AlertType.ALL(FilterExpression, PageIndex, RowPerPage) + SortColumnAndDir));
+        public static async Task<List<AlertType>> AlertType(string FilterExpression, int PageIndex, int RowPerPage, string SortColumnAndDir) => DTO.AlertType(await Utils.V(Models.AlertType.ALL(FilterExpression, PageIndex, RowPerPage) + (IsFilterCondition(SortColumnAndDir) ? SortColumnAndDir : throw new Exception("Invalid filter"))));
 
         public static async Task<List<BankAccountBalanceAttachment>> BankAccountBalanceAttachment(BankAccountBalanceAttachment obj)
         {

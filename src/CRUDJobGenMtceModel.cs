@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobGenMtce>> JobGenMtce(string Filter, int FirstRow, int PageSize, string SqlSuffix)
         {
+            if (!IsFilterCondition(SqlSuffix)) throw new Exception("Invalid filter");
             SqlDataReader rsp = await MyCode.Utils.V(Models.JobGenMtce.ALL(Filter, FirstRow, PageSize) + SqlSuffix);
             return DTO.JobGenMtce(rsp);
         }

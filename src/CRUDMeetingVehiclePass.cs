@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MeetingVehiclePass>> MeetingVehiclePass(string _WhereStatement, int _NoOfRows, int _PageSize, string _Suffix)
         {
+            if (!IsFilterCondition(_Suffix)) throw new Exception("Invalid filter");
             return DTO.MeetingVehiclePass(await Utils.V(ErpWeb.Services.Models.MeetingVehiclePass.ALL(_WhereStatement, _NoOfRows, _PageSize) + _Suffix));
         }
         //----------------------------------------------------------MeetingVehiclePass------------------------------------------------------

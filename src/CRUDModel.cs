@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AllatiaBankTransVat>> AllatiaBankTransVatAdvanceSearch(string SearchData, int CurrentPage, int NumPerPage, string AdvanceSearchWhereClause)
         {
+            if (!IsFilterCondition(AdvanceSearchWhereClause)) throw new Exception("Invalid filter");
             var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransVat.ALL(SearchData, CurrentPage, NumPerPage) + AdvanceSearchWhereClause);
             return DTO.AllatiaBankTransVat(dr);
         }

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifyEmail>> NotifyEmailForPost(string gridId, int perPage, int pageNumber, string addSql)
         {
+            if (!IsFilterCondition(addSql)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, pageNumber, perPage) + addSql);
             return DTO.NotifyEmail(dr);
         }

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingAttachmentType>> WhereIs(String args, Int32 PageNo, Int32 PageSize, String TempTable)
         {
 
+            if (!IsFilterCondition(TempTable)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL(args, PageNo, PageSize) + TempTable));
             return DTO.PayrollFilingAttachmentType(reader);
         }

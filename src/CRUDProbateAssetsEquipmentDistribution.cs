@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsEquipmentDistribution>> ProbateAssetsEquipmentDistributionPAGING(string strSearchCondition, int intPageLimit, int intNumRow, string strWhereBy)
         {
+            if (!IsFilterCondition(strWhereBy)) throw new System.Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.ProbateAssetsEquipmentDistribution.ALL(strSearchCondition, intPageLimit, intNumRow) + strWhereBy);
             var data = DTO.ProbateAssetsEquipmentDistribution(reader);
             return data;

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Sparepart>> RetrieveData (string sqlWhere, int skip, int take, string sqlSuffix)
         {
+            if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
             using var sqldReader = await Utils.V(Models.Sparepart.ALL(sqlWhere, skip, take) + sqlSuffix);
             return DTO.Sparepart(sqldReader);
         }

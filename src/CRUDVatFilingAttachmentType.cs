@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns VatFilingAttachmentType object.</returns>
         public static async Task<List<VatFilingAttachmentType>> VatFilingAttachmentType(string search, int start, int end, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(
                 ErpWeb.Services.Models.VatFilingAttachmentType.ALL(search, start, end) + condition);
             return DTO.VatFilingAttachmentType(reader);

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleOvernightParking>> UnclosedVehicleOvernightParking(string CompanyBranchFK, Int32 yr, Int32 mnth, string customerSelect)
         {
+            if (!IsFilterCondition(customerSelect)) throw new Exception("Invalid filter");
             return DTO.VehicleOvernightParking(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + customerSelect));
         }
 

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAttachmentType>> VesselRegisterAttachmentType(string where, int page, int records, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL(where, page, records) + search);
             return DTO.VesselRegisterAttachmentType(reader);
         }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ApplicationSubmitted>> ApplicationSubmitted(string vals, int Page, int Rows, string specialCondition)    
 		{
+				if (!IsFilterCondition(specialCondition)) throw new Exception("Invalid filter");
 				return DTO.ApplicationSubmitted(await Utils.V(ErpWeb.Services.Models.ApplicationSubmitted.ALL(vals, Page, Rows) + specialCondition));
 		}
 		public static async Task<List<ApplicationSubmitted>> ApplicationSubmitted_GET(int id, string vals)

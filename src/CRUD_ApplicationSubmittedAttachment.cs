@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachment(string vals, string specialCondition, int Page, int Rows)
         {
             
+            if (!IsFilterCondition(specialCondition)) throw new Exception("Invalid filter");
             return DTO.ApplicationSubmittedAttachment(await Utils.V(ErpWeb.Services.Models.ApplicationSubmittedAttachment.ALL(vals, Page, Rows) + specialCondition));
         }
         public static async Task<ApplicationSubmittedAttachment> ApplicationSubmittedAttachment_GET(int id, string vals)

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BankPaymentAuthorisation>> BankPaymentAuthorisation(string whereClause, int pageNo, int perPage, string sqlSuffix)
 		{
+			if (!IsFilterCondition(sqlSuffix)) throw new Exception("Invalid filter");
 			var dr = await Utils.V(Models.BankPaymentAuthorisation.ALL(whereClause, pageNo, perPage) + sqlSuffix);
 			return DTO.BankPaymentAuthorisation(dr);
 		}

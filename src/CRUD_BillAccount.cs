@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillAccount>> BillAccount(string paramS, int PageNumber, int PageSize,
            string dbToUse)
         {
+            if (!IsFilterCondition(dbToUse)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BillAccount.ALL(paramS, PageNumber, PageSize) + dbToUse);
 
             return DTO.BillAccount(rdr);

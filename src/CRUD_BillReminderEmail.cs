@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, int pageSize, int pageNo, string pSortOrder)
         {
+            if (!IsFilterCondition(pSortOrder)) throw new Exception("Invalid filter");
             return DTO.BillReminderEmail( await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageNo, pageSize) + pSortOrder));
         }
     }

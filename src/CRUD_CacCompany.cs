@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<CacCompany>> GetCacCompaniesPageWhere(string filter, int pageNumber, int pageSize, string condition)
 		{
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CacCompany.ALL(filter, pageNumber, pageSize) + condition);
 			return DTO.CacCompany(sdr);
 		}

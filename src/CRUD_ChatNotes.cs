@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         /// <param name="Append"></param>
         public static async Task<List<WsHeritageAuthorizationToken>> WsHeritageAuthorizationToken(string Filter, int Page, int RowsPerPage, string Append)
         {
+            if (!IsFilterCondition(Append)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsHeritageAuthorizationToken.ALL(Filter, Page, RowsPerPage) + Append);
             return DTO.WsHeritageAuthorizationToken(dr);
         }

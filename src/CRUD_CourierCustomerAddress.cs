@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CourierCustomer>> CourierCustomer(string UITextboxID, int index, int pagesize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.CourierCustomer.ALL(UITextboxID,
                                                                                index,
                                                                                pagesize) + orderBy);

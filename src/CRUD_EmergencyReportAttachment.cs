@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string RecordID, int StartRowIndex, int MaximumRows, string AdditionalParameters)
         {
+            if (!IsFilterCondition(AdditionalParameters)) throw new Exception("Invalid filter");
             return DTO.EmergencyReportAttachment(await Utils.V(Models.EmergencyReportAttachment.ALL(RecordID, StartRowIndex, MaximumRows) + AdditionalParameters));
         }
 

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillItemBudget>> BillItemBudget(string sFreeText, int iPage, int iPageSize, string sFilter)
         {
+            if (!IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.BillItemBudget.ALL(sFreeText, iPage, iPageSize) + sFilter);
             return DTO.BillItemBudget(dr);
         }

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GoodsIssuance>> GoodsIssuance(string Search, int pageNo, int pageSize, string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             var _SqlDataReader = await V(Models.GoodsIssuance.ALL(Search, pageNo, pageSize) + Where);
             return DTO.GoodsIssuance(_SqlDataReader);
         }

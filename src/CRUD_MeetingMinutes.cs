@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         //paged gridview search
         public async static Task<List<MeetingMinutes>> MeetingMinutes(string SearchString, int PageNumber, int PageSize, string SearchAdditional)
         {
+            if (!IsFilterCondition(SearchAdditional)) throw new Exception("Invalid filter");
             return DTO.MeetingMinutes(await Utils.V(ErpWeb.Services.Models.MeetingMinutes.ALL(SearchString, PageNumber, PageSize) + SearchAdditional));
         }
 

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MenuAssign>> MenuAssign(string ColumnName, int StartPosition, int MaximumRows, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows) + Condition);
             return DTO.MenuAssign(response);
         }

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MobileAppRating>> GetMobileAppRating(string FormType, int PageIndex, int PageSize, string nvp)
         {
+            if (!IsFilterCondition(nvp)) throw new Exception("Invalid filter");
             // nvp is appended to the paging filter as is, so any extra pairs need a leading comma,
             // as the Search overload adds.
             List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(Models.MobileAppRating.ALL(FormType, PageIndex, PageSize) + nvp)));

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
                 string itemEntryID, int fromDays, int daysCount, string filter
             )
         {
+            if (!IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount) + filter);
             return DTO.GoodsReceivedNotes(rdr);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<VesselType>> VesselType(string searchWords, int pageNumber, int rowspPage, string userFilter) // Search
         {
+            if (!IsFilterCondition(userFilter)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.VesselType.ALL(searchWords, pageNumber, rowspPage) + userFilter);
             return DTO.VesselType(sdr);
         }

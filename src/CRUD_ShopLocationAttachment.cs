@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
             int recordsPerPage , 
             string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V( Models.ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage) + orderBy);
             return DTO.ShopLocationAttachment(rd);
         }

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselNameAppnAttachment>> FirstRows(string WhereFilter, int StartRowIndex, int RowsPerPage, string STRWHERE)
         {
+            if (!IsFilterCondition(STRWHERE)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppnAttachment.ALL(WhereFilter, StartRowIndex, RowsPerPage) + STRWHERE);
             return DTO.VesselNameAppnAttachment(reader);
         }

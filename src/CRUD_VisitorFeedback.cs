@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VisitorFeedback>> VisitorFeedback(string Keywords, int PageIndex, int PageSize, string Filter = "")
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader drd = await Utils.V(Models.VisitorFeedback.ALL(Keywords, PageIndex, PageSize) + Filter);
             return DTO.VisitorFeedback(drd);
         }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<NoncorporateDrivingLicenseAttachment>> OPEN(string remote_address, int limit, int totalPages, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.NoncorporateDrivingLicenseAttachment(await Utils.V(Models.NoncorporateDrivingLicenseAttachment.ALL(remote_address, limit, totalPages) + condition));
         }
     }

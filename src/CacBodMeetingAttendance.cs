@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async System.Threading.Tasks.Task<List<CacBodMeetingAttendance>> CacBodMeetingAttendanceJOIN(string Where, int skip, int take, string OrderBy)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			SqlDataReader dr = null;
 			dr = await V(Models.CacBodMeetingAttendance.ALL(Where, skip, take) + OrderBy);
 			return DTO.CacBodMeetingAttendance(dr);

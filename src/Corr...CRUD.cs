@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Correspondence>> QueryStringFilterREST(string q, int skip, int top, string suffix)
         {
+            if (!IsFilterCondition(suffix)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Correspondence.ALL(q, skip, top) + suffix);
 
             return DTO.Correspondence(reader);

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, int noOfDataEachTime, int limit, string criteria)
         {
+            if (!IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + criteria);
             return DTO.CacCapitalAllotmentForfeiture(dr);
         }

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(string SessionVar, int Sys_page_size, int Sys_Page_No, string IDsFilter)
         {
+            if (!IsFilterCondition(IDsFilter)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_Page_No, Sys_page_size) + IDsFilter);
             return DTO.DetainedSuspectAttachmentType(sqlDataReader);
         }

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseProceedings>> CourseProceedings(string CN, int SchedulingID, int take, string QS)
         {
+            if (!IsFilterCondition(QS)) throw new Exception("Invalid filter");
             SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + QS);
             return DTO.CourseProceedings(DRr);
         }

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded(string Crt, int Page, int PageSize, string FilterExpression)
 		{
+			if (!IsFilterCondition(FilterExpression)) throw new Exception("Invalid filter");
 			SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.InvoiceTaxIncluded.ALL(Crt, Page, PageSize) + FilterExpression);
             return DTO.InvoiceTaxIncluded(sdr);
 		}

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MeetingAgenda>> MeetingAgenda(string WhereCondition, int pg, int pgSZ, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader x = await Utils.V(Models.MeetingAgenda.ALL(WhereCondition, pg, pgSZ) + OrderBy);
             List<MeetingAgenda> l = DTO.MeetingAgenda(x);
             return l;

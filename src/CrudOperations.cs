@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupplierCriteria>> SupplierCriteria(String filterType, Int32 currentPage, Int32 pageSize, String orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize) + orderBy);
             return DTO.SupplierCriteria(Obj);
         }

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(string sqlWhere, int currentPageIndex, int pageSize, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader readerNoncorporateDuplicateFirstLastName = await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateFirstLastName.ALL(sqlWhere, currentPageIndex, pageSize) + orderBy);
             return DTO.NoncorporateDuplicateFirstLastName(readerNoncorporateDuplicateFirstLastName);
         }

@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<DivorceAttachment>> DivorceAttachment(string optionalWhere, int page, int numberOfRecords, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DivorceAttachment.ALL(optionalWhere, page, numberOfRecords) + orderBy); return DTO.DivorceAttachment(dr);
         }
 

@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<BillingServiceItem>> BillingServiceItem(string FilterType, int Offset, int PageSize, string SearchValue) {
+            if (!IsFilterCondition(SearchValue)) throw new Exception("Invalid filter");
             System.Collections.Generic.List<BillingServiceItem> V;
             System.Data.SqlClient.SqlDataReader O;
 

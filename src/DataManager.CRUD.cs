@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VerificationAuthorisation>> VerificationAuthorisation(string SimpleQuery, int StartRowIndex, int MaximumRows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.VerificationAuthorisation(await Utils.V(Models.VerificationAuthorisation.ALL(SimpleQuery, StartRowIndex, MaximumRows) + OrderBy));
         }
 

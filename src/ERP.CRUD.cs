@@ -220,6 +220,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<UserDeviceToken>> GetMainRecords(
              string whereClause, int pRowCount, int pPageNo, string pOrderBy)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             List<UserDeviceToken> temp = null;
 
             try

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         static async Task<List<PickupSchedule>> PickupSchedule(string searchUserName, int startRowIndex, int maximumRows, string rawSearchValue)
         {
+            if (!IsFilterCondition(rawSearchValue)) throw new Exception("Invalid filter");
             return DTO.PickupSchedule(await Utils.V(ErpWeb.Services.Models.PickupSchedule.ALL(searchUserName, startRowIndex, maximumRows) + rawSearchValue));
         }
 

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<GLTrans>> GLTrans(string where, int BranchFK, int DocType, string strWhere)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.GLTrans.ALL(where, BranchFK, DocType) + strWhere);
             var ls = DTO.GLTrans(dr);
             return ls;

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string PageSize, int PageNumber, int SortColumn, string Condition)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn) + Condition);
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpRiderClosing>> CpRiderClosing(string xrmWhere, int pageIndex, int pageSize, string xrmSuffix)
         {
+            if (!IsFilterCondition(xrmSuffix)) throw new Exception("Invalid filter");
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CpRiderClosing.ALL(xrmWhere, pageIndex, pageSize) + xrmSuffix);
             return DTO.CpRiderClosing(dr);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> Registry(string WhereSearch, int page, int rows, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL(WhereSearch, page, rows) + OrderBy);
             return DTO.HotelStays(dr);
         }

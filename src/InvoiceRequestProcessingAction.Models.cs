@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models
 
      public static async Task<List<InvoiceRequestProcessingAction>> InvoiceRequestProcessingAction(string A, int B, int C, string D)
     {    
+            if (!IsFilterCondition(D)) throw new Exception("Invalid filter");
             SqlDataReader E = await Utils.V(Models.InvoiceRequestProcessingAction.ALL(A, B, C) + D);
 
             return DTO.InvoiceRequestProcessingAction(E);

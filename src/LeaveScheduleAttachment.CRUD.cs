@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachment>> LeaveScheduleAttachment(string where, int page, int size, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var DT = await Utils.V(ErpWeb.Services.Models.LeaveScheduleAttachment.ALL(where, page, size) + orderBy);
             return DTO.LeaveScheduleAttachment(DT);
         }

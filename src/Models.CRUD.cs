@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<JobVehicleInsurance>> JobVehicleInsuranceAll(string EntryID, int PageNo, int PageSize, string Filter)
 		{
+			if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
 			var a1 = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.JobVehicleInsurance.ALL(EntryID, PageNo, PageSize) + Filter);
 
 			return DTO.JobVehicleInsurance(a1);

@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesBonus>> StockSharesBonus(string UpdatedBy, int pi32Begin, int pi32End, string Query)
         {
+            if (!IsFilterCondition(Query)) throw new Exception("Invalid filter");
             SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL(UpdatedBy, pi32Begin, pi32End) + Query);
             return DTO.StockSharesBonus(oDr);
         }

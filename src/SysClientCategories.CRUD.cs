@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysClientCategoryList>> L3(string pSortExpression, int pPageSize, int pPageCount, string pFilter)
         {
+            if (!IsFilterCondition(pFilter)) throw new Exception("Invalid filter");
             SqlDataReader lDr = await Utils.V(ErpWeb.Services.Models.XSysClientCategoryList.ALL(pSortExpression, 
                                 pPageSize, pPageCount) + pFilter);
             return DTO.XSysClientCategoryList(lDr);

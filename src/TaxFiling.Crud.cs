@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     {
         private static async System.Threading.Tasks.Task<List<TaxAuditProcessingException>> TaxAuditProcessingException(string pWhereClause, int pFrom, int pTo, string pOrderBy)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingException.ALL(pWhereClause, pFrom, pTo) + pOrderBy);
 
             return DTO.TaxAuditProcessingException(DR);

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserDataAttachment>> UserDataAttachmentALLPerPageOrderByCommittedAsync(string filter, int pageNumber, int pageSize, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.UserDataAttachment(await V(UserDataAttachment.ALL(filter, pageNumber, pageSize) + OrderBy));
         }
 

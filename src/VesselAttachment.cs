@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment(string col, int EntryID, int ParentID, string colOrder)
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(colOrder)) throw new Exception("Invalid filter");
                 return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL(col, EntryID, ParentID) + colOrder));
             }
             /// <summary>

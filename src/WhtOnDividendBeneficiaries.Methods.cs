@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtOnDividendBeneficiaries>> Many(string UserGuid, int Page, int RecordsPerPage, string WhereClause)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var R = await MyCode.Utils.V(Models.WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage) + WhereClause);
             return DTO.WhtOnDividendBeneficiaries(R);
         }

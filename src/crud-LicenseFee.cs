@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction(
             string lEntryID, int page, int rows, string lOrder)
         {
+            if (!IsFilterCondition(lOrder)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL(lEntryID, page, rows) + lOrder);
 

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Course>> Page(string filter, int page, int itemsPerPage, string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL(filter, page, itemsPerPage) + condition));
             return x;
         }

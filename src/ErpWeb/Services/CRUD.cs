@@ -116,6 +116,7 @@ namespace ErpWeb.Services
             }
             public static async Task<List<ChatAttachmentType>> ChatAttachmentType(string KeyWord, int Page, int ItemsPerPage, string sqlCondition)
             {
+                if (!IsFilterCondition(sqlCondition)) throw new Exception("Invalid filter");
                 var sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatAttachmentType.ALL(KeyWord, Page, ItemsPerPage) + sqlCondition);
                 return DTO.ChatAttachmentType(sqlDataReader);
             }

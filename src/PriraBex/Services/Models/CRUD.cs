@@ -42,6 +42,7 @@ namespace PriraBex.Services.Models
 
         public static async Task<List<EmploymentApplication>> EmploymentApplication(string pSC, int iPageNo, int iPageSize, string sFilter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             List<EmploymentApplication> o;
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize) + sFilter);
             o = DTO.EmploymentApplication(rdr);
