@@ -26,6 +26,13 @@ namespace ErpWeb.Services.Tests {
 			Utils.SetSessionValue(Sessions.SessionID, "42", true);
 		}
 
+		// An invoice settlement search whose text runs over two lines: the text goes to the query as a parameter, so its
+		// second line is no statement of its own (it ran as one, and the search failed).
+		[Fact]
+		public async Task AnInvoiceSettlementSearchOfTwoLinesRunsNoLineOfItAsSql() {
+			Assert.Empty(await CRUD.SearchInvoiceSettlementsOrdered("Lagos\nAbuja", ""));
+		}
+
 		// A list page's search with no criteria: the text its _Search class builds runs the entity's search procedure
 		// (AddressState's and CustomerBankAccount's left the session id's quote open; AlertType's selected FROM the procedure;
 		// GalriniaClient's bracketed the procedure's name twice; EmployeeRelatives' had no comma between its first two arguments;
