@@ -23,6 +23,8 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<TaxIdVerificationLog>> TaxIdVerificationLog(string keycolumn, string keyvalue, string sqlcols) {
+			if (!IsColumnName(keycolumn)) throw new ArgumentException("Invalid column name.", nameof(keycolumn));
+			if (!IsFilterCondition(keyvalue) || !IsFilterCondition(sqlcols)) throw new Exception("Invalid filter");
 			SqlDataReader oR = await Utils.V(global::A.OTWB.B(1802146) + keycolumn + global::A.OTWB.B(1801482) + keyvalue + global::A.OTWB.B(1801629) + sqlcols);
 			return DTO.TaxIdVerificationLog(oR);
 		}
