@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerGroup>> CustomerGroup(string GroupName, string Value, int Active, int CustomerFK, int CustomerGroupFK)
         {
+            if (!IsFilterCondition(Value)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.CustomerGroup.ALL(GroupName, CustomerFK, CustomerGroupFK) + OTWB.B(1493668) + Value + OTWB.B(1493675) + Active.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerGroup(Dr);
         }
