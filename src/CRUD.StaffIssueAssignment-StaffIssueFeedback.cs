@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffIssueAssignment>> StaffIssueAssignmentAllByField(string text, string fieldName, int fieldValue, int first, int second)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.StaffIssueAssignment(await Utils.V(StaffIssueAssignment.ALL(text, first, second) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
