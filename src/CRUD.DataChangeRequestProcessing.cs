@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             if (OldModel.SysRowVersion != Model.SysRowVersion) throw new Exception("Bad SysRowVersion");
             if (Model.UpdatedBy.HasValue && OldModel.CreatedBy.HasValue && OldModel.CreatedBy.Value != Model.UpdatedBy.Value)
             {
-                List<Config> IsAdmin = await DTO.Config("SELECT Top 1 IsNull((SELECT IsAdmin From UserData Where EntryID=" + (Model.UpdatedBy.Value).ToString() + "),0) IsAdmin");
+                List<Config> IsAdmin = await DTO.Config("SELECT IsAdmin From UserData Where EntryID=" + (Model.UpdatedBy.Value).ToString() + " AND IsAdmin=1");
                 if (IsAdmin == null || IsAdmin.Count == 0)
                 {
                     List<UserData> UD = await DTO.UserData(
