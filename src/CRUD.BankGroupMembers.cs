@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
             if (r.UpdatedBy.HasValue && exact.CreatedBy.HasValue && exact.CreatedBy.Value != r.UpdatedBy.Value)
             {
-                var op = await DTO.Config("SELECT UserName FROM Users WHERE EntryID=" + r.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
+                var op = await DTO.Config("SELECT UserName FROM Users WHERE EntryID=" + r.UpdatedBy.Value.ToString() + " AND IsDeleted=0 AND IsAdmin=1");
 
                 if (op == null || op.Count == 0)
                 {
