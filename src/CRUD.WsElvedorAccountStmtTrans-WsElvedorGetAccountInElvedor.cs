@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Transaction ID should integer!");
             }
             SqlDataReader DTOrdr = await Utils.V("SELECT * FROM [dbo].[WsElvedorAccountStmtTrans] WHERE 1 = 1 and Amount " + Amount +
-                " and AccountStmtDate " + Sdate + " and LastBalDate " + Tdate + " and AccountNumber " + Account +
-                " and currency " + Currency + " and TransactionReference " + SingleQuotesExceptNull(Reference) +
-                " and TransactionNarration " + SingleQuotesExceptNull(Narration) + " and TransactionID " + TransactionID + " and partTransactionType " + Type + " and Balance " + Balance + " ");
+                " and AccountStmtDate " + Sdate + " and LastBalDate " + Tdate + " and AccountNumber " + SingleQuotesExceptNull(Account) +
+                " and currency " + SingleQuotesExceptNull(Currency) + " and TransactionReference " + SingleQuotesExceptNull(Reference) +
+                " and TransactionNarration " + SingleQuotesExceptNull(Narration) + " and TransactionID " + TransactionID + " and partTransactionType " + SingleQuotesExceptNull(Type) + " and Balance " + SingleQuotesExceptNull(Balance) + " ");
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> FilterBy(string conditionString, string ColumnName, int Value, int page, int searchRow)
