@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, string orderBy, int orderType, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(orderBy)) throw new ArgumentException("Invalid column name.", nameof(orderBy));
             return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + " Order By " + orderBy + " " + orderType.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, int pageNumber, int pageSize, string where)
