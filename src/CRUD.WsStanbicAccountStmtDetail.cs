@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetail(string whereClause, string sortColumn, int sortDirection, int skip, int take)
         {
-            var sdr = await V(ErpWeb.Services.Models.WsStanbicAccountStmtDetail.ALL(whereClause, skip, take) + "," + sortColumn + ", " + sortDirection.ToString(CultureInfo.InvariantCulture));
+            var sdr = await V(ErpWeb.Services.Models.WsStanbicAccountStmtDetail.ALL(whereClause, skip, take) + "," + SingleQuotesExceptNull(sortColumn) + ", " + sortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.WsStanbicAccountStmtDetail(sdr);
         }
         public static async Task<List<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetail(string whereClause, int skip, int take, string orderBy)
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Search Value for number must be a number!");
             }
             SqlDataReader sdr = await V("EXEC [dbo].[Spu_TablePreferences_WithSearch] " +
-                entryID + "," + SingleQuotesExceptNull(searchDate) + "," + SingleQuotesExceptNull(searchText) + "," + searchNumber + "," + column + "," + oper);
+                entryID + "," + SingleQuotesExceptNull(searchDate) + "," + SingleQuotesExceptNull(searchText) + "," + searchNumber + "," + SingleQuotesExceptNull(column) + "," + SingleQuotesExceptNull(oper));
 
             return DTO.WsStanbicAccountStmtDetail(sdr);
         }
