@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<BiometricFaceVerification>> BiometricFaceVerification(string CustomAccessLevel, string FieldName, int FieldValue, int CustomAccessingPersonnelEntryID, int ConfidentialityLevel)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             System.Data.SqlClient.SqlDataReader UIR1 = await MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceVerification.ALL(CustomAccessLevel, CustomAccessingPersonnelEntryID, ConfidentialityLevel) + " and BiometricFaceVerification." + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             List<BiometricFaceVerification> UIL1 = DTO.BiometricFaceVerification(UIR1);
             return UIL1;
