@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(string pQueryString, 
                                                     string pColumnName, int pColumnValue, int pPageNum, int pPageSize)
         {
+            if (!IsColumnName(pColumnName)) throw new ArgumentException("Invalid column name.", nameof(pColumnName));
             SqlDataReader dataReader
                 = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize) +
                                                                                                            " and A." + pColumnName + "=" + pColumnValue.ToString(CultureInfo.InvariantCulture));
@@ -172,6 +173,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(string pQueryString, 
                                                                                                                 int pPageNum, int pPageSize, string pQueryWhere)
         {
+            if (!IsFilterCondition(pQueryWhere)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize) +
                 pQueryWhere);
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
