@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransCode>> Filter(int iPageSize,int iPageNo,String sSortCommand) 
         {
+            if (!IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             string SQLStr = Models.TaxTransCode.ALL() + " {0} {1} {2}";
             string strSqlCondition = "Where (TaxTransCode.CreatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID);
             string SearchFilter = " No Filter";
@@ -204,6 +205,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.TaxTransCode-TaxTransDetails.cs
         public static async Task<List<TaxTransCode>> TaxTransCode(string sContainingText,int iPageSize,int iPageNo,String sSortCommand)
         {
+            if (!IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             string SQLStr = Models.TaxTransCode.ALL() + " {0} {1} {2}";
             string strSqlCondition = "Where (TaxTransCode.CreatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID);
             string SearchFilter = " containing : " + sContainingText;
@@ -221,6 +223,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<TaxTransCode>> Filter(int iPageSize,int iPageNo,String sSortCommand, string sFilter) 
         {
+            if (!IsFilterCondition(sFilter) || !IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             string SQLStr = Models.TaxTransCode.ALL() + " {0} {1} {2}";
             string strSqlCondition = "Where (TaxTransCode.CreatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID);
             string SearchFilter = " matching : " + sFilter;
@@ -237,6 +240,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransCode>> Query(string sContainingText,int iPageSize,int iPageNo,String sSortCommand, string sFilter) 
         {
+            if (!IsFilterCondition(sFilter) || !IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             string SQLStr = Models.TaxTransCode.ALL() + " {0} {1} {2}";
             string strSqlCondition = "Where (TaxTransCode.CreatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID);
             string SearchFilter = " containing " + sContainingText;
