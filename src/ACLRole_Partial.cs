@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MenuAssign>> MenuAssignACLRoleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.MenuAssign(@" WHERE tbMenuAssign.RoleFK = " + EntryID + sqlFilter);
@@ -124,6 +125,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ObjectRole>> ObjectRoleACLRoleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.ObjectRole(@" WHERE tbObjectRole.RoleFK = " + EntryID + sqlFilter);
@@ -133,6 +135,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<UserRole>> UserRoleACLRoleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.UserRole(@" WHERE tbUserRole.RoleFK = " + EntryID + sqlFilter);

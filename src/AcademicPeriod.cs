@@ -112,21 +112,25 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AdmissionApplication>> AdmissionApplicationAcademicPeriodFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.AdmissionApplication(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAdmissionApplication] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<ClassRegistration>> ClassRegistrationAcademicPeriodFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.ClassRegistration(await MyCode.Utils.V("SELECT * FROM [dbo].[tbClassRegistration] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<DegreeAward>> DegreeAwardAcademicPeriodFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.DegreeAward(await MyCode.Utils.V("SELECT * FROM [dbo].[tbDegreeAward] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<SchoolCourseRegistration>> SchoolCourseRegistrationAcademicPeriodFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.SchoolCourseRegistration(await MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolCourseRegistration] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillItem>> BillItemAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -116,6 +117,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -126,6 +128,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -136,6 +139,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceItem>> InvoiceItemAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -146,6 +150,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRateAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -156,6 +161,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NuisanceType>> NuisanceTypeAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -166,6 +172,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxableItem>> TaxableItemAccountNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	{
 		public async Task<ICollection<AddressLocationAmenity>> GetTbAddressLocationAmenity(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -19,6 +20,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationAttachment>> GetTbAddressLocationAttachment(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -28,6 +30,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationGroupMembers>> GetTbAddressLocationGroupMembers(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -37,6 +40,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationLease>> GetTbAddressLocationLease(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -46,6 +50,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationOccupant>> GetTbAddressLocationOccupant(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -55,6 +60,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationOwner>> GetTbAddressLocationOwner(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -64,6 +70,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationUsage>> GetTbAddressLocationUsage(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -73,6 +80,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<AddressLocationValuation>> GetTbAddressLocationValuation(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -82,6 +90,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BankName>> GetTbBankName(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -91,6 +100,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BillBoardBooking>> GetTbBillBoardBooking(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -100,6 +110,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BilledMeter>> GetTbBilledMeter(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -109,6 +120,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BilledProperty>> GetTbBilledProperty(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -118,6 +130,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BillHeader>> GetTbBillHeader(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -127,6 +140,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BiometricFace>> GetTbBiometricFace(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -136,6 +150,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BiometricFinger>> GetTbBiometricFinger(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -145,6 +160,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<BiometricIris>> GetTbBiometricIris(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -154,6 +170,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<CacBodMeeting>> GetTbCacBodMeeting(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -163,6 +180,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<CacCompany>> GetTbCacCompany(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
@@ -172,6 +190,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<CacReturns>> GetTbCacReturns(String CustomFilter) 
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(CustomFilter)) throw new Exception("Invalid filter");
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 

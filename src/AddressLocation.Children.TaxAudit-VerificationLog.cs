@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<TaxAudit>> getTaxAudits(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 
@@ -17,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WasteCharge>> getWasteCharges(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 
@@ -27,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WasteWater>> getWasteWater(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 
@@ -37,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WhtOnRent>> getWhtOnRents(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 
@@ -47,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<TitleDocValidationAppn>> getTitleDocValidationAppns(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 
@@ -57,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<VehicleAccidentReport>> getVehicleAccidentReport(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 
@@ -67,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<VerificationLog>> getVerificationLogs(string strCriteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strCriteria)) throw new System.Exception("Invalid filter");
             if (strCriteria.Trim() != "" && !strCriteria.Trim().ToLower().StartsWith("and"))
                 strCriteria = " and " + strCriteria;
 

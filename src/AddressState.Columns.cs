@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.AddressBookCustomer>> AddressBookCustomerAddressStateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.AddressBookCustomer("Select * From AddressBookCustomer Where (AddressStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -207,6 +208,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.AddressBookEmployee>> AddressBookEmployeeAddressStateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.AddressBookEmployee("Select * From AddressBookEmployee Where (AddressStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -218,6 +220,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.AddressBookUser>> AddressBookUserAddressStateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.AddressBookUser("Select * From AddressBookUser Where (AddressStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -229,6 +232,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.AddressLocation>> AddressLocationAddressStateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.AddressLocation("Select * From AddressLocation Where (AddressStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -240,6 +244,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.AddressTown>> AddressTownAddressStateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.AddressTown("Select * From AddressTown Where (AddressStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -251,6 +256,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.Corporate>> CorporateIncorporationStates(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.Corporate("Select * From Corporate Where (IncorporationStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -262,6 +268,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.CorporateIdentification>> CorporateIdentificationStateOfIssues(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.CorporateIdentification("Select * From CorporateIdentification Where (StateOfIssueFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -273,6 +280,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.DrivingLicense>> DrivingLicenseStateOfIssues(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.DrivingLicense("Select * From DrivingLicense Where (StateOfIssueFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -284,6 +292,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.Employee>> EmployeeStateOfResidenceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.Employee("Select * From Employee Where (StateOfResidenceFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -295,6 +304,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.Noncorporate>> NoncorporateStateOfBirths(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.Noncorporate("Select * From Noncorporate Where (StateOfBirthFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -306,6 +316,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.NoncorporateIdentification>> NoncorporateIdentificationStateOfIssues(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.NoncorporateIdentification("Select * From NoncorporateIdentification Where (StateOfIssueFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -317,6 +328,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.TaxAuthority>> TaxAuthorityAddressStateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.TaxAuthority("Select * From TaxAuthority Where (AddressStateFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -328,6 +340,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.WhtOnBankInterest>> WhtOnBankInterestStateOfResidences(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.WhtOnBankInterest("Select * From WhtOnBankInterest Where (StateOfResidenceFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -339,6 +352,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.WhtOnContract>> WhtOnContractStateOfResidences(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.WhtOnContract("Select * From WhtOnContract Where (StateOfResidenceFK = " + EntryID.ToString() + sqlFilter + ")");
         }
@@ -350,6 +364,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Additional filters and conditions can be added inside</param>
         public virtual async Task<ICollection<Models.WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesStateOfResidences(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order")) { sqlFilter = " AND " + sqlFilter; }
             return await Models.DTO.WhtOnDividendBeneficiaries("Select * From WhtOnDividendBeneficiaries Where (StateOfResidenceFK = " + EntryID.ToString() + sqlFilter + ")");
         }

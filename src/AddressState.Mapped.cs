@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.AddressBookCustomer_X("SELECT * FROM tbAddressBookCustomer WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -143,6 +144,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressStateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.AddressBookEmployee_X("SELECT * FROM tbAddressBookEmployee WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -154,6 +156,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressStateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.AddressBookUser_X("SELECT * FROM tbAddressBookUser WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -165,6 +168,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -176,6 +180,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<AddressTown>> AddressTownAddressStateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -187,6 +192,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<Corporate>> CorporateIncorporationStates(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.Corporate_X("SELECT * FROM tbCorporate WHERE IncorporationState=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -198,6 +204,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationStateOfIssues(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.CorporateIdentification_X("SELECT * FROM tbCorporateIdentification WHERE StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -209,6 +216,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseStateOfIssues(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -220,6 +228,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<Employee>> EmployeeStateOfResidenceFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.Employee_X("SELECT * FROM tbEmployee WHERE StateOfResidenceFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -231,6 +240,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<Noncorporate>> NoncorporateStateOfBirths(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE StateOfBirth=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -242,6 +252,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationStateOfIssues(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -253,6 +264,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityAddressStateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -264,6 +276,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestStateOfResidences(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.WhtOnBankInterest_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -275,6 +288,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<WhtOnContract>> WhtOnContractStateOfResidences(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.WhtOnContract_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
@@ -286,6 +300,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.Columns.cs
 		public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesStateOfResidences(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.WhtOnDividendBeneficiaries_X("SELECT * FROM tbWhtOnDividendBeneficiaries WHERE StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif

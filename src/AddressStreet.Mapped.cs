@@ -147,84 +147,98 @@ namespace ErpWeb.Services.Models
         //--------------------
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressBookCustomer("SELECT * FROM tbAddressBookCustomer WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressBookEmployee("SELECT * FROM tbAddressBookEmployee WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressBookUser("SELECT * FROM tbAddressBookUser WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressBuilding>> AddressBuildingAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressBuilding("SELECT * FROM tbAddressBuilding WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By BuildingName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressLocation("SELECT * FROM AddressLocation WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By StreetNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet1s(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE AdjoiningStreet1=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
         }
         //-------------------
         public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet2s(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE AdjoiningStreet2=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetPreviousStreetNameFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE PreviousStreetNameFK=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreetList>> AddressStreetListAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressStreetList("SELECT * FROM tbAddressStreetList WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By ReadByName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreetValuation>> AddressStreetValuationAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.AddressStreetValuation("SELECT * FROM tbAddressStreetValuation WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By StreetNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<EnumerationArea>> EnumerationAreaAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.EnumerationArea("SELECT * FROM tbEnumerationArea WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By AreaName");
         }
 		//-------------------
 		public virtual async Task<ICollection<LucRate>> LucRateAddressStreetFks(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.LucRate("SELECT * FROM tbLucRate WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FinYear");
         }
         //-------------------
 		public virtual async Task<ICollection<TruckRouting>> TruckRoutingAddressStreetFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.TruckRouting("SELECT * FROM tbTruckRouting WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By RoutingGroup");
         }
         //-------------------
 		public virtual async Task<ICollection<WasteBillingRate>> WasteBillingRateAddressStreetFks(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
             return await DTO.WasteBillingRate("SELECT * FROM tbWasteBillingRate WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By RateEffectiveMonth");
 		}

@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AdmissionApplicationAttachment>> AdmissionApplicationAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.AdmissionApplicationAttachment(await Utils.V("SELECT * FROM [dbo].[tbAdmissionApplicationAttachment] WHERE [AttachmentType] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AgentProduct.cs
         public async virtual Task<ICollection<AgentBanking>> AgentBankingAgentProductFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             List<AgentBanking> ret = new List<AgentBanking>();
             string _filter = "AgentProductFK=" + this.EntryID + (!string.IsNullOrEmpty(sqlFilter)? " AND " + sqlFilter : "");
 

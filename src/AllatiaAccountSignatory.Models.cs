@@ -414,6 +414,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<AllatiaSignatoryAddress>> AllatiaSignatoryAddressAllatiaAccountSignatoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             // A non-blank filter gets "and " prepended unless it starts with "order by"
             // (case-insensitive, leading spaces ignored), which is appended as is. sqlFilter must
             // not be null, since Trim is called on it.
@@ -427,6 +428,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<AllatiaSignatoryEmail>> AllatiaSignatoryEmailAllatiaAccountSignatoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = "and " + sqlFilter;
@@ -436,6 +438,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<AllatiaSignatoryPhone>> AllatiaSignatoryPhoneAllatiaAccountSignatoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = "and " + sqlFilter;

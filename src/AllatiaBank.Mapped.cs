@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AllatiaBankReport>> AllatiaBankReportAllatiaBankFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			// Check if sqlFilter is null or empty, and if it is not null or empty, and doesn't already have "AND" or "OR", add "AND".  This will make sure we add it automatically, but you can still send in and OR filter and we won't AND it...
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ") && !sqlFilter.Trim().ToLower().StartsWith("or "))
 			{

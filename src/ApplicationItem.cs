@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual Task<ICollection<ApplicationSubmittedItems>> ApplicationSubmittedItemsApplicationItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var dto = await Task.Run(() =>
                 {
                     List<ApplicationSubmittedItems> list = (List<ApplicationSubmittedItems>)Services.MyCode.SQL.SelectTypeList(typeof(ApplicationSubmittedItems), "SELECT * FROM [dbo].[tbApplicationSubmittedItems] WHERE ApplicationItemFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), this.GetType());
@@ -142,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ApplicationTemplate>> ApplicationTemplateApplicationItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var dto = await Task.Run(() =>
                 {
                     List<ApplicationTemplate> list = (List<ApplicationTemplate>)Services.MyCode.SQL.SelectTypeList(typeof(ApplicationTemplate), "SELECT * FROM [dbo].[tbApplicationTemplate] WHERE ApplicationItemFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), this.GetType());

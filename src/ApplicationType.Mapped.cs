@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionApplicationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = "AND " + sqlFilter;
 
@@ -176,6 +177,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ApplicationSubmitted>> ApplicationSubmittedApplicationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = "AND " + sqlFilter;
 
@@ -183,6 +185,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ApplicationTemplate>> ApplicationTemplateApplicationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = "AND " + sqlFilter;
 

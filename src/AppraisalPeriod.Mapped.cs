@@ -165,6 +165,7 @@ FROM dbo.AppraisalPeriod " +
 		
 		public virtual async Task<ICollection<Appraisal>> AppraisalAppraisalPeriodFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "")
 			{
 				if (!sqlFilter.Trim().ToLower().StartsWith("and"))

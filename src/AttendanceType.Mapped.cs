@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<EmployeeAttendance>> EmployeeAttendanceAttendanceTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             if(!string.IsNullOrEmpty(sqlFilter.Trim()) 
                 && !sqlFilter.Trim().ToLower().StartsWith("and ")) 
             {

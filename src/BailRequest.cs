@@ -202,22 +202,27 @@ namespace ErpWeb.Services.Models {
 		private LicensedCustomer _requestingCounselCustomer;
 
 		public virtual async Task<ICollection<BailConditions>> BailConditionsBailRequestFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.BailConditions_X("SELECT * FROM tbBailConditions WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestAttachment>> BailRequestAttachmentBailRequestFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.BailRequestAttachment_X("SELECT * FROM tbBailRequestAttachment WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestProcessing>> BailRequestProcessingBailRequestFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.BailRequestProcessing_X("SELECT * FROM tbBailRequestProcessing WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestProcessingException>> BailRequestProcessingExceptionBailRequestFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.BailRequestProcessingException_X("SELECT * FROM tbBailRequestProcessingException WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailSurety>> BailSuretyBailRequestFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.BailSurety_X("SELECT * FROM tbBailSurety WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 

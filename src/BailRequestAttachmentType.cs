@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         // --- relations ---
         public virtual async Task<ICollection<BailRequestAttachment>> BailRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.BailRequestAttachment(BailRequestAttachment.ALL("AttachmentType = " + this.EntryID + (!string.IsNullOrWhiteSpace(sqlFilter) ? " AND " + sqlFilter : "")));
         }
 

@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
         // Referred By Foreign Keys 
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -147,6 +148,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankGroupMembers>> BankGroupMembersBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -156,6 +158,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankName>> BankNameBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -165,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionPayerBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -174,6 +178,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionPayerBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -183,6 +188,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -191,6 +197,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomerBankTsa>> CustomerBankTsaBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -200,6 +207,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -209,6 +217,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<IceCheck>> IceCheckBankPaidIntoFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -218,6 +227,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Investment>> InvestmentBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -227,6 +237,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayerBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -236,6 +247,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<IppFundingAccount>> IppFundingAccountBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -245,6 +257,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionEmployerBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -254,6 +267,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionEmployerBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -263,6 +277,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PgSource>> PgSourceIssuerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -272,6 +287,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -281,6 +297,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxFilingPayments>> TaxFilingPaymentsRemittingBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -290,6 +307,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxFilingPayments>> TaxFilingPaymentsReceivingBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -300,6 +318,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Teller>> TellerBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -309,6 +328,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -318,6 +338,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsBankApi>> WsBankApiBankFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;

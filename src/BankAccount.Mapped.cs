@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
                               
         public virtual async  Task   <ICollection <AccountChartBankAccount>> AccountChartBankAccountBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.AccountChartBankAccount("select * from vwAccountChartBankAccount where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -237,6 +238,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <BankAccountBalance>> BankAccountBalanceBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.BankAccountBalance("select * from vwBankAccountBalance where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -244,6 +246,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <BankAccountCharges>> BankAccountChargesBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.BankAccountCharges("select * from vwBankAccountCharges where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter );
@@ -251,6 +254,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.BankDeposit("select * from vwBankDeposit where ReceivingBankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by ReceivingBankAccountAccountName asc");
@@ -258,6 +262,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <BankPayment>> BankPaymentBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.BankPayment("select * from vwBankPayment where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -265,6 +270,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <BankPaymentBatch>> BankPaymentBatchBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.BankPaymentBatch("select * from vwBankPaymentBatch where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -272,6 +278,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <BankTransactionDownload>> BankTransactionDownloadBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.BankTransactionDownload("select * from vwBankTransactionDownload where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName desc");
@@ -279,6 +286,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <PayHistory>> PayHistoryBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.PayHistory("select * from vwPayHistory where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -286,6 +294,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <PayItem>> PayItemBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.PayItem("select * from vwPayItem where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter );
@@ -293,6 +302,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <Pensioner>> PensionerBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.Pensioner("select * from vwPensioner where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -300,6 +310,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <RevenueBankAccount>> RevenueBankAccountBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.RevenueBankAccount("select * from vwRevenueBankAccount where BankAccount = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -307,6 +318,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <StampDutyPayments>> StampDutyPaymentsBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.StampDutyPayments("select * from vwStampDutyPayments where BankAccount = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -314,6 +326,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <WhtOnBankInterestRemittance>> WhtOnBankInterestRemittanceBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.WhtOnBankInterestRemittance("select * from vwWhtOnBankInterestRemittance where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter + " order by BankAccountAccountName asc");
@@ -321,6 +334,7 @@ namespace ErpWeb.Services.Models
     
         public virtual async  Task   <ICollection <WhtOnRentRemittance>> WhtOnRentRemittanceBankAccountFKs(string sqlFilter = "" )
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.WhtOnRentRemittance("select * from vwWhtOnRentRemittance where BankAccountFK = " + this.EntryID.ToString()  + sqlFilter );

@@ -83,11 +83,13 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<BankAccountGroup>> BankAccountGroupParentFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.BankAccountGroup("SELECT * FROM tbBankAccountGroup WHERE ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 		
 		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupBankAccountGroupFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.CustomerBankAccountGroup("SELECT * FROM tbCustomerBankAccountGroup WHERE BankAccountGroupFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 

@@ -324,6 +324,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<BankDeposit>> BankDepositReversedFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;
@@ -334,6 +335,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesBankDepositFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;
@@ -344,6 +346,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CustomsDuty>> CustomsDutyBankDepositFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;
@@ -354,6 +357,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ExpectedFunding>> ExpectedFundingBankDepositFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;
@@ -364,6 +368,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ProcessingCharge>> ProcessingChargeBankDepositFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;
@@ -374,6 +379,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ReversalRequest>> ReversalRequestBankDepositFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;
@@ -384,6 +390,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankDepositFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                sqlFilter = " and "+sqlFilter;

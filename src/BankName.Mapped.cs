@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<BankAccount>> BankAccountBankNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.BankAccount(@"SELECT * FROM dbo.vwBankAccount WHERE (BankNameFK = " + EntryID.ToString() + sqlFilter + ")" );
@@ -180,6 +181,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountBankNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.CustomerBankAccount(@"SELECT * FROM dbo.vwCustomerBankAccount WHERE (BankNameFK = " + EntryID.ToString() + sqlFilter + ")" );
@@ -188,6 +190,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountBankNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.EmployeeBankAccount(@"SELECT * FROM dbo.vwEmployeeBankAccount WHERE (BankNameFK = " + EntryID.ToString() + sqlFilter + ")" );
@@ -196,6 +199,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<Investment>> InvestmentBankNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.Investment(@"SELECT * FROM dbo.vwInvestment WHERE (BankNameFK = " + EntryID.ToString() + sqlFilter + ")" );
@@ -204,6 +208,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<Loan>> LoanBankNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.Loan(@"SELECT * FROM dbo.vwLoan WHERE (BankNameFK = " + EntryID.ToString() + sqlFilter + ")" );
@@ -212,6 +217,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestBankNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.WhtOnBankInterest(@"SELECT * FROM dbo.vwWhtOnBankInterest WHERE (BankNameFK = " + EntryID.ToString() + sqlFilter + ")" );

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             // Important: Set the filter parameter to 'all' to avoid any further identity lookups
             List<BankReconcilingItemsAttachment> items = DTO.BankReconcilingItemsAttachment(await ErpWeb.Services.MyCode.Utils.V(new BankReconcilingItemsAttachment()._SelectSQL + " WHERE " + sqlFilter + "[BankReconcilingItemsAttachmentTypeID]=" + this.EntryID.ToString()));
 

@@ -159,6 +159,7 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 			return ToStringUrlParameters(withParents: false).Replace("?","").Replace("&","");
 		}
 		public virtual async Task<ICollection<BenefitInKind>> BenefitInKindBenefitTypeFKs(string sqlFilter = ""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){sqlFilter=" AND " + sqlFilter;};
 			return await DTO.BenefitInKind("EXEC GetBenefitInKind @BenefitTypeFK=" + this.EntryID + sqlFilter + ""	
 			);

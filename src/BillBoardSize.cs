@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public virtual async Task<ICollection<BillBoardRate>> BillBoardRateBillBoardSizeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.BillBoardRate_Xs("BillBoardSizeFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
         }
 		#endif
@@ -77,6 +78,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillBoardSize.Mapped.cs
 		public virtual async Task<ICollection<BillBoardSizeAttachment>> BillBoardSizeAttachmentBillBoardSizeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.BillBoardSizeAttachment_Xs("BillBoardSizeFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
         }
 		#endif

@@ -81,12 +81,14 @@ namespace ErpWeb.Services.Models {
 		}
 
         public virtual async Task<ICollection<BillComplaintNotes>> BillComplaintNotesBillComplaintsFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (EntryID==null) return null;
 			BillComplaintNotes[] o = (await DTO.BillComplaintNotes("SELECT * FROM [dbo].[tbBillComplaintNotes] WHERE " + sqlFilter + (sqlFilter == "" ? "" : " and ") + "([BillComplaintsFK]=" + EntryID + ")")).ToArray();
 			return o;
 		}
 
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesBillComplaintsFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (EntryID==null) return null;
 			StaffReportIssues[] o = (await DTO.StaffReportIssues("SELECT * FROM [dbo].[tbStaffReportIssues] WHERE " + sqlFilter + (sqlFilter == "" ? "" : " and ") + "([BillComplaintsFK]=" + EntryID + ")")).ToArray();
 			return o;

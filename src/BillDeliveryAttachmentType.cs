@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillDeliveryAttachment>> BillDeliveryAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.BillDeliveryAttachment_X("SELECT * FROM tbBillDeliveryAttachment WHERE AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 		#region Foreign Keys
 		public virtual async System.Threading.Tasks.Task<ICollection<BillDelivery>> BillDeliveryBillDeliveryTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.BillDelivery(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBillDelivery] WHERE [BillDeliveryTypeFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
  

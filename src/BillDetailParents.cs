@@ -24,16 +24,19 @@ namespace ErpWeb.Services.Models
         // table's name: "tbBill.EntryID=..."), one object a row.
         public static List<Bill> Bill_X(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new System.Exception("Invalid filter");
             return ParentRows<Bill>("SELECT * FROM tbBill WHERE " + where);
         }
 
         public static List<ServiceFee> ServiceFee_X(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new System.Exception("Invalid filter");
             return ParentRows<ServiceFee>("SELECT * FROM tbServiceFee WHERE " + where);
         }
 
         public static List<Document> Document_X(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new System.Exception("Invalid filter");
             return ParentRows<Document>("SELECT * FROM tbDocument WHERE " + where);
         }
 

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<AddressBuildingLease>> GetAddressBuildingLease(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -55,6 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<AddressLocationAmenity>> GetAddressLocationAmenity(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -66,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<AddressLocationLease>> GetAddressLocationLease(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -77,6 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<AddressLocationUsage>> GetAddressLocationUsage(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -88,6 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Affidavit>> GetAffidavit(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -99,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BankDeposit>> GetBankDeposit(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -110,6 +116,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BankPayment>> GetBankPayment(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -121,6 +128,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BankTransaction>> GetBankTransaction(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -132,6 +140,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BillBoardBooking>> GetBillBoardBooking(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -143,6 +152,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Births>> GetBirths(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -154,6 +164,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CacAffiliates>> GetCacAffiliates(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -165,6 +176,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CacAffiliatesAdded>> GetCacAffiliatesAdded(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -176,6 +188,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CacAffiliatesRemoved>> GetCacAffiliatesRemoved(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))
@@ -187,6 +200,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CacBodMeeting>> GetCacBodMeeting(string _FilterWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_FilterWhere)) throw new Exception("Invalid filter");
             if (_FilterWhere.Trim() != "")
             {
                 if (!_FilterWhere.Trim().ToLower().StartsWith("where"))

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<DrivingLicense>> GetDrivingLicense(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             // Filters must not be null. The default is "", and an explicit null throws
             // NullReferenceException at Trim. The prefix test uses the trimmed, lower-cased text,
             // so "WHERE x", " where x" and "Where x" are all kept unchanged, leading space
@@ -49,6 +50,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<DrivingLicenseAppn>> GetDrivingLicenseAppn(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -59,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<EnvironmentalNuisanceComplaint>> GetEnvironmentalNuisanceComplaint(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -69,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Formq>> GetFormq(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -79,6 +83,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<HealthInsurance>> GetHealthInsurance(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -89,6 +94,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Hospital>> GetHospital(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -99,6 +105,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<HospitalVisits>> GetHospitalVisits(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -109,6 +116,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<IcePayment>> GetIcePayment(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -119,6 +127,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<TalviniaApplication>> GetTalviniaApplication(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -129,6 +138,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Inspection>> GetInspection(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -139,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LandFeeHeader>> GetLandFeeHeader(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -149,6 +160,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LicenseApplication>> GetLicenseApplication(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -159,6 +171,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LucCharge>> GetLucCharge(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -169,6 +182,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<MembershipCorporateBilling>> GetMembershipCorporateBilling(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -179,6 +193,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<MembershipNoncorporateBilling>> GetMembershipNoncorporateBilling(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -189,6 +204,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<ParkingReservation>> GetParkingReservation(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -199,6 +215,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<PayrollFiling>> GetPayrollFiling(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -209,6 +226,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<PlotEncumberance>> GetPlotEncumberance(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -219,6 +237,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<PlotOwnershipChange>> GetPlotOwnershipChange(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -229,6 +248,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<PrepaidParking>> GetPrepaidParking(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;
@@ -239,6 +259,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<PrepaidParkingRecharge>> GetPrepaidParkingRecharge(string Filters = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             if (Filters.Trim() != "" && (!Filters.Trim().ToLower().StartsWith("where ")))
             {
                 Filters = "Where " + Filters;

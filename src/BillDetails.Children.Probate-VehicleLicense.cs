@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
   {
     public async Task<ICollection<Probate>> Probate(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -37,6 +38,7 @@ where
 
     public async Task<ICollection<PropertyInsurance>> PropertyInsurance(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -71,6 +73,7 @@ where
 
     public async Task<ICollection<PropertyOwnershipChange>> PropertyOwnershipChange(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -105,6 +108,7 @@ where
 
     public async Task<ICollection<PublicEventPermit>> PublicEventPermit(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -142,6 +146,7 @@ where
 
     public async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsCharges(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -168,6 +173,7 @@ where
 
     public async Task<ICollection<StampDuty>> StampDuty(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -201,6 +207,7 @@ where
 
     public async Task<ICollection<TaxAuditDetails>> TaxAuditDetails(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -234,6 +241,7 @@ where
 
     public async Task<ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessment(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -264,6 +272,7 @@ where
 
     public async Task<ICollection<TaxFilingDetails>> TaxFilingDetails(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -299,6 +308,7 @@ where
 
     public async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessment(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -328,6 +338,7 @@ where
 
     public async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPayments(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -351,6 +362,7 @@ where
 
     public async Task<ICollection<TitleDocValidationAppn>> TitleDocValidationAppn(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -383,6 +395,7 @@ where
 
     public async Task<ICollection<TrafficViolation>> TrafficViolation(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -410,6 +423,7 @@ where
 
     public async Task<ICollection<VatFiling>> VatFiling(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -446,6 +460,7 @@ where
 
     public async Task<ICollection<VatFiling>> VatFilingDetails(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -477,6 +492,7 @@ where
 
     public async Task<ICollection<VehicleInspection>> VehicleInspection(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -502,6 +518,7 @@ where
 
     public async Task<ICollection<VehicleInsurance>> VehicleInsurance(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 
@@ -532,6 +549,7 @@ where
 
     public async Task<ICollection<VehicleLicense>> VehicleLicense(string wheres = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(wheres)) throw new Exception("Invalid filter");
       if (wheres.Trim() != "" && !wheres.Trim().ToLower().StartsWith("and"))
         wheres = " and " + wheres;
 

@@ -365,6 +365,7 @@ namespace ErpWeb.Services.Models
         /// BilledCacItemBillGroupFKs [ BilledCacItem by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledCacItem>> BilledCacItemBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -376,6 +377,7 @@ namespace ErpWeb.Services.Models
         /// BilledCustomerBillGroupFKs [ BilledCustomer by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledCustomer>> BilledCustomerBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -387,6 +389,7 @@ namespace ErpWeb.Services.Models
         /// BilledCustomerItemBillGroupFKs [ BilledCustomerItem by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -398,6 +401,7 @@ namespace ErpWeb.Services.Models
         /// BilledMeterBillGroupFKs [ BilledMeter by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledMeter>> BilledMeterBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -409,6 +413,7 @@ namespace ErpWeb.Services.Models
         /// BilledMeterItemBillGroupFKs [ BilledMeterItem by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -420,6 +425,7 @@ namespace ErpWeb.Services.Models
         /// BilledPropertyBillGroupFKs [ BilledProperty by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledProperty>> BilledPropertyBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -431,6 +437,7 @@ namespace ErpWeb.Services.Models
         /// BilledPropertyItemBillGroupFKs [ BilledPropertyItem by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -442,6 +449,7 @@ namespace ErpWeb.Services.Models
         /// BilledStockItemBillGroupFKs [ BilledStockItem by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -453,6 +461,7 @@ namespace ErpWeb.Services.Models
         /// BilledVehicleBillGroupFKs [ BilledVehicle by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledVehicle>> BilledVehicleBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -464,6 +473,7 @@ namespace ErpWeb.Services.Models
         /// BilledVehicleItemBillGroupFKs [ BilledVehicleItem by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -475,6 +485,7 @@ namespace ErpWeb.Services.Models
         /// BillGroupParentFKs [ BillGroup by ParentFK ]
         /// </summary> 
         public virtual async Task<ICollection<BillGroup>> BillGroupParentFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -486,6 +497,7 @@ namespace ErpWeb.Services.Models
         /// BillHeaderBillGroupFKs [ BillHeader by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BillHeader>> BillHeaderBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
@@ -497,6 +509,7 @@ namespace ErpWeb.Services.Models
         /// BillProcessBillGroupFKs [ BillProcess by BillGroupFK ]
         /// </summary> 
         public virtual async Task<ICollection<BillProcess>> BillProcessBillGroupFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }

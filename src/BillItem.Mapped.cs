@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -213,6 +214,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledCacItem>> BilledCacItemBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -227,6 +229,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -241,6 +244,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -255,6 +259,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledPreviousYearsArrears>> BilledPreviousYearsArrearsBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -269,6 +274,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -283,6 +289,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -297,6 +304,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillItem>> BillItemParentFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -311,6 +319,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillItemBudget>> BillItemBudgetBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -325,6 +334,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillItemDiscount>> BillItemDiscountBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -339,6 +349,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillItemTax>> BillItemTaxBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -353,6 +364,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -367,6 +379,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -381,6 +394,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<HealthInsuranceBenefit>> HealthInsuranceBenefitBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -395,6 +409,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<IcePayment>> IcePaymentAssessmentTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -409,6 +424,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<IssueCategory>> IssueCategoryBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -423,6 +439,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<RewardPoint>> RewardPointBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -437,6 +454,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TrafficViolationCharge>> TrafficViolationChargeBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -451,6 +469,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VehiclePlateLicenseRate>> VehiclePlateLicenseRateBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -465,6 +484,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VehicleRegistration>> VehicleRegistrationBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -479,6 +499,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VehicleRegistrationRate>> VehicleRegistrationRateBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;
@@ -493,6 +514,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionBillItemFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "and " + sqlFilter;

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillTracker>> BillTrackerBillPeriodFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " AND " + sqlFilter;

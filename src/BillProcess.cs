@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillProcess.Mapped.cs
         public virtual async Task<ICollection<BillProcessDetails>> BillProcessDetailsBillProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.BillProcessDetails_X("SELECT * FROM tbBillProcessDetails WHERE BillProcessFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         #endif

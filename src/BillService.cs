@@ -84,6 +84,7 @@ public partial class BillService
 	#if REPEAT // built in BillService.Mapped.cs
 	public virtual async Task<ICollection<BillAccount>> BillAccountBillServiceFKs(string sqlFilter = "")
 	{
+		if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		return await DTO.BillAccount_XAsync("BillServiceFK=" + this.EntryID + ((sqlFilter == "") ? "" : (" and " + sqlFilter)));
 	}
 	#endif

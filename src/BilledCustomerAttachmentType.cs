@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models {
 
     
         public virtual async Task<ICollection<BilledCustomerAttachment>> BilledCustomerAttachmentAttachmentTypes (string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             return (await DTO.BilledCustomerAttachment("SELECT * FROM BilledCustomerAttachments WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter) + "" ));
 

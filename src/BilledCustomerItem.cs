@@ -412,6 +412,7 @@ namespace ErpWeb.Services.Models {
 
 
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBilledCustomerItemFKs (string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " AND " + sqlFilter;
 
@@ -423,6 +424,7 @@ namespace ErpWeb.Services.Models {
 
 
 		public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemParentFKs (string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " AND " + sqlFilter;
 
@@ -434,6 +436,7 @@ namespace ErpWeb.Services.Models {
 
 
 		public virtual async Task<ICollection<BilledCustomerItemSchedule>> BilledCustomerItemScheduleBilledCustomerItemFKs (string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " AND " + sqlFilter;
 

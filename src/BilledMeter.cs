@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BilledMeterCustomer>> BilledMeterCustomerBilledMeterFKs(
                         string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.BilledMeterCustomer_X(" x.BilledMeterFK = " +
                                                   EntryID.ToString() +(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
@@ -208,6 +209,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledMeterFKs(
                         string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.BillHeader_X(" x.BilledMeterFK = " +
                                                   EntryID.ToString() +(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }

@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             // A null sqlFilter throws on Trim. An empty or blank filter is passed on unchanged,
             // and any other filter gets "where " unless it already starts with it, in any letter
             // case.
@@ -207,6 +208,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BilledPropertyAttachment>> BilledPropertyAttachmentBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.BilledPropertyAttachment("BilledPropertyAttachment_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -215,6 +217,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BilledPropertyCustomer>> BilledPropertyCustomerBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.BilledPropertyCustomer("BilledPropertyCustomer_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -223,6 +226,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.BilledPropertyItemSchedule("BilledPropertyItemSchedule_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -231,6 +235,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BilledPropertyValuation>> BilledPropertyValuationBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.BilledPropertyValuation("BilledPropertyValuation_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -239,6 +244,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.BillHeader("BillHeader_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -247,6 +253,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BoreHole>> BoreHoleBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.BoreHole("BoreHole_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -255,6 +262,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<LucBuilding>> LucBuildingBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.LucBuilding("LucBuilding_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 
@@ -263,6 +271,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<TelecomMast>> TelecomMastBilledPropertyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where ")) { sqlFilter = "where " + sqlFilter; }
             var obji = await DTO.TelecomMast("TelecomMast_SelectWhere?query=BilledPropertyFK=" + EntryID + sqlFilter + "&orderby=BilledPropertyFK&");
 

@@ -75,6 +75,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 
 	public virtual async Task<ICollection<BilledPropertyAttachment>> BilledPropertyAttachmentAttachmentTypes(string sqlFilter = "")
 	{
+		if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		return await Task.Run(() => ErpWeb.Services.Models.DTO.BilledPropertyAttachment_X($"SELECT * FROM tbBilledPropertyAttachment WHERE AttachmentType={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter)));
 	}
 

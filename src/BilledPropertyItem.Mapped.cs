@@ -427,6 +427,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ICollection<BillDetails></returns> 
         public async virtual System.Threading.Tasks.Task<ICollection<BillDetails>> BillDetailsBilledPropertyItemFKs(string sqlFilter = "")
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 {
                     sqlFilter = " and " + sqlFilter;
@@ -441,6 +442,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ICollection<BilledPropertyItem></returns> 
         public async virtual System.Threading.Tasks.Task<ICollection<BilledPropertyItem>> BilledPropertyItemParentFKs(string sqlFilter = "")
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 {
                     sqlFilter = " and " + sqlFilter;
@@ -455,6 +457,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ICollection<BilledPropertyItemSchedule></returns> 
         public async virtual System.Threading.Tasks.Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyItemFKs(string sqlFilter = "")
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 {
                     sqlFilter = " and " + sqlFilter;

@@ -218,6 +218,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceAttachment>> BiometricFaceAttachmentBiometricFaceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var list = DTO.BiometricFaceAttachment_X("SELECT * FROM tbBiometricFaceAttachment WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
@@ -228,6 +229,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessingBiometricFaceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var list = DTO.BiometricFaceProcessing_X("SELECT * FROM tbBiometricFaceProcessing WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
@@ -238,6 +240,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceProcessingException>> BiometricFaceProcessingExceptionBiometricFaceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var list = DTO.BiometricFaceProcessingException_X("SELECT * FROM tbBiometricFaceProcessingException WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
@@ -248,6 +251,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceVerification>> BiometricFaceVerificationBiometricFaceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var list = DTO.BiometricFaceVerification_X("SELECT * FROM tbBiometricFaceVerification WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(Int32 EntryID) => DTO.BiometricFaceProcessing(await ok.V(A.OTWB.B(1619188) + EntryID.ToString(CultureInfo.InvariantCulture)));
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(String O, Int32 FP, Int32 PS) => DTO.BiometricFaceProcessing(await ok.V(ErpWeb.Services.Models.BiometricFaceProcessing.ALL(O, FP, PS)));
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(String O, String C, Int32 M, Int32 FP, Int32 PS) {
+            if (!IsFilterCondition(C)) throw new Exception("Invalid filter");
             return DTO.BiometricFaceProcessing(await ok.V(ErpWeb.Services.Models.BiometricFaceProcessing.ALL(O, FP, PS) + A.OTWB.B(1493668) + C + A.OTWB.B(1493675) + M.ToString(CultureInfo.InvariantCulture)));
         }
     }

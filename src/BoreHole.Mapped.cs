@@ -404,6 +404,7 @@ namespace ErpWeb.Services.Models {
         #endif
 
         public virtual async Task<ICollection<BoreHoleAttachment>> BoreHoleAttachmentBoreHoleFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if ((sqlFilter.Trim() != "") 
                         && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
                 sqlFilter = ("AND " + sqlFilter);
@@ -413,6 +414,7 @@ namespace ErpWeb.Services.Models {
         }
         
         public virtual async Task<ICollection<BoreHoleIssue>> BoreHoleIssueBoreHoleFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if ((sqlFilter.Trim() != "") 
                         && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
                 sqlFilter = ("AND " + sqlFilter);
@@ -422,6 +424,7 @@ namespace ErpWeb.Services.Models {
         }
         
         public virtual async Task<ICollection<BoreHoleUsage>> BoreHoleUsageBoreHoleFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if ((sqlFilter.Trim() != "") 
                         && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
                 sqlFilter = ("AND " + sqlFilter);

@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<BusinessRuleOverride>> BusinessRuleOverrideBusinessRuleFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             // sqlFilter must not be null, because Trim is called on it. A non-blank filter gets
             // "where " prepended unless it already starts with "where" in any case, so
             // "IsDeleted=0" becomes "where IsDeleted=0".

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BusinessRule.Mapped.cs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BusinessRuleOverride>> BusinessRuleOverrideBusinessRuleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.BusinessRuleOverride_X("" + nameof(DTO.BusinessRuleOverride_X)
                                                              + "." +
                                                              nameof(BusinessRuleOverride.BusinessRulefk)

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models {
             return DTO.Absenteeism(dr);
         }
         public static async Task<List<Absenteeism>> AbsenteeismFilterYear_AndEmployee(string Conditionals, string whereEmployee, int year, int PageNumber, int PageSize) {
+            if (!IsFilterCondition(whereEmployee)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.Absenteeism.ALL(Conditionals, PageNumber, PageSize) + A.OTWB.B(1493668) + whereEmployee + A.OTWB.B(1493675) + year.ToString(CultureInfo.InvariantCulture));
             return DTO.Absenteeism(dr);
         }

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<AccountTax>> AccountTax(string cWhereClause, string cFieldName, int iFieldValue, int iSortField, int iSortDir) {
+            if (!IsColumnName(cFieldName)) throw new ArgumentException("Invalid column name.", nameof(cFieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AccountTax.ALL(cWhereClause, iSortField, iSortDir) + global::A.OTWB.B(1493668) + cFieldName + global::A.OTWB.B(1493675) + iFieldValue.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AccountTax(dr);
         }

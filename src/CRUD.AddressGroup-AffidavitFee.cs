@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<AddressGroup>> AddressGroupALL(string SearchString, string FieldName, int FieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.AddressGroup.ALL(SearchString, PageIndex, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressGroup(SDR);
         }

@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagement(string Keyword, string Filter, int RowCount, int Pagination, int LocationGroupsFK)//v19.11 ALGMM override for where clause.
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader myData = await V(ErpWeb.Services.Models.AddressLocationGroupMembersManagement.ALL(Keyword, Pagination, LocationGroupsFK) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + RowCount.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressLocationGroupMembersManagement(myData);
         }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressStreetAdjoin>> AddressStreetAdjoinALL(string sqlwhere, string sqlorderby, int orderindex, int pageindex, int pagesize)
         {
+            if (!IsFilterCondition(sqlorderby)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.AddressStreetAdjoin.ALL(sqlwhere, pageindex, pagesize) + A.OTWB.B(1493668) + sqlorderby + A.OTWB.B(1493675) + orderindex.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressStreetAdjoin(dr);
         }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressWard>> AddressWard(string AdressWardID, string WhereClause = "")
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             if (AdressWardID.ToLower() != "null" && !int.TryParse(AdressWardID, out _)) throw new Exception("Invalid usage of CRUD.AddressWard()");
             if (WhereClause.ToLower() != "null" && WhereClause.Length > 150) throw new Exception("CRUD.AddressWard() : suspected SQL injection attempt");
 

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<AdmissionApplication>> GetAdmissionApplication(string criteria, string fieldName, int id, int MaximumRows, int StartRowIndex)
 		{
+			if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
 			return DTO.AdmissionApplication(await Utils.V(Models.AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + 
 					" AND AdmissionApplication." + fieldName + " =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}

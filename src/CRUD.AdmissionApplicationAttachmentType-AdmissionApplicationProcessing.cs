@@ -53,6 +53,7 @@ public partial class CRUD
     }
     public static async Task<List<AdmissionApplicationAttachmentType>> AdmissionApplicationAttachmentType(string viewID, string columnName, int columnValue, int rowIndex, int pageSize)
     {
+        if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
 
         SqlDataReader rdr = await Utils.V(Models.AdmissionApplicationAttachmentType.ALL(viewID, rowIndex, pageSize) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture));
         return DTO.AdmissionApplicationAttachmentType(rdr);

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingException(string where, string CreatedBy, int id, int pagenumber, int recordsperpage)
         {
+            if (!IsFilterCondition(CreatedBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.AdmissionApplicationProcessingException.ALL(where, pagenumber, recordsperpage) + global::A.OTWB.B(1493668) + CreatedBy + global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
 
             return DTO.AdmissionApplicationProcessingException(reader);

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static async Task<List<AdvertCategory>> AdvertCategory(string pFilter, string pSort, int pOffset, int pPageNumber, int pPageSize)
         {
+            if (!IsFilterCondition(pSort)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.AdvertCategory.ALL(pFilter, pPageNumber, pPageSize) + " order by " + pSort + " OFFSET " + pOffset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pPageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             List<AdvertCategory> dt = DTO.AdvertCategory(dr);
             return dt;

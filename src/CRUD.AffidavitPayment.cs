@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models {
         #endif
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string fieldName, string fieldValue) {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM AffidavitPayment WHERE " + fieldName + " = " + fieldValue));
         }
 

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AgentProduct>> AgentProduct(string webformat_fgrid, string fieldname, int fieldvalue, int start, int postrows)
         {
+            if (!IsColumnName(fieldname)) throw new ArgumentException("Invalid column name.", nameof(fieldname));
             string str;
             SqlDataReader dataReader;
             str = Models.AgentProduct.ALL(webformat_fgrid, start, postrows);

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string OrderBy, string FieldName, int FieldValue, int rows, int page)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, page, rows) + " Where " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

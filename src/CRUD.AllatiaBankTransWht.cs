@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankTransWht>> AllatiaBankTransWht(string pQry, string pOrderBy, int pEntryId, int pPage, int pPageSize)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             var rdr = await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankTransWht.ALL(pQry, pPage, pPageSize) + " ORDER BY " + pOrderBy + " WHERE EntryId = " + pEntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.AllatiaBankTransWht(rdr);
         }

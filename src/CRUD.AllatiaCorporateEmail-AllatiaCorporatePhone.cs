@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailSorted(string search, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;

@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaSignatoryAddress>> AllatiaSignatoryAddress(string strPara, string direction, Int32 orderby, Int32 pageIndex, Int32 pageSize)
         {
+            if (!IsFilterCondition(direction)) throw new Exception("Invalid filter");
             var dt = await Utils.V(
                 ErpWeb.Services.Models.AllatiaSignatoryAddress.ALL(strPara, pageIndex, pageSize) + @" order by " + direction + @" " + orderby.ToString(CultureInfo.InvariantCulture)
             );

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
           int pageNumber,
           int pageSize)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.AllatiaSignatoryEmail(reader);
         }

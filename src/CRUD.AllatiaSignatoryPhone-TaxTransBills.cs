@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         { return DTO.AllatiaSignatoryPhone(await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryPhone.ALL(_filterSortExpr, _startRowIndex, _maximumRows) + (IsFilterCondition(_whereClause) ? _whereClause : throw new Exception("Invalid filter")))); }
 
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone(string _filterSortExpr, string _whereClause, int _entryID, int _startRowIndex, int _maximumRows)
-        { return DTO.AllatiaSignatoryPhone(await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryPhone.ALL(_filterSortExpr, _startRowIndex, _maximumRows) + A.OTWB.B(1493668) + _whereClause + A.OTWB.B(1493675) + _entryID.ToString(System.Globalization.CultureInfo.InvariantCulture))); }
+        { if (!IsFilterCondition(_whereClause)) throw new Exception("Invalid filter"); return DTO.AllatiaSignatoryPhone(await Utils.V(ErpWeb.Services.Models.AllatiaSignatoryPhone.ALL(_filterSortExpr, _startRowIndex, _maximumRows) + A.OTWB.B(1493668) + _whereClause + A.OTWB.B(1493675) + _entryID.ToString(System.Globalization.CultureInfo.InvariantCulture))); }
 
         public static async Task<AllatiaSignatoryPhone> AllatiaSignatoryPhoneCheckUpdate(AllatiaSignatoryPhone _oldData)
         {

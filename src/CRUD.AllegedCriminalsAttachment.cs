@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AllegedCriminalsAttachment>> SearchAllegedCriminalsAttachment(string sUploadTime, string WhereAllegedCriminalsAttachmentScript, int iFilterValue, int AllegedCriminalsFK, int AttachmentType)
         {
+            if (!IsFilterCondition(WhereAllegedCriminalsAttachmentScript)) throw new Exception("Invalid filter");
             return DTO.AllegedCriminalsAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllegedCriminalsAttachment.ALL(sUploadTime, AllegedCriminalsFK, AttachmentType) + global::A.OTWB.B(1493668) + WhereAllegedCriminalsAttachmentScript + global::A.OTWB.B(1493675) + iFilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

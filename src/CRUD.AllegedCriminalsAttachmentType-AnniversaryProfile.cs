@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllegedCriminalsAttachmentType>> AllegedCriminalsAttachmentType(string WhereClause, string ColumnName, int vAID, int MinRow, int MaxRow)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             var dr = await (Utils.V(Models.AllegedCriminalsAttachmentType.ALL(WhereClause, MinRow, MaxRow) + " WHERE " + ColumnName + "=" + vAID.ToString(CultureInfo.InvariantCulture)));
             return DTO.AllegedCriminalsAttachmentType(dr);
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationItem>> ApplicationItem(string FilterCond, string OrderByCols, int OrderDirection, int page, int PageLength)
         {
+            if (!IsFilterCondition(OrderByCols)) throw new Exception("Invalid filter");
             var Rd = await MyCode.Utils.V(ErpWeb.Services.Models.ApplicationItem.ALL(FilterCond, page, PageLength) +  " ORDER BY " + OrderByCols + " DESC" + OrderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.ApplicationItem(Rd);
         }

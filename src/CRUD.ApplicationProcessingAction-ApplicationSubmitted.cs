@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingActionsUpdate(string ApplicationFKStr, string ParameterValueStr, int ParameterFlag, int UpdatedBy, int Debug)
         {
+            if (!IsFilterCondition(ParameterValueStr)) throw new Exception("Invalid filter");
             using (var reader = await Utils.V(ApplicationProcessingAction.ALL(ApplicationFKStr, UpdatedBy, Debug) + global::A.OTWB.B(1493668) + ParameterValueStr + global::A.OTWB.B(1493675) + ParameterFlag.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.ApplicationProcessingAction(reader);

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType(string pWhereClause, string pOrderBy, int pSortOrder, int pPageNo, int pPageSize)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader vDr = null;
             vDr = await Utils.V(ErpWeb.Services.Models.AppointmentRequestAttachmentType.ALL(pWhereClause, pPageNo, pPageSize) + " ORDER BY " + pOrderBy + " " + pSortOrder.ToString(System.Globalization.CultureInfo.InvariantCulture)); //async
             return DTO.AppointmentRequestAttachmentType(vDr);
@@ -78,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AppointmentType>> AppointmentType(string pWhereClause, string pOrderBy, int pPageNo, int pPageSize)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader vDr = null;
             vDr = await Utils.V(ErpWeb.Services.Models.AppointmentType.ALL(pWhereClause, pPageNo, pPageSize) + " ORDER BY " + pOrderBy); //async
             return DTO.AppointmentType(vDr);

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Appraisal>> Appraisal_SearchBy(string SearchKey, string FieldName, int FieldValue, int Page, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var dbhr = await ErpWeb.Services.MyCode.Utils.V(Services.Models.Appraisal.ALL(SearchKey, Page, PageSize) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Appraisal(dbhr);
         }

@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AppraisalNotes>> AppraisalNotes(string sortBy, string fieldName, int fieldValue, int pageNo, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
         #pragma warning disable FPS0008
 
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AppraisalNotes.ALL(sortBy, pageNo, pageSize) + A.OTWB.B(1493668) + fieldName + A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));

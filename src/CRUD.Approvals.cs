@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Approvals>> ApprovalsPos(string Filter, string SortOrder, int EntryID, int PageSize, int PageIndex)
         {
+            if (!IsFilterCondition(SortOrder)) throw new Exception("Invalid filter");
             return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter,PageIndex,PageSize)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture) + ") ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public static async Task<List<Approvals>> Approvals(int EntryID)

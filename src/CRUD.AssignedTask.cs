@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 		}
 		async static Task<List<AssignedTask>> AssignedTask_(string AssignedTaskName, string FilterField, int FilterValue, int Take, int Skip)
 		{
+			if (!IsColumnName(FilterField)) throw new ArgumentException("Invalid column name.", nameof(FilterField));
 			return DTO.AssignedTask(await V(ErpWeb.Services.Models.AssignedTask.ALL(AssignedTaskName, Take, Skip) + A.OTWB.B(1493668) + FilterField + A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture)));
 		}
 		public static Task<List<AssignedTask>> AssignedTask(string AssignedTaskName, int Take, int Skip, string WhereExtraConditions)

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(string whereClause, string userFieldName, int userEntryID, int pageSize, int pageNumber)
         {
+            if (!IsColumnName(userFieldName)) throw new ArgumentException("Invalid column name.", nameof(userFieldName));
             SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageNumber, pageSize) + " WHERE isnull(IsDeleted,0) = 0 AND " + userFieldName + "=" + userEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AssignedTaskDetails(dr);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, string filterColumn, int filterValue, int pagesize, int pagenumber)
         {
+            if (!IsColumnName(filterColumn)) throw new ArgumentException("Invalid column name.", nameof(filterColumn));
             var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagenumber, pagesize) + " WHERE " + filterColumn + " = " + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AttendanceType(readerOutput);
         }

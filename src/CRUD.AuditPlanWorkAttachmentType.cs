@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType(string condition)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             if (condition.ToLower() != "null")
             {
                 if (condition.Length > 150)

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, string sWhere, int nOrderBy, int nPageSize, int nCurrentPage)
         {
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nCurrentPage, nPageSize) + " WHERE " + sWhere + " ORDER BY " + nOrderBy.ToString(CultureInfo.InvariantCulture));
             return DTO.BackupContact(res);
         }

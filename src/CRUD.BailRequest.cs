@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BailRequest>> GetBailRequests(string criteria, string column, int value, int start, int count)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var reader = await Utils.V(Models.BailRequest.ALL(criteria, start, count) + OTWB.B(1493668) + column + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.BailRequest(reader);
         }

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BailRequestProcessingException>> BailRequestProcessingException(string whereFilter, string orderColumn, int orderType, int Page, int Rows)
         {
+            if (!IsFilterCondition(orderColumn)) throw new Exception("Invalid filter");
             SqlDataReader Reader = await Utils.V(ErpWeb.Services.Models.BailRequestProcessingException.ALL(whereFilter, Page, Rows) + " ORDER BY " + orderColumn + " " + orderType.ToString(CultureInfo.InvariantCulture));
             List<BailRequestProcessingException> List = DTO.BailRequestProcessingException(Reader);
             return List;

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BailSurety>> BailSurety(string pStrFilter, string pORderBy, int pValue, int start, int end)
         {
+            if (!IsFilterCondition(pORderBy)) throw new Exception("Invalid filter");
             var readerER = await Utils.V(ErpWeb.Services.Models.BailSurety.ALL(pStrFilter, start, end) + " ORDER BY " + pORderBy + " " + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BailSurety(readerER);
         }

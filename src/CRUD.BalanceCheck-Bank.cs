@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<BalanceCheck>> BalanceCheck(string Filter, string FieldName, int FieldValue, int Page, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader _EntryList = await Utils.V(Models.BalanceCheck.ALL(Filter, Page, PageSize) + @" and " + FieldName + @" = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BalanceCheck(_EntryList);
         }

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountBalance>> BankAccountBalance(string SearchText, string FilterColumn, int FilterValue, int RecordLimit, int PageNumber)
         {
+            if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
             try
             {
                 return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL(SearchText, PageNumber, RecordLimit) + global::A.OTWB.B(1493668) + FilterColumn + global::A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture)));

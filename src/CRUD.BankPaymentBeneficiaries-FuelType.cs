@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, string OrderBy, int SortOption, int PageSize, int PageIndex)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			SqlDataReader BankPaymentBeneficiariesDataSet =await  Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageIndex, PageSize) + " ORDER BY " + OrderBy + " ASC, EntryID ASC" + SortOption.ToString(CultureInfo.InvariantCulture));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}

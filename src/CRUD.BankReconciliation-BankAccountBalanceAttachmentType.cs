@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         public static async Task<List<BankAccountBalanceAttachmentType>> PaginatedBankAccountBalanceAttachmentTypeList(int CurrentPage, string Filter, string Sort, int RowsPerPage, int user, int EntryID)
-        { return DTO.BankAccountBalanceAttachmentType(await Utils.V(Models.BankAccountBalanceAttachmentType.ALL(Filter, user, EntryID) + global::A.OTWB.B(1493668) + Sort + global::A.OTWB.B(1493675) + RowsPerPage.ToString(System.Globalization.CultureInfo.InvariantCulture))); }
+        { if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter"); return DTO.BankAccountBalanceAttachmentType(await Utils.V(Models.BankAccountBalanceAttachmentType.ALL(Filter, user, EntryID) + global::A.OTWB.B(1493668) + Sort + global::A.OTWB.B(1493675) + RowsPerPage.ToString(System.Globalization.CultureInfo.InvariantCulture))); }
 
         //This method retrieves the details for a speciffic parent's child records
         public static async Task<List<BankAccountBalanceAttachmentType>> BankAccountBalanceAttachmentTypeDatesForDynamicBankReconciliationRegisterDiv(String filter, int user, int parentEntryID, string suffix)

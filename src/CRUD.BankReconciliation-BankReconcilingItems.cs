@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankReconciliation>> BankReconciliation(string filters, string field, int value, int page, int limit)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.BankReconciliation(await Utils.V(Models.BankReconciliation.ALL(filters, page, limit) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<BankReconcilingItems>> Save(BankReconcilingItems rec )

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(string union, string filter, int EntryID, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + " WHERE " + filter + " EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BankReconcilingItemsAttachment(reader);
         }

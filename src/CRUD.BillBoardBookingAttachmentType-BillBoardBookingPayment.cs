@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Services.Models.BillBoardBookingAttachmentType>> BillBoardBookingAttachmentType(string filter, string orderBy, int rows, int page, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Services.Models.BillBoardBookingAttachmentType.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + rows.ToString(CultureInfo.InvariantCulture));
             return DTO.BillBoardBookingAttachmentType(reader);
         }

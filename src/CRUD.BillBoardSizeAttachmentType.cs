@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         // Get by Field Async Method
         public static async System.Threading.Tasks.Task<List<BillBoardSizeAttachmentType>> BillBoardSizeAttachmentType(string SortField, string FieldName, int FieldValue, int Offset, int NextRows)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var lstResult = DTO.BillBoardSizeAttachmentType(await Utils.V(ErpWeb.Services.Models.BillBoardSizeAttachmentType.ALL(SortField, Offset, NextRows) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
             return lstResult;
         }

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<BillDeliveryAttachment>> GetBillDeliveryAttachments(int UserID, int actionType, string GetByFilter, 
 			string AddTopDelimitedOrderByFilter, int AddMaxRow, int idFrom, int idTo)
 		{
+			if (!IsFilterCondition(AddTopDelimitedOrderByFilter)) throw new Exception("Invalid filter");
 			List<BillDeliveryAttachment> oItems;
 
 				oItems = DTO.BillDeliveryAttachment(await V(Models.BillDeliveryAttachment.ALL(GetByFilter, idFrom, idTo) + " ORDER BY " + AddTopDelimitedOrderByFilter + " OFFSET 0 ROWS FETCH NEXT " + AddMaxRow.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models {
     }
 
     public static async Task<List<BillDeliveryAttachmentType>> BillDeliveryAttachmentType(string PlaceHolder, string FilterColumn, int FilterValue, int startValue, int endValue) {
+        if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
       SqlDataReader DR = await Utils.V(Models.BillDeliveryAttachmentType.ALL(PlaceHolder, startValue, endValue) + " WHERE " + FilterColumn + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
       return DTO.BillDeliveryAttachmentType(DR);
     }

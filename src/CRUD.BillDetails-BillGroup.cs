@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BillDetails>> Paged(string filter, string clause, int count, int @case, int id)
         {
+            if (!IsFilterCondition(clause)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader reader;

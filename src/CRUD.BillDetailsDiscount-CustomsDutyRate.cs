@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillDetailsDiscount>> BillDetailsDiscount(string FilterExpression, string SortBy, int SortColumnIndex, int Offset, int Limit)
         {
+            if (!IsFilterCondition(SortBy)) throw new Exception("Invalid filter");
             var rd = await Utils.V(ErpWeb.Services.Models.BillDetailsDiscount.ALL(FilterExpression, Offset, Limit) + " order by " + SortBy + ", " + SortColumnIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BillDetailsDiscount(rd);
         }

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillDetailsPenalty>> BillDetailsPenalty(string Query, string EmployeeIDs, int UserEntryID, int StartRowIndex = 1, int MaxXPesr = 25)
         {
+            if (!IsFilterCondition(EmployeeIDs)) throw new Exception("Invalid filter");
 
             SqlDataReader t = await Utils.V(ErpWeb.Services.Models.BillDetailsPenalty.ALL(Query, StartRowIndex, MaxXPesr) + global::A.OTWB.B(1493668) + EmployeeIDs + global::A.OTWB.B(1493675) + UserEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillDetailsPenalty(t);

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillItemDiscount>> BillItemDiscount(string BillItemDiscountFK, string WhereClause, int BillID, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader R = await MyCode.Utils.V(Models.BillItemDiscount.ALL(BillItemDiscountFK, PageNumber, PageSize) + global::A.OTWB.B(1493668) + WhereClause + global::A.OTWB.B(1493675) + BillID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillItemDiscount(R);
         }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillPayment>> BillPayment_Last(int? top = 1, string wh = "")
         {
+            if (!IsFilterCondition(wh)) throw new Exception("Invalid filter");
             if (wh != "") wh = " Where IsDeleted=0 AND " + wh;
             else wh = " Where IsDeleted=0 ";
             string SQL = " select top " + top + " * from BillPayment " + wh + " Order By UpdatedOn desc";
@@ -224,6 +225,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillPayment>> BillPayment(string sql, string addSQL, int udfFilter, int page, int size)
         {
+            if (!IsFilterCondition(addSQL)) throw new Exception("Invalid filter");
             string SQL = ErpWeb.Services.Models.BillPayment.ALL(sql, page, size) + " and " + addSQL + " and p1.udf=" + udfFilter.ToString(CultureInfo.InvariantCulture);
             return DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.V(SQL));
         }

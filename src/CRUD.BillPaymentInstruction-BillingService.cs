@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillPaymentInstruction>> BillPaymentInstruction(string pHeader, string pField, int pValue, int pAttributeIndex, int pCondition)
         {
+            if (!IsColumnName(pField)) throw new ArgumentException("Invalid column name.", nameof(pField));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillPaymentInstruction.ALL(pHeader, pAttributeIndex, pCondition) + " AND " + pField + " <> " + pValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BillPaymentInstruction(dr);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<BillProcessDetails>> BillProcessDetails(string SortExpression, string FieldName, int FieldValue, int StartRowIndex, int PageSize)
 		{
+			if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
 			SqlDataReader Reader = await (ErpWeb.Services.Models.BillProcessDetails.ALL(SortExpression, StartRowIndex, PageSize) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)).V();
 			return DTO.BillProcessDetails(Reader);
 		}

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string WhereClause, string OrderBy, int RowOffset, int MaximumRows, int StartRowIndex)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.BillRePayment(await Utils.V(ErpWeb.Services.Models.BillRePayment.ALL(WhereClause, MaximumRows, StartRowIndex) + OTWB.B(1493668) + OrderBy + OTWB.B(1493675) + RowOffset.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillTrackerAttachment>> SelectBillTrackerAttachment(string condition, string column, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 
             return DTO.BillTrackerAttachment(await Utils.V(Models.BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
 

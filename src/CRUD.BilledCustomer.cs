@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<BilledCustomer>> CustomSearchBilledCustomer(string sSearch, string sCustomSearch, int iCustomValue, int iPageSize, int iPageNumber)
         {
+            if (!IsFilterCondition(sCustomSearch)) throw new Exception("Invalid filter");
             SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL(sSearch, iPageNumber, iPageSize) + A.OTWB.B(1493668) + sCustomSearch + A.OTWB.B(1493675) + iCustomValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BilledCustomer(SqlDR);
         }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
         }
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string ClientServiceEntryID, string AND1, int IsActive, int BatchNo, int ZaltanoPhaseMappingEntryID)
         {
+            if (!IsFilterCondition(AND1)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPreviousYearsArrears.ALL(ClientServiceEntryID, BatchNo, ZaltanoPhaseMappingEntryID) + " AND " + AND1 + " And e.IsActive = " + IsActive.ToString(CultureInfo.InvariantCulture) + ""); //get all
             return DTO.BilledPreviousYearsArrears(dr);
         }

@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<BilledPropertyClass>> BilledPropertyClass(string search, string where, int whereValue, int swhere, int limit)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             try
             {
                 return await BilledPropertyClass(await Utils.V(ErpWeb.Services.Models.BilledPropertyClass.ALL(search, swhere, limit) + OTWB.B(1493668) + where + OTWB.B(1493675) + whereValue.ToString(CultureInfo.InvariantCulture)));

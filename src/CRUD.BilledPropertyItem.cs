@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyItem>> BilledPropertyItem(string args, string Field, int Value, int BranchFK, int CompanyFK)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader r = await Utils.V(Models.BilledPropertyItem.ALL(args, BranchFK, CompanyFK) + OTWB.B(1493668) + Field + OTWB.B(1493675) + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.BilledPropertyItem(r);

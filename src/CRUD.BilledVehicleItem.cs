@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BilledVehicleItem>> BilledVehicleItem(string select, string fieldName, int fieldValue, int index, int count)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.BilledVehicleItem(await Utils.V(Models.BilledVehicleItem.ALL(select, index, count) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

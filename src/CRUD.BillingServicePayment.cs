@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillingServicePayment>> SortBillingServicePayment(string orderBy, string condition, int value, int offset, int pageSize)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillingServicePayment.ALL(orderBy, offset, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BillingServicePayment(dr);
         }

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, string OrderBy, int numRows, int Rows, int Pages)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + " Order By " + OrderBy + " OFFSET " + numRows.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.BillingServiceTax(rdr);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static async Task<List<BiometricFaceAttachment>> BiometricFaceAttachment(string search, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new System.ArgumentException("Invalid column name.", nameof(column));
             return DTO.BiometricFaceAttachment(await (MyCode.Utils.V(ErpWeb.Services.Models.BiometricFaceAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture))));
         }
         public static async Task<BiometricFaceAttachment> CheckConcurrency(BiometricFaceAttachment attachment)

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricIris>> BiometricIris(string select, string where, int status, int pageNumber, int pageSize)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.BiometricIris(await Utils.V(Models.BiometricIris.ALL(select, pageNumber, pageSize) + A.OTWB.B(1493668) + where + A.OTWB.B(1493675) + status.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<BiometricIris>> BiometricIris(string select, int pageNumber, int pageSize, string where)

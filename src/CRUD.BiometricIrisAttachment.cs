@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricIrisAttachment>> CTGetFilteredPage(string filter, string sorter, int entryID, int top, int mRows)
         {
+            if (!IsFilterCondition(sorter)) throw new Exception("Invalid filter");
             SqlDataReader D = await (ErpWeb.Services.Models.BiometricIrisAttachment.ALL(filter, top, mRows) + global::A.OTWB.B(1493668) + sorter + global::A.OTWB.B(1493675) + entryID.ToString(CultureInfo.InvariantCulture)).V();
 
             return DTO.BiometricIrisAttachment(D);

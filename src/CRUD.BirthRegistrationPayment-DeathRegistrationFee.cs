@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BirthRegistrationPayment>> BirthRegistrationPayment(string WHR, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader x = (await Utils.V("SELECT * FROM tbBirthRegistrationPayment" + WHR + " ORDER BY " + OrderBy));
 
             return DTO.BirthRegistrationPayment(x);

@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BoreHoleAttachmentType>> BoreHoleAttachmentType(string forModule, string filterColumn, int filterValue,
             int formOfCriteriaEntry, int performedBy)
         {
+            if (!IsColumnName(filterColumn)) throw new ArgumentException("Invalid column name.", nameof(filterColumn));
             var sqlDataReader =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleAttachmentType.ALL(forModule, formOfCriteriaEntry, performedBy) +
                     global::A.OTWB.B(1493668) + filterColumn + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture));

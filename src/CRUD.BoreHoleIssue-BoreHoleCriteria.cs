@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter, string orderBy, int offset, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.BoreHoleCriteria(await Utils.V(Models.BoreHoleCriteria.ALL(filter, PageIndex, PageSize) + " order by " + orderBy + " asc offset " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter, int PageIndex, int PageSize, string sWhere)

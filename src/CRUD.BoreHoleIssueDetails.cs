@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="name">The column name to check.</param>
         /// <returns>True when the text is a column name.</returns>
-        private static bool IsColumnName(string name)
+        internal static bool IsColumnName(string name)
         {
             if (string.IsNullOrEmpty(name)) return false;
             foreach (char c in name)

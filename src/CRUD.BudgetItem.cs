@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BudgetItem>> BudgetItems(string FilterWhereClause, string strOrderBy, int UserEntryID, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(strOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.BudgetItem.ALL(FilterWhereClause, PageNumber, PageSize) + " ORDER BY " + strOrderBy + ", " + UserEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BudgetItem(dr);
         }

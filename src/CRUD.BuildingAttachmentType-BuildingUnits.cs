@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string condition, string OrderBy, int OrderByColumn, int limit, int offset)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.BuildingAttachmentType(await Utils.V(ErpWeb.Services.Models.BuildingAttachmentType.ALL(condition, limit, offset) + " ORDER BY " + OrderBy + ", " + OrderByColumn.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BusinessRule>> AdvancedSearch(string FKName, string SortName, int currentValue, int FKData, int seperatorValue)
         {
+            if (!IsFilterCondition(SortName)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.BusinessRule.ALL(FKName, FKData, seperatorValue) + global::A.OTWB.B(1493668) + SortName + global::A.OTWB.B(1493675) + currentValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BusinessRule(sqlDataReader);
         }

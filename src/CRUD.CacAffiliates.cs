@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CacAffiliates>> CacAffiliates(string WhereClause, string ColumnName, int Value, int PageNum, int RowsPerPage)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacAffiliates.ALL(WhereClause, PageNum, RowsPerPage) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.CacAffiliates(dr);
         }

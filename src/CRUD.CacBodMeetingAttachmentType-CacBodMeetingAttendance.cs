@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(String e, Int32 f, Int32 l, String g) =>
             DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l)+(IsFilterCondition(g) ? g : throw new Exception("Invalid filter"))));
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(String e, String s, Int32 d, Int32 f, Int32 l) =>
-            DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l) + " AND " + s+" limit "+ d.ToString(CultureInfo.InvariantCulture)));
+            DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL(e, f, l) + " AND " + (IsFilterCondition(s) ? s : throw new Exception("Invalid filter"))+" limit "+ d.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<CacBodMeetingAttendance>> Create(CacBodMeetingAttendance c)
         {

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotment>> GetCacCapitalAllotment_ByField(string isShareholder, string field, int value, int cacCompanyFk, int status)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.CacCapitalAllotment(await MyCode.Utils.V(Models.CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacCapitalChangeDiscount>> CacCapitalChangeDiscount_ByFk(String xWhere, string fkName, int fkValue, int start = 1, int pageSize = 25)
         {
+            if (!IsColumnName(fkName)) throw new ArgumentException("Invalid column name.", nameof(fkName));
             var dr = await Utils.V(ErpWeb.Services.Models.CacCapitalChangeDiscount.ALL(xWhere, start, pageSize) + A.OTWB.B(1493668) + fkName + A.OTWB.B(1493675) + fkValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CacCapitalChangeDiscount(dr);
         }

@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachmentListByField(string clause, string fieldName, int fieldValue, int offset, int count)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader reader;
 
             string query = Models.CacCompanyLienAttachment.ALL(clause, offset, count) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCompanyLienAttachmentType>> CacCompanyLienAttachmentTypeAllWithContainsPaginationSType(int pageNumber, int rowsPerPage, string conditions = "", string conditions2 = "", int containsSearchType = 0)
         {
+            if (!IsFilterCondition(conditions2)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CacCompanyLienAttachmentType.ALL(conditions, pageNumber, rowsPerPage) + global::A.OTWB.B(1493668) + conditions2 + global::A.OTWB.B(1493675) + containsSearchType.ToString(CultureInfo.InvariantCulture));
             return DTO.CacCompanyLienAttachmentType(sqlDataReader);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CacNameReservationAppn>> SEARCH_PAGE(string value, string fromDate, int toDate, int pgIndx, int pgSize)
         {
+            if (!IsFilterCondition(fromDate)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppn.ALL(value, pgIndx, pgSize) + " where " + fromDate + "<=DateChanged and DateChanged<=" + toDate.ToString(CultureInfo.InvariantCulture));
             return DTO.CacNameReservationAppn(dataReader);
         }

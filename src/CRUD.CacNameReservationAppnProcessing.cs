@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessing(string intEntryIds, string columnName, int value, int pageNo, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacNameReservationAppnProcessing.ALL(intEntryIds, pageNo, pageSize) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CacNameReservationAppnProcessing(dr);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models {
                 }
         
                 public static async Task<List<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessing(string sWhere, string sOrderBy, int Offset, int PageNo, int PageSize) {
+                    if (!IsFilterCondition(sOrderBy)) throw new Exception("Invalid filter");
                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessing.ALL(sWhere, PageNo, PageSize) + " Order By " + sOrderBy + " OFFSET (" + Offset.ToString() + ") ROWS FETCH NEXT " + PageSize.ToString() + " ROWS ONLY");
                 return DTO.CacRegistrationAppnProcessing(dr);
                 }

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacReturns>> CacReturns(string filter, string fieldName, int fieldValue, int start, int count)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await Utils.V(Models.CacReturns.ALL(filter, start, count) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacReturns(reader);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacShareholder>> GetCacShareholdersOrdered(string Status, string Order, int Limit, int Page, int RecordLimit)
         {
+            if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
             var SQ = Models.CacShareholder.ALL(Status, Page, RecordLimit) + " Order by " + Order + " " + Limit.ToString(CultureInfo.InvariantCulture);
             return DTO.CacShareholder(await Utils.V(SQ));
         }

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<CacSharesTransfer>> ReadCacSharesTransfer(string filter, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await Utils.V(CacSharesTransfer.ALL(filter, pageNumber, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacSharesTransfer(reader);
         }

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CarriageMode>> FilterData(string sort, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CarriageMode.ALL(sort, page, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CarriageMode(reader);
         }

@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseDefendant>> CaseDefendantByField(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader SQLReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CaseDefendant.ALL(Filter, PageNumber, PageSize) + OTWB.B(1493668) + FieldName + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseDefendant(SQLReader);
         }

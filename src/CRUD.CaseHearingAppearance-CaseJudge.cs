@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CaseHearingAppearance>> GetCaseHearingAppearancesByField(string search, int pageIndex, int pageSize, string field, int fieldValue)
 		{
+			if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
 			SqlDataReader reader = await Utils.V(Models.CaseHearingAppearance.ALL(search, pageIndex, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.CaseHearingAppearance(reader);
 		}

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause = "")
 		{
+			if (!IsFilterCondition(where_clause)) throw new Exception("Invalid filter");
 			if (where_clause.ToLower() != "null" && where_clause.Length > 150)
 			{
 				throw new Exception("Call the record count method that doesn't have a where clause, OGEGF");

@@ -220,6 +220,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer_ReportAll(string _filter, int _take, int _page, string _orderBy)
         {
+            if (!IsFilterCondition(_orderBy)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _page, _take) + " ORDER BY " + _orderBy);
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
@@ -235,6 +236,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer_ReportAll(string _filter, string _orderBy, int _orderDirection, int _take, int _page)
         {
+            if (!IsFilterCondition(_orderBy)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _page, _take) + " ORDER BY " + _orderBy + " " + _orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }

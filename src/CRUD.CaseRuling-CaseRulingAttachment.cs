@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRuling>> CaseRuling(string AppName, string OrderBy, int Offset, int FilterOrganizationFK, int FilterCaseFK)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<CaseRuling> o;
             SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + "ORDER BY " + OrderBy + " DESC OFFSET " + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
 

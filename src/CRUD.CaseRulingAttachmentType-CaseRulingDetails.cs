@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRulingAttachmentType>> CaseRulingAttachmentType(string loginSessionKey, string columnName, int id, int startRowIndex, int maximumRows)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CaseRulingAttachmentType.ALL(loginSessionKey, startRowIndex, maximumRows)
                 + " where " + columnName + " = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseRulingAttachmentType(dr);

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models {
 			return Result;
 		}
 		public async static Task<List<CertificateType>> CertificateType(string Filter, string Column, int Value, int pagenumber, int pagerecords) {
+			if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
 			var Result = DTO.CertificateType(await Utils.V(ErpWeb.Services.Models.CertificateType.ALL(Filter, pagenumber, pagerecords) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture)));
 			return Result;
 		}

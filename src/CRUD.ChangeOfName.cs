@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async System.Threading.Tasks.Task<List<ChangeOfName>> find(string nCompany, string Criteria, int Company, int n, int m)
 		{
+			if (!IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(Models.ChangeOfName.ALL(nCompany, n, m) + " AND " + Criteria +" AND sy.Company="+ Company.ToString(CultureInfo.InvariantCulture) );
 
 			return DTO.ChangeOfName(dr);

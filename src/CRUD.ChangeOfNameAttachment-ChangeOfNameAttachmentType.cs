@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChangeOfNameAttachment>> ChangeOfNameAttachment(string orderBy, string whereClause, int orderByColumn, int skip, int take)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             SqlDataReader objReader = await Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachment.ALL(orderBy, skip, take) + " WHERE " + whereClause + " ORDER BY " + orderByColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ChangeOfNameAttachment(objReader);
         }

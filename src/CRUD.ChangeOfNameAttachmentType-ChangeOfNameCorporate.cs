@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChangeOfNameAttachmentType>> GetDSByFieldAsync(string filter, string fieldName, int fieldValue, int fromRow, int toRow)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             List<ChangeOfNameAttachmentType> list = DTO.ChangeOfNameAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ChangeOfNameAttachmentType.ALL(filter, fromRow, toRow) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
             return list;
         }

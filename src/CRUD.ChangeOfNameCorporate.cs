@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporateFilter(string strWhere, string strSortOrder, int iOrderByColumn, int iFirstRowOnPage, int iLastRowOnPage)
         {
+            if (!IsFilterCondition(strSortOrder)) throw new Exception("Invalid filter");
             return DTO.ChangeOfNameCorporate(await Utils.V(ErpWeb.Services.Models.ChangeOfNameCorporate.ALL(strWhere, iFirstRowOnPage, iLastRowOnPage) + " ORDER BY " + strSortOrder + ", " + iOrderByColumn.ToString(CultureInfo.InvariantCulture)));
         }
     }

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<ChargeType>> ChargeType(string p, string otherWhereClause, int AddCommaBeforeWHERE, int pageIndex, int pageSize)
 		{
+			if (!IsFilterCondition(otherWhereClause)) throw new Exception("Invalid filter");
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(p
                     , pageIndex
                     , pageSize: pageSize) + A.OTWB.B(1493668) + otherWhereClause + A.OTWB.B(1493675) + AddCommaBeforeWHERE.ToString(CultureInfo.InvariantCulture));

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotClient>> FindByName(string CHATBOTCLIENTNAMEPHRASE, string CHATBOTCLIENTNAMESTART, int CHATBOTCLIENTNAMEEND, int pCurrentPage, int pPageSize)
         {
+            if (!IsFilterCondition(CHATBOTCLIENTNAMESTART)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.ChatBotClient.ALL(CHATBOTCLIENTNAMEPHRASE, pCurrentPage, pPageSize) + global::A.OTWB.B(1493668) + CHATBOTCLIENTNAMESTART + global::A.OTWB.B(1493675) + CHATBOTCLIENTNAMEEND.ToString(CultureInfo.InvariantCulture));
             return DTO.ChatBotClient(vSqlDataReader);
         }

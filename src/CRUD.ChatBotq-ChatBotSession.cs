@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatBotq>> ChatBotqList(string condition, string text, int number, int start, int length)
             {
+                if (!IsFilterCondition(text)) throw new Exception("Invalid filter");
                 SqlDataReader reader;
 				List<ChatBotq> result;
                 reader = await Utils.V(ChatBotq.ALL(condition, start, length) + OTWB.B(1493668) + text + OTWB.B(1493675) + number.ToString(CultureInfo.InvariantCulture));

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatUserAttachmentType>> ChatUserAttachmentType(int Page, int RowsPerPage, string WhereCondition, string OrderBy, int RequestingUserEntryID)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.ChatUserAttachmentType.ALL(WhereCondition, Page, RowsPerPage) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + RequestingUserEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ChatUserAttachmentType(dr);
         }

@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
       public async static Task<List<ClassAssignmentSubmitted>> ClassAssignmentSubmitted(string where, int skip, int take, string search)
       {
+          if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
          SqlDataReader dr = await V(Models.ClassAssignmentSubmitted.ALL(where, skip, take) +
             search);
 
@@ -163,6 +164,7 @@ namespace ErpWeb.Services.Models
 
       public async static Task<List<ClassAssignmentSubmitted>> ClassAssignmentSubmitted(string where, string order, int orderColumn, int skip, int take)
       {
+          if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
          SqlDataReader dr = await V(Models.ClassAssignmentSubmitted.ALL(where, skip, take) +
             " ORDER BY " + order + ", " + orderColumn.ToString(CultureInfo.InvariantCulture));
          return DTO.ClassAssignmentSubmitted(dr);

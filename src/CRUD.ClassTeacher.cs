@@ -198,6 +198,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<ClassTeacher>> ClassTeacher(string filter, string orderBy, int sortOrder, int page, int pageSize)
 		{
+			if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL(filter, page, pageSize) + " order by " + orderBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
 			return DTO.ClassTeacher(reader);
 		}

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         #region CmsCodeValue
         public async static Task<List<CmsValue>> CmsCodeValue(string Name, string FieldName, int FieldValue, int CurrentPage, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var DR = await Utils.V(Models.CmsValue.ALL( Name, CurrentPage, PageSize) + OTWB.B(1493668) + FieldName + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CmsValue(DR);

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CollectionTrend>> GetCollectionTrendTopOrderBy(string criteria, string OrderByClause, int Offset, int top, int Where)
         {
+            if (!IsFilterCondition(OrderByClause)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await MyCode.Utils.V(ErpWeb.Services.Models.CollectionTrend.ALL(criteria, top, Where) + OTWB.B(1493668) + OrderByClause + OTWB.B(1493675) + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CollectionTrend(rdr);
         }

@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<SubscriptionSubscribers>> GetSubscriptionSubscribersByColumn(string filter, string column, int value, int offset, int count)
 		{
+			if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 			return DTO.SubscriptionSubscribers(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SubscriptionSubscribers.ALL(filter, offset, count) + OTWB.B(1493668) + column + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
 
 		}

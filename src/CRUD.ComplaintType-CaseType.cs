@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseType>> CaseType(string fields, string columnName, int value, int PageNumber, int RowsOfPage)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader sqlData = await Utils.V(ErpWeb.Services.Models.CaseType.ALL(fields, PageNumber, RowsOfPage) + " WHERE " + columnName + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseType(sqlData);
         }

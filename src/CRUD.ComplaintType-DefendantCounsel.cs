@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         // select complaints that follow the last sort value of one column
         public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, string sortname, int lastSortNum, int skip, int take)
         {
+            if (!IsColumnName(sortname)) throw new ArgumentException("Invalid column name.", nameof(sortname));
             SqlDataReader dr = await Utils.V(Models.ComplaintType.ALL(CaseNumber, skip, take) + " and " + sortname + " > " + lastSortNum.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplaintType(dr);
         }

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequestedFK(string strFilter, string strFKName, int fkValue, int pageIndex, int pageLength)
     
     {
+        if (!IsColumnName(strFKName)) throw new ArgumentException("Invalid column name.", nameof(strFKName));
       SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.ComplianceDocumentsRequested.ALL(strFilter, pageIndex, pageLength)
       + global::A.OTWB.B(1493668) + strFKName + global::A.OTWB.B(1493675) + fkValue.ToString(CultureInfo.InvariantCulture));
       return DTO.ComplianceDocumentsRequested(dr);

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize)));
 
         public static async Task<List<ContractParty>> ContractParty(string entryID, string fieldName, int fieldValue, int pageNo, int pageSize)
-            => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize) + global::A.OTWB.B(1493668) + (IsColumnName(fieldName) ? fieldName : throw new ArgumentException("Invalid column name.", nameof(fieldName))) + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<ContractParty>> ContractParty(string entryID, int pageNo, int pageSize, string extraParameters)
             => DTO.ContractParty(await MyCode.Utils.V(Models.ContractParty.ALL(entryID, pageNo, pageSize) + (IsFilterCondition(extraParameters) ? extraParameters : throw new System.Exception("Invalid filter"))));

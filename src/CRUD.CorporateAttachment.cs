@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string CustomFilter, string ColumnName, int ColumnValue, int PageNo, int DataLimit)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateAttachment(await reader);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models {
         /// <param name="p_PageSize"></param>
         /// <returns></returns>
         public static async Task<List<CorporateAttachmentType>> CorporateAttachmentType(string p_CLS, string p_KeyField, int p_KeyValue, int p_PageNum, int p_PageSize) {
+            if (!IsColumnName(p_KeyField)) throw new ArgumentException("Invalid column name.", nameof(p_KeyField));
             string SQL = ErpWeb.Services.Models.CorporateAttachmentType.ALL(p_CLS, p_PageNum, p_PageSize) + " AND A1." + p_KeyField + " =" + p_KeyValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader SDR = await Utils.V(SQL);
             return DTO.CorporateAttachmentType(SDR);

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastMessages>> BroadcastMessages(string Filter, string Code, int ID, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(Code)) throw new Exception("Invalid filter");
             SqlDataReader DS;
 
             DS = await Utils.V(Models.BroadcastMessages.ALL(Filter, PageNumber, PageSize) + OTWB.B(1493668) + Code + OTWB.B(1493675) + ID.ToString(CultureInfo.InvariantCulture));

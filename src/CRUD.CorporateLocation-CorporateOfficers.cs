@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateLocation>> CorporateLocation(string condition, string filters, int parent, int start, int end)
         {
+            if (!IsFilterCondition(filters)) throw new Exception("Invalid filter");
             var q = await Utils.V(Models.CorporateLocation.ALL(condition, start, end) + " AND " + filters + " AND ClientID=" + parent.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateLocation(q);
         }

@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CorporateTag>> CorporateTag(string aIsDeleted, int aStartPage, int aEndPage, string aFilter)
         {
+            if (!IsFilterCondition(aFilter)) throw new Exception("Invalid filter");
             return DTO.CorporateTag(await Utils.V(
                 ErpWeb.Services.Models.CorporateTag.ALL(aIsDeleted, aStartPage, aEndPage) + 
                 aFilter));

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceAttachmentType>> CorrespondenceAttachmentType(string correspondenceDirection, string fieldName, int fieldValue, int customerFK, int correspondenceFK)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.CorrespondenceAttachmentType.ALL(correspondenceDirection, customerFK, correspondenceFK) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorrespondenceAttachmentType(sqlDataReader);
         }

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceMode>> CorrespondenceMode(string filter, string parentField, int parentID, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(parentField)) throw new ArgumentException("Invalid column name.", nameof(parentField));
             SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CorrespondenceMode.ALL(filter, pageIndex, pageSize) + global::A.OTWB.B(1493668) + parentField + global::A.OTWB.B(1493675) + parentID.ToString(CultureInfo.InvariantCulture));
             return DTO.CorrespondenceMode(rd);
         }

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierAgent>> CourierAgent(string filter, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var result = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourierAgent.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             var reader = result;
 

@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CourierAgentAttachment>> DTByPage(string CourierAgentID, string FilterField, int FilterValue, int StartIndex, int RowCount)
 		{
+			if (!IsColumnName(FilterField)) throw new ArgumentException("Invalid column name.", nameof(FilterField));
 			System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachment.ALL(CourierAgentID, StartIndex, RowCount) + global::A.OTWB.B(1493668) + FilterField + global::A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.CourierAgentAttachment(rdr);
 		}

@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomer>> CourierCustomer(String QueryWhere, String FieldName, int FieldValue, int limite_inicial, int limite_final)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.CourierCustomer(await Utils.V(global::ErpWeb.Services.Models.CourierCustomer.ALL(QueryWhere, limite_inicial, limite_final) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         #endregion

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, string filterField, int filterValue, int PageSize, int PageNum)
         {
+            if (!IsColumnName(filterField)) throw new ArgumentException("Invalid column name.", nameof(filterField));
             var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageNum, PageSize) + " WHERE " + filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerAddress(rdr);
         }

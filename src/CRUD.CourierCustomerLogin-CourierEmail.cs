@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerLogin>> GetsForUserFiltered(string filter, string userID, int limit, int pages, int records)
         {
+            if (!IsFilterCondition(userID)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records) + OTWB.B(1493668) + userID + OTWB.B(1493675) + limit.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerLogin(sdr);
         }

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierPhone>> CourierPhone(string enty, string field, int cnt, int ID, int skip)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CourierPhone.ALL(enty, ID, skip) + A.OTWB.B(1493668) + field + A.OTWB.B(1493675) + cnt.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierPhone(dr);
         }

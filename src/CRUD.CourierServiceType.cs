@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<CourierServiceType>> CourierServiceType(string Sql, string OrderBy, Int32 ThenBy, Int32 PageNo, Int32 RecordCount)
 		{
+			if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await V(Models.CourierServiceType.ALL(Sql, PageNo, RecordCount) + " ORDER BY " + OrderBy + " DESC, " + ThenBy.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.CourierServiceType(dr);
 		}

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(global::System.Globalization.CultureInfo.InvariantCulture)));
         }
 

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeamMembers>> CourierTeamMembers(string filter, string field, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.CourierTeamMembers(await Utils.V(ErpWeb.Services.Models.CourierTeamMembers.ALL(filter, pageNumber, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 

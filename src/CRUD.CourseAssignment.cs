@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CourseAssignment>> CourseAssignment(string filter, string fieldName, int fieldValue, int a, int b)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var dr = await Utils.V(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b) + " AND a." + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseAssignment(dr);
         }

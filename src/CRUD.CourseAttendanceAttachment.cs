@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseAttendanceAttachment>> CourseAttendanceAttachment(string CourseEntryID, string search, int searchValue, int page, int maxRows)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.CourseAttendanceAttachment.ALL(CourseEntryID, page, maxRows) + OTWB.B(1493668) + search + OTWB.B(1493675) + searchValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseAttendanceAttachment(sqlDataReader);
         }

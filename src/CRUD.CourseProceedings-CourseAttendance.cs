@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseAttendance>> CourseAttendanceByParent(string orderBy, string parentColumn, int parentId, int startRec, int endRec)
         {
+            if (!IsColumnName(parentColumn)) throw new ArgumentException("Invalid column name.", nameof(parentColumn));
             var f = Models.CourseAttendance.ALL(orderBy, startRec, endRec) + " where " + parentColumn + "=" + parentId.ToString(CultureInfo.InvariantCulture);
             SqlDataReader objRd = await V(f);
             return DTO.CourseAttendance(objRd);

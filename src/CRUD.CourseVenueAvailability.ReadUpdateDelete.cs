@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailabilityPage(string Filter, string SortField, int SortOrder, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(SortField)) throw new ArgumentException("Invalid column name.", nameof(SortField));
             if (!IsPlainSortField(SortField))
                 throw new ArgumentException("Invalid sort field.", nameof(SortField));
             SqlDataReader Rows = await MyCode.Utils.V(Models.CourseVenueAvailability.ALL(Filter, pageNumber, pageSize) + global::A.OTWB.B(1493668) + SortField + global::A.OTWB.B(1493675) + SortOrder.ToString(CultureInfo.InvariantCulture));

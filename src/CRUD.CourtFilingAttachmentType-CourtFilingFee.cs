@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourtFilingAttachmentType>> CourtFilingAttachmentTypes(string WebSiteDataSetSchema, string FieldName, int FieldValue, int firstIndex, int lastIndex)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             List<CourtFilingAttachmentType> courtfilingattachmenttype;
 
             SqlDataReader sqldatareader = await Utils.V(Models.CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         // Search with length and start for pagnation
         public static async Task<List<CourtFilingType>> CourtFilingType(string condition, string sortField, int sortOrder, int length, int start)
         {
+            if (!IsColumnName(sortField)) throw new ArgumentException("Invalid column name.", nameof(sortField));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition, length, start) + global::A.OTWB.B(1493668) + sortField + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.CourtFilingType(DR);
         }

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDestination>> CpDestination(string criteriaColumn, string criteriaValue, int ascDesc, int startRowIndex, int maximumRows)
         {
+            if (!IsFilterCondition(criteriaValue)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CpDestination.ALL(criteriaColumn, startRowIndex, maximumRows) + A.OTWB.B(1493668) + criteriaValue + A.OTWB.B(1493675) + ascDesc.ToString(CultureInfo.InvariantCulture));
             return DTO.CpDestination(dr);
         }

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<CpDriverFromDestination>> Config(string DestinationScheduleFK, string whr, int ScheduledDate, int fro, int to)
     {
+        if (!IsFilterCondition(whr)) throw new Exception("Invalid filter");
 
         var reader = await MyCode.Utils.V(ErpWeb.Services.Models.CpDriverFromDestination.ALL(DestinationScheduleFK, fro, to) + " Where " + whr + " And ScheduledDate = " + ScheduledDate.ToString(System.Globalization.CultureInfo.InvariantCulture));
         return DTO.CpDriverFromDestination(reader);

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination(string filter, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CpDriverToDestination(reader);
         }

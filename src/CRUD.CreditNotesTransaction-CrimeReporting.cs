@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CreditNotesTransaction>> GetAccusedByCaseId(string _position, string _criminal_case_no, int caseId, int skip, int take)
         {
+            if (!IsFilterCondition(_criminal_case_no)) throw new Exception("Invalid filter");
             string sqlstmt = CreditNotesTransaction.ALL(_position, skip, take) + OTWB.B(1493668) + _criminal_case_no + OTWB.B(1493675) + caseId.ToString(CultureInfo.InvariantCulture);
             SqlDataReader sdr = await Utils.V(sqlstmt);
             List<CreditNotesTransaction> DTOItems = DTO.CreditNotesTransaction(sdr);

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachment(string Where, string OrderBy, int OrderDir, int Page, int PageSize)
             => DTO.CrimeReportingAttachment(await Utils.V(ErpWeb.Services.Models.CrimeReportingAttachment.ALL(Where, Page, PageSize) +
-                                            OTWB.B(1493668) + OrderBy + OTWB.B(1493675) + OrderDir.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                                            OTWB.B(1493668) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter")) + OTWB.B(1493675) + OrderDir.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
         private static async Task<int> Remove(CrimeReportingAttachment                 CrimeReportingAttachment)
         {

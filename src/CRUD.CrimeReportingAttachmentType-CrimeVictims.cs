@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CrimeReportingAttachmentType>> CrimeReportingAttachmentType(string whereClause, string orderBy, int offset, int top, int skip)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.CrimeReportingAttachmentType.ALL(whereClause, top, skip)
                 + " ORDER BY " + orderBy
                 + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");

@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CrimeVictimsAttachment>> CrimeVictimsAttachment(string filter, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachment.ALL(filter, page, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CrimeVictimsAttachment(reader);
         }

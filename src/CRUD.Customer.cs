@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Customer>> CRUD_Customer_SelectByValue(string orderby, string where, int invoiceNo, int startPageNum, int pagesize)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             string sql = Customer.ALL(orderby, startPageNum, pagesize) + OTWB.B(1493668) + where + OTWB.B(1493675) + invoiceNo.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return DTO.Customer(dr);

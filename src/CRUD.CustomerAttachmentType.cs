@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAttachmentType>> CustomerAttachmentType(string C, string FieldName, int FieldValue, int RSD, int RED)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerAttachmentType.ALL(C, RSD, RED) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CustomerAttachmentType(dr);

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccount>> CustomerBankAccount(string xWhere, string OrderBy, int Top, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<CustomerBankAccount> l = DTO.CustomerBankAccount(await Utils.V(Models.CustomerBankAccount.ALL(xWhere, PageIndex, PageSize) + " ORDER BY " + OrderBy + " OFFSET 0 ROWS FETCH NEXT " + Top.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
             return l;
         }

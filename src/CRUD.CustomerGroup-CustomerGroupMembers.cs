@@ -215,6 +215,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers(string Where)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return await DTO.CustomerGroupMembers("SELECT * FROM [dbo].[tbCustomerGroupMembers] WHERE " + Where);
         }
     }

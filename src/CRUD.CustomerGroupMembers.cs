@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers(string pKeyWord, string p, int pId, int pPageNumber, int RecordsPerPage)
         {
+            if (!IsFilterCondition(p)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader pDR = await Utils.V(ErpWeb.Services.Models.CustomerGroupMembers.ALL(pKeyWord, pPageNumber, RecordsPerPage) + OTWB.B(1493668) + p + OTWB.B(1493675) + pId.ToString(CultureInfo.InvariantCulture));

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string Search, string Where, int EntryID, int Page, int RPP)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomerGroupMembersManagement.ALL( Search ,   Page,  RPP) + " and " + Where + @" and EntryID<>" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 

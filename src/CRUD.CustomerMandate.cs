@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CustomerMandate>> CustomerMandate(string filter, string orderby, int direction, int take, int skip)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CustomerMandate.ALL(filter, take, skip) + " order by " + orderby + " " + direction.ToString(CultureInfo.InvariantCulture));

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         // RANGE
         public async Task<List<CustomerMandateLimit>> CustomerMandateLimit(string searchValue, int page_number, int page_row_count, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.CustomerMandateLimit.ALL(searchValue, page_number, page_row_count) +
                                                             where);
             List<CustomerMandateLimit> l = DTO.CustomerMandateLimit(myReader);

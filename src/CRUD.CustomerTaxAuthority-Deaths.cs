@@ -122,6 +122,7 @@ AND [SysRowVersion] = (
         }
         public static async Task<List<CustomerTaxAuthority>> GetCustomerTaxAuthority(string Columns, string KeyColumn, int EntiryID, int pMax, int Page)
         {
+            if (!IsColumnName(KeyColumn)) throw new ArgumentException("Invalid column name.", nameof(KeyColumn));
             SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, Page, pMax) + " WHERE 1 = 1 AND " + KeyColumn + " = " + EntiryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerTaxAuthority(Records);
         }

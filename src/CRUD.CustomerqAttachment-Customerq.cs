@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Customerq>> Customerq(string SortString, string Filter, int CreatedBy, int PageNumber, int RecordsPerPage)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var objectToReturn = DTO.Customerq(await Utils.V(Models.Customerq.ALL(SortString, PageNumber, RecordsPerPage) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + CreatedBy.ToString(CultureInfo.InvariantCulture)));
             return objectToReturn;
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CustomsDutyRate>> ByWhere(string WhereCondition, string OrderBy, int OrderOption, int PageNumber = 1, int PageSize = 25)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CustomsDutyRate.ALL(WhereCondition, PageNumber, PageSize) + " ORDER BY " + OrderBy + " " + OrderOption.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CustomsDutyRate(dr);
         }

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DataChangeRequest>> GetRecords(string WhereClause, string SortField, int SortDirection, int Page, int PageSize)
         {
+            if (!IsFilterCondition(SortField)) throw new Exception("Invalid filter");
             #region Validation
             #endregion
 

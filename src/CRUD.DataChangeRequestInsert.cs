@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
         }
         static async Task<List<DataChangeRequestInsert>> Validate_DataChangeRequestInsert(string search, string ExportQueryType, int LVID, int Page, int PageSize)
         {
+            if (!IsFilterCondition(ExportQueryType)) throw new Exception("Invalid filter");
             SqlDataReader reader = await V(ErpWeb.Services.Models.DataChangeRequestInsert.ALL(search, Page, PageSize) + global::A.OTWB.B(1493668) + ExportQueryType + global::A.OTWB.B(1493675) + LVID.ToString(CultureInfo.InvariantCulture));
             return DTO.DataChangeRequestInsert(reader);
         }

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DataChangeRequestUpdate>> SelectAllInVersion(string ProfessionalFeesVersionInObject, string FieldName, int FieldValue, int OfflineCompanyId, int OfflineUserId)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = (await(Utils.V(Models.DataChangeRequestUpdate.ALL(ProfessionalFeesVersionInObject, OfflineCompanyId, OfflineUserId) + " Where " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture))));return DTO.DataChangeRequestUpdate(dr);
         }
         public static async Task<List<DataChangeRequestUpdate>> SelectAllInVersion(string ProfessionalFeesVersionInObject, int OfflineCompanyId, int OfflineUserId,string whereClause)

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DateRequestq>> GetDateRequests(string orderType, string returnDateQryPart, int returnDateValue
                 , int orderTypeId, int providorId)
         {
+            if (!IsFilterCondition(returnDateQryPart)) throw new Exception("Invalid filter");
             var sqry = Models.DateRequestq.ALL(orderType, orderTypeId, providorId)
                 + " AND " + returnDateQryPart
                 + "=" + returnDateValue.ToString(System.Globalization.CultureInfo.InvariantCulture);

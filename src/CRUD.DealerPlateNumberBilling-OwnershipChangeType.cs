@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<DealerPlateNumberBilling>> GetDealerPlateNumberBillingSorted(string whereClause, string sortOrder, int offset, int start, int count)
         {
+            if (!IsFilterCondition(sortOrder)) throw new Exception("Invalid filter");
             var reader = await MyCode.Utils.V(ErpWeb.Services.Models.DealerPlateNumberBilling.ALL(whereClause, start, count) + OTWB.B(1493668) + sortOrder + OTWB.B(1493675) + offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DealerPlateNumberBilling(reader);
         }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathRegistrationPayment>> DeathRegistrationPayment(string Column, string Value)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             return DTO.DeathRegistrationPayment(await ErpWeb.Services.MyCode.Utils.V("Select * from DeathRegistrationPayment (nolock) where " + Column + "=" + Value));
 
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeliveryAction>> DeliveryAction(string filter)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             SqlDataReader r;
 
             if (filter.ToLower() != "" && filter.Length > 250) { throw new Exception("Terlalu banyak untuk di saring!"); }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, string orderBy, int skip, int locationID, int roleID)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var _Dr = await Utils.V(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + " Order By " + orderBy + " Offset " + skip.ToString(CultureInfo.InvariantCulture));
             return DTO.DeliveryProgressAttachment(_Dr);
         }

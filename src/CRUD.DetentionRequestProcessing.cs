@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         }
 		public static async Task<List<DetentionRequestProcessing>> DetentionRequestProcessing(string NotNullColumns, string WhereClause, int OrderByColumn, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             return DTO.DetentionRequestProcessing(await Utils.V(ErpWeb.Services.Models.DetentionRequestProcessing.ALL(NotNullColumns, PageIndex, PageSize) + global::A.OTWB.B(1493668) + WhereClause + global::A.OTWB.B(1493675) + OrderByColumn.ToString(CultureInfo.InvariantCulture)));
         }
 

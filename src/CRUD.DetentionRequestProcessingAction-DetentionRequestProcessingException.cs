@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DetentionRequestProcessingAction>> D(string DetentionRequestFK, string Field, int FieldValue, int CreatedBy, int ActionTypeFK)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader DAR = await Utils.V(Models.DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + OTWB.B(1493668) + Field + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.DetentionRequestProcessingAction(DAR);

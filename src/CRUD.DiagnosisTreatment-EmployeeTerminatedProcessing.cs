@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
             return DTO.DiagnosisTreatment(await Utils.V(ErpWeb.Services.Models.DiagnosisTreatment.ALL(action, CompanyID, EDIBatchID)));
         }
         public async System.Threading.Tasks.Task<List<DiagnosisTreatment>> DiagnosisTreatment(string action, string fieldName, int fieldValue, int CompanyID, int EDIBatchID) {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.DiagnosisTreatment(await Utils.V(ErpWeb.Services.Models.DiagnosisTreatment.ALL(action, CompanyID, EDIBatchID) + " WHERE " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         public async System.Threading.Tasks.Task<List<DiagnosisTreatment>> DiagnosisTreatment(string action, int CompanyID, int EDIBatchID, string sqlFilter) {

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequestAttachment>> PageReadFilteredAsync(string where, string column, int value, int currentPage, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             System.Data.SqlClient.SqlDataReader dataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachment.ALL(where, currentPage, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DirectLoanRequestAttachment(dataReader);
         }

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DirectLoanRequestAttachmentType>> DirectLoanRequestAttachmentType(string sFieldName, string sFilter, int iSortColumn, int iOffset, int iPageSize)
         {
+            if (!IsFilterCondition(sFilter)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.DirectLoanRequestAttachmentType.ALL(sFieldName, iOffset, iPageSize) + " AND " + sFilter + " ORDER BY " + iSortColumn.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DirectLoanRequestAttachmentType(dataReader);
         }

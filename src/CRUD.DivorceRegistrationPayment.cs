@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sField, string sValue)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DivorceRegistrationPayment WHERE " + sField + "=" + sValue);
             return DTO.DivorceRegistrationPayment(dr);
         }

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
     	}
     	public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType(string Where, string Field, int RecordStatus, int PageNum, int RecordsPerPage)
     	{
+    		if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
     		var TR = await Utils.V(ErpWeb.Services.Models.DownloadFolderAttachmentType.ALL(Where, PageNum, RecordsPerPage) + " WHERE " + Field + " = " + RecordStatus.ToString(System.Globalization.CultureInfo.InvariantCulture));
     		return DTO.DownloadFolderAttachmentType(TR);
     	}

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAttachment>> GetDrivingLicenseAttachmentPagedFilter(string context, string condition, int offset, int parameter1, int parameter2)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader;
 
             reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + " Where " + condition + " Offset " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");

@@ -82,6 +82,7 @@ CreatedOn, -- datetime
         /// <returns>A list of coincidences, type EmailReceived.</returns>
         public static async Task<List<EmailReceived>> EmailReceived(string orderBy, string fieldName, int fieldValue, int startIndex, int maxRows)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             using (var dr = await Utils.V(Models.EmailReceived.ALL(orderBy, startIndex, maxRows) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))) { return DTO.EmailReceived(dr); }
         }
 

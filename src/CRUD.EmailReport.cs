@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<EmailReport>> EmailReport(string strSrch, string strFilterField, int intFilterValue, int intPageNum, int intRPP)
 		{
+			if (!IsColumnName(strFilterField)) throw new ArgumentException("Invalid column name.", nameof(strFilterField));
 			return DTO.EmailReport(await Utils.V(Models.EmailReport.ALL(strSrch, intPageNum, intRPP) + global::A.OTWB.B(1493668) + strFilterField + global::A.OTWB.B(1493675) + intFilterValue.ToString(CultureInfo.InvariantCulture)));
 		}
 

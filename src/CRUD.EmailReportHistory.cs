@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, string CL, int filterValue, int filterType, int filterFK)
         {
+            if (!IsFilterCondition(CL)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + " and " + CL + " and datetimeStart >= '" + filterValue.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.EmailReportHistory(rdr);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmailReportSchedule>> ReadEmailReportSchedule(string EntryID, string strWhr, int Top, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(strWhr)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmailReportSchedule.ALL(EntryID, PageIndex, PageSize) + global::A.OTWB.B(1493668) + strWhr + global::A.OTWB.B(1493675) + Top.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailReportSchedule(dr);
         }

@@ -189,6 +189,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmailSendingTemplate>> EmailSendingTemplates(
             string Criterion, string OmitWhere, int ID, int BegRowNo, int PageSize)
         {
+            if (!IsFilterCondition(OmitWhere)) throw new Exception("Invalid filter");
             return DTO.EmailSendingTemplate(await V(ErpWeb.Services.Models.EmailSendingTemplate.ALL(Criterion, BegRowNo, PageSize) + " Where " + OmitWhere + " And [EntryID] > " + ID.ToString(CultureInfo.InvariantCulture)));
         }
 

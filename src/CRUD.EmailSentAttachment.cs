@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<EmailSentAttachment>> EmailSentAttachment(string fields, string where, int orderBy, int pageNumber, int pageSize)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.EmailSentAttachment(await Utils.V(Models.EmailSentAttachment.ALL(fields, pageNumber, pageSize) + " Where "
                 + where + " Order By " + orderBy.ToString(CultureInfo.InvariantCulture)));
         }

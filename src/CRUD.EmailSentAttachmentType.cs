@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
                 string OrderByColumn, int OrderByValue,
                 int PageNo, int PageSize)
         {
+            if (!IsColumnName(OrderByColumn)) throw new ArgumentException("Invalid column name.", nameof(OrderByColumn));
             SqlDataReader reader = await Utils.V(Models.EmailSentAttachmentType.ALL(WhereClause, PageNo, PageSize) + OTWB.B(1493668) + OrderByColumn + OTWB.B(1493675) + OrderByValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailSentAttachmentType(reader);
         }

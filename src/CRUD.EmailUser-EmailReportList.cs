@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailReportList>> GetEmailReportList(string search, string filterValue, int id, int rowsPerPage, int page)
         {
+            if (!IsFilterCondition(filterValue)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(EmailReportList.ALL(search, page, rowsPerPage) + OTWB.B(1493668) + filterValue + OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailReportList(sqlDataReader);
         }

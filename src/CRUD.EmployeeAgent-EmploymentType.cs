@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<EmployeeAgent>> EmployeeAgentPageWhere ( string Filter, string sWhere, int iValue, int Sort, int RequestedPage ) { 
+            if (!IsFilterCondition(sWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V( Models.EmployeeAgent.ALL(Filter, Sort, RequestedPage) + " WHERE " + sWhere + " AND " + iValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EmployeeAgent( dr );

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(string Name, string Param02, int Param03, int Param04, int Param05)
         {
+            if (!IsFilterCondition(Param02)) throw new Exception("Invalid filter");
             SqlDataReader hdr = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeAttachmentType.ALL(Name, Param04, Param05) + global::A.OTWB.B(1493668) + Param02 + global::A.OTWB.B(1493675) + Param03.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeAttachmentType(hdr);
         }

@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Models.EmployeePencom>> EmployeePencoms(string SortField, int Start, int RecordCount, string filterWhereClause)
         {
+            if (!IsFilterCondition(filterWhereClause)) throw new Exception("Invalid filter");
             return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL(SortField, Start, RecordCount) + " AND " + filterWhereClause));
         }
 

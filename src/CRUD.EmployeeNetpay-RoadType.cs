@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async System.Threading.Tasks.Task<List<EmployeeNetpay>> GetEmployeeNetpayAll(string SearchText, string OrderBy, int PageSize, int CategoryID, int ProductID)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.EmployeeNetpay(await Utils.V(ErpWeb.Services.Models.EmployeeNetpay.ALL(SearchText, CategoryID, ProductID) + " ORDER BY " + OrderBy + " OFFSET 0 ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         /// <summary>

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take)));
 
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, string sort, int sortIndex, int skip, int take)
-            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + " order by " + sort + " , " + sortIndex.ToString(CultureInfo.InvariantCulture)));
+            => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + " order by " + (IsFilterCondition(sort) ? sort : throw new Exception("Invalid filter")) + " , " + sortIndex.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, int skip, int take, string extraFilter)
             => DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachmentType.ALL(filter, skip, take) + (IsFilterCondition(extraFilter) ? extraFilter : throw new Exception("Invalid filter"))));

@@ -48,6 +48,7 @@ public partial class CRUD
     int Page,
     int Pagesize)
   {
+      if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
     return DTO.EmployeeSkills(await ErpWeb.Services.MyCode.Utils.V(Models.EmployeeSkills.ALL(SubSQL, Page, Pagesize) + A.OTWB.B(1493668) + Filter + A.OTWB.B(1493675) + Option.ToString((IFormatProvider) CultureInfo.InvariantCulture)));
   }
 

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
     }
     public static async Task<List<EmployeeStaging>> EmployeeStaging(string Code, string Suspended, int SuspInd, int PageNumber, int PageSize)
     {
+        if (!IsFilterCondition(Suspended)) throw new Exception("Invalid filter");
       var RDR = await MyCode.Utils.V(ErpWeb.Services.Models.EmployeeStaging.ALL(Code, PageNumber, PageSize) + A.OTWB.B(1493668) + Suspended + A.OTWB.B(1493675) + SuspInd.ToString(CultureInfo.InvariantCulture));
       return DTO.EmployeeStaging(RDR);
     }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachment>> EmployeeVehicleAttachment(string ModelID, string WhereClause, int FilterID, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader DRD = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachment.ALL(ModelID, PageIndex, PageSize) + A.OTWB.B(1493668) + WhereClause + A.OTWB.B(1493675) + FilterID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             List<EmployeeVehicleAttachment> ILSV = DTO.EmployeeVehicleAttachment(DRD);
             return ILSV;

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachment>> EmployeeVerificationAttachment(string PartOfSQLWHEREClause, string WhereClauseBelongsTo, int xEmployeeID, int PageNumber, int RowspPage)
         {
+            if (!IsFilterCondition(WhereClauseBelongsTo)) throw new Exception("Invalid filter");
             SqlDataReader drl = await Utils.V(Models.EmployeeVerificationAttachment.ALL(PartOfSQLWHEREClause, PageNumber, RowspPage) + " and " + WhereClauseBelongsTo + ".EntryID =" + xEmployeeID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeVerificationAttachment(drl);
         }

@@ -237,6 +237,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<EmploymentApplicationAttachment>> EmploymentApplicationAttachment(
             string prjID, string where, int sort, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(global::ErpWeb.Services.Models.EmploymentApplicationAttachment.ALL(prjID, pageIndex,
                                       pageSize) + A
                                       .OTWB.B(1493668) + where + A.OTWB.B(1493675) + sort.ToString(

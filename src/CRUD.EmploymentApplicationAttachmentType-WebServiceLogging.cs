@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmploymentApplicationAttachmentType>> SearchEmploymentApplicationAttachmentTypes(string search, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }

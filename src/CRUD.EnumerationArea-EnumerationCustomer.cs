@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<EnumerationArea>> EnumerationArea(string Where, string Filter, int CustomerID, int CurrentPage, int PageSize) {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dataReader = await Utils.V(ErpWeb.Services.Models.EnumerationArea.ALL(Where, CurrentPage, PageSize) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + CustomerID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EnumerationArea(dataReader);

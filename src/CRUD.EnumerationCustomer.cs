@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EnumerationCustomer>> EnumerationCustomerAll(string ContainerNbr, string Filter, int UserEntryID, int Skip, int Take)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var sqr = await D50.V(ErpWeb.Services.Models.EnumerationCustomer.ALL(ContainerNbr, Skip, Take) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + UserEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EnumerationCustomer(sqr);
         }

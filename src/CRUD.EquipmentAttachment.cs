@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EquipmentAttachment>> EquipmentAttachment(string WhereClause, string ColumnName, int ColumnValue, int RowIndex, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
 
             using (SqlDataReader sdr = await Utils.V(Models.EquipmentAttachment.ALL(WhereClause, RowIndex, PageSize) + OTWB.B(1493668) + ColumnName + OTWB.B(1493675) + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture)))
             {

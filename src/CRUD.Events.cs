@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Events>> Events(string orderBy, string wherePredicat, int offset, int skip, int take)
         {
+            if (!IsFilterCondition(wherePredicat)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + take.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return DTO.Events(DR);
         }

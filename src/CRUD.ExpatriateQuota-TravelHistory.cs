@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 		//Get ExpatriateQuota by filter and employerfk
 		public static async Task<List<ExpatriateQuota>> ExpatriateQuota(string Filter, string Alias, int EmployerFK, int CurrentPageIndex, int Length)
 		{
+			if (!IsFilterCondition(Alias)) throw new Exception("Invalid filter");
 			System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ExpatriateQuota.ALL(Filter, CurrentPageIndex, Length) + " AND " + Alias + ".EmployerFK = " + EmployerFK.ToString(CultureInfo.InvariantCulture));
 			return DTO.ExpatriateQuota(reader);
 		}

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpectedDeposit>> ExpectedDeposit(string _ExtraFilter, string _ColumnName, int _Value, int _GroupByEntityForeignKey, int _GetDataLimit)
         {
+            if (!IsColumnName(_ColumnName)) throw new ArgumentException("Invalid column name.", nameof(_ColumnName));
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.ExpectedDeposit.ALL(_ExtraFilter, _GroupByEntityForeignKey, _GetDataLimit) + " AND F." + _ColumnName + " = " + _Value.ToString(CultureInfo.InvariantCulture));
             return DTO.ExpectedDeposit(r);
         }

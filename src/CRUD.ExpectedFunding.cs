@@ -154,12 +154,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpectedFunding>> Partial_ExpectedFunding(string sWhere, int iPageNum, int iMax, string FieldsToReturn)
         {
+            if (!IsFilterCondition(FieldsToReturn)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpectedFunding.ALL(sWhere, iPageNum, iMax) + OTWB.B(1493668) + FieldsToReturn + OTWB.B(1493675) + iPageNum.ToString(CultureInfo.InvariantCulture));
             return DTO.ExpectedFunding(reader);
         }
 
         public static async Task<List<ExpectedFunding>> View_Expected_FundingObjectFK_Ref(string sWhere, string columnFK, int entryID, int iPageNum, int iMax = 25)
         {
+            if (!IsColumnName(columnFK)) throw new ArgumentException("Invalid column name.", nameof(columnFK));
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpectedFunding.ALL(sWhere, iPageNum, iMax) + OTWB.B(1493668) + columnFK + OTWB.B(1493675) + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ExpectedFunding(reader);
         }

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpenseType>> ExpenseType(string PKm, string PPa, int PKv, int PKW_, int PC)
         {
+            if (!IsFilterCondition(PPa)) throw new Exception("Invalid filter");
             return DTO.ExpenseType(await Utils.V(Models.ExpenseType.ALL(PKm, PKW_, PC) + A.OTWB.B(1493668) + PPa + A.OTWB.B(1493675) + PKv.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string gf, string sField, int nUserEntryID, int p, int q)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExpertiseArea.ALL(gf, p, q) + " INNER JOIN tblEmployee ON tblEmployee.ExpertiseAreaEntryID = tblExpertiseArea.ExpertiseAreaEntryID WHERE tblEmployee." + sField + " = " + nUserEntryID.ToString(CultureInfo.InvariantCulture));
             List<ExpertiseArea> l = ErpWeb.Services.Models.DTO.ExpertiseArea(dr);
             return l;

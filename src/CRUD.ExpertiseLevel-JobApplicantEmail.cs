@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
       int UserID,
       int Viewer)
     {
+        if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
       return DTO.ExpertiseLevel(await MyCode.Utils.V(Models.ExpertiseLevel.ALL(Category, UserID, Viewer) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Page.ToString(CultureInfo.InvariantCulture)));
     }
 

@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FADisposals>> ByPage(string Q, string orderBy, int top, int p, int s)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.FADisposals.ALL(Q, p, s) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + top.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.FADisposals(r);
 

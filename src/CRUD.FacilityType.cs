@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FacilityType>> FacilityType(string Filter, string OrderByColumn, int OrderByPosition, int FromRowNumber, int ToRowNumber)
         {
+            if (!IsFilterCondition(OrderByColumn)) throw new Exception("Invalid filter");
             try
             {
                 return DTO.FacilityType(await Utils.V(Models.FacilityType.ALL(Filter, FromRowNumber, ToRowNumber) + " ORDER BY " + OrderByColumn + ", " + OrderByPosition.ToString(CultureInfo.InvariantCulture)));

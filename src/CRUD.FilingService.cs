@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingService>> FilingService(string Where, string OrderBy, int OrderType, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader _dr = await MyCode.Utils.V(ErpWeb.Services.Models.FilingService.ALL(Where, PageNo, PageSize) + " ORDER BY " + OrderBy + " " + OrderType.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.FilingService(_dr);

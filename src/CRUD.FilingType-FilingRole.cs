@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FilingRole>> GetFilingRoles(string Fields, string Filter, int Limit, int TypeID, int UserID)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             return DTO.FilingRole(await Utils.V(Models.FilingRole.ALL(Fields, TypeID, UserID) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + Limit.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<FilingRole>> GetFilingRoles(string Fields, int TypeID, int UserID, string Filter)

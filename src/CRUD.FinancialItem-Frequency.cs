@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FinancialItem>> FinancialItem(string pWhere, string pOrderBy, int pSortDirection, int pSize, int pNo)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pNo, pSize) + " Order by " + pOrderBy + " " + pSortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.FinancialItem(sdr);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment(string Select, string SortKey, int SortDirection, int Start, int End)
         {
+            if (!IsFilterCondition(SortKey)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.FormqDutyPayment.ALL(Select, Start, End) + " order by " + SortKey + " " + SortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.FormqDutyPayment(DR);
         }

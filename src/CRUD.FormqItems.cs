@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<FormqItems>> FormqItems(string Filter, string Sort, int Offset, int _AppNo, int _RexWideLevel)
         {
+            if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
             return DTO.FormqItems(await Utils.V(
                      Models.FormqItems.ALL(Filter, _AppNo, _RexWideLevel) + " ORDER BY " + Sort + " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS"));
 

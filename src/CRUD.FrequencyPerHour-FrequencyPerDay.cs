@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FrequencyPerDay>> FrequencyPerDayGET(string xWhere, string xOrder, int OrderIndex, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(xOrder)) throw new Exception("Invalid filter");
             var list = await Utils.V(Models.FrequencyPerDay.ALL(xWhere, PageNo, PageSize) + @" ORDER BY " + xOrder + ", " + OrderIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.FrequencyPerDay(list);
         }

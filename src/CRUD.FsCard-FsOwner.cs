@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<FsCard>> ShowFilter(string Filter, string FilterV, int FilterID, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(FilterV)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(FsCard.ALL(Filter, PageNumber, PageSize) + global::A.OTWB.B(1493668) + FilterV + global::A.OTWB.B(1493675) + FilterID.ToString(CultureInfo.InvariantCulture));
             return DTO.FsCard(rdr);
         }

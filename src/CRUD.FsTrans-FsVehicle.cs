@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsTrans>> FsTrans(string date1, string fieldName, int fieldValue, int intPaymentTypeFK, int intPaymentSubTypeFK)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr;
             dr = await Utils.V(ErpWeb.Services.Models.FsTrans.ALL(date1, intPaymentTypeFK, intPaymentSubTypeFK) + @" AND " + fieldName + @" = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.FsTrans(dr);

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FsVehicle>> FsVehicle(string Search, string Column, int Value, int Page, int PageSize)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             return DTO.FsVehicle(await Utils.V(Models.FsVehicle.ALL(Search, Page, PageSize) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GLChart>> SearchTop(string Filter, string WhereClauseOnly, int ReferenceFK, int ItemsToListOnPg, int page)
         {
+            if (!IsFilterCondition(WhereClauseOnly)) throw new Exception("Invalid filter");
             return DTO.GLChart(await Utils.V(Models.GLChart.ALL(Filter, page, ItemsToListOnPg) + " where " + WhereClauseOnly + " and ReferenceFK = " + ReferenceFK.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page, string ReferenceFK)

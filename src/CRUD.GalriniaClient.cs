@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GalriniaClient>> GalriniaClient(string Query)
         {
+            if (!IsFilterCondition(Query)) throw new Exception("Invalid filter");
             List<GalriniaClient> Data = new List<GalriniaClient>();
             if (Query.ToLower() != global::A.OTWB.B(1525) && Query.Length > 250)
             {
@@ -46,6 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GalriniaClient>> GalriniaClient(string Query, string OrderBy, int Offset, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<GalriniaClient> Data = new List<GalriniaClient>();
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GalriniaClient.ALL(Query, PageNumber, PageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture));
             Data = DTO.GalriniaClient(dr);

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<GalriniaClientProject>> GalriniaClientProject(string IDR, string field, int id, int MR, int MA)
 		{
+			if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
 			SqlDataReader dr = await MyCode.Utils.V(Models.GalriniaClientProject.ALL(IDR, MR, MA) + " WHERE " + field + "=" + id.ToString(CultureInfo.InvariantCulture));
 			return DTO.GalriniaClientProject(dr);
 		}

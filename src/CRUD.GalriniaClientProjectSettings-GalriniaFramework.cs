@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<GalriniaClientProjectSettings>> GalriniaClientProjectSettings(string BookMark, string StrSQLWhere, int ForceCreatedBy_FillChild, int StartIndex, int PageSize)
         {
+            if (!IsFilterCondition(StrSQLWhere)) throw new Exception("Invalid filter");
             SqlDataReader DR;
             DR = await Utils.V(ErpWeb.Services.Models.GalriniaClientProjectSettings.ALL(BookMark, StartIndex, PageSize) + " WHERE " + StrSQLWhere + "and ForceCreatedBy_FillChild = " + ForceCreatedBy_FillChild.ToString(CultureInfo.InvariantCulture));
             return DTO.GalriniaClientProjectSettings(DR);

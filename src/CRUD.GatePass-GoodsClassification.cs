@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GatePass>> GPListFiltered
             (string SortExpression, string Filter, int Value, int PageSize, int PageNo)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageNo, PageSize) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.GatePass(dr);
         }

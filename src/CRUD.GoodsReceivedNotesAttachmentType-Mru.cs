@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GoodsReceivedNotesAttachmentType>> GoodsReceivedNotesAttachmentType(string search, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await V(ErpWeb.Services.Models.GoodsReceivedNotesAttachmentType.ALL(search, pageNumber, pageSize) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.GoodsReceivedNotesAttachmentType(dr);
         }

@@ -232,6 +232,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<ExamScoreGrade>> ExamScoreGrade(string inner1, string columnName1, int value1,
 			int startRowIndex1, int maximumRows1)
 		{
+			if (!IsColumnName(columnName1)) throw new ArgumentException("Invalid column name.", nameof(columnName1));
 			return DTO.ExamScoreGrade(await MyCode.Utils.V(Models.ExamScoreGrade.ALL(inner1, startRowIndex1, maximumRows1) +
 				" Where " + columnName1 + " = " + value1.ToString(CultureInfo.InvariantCulture)));
 		}
@@ -239,6 +240,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<ExamScoreGrade>> ExamScoreGrade(string inner1, int startRowIndex1,
 			int maximumRows1, string userIDS1)
 		{
+			if (!IsFilterCondition(userIDS1)) throw new Exception("Invalid filter");
 			return DTO.ExamScoreGrade(await MyCode.Utils.V(Models.ExamScoreGrade.ALL(inner1, startRowIndex1, maximumRows1) +
 				userIDS1));
 		}

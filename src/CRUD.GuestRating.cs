@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GuestRating>> GuestRating(string account, string n, int v, int t, int page)
         {
+            if (!IsFilterCondition(n)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, page, t) + global::A.OTWB.B(1493668) + n + global::A.OTWB.B(1493675) + v.ToString(CultureInfo.InvariantCulture));
             return DTO.GuestRating(dr);
         }

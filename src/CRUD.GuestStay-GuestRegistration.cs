@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GuestRegistration>> GuestRegistration(string filter, int page, int pageSize)
         { return DTO.GuestRegistration(await Utils.V(ErpWeb.Services.Models.GuestRegistration.ALL(filter, page, pageSize))); }
         public static async Task<List<GuestRegistration>> GuestRegistration(string filter, string column, int value, int page, int pageSize)
-        { return DTO.GuestRegistration(await Utils.V(ErpWeb.Services.Models.GuestRegistration.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture))); }
+        { if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column)); return DTO.GuestRegistration(await Utils.V(ErpWeb.Services.Models.GuestRegistration.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<GuestRegistration>> GuestRegistration(string filter, int page, int pageSize, string clause)
         { return DTO.GuestRegistration(await Utils.V(ErpWeb.Services.Models.GuestRegistration.ALL(filter, page, pageSize) + (IsFilterCondition(clause) ? clause : throw new Exception("Invalid filter")))); }
         public static async Task<GuestRegistration> GuestRegistration(GuestRegistration item)

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HealthInsuranceBenefit>> HealthInsuranceBenefit_OrderBy(string pGroupFK, string pOrderBy, int pOrderByColumn, int pHealthInsuranceTypeFK, int pCurrentPayrollNumber)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.HealthInsuranceBenefit.ALL(pGroupFK, pHealthInsuranceTypeFK, pCurrentPayrollNumber) + @"ORDER BY " + pOrderBy + @", " + pOrderByColumn.ToString(CultureInfo.InvariantCulture));
             return DTO.HealthInsuranceBenefit(dr);
         }

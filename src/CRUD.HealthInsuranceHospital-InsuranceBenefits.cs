@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(string WhereExtraConditions, string OrderBy, int Limit, int PageStart, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.HealthInsuranceHospital(await Utils.V(Models.HealthInsuranceHospital.ALL(WhereExtraConditions, PageStart, PageSize) + " ORDER BY " + OrderBy + " LIMIT " + Limit.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(string WhereExtraConditions, int PageStart, int PageSize, string OrderBy)

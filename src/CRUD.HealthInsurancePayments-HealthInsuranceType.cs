@@ -61,6 +61,8 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments(string oFilter, string oOrderBy)
         {
+            if (!IsFilterCondition(oFilter)) throw new Exception("Invalid filter");
+            if (!IsFilterCondition(oOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader Temp;
             Temp = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM HealthInsurancePayments WHERE " + oFilter + " ORDER BY " + oOrderBy);
             return DTO.HealthInsurancePayments(Temp);

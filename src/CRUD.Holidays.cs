@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Holidays>> MaxPlusOne(string Search, string Column, int EntryID, int Off, int LIM)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL(Search,Off, LIM) + " AND A." + Column + " <= " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.Holidays(RD);

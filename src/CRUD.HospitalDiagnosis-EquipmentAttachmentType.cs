@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalDiagnosis>> R(string OrderBy, string SQLWhereClause, int StartRowNum, int EndRowNum)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 
             using (SqlDataReader reader = await Utils.V(
                 Models.HospitalDiagnosis.ALL(SQLWhereClause, StartRowNum, EndRowNum) + " order by " + OrderBy + " OFFSET 0 ROWS"
@@ -424,6 +425,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string SQLWhereClause, string OrderBy, int OffsetRows, int StartRowNum, int EndRowNum)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 
             SqlDataReader reader = await Utils.V(
                 Models.EquipmentAttachmentType.ALL(SQLWhereClause, StartRowNum, EndRowNum) + " order by " + OrderBy + " OFFSET " + OffsetRows.ToString(CultureInfo.InvariantCulture) + " ROWS"

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HospitalVisits>> GetHospitalVisitsPageByField(string search, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalVisits.ALL(search, page, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.HospitalVisits(reader);
         }

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HotelAmenity>> HotelAmenityFilter(string filter, string sortExpression, int isReverseSort, int page, int pageSize)
         {
+            if (!IsFilterCondition(sortExpression)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.HotelAmenity.ALL(filter, page, pageSize) + @" ORDER BY " + sortExpression +
                             (isReverseSort != 0 ? @" DESC" : @" ASC"));
 

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, string orderBy, int orderDirection, int skip, int top)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var result = await Utils.V(Models.HotelRoom.ALL(id, skip, top) + " ORDER BY " + orderBy + " " + orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelRoom(result);
         }

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string custom, string order, int offset, int take, int skip)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             return DTO.HotelRoomAmenityMtce(await Utils.V(Models.HotelRoomAmenityMtce.ALL(custom, take, skip) + " ORDER BY " + order + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS"));
         }
 

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IndustryClassificationManagement>> IndustryClassificationManagement(string options, string search, int filterID, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IndustryClassificationManagement.ALL(options, pageNo, pageSize) + OTWB.B(1493668) + search + OTWB.B(1493675) + filterID.ToString(CultureInfo.InvariantCulture));
             return DTO.IndustryClassificationManagement(dr);
         }

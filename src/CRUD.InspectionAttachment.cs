@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InspectionAttachment>> InspectionAttachmentPageSorted(string WHERE, string SortType, int SortColNo, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(SortType)) throw new Exception("Invalid filter");
             string s = ErpWeb.Services.Models.InspectionAttachment.ALL(WHERE, PageNo, PageSize) +
            " ORDER BY " + SortType + " " + SortColNo.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var R = await ErpWeb.Services.MyCode.Utils.V(s);

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InspectionAttachmentType>> InspectionAttachmentType(string MR, string Field, int Value, int OwnerFK, int UserEntryID)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader listData = await V(Services.Models.InspectionAttachmentType.ALL(MR, OwnerFK, UserEntryID) + " WHERE " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.InspectionAttachmentType(listData);
         }

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InspectionTypeFees>> InspectionTypeFeesPaged(string whereClause, string orderBy, int xUserEntryID, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL(whereClause, pageNo, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + xUserEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.InspectionTypeFees(reader);
         }

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceBroker>> InsuranceBroker(string tableName, string condition, int regionFK, int lcode, int utemplateFK)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.InsuranceBroker.ALL(tableName, lcode, utemplateFK) + OTWB.B(1493668) + condition + OTWB.B(1493675) + regionFK.ToString(CultureInfo.InvariantCulture));
             List<InsuranceBroker> dataTransferObject = DTO.InsuranceBroker(sqlDataReader);
             return dataTransferObject;

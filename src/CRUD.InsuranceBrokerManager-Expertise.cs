@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InsuranceBrokerManager>> InsuranceBrokerManager(string Where, string OrderBy, int Number, int currentPage, int pageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Reader = ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsuranceBrokerManager.ALL(Where, currentPage, pageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Number.ToString(CultureInfo.InvariantCulture));
             await Reader;
             return DTO.InsuranceBrokerManager(Reader.Result);

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, string Filter, int Sort, int PageNumber, int PageSize)
 		{
+			if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
 			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + " WHERE " + Filter + " ORDER BY " + Sort.ToString());
 			return DTO.InsuranceCompanyAttachment(dr);
 		}

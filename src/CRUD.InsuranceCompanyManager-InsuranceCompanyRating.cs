@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceCompanyManager>> InsuranceCompanyManager(string filter, string fieldName, int fieldValue, int rowIndex, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var ds = await Utils.V(ErpWeb.Services.Models.InsuranceCompanyManager.ALL(filter, rowIndex, pageSize) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InsuranceCompanyManager(ds);
         }

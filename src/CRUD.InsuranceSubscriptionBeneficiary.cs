@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<InsuranceSubscriptionBeneficiary>> InsuranceSubscriptionBeneficiary(string fldOrdercaluse, string FieldName, int FieldValue, int Pg, int LPg)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader RS = await MyCode.Utils.V(Models.InsuranceSubscriptionBeneficiary.ALL(fldOrdercaluse, Pg, LPg) + " Where " + FieldName + " =" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InsuranceSubscriptionBeneficiary(RS);
         }

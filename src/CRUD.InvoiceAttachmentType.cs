@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceAttachmentType>> S_InvoiceAttachmentType(string Columns, string Where, int OrderBy, int PageRecNo, int PageSize)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             return DTO.InvoiceAttachmentType(await Utils.V(ErpWeb.Services.Models.InvoiceAttachmentType.ALL(Columns, PageRecNo, PageSize) + " AND " + Where + " ORDER BY " + OrderBy.ToString(CultureInfo.InvariantCulture)));
         }
     }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemAttachment>> R_InvoiceItemAttachment(string invoiceID, string searchQuery, int start, int offset, int innerLoop)
         {
+            if (!IsFilterCondition(searchQuery)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(Models.InvoiceItemAttachment.ALL(invoiceID, offset, innerLoop) +
                 " WHERE " + searchQuery +
                 " ORDER BY EntryID DESC OFFSET " + start.ToString(CultureInfo.InvariantCulture) + " ROWS");
@@ -222,6 +223,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.InvoiceItemAttachmentType-InvoiceItemCategory.cs
         public static async Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType(string searchQuery, int offset, int innerLoop)
         {
+            if (!IsFilterCondition(searchQuery)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(Models.InvoiceItemAttachmentType.ALL(offset, innerLoop) +
                 " WHERE " + searchQuery +
                 " ORDER BY EntryID DESC OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + innerLoop + " ROWS ONLY");

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InvoiceRequestAttachmentType>> InvoiceRequestAttachmentType(string FilterBy, string searchString, int EntryID, int skip, int take)
         {
+            if (!IsFilterCondition(searchString)) throw new Exception("Invalid filter");
             return DTO.InvoiceRequestAttachmentType(await MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestAttachmentType.ALL(FilterBy, skip, take) + " WHERE " + searchString + " ORDER BY objInvoiceRequestAttachmentType.EntryID ASC" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 

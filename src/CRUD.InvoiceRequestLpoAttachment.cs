@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, string wc, int column, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(wc)) throw new Exception("Invalid filter");
             var oRs = await Utils.V(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + @" where " + wc + @" order by " + column.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }

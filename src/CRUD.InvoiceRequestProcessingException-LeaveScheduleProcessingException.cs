@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestProcessingException>> GetInvoiceRequestProcessingExceptionsByField(string startDate, string fieldName, int fieldValue, int currentPage, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             List<InvoiceRequestProcessingException> result;
 
             string sql = Models.InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachment(string where, string orderBy, int orderDirection, int pageNumber, int pageSize)
 		{
+			if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			SqlDataReader reader;
 			reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceRequestQuotesAttachment.ALL(where, pageNumber, pageSize) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + orderDirection.ToString(CultureInfo.InvariantCulture));
 			return DTO.InvoiceRequestQuotesAttachment(reader);

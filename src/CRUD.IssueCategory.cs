@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueCategory>> GetIssueCategories(string nameSearch, string orderByClause, int recordCount, int pageIndex, int recordsPerPage)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             string text = Models.IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage) + global::A.OTWB.B(1493668) + orderByClause + global::A.OTWB.B(1493675) + recordCount.ToString(CultureInfo.InvariantCulture);
             return DTO.IssueCategory(await V(text));
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueType>> IssueType(string EntryCode, string CreatedBy, int EntryID, int Count, int PageNo)
         {
+            if (!IsFilterCondition(CreatedBy)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, PageNo, Count) + global::A.OTWB.B(1493668) + CreatedBy + global::A.OTWB.B(1493675) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.IssueType(reader);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<JobAllowance>> JobAllowance(string sF, string sField, int iValue, int sS, int iD)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             var r = await Utils.V(Models.JobAllowance.ALL(sF, sS, iD) + OTWB.B(1493668) + sField + OTWB.B(1493675) + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.JobAllowance(r);
         }

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobApplicant>> JobApplicant(string SearchValue, string AdditionalCondition, int RowCount, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(AdditionalCondition)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.JobApplicant.ALL(SearchValue, pageNo, pageSize) + OTWB.B(1493668) + AdditionalCondition + OTWB.B(1493675) + RowCount.ToString(CultureInfo.InvariantCulture));
             return DTO.JobApplicant(dr);
         }

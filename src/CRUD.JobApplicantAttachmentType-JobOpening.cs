@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<JobApplicantAttachmentType>> JobApplicantAttachmentType(string ID, string OrderBy, int Take, int CompanyID, int UserID)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = null;
             dr = await Utils.V(ErpWeb.Services.Models.JobApplicantAttachmentType.ALL(ID, CompanyID, UserID) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Take.ToString(CultureInfo.InvariantCulture));
             return DTO.JobApplicantAttachmentType(dr);

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string w, string sortBy, int sortType, int pn, int ps)
 		{
+			if (!IsFilterCondition(sortBy)) throw new Exception("Invalid filter");
 			return DTO.JobApplicantEmail(await MyCode.Utils.V(Models.JobApplicantEmail.ALL(w, pn, ps) + " ORDER BY " + sortBy + " " + sortType.ToString(CultureInfo.InvariantCulture)));
 		}
 

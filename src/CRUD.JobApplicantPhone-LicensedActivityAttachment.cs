@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         // Get All JobApplicantPhone With Where And OrderBy
         public static async Task<List<JobApplicantPhone>> JobApplicantPhone(string W = "", string Orderby = "", int Offset = 1, int Page = 1, int Limit = 25)
         {
+            if (!IsFilterCondition(Orderby)) throw new Exception("Invalid filter");
             var A = await V(ErpWeb.Services.Models.JobApplicantPhone.ALL(W, Page, Limit)
                 + global::A.OTWB.B(1493668) + Orderby + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture));
             return DTO.JobApplicantPhone(A);

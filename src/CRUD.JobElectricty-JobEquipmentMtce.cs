@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<JobElectricty>> JobElectricty(string w, string o, int n, int a, int b)
         {
+            if (!IsFilterCondition(o)) throw new Exception("Invalid filter");
             return DTO.JobElectricty(await Utils.V(Models.JobElectricty.ALL(w, a, b) + OTWB.B(1493668) + o + OTWB.B(1493675) + n.ToString(CultureInfo.InvariantCulture)));
         }
 

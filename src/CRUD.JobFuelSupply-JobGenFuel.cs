@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobFuelSupply>> JobFuelSupply(string StrFC, string Condition, int EntryID, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.JobFuelSupply.ALL(StrFC, PageIndex, PageSize) + " and " + Condition + " and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.JobFuelSupply(sqlDataReader);
         }

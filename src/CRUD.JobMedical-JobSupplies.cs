@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<JobMedical>> JobMedical(string sortExpression, string whereClause, int entryID, int pageNum, int pageSize) {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             return DTO.JobMedical(await Utils.V(ErpWeb.Services.Models.JobMedical.ALL(sortExpression, pageNum, pageSize) + A.OTWB.B(1493668) + whereClause + A.OTWB.B(1493675) + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<JobVehicleMtce>> SelectByFilterAsync(string scheduleGenerationID, string filterColumn, int filterValue, int minLimit, int maxLimit)
         {
+            if (!IsColumnName(filterColumn)) throw new ArgumentException("Invalid column name.", nameof(filterColumn));
             string post = ErpWeb.Services.Models.JobVehicleMtce.ALL(scheduleGenerationID, minLimit, maxLimit) + global::A.OTWB.B(1493668) + filterColumn + global::A.OTWB.B(1493675) + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var reader = await MyCode.Utils.V(post);
             return DTO.JobVehicleMtce(reader);

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
 		public async static System.Threading.Tasks.Task<System.Collections.Generic.List<JudicialCase>> AllJudicialCaseBy(string where, string field, int value, int page, int pageSize)
 		{
+			if (!IsColumnName(field)) throw new System.ArgumentException("Invalid column name.", nameof(field));
 			SqlDataReader r = await Services.MyCode.Utils.V(ErpWeb.Services.Models.JudicialCase.ALL(where, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.JudicialCase(r);
 		}

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         internal static async System.Threading.Tasks.Task<List<JudicialCaseFollower>> JudicialCaseFollower(string filter, string fieldName, int fieldValue, int startRowIndex, int maximumRows)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await MyCode.Utils.V(ErpWeb.Services.Models.JudicialCaseFollower.ALL(filter, startRowIndex, maximumRows) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.JudicialCaseFollower(reader);
         }

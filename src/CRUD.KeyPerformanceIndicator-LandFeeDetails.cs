@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<KeyPerformanceIndicator>> KeyPerformanceIndicator(string searchKey, string fieldName, int fieldValue, int skip, int take)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.KeyPerformanceIndicator.ALL(searchKey, skip, take) + " WHERE KeyPerformanceIndicator." + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             var objList = DTO.KeyPerformanceIndicator(rdr);
             return objList;

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models {
             return DTO.LandLayout(reader);
         }
         public async static Task<List<LandLayout>> LandLayout_Filter(string filter, string column, int value, int pageNo, int pageSize) {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader reader = await ET.V(ErpWeb.Services.Models.LandLayout.ALL(filter, pageNo, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.LandLayout(reader);
         }

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, string fieldName, int fieldValue, int firstKey, int secondKey)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dataReader = await MyCode.Utils.V(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey)
                 + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleAttachmentType(dataReader);

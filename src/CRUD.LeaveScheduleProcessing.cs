@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string filter, string column, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader sda = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.LeaveScheduleProcessing.ALL(filter, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleProcessing(sda);
         }

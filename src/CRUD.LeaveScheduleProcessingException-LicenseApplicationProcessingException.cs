@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionsForNewWorkCalc(string strWhr, string employeeEntryID, int companyEntryID, int pageNumber, int pageSize)
         {
+            if (!IsFilterCondition(employeeEntryID)) throw new Exception("Invalid filter");
             SqlDataReader drLeaveScheduleProcessingException = await Utils.V(ErpWeb.Services.Models.LeaveScheduleProcessingException.ALL(strWhr, pageNumber, pageSize) + global::A.OTWB.B(1493668) + employeeEntryID + global::A.OTWB.B(1493675) + companyEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleProcessingException(drLeaveScheduleProcessingException);
         }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, string strWhere, int orderBy, int from, int size)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V(Models.LegalProceedingAttachment.ALL(CaseID, from, size) + @" where " + strWhere + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture));
 
             var lst = DTO.LegalProceedingAttachment(rd);

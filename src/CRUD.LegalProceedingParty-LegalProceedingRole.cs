@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<LegalProceedingParty>> LegalProceedingParty(String PartyID, String fieldName, int fieldValue, int reportID, int isExternal)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var sqlString = ErpWeb.Services.Models.LegalProceedingParty.ALL(PartyID, reportID, isExternal) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await Utils.V(sqlString);
             List<LegalProceedingParty> list = DTO.LegalProceedingParty(dr);

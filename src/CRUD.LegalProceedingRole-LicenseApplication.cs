@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_filter, skipped, PageSize)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(string _Filter, string WHERE = "", int Offset = 0, int skipped = 0, int PageSize = 25) =>
-            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + global::A.OTWB.B(1493668) + WHERE + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture)));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + global::A.OTWB.B(1493668) + (IsFilterCondition(WHERE) ? WHERE : throw new Exception("Invalid filter")) + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(string _Filter, int skipped, int PageSize, string OrderBy) =>
             DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter"))));

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LicenseApplicationAttachment>> LicenseApplicationAttachment(string CommandString, string ColumnName, int ColumnValue, int pageNumber, int rowsPerPage)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             string Command = ErpWeb.Services.Models.LicenseApplicationAttachment.ALL(CommandString, pageNumber, rowsPerPage) +
             global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + ColumnValue.ToString(CultureInfo.InvariantCulture);
             return DTO.LicenseApplicationAttachment(await Utils.V(Command));

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationAttachmentType>> LicenseApplicationAttachmentType(string search, string field, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(Models.LicenseApplicationAttachmentType.ALL(search, pageNumber, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LicenseApplicationAttachmentType(reader);
         }

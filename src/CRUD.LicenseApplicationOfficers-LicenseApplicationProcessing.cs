@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationOfficers>> GetLicenseApplicationOfficers(string LicenseApplicationFK, string OrderBy, int Top, int ExOfficioFK, int EboStatus)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(LicenseApplicationOfficers.ALL(LicenseApplicationFK, ExOfficioFK, EboStatus)
               + " ORDER BY " + OrderBy + " OFFSET 0 ROWS FETCH NEXT " + Top.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
 

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<LicenseType>> GET_ALL_LIC(string str, string filter, int tid, int page, int size)
 		{
+			if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
 			SqlDataReader dt = await V(Models.LicenseType.ALL(str, page, size) + " AND " + filter + " AND LicenseType.TenantFK =" + tid.ToString(CultureInfo.InvariantCulture));
 			return DTO.LicenseType(dt);
 		}

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LicensedActivityRate>> LicensedActivityRate(string X, string V, int Y, int U, int W)
         {
+            if (!IsFilterCondition(V)) throw new Exception("Invalid filter");
             SqlDataReader A1 = await Utils.V(Models.LicensedActivityRate.ALL(X, U, W) + global::A.OTWB.B(1493668) + V + global::A.OTWB.B(1493675) + Y.ToString(CultureInfo.InvariantCulture));
             List<LicensedActivityRate> result = DTO.LicensedActivityRate(A1);
             return result;

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByDate(string FieldName, string SpecificDate)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.LicensedCustomerAttachment(await Utils.V("SELECT * FROM dbo.LicensedCustomerAttachment WHERE 1=1 AND " + FieldName + " = '" + SpecificDate + "'"));
         }
 

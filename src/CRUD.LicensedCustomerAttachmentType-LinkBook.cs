@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType(string SortCol)
         {
+            if (!IsFilterCondition(SortCol)) throw new Exception("Invalid filter");
             return DTO.LicensedCustomerAttachmentType(await Utils.V(("SELECT * FROM LicensedCustomerAttachmentType ORDER BY " + SortCol)));
         }
 
@@ -34,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType(string SortCol, string SearchCol, int SearchValue, int PgNo, int PgSize)
         {
+            if (!IsColumnName(SearchCol)) throw new ArgumentException("Invalid column name.", nameof(SearchCol));
             return DTO.LicensedCustomerAttachmentType(await Utils.V((ErpWeb.Services.Models.LicensedCustomerAttachmentType.ALL(SortCol, PgNo, PgSize) + " WHERE " + SearchCol + "=" + SearchValue.ToString(CultureInfo.InvariantCulture))));
         }
 

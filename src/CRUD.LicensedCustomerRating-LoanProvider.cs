@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerRating>> LicensedCustomerRating(string search, string filterField, int filterValue, int page, int pageSize)
         {
+            if (!IsColumnName(filterField)) throw new ArgumentException("Invalid column name.", nameof(filterField));
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.LicensedCustomerRating.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + filterField + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.LicensedCustomerRating(reader);

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LienType>> LienType(
             string Text, string OrderBy, int Offset, int PageStart, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var dt = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.LienType.ALL(Text, PageStart, PageSize) +
                 " order by " + OrderBy +

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<Loan>> LoanNearID(string search, string sqlExpression, int top, int NearID, int perPage)
         {
+            if (!IsFilterCondition(sqlExpression)) throw new Exception("Invalid filter");
             SqlDataReader sqlRead = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Loan.ALL(search, NearID, perPage) + global::A.OTWB.B(1493668) + sqlExpression + global::A.OTWB.B(1493675) + top.ToString(CultureInfo.InvariantCulture));
             return ErpWeb.Services.Models.DTO.Loan(sqlRead);
         }

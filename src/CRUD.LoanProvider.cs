@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LoanProvider>> LoanProvider(string FilterWhereCondition, string OrderBy, int SortDirection, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             //Read ...
             List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
             return _obj;

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<LoanPurpose>> LoanPurpose(string criteria, string sortColumn, int sortDirection, int pageNo, int pageSize)
         {
+            if (!IsColumnName(sortColumn)) throw new ArgumentException("Invalid column name.", nameof(sortColumn));
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.LoanPurpose.ALL(criteria, pageNo, pageSize) + OTWB.B(1493668)+ sortColumn + OTWB.B(1493675) + sortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.LoanPurpose(dr);
         }

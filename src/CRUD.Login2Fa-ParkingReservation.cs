@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Login2Fa>> Login2FaList(string mode, string fieldName, int fieldValue, int start, int count)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader reader = await Utils.V(Login2Fa.ALL(mode, start, count) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.Login2Fa(reader);

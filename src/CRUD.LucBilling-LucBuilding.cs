@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LucBilling>> LucBillingByUser (string action, string userID, int userBillingsPerPageFilter, int entryID, int param)
         {
+            if (!IsFilterCondition(userID)) throw new Exception("Invalid filter");
             var dataReader = await Utils.V(Models.LucBilling.ALL(action, entryID, param) + global::A.OTWB.B(1493668) + userID + global::A.OTWB.B(1493675) + userBillingsPerPageFilter.ToString (System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LucBilling (dataReader);
         }

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
         /// <summary>The select of LucBuilding (LucBuilding._SelectSQL) with the condition, if any.</summary>
         private static string LucBuildingSql(string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             string sql = new LucBuilding()._SelectSQL;
             return string.IsNullOrEmpty(where) ? sql : sql + " WHERE " + where;
         }
@@ -41,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LucBuilding>> LucBuilding(string SQLWhere, string SortFieldName, int SortOrder, int page, int PageSize)
         {
+            if (!IsFilterCondition(SortFieldName)) throw new Exception("Invalid filter");
             SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL(SQLWhere, page, PageSize) + " ORDER BY " + SortFieldName + " " + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.LucBuilding(_SqlDataReader);
         }

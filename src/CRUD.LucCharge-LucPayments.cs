@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LucCharge>> LucCharge(string cols, string ordBy, int value, int page, int size)
         {
+            if (!IsFilterCondition(ordBy)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.LucCharge.ALL(cols, page, size) + " Order By " + ordBy + " DESC" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.LucCharge(r);
         }

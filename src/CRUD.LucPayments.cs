@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LucPayments>> LucPayments(string filter, string fieldName, int fieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             try
             {
 

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PrepaidParkingZone>> PrepaidParkingZone(string filter, string entryID, int id, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(entryID)) throw new Exception("Invalid filter");
             var SQLstr = ErpWeb.Services.Models.PrepaidParkingZone.ALL(filter, PageNo, PageSize) + global::A.OTWB.B(1493668) + entryID + global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture);
 
             return DTO.PrepaidParkingZone(await Utils.V(SQLstr));

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models {
         }
 
         static public async Task<List<MaritalProfile>> MaritalProfile(string WhereStringSansWhere, string OrderBy, int Limit, int LuID, int CompareFT) {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             var Read = await ErpWeb.Services.MyCode.Utils.V(Models.MaritalProfile.ALL(WhereStringSansWhere, LuID, CompareFT) + A.OTWB.B(1493668) + OrderBy + A.OTWB.B(1493675) + Limit.ToString(CultureInfo.InvariantCulture));
             return DTO.MaritalProfile(Read);
         }

@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MdaValidation>> MdaValidation(string bankCodeNo, string condition, int order, int top, int skip)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return DTO.MdaValidation(await Utils.V(Models.MdaValidation.ALL(bankCodeNo, top, skip) + A.OTWB.B(1493668) + condition + A.OTWB.B(1493675) + order.ToString(CultureInfo.InvariantCulture)));
         }
 

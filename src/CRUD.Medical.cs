@@ -180,6 +180,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Medical>> Medical(string filter, string condition, int conditionValue, int page, int pageSize)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Medical.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + conditionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Medical(reader);
         }

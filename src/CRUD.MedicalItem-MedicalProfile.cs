@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MedicalItem>> MedicalItem(string UserName, string Filters, int OrderByColumn, int startRowIndex, int maximumRows)
         {
+            if (!IsFilterCondition(Filters)) throw new Exception("Invalid filter");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.MedicalItem.ALL(UserName, startRowIndex, maximumRows) + " where " + Filters + " order by " + OrderByColumn.ToString(CultureInfo.InvariantCulture));
             return DTO.MedicalItem(reader);
         }

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Meeting>> Meeting(string WhereClause, string OrderBy, int PageThreadsCount, int FromRowNumber, int PageRowsCount)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Meeting.ALL(WhereClause, FromRowNumber, PageRowsCount) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + PageThreadsCount.ToString(CultureInfo.InvariantCulture));
             return DTO.Meeting(dr);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MeetingAttachment>> H(string search, string sortColumn, int sortOrder, int page, int pageSize)
         {
+            if (!IsColumnName(sortColumn)) throw new ArgumentException("Invalid column name.", nameof(sortColumn));
             return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + sortColumn + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingParticipant>> MeetingParticipant(string Filter, int startRowIndex, int maximumRows, string SortOrder)
         {
+            if (!IsFilterCondition(SortOrder)) throw new Exception("Invalid filter");
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingParticipant.ALL(Filter, startRowIndex, maximumRows) + " ORDER BY " + SortOrder);
             return DTO.MeetingParticipant(dr);
         }

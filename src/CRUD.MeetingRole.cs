@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MeetingRole>> MeetingRole(string DateF, string FilterColumnName, int FilterValue, int CompanyLocationFK, int PrimaryContactFK)
         {
+            if (!IsColumnName(FilterColumnName)) throw new ArgumentException("Invalid column name.", nameof(FilterColumnName));
             SqlDataReader rs = await Utils.V(Models.MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + global::A.OTWB.B(1493668) + FilterColumnName + global::A.OTWB.B(1493675) + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.MeetingRole(rs);
         }

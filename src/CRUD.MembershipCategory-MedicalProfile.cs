@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MedicalProfile>> SearchMedicalProfiles(string code, string text, int number, int page, int size)
         {
+            if (!IsFilterCondition(text)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.MedicalProfile.ALL(code, page, size) + OTWB.B(1493668) + text + OTWB.B(1493675)
                 + number.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var profiles = DTO.MedicalProfile(reader);

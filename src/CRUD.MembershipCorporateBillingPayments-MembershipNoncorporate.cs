@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string ColumnName, string Value)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader Reader;
             Reader = await Utils.V("SELECT MCBP.EntryID, MCBP.CreatedOn, MCBP.CreatedBy, MCBP.UpdatedOn, MCBP.UpdatedBy, MCBP.SysRowVersion, MCBP.MembershipCorporateBillingFK, (select MNAM.CompanyName from MemberNames as MNAM where MNAM.EntryID = MCB.MemberCompanyNameFK) as MemberCompanyNameFK, PaymentFK,  (select UPPER(LU.Title) from Lookup as LU where LU.EntryID = MCBP.PaymentFK) as PaymentFKn, Amount, ReferenceNumber, (select UPPER(LU.Title) from Lookup as LU where LU.EntryID = MCBP.PaymentStatusFK) PaymentStatusFKn, PaymentStatusFK, PaymentDate, ClearedDate  FROM MembershipCorporateBillingPayments as MCBP  LEFT OUTER JOIN MembershipCorporateBilling as MCB on MCBP.MembershipCorporateBillingFK = MCB.EntryID WHERE " + ColumnName + " = " + Value);
             return DTO.MembershipCorporateBillingPayments(Reader);
@@ -58,6 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string Keys, string WhereClause, int OrderBy, int PageNumber, int RowsPerPage)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             SqlDataReader Reader;
             Reader = await Utils.V(ErpWeb.Services.Models.MembershipCorporateBillingPayments.ALL(Keys, PageNumber, RowsPerPage) + " AND " + WhereClause + " ORDER BY " + OrderBy.ToString(CultureInfo.InvariantCulture));
             return DTO.MembershipCorporateBillingPayments(Reader);

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         // SEARCH CHILDREN with Parent information
         public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(String Search, String Children, Int32 ChildrenSeq, Int32 page, Int32 items)
         {
+            if (!IsFilterCondition(Children)) throw new Exception("Invalid filter");
             return DTO.MembershipNoncorporateBillingPayments(await Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBillingPayments.ALL(Search, page, items) + OTWB.B(1493668) + Children + OTWB.B(1493675) + ChildrenSeq.ToString(CultureInfo.InvariantCulture)));
         }
         //CHECK BEFORE UPDATE:

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MergeRequestNoncorporate>> Load4(string columnName, string filterText, int filterNumber, int startRowIndex, int maximumRows)
         {
+            if (!IsFilterCondition(filterText)) throw new Exception("Invalid filter");
             return DTO.MergeRequestNoncorporate(await Utils.V(MergeRequestNoncorporate.ALL(columnName, startRowIndex, maximumRows) + OTWB.B(1493668) + filterText + OTWB.B(1493675) + filterNumber.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingItemReport>> SearchMissingItemReport(string UserNo, int DepartmentFK, int CurrencyCode, string WhereCondition = "")
         {
+            if (!IsFilterCondition(WhereCondition)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr;

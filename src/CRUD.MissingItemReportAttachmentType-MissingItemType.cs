@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(string QueryString, string FieldName, int firstEntryId, int skip, int take)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.MissingItemReportAttachmentType(await Utils.V(Models.MissingItemReportAttachmentType.ALL(QueryString, skip, take) + " AND " + FieldName + ">=" + firstEntryId.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(string QueryString, int skip, int take, string Filter)

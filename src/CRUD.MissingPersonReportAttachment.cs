@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
           int page,
           int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
         	List<MissingPersonReportAttachment> reportAttachmentList = DTO.MissingPersonReportAttachment(await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachment.ALL(search, page, pageSize) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + direction.ToString(CultureInfo.InvariantCulture)));
         	return reportAttachmentList;
         }

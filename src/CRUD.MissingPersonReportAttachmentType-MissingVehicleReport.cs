@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string searchTerm, string foreignKeyColumn, int foreignKeyValue, int startRowIndex, int maximumRows)
         {
+            if (!IsColumnName(foreignKeyColumn)) throw new ArgumentException("Invalid column name.", nameof(foreignKeyColumn));
             var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows) + OTWB.B(1493668) + foreignKeyColumn + OTWB.B(1493675) + foreignKeyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string search, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675)
                                         + value.ToString(CultureInfo.InvariantCulture)));
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsTsaRcRequest>> GetWsTsaRcRequests(string WhereClause, string OrderBy, int Top, int Skip, int Take)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.WsTsaRcRequest(await Utils.V(ErpWeb.Services.Models.WsTsaRcRequest.ALL(WhereClause, Skip, Take) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + Top.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
             string Search, string FieldName, int EntryId, int PageNo, int PageSize
         )
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = await
                 Utils.V(Models.News.ALL(Search, PageNo, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + EntryId.ToString(CultureInfo.InvariantCulture));
 

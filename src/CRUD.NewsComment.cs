@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NewsComment>> NewsComment(string whereCustom, string orderby, int orderbyColumnIndex, int pageNumber, int rowsPerPage)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var raw = await V(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage) + " order by " + orderby + ", " + orderbyColumnIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.NewsComment(raw);
         }

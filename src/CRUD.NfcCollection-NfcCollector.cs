@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NfcCollection>> GetAll(string entryId, int cardId, int collectionTypeId, string where, string orderby, int offset, int nextrow)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.NfcCollection.ALL(entryId, cardId, collectionTypeId) + OTWB.B(1493668) + where + OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.NfcCollection(dr);
         }

@@ -239,6 +239,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NfcPayment>> NfcPayment(string Where, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr;
             var k = V(ErpWeb.Services.Models.NfcPayment.ALL(Where, PageNo, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             await k;

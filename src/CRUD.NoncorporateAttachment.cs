@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateAttachment>> Used(string fields, string filter, int sort, int skip, int take)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var dr = await ERP.V(Models.NoncorporateAttachment.ALL(fields, skip, take) + " WHERE " + filter + " ORDER BY " + sort.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateAttachment(dr);
         }

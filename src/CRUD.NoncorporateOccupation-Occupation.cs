@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<NoncorporateOccupation>> NoncorporateOccupationAudit(string userText, string keyField, int keyValue, int pageSize, int pageNumber)
         {
+            if (!IsColumnName(keyField)) throw new ArgumentException("Invalid column name.", nameof(keyField));
             try
             {
                 var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageNumber, pageSize) + OTWB.B(1493668) + keyField + OTWB.B(1493675) + keyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NoncorporatePassportAttachmentType>> NoncorporatePassportAttachmentType(string Filter, string OrderBy, int ThenBy, int RowNumber, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             List<NoncorporatePassportAttachmentType> items = DTO.NoncorporatePassportAttachmentType(await MyCode.Utils.V(Models.NoncorporatePassportAttachmentType.ALL(Filter, RowNumber, PageSize) + " ORDER BY " + OrderBy + ", " + ThenBy.ToString(CultureInfo.InvariantCulture)));
             return items;
         }

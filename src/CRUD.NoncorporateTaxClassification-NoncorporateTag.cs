@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NoncorporateTag>> NoncorporateTag(string filter, string field, int value, int first,
             int second)
         {
+            if (!IsFilterCondition(field)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateTag.ALL(filter, first, second) + " and " + field +
                                         " in " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateTag(reader);

@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Notification>> Notification(string UserEntryID, string FieldName, int FieldValue, int PageSize, int CurrentPage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, CurrentPage, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture);
             SQL.SqlDataReader dr = await MC.V(q);
             List<Notification> tempNotification = DTO.Notification(dr);

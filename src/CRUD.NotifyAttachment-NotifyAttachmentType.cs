@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<System.Collections.Generic.List<NotifyAttachment>> NotifyAttachment(String Search, String FieldName, Int32 EntryID, Int32 PageIndex, Int32 RowsPerPage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var dr = await V(ErpWeb.Services.Models.NotifyAttachment.ALL(Search, PageIndex, RowsPerPage) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifyAttachment(dr);
         }

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifyAttachmentType>> NotifyAttachmentType(string strAndFilter, string orderBy, int orderColumn, int offset, int limit)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyAttachmentType.ALL(strAndFilter, offset, limit) + " ORDER BY " + orderBy + ", " + orderColumn.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifyAttachmentType(dr);
         }

@@ -266,6 +266,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EtcCard>> SELCARDTEST(string EmailAddress, int limit, int pageNo, string order)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, pageNo, limit) + " order by " + order + ""));
         }
 

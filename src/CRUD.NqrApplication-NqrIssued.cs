@@ -62,6 +62,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
 
         public static async Task<List<NqrApplication>> NqrApplication(string WHERE, string ORDERBY)
         {
+            if (!IsFilterCondition(ORDERBY)) throw new Exception("Invalid filter");
             if (WHERE.ToLower() != "null" && WHERE.Length > 150)
                 throw new Exception("Incomplete Parameter Passed.");
 
@@ -77,6 +78,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
 
         public static async Task<List<NqrApplication>> NqrApplication(string WHERE, string ORDERBY, int OFFSET, int PAGENO, int PAGESIZE)
         {
+            if (!IsFilterCondition(ORDERBY)) throw new Exception("Invalid filter");
             SqlDataReader C = await MyCode.Utils.V(Models.NqrApplication.ALL(WHERE, PAGENO, PAGESIZE) + " ORDER BY " + ORDERBY + " OFFSET " + OFFSET.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PAGESIZE.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
 
             return DTO.NqrApplication(C);

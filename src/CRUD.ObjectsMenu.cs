@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ObjectsMenu>> ObjectsMenu(string Busca, string Field, int Value, int Shard, int Quantity)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader? reader = await V(
                 ErpWeb.Services.Models.ObjectsMenu.ALL(Busca, Shard, Quantity) + " WHERE " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.ObjectsMenu(reader);

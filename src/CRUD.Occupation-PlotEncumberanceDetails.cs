@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">this will pass the number of Pages Size Wise</param>
         public static async Task<List<Occupation>> Occupation(string EntryID, string field, int IsActive, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await Utils.V(Models.Occupation.ALL(EntryID, page, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + IsActive.ToString(CultureInfo.InvariantCulture));
             return DTO.Occupation(reader);
         }

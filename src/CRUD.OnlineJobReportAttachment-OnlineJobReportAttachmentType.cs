@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<OnlineJobReportAttachment>> Q(string RS, string WC, int SC, int PG, int RC)
         {
+            if (!IsFilterCondition(WC)) throw new Exception("Invalid filter");
             SqlDataReader E = await Utils.V(Models.OnlineJobReportAttachment.ALL(RS, PG, RC) + global::A.OTWB.B(1493668) + WC + global::A.OTWB.B(1493675) + SC.ToString(CultureInfo.InvariantCulture));
             return DTO.OnlineJobReportAttachment(E);
         }

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<OnlineJobReportAttachmentType>> OnlineJobReportAttachmentType(string SessionFilter, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader s = await V(ErpWeb.Services.Models.OnlineJobReportAttachmentType.ALL(SessionFilter, PageNo, PageSize) + " WHERE " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.OnlineJobReportAttachmentType(s);
         }

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OtherExpense>> OtherExpense(string search, string orderBy, int offset, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(Models.OtherExpense.ALL(search, pageIndex, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.OtherExpense(dataReader);
         }

@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
         //op5 
         private static async Task<List<OverTimeProcessingAction>> OverTimeProcessingAction(string strWhere, string strColumn, int intValue, int intPage, int intSize)
         {
+            if (!IsColumnName(strColumn)) throw new ArgumentException("Invalid column name.", nameof(strColumn));
 
             string SQL = ErpWeb.Services.Models.OverTimeProcessingAction.ALL(strWhere, intPage, intSize) + OTWB.B(1493668) + strColumn + OTWB.B(1493675) + intValue.ToString(CultureInfo.InvariantCulture);
             return DTO.OverTimeProcessingAction(await V(SQL));

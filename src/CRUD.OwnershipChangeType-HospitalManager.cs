@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OwnershipChangeType>> OwnershipChangeType(string whereCondition, string orderbyExpression, int orderbyValue, int pageNumber, int rowspPage)
         {
+            if (!IsFilterCondition(orderbyExpression)) throw new Exception("Invalid filter");
             SqlDataReader _SqlData = await Utils.V(ErpWeb.Services.Models.OwnershipChangeType.ALL(whereCondition, pageNumber, rowspPage) + " order by " + orderbyExpression + " " + orderbyValue.ToString(CultureInfo.InvariantCulture));
             return DTO.OwnershipChangeType(_SqlData);
         }

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PackageType>> PackageType(string filter, string parentField, int parentId, int rows, int start)
 		{
+			if (!IsColumnName(parentField)) throw new ArgumentException("Invalid column name.", nameof(parentField));
 			return DTO.PackageType(
 
 				await Utils.V(ErpWeb.Services.Models.PackageType.ALL(filter, rows, start) + " and PackageType." + parentField + "=" + parentId.ToString(CultureInfo.InvariantCulture))

@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string filter, int pageNumber, int pageSize, string extraClause) { return DTO.ParkingAttendant(await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL(filter, pageNumber, pageSize) + (IsFilterCondition(extraClause) ? extraClause : throw new Exception("Invalid filter")))); }
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string filter, string field, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.ParkingAttendant(
                 await Utils.V(ErpWeb.Services.Models.ParkingAttendant.ALL(filter, pageNumber, pageSize)
                               + A.OTWB.B(1493668) + field + A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));

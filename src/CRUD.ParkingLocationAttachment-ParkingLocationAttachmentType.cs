@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, String whereClause, int iSortCol, int start, int length)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(
                 Models.ParkingLocationAttachment.ALL(EntryID, start, length) + " AND " + whereClause + " ORDER BY " + iSortCol.ToString(CultureInfo.InvariantCulture));
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string search, string filter, int filterValue, int page, int pageSize)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + filter + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture)));
         }
 

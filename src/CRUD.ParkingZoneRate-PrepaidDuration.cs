@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ParkingZoneRate>> ReadParkingZoneRatesPageWithPermissions(string similar, string additionalFilterForPermissionsManagement, int filterId, int page, int pageSize)
         {
+            if (!IsFilterCondition(additionalFilterForPermissionsManagement)) throw new Exception("Invalid filter");
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.ParkingZoneRate.ALL(similar, page, pageSize) + OTWB.B(1493668) + additionalFilterForPermissionsManagement + OTWB.B(1493675) + filterId.ToString(CultureInfo.InvariantCulture));
 
             List<ParkingZoneRate> result = DTO.ParkingZoneRate(dataReader);

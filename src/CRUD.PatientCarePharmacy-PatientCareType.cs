@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCarePharmacy>> GetPatientCarePharmacy(string vendorID, string columnName, int columnValue, int offset, int count)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             using (var R = await Utils.V(Models.PatientCarePharmacy.ALL(vendorID, offset, count) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.PatientCarePharmacy(R);

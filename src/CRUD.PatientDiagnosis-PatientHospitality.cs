@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PatientDiagnosis>> PatientDiagnosis(string strCondition, string gws, int PatientDiagnosesPK, int PatientHospitalityPK, int IsActive)
         {
+            if (!IsFilterCondition(gws)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.PatientDiagnosis.ALL(strCondition, PatientHospitalityPK, IsActive) + global::A.OTWB.B(1493668) + gws + global::A.OTWB.B(1493675) + PatientDiagnosesPK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PatientDiagnosis(reader);
         }

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PatientProfileAttachment>> PatientProfileAttachment_SelectAll(string PatientName, string Condition, int PatientID, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             var dt = await Utils.V(Models.PatientProfileAttachment.ALL(PatientName, PageIndex, PageSize) + " WHERE " + Condition + " AND pat.PatientID = " + PatientID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var li = DTO.PatientProfileAttachment(dt);
             return li;

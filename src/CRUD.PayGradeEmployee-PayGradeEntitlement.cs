@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayGradeEmployee>> PayGradeEmployee(string EmployeeID, string fld, int order, int count, int skip)
         {
+            if (!IsFilterCondition(fld)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.PayGradeEmployee.ALL(EmployeeID, count, skip) + " ORDER by " + fld + " " + order.ToString(CultureInfo.InvariantCulture));
             var list = DTO.PayGradeEmployee(reader);
             return list;

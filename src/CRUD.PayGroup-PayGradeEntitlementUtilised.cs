@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilised_Filtered(string selectedPayGrade, string selectedID, int userdataFK, int selectedDepartment, int selectedYear)
         {
+            if (!IsFilterCondition(selectedID)) throw new Exception("Invalid filter");
             var Dr = await Utils.V(PayGradeEntitlementUtilised.ALL(selectedPayGrade, selectedDepartment, selectedYear) + global::A.OTWB.B(1493668) + selectedID + global::A.OTWB.B(1493675) + userdataFK.ToString(CultureInfo.InvariantCulture));
             return DTO.PayGradeEntitlementUtilised(Dr);
         }

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PayItemSchedule>> WherePayItemSchedule(string Filter, string ColumnName, int ColumnValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.PayItemSchedule(await Utils.V(ErpWeb.Services.Models.PayItemSchedule.ALL(Filter, PageNo, PageSize) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<PayItemSchedule>> ConditionPayItemSchedule(string Filter, int PageNo, int PageSize, string Condition)

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransSelectByField(string selectCriteria, string FieldName, int FieldValue, int MainBranchFK, int BranchFK)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader drs = await Utils.V(Models.PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PayerPayeeTrans(drs);
         }

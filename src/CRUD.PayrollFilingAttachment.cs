@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingAttachment>> GetPayrollFilingAttachments(string filter, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollFilingAttachment.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollFilingAttachment(reader);
         }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<PayrollFilingDetail>> PayrollFilingDetail(string FilterWhere, string FieldName, int FieldValue, int OrderingColumn, int OrderType)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayrollFilingDetail.ALL(FilterWhere, OrderingColumn, OrderType) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollFilingDetail(DR);
         }

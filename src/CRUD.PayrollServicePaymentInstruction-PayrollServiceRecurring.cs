@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollServicePaymentInstruction>> PayrollServicePaymentInstruction(string search, string fieldName, int id, int pageNumber, int rowsPerPage)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PayrollServicePaymentInstruction.ALL(search, pageNumber, rowsPerPage) + @" WHERE " + fieldName + @" = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.PayrollServicePaymentInstruction(dr);
         }

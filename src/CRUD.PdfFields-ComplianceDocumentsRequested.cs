@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<PdfFields>> PdfFields(string condition, string cond, int CreatedBy, int FirstFewRowsRequested, int ReturnColumnCount)
         {
+            if (!IsFilterCondition(cond)) throw new Exception("Invalid filter");
             using (var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PdfFields.ALL(condition, FirstFewRowsRequested, ReturnColumnCount) + " and " + cond + " and CreatedBy=" + CreatedBy.ToString(CultureInfo.InvariantCulture)))
                 return DTO.PdfFields(reader);
         }

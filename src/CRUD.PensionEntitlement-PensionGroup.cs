@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<PensionEntitlement>> GetListAsync(String SearchText, String SortFields, int IncludeFK, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(SortFields)) throw new Exception("Invalid filter");
             return DTO.PensionEntitlement(await MyCode.Utils.V(ErpWeb.Services.Models.PensionEntitlement.ALL(SearchText, PageIndex, PageSize) + " order by " + SortFields + ", " + IncludeFK.ToString(CultureInfo.InvariantCulture)));
         }
         public static async System.Threading.Tasks.Task<List<PensionEntitlement>> GetListAsync(String SearchText, int PageIndex, int PageSize, String SortFields)

@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PensionerAttachment>> PensionerAttachmentLoadBy(string sortBy, string fieldName, int keyValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var dr = await Utils.V(ErpWeb.Services.Models.PensionerAttachment.ALL(sortBy, page, pageSize) + " Where " + fieldName + "=" + keyValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.PensionerAttachment(dr);

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<PgSelf>> GetSelf(string where, string orderBy, int fetchCount, int pageNumber, int pageSize) {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var r = await Utils.V(Models.PgSelf.ALL(where, pageNumber, pageSize) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + fetchCount.ToString(CultureInfo.InvariantCulture));
             return DTO.PgSelf(r);
         }

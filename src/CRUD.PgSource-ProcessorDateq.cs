@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PgSource>> PgSource(string searchTxt, string fieldName, int fieldValue, int pgNo, int pgItems)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PgSource.ALL(searchTxt, pgNo, pgItems) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
 
             var taskPgEmp = DTO.PgSource(dr);

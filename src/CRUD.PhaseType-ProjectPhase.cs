@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
     }
     public static async Task<List<PhaseType>> PhaseType(string Filter, string FieldName, int FieldValue, int Page, int PageSize)
     {
+        if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
       SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PhaseType.ALL(Filter, Page, PageSize) +
         OTWB.B(1493668) + FieldName + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
       return DTO.PhaseType(reader);

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<PhoneLogSms>> PhoneLogSmsByParent(string cQueryStr, string cField,
             int nValue, int page, int pageSize)
         {
+            if (!IsColumnName(cField)) throw new ArgumentException("Invalid column name.", nameof(cField));
             return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize) +
                 " where " + cField + " = " + nValue.ToString(CultureInfo.InvariantCulture)));
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PickupAction>> PickupAction(string SearchCriteria, string OrderBy, int CreatedBy, int FirstRec, int LastRec)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader o = await Utils.V(ErpWeb.Services.Models.PickupAction.ALL(SearchCriteria, FirstRec, LastRec) + " AND " + OrderBy + "ID=" + CreatedBy.ToString( CultureInfo.InvariantCulture));
             return DTO.PickupAction(o);
         }

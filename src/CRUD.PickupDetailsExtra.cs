@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PickupDetailsExtra>> PickupDetailsExtra(string C, string orderby, int userEntryID, int p, int r)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.PickupDetailsExtra.ALL(C, p, r) + " AND OWNER_TypeEntryID=" + userEntryID.ToString(CultureInfo.InvariantCulture) + " ORDER BY " + orderby);
             return DTO.PickupDetailsExtra(rdr);
         }

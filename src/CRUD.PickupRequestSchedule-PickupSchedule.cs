@@ -142,6 +142,7 @@ public static async Task<List<PickupRequestSchedule>> PickupRequestSchedule(stri
 
 public static async Task<List<PickupRequestSchedule>> PickupRequestSchedule(string filter, string sortColumn, int sortDirection, int from, int to)
         {
+            if (!IsFilterCondition(sortColumn)) throw new Exception("Invalid filter");
             string filterExpression = Models.PickupRequestSchedule.ALL(filter, from, to) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture);
             var data = await Utils.V(filterExpression);
             return DTO.PickupRequestSchedule(data);

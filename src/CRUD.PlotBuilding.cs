@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<PlotBuilding>> PlotBuilding(string q, string sort, int flt, int N, int S)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             var Rdr = await Utils.V(ErpWeb.Services.Models.PlotBuilding.ALL(q, N, S) + " ORDER BY " + sort + " " + flt.ToString(CultureInfo.InvariantCulture));
 
             return DTO.PlotBuilding(Rdr);

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PlotEncumberanceAttachmentType>> ReadPlotEncumberanceAttachmentType(string sortDirection, string where, int EntryID, int skip, int take)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             var dr = await Utils.GetDataReaderAsync(Models.PlotEncumberanceAttachmentType
                 .ALL(sortDirection, skip, take) + " WHERE " + where
                 + " AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
       int TopRows,
       int lang)
     {
+        if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
       SqlDataReader sqlDataReader1 = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessing.ALL(SearchString, TopRows, lang) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
       return DTO.PlotEncumberanceProcessing(sqlDataReader1);
     }

@@ -234,6 +234,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipChangeAttachmentType>> ALLPagingwithOrder(string Condition, string OrderBy, int OrderOption, int firstResult, int maxResults)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachmentType.ALL(Condition, firstResult, maxResults) + " order by " + OrderBy + global::A.OTWB.B(1493675) + OrderOption.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.PlotOwnerShipChangeAttachmentType(dr);

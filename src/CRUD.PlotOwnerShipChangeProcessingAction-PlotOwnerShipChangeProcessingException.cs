@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		internal static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction(string columns, string filterColumn, int filterValue, int pageSize, int pageNumber)
 		{
+			if (!IsColumnName(filterColumn)) throw new ArgumentException("Invalid column name.", nameof(filterColumn));
 			SqlDataReader dataReader = await MiroLio.Utils.V(
 				ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(columns, pageNumber, pageSize) +
 				" WHERE " + filterColumn + " = " + filterValue.ToString(CultureInfo.InvariantCulture));

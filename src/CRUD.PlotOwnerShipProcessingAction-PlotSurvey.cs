@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingAction(string filter, string column, int value, int page, int pageSize)
 		{
+			if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipProcessingAction.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.PlotOwnerShipProcessingAction(reader);
 		}

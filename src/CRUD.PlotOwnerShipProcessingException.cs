@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipProcessingException>> PlotOwnerShipProcessingException(string s, string q, int id, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(q)) throw new Exception("Invalid filter");
             return Models.DTO.PlotOwnerShipProcessingException(await V(ErpWeb.Services.Models.PlotOwnerShipProcessingException.ALL(s, pageIndex, pageSize) + global::A.OTWB.B(1493668) + q + global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         /// <param name="RowOfPage">Jumlah Baris Per Halaman</param>
         public async static Task<List<PlotOwnershipChange>> DETAIL_BY(string FilterText, string ColumnName, int Value, int PageNumber, int RowOfPage)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             try
             {
                 SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage) + OTWB.B(1493668) + ColumnName + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurveyAttachmentType>> GetPlotSurveyAttachmentTypesByField(string search, string fieldName, int value, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.PlotSurveyAttachmentType(await Utils.V(PlotSurveyAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<PlotSurveyAttachmentType>> GetPlotSurveyAttachmentTypes(string search, int page, int pageSize, string extraFilter)

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PollAnswer>> PollAnswer(string SqlWhere, string ExtraWhere, int EntryID, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(ExtraWhere)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PollAnswer.ALL(SqlWhere, PageNumber, PageSize) + " and " + ExtraWhere + " and A.[EntryID]!=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PollAnswer(dr);
         }

@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PollAnswerOption>> PollAnswerOption(string PollQuestionFK, string KeyField, int KeyEntryID, int FirstRow, int LastRow)
         {
+            if (!IsColumnName(KeyField)) throw new ArgumentException("Invalid column name.", nameof(KeyField));
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.PollAnswerOption.ALL(PollQuestionFK, FirstRow, LastRow) + " WHERE " + KeyField + " < " + KeyEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PollAnswerOption(dr);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PortLocation>> ReadPortLocation(string sortColumn, string searchCondition, int filterValue, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(searchCondition)) throw new Exception("Invalid filter");
             return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL(sortColumn, pageIndex, pageSize) + global::A.OTWB.B(1493668) + searchCondition + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -53,6 +53,7 @@ public static async Task<List<PrepaidDuration>> PrepaidDuration(DataTable prepai
         }
 
         public async static Task<List<PrepaidDuration>> PrepaidDuration(string filter, string field, int value, int pageNumber, int pageSize) {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.PrepaidDuration(await Utils.V(ErpWeb.Services.Models.PrepaidDuration.ALL(filter, pageNumber, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 

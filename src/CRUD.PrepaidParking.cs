@@ -185,6 +185,7 @@ query+=global::A.OTWB.B(1492638) + entryID;
         /// <returns>PrepaidParking object</returns>
         public static async Task<List<PrepaidParking>> PrepaidParking(string filterCriteria, string parentField, int ParkingID, int pageSize, int pageNo)
         {
+            if (!IsColumnName(parentField)) throw new ArgumentException("Invalid column name.", nameof(parentField));
             return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL(filterCriteria, pageNo, pageSize) + global::A.OTWB.B(1493668) + parentField + global::A.OTWB.B(1493675) + ParkingID.ToString(CultureInfo.InvariantCulture)));
         }
 

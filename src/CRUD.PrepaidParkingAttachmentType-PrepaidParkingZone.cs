@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentTypeByZone(string _OrderBy, string _Criteria, int ZoneID, int _Skip, int _Take)
         {
+            if (!IsFilterCondition(_Criteria)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParkingAttachmentType.ALL(_OrderBy, _Skip, _Take) + " WHERE " + _Criteria + " AND ZoneID = " + ZoneID.ToString(CultureInfo.InvariantCulture));
             return DTO.PrepaidParkingAttachmentType(sqlDataReader);
         }

@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<PrepaidParkingVehicle>> PrepaidParkingVehicle(string WHERE, string OrderBy, int orderDirection, int pageindex, int pagesize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             //
             // Execute find query
             //

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Probate>> Probate(string search, string keyColumn, int keyValue, int page, int pageSize)
         {
+            if (!IsColumnName(keyColumn)) throw new ArgumentException("Invalid column name.", nameof(keyColumn));
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.Probate.ALL(search, page, pageSize)
                 + global::A.OTWB.B(1493668) + keyColumn + global::A.OTWB.B(1493675)
                 + keyValue.ToString(CultureInfo.InvariantCulture));

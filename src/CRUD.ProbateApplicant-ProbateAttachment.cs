@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProbateApplicant>> SFDB(string P, string Q, int R, int S, int T)
         {
+            if (!IsFilterCondition(Q)) throw new Exception("Invalid filter");
             List<ProbateApplicant> ListData = null;
             SqlDataReader RD = await Utils.V(Models.ProbateApplicant.ALL(P, S, T) + OTWB.B(1493668) + Q + OTWB.B(1493675) + R.ToString(CultureInfo.InvariantCulture));
             ListData = DTO.ProbateApplicant(RD);

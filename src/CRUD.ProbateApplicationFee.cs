@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateApplicationFee>> ProbateApplicationFee(string SQLWhere, string sortColumn, int sortType, int Page, int RowsPerPage)
         {
+            if (!IsColumnName(sortColumn)) throw new ArgumentException("Invalid column name.", nameof(sortColumn));
             // get object
             SqlDataReader dataReader = await Utils.V(Models.ProbateApplicationFee.ALL(SQLWhere, Page, RowsPerPage) + OTWB.B(1493668) + sortColumn + OTWB.B(1493675) + sortType.ToString(CultureInfo.InvariantCulture));
             return DTO.ProbateApplicationFee(dataReader);

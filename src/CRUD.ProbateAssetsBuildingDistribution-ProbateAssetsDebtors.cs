@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistribution(string Term, string FieldName, int FieldValue, int pageindex, int pagesize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.ProbateAssetsBuildingDistribution(await V(ErpWeb.Services.Models.ProbateAssetsBuildingDistribution.ALL(Term, pageindex, pagesize) + OTWB.B(1493668) + FieldName + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

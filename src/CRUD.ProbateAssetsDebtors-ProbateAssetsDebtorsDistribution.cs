@@ -139,6 +139,7 @@ public partial class CRUD {
     public static async Task<List<ProbateAssetsDebtorsDistribution>> SelectProbateAssetsDebtorsDistribution(
         string Condition,
         string Columns = "max(EntryID)") {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
         if (Columns.Contains(";")) return null;
         SqlDataReader Reader = await ErpWeb.Services.MyCode.Utils.V("select " + Columns + " from ProbateAssetsDebtorsDistribution where " + Condition);
         return DTO.ProbateAssetsDebtorsDistribution(Reader);

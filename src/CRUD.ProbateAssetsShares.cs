@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsShares>> ProbateAssetsShares(string field, string expresionAnd, int top, int value, int ClientId)
         {
+            if (!IsFilterCondition(expresionAnd)) throw new Exception("Invalid filter");
             SqlDataReader SqlData = await enums.V(ErpWeb.Services.Models.ProbateAssetsShares.ALL(field, value, ClientId) + OTWB.B(1493668) + expresionAnd + OTWB.B(1493675) + top.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             List<ProbateAssetsShares> List = DTO.ProbateAssetsShares(SqlData);

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistribution(string Sorting, string Filter, Int32 FilterValue, Int32 StartIndex, Int32 PageSize)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             List<ProbateAssetsSharesDistribution> result = DTO.ProbateAssetsSharesDistribution(await Utils.V(Models.ProbateAssetsSharesDistribution.ALL(Sorting, StartIndex, PageSize) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
             return result;

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsVehicles>> ProbateAssetsVehicles(string order, string where, int userEntryID, int skip, int numberofrows)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.ProbateAssetsVehicles(await MyCode.Utils.V(ErpWeb.Services.Models.ProbateAssetsVehicles.ALL(order, skip, numberofrows) + @" WHERE " + where + @" AND alt.EntryID = " + userEntryID.ToString(CultureInfo.InvariantCulture)));
         }
 

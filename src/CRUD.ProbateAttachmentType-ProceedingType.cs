@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateAttachmentType>> ProbateAttachmentType(string term, int number, int pageSize) => DTO.ProbateAttachmentType(await Utils.V(ErpWeb.Services.Models.ProbateAttachmentType.ALL(term, number, pageSize)));
 
         public static async Task<List<ProbateAttachmentType>> ProbateAttachmentType(string term, string criteria, int id, int number, int pageSize) =>
-                                                                                                                                                   DTO.ProbateAttachmentType(await Utils.V(ErpWeb.Services.Models.ProbateAttachmentType.ALL(term, number, pageSize) + A.OTWB.B(1493668) + criteria + A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture)));
+                                                                                                                                                   DTO.ProbateAttachmentType(await Utils.V(ErpWeb.Services.Models.ProbateAttachmentType.ALL(term, number, pageSize) + A.OTWB.B(1493668) + (IsFilterCondition(criteria) ? criteria : throw new Exception("Invalid filter")) + A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture)));
 
         public static async Task<List<ProbateAttachmentType>> ProbateAttachmentType(string term, int number, int pageSize, string filter) => DTO.ProbateAttachmentType(await Utils.V(ErpWeb.Services.Models.ProbateAttachmentType.ALL(term, number, pageSize)
                                                                                                                                                 + filter));

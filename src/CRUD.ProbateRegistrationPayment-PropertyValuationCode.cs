@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sField, string sValue)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT *, (SELECT FirstName + ' ' + LastName + ' (' + cast(EntryID as varchar(12)) + ')' FROM Employees WHERE Probate_Registration_Payments.CreatedBy = Employees.EntryID) AS PostedBy FROM Probate_Registration_Payments WHERE IsDeleted = 0 and " + sField + " = " + sValue);
             return DTO.ProbateRegistrationPayment(dr);
         }

@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateRelatives>> ProbateRelatives(string sort, string field, int value, int jp, int i)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             System.Data.SqlClient.SqlDataReader res;
             res = await Utils.V(ErpWeb.Services.Models.ProbateRelatives.ALL(sort, jp, i) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ProbateRelatives(res);

@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
 		public static async Task<List<ProcessingFeeBill>> ProcessingFeeBillForUser(string filter, string condition, int superiorId, int pageNo, int pageSize)
 		{		
+			if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
 			var dtReturn = await Utils.V(ErpWeb.Services.Models.ProcessingFeeBill.ALL(filter, pageNo, pageSize) + " AND " + condition + " AND IsDeleted=0 AND IsActive=1 AND CreatedBy IN (SELECT UserFK FROM vwUserSubordinates WHERE SuperiorFK=" + superiorId.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			var objReturn = new List<ProcessingFeeBill>();
 			objReturn = DTO.ProcessingFeeBill(dtReturn);

@@ -246,6 +246,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a list of ProcessingFeePayroll objects.</returns>
         public static async Task<List<ProcessingFeePayroll>> ProcessingFeePayrollWhereOrderBy(string sWhere, string sOrderBy, int Collation, int PageNum, int RecsPerPag)
         {
+            if (!IsFilterCondition(sOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Services.Models.ProcessingFeePayroll.ALL(sWhere, PageNum, RecsPerPag) + " Order By " + sOrderBy + " Collate " + Collation.ToString(CultureInfo.InvariantCulture));
             return DTO.ProcessingFeePayroll(reader);
         }

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
 		public async static System.Threading.Tasks.Task<List<ProcessorDateq>> R_ProcessorDateq(string SearchText, string ColumnName, int ColumnValue, int LoginID, int OwnerFK)
 		{
+			if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
 			System.Data.SqlClient.SqlDataReader dt = await V(Models.ProcessorDateq.ALL(SearchText, LoginID, OwnerFK) + " AND A." + ColumnName + "=" + ColumnValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.ProcessorDateq(dt);
 		}

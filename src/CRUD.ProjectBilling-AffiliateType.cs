@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ProjectBilling>> ProjectBilling(string eWhere, string where, int iLangID, int iStart, int iEnd)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.ProjectBilling(
                  await Utils.V(ErpWeb.Services.Models.ProjectBilling.ALL(eWhere, iStart, iEnd) + " WHERE " + where
                 + " ORDER BY UpdatedOn DESC, CreatedOn DESC, ProjectBillingName, ProjectBillingCode, EntryID DESC" + " WITH (NOLOCK) FOR JSON PATH, include_null_values"
@@ -24,6 +25,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AffiliateType>> AffiliateType(string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.AffiliateType(
                  await Utils.V(ErpWeb.Services.Models.AffiliateType.ALL("", Utils.PageNumberDefault, Utils.PageSizeDefault) + " WHERE " + where));
         }
@@ -131,6 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.ProjectBilling-AffiliateType.cs
         public static async Task<List<AffiliateType>> AffiliateType(string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return DTO.AffiliateType(
                  await Utils.V("" + " WHERE " + where + " WITH (NOLOCK) FOR JSON PATH, include_null_values"));
         }

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Project>> QHDB(string q, string q2, int MatriculeAgent, int page, int limit)
         {
+            if (!IsFilterCondition(q2)) throw new Exception("Invalid filter");
             var tmpReader = await Utils.V(Project.ALL(q, page, limit) +
                                    " WHERE " + q2 + " AND [Utilisateur] = " + MatriculeAgent.ToString(CultureInfo.InvariantCulture));
             return DTO.Project(tmpReader);

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a list of ProjectReportCCs</returns>
         public static async Task<List<ProjectReportCC>> ProjectReportCCPageOrder(string where, string orderBy, int top, int page, int maxRows)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.ProjectReportCC.ALL(where, page, maxRows) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + top.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ProjectReportCC(rdr);
         }

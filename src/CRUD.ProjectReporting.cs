@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProjectReporting>> FilteredByEmployee(string sQL, string column, int emp_no, int department_no,
             int section_no)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader dr = await V(ErpWeb.Services.Models.ProjectReporting.ALL(sQL, department_no, section_no) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + emp_no.ToString(CultureInfo.InvariantCulture));
             return DTO.ProjectReporting(dr);
         }

@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         private static async System.Threading.Tasks.Task<List<ProjectReportingAttachment>> GetProjectReportingAttachmentsOrdered(string criteria, string condition, int orderColumn, int skip, int take)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return ErpWeb.Services.Models.DTO.ProjectReportingAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachment.ALL(criteria, skip, take) + " AND " + condition + " ORDER BY " + orderColumn.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -192,6 +192,7 @@ namespace ErpWeb.Services.Models
             int pageNumber, 
             int numberOfRowsPerPage)
         {
+            if (!IsFilterCondition(filterString)) throw new Exception("Invalid filter");
             var R = await Utils.V(ErpWeb.Services.Models.ProjectStaffing.ALL(sortString, pageNumber, numberOfRowsPerPage) +
                 " where " + filterString + "set @ntransrec = " + transRecordCount.ToString(CultureInfo.InvariantCulture));
                

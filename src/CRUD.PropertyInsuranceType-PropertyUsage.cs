@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyInsuranceType>> PropertyInsuranceType(string Q, string View, int Optional1, int Page, int RecordsPerPage)
         {
+            if (!IsFilterCondition(View)) throw new Exception("Invalid filter");
             var objSqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyInsuranceType.ALL(Q, Page, RecordsPerPage) + global::A.OTWB.B(1493668) + View + global::A.OTWB.B(1493675) + Optional1.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyInsuranceType(objSqlDataReader);
         }

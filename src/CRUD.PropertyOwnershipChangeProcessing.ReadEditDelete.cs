@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessingFilter(string FilterWhereClause, string SortExpression, int SortOrder, int FilterPageNo, int FilterRowsPerPage)
 		{
+			if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
 			return DTO.PropertyOwnershipChangeProcessing(await V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessing.ALL(FilterWhereClause, FilterPageNo, FilterRowsPerPage) + " ORDER BY " + SortExpression + "" + SortOrder.ToString(CultureInfo.InvariantCulture)));
 		}
 

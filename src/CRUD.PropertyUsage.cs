@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyUsage>> PropertyUsage(string PropertyUsageName, string ColumnName, int PropertyUsageID, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(ColumnName)) throw new Exception("Invalid filter");
             var PropertyUsage = await V(Services.Models.PropertyUsage.ALL(PropertyUsageName, PageNumber, PageSize) + " WHERE " + ColumnName + eq + PropertyUsageID.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyUsage(PropertyUsage);
         }

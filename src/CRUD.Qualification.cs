@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Qualification>> GetQualificationsByField(string criteria, string field, int value, int FK, int SQ)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var reader = await ErpWeb.Services.MyCode.Utils.V(Models.Qualification.ALL(criteria, FK, SQ) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.Qualification(reader);
         }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         /// <param name="PageIndex">Selected Page index</param>        
         public static async System.Threading.Tasks.Task<List<QualificationAttachment>> QualificationAttachment(string CriteriaStr, string SortString, int SortIndex, int PageSize, int PageIndex)
         {
+            if (!IsFilterCondition(SortString)) throw new Exception("Invalid filter");
             SqlDataReader sqldrDTO = await Utils.V(Models.QualificationAttachment.ALL(CriteriaStr, PageIndex, PageSize) + " Order By " + SortString + ", " + SortIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.QualificationAttachment(sqldrDTO);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QualificationAttachmentType>> QualificationAttachmentType(string filterText, string filterSQLWhereClause, int value, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(filterSQLWhereClause)) throw new Exception("Invalid filter");
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.QualificationAttachmentType.ALL(filterText, pageNo, pageSize) + A.OTWB.B(1493668) + filterSQLWhereClause + A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.QualificationAttachmentType(reader);
         }

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<QualificationVerificationAttachment>> QualificationVerificationAttachmentPageBy(string condition, string field, int value, int pageNumber = 1, int RPP = 25)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.QualificationVerificationAttachment(await Utils
             .V(ErpWeb.Services.Models.QualificationVerificationAttachment.ALL(condition, pageNumber, RPP) +
             global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) +

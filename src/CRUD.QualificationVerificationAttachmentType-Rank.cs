@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName, string SQLSTMT, int UpdatedBy, int Page, int PageSize)
         {
+            if (!IsColumnName(SQLSTMT)) throw new ArgumentException("Invalid column name.", nameof(SQLSTMT));
             var _SqlDataReader = await V(ErpWeb.Services.Models.QualificationVerificationAttachmentType.ALL(TypeName, Page, PageSize) + " AND " + SQLSTMT + " = " + UpdatedBy.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.QualificationVerificationAttachmentType(_SqlDataReader);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBank>> QuestionBank(string QuestionSummary, string FieldName, int FieldValue, int PageNo, int ItemsPerPage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.QuestionBank(await V(ErpWeb.Services.Models.QuestionBank.ALL(QuestionSummary, PageNo, ItemsPerPage) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

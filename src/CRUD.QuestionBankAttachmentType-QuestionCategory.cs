@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBankAttachmentType>> GetQuestionBankAttachmentTypesByField(string action, string fieldName, int fieldValue, int userId, int companyId)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(Models.QuestionBankAttachmentType.ALL(action, userId, companyId) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<QueueLocation>> QueueLocation(string sort, string column, int value, int page, int size)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var rdr = await Utils.V(ErpWeb.Services.Models.QueueLocation.ALL(sort, page, size) + " WHERE " + column + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.QueueLocation(rdr);
         }

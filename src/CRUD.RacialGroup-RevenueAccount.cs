@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RacialGroup>> RacialGroup(string where, string orderBy, int ListID, int desde, int hasta)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             string listFilter = "Account.ListID = " + ListID.ToString(CultureInfo.InvariantCulture);
             where = string.IsNullOrWhiteSpace(where) ? listFilter : where + " and " + listFilter;
             return DTO.RacialGroup(await V(Models.RacialGroup.ALL(where, desde, hasta) + @" ORDER BY " + orderBy));

@@ -43,6 +43,7 @@ found = loaded; if (found == null || found.Count != 1) throw new Exception("Rank
         }
         public static async Task<List<Rank>> SearchRanks(string filter, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var ranks = DTO.Rank(await Utils.V(ErpWeb.Services.Models.Rank.ALL(filter, page, pageSize) + " and " + column + " like " + value.ToString(CultureInfo.InvariantCulture)));
             return ranks;
         }

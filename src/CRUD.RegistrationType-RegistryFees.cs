@@ -104,6 +104,7 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
         }
         public static async Task<List<RegistrationType>> RegistrationType(string Parameter)
         {
+            if (!IsFilterCondition(Parameter)) throw new Exception("Invalid filter");
             var SqlReader = await Utils.V(
                 "Select * From RegistrationType WHERE "+ Parameter);
             return DTO.RegistrationType(SqlReader);

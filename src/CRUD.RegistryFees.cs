@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<RegistryFees>> RegistryFees(string Filter, string Column, int Value, int Skip, int Take)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             return DTO.RegistryFees(await Utils.V(Models.RegistryFees.ALL(Filter, Skip, Take) + @" AND " + Column + @" = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
 

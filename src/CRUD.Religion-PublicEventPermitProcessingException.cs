@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PublicEventPermitProcessingException>> PublicEventPermitProcessingException(string fld, string endsBy, int caller, int page, int size)
         {
+            if (!IsFilterCondition(endsBy)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.PublicEventPermitProcessingException.ALL(fld, page, size) + A.OTWB.B(1493668) + endsBy + A.OTWB.B(1493675) + caller.ToString(CultureInfo.InvariantCulture));
             return DTO.PublicEventPermitProcessingException(dr);
         }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ReminderPhone>> SearchStudentPhone(string filter, string fiscalYearRange, int userEntryID, int page, int pageSize)
         {
+            if (!IsFilterCondition(fiscalYearRange)) throw new Exception("Invalid filter");
             string _where = ErpWeb.Services.Models.ReminderPhone.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + fiscalYearRange + global::A.OTWB.B(1493675) + userEntryID.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await V(_where);
             return DTO.ReminderPhone(dr);

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of Download.</returns>
         public static async Task<List<ReportDownload>> ReportDownload(string Param, string FieldName, int FieldValue, int USERFK, int CRUD)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader DataResultSet = await MyCode.Utils.V(ErpWeb.Services.Models.ReportDownload.ALL(Param, USERFK, CRUD) + " and U1." + FieldName + " =" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ReportDownload(DataResultSet);
         }

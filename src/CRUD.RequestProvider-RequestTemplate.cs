@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, string field, int value, int pagenumber, int pagesize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var Reader = await Utils.V(Models.RequestProvider.ALL(name, pagenumber, pagesize)
                 + A.OTWB.B(1493668) + field + A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.RequestProvider(Reader);

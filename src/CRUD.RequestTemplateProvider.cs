@@ -134,10 +134,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string filterWhereClause, string orderByClause, int columnOrdinal, int startRowIndex, int maximumRows)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             return DTO.RequestTemplateProvider(await Utils.V(ErpWeb.Services.Models.RequestTemplateProvider.ALL(filterWhereClause, startRowIndex, maximumRows) + " ORDER BY " + orderByClause + ", " + columnOrdinal.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string orderByClause, int startRowIndex, int maximumRows, string filterWhereClause)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             return DTO.RequestTemplateProvider(await Utils.V(ErpWeb.Services.Models.RequestTemplateProvider.ALL(filterWhereClause, startRowIndex, maximumRows) + " ORDER BY " + orderByClause));
         }
     }

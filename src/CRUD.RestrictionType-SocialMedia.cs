@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         async public static Task<List<RestrictionType>> RestrictionType(string search, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.RestrictionType(await Utils.V(ErpWeb.Services.Models.RestrictionType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 

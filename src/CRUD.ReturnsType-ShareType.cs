@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>List&lt;ReturnsType&gt;</returns>
 		public static async Task<List<ReturnsType>> ReturnsType(string Filter, string Column, int Value, int Page, int PageSize)
 		{
+			if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
 			System.Data.SqlClient.SqlDataReader dr =
 				await Utils.V(ErpWeb.Services.Models.ReturnsType.ALL(Filter, Page, PageSize) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
 			return DTO.ReturnsType(dr);

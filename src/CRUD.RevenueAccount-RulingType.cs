@@ -26,6 +26,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RevenueAccount>> RevenueAccount(string SQLOutputFields, string CustomSQLWhere, string SQLGroupBy, string SQLOrderBy)
         {
+            if (!IsFilterCondition(CustomSQLWhere)) throw new Exception("Invalid filter");
+            if (!IsFilterCondition(SQLOrderBy)) throw new Exception("Invalid filter");
             SqlDataReader drP = await V("Select " + SQLOutputFields + " From LReveneAccount r Where " + CustomSQLWhere + " Group By " + SQLGroupBy + " Order By " + SQLOrderBy + " ");
             return DTO.RevenueAccount(drP);
         }
@@ -186,6 +188,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RulingType>> RulingType(string CustomSQLWhere, int PageNo, int PageSize, string SQLOutputFields)
         {
+            if (!IsFilterCondition(SQLOutputFields)) throw new Exception("Invalid filter");
             Settings cSettings = new Settings();
             SqlDataReader drP = await V(ErpWeb.Services.Models.RulingType.ALL(CustomSQLWhere, PageNo, PageSize) + " Order By " + SQLOutputFields);
             return DTO.RulingType(drP);

@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of rows data</returns>
         public static async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(string ParentEntryID, string WhereLike)
         {
+            if (!IsFilterCondition(WhereLike)) throw new Exception("Invalid filter");
             if (ParentEntryID.ToLower() != "null" && ! int.TryParse(ParentEntryID, out int num))
             {
                 throw new Exception(Language.ParameterError);

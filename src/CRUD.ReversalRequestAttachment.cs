@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<ReversalRequestAttachment>> ReversalRequestAttachment(string sViewName, string sFieldName, int iFieldValue, int iStartRowNumber, int iEndRowNumber)
         {
+            if (!IsColumnName(sFieldName)) throw new ArgumentException("Invalid column name.", nameof(sFieldName));
             List<ReversalRequestAttachment> Entries;
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ReversalRequestAttachment.ALL(sViewName, iStartRowNumber, iEndRowNumber) +
                 " WHERE " + sFieldName + " = " + iFieldValue.ToString(CultureInfo.InvariantCulture));

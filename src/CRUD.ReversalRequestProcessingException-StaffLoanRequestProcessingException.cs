@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ReversalRequestProcessingException>> ThisEmp(string UserName, string Employee, int EmployeeID, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(Employee)) throw new Exception("Invalid filter");
             SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + global::A.OTWB.B(1493668) + Employee + global::A.OTWB.B(1493675) + EmployeeID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ReversalRequestProcessingException(drw);

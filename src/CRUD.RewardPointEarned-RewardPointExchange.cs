@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<RewardPointEarned>> RewardPointEarned(string sortExpression, string fieldName, int fieldValue, int pageIndex, int itemsPerPage)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader sqlRes = await MyCode.Utils.V(ErpWeb.Services.Models.RewardPointEarned.ALL(sortExpression, pageIndex, itemsPerPage) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.RewardPointEarned(sqlRes);
         }

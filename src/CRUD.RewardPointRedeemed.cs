@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<RewardPointRedeemed>> RewardPointRedeemed(string Col, string WCol, int WVal, int lowerLimit, int upperLimit)
 		{
+			if (!IsColumnName(WCol)) throw new ArgumentException("Invalid column name.", nameof(WCol));
             var a = await Utils.V(ErpWeb.Services.Models.RewardPointRedeemed.ALL(Col, lowerLimit, upperLimit) + global::A.OTWB.B(1493668) + WCol + global::A.OTWB.B(1493675) + WVal.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.RewardPointRedeemed(a);
 		}

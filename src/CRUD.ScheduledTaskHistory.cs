@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize"></param> 
         public static async System.Threading.Tasks.Task<List<ScheduledTaskHistory>> ScheduledTaskHistory(string sortColumn, string fieldName, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ScheduledTaskHistory.ALL(sortColumn, pageIndex, pageSize) + " AND ScheduledTaskHistory." + fieldName + "=" + value.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ScheduledTaskHistory(dr);

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolAdmissionsAttachmentType>> SchoolAdmissionsAttachmentTypeSearchSorted(string search, string filter, int SortOrder, int index, int count)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             var DB = await Utils.V(ErpWeb.Services.Models.SchoolAdmissionsAttachmentType.ALL(search, index, count) + " WHERE " + filter + " ORDER BY " + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolAdmissionsAttachmentType(DB);
         }

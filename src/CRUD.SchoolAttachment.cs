@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static async Task<List<SchoolAttachment>> SchoolAttachment(String SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, String FilterText, Int32 FilterID, int page, int pageSize)
         {
+            if (!IsFilterCondition(FilterText)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachment.ALL(SchoolAttachmentIDObjectIDOrObjectEntryIDOrEntryID, page, pageSize) + global::A.OTWB.B(1493668) + FilterText + global::A.OTWB.B(1493675) + FilterID.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolAttachment(dr);
         }

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SchoolCertificateIssued>> SchoolCertificateIssuedByHeader(string nSortDirection, string Active, int nIssuanceCertificateHeaderEntryID, int StartRowIndex, int MaximumRows)
         {
+            if (!IsFilterCondition(Active)) throw new Exception("Invalid filter");
             return DTO.SchoolCertificateIssued(await Utils.V(ErpWeb.Services.Models.SchoolCertificateIssued.ALL(nSortDirection, StartRowIndex, MaximumRows) + global::A.OTWB.B(1493668) + Active + global::A.OTWB.B(1493675) + nIssuanceCertificateHeaderEntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<SchoolCertificateIssued>> SchoolCertificateIssuedSearch(string nSortDirection, int MaximumRows, int StartRowIndex, string searchtext)

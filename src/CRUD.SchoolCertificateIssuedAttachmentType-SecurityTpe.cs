@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<SchoolCertificateIssuedAttachmentType>> SchoolCertificateIssuedAttachmentType(string search, string column, int value, int pageNumber, int pageSize)
 		{
+			if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 			List<SchoolCertificateIssuedAttachmentType> P = DTO.SchoolCertificateIssuedAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCertificateIssuedAttachmentType.ALL(search, pageNumber, pageSize) + "WHERE " + column + " LIKE '" + value.ToString(CultureInfo.InvariantCulture) + "'"));
 			return P;
 		}

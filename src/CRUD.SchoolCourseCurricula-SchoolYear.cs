@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string FilterExpression, string SortExpression, int Limit, int Skip, int Take)
         {
+            if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
             return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SchoolCourseCurricula.ALL(FilterExpression, Skip, Take) + " ORDER BY " + SortExpression + " LIMIT " + Limit.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string SchoolCourseCurriculaEntryID, string FieldName)

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolCourseRegistration>> SchoolCourseRegistration(string filtertext, string columnname, int columnvalue, int pageosition, int pagesize)
         {
+            if (!IsColumnName(columnname)) throw new ArgumentException("Invalid column name.", nameof(columnname));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SchoolCourseRegistration.ALL(filtertext, pageosition, pagesize) + global::A.OTWB.B(1493668) + columnname + global::A.OTWB.B(1493675) + columnvalue.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolCourseRegistration(DR);
         }

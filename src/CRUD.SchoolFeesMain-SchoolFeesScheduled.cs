@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// <param name="start">Starting index</param>
         /// <param name="end">Ending index</param>
         /// <returns></returns>
-        public async System.Threading.Tasks.Task<List<SchoolFeesMain>> SchoolFeesMain(string Filter, string Field, int Value, int start, int end) => DTO.SchoolFeesMain(await Utils.V(ErpWeb.Services.Models.SchoolFeesMain.ALL(Filter, start, end) + OTWB.B(1493668) + Field + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture)));
+        public async System.Threading.Tasks.Task<List<SchoolFeesMain>> SchoolFeesMain(string Filter, string Field, int Value, int start, int end) => DTO.SchoolFeesMain(await Utils.V(ErpWeb.Services.Models.SchoolFeesMain.ALL(Filter, start, end) + OTWB.B(1493668) + (IsColumnName(Field) ? Field : throw new ArgumentException("Invalid column name.", nameof(Field))) + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture)));
 
         /// <summary>
         /// Get the table data for supplied search values

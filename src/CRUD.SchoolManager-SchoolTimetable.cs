@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolManager>> GetManager(string username, string sConditions, int intPageSize, int crudType, int memberId)
         {
+            if (!IsFilterCondition(sConditions)) throw new Exception("Invalid filter");
             var sqlstring = Models.SchoolManager.ALL(username, crudType, memberId) + " And " + sConditions + " And EntryID IN (SELECT TOP " + intPageSize.ToString(CultureInfo.InvariantCulture);
             var reader = await Utils.V(sqlstring);
             var rsp = DTO.SchoolManager(reader);

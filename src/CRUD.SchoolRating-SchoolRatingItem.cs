@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
         //Get entries grouped by menu columns, where the key column holds the given value.
         static async Task<List<SchoolRating>> GetByValue(string _Grp, string KEY, int VALUE, int OFFSET, int LIMIT)
         {
+            if (!IsColumnName(KEY)) throw new ArgumentException("Invalid column name.", nameof(KEY));
             SqlDataReader DR = await Utils.V(
                 Models.SchoolRating.ALL(_Grp, OFFSET, LIMIT) +
                 " where z." + KEY + "=" + VALUE.ToString(CultureInfo.InvariantCulture));

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolTimetable>> SchoolTimetables(string filter, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.SchoolTimetable(await Utils.V(ErpWeb.Services.Models.SchoolTimetable.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

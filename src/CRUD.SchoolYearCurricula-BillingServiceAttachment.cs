@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, string Filter, int FilterValue, int Offset, int Range)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             string query = Models.SchoolYearCurricula.ALL(SortCol, Offset, Range) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);

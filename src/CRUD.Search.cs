@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleOvernightParkingFee>> Search_VehicleOvernightParkingFees(string text, string filter, int filterId, int pag, int rpag)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             try
             {
                 SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL(text, pag, rpag) + OTWB.B(1493668) + filter + OTWB.B(1493675) + filterId.ToString(CultureInfo.InvariantCulture));

@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SearchWarrantAttachment>> SearchWarrantAttachment(string id, string filter, int id2, int p = 1, int pp = 25)
         {
+            if (!IsFilterCondition(filter)) throw new Exception("Invalid filter");
             string sqlText = Models.SearchWarrantAttachment.ALL(id, p, pp) + " AND " + filter + " AND SearchWarrantFK=" + id2.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await Utils.V(sqlText);
             

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SearchWarrantProcessingAction>> SearchWarrantProcessingAction(string whereClause, string orderBy, int rowCount, int pageNumber, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingAction.ALL(whereClause, pageNumber, pageSize) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + rowCount.ToString(CultureInfo.InvariantCulture));
             return DTO.SearchWarrantProcessingAction(sqlDataReader);
         }

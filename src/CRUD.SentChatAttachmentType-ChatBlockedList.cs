@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType_SelectByField(string search, string column, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             return DTO.SentChatAttachmentType(await Utils.V(Models.SentChatAttachmentType.ALL(search, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentItemsCharges>> ShipmentItemsCharges(string filter, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ShipmentItemsCharges.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ShipmentItemsCharges(reader);
         }

@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Shop>> Shop(string Where, string OrderBy, int Offset, int StartRow, int EndRow)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.Shop.ALL(Where, StartRow, EndRow) + " ORDER BY " + OrderBy + " COLLATE SQL_Latin1_General_CP1_CI_AI " + "OFFSET " + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.Shop(DR);
         }

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShopAttendant>> ShopAttendantList(string filter, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             List<ShopAttendant> result = DTO.ShopAttendant(await MyCode.Utils.V(Models.ShopAttendant.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
             return result;
         }

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShopLocation>> ShopLocationDynamic(string ConditionAND, string SortExpression, int Limit, int PageNumber, int RecordsPerPage)
         {
+            if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
             return DTO.ShopLocation(await Utils.V(Models.ShopLocation.ALL(ConditionAND, PageNumber, RecordsPerPage) + " ORDER BY " + SortExpression + " LIMIT " + Limit.ToString(CultureInfo.InvariantCulture)));
         }
 

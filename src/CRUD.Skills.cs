@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Skills>> Skills(string WhereCondition, string SortExpression, int Value, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(SortExpression)) throw new Exception("Invalid filter");
             SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.Skills.ALL(WhereCondition, PageNo, PageSize) + global::A.OTWB.B(1493668) + SortExpression + global::A.OTWB.B(1493675) + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Skills(Dr);
         }

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<SkillsRank>> ALLByField(string filter, string field, int value, int top, int skip)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader rdr = await Utils.V(Models.SkillsRank.ALL(filter, top, skip) + " WHERE " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SkillsRank(rdr);
         }

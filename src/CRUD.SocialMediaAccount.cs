@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models {
 			return oSocialMediaAccountDB;
 		}
 		public static async Task<List<SocialMediaAccount>> WSocialMediaAccount(System.String sqlCommandWhere, System.String sField, System.Int32 iOrder, System.Int32 iPage, System.Int32 iItemsPerPage) {
+			if (!IsFilterCondition(sField)) throw new Exception("Invalid filter");
 			var sqlDataReader = await V(ErpWeb.Services.Models.SocialMediaAccount.ALL(sqlCommandWhere, iPage, iItemsPerPage) + " ORDER BY " + sField + " " + iOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			List<SocialMediaAccount> oSocialMediaAccounts = DTO.SocialMediaAccount(sqlDataReader);
 			return oSocialMediaAccounts;

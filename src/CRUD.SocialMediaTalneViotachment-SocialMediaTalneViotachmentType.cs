@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, string column, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var reader = await Utils.V(Models.SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SocialMediaTalneViotachment(reader);
         }

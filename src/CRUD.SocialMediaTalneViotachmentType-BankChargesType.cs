@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         //List with sort by
         public static async System.Threading.Tasks.Task<List<SocialMediaTalneViotachmentType>> ListSocialMediaTalneViotachmentType(string C, string SB, int O, int P, int N)
         {            
+            if (!IsFilterCondition(SB)) throw new Exception("Invalid filter");
             return DTO.SocialMediaTalneViotachmentType(await V(ErpWeb.Services.Models.SocialMediaTalneViotachmentType.ALL(C, P, N) + global::A.OTWB.B(1493668) + SB + global::A.OTWB.B(1493675) + O.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

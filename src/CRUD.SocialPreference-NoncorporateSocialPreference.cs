@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateSocialPreference>> NoncorporateSocialPreferencesByField(string filter, string field, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.NoncorporateSocialPreference(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateSocialPreference.ALL(filter, page, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

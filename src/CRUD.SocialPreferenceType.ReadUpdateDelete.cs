@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
 
 		static async Task<List<SocialPreferenceType>> SocialPreferenceType(string sqlWhere, string columnName, int value, int currentPage, int pageSize)
 		{
+			if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SocialPreferenceType.ALL(sqlWhere, currentPage, pageSize) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
 			return (DTO.SocialPreferenceType(dr));
 		}

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<SparePartCategoryAttachment>> SparePartCategoryAttachmentRange(string beginWith, string fieldName, int fieldValue, int startRowIndex, int maximumRows)
-        { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL(beginWith, startRowIndex, maximumRows) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture))); }
+        { if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName)); return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL(beginWith, startRowIndex, maximumRows) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture))); }
 
         public static async Task<List<SparePartCategoryAttachment>> SparePartCategoryAttachmentRange(string beginWith, int startRowIndex, int maximumRows, string orderBy)
         { return DTO.SparePartCategoryAttachment(await Utils.V(ErpWeb.Services.Models.SparePartCategoryAttachment.ALL(beginWith, startRowIndex, maximumRows) + (IsFilterCondition(orderBy) ? orderBy : throw new Exception("Invalid filter")))); }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in CRUD.SparePartCategory-SparePartCategoryList.cs
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, string field, int value, int skip, int take) => DTO.SparePartCategoryList(
-            await Utils.V(SparePartCategoryList.ALL(cat, skip, take) + " and " + field + " = " + value.ToString(CultureInfo.InvariantCulture)));
+            await Utils.V(SparePartCategoryList.ALL(cat, skip, take) + " and " + (IsColumnName(field) ? field : throw new ArgumentException("Invalid column name.", nameof(field))) + " = " + value.ToString(CultureInfo.InvariantCulture)));
         #endif
 
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take, string ord) => DTO.SparePartCategoryList(

@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String whereClause, String orderBy, Int32 orderOption, Int32 pageNbr, Int32 pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + orderOption.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }

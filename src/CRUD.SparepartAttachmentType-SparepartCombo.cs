@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartAttachmentType>> SparepartAttachmentType(string sort, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var res = await Utils.V(ErpWeb.Services.Models.SparepartAttachmentType.ALL(sort, page, pageSize) + " WHERE " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachmentType(res);
         }

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartCombo>> Edit(string filter, string ImageURL, int UserFK, int currentPage, int pageSize)
         {
+            if (!IsFilterCondition(ImageURL)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL(filter, currentPage, pageSize) + global::A.OTWB.B(1493668) + ImageURL + global::A.OTWB.B(1493675) + UserFK.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartCombo(reader);
         }

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTrans>> Read4(string criteria, string paramPage, int paramLength, int page, int length)
         {
+            if (!IsFilterCondition(paramPage)) throw new Exception("Invalid filter");
             var reader = await Utils.V(SparepartTrans.ALL(criteria, page, length) + OTWB.B(1493668) + paramPage + OTWB.B(1493675) + paramLength.ToString(CultureInfo.InvariantCulture));
             var res = DTO.SparepartTrans(reader);
             return res;

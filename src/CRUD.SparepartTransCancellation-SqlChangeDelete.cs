@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTransCancellation>> ReadSparepartTransCancellation(string searchText, string column, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader c = await Utils.V(Models.SparepartTransCancellation.ALL(searchText, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartTransCancellation(c);
         }

@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models
 
         async static Task<List<SqlChangeDeleteDetails>> SelectExcludingUser(string Filter, string Condition, int UserID, int StartRow, int RowsCount)
         {
+            if (!IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             SqlDataReader r;
             r = await Utils.V(ErpWeb.Services.Models.SqlChangeDeleteDetails.ALL(Filter, StartRow, RowsCount) + " WHERE " + Condition + " AND CreatedBy <> " + UserID.ToString(CultureInfo.InvariantCulture));
             return DTO.SqlChangeDeleteDetails(r);

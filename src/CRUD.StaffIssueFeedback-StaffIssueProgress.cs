@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StaffIssueFeedback>> StaffIssueFeedback(string FilterWhereClause, string OrderBy, int OrderByPosition, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
 
             var Rdr = await MyCode.Utils.V(ErpWeb.Services.Models.StaffIssueFeedback.ALL(FilterWhereClause, PageNo, PageSize) + " ORDER BY " + OrderBy + " , " + OrderByPosition.ToString(CultureInfo.InvariantCulture));
 

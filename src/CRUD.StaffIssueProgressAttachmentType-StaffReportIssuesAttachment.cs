@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         //Get staffissueprogressattachmenttype
         internal static async System.Threading.Tasks.Task<List<StaffIssueProgressAttachmentType>> GetV(string OrderBy, string WhereClause, int Offset, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
             var V = await Utils.V(Models.StaffIssueProgressAttachmentType.ALL(OrderBy, PageNumber, PageSize) + " where " + WhereClause + " OFFSET " + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY").ConfigureAwait(false);
 
             return DTO.StaffIssueProgressAttachmentType(V);

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRepayment>> StaffLoanRepayment_DTO(string sCondition, string sOrderExpression, int iOrderValue, int ipPageNo, int ipRecPerPage)
         {
+            if (!IsFilterCondition(sOrderExpression)) throw new Exception("Invalid filter");
             List<StaffLoanRepayment> oList = new List<StaffLoanRepayment>();
             SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V(StaffLoanRepayment.ALL(sCondition, ipPageNo, ipRecPerPage) + " " +
                             "Order By " + sOrderExpression + " " + iOrderValue.ToString(System.Globalization.CultureInfo.InvariantCulture)

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentByEntryID(string _EntryID, string _Where = "")
         {
+            if (!IsFilterCondition(_Where)) throw new Exception("Invalid filter");
             if (_EntryID.ToLower() != "null" && !int.TryParse(_EntryID, out int EntryID))
                 throw new Exception("FIELD_ENTRY_ID_MUST_BE_AN_INTEGER");
 

@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string displayName, int pageIndex,
             int pageSize, string criteria)
         {
+            if (!IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             return
                 DTO.StaffLoanRequestAttachmentType(
                     await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachmentType.ALL(displayName, pageIndex, pageSize) +

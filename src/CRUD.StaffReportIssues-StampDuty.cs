@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffReportIssues>> StaffReportIssues(string qid, string FieldName, int FieldValue, int load, int pageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StaffReportIssues.ALL(qid, load, pageSize) + " Where " + FieldName + " = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.StaffReportIssues(dr);
         }

@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(string PreFilter, string parameters, int parent_fk, int Page, int AmountPerPage)
         {
+            if (!IsFilterCondition(parameters)) throw new Exception("Invalid filter");
             SqlDataReader dSql = await Utils.V(ErpWeb.Services.Models.StaffReportIssuesAttachment.ALL(PreFilter, Page, AmountPerPage) + " AND " + parameters + " AND StaffReportIssuesFK=" + parent_fk.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffReportIssuesAttachment(dSql);
         }

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesPricingHistory>> StockSharesPricingHistoryForPopUp(string filter, string keyField, int keyValue, int bof, int eof)
         {
+            if (!IsColumnName(keyField)) throw new ArgumentException("Invalid column name.", nameof(keyField));
 
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.StockSharesPricingHistory.ALL(filter, bof, eof)
                 + " and " + keyField + " <= " + keyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));

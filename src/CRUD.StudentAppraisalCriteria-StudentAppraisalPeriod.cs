@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string sWhere, string sOrderBy, int iOffset, int iStartRowIndex, int iMaximumRows)
         {
+            if (!IsFilterCondition(sOrderBy)) throw new Exception("Invalid filter");
 
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StudentAppraisalCriteria.ALL(sWhere, iStartRowIndex, iMaximumRows) + global::A.OTWB.B(1493668) + sOrderBy + global::A.OTWB.B(1493675) + iOffset.ToString(CultureInfo.InvariantCulture));
 

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StudentAppraisalPeriod>> GetStudentAppraisalPeriod(string QS, string Sort, int SortColumn, int PageNo, int PageSize)
         {
+            if (!IsFilterCondition(Sort)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.StudentAppraisalPeriod.ALL(QS, PageNo, PageSize) + " order by " + Sort + ", " + SortColumn.ToString(CultureInfo.InvariantCulture));
             return DTO.StudentAppraisalPeriod(dr);
         }

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionServiceFeatures>> SubscriptionServiceFeatures(string SortExpression, string FieldName, int FieldValue, int StartIndex, int MaxRows)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.SubscriptionServiceFeatures.ALL(SortExpression, StartIndex, MaxRows) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.SubscriptionServiceFeatures(DR);
         }

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SuppliesType>> OffsetFetch(string Search, string SortString, int Offset, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(SortString)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search,PageNumber,PageSize) +@" order by "+ SortString + " offset " + Offset.ToString() + " rows");
             return DTO.SuppliesType(dr);
         }

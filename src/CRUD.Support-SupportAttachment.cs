@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<Support>> Support(string Where, string ColumnName, int Value, int PageNo, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             string ssSQL = ErpWeb.Services.Models.Support.ALL(Where, PageNo, PageSize)
                             + " and Support." + ColumnName + "=" + Value.ToString(CultureInfo.InvariantCulture);
 

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupportAttachment>> SupportAttachmentPageByID(string SO, string ID, int SessionID, int ORS, int MR)
         {
+            if (!IsFilterCondition(ID)) throw new Exception("Invalid filter");
             SqlDataReader R = await V(ErpWeb.Services.Models.SupportAttachment.ALL(SO, ORS, MR) + OTWB.B(1493668) + ID + OTWB.B(1493675) + SessionID.ToString(CultureInfo.InvariantCulture));
             return DTO.SupportAttachment(R);
         }

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupportKb>> SupportKb(string whereClause, string orderBy, int groupBy, int pageNumber, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader o = (await Utils.V(ErpWeb.Services.Models.SupportKb.ALL(whereClause, pageNumber, pageSize) + " ORDER BY " + orderBy + " GROUP BY " + groupBy.ToString(CultureInfo.InvariantCulture)));
             return DTO.SupportKb(o);
         }

@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string Where, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.TalviniaApplicationAttachment(await Utils.V(Models.TalviniaApplicationAttachment.ALL(Where, PageNumber, PageSize) + @" AND " + FieldName + @"=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string Where, int PageNumber, int PageSize, string MoreConditions)

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<TalviniaItems>> Talvinia_SELECT(string WHEREClause,string ORDERClause,int orderNum,int pageNum,int maxRow)
         {
+            if (!IsFilterCondition(ORDERClause)) throw new Exception("Invalid filter");
             var A=await Utils.V(Models.TalviniaItems.ALL(WHEREClause,pageNum,maxRow)+@" Order By "+ORDERClause+@","+orderNum.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TalviniaItems(A);
         }

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaWaiver>> TalviniaWaiver(string search, string columnName, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             if (!IsColumnIdentifier(columnName))
                 throw new System.ArgumentException("Invalid column name.", nameof(columnName));
 

@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAgentCriteria>> TaxAgentCriteria(string q, string requestSource, int year, int Page, int PageSize)
         {
+            if (!IsFilterCondition(requestSource)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.TaxAgentCriteria.ALL(q, Page, PageSize) + " AND " + requestSource + " AND year(PrdTaxAgent.TaxAgentDate) =" + year.ToString(CultureInfo.InvariantCulture)
             );

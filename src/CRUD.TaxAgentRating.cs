@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxAgentRating>> TaxAgentRating(string filter, string field, int value, int page, int rows)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await V(global::ErpWeb.Services.Models.TaxAgentRating.ALL(filter, page, rows) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAgentRating(reader);
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAudit>> TaxAudit(string filter, string extraKey, int extraValue, int page, int pageSize)
         {
+            if (!IsFilterCondition(extraKey)) throw new Exception("Invalid filter");
             return DTO.TaxAudit((await Utils.V(ErpWeb.Services.Models.TaxAudit.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + extraKey + global::A.OTWB.B(1493675) + extraValue.ToString(CultureInfo.InvariantCulture))));
         }
 

@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(string F, string W, int U, int I, int R)
         
         {
+            if (!IsFilterCondition(W)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxAuditComplaintNotesAttachmentType.ALL(F, I, R) + " where " + W + " and TaxAuditComplaintNotesAttachmentTypeID=" + U.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }

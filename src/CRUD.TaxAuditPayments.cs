@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxAuditPayments>> TaxAuditPayments(string ID, string sColName, int iColFlter, int iPage, int iPageSize)
         {
+            if (!IsColumnName(sColName)) throw new ArgumentException("Invalid column name.", nameof(sColName));
             return DTO.TaxAuditPayments(await Utils.V(ErpWeb.Services.Models.TaxAuditPayments.ALL(ID, iPage, iPageSize) + global::A.OTWB.B(1493668) + sColName + global::A.OTWB.B(1493675) + iColFlter.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public async static Task<List<TaxAuditPayments>> TaxAuditPayments(string ID, int iPage, int iPageSize, string sOrderBy)

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(string strUid, string strFieldName, int intFieldValue, int intSessionID, int intCachedSearchResultEntryID)
         {
+            if (!IsColumnName(strFieldName)) throw new ArgumentException("Invalid column name.", nameof(strFieldName));
             SqlDataReader dr = await (ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuditPaymentsBeneficiaries.ALL(strUid, intSessionID, intCachedSearchResultEntryID) + OTWB.B(1493668) + strFieldName + OTWB.B(1493675) + intFieldValue.ToString(CultureInfo.InvariantCulture)));
             List<TaxAuditPaymentsBeneficiaries> taxAuditPaymentsBeneficiaries = DTO.TaxAuditPaymentsBeneficiaries(dr);
             return taxAuditPaymentsBeneficiaries;

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiaries(string str, string strPay)
         {
+            if (!IsFilterCondition(str)) throw new Exception("Invalid filter");
             return DTO.TaxAuditPaymentsBeneficiaries(await Utils.V("SELECT * FROM TaxAuditPaymentsBeneficiaries WHERE isnull(IsDeleted, 0) = 0 and isnull(IsActive, 1) = 1 and " + str + " and TaxAuditPaymentsFK=" + strPay));
         }
 

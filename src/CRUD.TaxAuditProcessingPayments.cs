@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         //######################################
         public static async Task<List<TaxAuditProcessingPayments>> TaxAuditProcessingPaymentsPage(string Where, string Field, int Value, int Page, int Records)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditProcessingPayments.ALL(Where, Page, Records) + " WHERE tbTaxAuditProcessingPayments." + Field + "=" + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TaxAuditProcessingPayments(dr);
         }

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
       /// <returns></returns>
       public static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff (string xColumn, string xOp, int orderBy, int nextModifier, int recordsToRetrieve)
       {
+          if (!IsFilterCondition(xOp)) throw new Exception("Invalid filter");
          List<TaxAuditTeamStaff> lstTaxAuditTeamStaff = new List<TaxAuditTeamStaff>();
 
          SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxAuditTeamStaff.ALL( xColumn, nextModifier, recordsToRetrieve ) + @" AND " + xOp + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture)); 

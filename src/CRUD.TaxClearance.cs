@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearance>> Filter(string SortExpression, string SearchPhrase, int SearchLimit, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(SearchPhrase)) throw new Exception("Invalid filter");
             return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL(SortExpression, PageNumber, PageSize) + OTWB.B(1493668) + SearchPhrase + OTWB.B(1493675) + SearchLimit.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessingAction>> TaxClearanceProcessingAction(string sqlWhereCondition, string sqlOrderBy, string sqlSelectMore)
         {
+            if (!IsFilterCondition(sqlWhereCondition)) throw new Exception("Invalid filter");
             if (!IsOrderByClause("order by " + sqlOrderBy))
             {
                 throw new Exception("Invalid order by");

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<TaxFilingAttachmentType>> TaxFilingAttachmentType(string TaxFilingAttachmentTypes, string wWhere, int EntryID, int Page, int PageSize)
 		{
+			if (!IsFilterCondition(wWhere)) throw new Exception("Invalid filter");
 			SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingAttachmentType.ALL(TaxFilingAttachmentTypes, Page, PageSize) + A.OTWB.B(1493668) + wWhere + A.OTWB.B(1493675) + EntryID.ToString(CultureInfo.InvariantCulture));
 
 			return DTO.TaxFilingAttachmentType(sqlDataReader);

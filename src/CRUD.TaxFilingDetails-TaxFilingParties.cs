@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
             int length
         )
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingDetails.ALL(filter, start, length) + OTWB.B(1493668) + column + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             var result = DTO.TaxFilingDetails(reader);
             return result;

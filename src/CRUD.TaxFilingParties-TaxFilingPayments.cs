@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxFilingParties>> TaxFilingParties(string type, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.TaxFilingParties(await Utils.V(ErpWeb.Services.Models.TaxFilingParties.ALL(type, PageNo, PageSize) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         #endregion

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<SupportActions>> GetSupportActions(string filterCol, string extraCol, int extraVal, int filterVal, int includeDeleted)
         {
+            if (!IsFilterCondition(extraCol)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SupportActions.ALL(filterCol, filterVal, includeDeleted) + " AND " + extraCol + global::A.OTWB.B(1493675) + extraVal.ToString(CultureInfo.InvariantCulture));
             var result = DTO.SupportActions(reader);
             return result;

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingPaymentsDetails>> HSV(string columnName, string orderByClause, int rowCount, int pageNumber = 1, int pageSize = 25)
         {
+            if (!IsFilterCondition(orderByClause)) throw new Exception("Invalid filter");
             return DTO.TaxFilingPaymentsDetails(await Utils.V(ErpWeb.Services.Models.TaxFilingPaymentsDetails.ALL(columnName, pageNumber, pageSize) + OTWB.B(1493668) + orderByClause + OTWB.B(1493675) + rowCount.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxFilingProcessingAction>> TaxFilingProcessingAction(string filterColumns, string condition, int conditionValue, int fromEntryID, int fetchRows)
         {
+            if (!IsColumnName(condition)) throw new ArgumentException("Invalid column name.", nameof(condition));
             SqlDataReader objSqlDataReader = await Utils.V(Models.TaxFilingProcessingAction.ALL(filterColumns, fromEntryID, fetchRows) + " WHERE " + condition + " = " + conditionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxFilingProcessingAction(objSqlDataReader);
         }

@@ -99,6 +99,8 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, string _o)
         {
+            if (!IsFilterCondition(_w)) throw new Exception("Invalid filter");
+            if (!IsFilterCondition(_o)) throw new Exception("Invalid filter");
             return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(" SELECT * FROM [TaxFilingsPaymentsBeneficiaries] WHERE " + _w + " order by " + _o));
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, int _p, int _tr)
@@ -107,6 +109,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, string _aw, int _eid, int _p, int _tr)
         {
+            if (!IsFilterCondition(_aw)) throw new Exception("Invalid filter");
             return DTO.TaxFilingsPaymentsBeneficiaries(await Utils.V(ErpWeb.Services.Models.TaxFilingsPaymentsBeneficiaries.ALL(_w, _p, _tr) + " and " + _aw + " and EntryID <> " + _eid.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries_WEB(string _w, int _p, int _tr, string _aw)

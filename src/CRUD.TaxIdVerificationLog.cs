@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<TaxIdVerificationLog>> TaxIdVerificationLog(string where, string keycolumn, int keyvalue, int page, int pagesize) {
+			if (!IsColumnName(keycolumn)) throw new ArgumentException("Invalid column name.", nameof(keycolumn));
 			SqlDataReader oR = await Utils.V(ErpWeb.Services.Models.TaxIdVerificationLog.ALL(where, page, pagesize) + global::A.OTWB.B(1493668) + keycolumn + global::A.OTWB.B(1493675) + keyvalue.ToString(CultureInfo.InvariantCulture));
 			return DTO.TaxIdVerificationLog(oR);
 		}

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(Status, PageNum, PageSize)));
 
         async public static Task<List<TaxNotice>> TaxNoticeSorted(string Status, string SortCol, int Limit, int PageNum, int PageSize) =>
-            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(Status, PageNum, PageSize) + " ORDER BY " + SortCol + " Limit " + Limit.ToString(CultureInfo.InvariantCulture)));
+            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(Status, PageNum, PageSize) + " ORDER BY " + (IsFilterCondition(SortCol) ? SortCol : throw new Exception("Invalid filter")) + " Limit " + Limit.ToString(CultureInfo.InvariantCulture)));
 
         async public static Task<List<TaxNotice>> TaxNoticeFiltered(string W, int PageNum, int PageSize, string OrderBy) =>
             DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(W, PageNum, PageSize) + (IsFilterCondition(OrderBy) ? OrderBy : throw new Exception("Invalid filter"))));

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string filterWhere, string orderBy, int orderColumn, int page, int rowsPerPage)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachmentType.ALL(filterWhere, page, rowsPerPage) + " ORDER BY " + orderBy + ", " + orderColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TaxNoticeAttachmentType(rs);
         }

@@ -128,6 +128,7 @@ public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_Wh
 
 public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(string in_WhereExpression, string in_SortBy, int in_UserEntryID, int in_PageNo, int in_PageSize)
 {
+    if (!IsFilterCondition(in_SortBy)) throw new Exception("Invalid filter");
       var dtEntryList = await Utils.V(global::ErpWeb.Services.Models.TaxNoticeDelivery.ALL(in_WhereExpression, in_PageNo, in_PageSize) + global::A.OTWB.B(1493668) + in_SortBy + global::A.OTWB.B(1493675) + in_UserEntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
       return DTO.TaxNoticeDelivery(dtEntryList);
    }

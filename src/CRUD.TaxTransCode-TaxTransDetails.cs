@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransCode>> TaxTransCode(string sSQLCondition, string sSortCommand)
         {
+            if (!IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.TaxTransCode.ALL(sSQLCondition) + " Order By " + sSortCommand);
             return DTO.TaxTransCode(sqlDataReader);
         }
@@ -61,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransCode>> TaxTransCode(string sSQLCondition, string sSortCommand, int iValue, int iPageNo, int iPageSize)
         {
+            if (!IsFilterCondition(sSortCommand)) throw new Exception("Invalid filter");
             SqlDataReader sqlDataReader = await Utils.V(Models.TaxTransCode.ALL(sSQLCondition, iPageNo, iPageSize) + " Order By " + sSortCommand + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransCode(sqlDataReader);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxTransPayeeNuban>> TaxTransPayeeNuban(string where, string columnName, int columnValue, int page, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxTransPayeeNuban.ALL(where, page, pageSize) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture));
             List<TaxTransPayeeNuban> result = DTO.TaxTransPayeeNuban(reader);
             return result;

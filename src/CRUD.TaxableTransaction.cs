@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxableTransaction>> GetAllTaxableTransactionsByTaxAuthorityFk(string filter, string tableAlias, int tAFk, int page, int pageSize)
         {
+            if (!IsFilterCondition(tableAlias)) throw new Exception("Invalid filter");
             var s = await Utils.V(TaxableTransaction.ALL(filter, page, pageSize) + " WHERE " + tableAlias + ".[TaxAuthorityFk]=" + tAFk.ToString(CultureInfo.InvariantCulture));
 
             return DTO.TaxableTransaction(s);

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         static public async System.Threading.Tasks.Task<System.Collections.Generic.List<TelecomMastAttachment>> TelecomMastAttachment(string WC, string Direction, int OrderBy, int Page, int Rows)
         {
+            if (!IsFilterCondition(Direction)) throw new Exception("Invalid filter");
             return DTO.TelecomMastAttachment(await Utils.V(ErpWeb.Services.Models.TelecomMastAttachment.ALL(WC, Page, Rows) + A.OTWB.B(1493668) + Direction + A.OTWB.B(1493675) + OrderBy.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

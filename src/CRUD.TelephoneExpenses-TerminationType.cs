@@ -201,6 +201,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TelephoneExpenses>> TelephoneExpenses_Put(string languageTypeName, string terminationTypeName, int entryID, int intmaxrow, int pageSize)
         {
+            if (!IsFilterCondition(terminationTypeName)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TelephoneExpenses.ALL(languageTypeName, intmaxrow, pageSize) + A.OTWB.B(1493668) + terminationTypeName + A.OTWB.B(1493675) + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TelephoneExpenses(dr);
         }

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
             }
 
             public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException>> PageFiltered(global::System.String search, global::System.String filterSQL, global::System.Int32 value, global::System.Int32 page, global::System.Int32 rows) {
+                if (!IsFilterCondition(filterSQL)) throw new System.Exception("Invalid filter");
                     global::System.Data.SqlClient.SqlDataReader _sqlDataReader = await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TitleDocValidationAppnProcessingException.ALL(search, page, rows) + global::A.OTWB.B(1493668) + filterSQL + global::A.OTWB.B(1493675) + value.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
                     return DTO.TitleDocValidationAppnProcessingException(_sqlDataReader);
             }

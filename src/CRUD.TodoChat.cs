@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<TodoChat>> GetTodoChat(string p, string field, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader r = await Utils.V(Models.TodoChat.ALL(p, pageIndex, pageSize) + " Where " + field + " = " + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TodoChat(r);
         }

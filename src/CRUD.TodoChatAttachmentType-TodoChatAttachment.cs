@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> TodoChatAttachment( string Filter, string FieldName, int FieldValue, int RecordIndex, int PageSize) 
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.TodoChatAttachment.ALL(Filter, RecordIndex, PageSize) + @" AND " + FieldName + @" = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         
         }

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TodoChatAttachmentType>> TodoChatAttachmentType(string search, string orderAndDirection, int number, int offset, int next)
         {
+            if (!IsFilterCondition(orderAndDirection)) throw new Exception("Invalid filter");
             return DTO.TodoChatAttachmentType(await Utils.V(ErpWeb.Services.Models.TodoChatAttachmentType.ALL(search, offset, next) + OTWB.B(1493668) + orderAndDirection + OTWB.B(1493675) + number.ToString(CultureInfo.InvariantCulture)));
         }
 

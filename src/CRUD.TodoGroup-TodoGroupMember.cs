@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TodoGroup>> GetAsync(string Filter, string sorting, int offset, int page, int RecordsPerPage)
         {
+            if (!IsFilterCondition(sorting)) throw new Exception("Invalid filter");
             string SQL = Models.TodoGroup.ALL(Filter, page, RecordsPerPage)
                 + @" ORDER BY " + sorting +
                 @"

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TodoRecurring>> TodoRecurring(string Filter, string Column, int Value, int Pages, int Top)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             var dr = await Utils.V(global::ErpWeb.Services.Models.TodoRecurring.ALL(Filter, Pages, Top) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.TodoRecurring(dr);
         }

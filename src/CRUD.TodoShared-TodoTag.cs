@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
         #region QueryThings
         static public async Task<List<TodoShared>> Linq_GetTodoShared(string EntryID, int pageIndex, int pageSize, string WhereSql)
         {
+            if (!IsFilterCondition(WhereSql)) throw new Exception("Invalid filter");
             var dr = await Utils.V(
                 #region identify
                 ErpWeb.Services.Models.TodoShared.ALL(EntryID, pageIndex, pageSize) +
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<TodoShared>> Linq_GetTodoShared(string EntryID, string WhereSql, int FK, int pageIndex, int pageSize)
         {
+            if (!IsFilterCondition(WhereSql)) throw new Exception("Invalid filter");
             var dr = await Utils.V(
                 #region identify 
                 ErpWeb.Services.Models.TodoShared.ALL(EntryID, pageIndex, pageSize) +

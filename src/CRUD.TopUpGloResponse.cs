@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TopUpGloResponse>> TopUpGloResponse(string Filter, string FieldName, int FieldValue, int PageNo, int ROP)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.TopUpGloResponse(await Utils.V(ErpWeb.Services.Models.TopUpGloResponse.ALL(Filter, PageNo, ROP) + @" and " + FieldName + @" = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

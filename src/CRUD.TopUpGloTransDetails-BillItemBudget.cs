@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TopUpGloTransDetails>> TopUpGloTransDetails(string qry, string _col, int _val, int n1, int n2)
         {
+            if (!IsColumnName(_col)) throw new ArgumentException("Invalid column name.", nameof(_col));
             SqlDataReader _reader = await Utils.V(ErpWeb.Services.Models.TopUpGloTransDetails.ALL(qry, n1, n2) + @" and " + _col + @" = " + _val.ToString(CultureInfo.InvariantCulture));
             return DTO.TopUpGloTransDetails(_reader);
         }

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TopupGloChannel>> RetrieveNextXWhere(string Fields, string Where, int offset, int count, int skip)
         {
+            if (!IsFilterCondition(Where)) throw new Exception("Invalid filter");
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 

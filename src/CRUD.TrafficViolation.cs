@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">The list current page size.</param>
         public static async Task<List<TrafficViolation>> TrafficViolation(string filter, string quickSearch, int sid, int currentPage, int pageSize)
         {
+            if (!IsFilterCondition(quickSearch)) throw new Exception("Invalid filter");
 
             SqlDataReader rs = await Utils.V(ErpWeb.Services.Models.TrafficViolation.ALL(filter, currentPage, pageSize) + global::A.OTWB.B(1493668) + quickSearch + global::A.OTWB.B(1493675) + sid.ToString(CultureInfo.InvariantCulture));
 

@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TrafficViolationAttachment>> TrafficViolationAttachment(string _SearchExpression, string _OrderBy, int _LanguageFK, int _PageNumber, int _RowsOfPage)
         {
+            if (!IsFilterCondition(_OrderBy)) throw new Exception("Invalid filter");
             return DTO.TrafficViolationAttachment(await Utils.V(ErpWeb.Services.Models.TrafficViolationAttachment.ALL(_SearchExpression, _PageNumber, _RowsOfPage) + global::A.OTWB.B(1493668) + _OrderBy + global::A.OTWB.B(1493675) + _LanguageFK.ToString(CultureInfo.InvariantCulture)));
         }
         //CRUD

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TrafficViolationPayments>> GetTrafficViolationPaymentsByFieldId(string search, string field, int id, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TrafficViolationPayments.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
             List<TrafficViolationPayments> result = DTO.TrafficViolationPayments(reader);
             return result;

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransType>> PageBy(string Search, string Column, int Value, int Page, int Count)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TransType.ALL(Search, Page, Count) + " WHERE " + Column + " = " + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             var list = DTO.TransType(reader);

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeCredit>> TransTypeCredit(string Where, string Column, int Value, int Page, int PageLength)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             var rd = await Utils.V(Models.TransTypeCredit.ALL(Where, Page, PageLength) + @" AND " + Column + @" = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.TransTypeCredit(rd);
         }

@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TransTypeDebit>> TransTypeDebitALL(string ColumnsToReturn, string ColName, int ColVal, int PageNo, int RecsPerPage)
         {
+            if (!IsColumnName(ColName)) throw new ArgumentException("Invalid column name.", nameof(ColName));
             SqlDataReader dr = await Utils.V(Models.TransTypeDebit.ALL(ColumnsToReturn, PageNo, RecsPerPage) + global::A.OTWB.B(1493668) + ColName + global::A.OTWB.B(1493675) + ColVal.ToString(CultureInfo.InvariantCulture));
             return DTO.TransTypeDebit(dr);
         }

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TravelHistory>> TravelHistory(string Text, string NoncorporateFK, int ExpatriateQuotaFK, int Page, int PageSize)
         {
+            if (!IsFilterCondition(NoncorporateFK)) throw new Exception("Invalid filter");
             List<TravelHistory> Result = DTO.TravelHistory(await Utils.V(ErpWeb.Services.Models.TravelHistory.ALL(Text, Page, PageSize) + A.OTWB.B(1493668) + NoncorporateFK + A.OTWB.B(1493675) + ExpatriateQuotaFK.ToString(CultureInfo.InvariantCulture)));
             return Result;
         }

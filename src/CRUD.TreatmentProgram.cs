@@ -26,6 +26,8 @@ WHERE     TreatmentProgram.EntryID = " + id.ToString(CultureInfo.InvariantCultur
         }
         public static async Task<List<TreatmentProgram>> LIST(string cond, string orderby)
         {
+            if (!IsFilterCondition(cond)) throw new Exception("Invalid filter");
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var dr = await Utils.V("SELECT TreatmentProgram.* FROM TreatmentProgram WHERE " + cond + " ORDER BY " + orderby);
             return DTO.TreatmentProgram(dr);
         }
@@ -36,6 +38,7 @@ WHERE     TreatmentProgram.EntryID = " + id.ToString(CultureInfo.InvariantCultur
         }
         public static async Task<List<TreatmentProgram>> TreatmentProgram(string cond, string orderby, int pageNum, int skip, int take)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             var dr = await Utils.V(ErpWeb.Services.Models.TreatmentProgram.ALL(cond, skip, take) + " ORDER BY " + orderby + "; SELECT " + pageNum.ToString(CultureInfo.InvariantCulture));
             return DTO.TreatmentProgram(dr);
         }

@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TreatmentStopReason>> TreatmentStopReason(string sqlFilter, string sessionID, int createdBy, int pageNumber, int rowsPerPage)
         {
+            if (!IsFilterCondition(sessionID)) throw new Exception("Invalid filter");
             SqlDataReader sqlReader =await Utils.V(ErpWeb.Services.Models.TreatmentStopReason.ALL(sqlFilter, pageNumber, rowsPerPage) + global::A.OTWB.B(1493668) + sessionID + global::A.OTWB.B(1493675) + createdBy.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TreatmentStopReason(sqlReader);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TripRating>> TripRating(string search, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             foreach (char c in fieldName ?? "")
             {
                 if (!char.IsLetterOrDigit(c) && c != '_' && c != '.')

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<TripPassengers>> TripPassengersAll(string EntryID_Number, string stuff, int LastEntryID, int CreatedBy_Number, int Lang)
         {
+            if (!IsFilterCondition(stuff)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(ErpWeb.Services.Models.TripPassengers.ALL(EntryID_Number, CreatedBy_Number, Lang) + " AND " + stuff + " AND EntryID > " + LastEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TripPassengers(dr);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<UserDataDesktop>> UserDataDesktop(string strCriteria, string OrderBy, int Order, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader objRow = await MyCode.Utils.V(Models.UserDataDesktop.ALL(strCriteria, PageNumber, PageSize) + " order by " + OrderBy + " " + ((SortOrder)Order == SortOrder.Descending ? "DESC" : "ASC"));
             return DTO.UserDataDesktop(objRow);
         }

@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DesktopIdle>> DesktopIdle(string UserDataFK, string Filter, int EntryID, int PageNo, int CountPerPage)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.DesktopIdle.ALL(UserDataFK, PageNo, CountPerPage)+" and "+Filter+" and EntryID>"+EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.DesktopIdle(dr);
         }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VacancyAttachmentType>> VacancyAttachmentType(string Where, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var Connection = await Utils.V(ErpWeb.Services.Models.VacancyAttachmentType.ALL(Where, PageNo, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
 
             var obj = DTO.VacancyAttachmentType(Connection);

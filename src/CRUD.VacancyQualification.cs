@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VacancyQualification>> VacancyQualification(string search, string filterField, int filterValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(filterField)) throw new ArgumentException("Invalid column name.", nameof(filterField));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VacancyQualification.ALL(search, pageNumber, pageSize) + global::A.OTWB.B(1493668) + filterField + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VacancyQualification(reader);
         }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VatPayment>> VatPayment(string CondCol, string Value)
         {
+            if (!IsColumnName(CondCol)) throw new ArgumentException("Invalid column name.", nameof(CondCol));
             return  DTO.VatPayment(await Utils.V("SELECT * FROM VatPayment WHERE " + CondCol + " = " + Value));
         }
         public static async Task<List<VatPayment>> VatPayment(string condition, int page, int list)

@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> SearchVehicleInspectionAttachment(string search, int pageNumber, int pageSize,
             string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize) +
                                                         orderBy);
             return DTO.VehicleInspectionAttachment(reader);

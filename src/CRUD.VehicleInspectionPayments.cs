@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         /// <returns>The list of Equipment Transfer Payments</returns>    
         public async static Task<List<VehicleInspectionPayments>> VehicleInspectionPayments(string Where, string Order)
         {
+            if (!IsFilterCondition(Order)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V("SELECT * FROM VehicleInspectionPayments WHERE 1 = 1 " + Where + " ORDER BY " + Order);
             return DTO.VehicleInspectionPayments(reader);
         }

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string Path, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachment.ALL(Path, PageNumber, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)); return DTO.VehicleLicenseAttachment(dr);
         }
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string Path, int PageNumber, int PageSize, string Filter)

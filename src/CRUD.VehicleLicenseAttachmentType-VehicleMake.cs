@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VehicleLicenseAttachmentType>> Forced(string SortBy, string parameters, int ForcedKey, int PageIndex, int PageSize)
 		{
+			if (!IsFilterCondition(parameters)) throw new Exception("Invalid filter");
 			
 			SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.VehicleLicenseAttachmentType.ALL(SortBy, PageIndex, PageSize) + global::A.OTWB.B(1493668) + parameters + global::A.OTWB.B(1493675) + ForcedKey.ToString(CultureInfo.InvariantCulture));
 			return  DTO.VehicleLicenseAttachmentType(rdr);

@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentByField(string _FieldName, string _Value)
         {
+            if (!IsColumnName(_FieldName)) throw new ArgumentException("Invalid column name.", nameof(_FieldName));
             var drSP = await Utils.V("Select * From [VehicleLicenseFeeAttachment] Where " + _FieldName + " = " + _Value);
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehicleMake>> VehicleMake(string sSearchCondition, string sFieldName, int iFieldValue, int pgi, int pgs)
         {
+            if (!IsColumnName(sFieldName)) throw new ArgumentException("Invalid column name.", nameof(sFieldName));
             SqlDataReader reader = await Utils.V(Models.VehicleMake.ALL(sSearchCondition, pgi, pgs) + " and a." + sFieldName + " = " + iFieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleMake(reader);
         }

@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(string condition, string csortexp, int idx, int strtRec, int psize)
         {
+            if (!IsFilterCondition(csortexp)) throw new Exception("Invalid filter");
             SqlDataReader rdr = await Utils.V(Models.VehicleManufacturer.ALL(condition, strtRec, psize) + " ORDER BY " + csortexp + ", " + idx.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VehicleManufacturer(rdr);
         }

@@ -103,6 +103,8 @@ namespace ErpWeb.Services.Models
         #region "Query SELECT" 
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> SelectByQRY(string QRY, string QRYOrder)
         {
+            if (!IsFilterCondition(QRY)) throw new Exception("Invalid filter");
+            if (!IsFilterCondition(QRYOrder)) throw new Exception("Invalid filter");
             SqlDataReader SqlR = await Utils.V(
                 "SELECT * FROM vwOvernightParkingFeeAttachmentSearch WHERE " + QRY + " ORDER BY " + QRYOrder
             );
@@ -121,6 +123,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> SelectByQRYPage(string QRYFilter, string QRYOrder, int Limit, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(QRYOrder)) throw new Exception("Invalid filter");
             SqlDataReader SqlR = await Utils.V(
                 Models.VehicleOvernightParkingFeeAttachment.ALL(QRYFilter, PageIndex, PageSize) + " ORDER BY " + QRYOrder + "LIMIT " + Limit.ToString(CultureInfo.InvariantCulture)
             );

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments(string FieldName, string FieldValue)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr;
             dr = await V("select * from dbo.VehicleOvernightParkingFeePayments where " + FieldName + "=" + FieldValue);
             return DTO.VehicleOvernightParkingFeePayments(dr);

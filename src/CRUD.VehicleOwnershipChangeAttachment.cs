@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<VehicleOwnershipChangeAttachment>> GetVehicleOwnershipChangeAttachmentListUsingField(String WhereClauseLastPart, string pFieldName, int pFieldValue, int pStartRowNumber, int pEndRowNumber)
         {
+            if (!IsColumnName(pFieldName)) throw new ArgumentException("Invalid column name.", nameof(pFieldName));
             string ssql = ErpWeb.Services.Models.VehicleOwnershipChangeAttachment.ALL(WhereClauseLastPart, pStartRowNumber, pEndRowNumber) + global::A.OTWB.B(1493668) + pFieldName + global::A.OTWB.B(1493675) + pFieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             SqlDataReader dr = await Utils.V(ssql);
             return DTO.VehicleOwnershipChangeAttachment(dr);

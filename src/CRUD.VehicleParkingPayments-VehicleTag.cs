@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments(string where, string orderBy)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V("select * from vw1_VehicleParkingPayments" + where + " order by " + orderBy);
 
             return DTO.VehicleParkingPayments(reader);
@@ -69,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments(string filter, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleParkingPayments.ALL(filter, page, pageSize) + " where " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.VehicleParkingPayments(reader);

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingRate>> GetVehicleParkingRatesBy(string filter, string field, int value, int first, int second)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var dr = await Utils.V(Models.VehicleParkingRate.ALL(filter, first, second) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleParkingRate(dr);
         }

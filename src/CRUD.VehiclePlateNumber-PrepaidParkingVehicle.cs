@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumber>> VehiclePlateNumber(string Where, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumber.ALL(Where, PageNo, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehiclePlateNumber(reader);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, string SortColumn, int SortOrder, int StartIndex, int EndIndex)
         {
+            if (!IsFilterCondition(SortColumn)) throw new Exception("Invalid filter");
             var reader = await Utils.V(
                 Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + 
                 " ORDER BY " + SortColumn + 

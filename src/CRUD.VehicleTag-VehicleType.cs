@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleTag>> VehicleTag(string condition, string filterColumn, int filterValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(filterColumn)) throw new ArgumentException("Invalid column name.", nameof(filterColumn));
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleTag.ALL(condition, pageNumber, pageSize) + global::A.OTWB.B(1493668) + filterColumn + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture));
             var result = DTO.VehicleTag(reader);
             return result;

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleType>> VehicleTypeListTop(string search, string condition, int top, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VehicleType.ALL(search, pageNo, pageSize) + @" where " + condition + @" offset 0 rows fetch next " + top.ToString(CultureInfo.InvariantCulture) + " rows only");
             return DTO.VehicleType(dr);
         }

@@ -21,6 +21,7 @@ public partial class CRUD {
 
   public static async Task<List<VehiclesInvolved>> VehiclesInvolved(string Oops, string FieldName, int FieldValue, int pagenumber, int pagesize)
   {
+      if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
     return DTO.VehiclesInvolved(await MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolved.ALL(Oops, pagenumber, pagesize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
   }
 

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string CustomFiltering, string strWhere, int intValue, int LimitRowFrom = 1, int LimitRowTo = 25)
         {
+            if (!IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             SqlDataReader result =
                 await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehiclesInvolvedAttachmentType.ALL(CustomFiltering, LimitRowFrom, LimitRowTo) + " WHERE " + strWhere + " " + intValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VehiclesInvolvedAttachmentType(result);

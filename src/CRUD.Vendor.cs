@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Vendor>> Vendor(string sqlFilter, string field, int value, int pageNo, int nRecPerPage)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.Vendor(await V(Models.Vendor.ALL(sqlFilter, pageNo, nRecPerPage) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselAttachmentType>> VesselAttachmentTypesByVesselClass(string CustFilter, string AdvFilter, int X, int PageNumber, int PageSize)
         {
+            if (!IsFilterCondition(AdvFilter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselAttachmentType.ALL(CustFilter, PageNumber, PageSize) + (string.IsNullOrEmpty(AdvFilter) ? "" : " AND " + AdvFilter) + " And VesselAttachmentType.VesselClassEntryID = " + X.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VesselAttachmentType(dr);
         }

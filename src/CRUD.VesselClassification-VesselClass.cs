@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<VesselClass>> VesselClassListByField(string search, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return (DTO.VesselClass(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselClass.ALL(search, page, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture))));
         }
         async public static Task<List<VesselClass>> VesselClassListWhere(string search, int page, int pageSize, string condition)

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselClassification>> VesselClassification(string entryID, string whereClause, int parentId, int page, int rows)
         {
+            if (!IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
             var reader = await Utils.V(ErpWeb.Services.Models.VesselClassification.ALL(entryID, page, rows) + A.OTWB.B(1493668) + whereClause + A.OTWB.B(1493675) + parentId.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselClassification(reader);
         }

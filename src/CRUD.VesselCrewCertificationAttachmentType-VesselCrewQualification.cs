@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
         // VesselCrewCertificationAttachmentType: Gets ALL sorted
         public static async Task<List<VesselCrewCertificationAttachmentType>> VesselCrewCertificationAttachmentType(string FilterExpr, string SortExpr, int SortOrder, int StartRecordIndex, int MaximumRows)
         {
+            if (!IsFilterCondition(SortExpr)) throw new Exception("Invalid filter");
             SqlDataReader r = await Utils.V(Models.VesselCrewCertificationAttachmentType.ALL(FilterExpr, StartRecordIndex, MaximumRows) + " ORDER BY " + SortExpr + ", " + SortOrder.ToString(CultureInfo.InvariantCulture));
 
             // Execute Function

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, string ORDER, int IgnoreOFFSET, int OFFSET, int NEXT)
         {
+            if (!IsFilterCondition(ORDER)) throw new Exception("Invalid filter");
             return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + " ORDER BY " + ORDER + " OFFSET " + IgnoreOFFSET.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + NEXT.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
 

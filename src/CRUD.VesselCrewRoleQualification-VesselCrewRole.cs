@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VesselCrewRole>> VesselCrewRole(string cols, string fk, int fkValue, int page, int size)
 		{
+			if (!IsColumnName(fk)) throw new ArgumentException("Invalid column name.", nameof(fk));
 			string sql = Models.VesselCrewRole.ALL(cols, page, size) + " WHERE " + fk + " = " + fkValue.ToString(CultureInfo.InvariantCulture);
 			var dr = await Utils.V(sql);
 			return DTO.VesselCrewRole(dr);

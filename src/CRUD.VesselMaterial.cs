@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselMaterial>> VesselMaterial(string WhereColumn, string Search, int FilterID, int EntryID, int Take)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             var dr = await Utils.V(Models.VesselMaterial.ALL(WhereColumn, EntryID, Take) + " ,Where" + Search + "{VesselMaterialName}" + FilterID.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselMaterial(dr);
         }

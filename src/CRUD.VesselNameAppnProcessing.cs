@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing(string SearchWhereClause, string OrderClause, int OrderColumn, int Page, int Rec)
         {
+            if (!IsFilterCondition(OrderClause)) throw new Exception("Invalid filter");
             return DTO.VesselNameAppnProcessing(await Utils.V(Models.VesselNameAppnProcessing.ALL(SearchWhereClause, Page, Rec) + " Order By " + OrderClause + ", " + OrderColumn.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
         // All List By Condition
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingExceptionListByStatus(string columns, string processingStatusID, int id, int operationalAreaFK, int ImoNumber)
         {
+            if (!IsFilterCondition(processingStatusID)) throw new Exception("Invalid filter");
             var qry = Models.VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber) + global::A.OTWB.B(1493668) + processingStatusID + global::A.OTWB.B(1493675) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var DR = await ErpWeb.Services.MyCode.Utils.V(qry);
             return DTO.VesselNameAppnProcessingException(DR);

@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         private static Task<int> SoftDeleteAsync(string table, string where)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             return GetExecAsync("UPDATE " + table + " SET IsDeleted = 1 WHERE " + where);
         }
     }

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment(string Where, string Field, int Value, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachment.ALL(Where, PageNumber, PageSize) + global::A.OTWB.B(1493668) + Field + global::A.OTWB.B(1493675) + Value.ToString(System.Globalization.CultureInfo.InvariantCulture)); return DTO.VesselOwnershipAppnAttachment(Reader);
         }
 

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachment(string filter, string field, int fieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachment.ALL(filter, pageNumber, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegisterAppnAttachment(reader);
         }

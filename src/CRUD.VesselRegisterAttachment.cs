@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAttachment>> GetVesselRegisterAttachments(string registerId, string sortExpression, int rowOffset, int rangeStart, int rangeEnd)
         {
+            if (!IsFilterCondition(sortExpression)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd) + global::A.OTWB.B(1493668) + sortExpression + global::A.OTWB.B(1493675) + rowOffset.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegisterAttachment(reader);
         }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteCharge>> WasteChargeFiltered(string where, string keyField, int keyValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(keyField)) throw new ArgumentException("Invalid column name.", nameof(keyField));
             List<WasteCharge> Z = DTO.WasteCharge(await ErpWeb.Services.MyCode.Utils.V(WasteCharge.ALL(where, pageNumber, pageSize) + global::A.OTWB.B(1493668) + keyField + global::A.OTWB.B(1493675) + keyValue.ToString(CultureInfo.InvariantCulture)));
             return Z;
         }

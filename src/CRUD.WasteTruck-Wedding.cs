@@ -354,6 +354,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteTruck>> WasteTruck(string RecordsToFetch, string FieldName, int FieldValue, Int32 Limit, Int32 Offset)
         {
+            if (!IsFilterCondition(FieldName)) throw new Exception("Invalid filter");
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WasteTruck.ALL(RecordsToFetch, Limit, Offset)
                         + @" AND " + FieldName
                         + @" = " + FieldValue.ToString(CultureInfo.InvariantCulture));

@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WebServiceLogging>> WebServiceLogging(String Search, String WhereSQl, Int32 Top, Int32 fromRange, Int32 toRange)
         {
+            if (!IsFilterCondition(WhereSQl)) throw new Exception("Invalid filter");
             using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WebServiceLogging.ALL(Search, fromRange, toRange) + OTWB.B(1493668) + WhereSQl + OTWB.B(1493675) + Top.ToString(CultureInfo.InvariantCulture)))
             {
 

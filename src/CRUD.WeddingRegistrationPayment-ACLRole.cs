@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WeddingRegistrationPayment>> WeddingRegistrationPayment(string where, string order)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V("SELECT * FROM [WeddingRegistrationPayment] WHERE " + where + " " + order);
             return DTO.WeddingRegistrationPayment(rd);
         }

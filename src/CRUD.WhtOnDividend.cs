@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtOnDividend>> WhtOnDividend(string PArent , string FieldName , int FieldValue , int TotalPageCount , int RecordCount)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var dr = await Utils.V(ErpWeb.Services.Models.WhtOnDividend.ALL( PArent , TotalPageCount , RecordCount ) + OTWB.B(1493668) + FieldName + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnDividend(dr);
         }

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<WorkItem>> WorkItemPageFiltered(string jqgridCondition, string sortCondition, int entryID, int page, int rows)
 		{
+			if (!IsFilterCondition(sortCondition)) throw new Exception("Invalid filter");
 			String sql = ErpWeb.Services.Models.WorkItem.ALL(jqgridCondition, page, rows) + OTWB.B(1493668) + sortCondition + OTWB.B(1493675) + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			SqlDataReader dataReader = await Utils.V(sql);
 			return DTO.WorkItem(dataReader);

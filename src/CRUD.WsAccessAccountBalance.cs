@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsAccessAccountBalance>> WsAccessAccountBalanceWhere(string Columns, string WhereCondition, int OrderBy, int StartAt, int Page)
         {
+            if (!IsFilterCondition(WhereCondition)) throw new Exception("Invalid filter");
 
             var reader = await Utils.V(ErpWeb.Services.Models.WsAccessAccountBalance.ALL(Columns, StartAt, Page) + " where " + WhereCondition + " order by " + OrderBy.ToString(CultureInfo.InvariantCulture));
 

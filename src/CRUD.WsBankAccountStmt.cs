@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         /// This one has WHERE clause with parameters</summary>
         public static async Task<List<WsBankAccountStmt>> WsBankAccountStmt(string culture, string translationTable, string languageTable, string fieldsWanted, string WHEREclause, int WHEREvalue, int FKvalue, int FKOtherTable)
         {
+            if (!IsColumnName(WHEREclause)) throw new ArgumentException("Invalid column name.", nameof(WHEREclause));
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.WsBankAccountStmt.ALL(fieldsWanted, FKvalue, FKOtherTable) + " WHERE " + WHEREclause + " = " + WHEREvalue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBankAccountStmt(dr);
         }

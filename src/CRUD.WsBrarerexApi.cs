@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBrarerexApi>> WsBrarerexApi(string q, string FilterColumn, int FilterValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
             return DTO.WsBrarerexApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsBrarerexApi.ALL(q, PageNumber, PageSize) + global::A.OTWB.B(1493668) + FilterColumn + global::A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -176,6 +176,7 @@ public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(In
 }
         public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(string tableAlias, string filterAlias, Int32 EntryID, Int32 pageNumber, Int32 pageSize)
         {
+            if (!IsFilterCondition(filterAlias)) throw new Exception("Invalid filter");
             var Reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsCalrariaBulkTransfer.ALL(tableAlias, pageNumber, pageSize) + " WHERE " + filterAlias + ".EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsCalrariaBulkTransfer(Reader);
         }

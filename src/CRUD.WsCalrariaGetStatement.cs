@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement(string searchText, string orderBy, int orderDirection, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(Models.WsCalrariaGetStatement.ALL(searchText, pageNo, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.WsCalrariaGetStatement(dr);
         }

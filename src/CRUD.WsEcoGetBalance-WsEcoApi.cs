@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoApi>> WsEcoApi(string Where, string Field, int Value, int PageNo, int PageSize)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             var dr = await Utils.V(ErpWeb.Services.Models.WsEcoApi.ALL(Where, PageNo, PageSize) + OTWB.B(1493668) + Field + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.WsEcoApi(dr);
         }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans(string filter, string code, int id, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(code)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsEcoGetStatementTrans.ALL(filter, pageNo, pageSize) + global::A.OTWB.B(1493668) + code + global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
             return DTO.WsEcoGetStatementTrans(reader);
         }

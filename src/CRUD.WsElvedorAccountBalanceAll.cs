@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAll(string Filter, string To_WsElvedorAccountBalanceAll, int ToEntryID, int PageNumber, int NumberOfRecords)
         {
+            if (!IsFilterCondition(To_WsElvedorAccountBalanceAll)) throw new Exception("Invalid filter");
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAll.ALL(Filter, PageNumber, NumberOfRecords) + A.OTWB.B(1493668) + To_WsElvedorAccountBalanceAll + A.OTWB.B(1493675) + ToEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorAccountBalanceAll(dr);
         }

@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorAccountStmt>> WsElvedorAccountStmt(string sqlWhere, string sortColumn, int sortDirection, int offset, int length)
         {
+            if (!IsFilterCondition(sortColumn)) throw new Exception("Invalid filter");
             var reader = await Utils.V(Models.WsElvedorAccountStmt.ALL(sqlWhere, offset, length) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorAccountStmt(reader);
         }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsElvedorApi>> WsElvedorApi(string requestid, string where, int orderby, int page, int pagesize)
         {
+            if (!IsFilterCondition(where)) throw new Exception("Invalid filter");
             SqlDataReader DR = await Utils.V(Models.WsElvedorApi.ALL(requestid, page, pagesize) + " where " + where + " order by " + orderby.ToString(CultureInfo.InvariantCulture)); return DTO.WsElvedorApi(DR);
         }
     }

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<WsElvedorApiUploadTrans>> WsElvedorApiUploadTrans(String condition, String orderby, int sense, int limitLB, int limitUB)
         {
+            if (!IsFilterCondition(orderby)) throw new Exception("Invalid filter");
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.WsElvedorApiUploadTrans.ALL(condition, limitLB, limitUB) + " ORDER BY " + orderby + " " + sense.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorApiUploadTrans(rdr);
         }

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models {
 			return DTO.WsElvedorGetAccountInOther(dr);
 		} //WsElvedorGetAccountInOther
 		public static async Task<List<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOther(string filter, string orderBy, int OtherFilter, int pageNumber, int pageSize) {
+			if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			var dr = await Utils.V(ErpWeb.Services.Models.WsElvedorGetAccountInOther.ALL(filter, pageNumber, pageSize) + " ORDER BY " + orderBy + " " + OtherFilter.ToString(CultureInfo.InvariantCulture));
 			return DTO.WsElvedorGetAccountInOther(dr);
 		} //WsElvedorGetAccountInOther

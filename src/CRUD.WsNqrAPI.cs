@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsNqrAPI>> WsNqrAPIFiltered(  string Filter,   string SearchKeys,  int Status,  int PageNumber,  int PageSize)
         {
+            if (!IsFilterCondition(SearchKeys)) throw new Exception("Invalid filter");
             SqlDataReader Reader =await Utils.V(Models.WsNqrAPI.ALL(Filter, PageNumber, PageSize) 
                 +" and "+SearchKeys +" and status=" +Status.ToString(CultureInfo.InvariantCulture));
             return DTO.WsNqrAPI(Reader);

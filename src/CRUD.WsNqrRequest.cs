@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsNqrRequest>> GET_Paging(string E, string F, int G, int X, int S)
         {
+            if (!IsFilterCondition(F)) throw new Exception("Invalid filter");
             SqlDataReader dr = await V(Models.WsNqrRequest.ALL(E, X, S) + OTWB.B(1493668) + F + OTWB.B(1493675) + G.ToString(CultureInfo.InvariantCulture));
             return DTO.WsNqrRequest(dr);
         }

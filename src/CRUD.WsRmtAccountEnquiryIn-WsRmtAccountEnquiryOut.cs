@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<WsRmtAccountEnquiryIn>> WsRmtAccountEnquiryIn(string s, String w, int top, int i, int pagesize)
 		{
+			if (!IsFilterCondition(w)) throw new Exception("Invalid filter");
 			SqlDataReader R = await Utils.V(Models.WsRmtAccountEnquiryIn.ALL(s, i, pagesize) + OTWB.B(1493668) + w + OTWB.B(1493675) + top.ToString(CultureInfo.InvariantCulture));
 			return DTO.WsRmtAccountEnquiryIn(R);
 		}

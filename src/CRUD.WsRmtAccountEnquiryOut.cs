@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtAccountEnquiryOut>> WsRmtAccountEnquiryOut(string EntryID, int page, int limit, string search)
         {
+            if (!IsFilterCondition(search)) throw new Exception("Invalid filter");
             try
             {
                 using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(EntryID, page, limit) + " AND " + search))

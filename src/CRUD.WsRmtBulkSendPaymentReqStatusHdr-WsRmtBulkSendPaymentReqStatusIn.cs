@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, string orderColumn, int orderDir, int pageNo, int pageSize)
         {
+            if (!IsFilterCondition(orderColumn)) throw new Exception("Invalid filter");
             var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + " ORDER BY " + orderColumn + " " + orderDir.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }

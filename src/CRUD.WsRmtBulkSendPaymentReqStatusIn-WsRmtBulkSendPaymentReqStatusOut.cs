@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string cn, string SessionID, int EntryID, int RecSerial, int Action)
         {
+            if (!IsFilterCondition(SessionID)) throw new Exception("Invalid filter");
             return DTO.WsRmtBulkSendPaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqStatusIn.ALL(cn, RecSerial, Action) + global::A.OTWB.B(1493668) + SessionID + global::A.OTWB.B(1493675) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

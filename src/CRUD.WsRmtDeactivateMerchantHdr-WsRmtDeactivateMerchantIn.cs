@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdr(string strKeyword, string strColumn, int intValue, int pgIdx, int pgSize)
 		{
+			if (!IsColumnName(strColumn)) throw new ArgumentException("Invalid column name.", nameof(strColumn));
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtDeactivateMerchantHdr.ALL(strKeyword, pgIdx, pgSize) + global::A.OTWB.B(1493668) + strColumn + global::A.OTWB.B(1493675) + intValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.WsRmtDeactivateMerchantHdr(dr);
 		}

@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdr(string UIFilter, string sort,
             int firstOption, int firstFilterFK, int firstFilterFK2)
         {
+            if (!IsFilterCondition(sort)) throw new Exception("Invalid filter");
             var dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountHdr.ALL(UIFilter,
                 firstFilterFK, firstFilterFK2) + global::A.OTWB.B(1493668) + sort + global::A.OTWB.B(1493675) +
                 firstOption.ToString(CultureInfo.InvariantCulture));

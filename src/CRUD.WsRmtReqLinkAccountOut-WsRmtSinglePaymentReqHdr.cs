@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutRead(string Criteria, string Column, int Value, int PageNumberFromZero, int ItemsPerPage)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             return DTO.WsRmtReqLinkAccountOut(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsRmtReqLinkAccountOut.ALL(Criteria, PageNumberFromZero, ItemsPerPage) + global::A.OTWB.B(1493668) + Column + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutRead(string Criteria, int PageNumberFromZero, int ItemsPerPage, string Suffix)

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtValidateLinkAccountReqIn>> WsRmtValidateLinkAccountReqIn(string globalFilter, string fieldName, int fieldValue, int startRowIndex, int maximumRows)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.WsRmtValidateLinkAccountReqIn.ALL(globalFilter, startRowIndex, maximumRows) + " where " + fieldName + "=" + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsRmtValidateLinkAccountReqIn(dataReader);
         }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             select top 250 * from [WsStanbicApi] with(nolock)
                 Where (IsDeleted = 0 Or IsDeleted Is Null) And FunctionName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(fxn)));
         public static async Task<List<WsStanbicApi>> WsStanbicApi(string filter, int skip, int take) => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicApi.ALL(filter, skip, take)));
-        public static async Task<List<WsStanbicApi>> WsStanbicApi(string filter, string orderBy, int orderDirection, int skip, int take) => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicApi.ALL(filter, skip, take) + " ORDER BY " + orderBy + " " + orderDirection.ToString(CultureInfo.InvariantCulture)));
+        public static async Task<List<WsStanbicApi>> WsStanbicApi(string filter, string orderBy, int orderDirection, int skip, int take) => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsStanbicApi.ALL(filter, skip, take) + " ORDER BY " + (IsFilterCondition(orderBy) ? orderBy : throw new Exception("Invalid filter")) + " " + orderDirection.ToString(CultureInfo.InvariantCulture)));
         public static async Task<List<WsStanbicApi>> WsStanbicApi(string filter, int skip, int take, string fields) => DTO.WsStanbicApi(await ErpWeb.Services.MyCode.Utils.V($@"
             select {fields} from [WsStanbicApi] with(nolock) 
                 Where 1 = 1 And (IsDeleted = 0 Or IsDeleted Is Null) {filter}

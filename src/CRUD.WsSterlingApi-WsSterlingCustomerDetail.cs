@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 
         internal static async Task<List<WsSterlingApi>> WsSterlingApi(string RequestType, string xField, int xRequestFK, int Page, int Size)
         {
+            if (!IsColumnName(xField)) throw new ArgumentException("Invalid column name.", nameof(xField));
             return DTO.WsSterlingApi(await Utils.V(ErpWeb.Services.Models.WsSterlingApi.ALL(RequestType, Page, Size) + A.OTWB.B(1493668) + xField + A.OTWB.B(1493675) + xRequestFK.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsSterlingCustomerDetail>> WsSterlingCustomerDetail(string SterlingNumber, string Search, int Limit, int PageIndex, int PageSize)
         {
+            if (!IsFilterCondition(Search)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsSterlingCustomerDetail.ALL(SterlingNumber, PageIndex, PageSize) + @" ORDER BY ROW_NUMBER() OVER (ORDER BY " + Search + @") LIMIT " + Limit.ToString(CultureInfo.InvariantCulture));
             return DTO.WsSterlingCustomerDetail(dr);
         }

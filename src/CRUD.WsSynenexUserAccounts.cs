@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
         #region Select WsSynenexUserAccounts Min + SortColumn + SortOrder_Limit
         public static async Task<System.Collections.Generic.List<WsSynenexUserAccounts>> WsSynenexUserAccounts(string sWhere, string SortColumn, int SortOrder, int Offset, int Limit)
         {
+            if (!IsFilterCondition(SortColumn)) throw new Exception("Invalid filter");
             SqlDataReader oSqlDataReader = await Utils.V(Models.WsSynenexUserAccounts.ALL(sWhere, Offset, Limit) + " Order By " + SortColumn + " " + SortOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsSynenexUserAccounts(oSqlDataReader);
         }

@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUserNameReset>> WsSynenexUserNameReset(string Columns, string fieldName, int sortOrder, int fieldPos, int Order)
         {
+            if (!IsFilterCondition(fieldName)) throw new Exception("Invalid filter");
             return DTO.WsSynenexUserNameReset(await Utils.V(ErpWeb.Services.Models.WsSynenexUserNameReset.ALL(Columns, fieldPos, Order) + " ORDER BY " + fieldName + " " + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsTsaRcAPI>> WsTsaRcAPI(string sqlWhere, string orderBy, int BoundedToUserID, int RowsPerPage, int PageNo)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL(sqlWhere, PageNo, RowsPerPage) + " AND " + orderBy + " AND COALESCE(BoundedToUserID,1)=" + BoundedToUserID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsTsaRcAPI(oReader);
         }

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUbnApi>> WsUbnApi(string WhereClause, string OrderBy, int PageNumber, int Top, int PageSize)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             return DTO.WsUbnApi(await Utils.V(ErpWeb.Services.Models.WsUbnApi.ALL(WhereClause, Top, PageSize) + " ORDER BY " + OrderBy + "  offset " + PageNumber.ToString(CultureInfo.InvariantCulture)));
         }
 

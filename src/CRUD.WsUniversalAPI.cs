@@ -219,6 +219,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsUniversalAPI>> CRUD_ByHashKey_ByField_WithPagination(string strFilter, string field, int HashKey, int offset, int rows_per_page)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader dr;
             dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUniversalAPI.ALL(strFilter, offset, rows_per_page) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + HashKey.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsUniversalAPI(dr);

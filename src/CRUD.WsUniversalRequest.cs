@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUniversalRequest>> WsUniversalRequest(string filter, string columnName, int columnValue, int topN, int lastN)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             return DTO.WsUniversalRequest((await Utils.V(Models.WsUniversalRequest.ALL(filter, topN, lastN) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture))));
         }
         public static async Task<List<WsUniversalRequest>> GetAllWithCondition(string filter, int topN, int lastN, string condition)

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbSendRequestUser>> WsZbSendRequestUser(string sWhere, string sSort, int iValue, int skip, int take)
         {
+            if (!IsFilterCondition(sSort)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsZbSendRequestUser.ALL(sWhere, skip, take) + global::A.OTWB.B(1493668) + sSort + global::A.OTWB.B(1493675) + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsZbSendRequestUser(reader);
         }

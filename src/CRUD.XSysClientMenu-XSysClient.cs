@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<XSysClient>> XSysClient(string S, string FieldName, int FieldValue, int page, int inpage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.XSysClient.ALL(S, page, inpage) + A.OTWB.B(1493668) + FieldName + A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.XSysClient(rdr);
         }

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<XValidation>> ListDataPaging(string Action, string Filter, int PageIndex, int UserId, int TenantKey)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             List<XValidation> _get_XValidation;
             var _SqlDataReader = await Utils.V(
                 Models.XValidation.ALL(Action, UserId, TenantKey) + 

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingAttachmentType>> WhereIs(String args, String TempTable, Int32 SessionID, Int32 PageNo, Int32 PageSize)
         {
+            if (!IsFilterCondition(TempTable)) throw new Exception("Invalid filter");
 
             SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL(args, PageNo, PageSize) + OTWB.B(1493668) + TempTable + OTWB.B(1493675) + SessionID.ToString(CultureInfo.InvariantCulture)));
             return DTO.PayrollFilingAttachmentType(reader);

@@ -323,6 +323,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<PlotOwnershipChangeFrom>> GetPlotOwnershipChangeFromPagingwithOrder(int firstResult, int maxResults, string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             try
             {
                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChangeFrom.ALL("",  firstResult, maxResults) + " order by " + OrderBy );
@@ -343,6 +344,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<PlotOwnershipChangeFrom>> GetPlotOwnershipChangeFromOrder(string OrderBy)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             try
             {
                SqlDataReader dr = await Utils.V(@" select PlotOwnershipChangeFrom.* from PlotOwnershipChangeFrom  where IsDeleted=0 order by " + OrderBy);

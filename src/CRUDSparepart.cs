@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Sparepart>> RetrieveDataByKey (string sqlWhere, string keyColumn, int keyValue, int skip, int take)
         {
+            if (!IsColumnName(keyColumn)) throw new ArgumentException("Invalid column name.", nameof(keyColumn));
             using var sqldReader = await Utils.V(Models.Sparepart.ALL(sqlWhere, skip, take) + @" AND " + keyColumn + @" = " + keyValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Sparepart(sqldReader);
         }

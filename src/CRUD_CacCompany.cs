@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<CacCompany>> GetCacCompaniesPageBy(string filter, string column, int value, int pageNumber, int pageSize)
 		{
+			if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 			SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CacCompany.ALL(filter, pageNumber, pageSize) + OTWB.B(1493668) + column + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.CacCompany(sdr);
 		}

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
                 string itemEntryID, string filterField, int filterValue, int fromDays, int daysCount
             )
         {
+            if (!IsColumnName(filterField)) throw new System.ArgumentException("Invalid column name.", nameof(filterField));
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount) + A.OTWB.B(1493668) + filterField + A.OTWB.B(1493675) + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.GoodsReceivedNotes(rdr);
         }

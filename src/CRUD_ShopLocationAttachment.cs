@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
             int pageNo , 
             int recordsPerPage)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader rd = await Utils.V( Models.ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + number.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ShopLocationAttachment(rd);
         }

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselNameAppnAttachment>> LastRows(string WhereFilter, string ColumnName, int ColumnValue, int StartRowIndex, int RowsPerPage)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             var reader = await Utils.V(ErpWeb.Services.Models.VesselNameAppnAttachment.ALL(WhereFilter, StartRowIndex, RowsPerPage) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VesselNameAppnAttachment(reader);
         }

@@ -276,6 +276,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacAffiliates>> CacAffiliatesCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -287,6 +288,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacAffiliatesAdded>> CacAffiliatesAddedCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -298,6 +300,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacAffiliatesRemoved>> CacAffiliatesRemovedCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -309,6 +312,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacBodMeeting>> CacBodMeetingCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -320,6 +324,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -331,6 +336,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -342,6 +348,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacNameReservation>> CacNameReservationCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -353,6 +360,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacReturns>> CacReturnsCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -364,6 +372,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacShareholder>> CacShareholderCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -375,6 +384,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacShareholdersMeeting>> CacShareholdersMeetingCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -386,6 +396,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacSharesTransfer>> CacSharesTransferCacCompanyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;

@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CacCompanyLienAttachment>> CacCompanyLienAttachmentCacCompanyLienFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.CacCompanyLienAttachment_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienAttachment WHERE CacCompanyLienFK = " + EntryID);
         }
         /// <summary>
@@ -70,6 +71,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CacCompanyLienDiscount>> CacCompanyLienDiscountCacCompanyLienFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.CacCompanyLienDiscount_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienDiscount WHERE CacCompanyLienFK = " + EntryID);
         }
         /// <summary>
@@ -77,6 +79,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CacCompanyLienHolders>> CacCompanyLienHoldersCacCompanyLienFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.CacCompanyLienHolders_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienHolders WHERE CacCompanyLienFK = " + EntryID);
         }
         private CacCompany _CacCompanyCacCompanyFK;

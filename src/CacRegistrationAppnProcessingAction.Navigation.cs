@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingCacRegistrationAppnProcessingActionFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return (await DTO.CacRegistrationAppnProcessing("SELECT * FROM tbCacRegistrationAppnProcessing WHERE CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
         }
 
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return (await DTO.CacRegistrationAppnProcessingAction("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
         }
 

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models {
       return ToStringUrlParameters().Replace("&", "").Replace("SysRef", "").Replace("=", ": ");
     }
     public virtual async Task<ICollection<Shipment>> ShipmentCarriageModeFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.Shipment_X("SELECT * FROM [dbo].[tbShipment] WHERE ShipmentCarriageModeFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }

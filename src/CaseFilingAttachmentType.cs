@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Filtering records to be selected</param>
         public virtual async System.Threading.Tasks.Task<ICollection<CaseFilingAttachment>> CaseFilingAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             sqlFilter = "( AttachmentType = " + this.EntryID + " ) " + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND ( " + sqlFilter + " ) ");
 
             return await DTO.CaseFilingAttachment("SELECT * FROM [dbo].[tbCaseFilingAttachment] WHERE " + sqlFilter);

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 		//// Navigation properties
 		public virtual async System.Threading.Tasks.Task<ICollection<CaseHearingAttachment>> CaseHearingAttachmentAttachmentTypes(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		    string mySql = @"SELECT A.* FROM [dbo].[tbCaseHearingAttachment] A WITH (NOLOCK) " + (string.IsNullOrEmpty(sqlFilter) ? "" : @" WHERE " + sqlFilter);
 
 		    var list = await Utils.GetModelsAsync<CaseHearingAttachment>(0, mySql);

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
     }
 
     public virtual async System.Threading.Tasks.Task<ICollection<CaseRuling>> CaseRulingRulingBys(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE tbCaseRuling.RulingBy = " + EntryID + (sqlFilter != "" ? " AND " + sqlFilter : ""));
     }
 

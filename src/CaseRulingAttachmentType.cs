@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
   
         public virtual async System.Threading.Tasks.Task<ICollection<CaseRulingAttachment>> CaseRulingAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             // simple permission check for user the license is running under. 
             if (!ErpWeb.Services.MyCode.Utils.HasPermission("CaseRulingAttachmentType", "Read")) { return new HashSet<CaseRulingAttachment>(); }
 

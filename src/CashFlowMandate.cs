@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.Mapped.cs
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalCashFlowMandateFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.CustomerMandateApproval_X("SELECT * FROM tbCustomerMandateApproval WHERE CashFlowMandateFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
 		}
 		#endif

@@ -84,26 +84,32 @@ namespace ErpWeb.Services.Models {
     }
     private Category _CategoryParentFK;
     public virtual async Task<ICollection<Category>> CategoryParentFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.Category_X("SELECT * FROM [dbo].[tbCategory] WHERE ParentFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }
     public virtual async Task<ICollection<FAQ>> FAQCategoryFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.FAQ_X("SELECT * FROM [dbo].[tbFAQ] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }
     public virtual async Task<ICollection<ObjectMenu>> ObjectMenuCategoryFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.ObjectMenu_X("SELECT * FROM [dbo].[tbObjectMenu] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }
     public virtual async Task<ICollection<Objects>> ObjectsCategoryFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.Objects_X("SELECT * FROM [dbo].[tbObjects] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }
     public virtual async Task<ICollection<XSysClientMenu>> XSysClientMenuCategoryFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.XSysClientMenu_X("SELECT * FROM [dbo].[tbxSysClientMenu] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }
     public virtual async Task<ICollection<XSysMenuCategory>> XSysMenuCategoryCategoryFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       var x = DTO.XSysMenuCategory_X("SELECT * FROM [dbo].[tbxSysMenuCategory] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x;
     }

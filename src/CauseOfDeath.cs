@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Deaths>> DeathsCauseOfDeathFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;

@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactContactFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -221,6 +222,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<Chat>> ChatRecipientFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -232,6 +234,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ChatBlockedList>> ChatBlockedListSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -243,6 +246,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ChatBlockedList>> ChatBlockedListBlockedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -254,6 +258,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ChatLogin>> ChatLoginChatUserFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -265,6 +270,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ChatNotes>> ChatNotesNotedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -276,6 +282,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ChatParticipant>> ChatParticipantChatUserFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -287,6 +294,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ChatUserAttachment>> ChatUserAttachmentChatUserFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -298,6 +306,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseChatUserFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -309,6 +318,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<SentChat>> SentChatSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -320,6 +330,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<Shop>> ShopShopOwners(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -331,6 +342,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ShopAttendant>> ShopAttendantAttendants(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -342,6 +354,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ShopLocation>> ShopLocationShopManagers(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -353,6 +366,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<SparepartTrans>> SparepartTransBuyerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -364,6 +378,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<SparepartTransRating>> SparepartTransRatingRatedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
                 sqlFilter = " and " + sqlFilter;

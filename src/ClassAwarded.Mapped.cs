@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<NoncorporateQualification>> NoncorporateQualificationClassAwardedFKs(string sqlFilter="") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
     
@@ -123,6 +124,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<Qualification>> QualificationClassAwardedFKs(string sqlFilter="") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
     

@@ -89,18 +89,21 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsClientFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.CmsHtml("~ select * from dbo.fnCmsHtml_Embed_ALL(" + this.EntryID + sqlFilter + ")");
         }
         public virtual async Task<ICollection<CmsSite>> CmsSiteCmsClientFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.CmsSite("~ select * from dbo.fnCmsSite_Embed_ALL(" + this.EntryID + sqlFilter + ")");
         }
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsClientFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.CmsValue("~ select * from dbo.fnCmsValue_Embed_ALL(" + this.EntryID + sqlFilter + ")");

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
         public async virtual 
         System.Threading.Tasks.Task<ICollection<CmsHtml>> CmsHtmlParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
               var childResult = new List<CmsHtml>();
               var top = 7;
               var skip = 0;

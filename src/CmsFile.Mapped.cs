@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
 		///</summary>
 		public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsFileFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("and "))){sqlFilter = "and " + sqlFilter;}
 			List<CmsHtml> cmshtmls = await DTO.CmsHtml("SELECT * FROM tbCmsHtml WHERE CmsFileFK = " + EntryID + sqlFilter);
 			return cmshtmls;
@@ -183,6 +184,7 @@ namespace ErpWeb.Services.Models
 		///</summary>
 		public virtual async Task<ICollection<CmsValue>> CmsValueCmsFileFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("and "))){sqlFilter = "and " + sqlFilter;}
 			List<CmsValue> cmsvalues = await DTO.CmsValue("SELECT * FROM tbCmsValue WHERE CmsFileFK = " + EntryID + sqlFilter);
 			return cmsvalues;

@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in CollectionTypeModel.cs
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NfcCollector>> NfcCollectorCollectionTypeFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
         return await DTO.NfcCollector_X("SELECT * FROM tbNfcCollector WHERE CollectionTypeFK = " + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter));
     }
     #endif

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ContainerTypeAttachment>> ContainerTypeAttachmentContainerTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -172,6 +173,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<Shipment>> ShipmentContainerTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<ContractAttachment>> ContractAttachmentAttachmentTypes(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
     		// SELECT * FROM tbContractAttachment as Extent1 WHERE [Extent1].[AttachmentType] = TPK of passed-in T Entry
     		using (SqlConnection cn = new SqlConnection(ErpWeb.Services.MyCode.Utils.GetDataSource()))
     		{

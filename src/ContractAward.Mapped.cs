@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ContractAward.cs
         public virtual async Task<ICollection<ContractAward>> ContractAwardParentFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -189,6 +190,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ContractAward.cs
         public virtual async Task<ICollection<ContractAwardee>> ContractAwardeeContractAwardFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -203,6 +205,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ContractAward.cs
         public virtual async Task<ICollection<Job>> JobContractAwardFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;

@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<JobContractPayment>> JobContractPaymentContractAwardMilestoneFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith("and ")))
             {
                 sqlFilter = " and " + sqlFilter;

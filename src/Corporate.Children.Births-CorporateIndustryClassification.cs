@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         #region parent FK
         public async Task<ICollection<Births>> RegistrarBirths(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCompany>> CacCompany(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -169,6 +171,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearance(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -178,6 +181,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Corporate>> Corporates(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -187,6 +191,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateAttachment>> CorporateAttachment(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -196,6 +201,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateFinancial>> CorporateFinancial(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -205,6 +211,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateGroupMembers>> CorporateGroupMembers(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -214,6 +221,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateIdentification>> CorporateIdentification(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -223,6 +231,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateIdentification>> CorporateIdentificationAtIssues(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -232,6 +241,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateIndustryClassification>> CorporateIndustryClassification(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Births>> BirthsHospitals(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Births_X("SELECT * FROM tbBirths WHERE Hospital = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -139,6 +140,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCompany>> CacCompanyCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -149,6 +151,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceOrganisationRepresenteds(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CaseHearingAppearance_X("SELECT * FROM tbCaseHearingAppearance WHERE OrganisationRepresented = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -159,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Corporate>> CorporateParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Corporate_X("SELECT * FROM tbCorporate WHERE ParentFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -169,6 +173,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateAttachment>> CorporateAttachmentCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateAttachment_X("SELECT * FROM tbCorporateAttachment WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -179,6 +184,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateFinancial>> CorporateFinancialCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateFinancial_X("SELECT * FROM tbCorporateFinancial WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -189,6 +195,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateGroupMembers>> CorporateGroupMembersCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateGroupMembers_X("SELECT * FROM tbCorporateGroupMembers WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -199,6 +206,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateIdentification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIdentification WHERE " + sqlFilter + " )");
@@ -209,6 +217,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationIssuedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM CorporateIdentification WHERE " + sqlFilter + " )");
@@ -219,6 +228,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateIndustryClassification>> CorporateIndustryClassificationCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateIndustryClassification_X("SELECT * FROM tbCorporateIndustryClassification WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -229,6 +239,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateLink>> CorporateLinkCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateLink_X("SELECT * FROM tbCorporateLink WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -239,6 +250,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -249,6 +261,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateOfficers>> CorporateOfficersCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateOfficers_X("SELECT * FROM tbCorporateOfficers WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -259,6 +272,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateShareholders>> CorporateShareholdersCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateShareholders_X("SELECT * FROM tbCorporateShareholders WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -269,6 +283,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateStaffing_X("SELECT * FROM tbCorporateStaffing WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -279,6 +294,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateTag>> CorporateTagCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateTag_X("SELECT * FROM tbCorporateTag WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -289,6 +305,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CorporateTaxClassification_X("SELECT * FROM tbCorporateTaxClassification WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -299,6 +316,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CourseRegistration>> CourseRegistrationCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CourseRegistration_X("SELECT * FROM tbCourseRegistration WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -309,6 +327,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Court>> CourtCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Court_X("SELECT * FROM tbCourt WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -319,6 +338,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CrimeReporting>> CrimeReportingPoliceStationReportedTos(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE PoliceStationReportedTo = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -329,6 +349,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Customer>> CustomerCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Customer_X("SELECT * FROM tbCustomer WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -339,6 +360,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerIdentification>> CustomerIdentificationCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.CustomerIdentification_X("SELECT * FROM tbCustomerIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -349,6 +371,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Deaths>> DeathsHospitals(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Deaths_X("SELECT * FROM tbDeaths WHERE Hospital = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -359,6 +382,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Department>> DepartmentCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Department_X("SELECT * FROM tbDepartment WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -369,6 +393,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseDrivingSchoolFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE DrivingSchoolFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -379,6 +404,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnDrivingSchoolFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE DrivingSchoolFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -389,6 +415,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DuplicatedCorporate>> DuplicatedCorporateDuplicatedCorporateNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.DuplicatedCorporate_X("SELECT * FROM tbDuplicatedCorporate WHERE DuplicatedCorporateNameFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -399,6 +426,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DuplicatedCorporate>> DuplicatedCorporateCorrectedCorporateNameFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.DuplicatedCorporate_X("SELECT * FROM tbDuplicatedCorporate WHERE CorrectedCorporateNameFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -409,6 +437,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Employee>> EmployeeEmployerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Employee_X("SELECT * FROM tbEmployee WHERE EmployerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -419,6 +448,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmployeePencom>> EmployeePencomPencomManagerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.EmployeePencom_X("SELECT * FROM tbEmployeePencom WHERE PencomManagerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -429,6 +459,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryCompanys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.EmployeePreviousWorkHistory_X("SELECT * FROM tbEmployeePreviousWorkHistory WHERE Company = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -439,6 +470,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EngineType>> EngineTypeBuiltBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.EngineType_X("SELECT * FROM tbEngineType WHERE BuiltBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -449,6 +481,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FuelSupplier>> FuelSupplierCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -459,6 +492,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Hospital>> HospitalCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Hospital_X("SELECT * FROM Hospital WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -469,6 +503,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<HotelRating>> HotelRatingRatedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.HotelRating_X("SELECT * FROM tbHotelRating WHERE RatedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -479,6 +514,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobAirfare>> JobAirfareAirlineFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.JobAirfare_X("SELECT * FROM tbJobAirfare WHERE AirlineFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -489,6 +525,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobHotelStay>> JobHotelStayHotelFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.JobHotelStay_X("SELECT * FROM tbJobHotelStay WHERE HotelFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -499,6 +536,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobMedical>> JobMedicalHospitals(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.JobMedical_X("SELECT * FROM tbJobMedical WHERE Hospital = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -509,6 +547,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MeetingParticipant>> MeetingParticipantEmployerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE EmployerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -519,6 +558,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MembershipCorporate>> MembershipCorporateMemberCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE MemberCorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -529,6 +569,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MembershipCorporate>> MembershipCorporateAssociationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE AssociationFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -539,6 +580,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MembershipNoncorporate>> MembershipNoncorporateAssociationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE AssociationFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -549,6 +591,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationIssuedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -559,6 +602,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateQualification>> NoncorporateQualificationInstitutions(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.NoncorporateQualification_X("SELECT * FROM tbNoncorporateQualification WHERE Institution = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -569,6 +613,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryCompanys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.NoncorporateWorkHistory_X("SELECT * FROM tbNoncorporateWorkHistory WHERE Company = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -579,6 +624,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PatientProfile>> PatientProfileLaboratoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.PatientProfile_X("SELECT * FROM tbPatientProfile WHERE LaboratoryFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -589,6 +635,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Qualification>> QualificationInstitutions(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Qualification_X("SELECT * FROM tbQualification WHERE Institution = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -599,6 +646,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolAccreditation>> SchoolAccreditationAccreditedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.SchoolAccreditation_X("SELECT * FROM tbSchoolAccreditation WHERE AccreditedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -609,6 +657,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolAdmissions>> SchoolAdmissionsSchools(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE School = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -619,6 +668,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockShares>> StockSharesQuotedCompanys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.StockShares_X("SELECT * FROM tbStockShares WHERE QuotedCompany = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -629,6 +679,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockShares>> StockSharesExchangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.StockShares_X("SELECT * FROM tbStockShares WHERE ExchangeFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -639,6 +690,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockBrokerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE StockBrokerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -649,6 +701,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingExchangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE ExchangeFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -659,6 +712,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockSharesRegistrar>> StockSharesRegistrarRegistrarFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.StockSharesRegistrar_X("SELECT * FROM tbStockSharesRegistrar WHERE RegistrarFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -669,6 +723,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityCorporateFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -684,6 +739,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleInsurance>> VehicleInsuranceInsuranceCompanys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.VehicleInsurance_X("SELECT * FROM tbVehicleInsurance WHERE InsuranceCompany = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -694,6 +750,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleLicense>> VehicleLicenseIssuedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.VehicleLicense_X("SELECT * FROM tbVehicleLicense WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -704,6 +761,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehiclePlateNumber>> VehiclePlateNumberIssuedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.VehiclePlateNumber_X("SELECT * FROM tbVehiclePlateNumber WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -714,6 +772,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleRoadWorthiness>> VehicleRoadWorthinessIssuedBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.VehicleRoadWorthiness_X("SELECT * FROM tbVehicleRoadWorthiness WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -724,6 +783,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Vessel>> VesselBuiltBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Vessel_X("SELECT * FROM tbVessel WHERE BuiltBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -734,6 +794,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceInsuranceCompanys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.VesselInsurance_X("SELECT * FROM tbVesselInsurance WHERE InsuranceCompany = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -744,6 +805,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VisitorFeedback>> VisitorFeedbackVisitedMdas(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE VisitedMda = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -754,6 +816,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Wedding>> WeddingRegistrys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.Wedding_X("SELECT * FROM tbWedding WHERE Registry = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -764,6 +827,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WhtOnDividend>> WhtOnDividendDividendDeclaredBys(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE DividendDeclaredBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
@@ -774,6 +838,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WhtOnDividend>> WhtOnDividendRegistrars(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 return DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE Registrar = " + this.EntryID.ToString() + " AND " + sqlFilter);

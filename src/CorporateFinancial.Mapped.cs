@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsCorporateFinancialFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = " AND " + sqlFilter; }
 			return await DTO.CorporateFinancialDetails("WHERE [CorporateFinancialDetails].[CorporateFinancialFK] = " + EntryID + sqlFilter + " ORDER BY [CorporateFinancialDetails].[EntryID] DESC");
 		}

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 		
 		// 1 to many
 		public virtual async Task<ICollection<CorporateLocationAttachment>> CorporateLocationAttachmentAttachmentTypes(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.CorporateLocationAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateLocationAttachment] WHERE [AttachmentType] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 		

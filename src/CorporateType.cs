@@ -31,9 +31,9 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         #region NavigationProperties
-        public virtual async Task<ICollection<CorporateTag>> CorporateTagCorporateTypeFKs(string sqlFilter = "") {return DTO.CorporateTag(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateTag] WHERE [CorporateTypeFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));}
+        public virtual async Task<ICollection<CorporateTag>> CorporateTagCorporateTypeFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return DTO.CorporateTag(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateTag] WHERE [CorporateTypeFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));}
 
-        public virtual async Task<ICollection<CorporateType>> CorporateTypeParentFKs(string sqlFilter = "") {return DTO.CorporateType(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateType] WHERE [ParentFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));}
+        public virtual async Task<ICollection<CorporateType>> CorporateTypeParentFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");return DTO.CorporateType(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateType] WHERE [ParentFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));}
 
         private CorporateType _CorporateTypeParentFK;
         [ForeignKey("ParentFK")]

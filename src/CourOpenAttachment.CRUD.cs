@@ -242,6 +242,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CourtFilingAttachment>> CourtFilingAttachment(string Filters, int PageNumber,
             int RecordsPerPage, string SortField)
         {
+            if (!IsFilterCondition(SortField)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await Utils.V(Models
                 .CourtFilingAttachment.ALL(Filters, PageNumber, RecordsPerPage) +
                 SortField);

@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourierAgentAttachment>> CourierAgentAttachmentCourierAgentFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
@@ -212,6 +213,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<DeliveryProgress>> DeliveryProgressActionBys(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
@@ -225,6 +227,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<DeliveryProgress>> DeliveryProgressCompletedBys(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
@@ -239,6 +242,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MaintenanceProgress>> MaintenanceProgressActionBys(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
@@ -252,6 +256,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MaintenanceProgress>> MaintenanceProgressCompletedBys(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
@@ -265,6 +270,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PickupRequest>> PickupRequestCourierAgentFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 

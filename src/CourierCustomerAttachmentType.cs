@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ICollection</returns>
         public virtual async Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = "and " + sqlFilter;

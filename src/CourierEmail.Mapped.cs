@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
 		#region Child Collections
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerCourierEmailFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 				sqlFilter = "and " + sqlFilter;
 			

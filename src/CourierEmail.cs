@@ -130,6 +130,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 		#if REPEAT // built in CourierEmail.Mapped.cs
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerCourierEmailFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.CourierCustomer_X(" tbCourierCustomerCourierEmailFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
 		}
 		#endif

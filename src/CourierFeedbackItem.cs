@@ -99,6 +99,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 
 		public virtual async Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackCourierFeedbackItemFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
 			return DTO.CourierCustomerFeedback_X("SELECT * FROM tbCourierCustomerFeedback WHERE CourierFeedbackItemFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
 		}
 

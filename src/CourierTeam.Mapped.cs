@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CourierTeamMembers>> CourierTeamMembersCourierTeamFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" & !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;
@@ -95,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PickupRequest>> PickupRequestCourierTeamFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" & !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;

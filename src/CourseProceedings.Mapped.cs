@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CourseAttendance>> CourseAttendanceCourseProceedingsFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -150,6 +151,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CourseToDoList>> CourseToDoListCourseProceedingsFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "AND " + sqlFilter;

@@ -255,6 +255,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ClassTimetable>> ClassTimetableCourseVenueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -268,6 +269,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseScheduling>> CourseSchedulingCourseVenueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -281,6 +283,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseTimetable>> CourseTimetableCourseVenueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -294,6 +297,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<SchoolTimetable>> SchoolTimetableCourseVenueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -307,6 +311,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseVenueAvailability>> CourseVenueAvailabilityCourseVenueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -320,6 +325,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<Meeting>> MeetingMeetingVenueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and " + sqlFilter;

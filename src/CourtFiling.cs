@@ -251,6 +251,7 @@ namespace ErpWeb.Services.Models
 		/// The attachments of this filing (CourtFilingAttachment.CourtFilingFK)
 		/// </summary>
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CourtFilingAttachment>> CourtFilingAttachmentCourtFilingFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.CourtFilingAttachment("SELECT * FROM [dbo].[tbCourtFilingAttachment] WHERE CourtFilingFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 

@@ -182,6 +182,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<CpTravelFromDestination>> CpTravelFromDestinationCpDriverFromDestinationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " AND " + sqlFilter; }
             return await DTO.CpTravelFromDestination("SELECT * from dbo.tbCpTravelFromDestination t where t.CpDriverFromDestinationFK = " + this.EntryID + sqlFilter);
         }

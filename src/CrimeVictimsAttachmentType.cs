@@ -72,6 +72,7 @@ from b0 "; } }
 
         public virtual async Task<ICollection<CrimeVictimsAttachment>> CrimeVictimsAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.CrimeVictimsAttachment("[AttachmentTypeFK]=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
 

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<MeetingAgenda>> MeetingAgenda(string WhereCondition, string OrderBy, int Offset, int pg, int pgSZ)
         {
+            if (!IsFilterCondition(OrderBy)) throw new Exception("Invalid filter");
             SqlDataReader x = await Utils.V(Models.MeetingAgenda.ALL(WhereCondition, pg, pgSZ) + " ORDER BY " + OrderBy + " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pgSZ.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             List<MeetingAgenda> l = DTO.MeetingAgenda(x);
             return l;

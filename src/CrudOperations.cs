@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupplierCriteria>> SupplierCriteria(String filterType, String orderBy, Int32 OrderType, Int32 currentPage, Int32 pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             var Obj = await Utils.V(ErpWeb.Services.Models.SupplierCriteria.ALL(filterType, currentPage, pageSize) + " ORDER BY " + orderBy + " dESC" + OrderType.ToString(CultureInfo.InvariantCulture));
             return DTO.SupplierCriteria(Obj);
         }

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleImage>> VehicleImage(string filter, string condition, int updatedOn, int page, int pageSize)
         {
+            if (!IsFilterCondition(condition)) throw new Exception("Invalid filter");
             SqlDataReader reader = await Utils.V(Models.VehicleImage.ALL(filter, page, pageSize) + " AND " + condition + " AND UpdatedOn = " + updatedOn.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleImage(reader);
         }

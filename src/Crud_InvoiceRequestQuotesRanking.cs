@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRanking(string where,
             string order, int orderValue, int from, int to)
         {
+            if (!IsFilterCondition(order)) throw new Exception("Invalid filter");
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils
                 .V(ErpWeb.Services.Models.InvoiceRequestQuotesRanking.ALL(where, from, to) + " ORDER BY " + order + " " + orderValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestQuotesRanking(sdr);

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(string sqlWhere, string orderBy, int orderDirection, int currentPageIndex, int pageSize)
         {
+            if (!IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             SqlDataReader readerNoncorporateDuplicateFirstLastName = await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateFirstLastName.ALL(sqlWhere, currentPageIndex, pageSize) + " ORDER BY " + orderBy + " " + orderDirection.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.NoncorporateDuplicateFirstLastName(readerNoncorporateDuplicateFirstLastName);
         }

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.BilledPreviousYearsArrears($" EntryID = {EntryID.ToString()} {MemberID} ");
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BilledPropertyItem>> BilledPropertyItem(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.BilledPropertyItem($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -29,6 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BilledStockItem>> BilledStockItem(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.BilledStockItem($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -36,6 +39,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BilledVehicleItem>> BilledVehicleItem(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.BilledVehicleItem($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -43,6 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BillItem>> BillItem(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.BillItem($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -50,6 +55,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CollectionType>> CollectionType(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.CollectionType($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -57,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Contract>> Contract(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.Contract($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -64,6 +71,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetails(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.CorporateFinancialDetails($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -71,6 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CorporateStaffing>> CorporateStaffing(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.CorporateStaffing($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -78,6 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CourierCharges>> CourierCharges(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.CourierCharges($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -93,6 +103,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CustomerBankAccount>> CustomerBankAccount(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.CustomerBankAccount($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -100,6 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CustomsDuty>> CustomsDuty(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.CustomsDuty($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -107,6 +119,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<DirectLoanRequest>> DirectLoanRequest(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.DirectLoanRequest($" EntryID = {EntryID.ToString()}{MemberID} ");
@@ -114,6 +127,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<DonationRequest>> DonationRequest(string MemberID = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(MemberID)) throw new Exception("Invalid filter");
             if ((MemberID.Trim() != "") && !MemberID.Trim().ToLower().StartsWith("and "))
                 MemberID = " AND " + MemberID;
             var dataset = await DTO.DonationRequest($" EntryID = {EntryID.ToString()} {MemberID} ");

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async Task<ICollection<JobHotelStay>> JobHotelStay(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			// A clause that already starts with "and" is used as given. The check ignores case and
 			// leading spaces. Any other clause gets " AND " in front so it can follow the currency
 			// condition. For example, "Amount > 100" becomes " AND Amount > 100". Null or blank
@@ -39,6 +40,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobLegalFees>> JobLegalFees(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -49,6 +51,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobMedical>> JobMedical(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -59,6 +62,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobProfessionalFees>> JobProfessionalFees(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -69,6 +73,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFees(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -79,6 +84,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFees(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -89,6 +95,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobSupplies>> JobSupplies(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -99,6 +106,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTax>> JobTax(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -109,6 +117,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTelephone>> JobTelephone(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -119,6 +128,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermits(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -129,6 +139,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTraining>> JobTraining(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -139,6 +150,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTransportFare>> JobTransportFare(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -149,6 +161,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobVehicleFuel>> JobVehicleFuel(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -159,6 +172,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobVehicleInsurance>> JobVehicleInsurance(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -169,6 +183,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobVehicleLicense>> JobVehicleLicense(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 
@@ -179,6 +194,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobVehicleMtce>> JobVehicleMtce(string WhereClause = null)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(WhereClause)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrWhiteSpace(WhereClause) && !WhereClause.Trim().ToLower().StartsWith("and"))
 				WhereClause = " AND " + WhereClause;
 

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     {
          public async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPayments(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<TopupGloTrans>> TopupGloTrans(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -40,6 +42,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<TrafficViolationCharge>> TrafficViolationCharge(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -53,6 +56,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<Vacancylocation>> Vacancylocation(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -66,6 +70,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VatCollection>> VatCollection(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -79,6 +84,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VatFiling>> VatFiling(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -92,6 +98,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VatIn>> VatIn(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -105,6 +112,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VatOut>> VatOut(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -118,6 +126,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VatRemittance>> VatRemittance(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -131,6 +140,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<Vehicle>> Vehicle(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -144,6 +154,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VehicleHackneyFee>> VehicleHackneyFee(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -157,6 +168,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VehicleLicenseFee>> VehicleLicenseFee(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -170,6 +182,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VehicleModel>> VehicleModel(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -183,6 +196,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VehicleOwnershipChange>> VehicleOwnershipChange(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -196,6 +210,7 @@ namespace ErpWeb.Services.Models
 
          public async Task<ICollection<VehicleOwnershipChangeFee>> VehicleOwnershipChangeFee(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;
@@ -210,6 +225,7 @@ namespace ErpWeb.Services.Models
          #if REPEAT // built in Currency.Children.VehicleParkingRate-WsSynenexCppTrans.cs
          public async Task<ICollection<VehicleParkingRate>> VehicleParkingRate(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and "))
             {
                 filter = " and " + filter;

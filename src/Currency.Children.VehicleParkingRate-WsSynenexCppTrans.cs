@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private async Task<ICollection<VehicleParkingRate>> VehicleParkingRate(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             // A condition that does not already start with "and" (in any case, ignoring leading
             // spaces) gets " and " put in front, so it can follow the FCYID test.
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
@@ -37,6 +38,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private async Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFee(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;
@@ -49,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         private async Task<ICollection<VehicleTestFee>> VehicleTestFee(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;
@@ -60,6 +63,7 @@ namespace ErpWeb.Services.Models
 
         private async Task<ICollection<WhtDeduction>> WhtDeduction(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;
@@ -70,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         private async Task<ICollection<WhtRemittance>> WhtRemittance(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;
@@ -80,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         private async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTrans(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;
@@ -90,6 +96,7 @@ namespace ErpWeb.Services.Models
         }
         private async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTrans(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;
@@ -100,6 +107,7 @@ namespace ErpWeb.Services.Models
         }
         private async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTrans(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
             {
                 where = " and " + where;

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     {
         public async System.Threading.Tasks.Task<ICollection<BillDelivery>> GetBillDeliveries(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -17,6 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BilledCustomer>> GetBilledCustomers(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -28,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BilledMeterCustomer>> GetBilledMeterCustomers(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -39,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BilledPropertyCustomer>> GetBilledPropertyCustomers(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -50,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BilledVehicleCustomer>> GetBilledVehicleCustomers(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -61,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BillHeader>> GetBillHeaders(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -72,6 +78,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BillHeader>> GetBillCustomerHeaders(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -83,6 +90,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BillingService>> GetBillingServices(string strSQL, string Type)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "")
             {
                 if (!(strSQL.Trim().ToLower().StartsWith("and")))
@@ -97,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BillingService>> GetBillingServices(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "")
             {
                 if (!(strSQL.Trim().ToLower().StartsWith("and")))
@@ -111,6 +120,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BillingServicePaymentInstruction>> GetBillingServicePaymentInstructions(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -134,6 +144,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<BillPaymentInstruction>> GetBillPaymentInstructions(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -145,6 +156,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<Births>> GetBirths(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -156,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<CacAffiliates>> GetCacAffiliateMembers(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;
@@ -167,6 +180,7 @@ namespace ErpWeb.Services.Models
 
         public async System.Threading.Tasks.Task<ICollection<CacAffiliates>> GetCacAffiliateOrganizations(string strSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strSQL)) throw new System.Exception("Invalid filter");
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
                 strSQL = " and " + strSQL;

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacAffiliates>> CorpAffiliates(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "" && !conditions.Trim().ToLower().StartsWith("and"))
             {
                 conditions = "and " + conditions;
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacAffiliatesAdded>> CorpAffiliatesAdded(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "" && !conditions.Trim().ToLower().StartsWith("and"))
             {
                 conditions = "and " + conditions;
@@ -33,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacAffiliatesAdded>> CorpAffiliatesRemoved(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "" && !conditions.Trim().ToLower().StartsWith("and"))
             {
                 conditions = "and " + conditions;
@@ -44,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacAffiliatesRemoved>> CorpAffiliatesRemoved1(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "" && !conditions.Trim().ToLower().StartsWith("and"))
             {
                 conditions = "and " + conditions;
@@ -59,6 +63,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacBodMeeting>> BoardMeetingResolution(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "" && !conditions.Trim().ToLower().StartsWith("and"))
             {
                 conditions = "and " + conditions;
@@ -72,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacBodMeetingAttendance>> BoardMeetingAttendance(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "" && !conditions.Trim().ToLower().StartsWith("where") && !conditions.Trim().ToLower().StartsWith("and"))
             {
                 conditions = "and " + conditions;
@@ -91,6 +97,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCapitalAllotment>> CorpCapitalAllotment(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -107,6 +114,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCapitalAllotment>> ShareAllotment(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -123,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCapitalChange>> CorpCapitalChange(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -139,6 +148,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCompanyLien>> CorpLien(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("where") && !conditions.Trim().ToLower().StartsWith("and"))
@@ -159,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCompanyLienHolders>> CorpLienHolders(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("where") && !conditions.Trim().ToLower().StartsWith("and"))
@@ -179,6 +190,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacCompanyLienHolders>> LienHolders(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -193,6 +205,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacShareholder>> CorpShareholder(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -209,6 +222,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacShareholder>> Shareholders(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -223,6 +237,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacShareholdersMeeting>> ShareholdersMeetingResolution(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("and"))
@@ -237,6 +252,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacShareholdersMeetingAttendance>> ShareholdersMeetingAttendance(string conditions)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(conditions)) throw new Exception("Invalid filter");
             if (conditions.Trim() != "")
             {
                 if (!conditions.Trim().ToLower().StartsWith("where") && !conditions.Trim().ToLower().StartsWith("and"))

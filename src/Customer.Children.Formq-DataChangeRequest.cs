@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Formq>> Formq(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -34,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FormqDutyAssessment>> FormqDutyAssessment(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -50,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerTurnover>> CustomerTurnover(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -66,6 +69,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Deaths>> Deaths(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -81,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EmployeeVerification>> EmployeeVerification(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -96,6 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<DealerPlateNumber>> DealerPlateNumber(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -111,6 +117,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaint(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -126,6 +133,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EnumerationCustomer>> EnumerationCustomer(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -141,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<FADisposals>> FADisposals(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -156,6 +165,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<Divorce>> Divorce(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -171,6 +181,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomsDuty>> CustomsDuty(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -186,6 +197,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomsDuty>> PersonalIncomeTaxQuery(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;
@@ -201,6 +213,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<DataChangeRequest>> DataChangeRequest(string filterWriteSQL)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filterWriteSQL)) throw new Exception("Invalid filter");
             if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
                 filterWriteSQL = " where " + filterWriteSQL;

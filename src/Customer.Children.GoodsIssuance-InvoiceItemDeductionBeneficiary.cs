@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     {
 		public async Task<ICollection<GoodsIssuance>> GetGoodsIssuance(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -17,6 +18,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<GoodsIssuanceAuthorisation>> GetGoodsIssuanceAuthorisation(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -25,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<GuestRegistration>> GetGuestRegistration(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -33,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<GuestStay>> GetGuestStay(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -41,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<HealthInsurance>> GetHealthInsurance(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -49,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<HealthInsurance>> HealthInsurance2(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -57,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<Hotel>> GetHotel(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -65,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<HotelAmenityMtce>> GetHotelAmenityMtce(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -73,6 +81,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<HotelRoomAmenityMtce>> GetHotelRoomAmenityMtce(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -81,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<IceCheck>> GetIceCheck(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -89,6 +99,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<IcePayment>> GetIcePayment(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -97,6 +108,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<IcePayment>> IcePayment2(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -105,6 +117,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<TalviniaApplication>> GetTalviniaApplication(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -113,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<IdentificationType>> GetIdentificationType(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -121,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<Inspection>> GetInspection(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -129,6 +144,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<InspectionTeamAgent>> GetInspectionTeamAgent(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -137,6 +153,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<Invoice>> GetInvoice(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -145,6 +162,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePayment(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;
@@ -153,6 +171,7 @@ namespace ErpWeb.Services.Models
         }
 		public async Task<ICollection<InvoiceItemDeductionBeneficiary>> GetInvoiceItemDeductionBeneficiary(string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
             if (filter.Trim() != "" && !filter.Trim().ToLower().StartsWith("and"))
             {
                 filter = " and " + filter;

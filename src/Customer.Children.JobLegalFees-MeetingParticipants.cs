@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<JobLegalFees>> GetJobLegalFees(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<JobSoftwareDevelopmentFees>> GetJobSoftwareDevelopmentFees(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -27,6 +29,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<JobSupplies>> GetJobSupplies(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -34,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<JobTelephone>> GetJobTelephone(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -41,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<JobVehicleMtce>> GetJobVehicleMtce(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -48,6 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LandFeeHeader>> GetLandFeeHeader(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -55,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LandSurveyors>> GetLandSurveyors(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -62,6 +69,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LegalProceeding>> GetLegalProceeding(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -69,6 +77,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LegalProceedingParty>> GetLegalProceedingParty(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -76,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LicenseApplication>> GetLicenseApplication(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -83,6 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LicensedCustomer>> GetLicensedCustomer(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -90,6 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LocationServiceProvider>> GetLocationServiceProvider(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -97,6 +109,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LucBuilding>> GetLucBuilding(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -104,6 +117,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<LucCharge>> GetLucCharge(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -111,6 +125,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<MaintenanceSchedule>> GetMaintenanceSchedule(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -118,6 +133,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<MedicalHospital>> GetMedicalHospital(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -125,6 +141,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<MedicalSpecialists>> GetMedicalSpecialists(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
@@ -132,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<MeetingParticipants>> GetMeetingParticipants(string where = null)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<PropertyInsurance>> GetPropertyInsurance(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
         /// </summary>   
         public async Task<ICollection<Software>> GetSoftware(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -41,6 +43,7 @@ namespace ErpWeb.Services.Models
         /// </summary>   
         public async Task<ICollection<SchoolRating>> GetSchoolRating(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -55,6 +58,7 @@ namespace ErpWeb.Services.Models
         /// </summary>   
         public async Task<ICollection<PublicEventPermit>> GetPublicEventPermit(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -69,6 +73,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<RestrictedIp>> GetRestrictedIp(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -83,6 +88,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<QualificationVerification>> GetQualificationVerification(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -97,6 +103,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<PropertyOwnershipChange>> GetPropertyOwnershipChange(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -111,6 +118,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<PropertyOwnershipChangeTo>> GetPropertyOwnershipChangeTo(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -125,6 +133,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<PropertyOwnershipChangeFrom>> GetPropertyOwnershipChangeFrom(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -139,6 +148,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<SmsPayment>> GetSmsPayment(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -150,6 +160,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Shipment>> GetShipment(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -164,6 +175,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<Shipment>> GetShipmentImport(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -178,6 +190,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<Shipment>> GetShipmentExport(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -189,6 +202,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<ShipmentItems>> GetShipmentItems(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -200,6 +214,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Shipment>> GetShipmentImportPending(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -211,6 +226,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Shipment>> GetShipmentImportNoted(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;
@@ -222,6 +238,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Shipment>> GetShipmentExportPending(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "" && !strWhere.Trim().ToLower().StartsWith("and"))
             {
                 strWhere = "and " + strWhere;

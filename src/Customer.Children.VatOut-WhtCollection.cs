@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<VatOut>> GetEntryForVatOut(String strWhere="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and") ) { strWhere = " and "+ strWhere; }
@@ -25,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VehicleAllocation>> GetEntryForVehicleAllocation(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -39,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VehicleOwnershipChange>> GetEntryForVehicleOwnershipChange(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -53,6 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VehicleOwnershipChange>> GetEntryForVehicleOwnershipChangeT(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -69,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<VehiclePlateNumberAppn>> GetEntryForVehiclePlateNumberAppn(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -83,6 +88,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Vendor>> GetEntryForMe(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -97,6 +103,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VerificationAuthorisation>> GetEntryForVerificationAuthorisation(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -112,6 +119,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<VerificationPin>> GetEntryForVerificationPin(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -126,6 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VerificationPinAttempt>> GetEntryForVerificationPinAttempt(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -140,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VesselNameAppn>> GetEntryForVesselNameAppn(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -154,6 +164,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VesselOwnership>> GetEntryForVesselOwnership(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -168,6 +179,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VesselOwnershipAppn>> GetEntryForVesselOwnershipAppn(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -182,6 +194,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<VesselRegisterAppn>> GetEntryForVesselRegisterAppn(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -196,6 +209,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WasteCharge>> GetEntryForWasteCharge(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -210,6 +224,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WasteTruck>> GetEntryForWasteTruck(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -224,6 +239,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Wedding>> GetEntryForWedding(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -238,6 +254,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WhtCollection>> GetEntryForWhtCollection(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
@@ -252,6 +269,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WhtCollection>> GetEntryForWhtCollectionT(string strWhere = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (strWhere.Trim() != "")
             {
                 if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }

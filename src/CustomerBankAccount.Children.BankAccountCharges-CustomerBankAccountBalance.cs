@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         //بند امر دفع فوري للمستفيد
         public async Task<ICollection<BankAccountCharges>> BankAccountCharges(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -29,6 +30,7 @@ namespace ErpWeb.Services.Models
         //تصريح الرجوع
         public async Task<ICollection<BankAccountMandate>> BankAccountMandate(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -43,6 +45,7 @@ namespace ErpWeb.Services.Models
         //التوقيع
         public async Task<ICollection<BankAccountSignatory>> BankAccountSignatory(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -56,6 +59,7 @@ namespace ErpWeb.Services.Models
         //عمليات الإيداع المبكر
         public async Task<ICollection<BankDeposit>> BankDeposit(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -70,6 +74,7 @@ namespace ErpWeb.Services.Models
         //عمليات إيداع الشيكات المؤجلة في حسابات العملاء 
         public async Task<ICollection<BankDeposit>> BankDepositBalance(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -84,6 +89,7 @@ namespace ErpWeb.Services.Models
         //بند امر تسليم النقدية
         public async Task<ICollection<BankPayment>> BankPayment(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -97,6 +103,7 @@ namespace ErpWeb.Services.Models
         //بند امرتسليم النقدية الخاصة بالموردين
         public async Task<ICollection<BankPayment>> BankPaymentBalance(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -111,6 +118,7 @@ namespace ErpWeb.Services.Models
         //البنود اللنهائية لكشف حساب العميل
         public async Task<ICollection<BankReconcilingItems>> BankReconcilingItems(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -124,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsBalance(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -138,6 +147,7 @@ namespace ErpWeb.Services.Models
         //عمليات حساب العميل 
         public async Task<ICollection<BankTransaction>> BankTransaction(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -152,6 +162,7 @@ namespace ErpWeb.Services.Models
         //عملية تحميل العميل
         public async Task<ICollection<BankTransactionDownload>> BankTransactionDownload(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -166,6 +177,7 @@ namespace ErpWeb.Services.Models
         //تعليمات الدفع لخدمةالفواتير
         public async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstruction(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -180,6 +192,7 @@ namespace ErpWeb.Services.Models
         //تعليمات الدفع للفاتورةالفواتير
         public async Task<ICollection<BillPaymentInstruction>> BillPaymentInstruction(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -193,6 +206,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CustomerBankAccount>> CustomerBankAccounts(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;
@@ -207,6 +221,7 @@ namespace ErpWeb.Services.Models
         //سجل أرصدة الحساب البنكي 
         public async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalance(string Condition = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if (Condition.Trim() != "" && !Condition.Trim().ToLower().StartsWith("and"))
             {
                 Condition = " And " + Condition;

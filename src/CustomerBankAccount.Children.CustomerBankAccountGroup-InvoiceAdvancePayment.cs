@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         [JsonIgnore]
         public async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalance(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -25,6 +26,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroup(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -34,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CustomerBankTsa>> CustomerBankTsa(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -45,6 +48,7 @@ namespace ErpWeb.Services.Models
 "); }
         public async Task<ICollection<EmployeeNetpay>> EmployeeNetpay(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -54,6 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<ExpectedDeposit>> ExpectedDeposit(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -65,6 +70,7 @@ namespace ErpWeb.Services.Models
 "); }
         public async Task<ICollection<Formq>> Formq(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -74,6 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Formq>> Formq2(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -83,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<FormqDutyPayment>> FormqDutyPayment(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -92,6 +100,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<FormqDutyPayment>> FormqDutyPayment2(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -101,6 +110,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<IceCheck>> IceCheck(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -110,6 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<IceCheck>> IceCheck2(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -121,6 +132,7 @@ namespace ErpWeb.Services.Models
 "); }
         public async Task<ICollection<Investment>> Investment(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -130,6 +142,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Investment>> Investment2(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {
@@ -139,6 +152,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Invoice>> Invoice(string selection = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(selection)) throw new Exception("Invalid filter");
             var whereClause = selection;
             if ((selection.Trim() != "" && !selection.Trim().ToLower().StartsWith("where")))
             {

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstruction(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -26,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpo(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -42,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<IppFundingAccount>> IppFundingAccount(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -55,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiary(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -69,6 +73,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<InvoiceItemDeduction>> InvoiceItemDeduction(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -84,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<JobBankCharges>> JobBankCharges(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -97,6 +103,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<LoanProvider>> LoanProvider(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -111,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<LoanReconciliation>> LoanReconciliation(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -123,6 +131,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<NqrBankNo>> NqrBankNo(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -136,6 +145,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<PayerPayee>> PayerPayee(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -149,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransDebit(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -161,6 +172,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransCredit(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -177,6 +189,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<PayHistory>> PayHistory(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -191,6 +204,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrears(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -204,6 +218,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsFirst(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {
@@ -218,6 +233,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<PayHistoryStaging>> PayHistoryStaging(string whereClause = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(whereClause)) throw new Exception("Invalid filter");
 
             if (whereClause.Trim() != "" && !whereClause.Trim().ToLower().StartsWith("where"))
             {

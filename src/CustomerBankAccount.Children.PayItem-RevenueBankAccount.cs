@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PayItem 
         public virtual async Task<ICollection<PayItem>> PayItems(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             // A null filter throws here, because only an omitted argument defaults to an empty
             // string. Pass "" for no extra condition. A filter of only blanks counts as empty and
             // is appended unchanged.
@@ -43,6 +44,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PayItemDeductionBeneficiary 
         public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaries(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -59,6 +61,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PayrollPaymentInstruction 
         public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructions(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -75,6 +78,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PayrollService 
         public virtual async Task<ICollection<PayrollService>> PayrollServices(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -91,6 +95,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PayrollServicePaymentInstruction 
         public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructions(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -106,6 +111,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PayrollServiceRecurringMembers 
         public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMemberss(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -121,6 +127,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] Pensioner 
         public virtual async Task<ICollection<Pensioner>> Pensioners(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -136,6 +143,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] PpcaCashBalance 
         public virtual async Task<ICollection<PpcaCashBalance>> PpcaCashBalances(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -151,6 +159,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProbateAssetsBankAccounts 
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountss(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -166,6 +175,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingCharge 
         public virtual async Task<ICollection<ProcessingCharge>> ProcessingCharges(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -181,6 +191,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingCharge 
         public virtual async Task<ICollection<ProcessingCharge>> ProcessingCharges1(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -197,6 +208,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingFeeBill 
         public virtual async Task<ICollection<ProcessingFeeBill>> ProcessingFeeBills(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -212,6 +224,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingFeeBillingService 
         public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServices(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -227,6 +240,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingFeeInvoice 
         public virtual async Task<ICollection<ProcessingFeeInvoice>> ProcessingFeeInvoices(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -242,6 +256,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingFeePayroll 
         public virtual async Task<ICollection<ProcessingFeePayroll>> ProcessingFeePayrolls(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -257,6 +272,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] ProcessingFeePayrollService 
         public virtual async Task<ICollection<ProcessingFeePayrollService>> ProcessingFeePayrollServices(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }
@@ -272,6 +288,7 @@ namespace ErpWeb.Services.Models
         // CustomerBankAccount [One ] --> [Many] RevenueBankAccount 
         public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccounts(string Sql = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Sql)) throw new Exception("Invalid filter");
             if (Sql.Trim() != "")
             {
                 if (!Sql.Trim().ToLower().StartsWith("and ")) { Sql = " and " + Sql; }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CustomerBankAccount {
         public async Task<ICollection<RevenueBankAccount>> GetRevenueBankAccount(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -18,6 +19,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<StockSharesHolding>> GetStockSharesHolding(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -25,6 +27,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<StockSharesHolding>> GetDebentureHolding(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -32,6 +35,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<TaxRemittanceAccount>> GetTaxRemitanceAccount(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -39,6 +43,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<VatRemittance>> GetVatRemittance(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -46,6 +51,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WhtOnBankInterest>> GetWhtOnBankInterest(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -53,6 +59,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WhtRemittance>> GetWhtRemittance(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -60,6 +67,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsAccessAccountBalance>> GetWsAccessAccountBalance(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -67,6 +75,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsAccessAccountStmt>> GetWsAccessAccountStmt(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -74,6 +83,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsAccessAccountStmtTrans>> GetWsAccessAccountStmtTrans(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -81,6 +91,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsBankAccountBalance>> GetWsBankAccountBalance(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -88,6 +99,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsBankAccountStmt>> GetWsBankAccountStmt(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -95,6 +107,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsBankAccountStmtTrans>> GetWsBankAccountStmtTrans(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -102,6 +115,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsEcoGetBalance>> GetWsEcoGetBalance(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }
@@ -109,6 +123,7 @@ namespace ErpWeb.Services.Models
             return ExpRtn;
         }
         public async Task<ICollection<WsEcoGetStatement>> GetWsEcoGetStatement(string Condition) {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Condition)) throw new Exception("Invalid filter");
             if ((Condition.Trim() != "") && !Condition.Trim().ToLower().StartsWith("where")) {
                 Condition = "where " + Condition;
             }

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmt(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             // The "where" test ignores case and surrounding spaces, so "WHERE x" or "  where x"
             // stays as given. An empty or all-space Where gets no keyword, leaving only the
             // account filter.
@@ -24,21 +25,25 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorAccountStmtTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalance(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorAccountBalance("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchant(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorPayMerchant("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTrans(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorPayTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
@@ -49,55 +54,65 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJson(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorUploadFileJson("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTrans(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorUploadFileJsonTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileToken(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorUploadFileToken("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorUploadFileTokenTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorUploadFileXml("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorUploadFileXmlTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFile(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorApiUploadFile("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorApiUploadTrans>> WsElvedorApiUploadTrans(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorApiUploadTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateToken(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsElvedorValidateToken("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalance(string Where = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Where)) throw new Exception("Invalid filter");
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
             return await DTO.WsHeritageAccountBalance("SELECT * FROM tbWsHeritageAccountBalance WHERE CustomerBankAccountFK = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtGetMerchantsHdr> resourceList =
@@ -24,6 +25,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBankEnquiryHdr> resourceList =
@@ -34,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtAccountEnquiryHdr> resourceList =
@@ -44,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtAddMerchantHdr>> WsRmtAddMerchantHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtAddMerchantHdr> resourceList =
@@ -54,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtAddMerchantIn>> WsRmtAddMerchantIn(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtAddMerchantIn> resourceList =
@@ -64,6 +69,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtDeactivateMerchantHdr> resourceList =
@@ -74,6 +80,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtDeactivateMerchantIn> resourceList =
@@ -84,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqHdr> resourceList =
@@ -94,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqInDetails> resourceList =
@@ -104,6 +113,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqIn(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqIn> resourceList =
@@ -114,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqStatusHdr> resourceList =
@@ -124,6 +135,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsNqrRequest>> WsNqrRequest(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsNqrRequest> resourceList =
@@ -134,6 +146,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsPmtGateWayRequest>> WsPmtGateWayRequest(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsPmtGateWayRequest> resourceList =
@@ -144,6 +157,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdr(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtFirsPmtHdr> resourceList =
@@ -154,6 +168,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsRmtFirsPmtIn>> WsRmtFirsPmtIn(string strWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(strWhere)) throw new Exception("Invalid filter");
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtFirsPmtIn> resourceList =

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdr(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CustomerBankAccount.Children.WsRmtGetMerchantsHdr-WsRmtFirsPmtIn.cs
         public async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdr(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -30,6 +32,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async Task<ICollection<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdr(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -38,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqIn(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -46,6 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -54,6 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsRmtUnLinkAccountHdr>> WsRmtUnLinkAccountHdr(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -62,6 +68,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsRmtValidateLinkAccountReqHdr>> WsRmtValidateLinkAccountReqHdr(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -70,6 +77,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsBrarerexAccountStmt>> WsBrarerexAccountStmt(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -78,6 +86,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -86,6 +95,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequest(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -94,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTrans(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -102,6 +113,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsStanbicAccountBalance>> WsStanbicAccountBalance(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -110,6 +122,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsStanbicAccountStmt>> WsStanbicAccountStmt(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -118,6 +131,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetail(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -126,6 +140,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSterlingAccountBalance>> WsSterlingAccountBalance(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;
@@ -134,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSterlingAccountStmt>> WsSterlingAccountStmt(string qry)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(qry)) throw new Exception("Invalid filter");
             if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
             {
                 qry = "Where " + qry;

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<WsSterlingRequery>> FetchSterlingPayments(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsSterlingCustomerDetail>> GetCustomers(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -33,6 +35,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsSterlingAccountStmtTrans>> GetStmtTrans(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -44,6 +47,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsSterlingAccountStmt>> GetAccountStmtNR(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -55,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUnityAccountBalance>> GetAccountBalanceNR(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -66,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUnityAccountStmt>> GetAccountStmt(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -77,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUnityAccountStmtTrans>> GetAccountStmtTrans(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -88,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUbnAccountBalance>> GetUbnAccountBalance(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -99,6 +107,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUbnAccountStmt>> GetUbnAccountStmt(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -110,6 +119,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUbnAccountStmtTrans>> GetUbnAccountStmtTrans(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -121,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsWrittenPayment>> FetchWrittenPayments(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -132,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUbaAccountStmt>> GetUbaAccountStmt(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -143,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsUbaAccountStmtTrans>> GetUbaAccountStmtTrans(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -154,6 +167,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsJalraviaAccountBalance>> GetJalraviaAccountBalance(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -165,6 +179,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsJalraviaAccountStmt>> GetJalraviaAccountStmt(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;
@@ -176,6 +191,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsJalraviaAccountStmtTrans>> GetJalraviaAccountStmtTrans(string _params)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(_params)) throw new Exception("Invalid filter");
             if (_params.Trim() != "" && !_params.Trim().ToLower().StartsWith("and"))
             {
                 _params = " and " + _params;

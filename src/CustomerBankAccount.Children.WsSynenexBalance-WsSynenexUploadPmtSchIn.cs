@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
      
         public async Task<ICollection<WsSynenexBalance>> GetBalance(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
              if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -29,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsHeritageAccountStmt>> GetStatement(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -42,6 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsHeritageAccountStmtTrans>> GetStatementTrans(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -58,6 +61,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsSynenexAccountBalanceTrans>> AccountBalanceTrans(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -74,6 +78,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexCppMerchant>> GetSynenexCppMerchants(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -90,6 +95,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexCppTrans>> GetSynenexCppTrans(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -110,6 +116,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexFundTransfer>> GetSynenexFundTransReply(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -129,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexUploadDocumentIn>> GetSynenexUploadReply(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
 
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
@@ -149,6 +157,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexUploadNewVendorsIn>> GetSynenexUploadNewVendorsIn(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -164,6 +173,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsSynenexUploadPmtSchHdr>> GetSynenexUploadPmtSchHdr(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -178,6 +188,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexUploadPmtSchHdr>> GetSynenexUploadPmtSchSubmit(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -192,6 +203,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsSynenexUploadPmtSchHdr>> GetSynenexUploadPmtSchFinalSubmit(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
@@ -207,6 +219,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<WsSynenexUploadPmtSchIn>> GetSynenexUploadPmtSchIn(string param = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(param)) throw new Exception("Invalid filter");
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;

@@ -186,6 +186,7 @@ namespace ErpWeb.Services.Models
 		#region Supporting Child Record Lists for Linq2SQL
 		public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.AccountChartBankAccount_X("SELECT * FROM tbAccountChartBankAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -195,6 +196,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AgentBanking>> AgentBankingCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.AgentBanking_X("SELECT * FROM tbAgentBanking WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -204,6 +206,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupDebitAccounts(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.AutoSweepSetup_X("SELECT * FROM tbAutoSweepSetup WHERE DebitAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -213,18 +216,21 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupCreditAccounts(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.AutoSweepSetup_X("SELECT * FROM tbAutoSweepSetup WHERE CreditAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<BankAccountBalance>> BankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<BankAccountCharges>> BankAccountChargesCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.BankAccountCharges_X("SELECT * FROM tbBankAccountCharges WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -234,12 +240,14 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankAccountMandate>> BankAccountMandateCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
 		public virtual async Task<ICollection<BankAccountSignatory>> BankAccountSignatoryCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -249,6 +257,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE ReceivingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -258,6 +267,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositSenderAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE SenderAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -267,6 +277,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankPayment>> BankPaymentDebitBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankPayment_X("SELECT * FROM tbBankPayment WHERE DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -276,6 +287,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankPayment>> BankPaymentBeneficiaryBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankPayment_X("SELECT * FROM tbBankPayment WHERE BeneficiaryBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -285,6 +297,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsDebitBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.BankReconcilingItems_X("SELECT * FROM tbBankReconcilingItems WHERE DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -294,6 +307,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsCreditBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.BankReconcilingItems_X("SELECT * FROM tbBankReconcilingItems WHERE CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -303,6 +317,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionSenderBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE SenderBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -312,6 +327,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionRecipientBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE RecipientBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -321,6 +337,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankTransactionDownload_X("SELECT * FROM tbBankTransactionDownload WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -330,6 +347,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BankTransactionDownload_X("SELECT * FROM tbBankTransactionDownload WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -339,6 +357,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.BillingServicePaymentInstruction_X("SELECT * FROM tbBillingServicePaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -348,6 +367,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.BillPaymentInstruction_X("SELECT * FROM tbBillPaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -357,6 +377,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountSettlementAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE SettlementAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -366,6 +387,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.CustomerBankAccountBalance_X("SELECT * FROM tbCustomerBankAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -375,6 +397,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.CustomerBankAccountGroup_X("SELECT * FROM tbCustomerBankAccountGroup WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -384,12 +407,14 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankTsa>> CustomerBankTsaCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.CustomerBankTsa_X("SELECT * FROM tbCustomerBankTsa WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<CustomerMandate>> CustomerMandateCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -399,6 +424,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<EmployeeNetpay>> EmployeeNetpayPayeeBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -408,6 +434,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositDebitBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ExpectedDeposit_X("SELECT * FROM tbExpectedDeposit WHERE DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -417,12 +444,14 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositCreditBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ExpectedDeposit_X("SELECT * FROM tbExpectedDeposit WHERE CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ExpectedFunding_X("SELECT * FROM tbExpectedFunding WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -432,6 +461,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Formq>> FormqApplicantBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.Formq_X("SELECT * FROM tbFormq WHERE ApplicantBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -441,6 +471,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Formq>> FormqSupplierBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.Formq_X("SELECT * FROM tbFormq WHERE SupplierBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -450,6 +481,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.FormqDutyPayment_X("SELECT * FROM tbFormqDutyPayment WHERE PayerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -459,6 +491,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayeeBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.FormqDutyPayment_X("SELECT * FROM tbFormqDutyPayment WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -468,6 +501,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IceCheck>> IceCheckPayerAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE PayerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -477,6 +511,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IceCheck>> IceCheckAccountPaidIntoFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE AccountPaidIntoFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -486,6 +521,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IcePayment>> IcePaymentSweepAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE SweepAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -495,6 +531,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Investment>> InvestmentDebtorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.Investment_X("SELECT * FROM tbInvestment WHERE DebtorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -504,6 +541,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Investment>> InvestmentInvestorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.Investment_X("SELECT * FROM tbInvestment WHERE InvestorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -513,6 +551,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Invoice>> InvoiceCustomerRecipientAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -522,6 +561,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentCustomerRecipientAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.InvoiceAdvancePayment_X("SELECT * FROM tbInvoiceAdvancePayment WHERE CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -531,6 +571,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceItemDeduction>> InvoiceItemDeductionDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.InvoiceItemDeduction_X("SELECT * FROM tbInvoiceItemDeduction WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -540,6 +581,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.InvoiceItemDeductionBeneficiary_X("DeActivateDate<NOW() And DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -549,6 +591,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.InvoicePaymentInstruction_X("SELECT * FROM tbInvoicePaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -558,6 +601,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.InvoiceRequestLpo_X("SELECT * FROM tbInvoiceRequestLpo WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -567,6 +611,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IppFundingAccount>> IppFundingAccountCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -576,6 +621,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<JobBankCharges>> JobBankChargesCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.JobBankCharges_X("SELECT * FROM tbJobBankCharges WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -585,6 +631,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<LoanProvider>> LoanProviderCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -594,6 +641,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<LoanReconciliation>> LoanReconciliationCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.LoanReconciliation_X("SELECT * FROM tbLoanReconciliation WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -603,6 +651,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<NqrBankNo>> NqrBankNoCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.NqrBankNo_X("SELECT * FROM tbNqrBankNo WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -612,6 +661,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayee>> PayerPayeePayees(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayerPayee_X("SELECT * FROM tbPayerPayee WHERE Payee=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -621,6 +671,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransDebitAccounts(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayerPayeeTrans_X("SELECT * FROM tbPayerPayeeTrans WHERE DebitAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -630,6 +681,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransCreditAccounts(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayerPayeeTrans_X("SELECT * FROM tbPayerPayeeTrans WHERE CreditAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -639,6 +691,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistory>> PayHistoryCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -648,6 +701,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistory>> PayHistoryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -657,6 +711,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayHistoryPreviousYearsArrears_X("SELECT * FROM tbPayHistoryPreviousYearsArrears WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -666,6 +721,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayHistoryPreviousYearsArrears_X("SELECT * FROM tbPayHistoryPreviousYearsArrears WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -675,6 +731,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.PayHistoryStaging_X("SELECT * FROM tbPayHistoryStaging WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -684,6 +741,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayItem>> PayItemCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -693,6 +751,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -702,6 +761,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayrollPaymentInstruction_X("SELECT * FROM tbPayrollPaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -711,6 +771,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollService>> PayrollServiceDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -720,6 +781,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.PayrollServicePaymentInstruction_X("SELECT * FROM tbPayrollServicePaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -729,6 +791,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.PayrollServiceRecurringMembers_X("SELECT * FROM tbPayrollServiceRecurringMembers WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -738,6 +801,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Pensioner>> PensionerCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -747,6 +811,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PpcaCashBalance>> PpcaCashBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.PpcaCashBalance_X("SELECT * FROM tbPpcaCashBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -756,6 +821,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -765,6 +831,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeDebitAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.ProcessingCharge_X("SELECT * FROM tbProcessingCharge WHERE DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -774,6 +841,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeProcessingChargeAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.ProcessingCharge_X("SELECT * FROM tbProcessingCharge WHERE ProcessingChargeAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -783,6 +851,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeBill>> ProcessingFeeBillCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ProcessingFeeBill_X("SELECT * FROM tbProcessingFeeBill WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -792,6 +861,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServiceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ProcessingFeeBillingService_X("SELECT * FROM tbProcessingFeeBillingService WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -801,6 +871,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeInvoice>> ProcessingFeeInvoiceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ProcessingFeeInvoice_X("SELECT * FROM tbProcessingFeeInvoice WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -810,6 +881,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeePayroll>> ProcessingFeePayrollCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ProcessingFeePayroll_X("SELECT * FROM tbProcessingFeePayroll WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -819,6 +891,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeePayrollService>> ProcessingFeePayrollServiceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.ProcessingFeePayrollService_X("SELECT * FROM tbProcessingFeePayrollService WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -828,6 +901,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.RevenueBankAccount_X("SELECT * FROM tbRevenueBankAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -837,6 +911,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingBuyerBankAcounts(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE BuyerBankAcount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -846,6 +921,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingSellerBankAcounts(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE SellerBankAcount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -855,6 +931,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.TaxRemittanceAccount_X("SELECT * FROM tbTaxRemittanceAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -864,6 +941,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<VatRemittance>> VatRemittanceRemittedToFirsAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.VatRemittance_X("SELECT * FROM tbVatRemittance WHERE RemittedToFirsAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -873,6 +951,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WhtOnBankInterest_X("SELECT * FROM tbWhtOnBankInterest WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -882,6 +961,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WhtRemittance>> WhtRemittanceRemittedFromAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WhtRemittance_X("SELECT * FROM tbWhtRemittance WHERE RemittedFromAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -891,6 +971,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountBalance>> WsAccessAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsAccessAccountBalance_X("SELECT * FROM tbWsAccessAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -900,6 +981,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountStmt>> WsAccessAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsAccessAccountStmt_X("SELECT * FROM tbWsAccessAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -909,6 +991,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountStmtTrans>> WsAccessAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsAccessAccountStmtTrans_X("SELECT * FROM tbWsAccessAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -918,6 +1001,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsBankAccountBalance_X("SELECT * FROM tbWsBankAccountBalance WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -927,6 +1011,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsBankAccountStmt_X("SELECT * FROM tbWsBankAccountStmt WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -936,6 +1021,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountStmtTrans>> WsBankAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsBankAccountStmtTrans_X("SELECT * FROM tbWsBankAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -945,6 +1031,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetBalance>> WsEcoGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsEcoGetBalance_X("SELECT * FROM tbWsEcoGetBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -954,6 +1041,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetStatement>> WsEcoGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsEcoGetStatement_X("SELECT * FROM tbWsEcoGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -963,6 +1051,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetStatementTrans>> WsEcoGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsEcoGetStatementTrans_X("SELECT * FROM tbWsEcoGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -972,6 +1061,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -981,6 +1071,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestProcessingBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -990,6 +1081,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestAggregatorBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -999,6 +1091,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsBraberexPmtRequestTrans_X("SELECT * FROM tbWsBraberexPmtRequestTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1008,6 +1101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransfer>> WsCalrariaBulkTransferSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsCalrariaBulkTransfer_X("SELECT * FROM tbWsCalrariaBulkTransfer WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1017,6 +1111,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTransVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsCalrariaBulkTransferTrans_X("SELECT * FROM tbWsCalrariaBulkTransferTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1026,6 +1121,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetBalance>> WsCalrariaGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsCalrariaGetBalance_X("SELECT * FROM tbWsCalrariaGetBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1035,6 +1131,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetStatement>> WsCalrariaGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsCalrariaGetStatement_X("SELECT * FROM tbWsCalrariaGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1044,6 +1141,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsCalrariaGetStatementTrans_X("SELECT * FROM tbWsCalrariaGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1053,6 +1151,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetBalance>> WsFidelityGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsFidelityGetBalance_X("SELECT * FROM tbWsFidelityGetBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1062,6 +1161,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetStatement>> WsFidelityGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsFidelityGetStatement_X("SELECT * FROM tbWsFidelityGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1071,6 +1171,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetStatementTrans>> WsFidelityGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsFidelityGetStatementTrans_X("SELECT * FROM tbWsFidelityGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1080,6 +1181,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayMerchant>> WsGlobalPayMerchantSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsGlobalPayMerchant_X("SELECT * FROM tbWsGlobalPayMerchant WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1089,6 +1191,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransPayingCustomerFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsGlobalPayTrans_X("SELECT * FROM tbWsGlobalPayTrans WHERE PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1098,6 +1201,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalanceSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorAccountBalance_X("SELECT * FROM tbWsElvedorAccountBalance WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1107,6 +1211,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmtSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorAccountStmt_X("SELECT * FROM tbWsElvedorAccountStmt WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1116,6 +1221,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsElvedorAccountStmtTrans_X("SELECT * FROM tbWsElvedorAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1125,6 +1231,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1134,6 +1241,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorApiUploadTrans>> WsElvedorApiUploadTransVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsElvedorApiUploadTrans_X("SELECT * FROM tbWsElvedorApiUploadTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1143,6 +1251,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchantSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorPayMerchant_X("SELECT * FROM tbWsElvedorPayMerchant WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1152,6 +1261,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransPayingCustomerFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsElvedorPayTrans_X("SELECT * FROM tbWsElvedorPayTrans WHERE PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1161,6 +1271,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorUploadFileJson_X("SELECT * FROM tbWsElvedorUploadFileJson WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1170,6 +1281,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsElvedorUploadFileJsonTrans_X("SELECT * FROM tbWsElvedorUploadFileJsonTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1179,6 +1291,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileTokenSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1188,6 +1301,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTransVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsElvedorUploadFileTokenTrans_X("SELECT * FROM tbWsElvedorUploadFileTokenTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1197,6 +1311,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1206,6 +1321,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsElvedorUploadFileXmlTrans_X("SELECT * FROM tbWsElvedorUploadFileXmlTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1215,6 +1331,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateTokenSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsElvedorValidateToken_X("SELECT * FROM tbWsElvedorValidateToken WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1224,6 +1341,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsHeritageAccountBalance_X("SELECT * FROM tbWsHeritageAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1233,6 +1351,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountStmt>> WsHeritageAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsHeritageAccountStmt_X("SELECT * FROM tbWsHeritageAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1242,6 +1361,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountStmtTrans>> WsHeritageAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsHeritageAccountStmtTrans_X("SELECT * FROM tbWsHeritageAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1251,6 +1371,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexAccountBalanceTrans_X("SELECT * FROM tbWsSynenexAccountBalanceTrans WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1260,6 +1381,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexBalance>> WsSynenexBalanceCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexBalance_X("SELECT * FROM tbWsSynenexBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1269,6 +1391,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexCppMerchant>> WsSynenexCppMerchantSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexCppMerchant_X("SELECT * FROM tbWsSynenexCppMerchant WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1278,6 +1401,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTransPayingCustomerFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexCppTrans_X("SELECT * FROM tbWsSynenexCppTrans WHERE PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1287,6 +1411,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferDebitAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1296,6 +1421,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferCreditAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1305,6 +1431,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1314,6 +1441,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentInVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexUploadDocumentIn_X("SELECT * FROM tbWsSynenexUploadDocumentIn WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1323,6 +1451,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexUploadNewVendorsHdr_X("SELECT * FROM tbWsSynenexUploadNewVendorsHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1332,6 +1461,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsInVendorFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexUploadNewVendorsIn_X("SELECT * FROM tbWsSynenexUploadNewVendorsIn WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1341,6 +1471,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1350,6 +1481,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrProcessingBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1359,6 +1491,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrAggregatorBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1368,6 +1501,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSynenexUploadPmtSchIn_X("SELECT * FROM tbWsSynenexUploadPmtSchIn WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1377,6 +1511,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTransCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSynenexUserAccountsTrans_X("SELECT * FROM tbWsSynenexUserAccountsTrans WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1386,6 +1521,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE PayerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1395,6 +1531,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayeeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE PayeeFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1404,6 +1541,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsPmtGateWayRequest>> WsPmtGateWayRequestBillerAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsPmtGateWayRequest_X("SELECT * FROM tbWsPmtGateWayRequest WHERE BillerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1413,6 +1551,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1422,6 +1561,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAddMerchantHdr>> WsRmtAddMerchantHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1431,6 +1571,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAddMerchantIn>> WsRmtAddMerchantInMerchantFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtAddMerchantIn_X("SELECT * FROM tbWsRmtAddMerchantIn WHERE MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1440,6 +1581,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1449,6 +1591,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1458,6 +1601,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtBulkSendPaymentReqIn_X("SELECT * FROM tbWsRmtBulkSendPaymentReqIn WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1467,6 +1611,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetailsBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtBulkSendPaymentReqInDetails_X("SELECT * FROM tbWsRmtBulkSendPaymentReqInDetails WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1476,6 +1621,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1485,6 +1631,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtDeactivateMerchantHdr_X("SELECT * FROM tbWsRmtDeactivateMerchantHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1494,6 +1641,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantInMerchantFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtDeactivateMerchantIn_X("SELECT * FROM tbWsRmtDeactivateMerchantIn WHERE MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1503,6 +1651,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1512,6 +1661,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtFirsPmtIn>> WsRmtFirsPmtInCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtFirsPmtIn_X("SELECT * FROM tbWsRmtFirsPmtIn WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1521,6 +1671,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1530,6 +1681,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtGetMerchantsIn>> WsRmtGetMerchantsInMerchantFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtGetMerchantsIn_X("SELECT * FROM tbWsRmtGetMerchantsIn WHERE MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1539,6 +1691,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtReqLinkAccountHdr_X("SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1548,6 +1701,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1557,6 +1711,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsRmtSinglePaymentReqIn_X("SELECT * FROM tbWsRmtSinglePaymentReqIn WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1566,6 +1721,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1575,6 +1731,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtUnLinkAccountHdr>> WsRmtUnLinkAccountHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1584,6 +1741,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtValidateLinkAccountReqHdr>> WsRmtValidateLinkAccountReqHdrSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1593,6 +1751,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexAccountStmt>> WsBrarerexAccountStmtSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsBrarerexAccountStmt_X("SELECT * FROM tbWsBrarerexAccountStmt WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1602,6 +1761,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsBrarerexAccountStmtTrans_X("SELECT * FROM tbWsBrarerexAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1611,6 +1771,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequestSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1620,6 +1781,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsBrarerexApiPaymentRequestTrans_X("SELECT * FROM tbWsBrarerexApiPaymentRequestTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1629,6 +1791,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountBalance>> WsStanbicAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1638,6 +1801,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountStmt>> WsStanbicAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsStanbicAccountStmt_X("SELECT * FROM tbWsStanbicAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1647,6 +1811,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsStanbicAccountStmtDetail_X("SELECT * FROM tbWsStanbicAccountStmtDetail WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1656,6 +1821,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountBalance>> WsSterlingAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSterlingAccountBalance_X("SELECT * FROM tbWsSterlingAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1665,6 +1831,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountStmt>> WsSterlingAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSterlingAccountStmt_X("SELECT * FROM tbWsSterlingAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1674,6 +1841,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsSterlingAccountStmtTrans_X("SELECT * FROM tbWsSterlingAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1683,6 +1851,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingCustomerDetail>> WsSterlingCustomerDetailCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSterlingCustomerDetail_X("SELECT * FROM tbWsSterlingCustomerDetail WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1692,6 +1861,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingRequery>> WsSterlingRequeryCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsSterlingRequery_X("SELECT * FROM tbWsSterlingRequery WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1701,6 +1871,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbaAccountStmt>> WsUbaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsUbaAccountStmt_X("SELECT * FROM tbWsUbaAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1710,6 +1881,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbaAccountStmtTrans>> WsUbaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsUbaAccountStmtTrans_X("SELECT * FROM tbWsUbaAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1719,6 +1891,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountBalance>> WsUbnAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsUbnAccountBalance_X("SELECT * FROM tbWsUbnAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1728,6 +1901,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountStmt>> WsUbnAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsUbnAccountStmt_X("SELECT * FROM tbWsUbnAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1737,6 +1911,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountStmtTrans>> WsUbnAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsUbnAccountStmtTrans_X("SELECT * FROM tbWsUbnAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1746,6 +1921,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountBalance>> WsUnityAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsUnityAccountBalance_X("SELECT * FROM tbWsUnityAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1755,6 +1931,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountStmt>> WsUnityAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsUnityAccountStmt_X("SELECT * FROM tbWsUnityAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1764,6 +1941,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsUnityAccountStmtTrans_X("SELECT * FROM tbWsUnityAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1773,6 +1951,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsJalraviaAccountBalance_X("SELECT * FROM tbWsJalraviaAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1782,6 +1961,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmt>> WsJalraviaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsJalraviaAccountStmt_X("SELECT * FROM tbWsJalraviaAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1791,6 +1971,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsJalraviaAccountStmtTrans_X("SELECT * FROM tbWsJalraviaAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1800,6 +1981,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1809,6 +1991,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentProcessingBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1818,6 +2001,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentAggregatorBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1827,6 +2011,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsWrittenPaymentTrans_X("SELECT * FROM tbWsWrittenPaymentTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1836,6 +2021,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbCibUploadService>> WsZbCibUploadServiceSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsZbCibUploadService_X("SELECT * FROM tbWsZbCibUploadService WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1845,6 +2031,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsZbCibUploadServiceTrans_X("SELECT * FROM tbWsZbCibUploadServiceTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1854,6 +2041,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetAccountBal>> WsZbGetAccountBalSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsZbGetAccountBal_X("SELECT * FROM tbWsZbGetAccountBal WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
@@ -1863,6 +2051,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetStatement>> WsZbGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1872,6 +2061,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsZbGetStatementTrans_X("SELECT * FROM tbWsZbGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1881,6 +2071,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbSendRequestTrans>> WsZbSendRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var recs = DTO.WsZbSendRequestTrans_X("SELECT * FROM tbWsZbSendRequestTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
@@ -1890,6 +2081,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbSendRequestUser>> WsZbSendRequestUserSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var recs = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }

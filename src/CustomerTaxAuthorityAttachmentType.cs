@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await Utils.GetModelsAsync<CustomerTaxAuthorityAttachment>(0, "SELECT * FROM [tbCustomerTaxAuthorityAttachment] WHERE CustomerTaxAuthorityAttachmentTypeID_PK = " + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 

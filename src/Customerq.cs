@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerqAttachment>> CustomerqAttachmentCustomerqFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.CustomerqAttachment("SELECT * FROM tbCustomerqAttachment WHERE CustomerqFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endregion

@@ -499,6 +499,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string PatientProfile_XML(string filter)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new Exception("Invalid filter");
 		    return "SELECT * FROM PatientProfile" + (string.IsNullOrEmpty(filter) || filter == "_NOSEARCH_" ? "" : " WHERE " + filter);
 		}
 

@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<VehiclePlateAssigned>> VehiclePlateAssignedVehiclePlateNumberFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await DTO.VehiclePlateAssigned("SELECT * FROM tbVehiclePlateAssigned WHERE VehiclePlateNumberFK = " + this.EntryID + (sqlFilter.Length > 0 ? " and " + sqlFilter : ""));
     }
 

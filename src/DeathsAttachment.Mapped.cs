@@ -326,6 +326,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DeathsAttachment>> Select(string columns, string where)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
 			return await DTO.DeathsAttachmentAsync("SELECT " + columns + " FROM dbo.tbDeathsAttachment WHERE " + where);
 		}
 

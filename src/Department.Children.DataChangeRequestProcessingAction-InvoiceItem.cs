@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<System.Collections.Generic.ICollection<DataChangeRequestProcessingAction>> GetDataChangeRequestProcessingAction(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -21,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<DepartmentAppraisalCriteria>> GetDepartmentAppraisalCriteria(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -31,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<DetentionRequestProcessingAction>> GetDetentionRequestProcessingAction(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -41,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<DepartmentKpi>> GetDepartmentKpi(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -51,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<DepartmentMapping>> GetDepartmentMapping(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -61,6 +66,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<Deployment>> GetDeployment(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -71,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<DrivingLicenseAppnProcessingAction>> GetDrivingLicenseAppnProcessingAction(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -81,6 +88,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<EmployeeGroup>> GetEmployeeGroup(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -91,6 +99,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<EmployeePromotionsProcessingAction>> GetEmployeePromotionsProcessingAction(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -101,6 +110,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<EmployeeTerminatedProcessingAction>> GetEmployeeTerminatedProcessingAction(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -111,6 +121,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<GoodsReceivedNotes>> GetGoodsReceivedNotes(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = "and " + Criteria;
@@ -121,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<Hotel>> GetHotel(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -131,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<TalviniaApplicationProcessingAction>> GetTalviniaApplicationProcessingAction(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -141,6 +154,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<IndustryClassificationManagement>> GetIndustryClassificationManagement(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -151,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<InsuranceBroker>> GetInsuranceBroker(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -161,6 +176,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<InsuranceCompany>> GetInsuranceCompany(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = ("and " + Criteria);
@@ -171,6 +187,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<System.Collections.Generic.ICollection<InvoiceItem>> GetInvoiceItem(string Criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(Criteria)) throw new Exception("Invalid filter");
             if (!string.IsNullOrWhiteSpace(Criteria) && !Criteria.Trim().ToLower().StartsWith("and"))
             {
                 Criteria = "and " + Criteria;

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<BankAccount>> GetBankAccounts(string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select") ) { 
             criteria = " AND " + criteria;
             }
@@ -22,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BillGroup>> GetBillGroups( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -32,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BillItem>> GetBillItems( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -42,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BiometricFaceProcessingAction>> GetBiometricFaceProcessingActions( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -52,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BiometricFingerProcessingAction>> GetBiometricFingerProcessingActions( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -62,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BiometricIrisProcessingAction>> GetBiometricIrisProcessingActions( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -72,6 +78,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacNameReservationAppnProcessingAction>> GetCacNameReservationAppnProcessingActions( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -82,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CacRegistrationAppnProcessingAction>> GetCacRegistrationAppnProcessingActions( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -92,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<ChatGroup>> GetChatGroups( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -102,6 +111,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<ClientServiceManager>> GetClientServiceManagers( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -112,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateGroup>> GetCorporateGroups( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -122,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CorporateGroupMembersManagement>> GetCorporateGroupMembersManagements( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -132,6 +144,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CustomerGroup>> GetCustomerGroups( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;
@@ -142,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CustomerGroupMembersManagement>> GetCustomerGroupMembersManagements( string criteria = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(criteria)) throw new Exception("Invalid filter");
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
                 criteria = " AND " + criteria;

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<DepartmentMapping>> DepartmentMappingDepartmentStandardNameFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " AND " + sqlFilter; }
 

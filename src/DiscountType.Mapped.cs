@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<BillingServiceDiscount>> BillingServiceDiscountDiscountTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = "AND " + sqlFilter;
@@ -130,6 +131,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<ICollection<InvoiceDiscount>> InvoiceDiscountDiscountTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = "AND " + sqlFilter;

@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DonationRequestAttachment>> DonationRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.DonationRequestAttachment_X("SELECT * FROM tbDonationRequestAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 

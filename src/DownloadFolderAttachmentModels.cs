@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual System.Threading.Tasks.Task<ICollection<DownloadFolderAttachment>> DownloadFolderAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !(sqlFilter.Trim().ToLower().StartsWith("where")))
             {
                 sqlFilter = " WHERE " + sqlFilter;

@@ -249,42 +249,49 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<DrivingLicenseAttachment>> DrivingLicenseAttachmentDrivingLicenseFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<DrivingLicenseAttachment> r = await DTO.DrivingLicenseAttachment("SELECT * FROM tbDrivingLicenseAttachment WHERE DrivingLicenseFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<JobDrivingLicense>> JobDrivingLicenseDrivingLicenseFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<JobDrivingLicense> r = await DTO.JobDrivingLicense("SELECT * FROM tbJobDrivingLicense WHERE DrivingLicenseFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<TrafficViolation>> TrafficViolationDriverFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<TrafficViolation> r = await DTO.TrafficViolation("SELECT * FROM tbTrafficViolation WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<Trip>> TripDriverFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<Trip> r = await DTO.Trip("SELECT * FROM tbTrip WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<TruckRouting>> TruckRoutingDriverFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<TruckRouting> r = await DTO.TruckRouting("SELECT * FROM tbTruckRouting WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingDriverFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<VehicleAccidentReportInvolving> r = await DTO.VehicleAccidentReportInvolving("SELECT * FROM VehicleAccidentReportInvolving WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<VehicleDriver>> VehicleDriverDriverFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
             List<VehicleDriver> r = await DTO.VehicleDriver("SELECT * FROM tbVehicleDriver WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;

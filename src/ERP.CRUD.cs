@@ -239,6 +239,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<UserDeviceToken>> GetMainRecords(
              string whereClause, string pOrderBy, int pTotalRecords, int pRowCount, int pPageNo)
         {
+            if (!IsFilterCondition(pOrderBy)) throw new Exception("Invalid filter");
             List<UserDeviceToken> temp = null;
 
             try

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         #region "Child Methods/Properties"	
         
         public virtual async Task<ICollection<InsuranceCompanyRating>> InsuranceCompanyRatingInsurancePlanFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = "AND " + sqlFilter; // default is AND
@@ -112,6 +113,7 @@ namespace ErpWeb.Services.Models
         }                    
 
         public virtual async Task<ICollection<InsurancePlanBenefits>> InsurancePlanBenefitsInsurancePlanFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = "AND " + sqlFilter; // default is AND
@@ -121,6 +123,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<InsurancePlanPremium>> InsurancePlanPremiumInsurancePlanFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = "AND " + sqlFilter; // default is AND

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmailReceived.cs
         public virtual async Task<ICollection<EmailReceivedAttachment>> EmailReceivedAttachmentEmailReceivedFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;

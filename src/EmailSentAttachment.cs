@@ -398,6 +398,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// </summary>
 		public virtual async Task<ICollection<EmailSentAttachment>> EmailSentAttachmentAttachmentTypes(string sqlFilter = "") 
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.EmailSentAttachment("SELECT * FROM [dbo].[tbEmailSentAttachment] WHERE " + sqlFilter + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND ") + "AttachmentType = " + EntryID.ToString());
 		}
 

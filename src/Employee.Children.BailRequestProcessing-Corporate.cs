@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<BailRequestProcessing>> BailRequestProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -19,6 +20,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BankPaymentBatch>> BankPaymentBatchProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -29,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BankReconciliation>> BankReconciliation(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -39,6 +42,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BankReconciliation>> BankReconciliationReceipt(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -49,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BillComplaints>> BillComplaints(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -59,6 +64,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BiometricFace>> BiometricFace(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -68,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -78,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BiometricFinger>> BiometricFinger(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -87,6 +95,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BiometricFingerProcessing>> BiometricFingerProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -97,6 +106,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<BiometricIris>> BiometricIris(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -106,6 +116,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<BiometricIrisProcessing>> BiometricIrisProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -115,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -124,6 +136,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessing(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -135,6 +148,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -145,6 +159,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CaseInvitation>> CaseInvitation(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -155,6 +170,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CaseJudge>> CaseJudge(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -165,6 +181,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<CaseRegistrar>> CaseRegistrar(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 
@@ -175,6 +192,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Corporate>> Corporate(string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
                 where = " where " + where;
 

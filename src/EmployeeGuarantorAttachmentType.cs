@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayrollDTO.cs
         public async virtual Task<ICollection<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if ((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("and")))
                 sqlFilter = "AND " + sqlFilter;
             return await DTO.EmployeeGuarantorAttachment("EXEC EmployeeGuarantorAttachment_SelectRowsByAttachmentType @AttachmentType=" + this.EntryID + sqlFilter + "");

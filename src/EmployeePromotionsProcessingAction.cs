@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         /// <returns>EmployeePromotionsProcessing</returns>
         public async virtual Task<ICollection<EmployeePromotionsProcessing>> EmployeePromotionsProcessingEmployeePromotionsProcessingActionFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await Task.Run(() => { return DTO.EmployeePromotionsProcessing_X("SELECT * FROM tbEmployeePromotionsProcessing WHERE EmployeePromotionsProcessingActionFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
         }
 
@@ -137,6 +138,7 @@ namespace ErpWeb.Services.Models
         /// <returns>EmployeePromotionsProcessingAction</returns>
         public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await Task.Run(() => { return DTO.EmployeePromotionsProcessingAction_X("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
         }
 

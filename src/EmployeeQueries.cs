@@ -112,11 +112,13 @@ namespace ErpWeb.Services.Models
     /// <summary>Get multiple child EmployeeQueryResponse(s).</summary>
     public virtual async Task<ICollection<EmployeeQueryResponse>> EmployeeQueryResponseEmployeeQueriesFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await DTO.EmployeeQueryResponse("SELECT * FROM tbEmployeeQueryResponse WHERE EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     /// <summary>Get multiple child EmployeeQuerySanction(s).</summary>
     public virtual async Task<ICollection<EmployeeQuerySanction>> EmployeeQuerySanctionEmployeeQueriesFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await DTO.EmployeeQuerySanction("SELECT * FROM tbEmployeeQuerySanction WHERE EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     #region Foreign Key Tables

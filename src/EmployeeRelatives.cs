@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
     /// <summary>Get multiple child Medical(s).</summary>
     public virtual async Task<ICollection<Medical>> MedicalPatientFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await DTO.Medical("SELECT * FROM tbMedical WHERE PatientFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     #region Foreign Key Tables

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
         /// <summary>ALL(search, pageNo, pageSize), its rows kept to condition when withCondition is set.</summary>
         public static string ALL(string search, int pageNo, int pageSize, bool withCondition, string condition)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return ALL(search, pageNo, pageSize) + (withCondition ? " WHERE " + condition : "");
         }
     }

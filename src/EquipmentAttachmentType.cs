@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<EquipmentAttachment>> EquipmentAttachmentAttachmentTypes(string sqlFilter = "")
     {	
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
        return DTO.EquipmentAttachment_X("SELECT * FROM tbEquipmentAttachment WHERE AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     } 
 

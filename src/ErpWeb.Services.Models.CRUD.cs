@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolAccreditation>> All(string SortOrder, int PageNo, int PageSize, string c)
         {
+            if (!IsFilterCondition(c)) throw new Exception("Invalid filter");
             SqlDataReader r;
 
             if (c == null || c == "") r = await MyCode.Utils.V(Models.SchoolAccreditation.ALL(SortOrder, PageNo, PageSize));
@@ -168,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolAccreditation>> SchoolAccreditationByAnyKeylike(string SortOrder, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader r = await MyCode.Utils.V(Models.SchoolAccreditation.ALL(SortOrder, PageNo, PageSize) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SchoolAccreditation(r);

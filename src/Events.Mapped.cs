@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EventsActivity>> EventsActivityEventsFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;
@@ -142,6 +143,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EventsFare>> EventsFareEventsFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
 		[JsonIgnore()]
 		public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeFilingTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != string.Empty && !sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "AND " + sqlFilter;
@@ -31,6 +32,7 @@ namespace ErpWeb.Services.Models
 		[JsonIgnore()]
 		public virtual async Task<ICollection<TaxFiling>> TaxFilingFilingTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != string.Empty && !sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "AND " + sqlFilter;

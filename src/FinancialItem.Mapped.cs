@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacReturnsFinancials>> CacReturnsFinancialsFinancialItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             { sqlFilter = "and " + sqlFilter; }
 
@@ -163,6 +164,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsFinancialItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             { sqlFilter = "and " + sqlFilter; }
 

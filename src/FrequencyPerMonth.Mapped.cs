@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerMonthFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "")
 			{
 				// insert word AND if missing

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
       public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.FuelVoucherAllocation>> FuelVoucherAllocationFuelTypeFKs(string sqlFilter = "")
        
        {
+           if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
@@ -134,6 +135,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.FuelVoucherPrepayment>> FuelVoucherPrepaymentFuelTypeFKs(string sqlFilter = "")
        
        {
+           if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
@@ -146,6 +148,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.InvoiceDetails>> InvoiceDetailsFuelTypeFKs(string sqlFilter = "")
        
        {
+           if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
@@ -158,6 +161,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.JobFuelSupply>> JobFuelSupplyFuelTypeFKs(string sqlFilter = "")
        
        {
+           if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
@@ -170,6 +174,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.PowerGenerator>> PowerGeneratorFuelTypeFKs(string sqlFilter = "")
        
        {
+           if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
@@ -182,6 +187,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.VehicleModel>> VehicleModelFuelTypeFKs(string sqlFilter = "")
        
        {
+           if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;

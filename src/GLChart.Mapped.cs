@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -160,6 +161,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<AccountTax>> AccountTaxAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -168,6 +170,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<BankAccount>> BankAccountAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -176,6 +179,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<Budget>> BudgetAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -184,6 +188,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<GLChart>> GLChartParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -192,6 +197,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<GLTrans>> GLTransAccountDebitFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -200,6 +206,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<GLTrans>> GLTransAccountCreditFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -208,6 +215,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -216,6 +224,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<PayItem>> PayItemAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -224,6 +233,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<PostingChart>> PostingChartDebitAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -232,6 +242,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<PostingChart>> PostingChartCreditAccountFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -240,6 +251,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<Revenue>> RevenueAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -248,6 +260,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -256,6 +269,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<TaxType>> TaxTypeAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -264,6 +278,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<TransTypeCredit>> TransTypeCreditAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -272,6 +287,7 @@ namespace ErpWeb.Services.Models
         }        
         public virtual async Task<ICollection<TransTypeDebit>> TransTypeDebitAccountChartFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;

@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
         /// </summary>    
         public virtual async Task<ICollection<GarvaliaAppLock>> GarvaliaAppLockGarvaliaAppFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.GarvaliaAppLock_X(sqlFilter == "" ? "WHERE [GarvaliaAppFK]" + "=" + int.Parse(EntryID.ToString()) : "WHERE [GarvaliaAppFK]" + "=" + int.Parse(EntryID.ToString())
  + (string.IsNullOrEmpty(sqlFilter)?"":" and "+sqlFilter));
         }

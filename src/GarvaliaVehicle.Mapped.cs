@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
         ///<summary> Get all GarvaliaQueries which are children of this GarvaliaVehicle  </summary>
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueryFors(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = "and " + sqlFilter;

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         //makes the List of child FK records with optional SQL filter
         public virtual async System.Threading.Tasks.Task<ICollection<CustomsDutyRate>> CustomsDutyRateGoodsClassificationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             System.Collections.Generic.List<CustomsDutyRate> items = await DTO.CustomsDutyRate("SELECT * FROM QwCustomsDutyRate where GoodsClassificationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY 1");
@@ -152,6 +153,7 @@ namespace ErpWeb.Services.Models
         //makes the List of child FK records with optional SQL filter
         public virtual async System.Threading.Tasks.Task<ICollection<GoodsClassification>> GoodsClassificationParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             System.Collections.Generic.List<GoodsClassification> items = await DTO.GoodsClassification("SELECT * FROM QwGoodsClassification where ParentFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY 1");
@@ -163,6 +165,7 @@ namespace ErpWeb.Services.Models
         //makes the List of child FK records with optional SQL filter
         public virtual async System.Threading.Tasks.Task<ICollection<TalviniaWaiver>> TalviniaWaiverGoodsClassificationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             System.Collections.Generic.List<TalviniaWaiver> items = await DTO.TalviniaWaiver("SELECT * FROM QwTalviniaWaiver where GoodsClassificationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY 1");
@@ -174,6 +177,7 @@ namespace ErpWeb.Services.Models
         //makes the List of child FK records with optional SQL filter
         public virtual async System.Threading.Tasks.Task<ICollection<ShipmentItems>> ShipmentItemsGoodsClassificationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             System.Collections.Generic.List<ShipmentItems> items = await DTO.ShipmentItems("SELECT * FROM QwShipmentItems where GoodsClassificationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY 1");

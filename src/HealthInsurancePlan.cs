@@ -149,6 +149,7 @@ return this.ToStringUrlParameters(false).Replace("?","").Replace("~~","").Replac
 
 
 public virtual async Task<ICollection<HealthInsuranceBenefit>> HealthInsuranceBenefitHealthInsurancePlanFKs (string sqlFilter = "" ) {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 sqlFilter = " and " + sqlFilter;
 }
@@ -156,6 +157,7 @@ List<HealthInsuranceBenefit>list = await DTO.HealthInsuranceBenefit(@" EXEC TVP_
 return list;
 }
 public virtual async Task<ICollection<HealthInsurancePremium>> HealthInsurancePremiumHealthInsurancePlanFKs (string sqlFilter = "" ) {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 sqlFilter = " and " + sqlFilter;
 }
@@ -163,6 +165,7 @@ List<HealthInsurancePremium>list = await DTO.HealthInsurancePremium(@" EXEC TVP_
 return list;
 }
 public virtual async Task<ICollection<HealthInsuranceSubscription>> HealthInsuranceSubscriptionHealthInsurancePlanFKs (string sqlFilter = "" ) {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 sqlFilter = " and " + sqlFilter;
 }

@@ -201,6 +201,7 @@ namespace ErpWeb.Services.Models
                 }
                 		
                 public virtual async Task<ICollection<PatientAdmission>>    PatientAdmissionHealthInsuranceSubscriptionFKs(string sqlFilter="") {
+                    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                      if(sqlFilter.Trim()!="" &&!sqlFilter.Trim().ToLower().StartsWith("where"))
                     {
                         sqlFilter = "where "+sqlFilter;

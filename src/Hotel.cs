@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<HotelRoomCategory>> HotelRoomCategoryHotelFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.HotelRoomCategory("SELECT * FROM tbHotelRoomCategory WHERE HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 

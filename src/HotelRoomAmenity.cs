@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
         #region Related Records
         public virtual async Task<ICollection<HotelRoomAmenityMtce>> HotelRoomAmenityMtceHotelRoomAmenityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.HotelRoomAmenityMtce_X("SELECT * FROM tbHotelRoomAmenityMtce WHERE HotelRoomAmenityFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endregion

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> HotelStays(string SearchText, string Filter, int hotel, int page, int rows)
         {
+            if (!IsFilterCondition(Filter)) throw new Exception("Invalid filter");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL(SearchText, page, rows) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + hotel.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelStays(dr);
         }

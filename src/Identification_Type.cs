@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
         #region Generated Reverse Navigation Methods 
 
         public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationIdentificationTypeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -169,6 +170,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<CustomerIdentification>> CustomerIdentificationIdentificationTypeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -178,6 +180,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationIdentificationTypeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;

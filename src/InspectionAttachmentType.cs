@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return (await DTO.InspectionAttachment("SELECT * FROM dbo.tbInspectionAttachment WHERE AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter) + ""));
 
         }

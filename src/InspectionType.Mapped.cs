@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Inspection>> InspectionInspectionTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "")
             {
                 if (!sqlFilter.Trim().ToLower().StartsWith(@"and "))
@@ -103,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesInspectionTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "")
             {
                 if (!sqlFilter.Trim().ToLower().StartsWith(@"and "))

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<InsuranceCompanyAttachment>> InsuranceCompanyAttachmentInsuranceCompanyFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -123,6 +124,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<InsuranceCompanyManager>> InsuranceCompanyManagerInsuranceCompanyFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -134,6 +136,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<InsuranceCompanyRating>> InsuranceCompanyRatingInsuranceCompanyFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -145,6 +148,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<InsurancePlanBenefits>> InsurancePlanBenefitsInsuranceCompanyFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -156,6 +160,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<InsurancePlanPremium>> InsurancePlanPremiumInsuranceCompanyFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " AND " + sqlFilter;

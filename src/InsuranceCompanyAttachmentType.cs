@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
         // relation N:N $BEGIN
         public virtual async Task<ICollection<InsuranceCompanyAttachment>> InsuranceCompanyAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " and " + sqlFilter;

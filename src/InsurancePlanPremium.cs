@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
         #region "ChildPostNav"
         public virtual async Task<ICollection<InsuranceBrokerage>> InsuranceBrokerageInsurancePlanPremiumFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -181,6 +182,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<InsuranceSubscription>> InsuranceSubscriptionInsurancePlanPremiumFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;

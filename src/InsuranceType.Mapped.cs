@@ -201,6 +201,7 @@ namespace ErpWeb.Services.Models
 		#region Submodels
 		public async virtual Task<ICollection<VehicleInsurance>> VehicleInsuranceInsuranceTypeFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			// A non-empty filter is joined to the foreign-key condition with " and " unless it
 			// already starts with "and" in any case. A null filter throws on Trim.
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
@@ -217,6 +218,7 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<VesselInsurance>> VesselInsuranceInsuranceTypeFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = " and " + sqlFilter;

@@ -202,54 +202,67 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<BankPayment>> BankPaymentInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.BankPayment("SELECT * FROM tbBankPayment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<BankTransaction>> BankTransactionInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.BankTransaction("SELECT * FROM tbBankTransaction WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<IcePayment>> IcePaymentInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.IcePayment("SELECT * FROM tbIcePayment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceAdvancePaymentSettlement("SELECT * FROM tbInvoiceAdvancePaymentSettlement WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAttachment>> InvoiceAttachmentInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceAttachment("SELECT * FROM tbInvoiceAttachment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceDetails>> InvoiceDetailsInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceDetails("SELECT * FROM tbInvoiceDetails WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceDiscount>> InvoiceDiscountInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceDiscount("SELECT * FROM tbInvoiceDiscount WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoicePayment>> InvoicePaymentInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoicePayment("SELECT * FROM tbInvoicePayment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceProcessing("SELECT * FROM tbInvoiceProcessing WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessingException>> InvoiceProcessingExceptionInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceProcessingException("SELECT * FROM tbInvoiceProcessingException WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxDeducted>> InvoiceTaxDeductedInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceTaxDeducted("SELECT * FROM tbInvoiceTaxDeducted WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxIncluded>> InvoiceTaxIncludedInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.InvoiceTaxIncluded("SELECT * FROM tbInvoiceTaxIncluded WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<SupplierRating>> SupplierRatingInvoiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.SupplierRating("SELECT * FROM tbSupplierRating WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         

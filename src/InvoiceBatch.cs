@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
     
     public virtual async Task<ICollection<BankDeposit>> BankDepositInvoiceBatchFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await Task.Run(() =>
       {
         ICollection<BankDeposit> entriesCollection = null;
@@ -137,6 +138,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<BankPayment>> BankPaymentInvoiceBatchFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await Task.Run(() =>
       {
         ICollection<BankPayment> entriesCollection = null;
@@ -150,6 +152,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentInvoiceBatchFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await Task.Run(() =>
       {
         ICollection<InvoiceAdvancePayment> entriesCollection = null;
@@ -163,6 +166,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<InvoicePayment>> InvoicePaymentInvoiceBatchFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await Task.Run(() =>
       {
         ICollection<InvoicePayment> entriesCollection = null;
@@ -176,6 +180,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<InvoiceTaxDeducted>> InvoiceTaxDeductedInvoiceBatchFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await Task.Run(() =>
       {
         ICollection<InvoiceTaxDeducted> entriesCollection = null;
@@ -189,6 +194,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<InvoiceTaxIncluded>> InvoiceTaxIncludedInvoiceBatchFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await Task.Run(() =>
       {
         ICollection<InvoiceTaxIncluded> entriesCollection = null;

@@ -342,6 +342,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -350,6 +351,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillingServiceItem>> BillingServiceItemBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -358,6 +360,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -366,6 +369,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillingServiceRecurringMembers>> BillingServiceRecurringMembersBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -374,6 +378,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -382,6 +387,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceItem>> InvoiceItemParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -390,6 +396,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceItemAttachment>> InvoiceItemAttachmentInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -398,6 +405,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiaryInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -406,6 +414,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceItemsWithNoBidding>> InvoiceItemsWithNoBiddingInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -414,6 +423,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -422,6 +432,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -430,6 +441,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsInvoiceItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -438,6 +450,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PatientCarePharmacy>> PatientCarePharmacyDrugFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -446,6 +459,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentDrugFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -454,6 +468,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PriceCatalog>> PriceCatalogMerchandiseFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -462,6 +477,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolFeesClass>> SchoolFeesClassBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -470,6 +486,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolFeesCourse>> SchoolFeesCourseBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -478,6 +495,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolFeesMain>> SchoolFeesMainBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -486,6 +504,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolFeesScheduled>> SchoolFeesScheduledBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 
@@ -494,6 +513,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolFeesYear>> SchoolFeesYearBillItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by "))
                 sqlFilter = " AND " + sqlFilter;
 

@@ -227,51 +227,61 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankPayment>> BankPaymentInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.BankPayment("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<BankTransaction>> BankTransactionInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.BankTransaction("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<Invoice>> InvoiceInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.Invoice("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceAdvancePayment("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceRequestAttachment>> InvoiceRequestAttachmentInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceRequestAttachment("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceRequestDetails("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceRequestLpo("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceRequestProcessing>> InvoiceRequestProcessingInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceRequestProcessing("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceRequestProcessingException>> InvoiceRequestProcessingExceptionInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceRequestProcessingException("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }
         public virtual async Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesInvoiceRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.InvoiceRequestQuotes("{InvoiceRequestFK = " + EntryID.ToString() + sqlFilter + "}");
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = " and " + sqlFilter; };
 			return await DTO.InvoiceRequestLpoAttachment(@"SELECT * FROM tbInvoiceRequestLpoAttachment Where COALESCE(AttachmentType, 0) = " + this.EntryID.ToString() + sqlFilter + " AND COALESCE(IsDeleted, 0) = 0");
         }

@@ -316,6 +316,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestQuotesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -326,6 +327,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachmentInvoiceRequestQuotesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -336,6 +338,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsInvoiceRequestQuotesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -346,6 +349,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -356,6 +360,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRankingInvoiceRequestQuotesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;

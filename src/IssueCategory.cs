@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<IssueCategory>> IssueCategoryParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
 
@@ -213,6 +214,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<IssueCategoryAssignment>> IssueCategoryAssignmentIssueCategoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
 
@@ -221,6 +223,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Support>> SupportIssueCategoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
 

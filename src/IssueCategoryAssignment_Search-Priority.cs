@@ -145,11 +145,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<IssueCategory>> IssueCategoryPriorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = " AND " + sqlFilter; }
             return await DTO.IssueCategory("SELECT * FROM tbIssueCategory WHERE tbIssueCategory.PriorityFK = " + this.EntryID + sqlFilter + " ORDER BY EntryID");
         }
         public virtual async Task<ICollection<Support>> SupportPriorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = " AND " + sqlFilter; }
             return await DTO.Support("SELECT * FROM tbSupport WHERE tbSupport.PriorityFK = " + this.EntryID + sqlFilter + " ORDER BY EntryID");
         }

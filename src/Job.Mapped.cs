@@ -287,6 +287,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<BankDeposit>> BankDepositJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<BankDeposit> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.BankDeposit("SELECT * FROM tbBankDeposit WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -296,6 +297,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<BankTransaction>> BankTransactionJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<BankTransaction> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.BankTransaction("SELECT * FROM tbBankTransaction WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -305,6 +307,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<Budget>> BudgetJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<Budget> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.Budget("SELECT * FROM tbBudget WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -314,6 +317,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<CreditNotesTransaction> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.CreditNotesTransaction("SELECT * FROM tbCreditNotesTransaction WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -323,6 +327,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<GLTrans>> GLTransJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<GLTrans> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.GLTrans("SELECT * FROM tbGLTrans WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -332,6 +337,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<GoodsIssuance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.GoodsIssuance("SELECT * FROM tbGoodsIssuance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -341,6 +347,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<Invoice>> InvoiceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<Invoice> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.Invoice("SELECT * FROM tbInvoice WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -350,6 +357,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<InvoiceDetails> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.InvoiceDetails("SELECT * FROM tbInvoiceDetails WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -359,6 +367,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<InvoiceRequest> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.InvoiceRequest("SELECT * FROM tbInvoiceRequest WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -368,6 +377,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<Job>> JobParentFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<Job> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.Job("SELECT * FROM tbJob WHERE ParentFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -377,6 +387,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAccountingTaxFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAccountingTaxFees("SELECT * FROM tbJobAccountingTaxFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -384,6 +395,7 @@ private ContractAward _ContractAwardContractAwardFK;
 		}
 
         public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesCostAllocations(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAccountingTaxFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = DTO.JobAccountingTaxFees(await MyCode.Utils.V("select * from tbJobAccountingTaxFees where CostAllocation = @CostAllocation " + sqlFilter + " Order By EntryID", new System.Data.SqlClient.SqlParameter("@CostAllocation", this.EntryID)));
@@ -393,6 +405,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAdvancePayment> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAdvancePayment("SELECT * FROM tbJobAdvancePayment WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -402,6 +415,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentSettlementJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAdvancePayment> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAdvancePayment("SELECT * FROM tbJobAdvancePayment WHERE SettlementJobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -411,6 +425,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAdvert>> JobAdvertJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAdvert> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAdvert("SELECT * FROM tbJobAdvert WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -420,6 +435,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAirfare>> JobAirfareJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAirfare> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAirfare("SELECT * FROM tbJobAirfare WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -429,6 +445,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAllowance>> JobAllowanceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAllowance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAllowance("SELECT * FROM tbJobAllowance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -438,6 +455,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobAuditFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobAuditFees("SELECT * FROM tbJobAuditFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -445,6 +463,7 @@ private ContractAward _ContractAwardContractAwardFK;
 		}
 
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesCostAllocations(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				return DTO.JobAuditFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE CostAllocation = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
@@ -452,6 +471,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobBandwidth>> JobBandwidthJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobBandwidth> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobBandwidth("SELECT * FROM tbJobBandwidth WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -461,6 +481,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobBuildingInsurance>> JobBuildingInsuranceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobBuildingInsurance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobBuildingInsurance("SELECT * FROM tbJobBuildingInsurance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -470,6 +491,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobBuildingMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobBuildingMtce("SELECT * FROM tbJobBuildingMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -479,6 +501,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobContractPayment>> JobContractPaymentJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobContractPayment> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobContractPayment("SELECT * FROM tbJobContractPayment WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -488,6 +511,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobCustomsClearance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobCustomsClearance("SELECT * FROM tbJobCustomsClearance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -497,6 +521,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobDrivingLicense> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobDrivingLicense("SELECT * FROM tbJobDrivingLicense WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -506,6 +531,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobElectricty>> JobElectrictyJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobElectricty> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobElectricty("SELECT * FROM tbJobElectricty WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -515,6 +541,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobEntertainement>> JobEntertainementJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobEntertainement> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobEntertainement("SELECT * FROM tbJobEntertainement WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -524,6 +551,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobEquipmentMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobEquipmentMtce("SELECT * FROM tbJobEquipmentMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -533,6 +561,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobFuelSupply> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobFuelSupply("SELECT * FROM tbJobFuelSupply WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -542,6 +571,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobGenFuel>> JobGenFuelJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobGenFuel> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobGenFuel("SELECT * FROM tbJobGenFuel WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -551,6 +581,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobGenMtce>> JobGenMtceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobGenMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobGenMtce("SELECT * FROM tbJobGenMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -560,6 +591,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobHotelStay>> JobHotelStayJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobHotelStay> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobHotelStay("SELECT * FROM tbJobHotelStay WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -569,6 +601,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobLegalFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobLegalFees("SELECT * FROM tbJobLegalFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -578,6 +611,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobMedical>> JobMedicalJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobMedical> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobMedical("SELECT * FROM tbJobMedical WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -587,6 +621,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobSoftwareDevelopmentFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobSoftwareDevelopmentFees("SELECT * FROM tbJobSoftwareDevelopmentFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -596,6 +631,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobSoftwareLicenseFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobSoftwareLicenseFees("SELECT * FROM tbJobSoftwareLicenseFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -605,6 +641,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobSupplies>> JobSuppliesJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobSupplies> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobSupplies("SELECT * FROM tbJobSupplies WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -614,6 +651,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobTax>> JobTaxJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobTax> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobTax("SELECT * FROM tbJobTax WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -623,6 +661,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobTelephone>> JobTelephoneJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobTelephone> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobTelephone("SELECT * FROM tbJobTelephone WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -632,6 +671,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobTradingLicensePermits> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobTradingLicensePermits("SELECT * FROM tbJobTradingLicensePermits WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -641,6 +681,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobTraining>> JobTrainingJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobTraining> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobTraining("SELECT * FROM tbJobTraining WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -650,6 +691,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobTransportFare>> JobTransportFareJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobTransportFare> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobTransportFare("SELECT * FROM Vendure.JobTransportFare WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -659,6 +701,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobVehicleFuel> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobVehicleFuel("SELECT * FROM tbJobVehicleFuel WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -668,6 +711,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobVehicleInsurance>> JobVehicleInsuranceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobVehicleInsurance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobVehicleInsurance("SELECT * FROM tbJobVehicleInsurance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -677,6 +721,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobVehicleLicense>> JobVehicleLicenseJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobVehicleLicense> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobVehicleLicense("SELECT * FROM tbJobVehicleLicense WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
@@ -686,6 +731,7 @@ private ContractAward _ContractAwardContractAwardFK;
         	// Child lists ...
         
         public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceJobFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				List<JobVehicleMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
 				collection = await DTO.JobVehicleMtce("SELECT * FROM tbJobVehicleMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");

@@ -171,6 +171,7 @@ public virtual Employee EmployeeEmployeeFK
 		
 public virtual async Task<ICollection<LeaveScheduleAttachment>> LeaveScheduleAttachmentLeaveScheduleFKs(string sqlFilter = "")
 {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 	{
 		sqlFilter = " AND " + sqlFilter;
@@ -182,6 +183,7 @@ public virtual async Task<ICollection<LeaveScheduleAttachment>> LeaveScheduleAtt
 
 public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveScheduleProcessingLeaveScheduleFKs(string sqlFilter = "")
 {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 	{
 		sqlFilter = " AND " + sqlFilter;
@@ -193,6 +195,7 @@ public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveSchedulePro
 
 public virtual async Task<ICollection<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionLeaveScheduleFKs(string sqlFilter = "")
 {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 	{
 		sqlFilter = " AND " + sqlFilter;
@@ -204,6 +207,7 @@ public virtual async Task<ICollection<LeaveScheduleProcessingException>> LeaveSc
 
 public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveScheduleFKs(string sqlFilter = "")
 {
+    if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 	{
 		sqlFilter = " AND " + sqlFilter;

@@ -110,12 +110,14 @@ namespace ErpWeb.Services.Models
 		 ///<summary>Looked up using: LenderFK</summary>
 		public virtual async Task<ICollection<DirectLoanRequest>> DirectLoanRequestLenderFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("join") && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " and " + sqlFilter; }
 			return await DTO.DirectLoanRequest($"select * from vDirectLoanRequest where LenderFK = {EntryID}{sqlFilter}");
 		}
 		 ///<summary>Looked up using: LoanProviderFK</summary>
 		public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestLoanProviderFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("join") && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " and " + sqlFilter; }
 			return await DTO.StaffLoanRequest($"select * from vStaffLoanRequest where LoanProviderFK = {EntryID}{sqlFilter}");
 		}

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 		// Navigational Properties
 		public virtual async Task<ICollection<LucPayments>> LucPaymentsLucBillingFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "")
 			{
 				if (!sqlFilter.Trim().ToLower().StartsWith("and"))

@@ -274,6 +274,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<MaintenanceAttachment>> MaintenanceAttachmentAttachmentTypes(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrEmpty(sqlFilter))
 			{
 				string SQL = "SELECT * FROM dbo.MaintenanceAttachment WHERE dbo.MaintenanceAttachment.AttachmentType = @0 AND " + sqlFilter;

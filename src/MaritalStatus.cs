@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         /// <summary> Select list of MaritalProfileMaritalStatusFKs using a foreign key for this object. </summary>
         #if REPEAT // built in GeneratedModels.cs
         public virtual async Task<ICollection<MaritalProfile>> MaritalProfileMaritalStatusFKs(string sqlFilter = "")
-        {   if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = "and " + sqlFilter;
+        { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");   if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = "and " + sqlFilter;
             return await DTO.MaritalProfile("; exec wsGet_MaritalProfile "+this.EntryID  + sqlFilter);
         }
         #endif
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         /// <summary> Select list of NoncorporateMaritalProfileMaritalStatusFKs using a foreign key for this object. </summary>
         #if REPEAT // built in GeneratedModels.cs
         public virtual async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileMaritalStatusFKs(string sqlFilter = "")
-        {   if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = "and " + sqlFilter;
+        { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");   if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = "and " + sqlFilter;
             return await DTO.NoncorporateMaritalProfile("; exec wsGet_NoncorporateMaritalProfile "+this.EntryID  + sqlFilter);
         }
         #endif

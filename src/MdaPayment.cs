@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<MdaValidation>> MdaValidationMdaPaymentFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.MdaValidation($"SELECT * FROM tbMdaValidation WHERE MdaPaymentFK={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));		
 		}
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models {
     public string ToStringUrl() { return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", ""); }
     #endregion
     #region Relationships
-    public virtual async Task<ICollection<MedicalProfile>> MedicalProfileMedicalItemFKs(string sqlFilter = "") { return DTO.MedicalProfile(await MyCode.Utils.V("SELECT * FROM [dbo].[tbMedicalProfile] WHERE [MedicalItemFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
+    public virtual async Task<ICollection<MedicalProfile>> MedicalProfileMedicalItemFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return DTO.MedicalProfile(await MyCode.Utils.V("SELECT * FROM [dbo].[tbMedicalProfile] WHERE [MedicalItemFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
     #endregion
     #region UI Access
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

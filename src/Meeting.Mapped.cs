@@ -409,6 +409,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
 	    public async virtual System.Threading.Tasks.Task<ICollection<Meeting>> MeetingParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
             List<Meeting> MeetingParentFKs = await DTO.Meeting("SELECT * FROM tbMeeting WHERE [ParentFK]=" + this.EntryID.ToString() + sqlFilter + "");
@@ -425,6 +426,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual System.Threading.Tasks.Task<ICollection<MeetingAgenda>> MeetingAgendaMeetingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
             List<MeetingAgenda> MeetingAgendaMeetingFKs = await DTO.MeetingAgenda("SELECT * FROM tbMeetingAgenda WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
@@ -441,6 +443,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual System.Threading.Tasks.Task<ICollection<MeetingAttachment>> MeetingAttachmentMeetingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
             List<MeetingAttachment> MeetingAttachmentMeetingFKs = await DTO.MeetingAttachment("SELECT * FROM tbMeetingAttachment WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
@@ -457,6 +460,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual System.Threading.Tasks.Task<ICollection<MeetingParticipant>> MeetingParticipantMeetingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
             List<MeetingParticipant> MeetingParticipantMeetingFKs = await DTO.MeetingParticipant("SELECT * FROM tbMeetingParticipant WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
@@ -473,6 +477,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual System.Threading.Tasks.Task<ICollection<MeetingResource>> MeetingResourceMeetingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
             List<MeetingResource> MeetingResourceMeetingFKs = await DTO.MeetingResource("SELECT * FROM tbMeetingResource WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassMeetingParticipantFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return (await DTO.MeetingVehiclePass("SELECT * FROM  tbMeetingVehiclePass WHERE MeetingParticipantFK=" + EntryID + " and " + sqlFilter)).ToList();
         }
 

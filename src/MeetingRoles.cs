@@ -124,10 +124,12 @@ public partial class MeetingRoles
 
     public async virtual Task<ICollection<MeetingParticipant>> MeetingParticipantReceptionistFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
          return await Task.Run(() => DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE ReceptionistFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
     public async virtual Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassSecurityFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
          return await Task.Run(() => DTO.MeetingVehiclePass_X("SELECT * FROM tbMeetingVehiclePass WHERE SecurityFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
     #endregion //Child Objects

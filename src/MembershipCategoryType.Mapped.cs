@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models {
 		#region MembershipCategoryMembershipCategoryTypeFKs
 		public virtual async Task<ICollection<MembershipCategory>> MembershipCategoryMembershipCategoryTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = " and " + sqlFilter;

@@ -277,6 +277,8 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlSort">sqlSort: SQL sentence for sort expression</param>
         public virtual async System.Threading.Tasks.Task<ICollection<LicenseApplication>> LicenseApplicationProfessionalMembershipNoncorporateFKs(string sqlFilter = "", string sqlSort = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlSort)) throw new Exception("Invalid filter");
             if (_EntryID == 0)
                 return null;
 
@@ -307,6 +309,8 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlSort">sqlSort: SQL sentence for sort expression</param>
         public virtual async System.Threading.Tasks.Task<ICollection<MembershipNoncorporateBilling>> MembershipNoncorporateBillingMembershipNoncorporateFKs(string sqlFilter = "", string sqlSort = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlSort)) throw new Exception("Invalid filter");
             if (_EntryID == 0)
                 return null;
 

@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         //FKs
         public virtual async Task<ICollection<Births>> BirthsMethodOfBirthFKs(string sqlFilter = "") 
         { 
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) 
             { 
                 sqlFilter = " AND " + sqlFilter; 

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<MissingVehicleReportAttachment>> MissingVehicleReportAttachmentMissingVehicleReportFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.MissingVehicleReportAttachment("SELECT * FROM tbMissingVehicleReportAttachment WHERE MissingVehicleReportFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 

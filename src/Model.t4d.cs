@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in LandSizeUnit.cs
 		public virtual async Task<ICollection<PlotSurvey>> PlotSurveyLandSizeUnitFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			using (Entities db = new Entities())
 			{
 				sqlFilter = "PlotSurveyLandSizeUnitFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")");

@@ -343,6 +343,7 @@ namespace ErpWeb.Services.Models
 
 	    public virtual async Task<ICollection<MaintenanceProgress>> MaintenanceProgressMaintenanceActionFKs(string sqlFilter = "")
 	    {
+	    	if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " and " + sqlFilter;
 		    return await DTO.MaintenanceProgress("SELECT * FROM viewMaintenanceProgress WHERE MaintenanceActionFK = " + EntryID + sqlFilter + " ");
 	    }

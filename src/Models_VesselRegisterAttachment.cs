@@ -194,6 +194,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public System.Collections.Generic.ICollection<VesselRegisterAttachment> SelectWhere(string where, string orderBy)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
             return DTO.VesselRegisterAttachment(Utils.W("SELECT * FROM [dbo].[tbVesselRegisterAttachment]" + (string.IsNullOrEmpty(where) ? "" : " WHERE " + where) + (string.IsNullOrEmpty(orderBy) ? "" : " ORDER BY " + orderBy)));
         }
     }

@@ -239,6 +239,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentNewsFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (sqlFilter.Trim().ToLower().StartsWith("and") == false)) sqlFilter = " and " + sqlFilter;
             List<NewsAttachment> ret = await DTO.NewsAttachment("EntryID,Title,FileUpload,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion" + ",NewsFK" + ",SysRef" + " FROM tbNewsAttachment where IsDeleted=0 and NewsFK=" + this.EntryID + sqlFilter + " order by Title");
             return ret;
@@ -250,6 +251,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<NewsComment>> NewsCommentNewsFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (sqlFilter.Trim().ToLower().StartsWith("and") == false)) sqlFilter = " and " + sqlFilter;
             List<NewsComment> ret = await DTO.NewsComment("EntryID,Message,IsBlocked,IsActive,IsDeleted,SysFirstName,SysLastName,SysEmailAddress,SysPhoneNumber,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,NewsFK" + ",SortOrder" + ",SysRef" + " FROM tbNewsComment where IsDeleted=0 and NewsFK=" + this.EntryID + sqlFilter + " order by SortOrder, Message");
             return ret;
@@ -261,6 +263,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<NewsGroup>> NewsGroupNewsFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (sqlFilter.Trim().ToLower().StartsWith("and") == false)) sqlFilter = " and " + sqlFilter;
             List<NewsGroup> ret = await DTO.NewsGroup("EntryID,IsActive,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,NewsFK,NewsGroupFK" + ",SortOrder" + ",SysRef" + " FROM tbNewsGroup where IsDeleted=0 and NewsFK=" + this.EntryID + sqlFilter + " order by SortOrder");
             return ret;

@@ -82,6 +82,7 @@ public partial class NewsAttachmentType
 
     public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentAttachmentTypes(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
         return DTO.NewsAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbNewsAttachment] WHERE [AttachmentType] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
     }
 

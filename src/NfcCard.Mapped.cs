@@ -240,6 +240,7 @@ namespace ErpWeb.Services.Models
         #region snippet_BalanceCheckNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<BalanceCheck>> BalanceCheckNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -252,6 +253,7 @@ namespace ErpWeb.Services.Models
         #region snippet_ExpectedFundingNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<ExpectedFunding>> ExpectedFundingNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -264,6 +266,7 @@ namespace ErpWeb.Services.Models
         #region snippet_NfcCardAttachmentNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<NfcCardAttachment>> NfcCardAttachmentNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -276,6 +279,7 @@ namespace ErpWeb.Services.Models
         #region snippet_NfcCollectorNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<NfcCollector>> NfcCollectorNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -288,6 +292,7 @@ namespace ErpWeb.Services.Models
         #region snippet_NfcPaymentPayingCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<NfcPayment>> NfcPaymentPayingCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -300,6 +305,7 @@ namespace ErpWeb.Services.Models
         #region snippet_NfcPaymentReceivingCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<NfcPayment>> NfcPaymentReceivingCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -312,6 +318,7 @@ namespace ErpWeb.Services.Models
         #region snippet_NfcPaymentQrPayingCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<NfcPaymentQr>> NfcPaymentQrPayingCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -324,6 +331,7 @@ namespace ErpWeb.Services.Models
         #region snippet_NfcPaymentQrReceivingCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<NfcPaymentQr>> NfcPaymentQrReceivingCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -336,6 +344,7 @@ namespace ErpWeb.Services.Models
         #region snippet_StaffAttendanceNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<StaffAttendance>> StaffAttendanceNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -348,6 +357,7 @@ namespace ErpWeb.Services.Models
         #region snippet_UserDeviceDefaultNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<UserDevice>> UserDeviceDefaultNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -360,6 +370,7 @@ namespace ErpWeb.Services.Models
         #region snippet_VehicleTagNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<VehicleTag>> VehicleTagNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -372,6 +383,7 @@ namespace ErpWeb.Services.Models
         #region snippet_VendorCardNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<VendorCard>> VendorCardNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;
@@ -384,6 +396,7 @@ namespace ErpWeb.Services.Models
         #region snippet_VisitorNfcCardFKs
         public async virtual System.Threading.Tasks.Task<ICollection<Visitor>> VisitorNfcCardFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!(sqlFilter.Trim() == string.Empty) && !sqlFilter.Trim().ToLower().StartsWith("order by "))
             {
                 sqlFilter = "AND " + sqlFilter;

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachmentNoncorporateDrivingLicenseFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return (DTO.NoncorporateDrivingLicenseAttachment_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachment WHERE NoncorporateDrivingLicenseFK = " + EntryID.ToString() +
                 (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }

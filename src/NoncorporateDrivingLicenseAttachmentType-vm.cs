@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         // with Children, by Relationship Type
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
         public virtual async Task<ICollection<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachmentAttachmentTypes(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.NoncorporateDrivingLicenseAttachment_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachment WHERE AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter)?"":" AND " + sqlFilter));
         }
         #endif

@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
             List<NoncorporateDrivingLicenseAttachment> noncorporateDrivingLicenseAttachmentAttachmentTypes = await DTO.NoncorporateDrivingLicenseAttachment("DataSP`25DataSP,NoncorporateDrivingLicenseAttachment,AttachmentTypeFK,EntryID,"+ this.EntryID.ToString() + sqlFilter + "`25");
             return noncorporateDrivingLicenseAttachmentAttachmentTypes;

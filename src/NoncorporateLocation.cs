@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models{
 		// foreign key methods
 
 		public virtual async Task<System.Collections.Generic.ICollection<AffidavitRecipient>> AffidavitRecipientNoncorporateLocationFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
 			// tbAffidavitRecipient references my primary key through NoncorporateLocationFK
 
@@ -168,6 +169,7 @@ namespace ErpWeb.Services.Models{
 		}
 
 		public virtual async Task<System.Collections.Generic.ICollection<NoncorporateLocationAttachment>> NoncorporateLocationAttachmentNoncorporateLocationFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
 			// tbNoncorporateLocationAttachment references my primary key through NoncorporateLocationFK
 
@@ -182,6 +184,7 @@ namespace ErpWeb.Services.Models{
 		}
 
 		public virtual async Task<System.Collections.Generic.ICollection<PatientRegistration>> PatientRegistrationAddressLocationFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
 			// tbPatientRegistration references my primary key through AddressLocationFK
 

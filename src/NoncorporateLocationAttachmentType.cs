@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateLocationAttachment>> NoncorporateLocationAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             sqlFilter = "[NoncorporateLocationAttachmentTypeEntryID] =" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter);
             string sSQL = @"SELECT [EntryID], [NoncorporateLocationAttachmentEntryID], [NoncorporateLocationAttachmentTypeEntryID], [AttachmentFilePath],
                 [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [NoncorporateLocationAttachment]  WHERE " + sqlFilter + "";

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>  
         public virtual async Task<ICollection<NoncorporatePassportAttachment>> NoncorporatePassportAttachmentNoncorporatePassportFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             NoncorporatePassportAttachment[] eb;
             eb = DTO.NoncorporatePassportAttachment_X("SELECT * FROM tbNoncorporatePassportAttachment WHERE NoncorporatePassportFK=" + EntryID.ToString() +
                             (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + "").ToArray();

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public virtual async Task<ICollection<Models.NoncorporateTag>> NoncorporateTagNoncorporateTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             string sql = "select * from dbo.viwNoncorporateTag where NoncorporateTypeFK = " + this.EntryID.ToString();
             if (!string.IsNullOrEmpty(sqlFilter))
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by ") && !sqlFilter.Trim().ToLower().StartsWith("where "))
@@ -154,6 +155,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public virtual async Task<ICollection<Models.NoncorporateType>> NoncorporateTypeParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             string sql = "select * from dbo.viwNoncorporateType where ParentFK = " + this.EntryID.ToString();
             if (!string.IsNullOrEmpty(sqlFilter))
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by ") && !sqlFilter.Trim().ToLower().StartsWith("where "))

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
         // Child TaxNotice
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TaxNotice>> TaxNoticeNoticeTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             if (sqlFilter.Trim() != ""
                 && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {

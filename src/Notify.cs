@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NotifyAttachment>> NotifyAttachmentNotifyFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "And " + sqlFilter;
 
@@ -148,6 +149,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NotifyEmail>> NotifyEmailSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "And " + sqlFilter;
 
@@ -156,6 +158,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NotifyPush>> NotifyPushSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "And " + sqlFilter;
 
@@ -164,6 +167,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NotifySms>> NotifySmsSenderFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "And " + sqlFilter;
 

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<ICollection<NotifyAttachment>> NotifyAttachmentAttachmentTypes(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = " and " + sqlFilter;

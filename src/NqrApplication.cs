@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public async virtual Task<ICollection<NqrIssued>> NqrIssuedNqrApplicationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         /// Function to get the Parent child table data rows as Model class
         /// </summary>
         public async virtual System.Threading.Tasks.Task<ICollection<ErpWeb.Services.Models.NqrIssuedAttachment>> NqrIssuedAttachmentAttachmentTypes(string sqlFilter = "") =>
-            await DTO.NqrIssuedAttachment("SELECT * FROM tbNqrIssuedAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)).ConfigureAwait(false);
+            await DTO.NqrIssuedAttachment("SELECT * FROM tbNqrIssuedAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + (ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter) ? sqlFilter : throw new Exception("Invalid filter")))).ConfigureAwait(false);
 
         #endregion Public Methods for the model class (ToString, ToStringJson, ToStringUrl, NqrIssuedAttachmentAttachmentTypes)
 

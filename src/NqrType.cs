@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// Function to get the Parent child table data rows as Model class
         /// </summary>
         public async virtual System.Threading.Tasks.Task<ICollection<ErpWeb.Services.Models.NqrIssued>> NqrIssuedNqrTypeFKs(string sqlFilter = "") =>
-            await DTO.NqrIssued("SELECT * FROM tbNqrIssued WHERE NqrTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)).ConfigureAwait(false);
+            await DTO.NqrIssued("SELECT * FROM tbNqrIssued WHERE NqrTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + (ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter) ? sqlFilter : throw new Exception("Invalid filter")))).ConfigureAwait(false);
 
         #endregion Public Methods for the model class (ToString, ToStringJson, ToStringUrl, NqrIssuedNqrTypeFKs)
 

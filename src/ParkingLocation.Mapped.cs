@@ -145,48 +145,56 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<ParkingAttendant>> ParkingAttendantParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.ParkingAttendant(new ParkingAttendant()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingLocationAttachment>> ParkingLocationAttachmentParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.ParkingLocationAttachment(new ParkingLocationAttachment()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.ParkingLocationOwner(new ParkingLocationOwner()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingLocationSplit>> ParkingLocationSplitParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.ParkingLocationSplit(new ParkingLocationSplit()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingReservation>> ParkingReservationParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.ParkingReservation(new ParkingReservation()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoverageParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.ParkingZoneCoverage(new ParkingZoneCoverage()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.VehicleParking(new VehicleParking()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateParkingLocationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
 			return await DTO.VehicleParkingRate(new VehicleParkingRate()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}

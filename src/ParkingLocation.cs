@@ -517,6 +517,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingAttendant>> ParkingAttendantParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ParkingAttendant_X(ParkingAttendant.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -542,6 +543,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingLocationAttachment>> ParkingLocationAttachmentParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ParkingLocationAttachment_X(ParkingLocationAttachment.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -567,6 +569,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ParkingLocationOwner_X(ParkingLocationOwner.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -592,6 +595,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingLocationSplit>> ParkingLocationSplitParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ParkingLocationSplit_X(ParkingLocationSplit.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -617,6 +621,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingReservation>> ParkingReservationParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ParkingReservation_X(ParkingReservation.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -642,6 +647,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoverageParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ParkingZoneCoverage_X(ParkingZoneCoverage.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -667,6 +673,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.VehicleParking_X(VehicleParking.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
@@ -692,6 +699,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.Mapped.cs
         public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateParkingLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.VehicleParkingRate_X(VehicleParkingRate.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif

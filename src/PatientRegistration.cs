@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 		// PatientAdmissionPatientFK
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionPatientFKs(string sqlFilter = "")
 		{	
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		    return DTO.PatientAdmission(await MyCode.Utils.V("SELECT * FROM [dbo].[tbPatientAdmission] WHERE [PatientFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 

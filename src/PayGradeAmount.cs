@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 		//OneToMany one
 		public virtual async Task<System.Collections.Generic.ICollection<PayHistory>> PayHistoryPayGradeAmountFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			sqlFilter = "SELECT * FROM tbPayHistory WHERE PayGradeAmountFK="+ EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter);
 			return await DTO.PayHistory(sqlFilter);
 		}

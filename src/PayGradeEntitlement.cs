@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models {
 		}
 		// ToMany Table PayGradeEntitlementUtilised
 		public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedPayGradeEntitlementFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			int parentFK = EntryID ;
 			if (sqlFilter != "") sqlFilter = " AND " + sqlFilter;
 			return (await DTO.PayGradeEntitlementUtilised("SELECT * FROM tbPayGradeEntitlementUtilised WHERE PayGradeEntitlementFK = " + parentFK.ToString() + sqlFilter));

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PayHistoryRemitted>> PayHistoryRemittedPayHistoryUnremittedFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " and " + sqlFilter; }
             return await DTO.PayHistoryRemitted("SELECT * FROM tbPayHistoryRemitted WHERE PayHistoryUnremittedFK='" + EntryID.ToString() + "' " + sqlFilter);
         }

@@ -386,82 +386,102 @@ namespace ErpWeb.Services.Models
 		#region "child objects webmodel returned using folder sql only"
 		#if REPEAT // built in X.DTO.PayItem.cs
 		public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.EmployeeSuspended("select * from [tbEmployeeSuspended] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<IcePayment>> IcePaymentPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.IcePayment("select * from [tbICEPayment] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<LoanPurpose>> LoanPurposePayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.LoanPurpose("select * from [tbLoanPurpose] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayGradeAmount>> PayGradeAmountPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayGradeAmount("select * from [tbPayGradeAmount] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeePayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayGradeEmployee("select * from [tbPayGradeEmployee] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayHistory>> PayHistoryPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayHistory("select * from [tbPayHistory] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayHistoryPreviousYearsArrears("select * from [tbPayHistoryPreviousYearsArrears] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayHistoryRemittance>> PayHistoryRemittancePayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayHistoryRemittance("select * from [tbPayHistoryRemittance] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayHistoryStaging("select * from [tbPayHistoryStaging] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayItem>> PayItemParentFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayItem("select * from [tbPayItem] where ParentFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayItemApproval>> PayItemApprovalPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayItemApproval("select * from [tbPayItemApproval] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayItemDeductionBeneficiary("select * from [tbPayItemDeductionBeneficiary] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryParentPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayItemDeductionBeneficiary("select * from [tbPayItemDeductionBeneficiary] where ParentPayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayItemSchedule>> PayItemSchedulePayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayItemSchedule("select * from [tbPayItemSchedule] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayrollPaymentInstruction("select * from [tbPayrollPaymentInstruction] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayrollServiceItem>> PayrollServiceItemPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayrollServiceItem("select * from [tbPayrollServiceItem] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayrollServicePaymentInstruction("select * from [tbPayrollServicePaymentInstruction] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.PayrollServiceRecurringMembers("select * from [tbPayrollServiceRecurringMembers] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.StaffLoanRepayment("select * from [tbStaffLoanRepayment] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}
 		public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPayItemFKs(string sqlFilter=""){
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))sqlFilter = " AND " + sqlFilter;
 			return  await DTO.StaffLoanRepmt("select * from [tbStaffLoanRepmt] where PayItemFK=" + EntryID.ToString() + sqlFilter+" ");
 		}

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<BankPayment>> BankPaymentPayrollProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var sql = BankPayment._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.BankPayment_X(sql);
@@ -205,6 +206,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<BankTransaction>> BankTransactionPayrollProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var sql = BankTransaction._SelectSQL + " where PayrollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.BankTransaction_X(sql);
@@ -215,6 +217,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayHistory>> PayHistoryPayRollProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var sql = PayHistory._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayHistory_X(sql);
@@ -225,6 +228,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayRollProcessDetails>> PayRollProcessDetailsPayRollProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var sql = new PayRollProcessDetails()._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessDetails_X(sql);
@@ -235,6 +239,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingPayRollProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var sql = PayRollProcessProcessing._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessProcessing_X(sql);
@@ -245,6 +250,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.Mapped.cs
         public virtual Task<ICollection<PayRollProcessProcessingException>> PayRollProcessProcessingExceptionPayRollProcessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			var sql = PayRollProcessProcessingException._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessProcessingException_X(sql);

@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         /// <summary>The SELECT of the rows that meet a condition (CRUD.PaymentGatewayApi-WsElvedorAccountBalance.cs: "BatchId=5").</summary>
         public static string FindEntity(string condition)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(condition)) throw new Exception("Invalid filter");
             return new PaymentGatewayApi()._SelectSQL + " WHERE " + condition;
         }
         #endregion

@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
         // Child Collections
         public virtual async Task<ICollection<EmployeePaypoint>> EmployeePaypointPaypointFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;

@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             List<EmployeeGuarantorAttachment> List_EmployeeGuarantorAttachmentAttachmentTypes = new List<EmployeeGuarantorAttachment>();
             List_EmployeeGuarantorAttachmentAttachmentTypes = await Task.Run(() => DTO.EmployeeGuarantorAttachment_X("SELECT * FROM tbEmployeeGuarantorAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
 

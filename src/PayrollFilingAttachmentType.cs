@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PayrollFilingAttachment>> PayrollFilingAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			string sql = "select * from tbPayrollFilingAttachment where AttachmentType = " + EntryID.ToString() + " " + (String.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter);
 			var db = Utils.NewConnection();
 			return (await db.QueryAsync<PayrollFilingAttachment>(sql)).ToList();

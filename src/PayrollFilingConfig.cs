@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
         #region Sub
         public virtual async Task<ICollection<PayrollFilingDetail>> PayrollFilingDetailPayrollItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.PayrollFilingDetail_X("SELECT * FROM tbPayrollFilingDetail WHERE " + sqlFilter + " PayrollItemFK = " + EntryID.ToString());
 
         }

@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Models.PickupDetailsAttachment>> PickupDetailsAttachmentAttachmentTypes(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Length > 0) { sqlFilter = " AND " + sqlFilter; }
 
 			var retVal = DTO.PickupDetailsAttachment_X("SELECT * FROM tbPickupDetailsAttachment WHERE AttachmentType = " + this.EntryID.ToString() + sqlFilter);

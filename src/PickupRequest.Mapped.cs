@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
         // Generate methods for One to Many Relationships
         public virtual async Task<ICollection<PickupActionDetails>> PickupActionDetailsPickupRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -292,6 +293,7 @@ namespace ErpWeb.Services.Models
         // Generate methods for One to Many Relationships
         public virtual async Task<ICollection<PickupRequestProduct>> PickupRequestProductPickupRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -304,6 +306,7 @@ namespace ErpWeb.Services.Models
         // Generate methods for One to Many Relationships
         public virtual async Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " and " + sqlFilter;

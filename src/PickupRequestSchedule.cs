@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP { get; set; } = "spLINQSelect";
 
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetails>> PickupDetailsPickupRequestScheduleFKs (string sqlFilter = "") { return DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE PickupRequestScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetails>> PickupDetailsPickupRequestScheduleFKs (string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE PickupRequestScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
 
 
 

@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in PickupSchedule.Mapped.cs
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupDetailsFrequency_X("SELECT * FROM tbPickupDetailsFrequency WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs (string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return await DTO.PickupDetailsFrequency_X("SELECT * FROM tbPickupDetailsFrequency WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs (string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return await DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
         #endif
 
 

@@ -193,6 +193,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AddressBuilding>> AddressBuildingPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -203,6 +204,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AddressLocation>> AddressLocationPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -213,6 +215,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Building>> BuildingPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -223,6 +226,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<LandFeeHeader>> LandFeeHeaderPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -233,6 +237,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -243,6 +248,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PlotEncumberance>> PlotEncumberancePlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -253,6 +259,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PlotOwnerShip>> PlotOwnerShipPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -263,6 +270,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangePlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -273,6 +281,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PlotSurvey>> PlotSurveyPlotFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = " AND " + sqlFilter;

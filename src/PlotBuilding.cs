@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotBuilding>> SelectWhere(string sqlWhere)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlWhere)) throw new Exception("Invalid filter");
             return await DTO.PlotBuilding(new PlotBuilding()._SelectSQL + " WHERE " + sqlWhere);
         }
 

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentPlotEncumberanceFKs (string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -145,6 +146,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceDetails>> PlotEncumberanceDetailsPlotEncumberanceFKs (string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -154,6 +156,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceFKs (string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -163,6 +166,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingExceptionPlotEncumberanceFKs (string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
 				sqlFilter = " and " + sqlFilter;
 			}

@@ -40,12 +40,14 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceProcessingActionFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             return DTO.PlotEncumberanceProcessing_X("SELECT * FROM tbPlotEncumberanceProcessing WHERE PlotEncumberanceProcessingActionFK= " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 
         }
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             return DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE ParentFK= " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 

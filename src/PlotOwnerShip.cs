@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipAttachment>> PlotOwnerShipAttachmentPlotOwnerShipFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.PlotOwnerShipAttachment_X("SELECT * FROM tbPlotOwnerShipAttachment WHERE tbPlotOwnerShipAttachment.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
@@ -141,6 +142,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.PlotOwnerShipProcessing_X("SELECT * FROM tbPlotOwnerShipProcessing WHERE tbPlotOwnerShipProcessing.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
@@ -149,6 +151,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipProcessingException>> PlotOwnerShipProcessingExceptionPlotOwnerShipFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.PlotOwnerShipProcessingException_X("SELECT * FROM tbPlotOwnerShipProcessingException WHERE tbPlotOwnerShipProcessingException.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 

@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models
         #region PlotBuildingPlotOwnershipChangeFKs
         public virtual async Task<ICollection<PlotBuilding>> PlotBuildingPlotOwnershipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
@@ -217,6 +218,7 @@ namespace ErpWeb.Services.Models
         #region PlotOwnershipByRelativesPlotOwnershipChangeFKs
         public virtual async Task<ICollection<PlotOwnershipByRelatives>> PlotOwnershipByRelativesPlotOwnershipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
@@ -235,6 +237,7 @@ namespace ErpWeb.Services.Models
         #region PlotOwnerShipChangeAttachmentPlotOwnerShipChangeFKs
         public virtual async Task<ICollection<PlotOwnerShipChangeAttachment>> PlotOwnerShipChangeAttachmentPlotOwnerShipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
@@ -253,6 +256,7 @@ namespace ErpWeb.Services.Models
         #region PlotOwnershipChangeFromPlotOwnershipChangeFKs
         public virtual async Task<ICollection<PlotOwnershipChangeFrom>> PlotOwnershipChangeFromPlotOwnershipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
@@ -271,6 +275,7 @@ namespace ErpWeb.Services.Models
         #region PlotOwnerShipChangeProcessingPlotOwnerShipChangeFKs
         public virtual async Task<ICollection<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessingPlotOwnerShipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
@@ -289,6 +294,7 @@ namespace ErpWeb.Services.Models
         #region PlotOwnerShipChangeProcessingExceptionPlotOwnerShipChangeFKs
         public virtual async Task<ICollection<PlotOwnerShipChangeProcessingException>> PlotOwnerShipChangeProcessingExceptionPlotOwnerShipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
@@ -307,6 +313,7 @@ namespace ErpWeb.Services.Models
         #region PlotOwnershipChangeToPlotOwnershipChangeFKs
         public virtual async Task<ICollection<PlotOwnershipChangeTo>> PlotOwnershipChangeToPlotOwnershipChangeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {

@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		public virtual async Task<ICollection<LandSurveyors>> LandSurveyorsPlotSurveyFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -147,6 +148,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public virtual async Task<ICollection<PlotCoordinates>> PlotCoordinatesPlotSurveyFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -156,6 +158,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public virtual async Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentPlotSurveyFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 				sqlFilter = "WHERE " + sqlFilter;
 			}

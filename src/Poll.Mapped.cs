@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Poll.cs
         public async virtual Task<ICollection<Services.Models.PollQuestion>> PollQuestionPollFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = "and " + sqlFilter;

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PollQuestion>> PollQuestionPollFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			ErpDb context=new ErpDb();
 			using(context)
 			{

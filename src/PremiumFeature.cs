@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CourierChargesPremium>> CourierChargesPremiumPremiumFeatureFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.CourierChargesPremium_X("SELECT * FROM tbCourierChargesPremium WHERE [PremiumFeatureFK]=" + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
 

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<ParkingZoneRate>> ParkingZoneRatePrepaidDurationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!string.IsNullOrEmpty(sqlFilter))
                 sqlFilter += $" AND PrepaidDurationFK={this.EntryID}";
             else
@@ -157,6 +158,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingPrepaidDurationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (!string.IsNullOrEmpty(sqlFilter))
                 sqlFilter += $" AND PrepaidDurationFK={this.EntryID}";
             else

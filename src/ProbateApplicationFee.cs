@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         ///</summary>
         public virtual async System.Threading.Tasks.Task<ICollection<ProbateRegistrationPayment>> ProbateRegistrationPaymentProbateApplicationFeeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){
                 sqlFilter = "and " + sqlFilter;
             }

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistributionProbateAssetsVehiclesFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.ProbateAssetsVehiclesDistribution_X(@"SELECT * FROM tbProbateAssetsVehiclesDistribution WHERE ProbateAssetsVehiclesFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
 		}
         /// <summary>

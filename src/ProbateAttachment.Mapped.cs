@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsBankAccountsProbateAttachmentFKs = await DTO.ProbateAssetsBankAccounts("SELECT * FROM tbProbateAssetsBankAccounts WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -141,6 +142,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsBuilding>> ProbateAssetsBuildingProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsBuildingProbateAttachmentFKs = await DTO.ProbateAssetsBuilding("SELECT * FROM tbProbateAssetsBuilding WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -149,6 +151,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsDebtors>> ProbateAssetsDebtorsProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsDebtorsProbateAttachmentFKs = await DTO.ProbateAssetsDebtors("SELECT * FROM tbProbateAssetsDebtors WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -157,6 +160,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsEquipment>> ProbateAssetsEquipmentProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsEquipmentProbateAttachmentFKs = await DTO.ProbateAssetsEquipment("SELECT * FROM tbProbateAssetsEquipment WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -165,6 +169,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsLand>> ProbateAssetsLandProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsLandProbateAttachmentFKs = await DTO.ProbateAssetsLand("SELECT * FROM tbProbateAssetsLand WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -173,6 +178,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs = await DTO.ProbateAssetsLifeInsurancePolicy("SELECT * FROM tbProbateAssetsLifeInsurancePolicy WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -181,6 +187,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsMovableItems>> ProbateAssetsMovableItemsProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsMovableItemsProbateAttachmentFKs = await DTO.ProbateAssetsMovableItems("SELECT * FROM tbProbateAssetsMovableItems WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -189,6 +196,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsShares>> ProbateAssetsSharesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsSharesProbateAttachmentFKs = await DTO.ProbateAssetsShares("SELECT * FROM tbProbateAssetsShares WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -197,6 +205,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsVehicles>> ProbateAssetsVehiclesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateAssetsVehiclesProbateAttachmentFKs = await DTO.ProbateAssetsVehicles("SELECT * FROM tbProbateAssetsVehicles WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -205,6 +214,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateExpenses>> ProbateExpensesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateExpensesProbateAttachmentFKs = await DTO.ProbateExpenses("SELECT * FROM tbProbateExpenses WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -213,6 +223,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateLiabilities>> ProbateLiabilitiesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateLiabilitiesProbateAttachmentFKs = await DTO.ProbateLiabilities("SELECT * FROM tbProbateLiabilities WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
@@ -221,6 +232,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
             var _ProbateNoticeProbateAttachmentFKs = await DTO.ProbateNotice("SELECT * FROM tbProbateNotice WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");

@@ -177,50 +177,62 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAttachment.Mapped.cs
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsBuilding>> ProbateAssetsBuildingProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsBuilding_X("SELECT * FROM tbProbateAssetsBuilding WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsDebtors>> ProbateAssetsDebtorsProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsDebtors_X("SELECT * FROM tbProbateAssetsDebtors WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsEquipment>> ProbateAssetsEquipmentProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsEquipment_X("SELECT * FROM tbProbateAssetsEquipment WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsLand>> ProbateAssetsLandProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsLand_X("SELECT * FROM tbProbateAssetsLand WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsLifeInsurancePolicy_X("SELECT * FROM tbProbateAssetsLifeInsurancePolicy WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsMovableItems>> ProbateAssetsMovableItemsProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsMovableItems_X("SELECT * FROM tbProbateAssetsMovableItems WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsShares>> ProbateAssetsSharesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsShares_X("SELECT * FROM tbProbateAssetsShares WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsVehicles>> ProbateAssetsVehiclesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateAssetsVehicles_X("SELECT * FROM tbProbateAssetsVehicles WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateExpenses>> ProbateExpensesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateExpenses_X("SELECT * FROM tbProbateExpenses WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateLiabilities>> ProbateLiabilitiesProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeProbateAttachmentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.ProbateNotice_X("SELECT * FROM tbProbateNotice WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         #endif

@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<ProbateAttachment>> ProbateAttachmentAttachmentTypes(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
 			List<ProbateAttachment> listProbateAttachment = await DTO.ProbateAttachment("SELECT * FROM dbo.tbProbateAttachment WITH (NOLOCK) where AttachmentType = " + EntryID.ToString() + sqlFilter + ";");
 			return listProbateAttachment;

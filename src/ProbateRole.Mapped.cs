@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async virtual Task<ICollection<ProbateParty>> ProbatePartyProbateRoleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "")
             {
 				if (!sqlFilter.Trim().ToLower().StartsWith("and"))

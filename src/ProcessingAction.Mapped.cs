@@ -156,6 +156,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.AdmissionApplicationProcessingAction("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -164,6 +165,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.ApplicationProcessingAction("SELECT * FROM tbApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -172,6 +174,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BailRequestProcessingAction>> BailRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BailRequestProcessingAction("SELECT * FROM tbBailRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -180,6 +183,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BiometricFaceProcessingAction>> BiometricFaceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BiometricFaceProcessingAction("SELECT * FROM tbBiometricFaceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -188,6 +192,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BiometricFingerProcessingAction>> BiometricFingerProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BiometricFingerProcessingAction("SELECT * FROM tbBiometricFingerProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -196,6 +201,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<BiometricIrisProcessingAction>> BiometricIrisProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.BiometricIrisProcessingAction("SELECT * FROM tbBiometricIrisProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -204,6 +210,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<DataChangeRequestProcessingAction>> DataChangeRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.DataChangeRequestProcessingAction("SELECT * FROM tbDataChangeRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -212,6 +219,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.DetentionRequestProcessingAction("SELECT * FROM tbDetentionRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -220,6 +228,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.DrivingLicenseAppnProcessingAction("SELECT * FROM tbDrivingLicenseAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -228,6 +237,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.EmployeePromotionsProcessingAction("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -236,6 +246,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.EmployeeTerminatedProcessingAction("SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -244,6 +255,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TalviniaApplicationProcessingAction("SELECT * FROM tbTalviniaApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -252,6 +264,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<InvoiceProcessingAction>> InvoiceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.InvoiceProcessingAction("SELECT * FROM tbInvoiceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -260,6 +273,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<InvoiceRequestProcessingAction>> InvoiceRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.InvoiceRequestProcessingAction("SELECT * FROM tbInvoiceRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -268,6 +282,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.InvoiceRequestQuotesProcessingAction("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -276,6 +291,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<LeaveScheduleProcessingAction>> LeaveScheduleProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.LeaveScheduleProcessingAction("SELECT * FROM tbLeaveScheduleProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -284,6 +300,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<LicenseApplicationProcessingAction>> LicenseApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.LicenseApplicationProcessingAction("SELECT * FROM tbLicenseApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -292,6 +309,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<OverTimeProcessingAction>> OverTimeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.OverTimeProcessingAction("SELECT * FROM tbOverTimeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -300,6 +318,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PayRollProcessProcessingAction>> PayRollProcessProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PayRollProcessProcessingAction("SELECT * FROM tbPayRollProcessProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -308,6 +327,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PlotEncumberanceProcessingAction("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -316,6 +336,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PlotOwnerShipChangeProcessingAction("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -324,6 +345,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PlotOwnerShipProcessingAction("SELECT * FROM tbPlotOwnerShipProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -332,6 +354,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PropertyOwnershipChangeProcessingAction("SELECT * FROM tbPropertyOwnershipChangeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -340,6 +363,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.PublicEventPermitProcessingAction("SELECT * FROM tbPublicEventPermitProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -348,6 +372,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.ReversalRequestProcessingAction("SELECT * FROM tbReversalRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -356,6 +381,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.SearchWarrantProcessingAction("SELECT * FROM tbSearchWarrantProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -364,6 +390,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.StaffLoanRequestProcessingAction("SELECT * FROM tbStaffLoanRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -372,6 +399,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxAuditProcessingAction>> TaxAuditProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxAuditProcessingAction("SELECT * FROM tbTaxAuditProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -380,6 +408,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxClearanceProcessingAction>> TaxClearanceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxClearanceProcessingAction("SELECT * FROM tbTaxClearanceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -388,6 +417,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxFilingProcessingAction>> TaxFilingProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxFilingProcessingAction("SELECT * FROM tbTaxFilingProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -396,6 +426,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TaxRegistrationProcessingAction("SELECT * FROM tbTaxRegistrationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -404,6 +435,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.TitleDocValidationAppnProcessingAction("SELECT * FROM tbTitleDocValidationAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -412,6 +444,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VacancyProcessingAction>> VacancyProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VacancyProcessingAction("SELECT * FROM tbVacancyProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -420,6 +453,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VehicleOwnershipChangeProcessingAction("SELECT * FROM tbVehicleOwnershipChangeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -428,6 +462,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VehiclePlateNumberAppnProcessingAction("SELECT * FROM tbVehiclePlateNumberAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -436,6 +471,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VesselNameAppnProcessingAction("SELECT * FROM tbVesselNameAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -444,6 +480,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VesselOwnershipAppnProcessingAction("SELECT * FROM tbVesselOwnershipAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
@@ -452,6 +489,7 @@ using MyApp = ErpWeb.Services;
 		#if REPEAT // built in ProcessingAction.cs
 		public async virtual Task<ICollection<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
 			return await DTO.VesselRegisterAppnProcessingAction("SELECT * FROM tbVesselRegisterAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}

@@ -94,11 +94,13 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<Appraisal>> AppraisalProjectStaffingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if( sqlFilter == "" ) sqlFilter = "ProjectStaffingFK == " + this.EntryID;
             return DTO.Appraisal_X("WHERE " + sqlFilter);
         }
         public virtual async Task<ICollection<ProjectReporting>> ProjectReportingProjectStaffingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if( sqlFilter == "" ) sqlFilter = "ProjectStaffingFK == " + this.EntryID;
             return DTO.ProjectReporting_X("WHERE " + sqlFilter);
         }

@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models {
 //parents and children
 		private ICollection<PropertyOwnershipChangeAttachment> PropertyOwnershipChangeAttachmentAttachmentTypeGP;
 		public virtual async Task<ICollection<PropertyOwnershipChangeAttachment>> PropertyOwnershipChangeAttachmentAttachmentTypes(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
 			if (PropertyOwnershipChangeAttachmentAttachmentTypeGP == null || !string.IsNullOrEmpty(sqlFilter)) {
 				PropertyOwnershipChangeAttachmentAttachmentTypeGP = await DTO.PropertyOwnershipChangeAttachment("SELECT * FROM [dbo].[tbPropertyOwnershipChangeAttachment] WHERE " + sqlFilter + " AttachmentType = " + EntryID.ToString());
 			}

@@ -253,6 +253,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PublicEventPermitAttachment>> PublicEventPermitAttachmentPublicEventPermitFKs(
                                       string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() !="" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and "+ sqlFilter; 
@@ -268,6 +269,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PublicEventPermitProcessing>> PublicEventPermitProcessingPublicEventPermitFKs(
                                       string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() !="" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and "+ sqlFilter; 
@@ -283,6 +285,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PublicEventPermitProcessingException>> PublicEventPermitProcessingExceptionPublicEventPermitFKs(
                                       string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() !="" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " and "+ sqlFilter; 

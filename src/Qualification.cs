@@ -356,12 +356,14 @@ namespace ErpWeb.Services.Models
 		///<summary>QualificationAttachmentQualificationFKs</summary>
 		public virtual async Task<ICollection<QualificationAttachment>> QualificationAttachmentQualificationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.QualificationAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbQualificationAttachment] WHERE [QualificationFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		///<summary>QualificationVerificationQualificationFKs</summary>
 		public virtual async Task<ICollection<QualificationVerification>> QualificationVerificationQualificationFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.QualificationVerification(await MyCode.Utils.V("SELECT * FROM [dbo].[tbQualificationVerification] WHERE [QualificationFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 

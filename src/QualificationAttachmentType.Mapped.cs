@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachmentAttachmentTypes(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if ( sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order by") )
             {
                 sqlFilter = " AND "+sqlFilter;
@@ -104,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<QualificationAttachment>> QualificationAttachmentAttachmentTypes(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if ( sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("order by") )
             {
                 sqlFilter = " AND "+sqlFilter;

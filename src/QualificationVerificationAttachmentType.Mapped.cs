@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         //For One-To-Many Children
         public async virtual Task<ICollection<QualificationVerificationAttachment>> QualificationVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             List<QualificationVerificationAttachment> rows = new List<QualificationVerificationAttachment>();
             rows = await DTO.QualificationVerificationAttachment("SELECT * FROM tbQualificationVerificationAttachment WHERE AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
             return rows;

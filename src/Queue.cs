@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<QueueLocation>> QueueLocationQueueFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = "And " + sqlFilter; }
       return await DTO.QueueLocation("Select * from [QueueEltator].[dbo].[QueueLocation] Where QueueFK = " + this.EntryID.ToString() + sqlFilter);
     }

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Queue.cs
         public virtual async Task<System.Collections.Generic.ICollection<QueueLocation>> QueueLocationQueueFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.QueueLocation_Search1Async("QueueFK=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + (sqlFilter != "" ? " and " + sqlFilter:""));
         }
         #endif

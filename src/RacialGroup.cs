@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual Task<ICollection<HealthProfileItemRange>> HealthProfileItemRangeRacialGroupFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.HealthProfileItemRange($@"SELECT TabA.*
             FROM [{Constants.ErpDbName()}].[dbo].[tbHealthProfileItemRange] As TabA
             INNER JOIN [{Constants.ErpDbName()}].[dbo].[tbRacialGroup] As TabB ON TabA.RacialGroupFk = TabB.EntryID

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 		#region Child Properties
 		public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestRequestForRanks(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -134,6 +135,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<AttendanceType>> AttendanceTypeRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -142,6 +144,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -150,6 +153,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteriaRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -158,6 +162,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<Deployment>> DeploymentRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -166,6 +171,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<Employee>> EmployeeRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -174,6 +180,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsFromRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -182,6 +189,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsToRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}
@@ -190,6 +198,7 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<PayGrade>> PayGradeRankFKs(string sqlFilter="")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(!string.IsNullOrWhiteSpace(sqlFilter) && !sqlFilter.Trim().ToLower().StartsWith("where")){
 				sqlFilter = "WHERE " + sqlFilter;
 			}

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         
         public async virtual Task<ICollection<ErpWeb.Services.Models.AffidavitRecipient>> AffidavitRecipientRecipientTypeFKs(string sqlFilter = "")
         {             
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var objItem = this;
             return await DTO.AffidavitRecipient("SELECT * FROM tbAffidavitRecipient WHERE RecipientTypeFK=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }

@@ -55,42 +55,49 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<Affidavit>> AffidavitAffidavitTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.Affidavit("Exec spSys_RenriVan_Data_Affidavit_Registration_Type " + EntryID.ToString() + sqlFilter);
         }
 
         public async virtual Task<ICollection<Births>> BirthsRegistrationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.Births("Exec spSys_RenriVan_Data_Births_Registration_Type " + EntryID.ToString() + sqlFilter);
         }
 
         public async virtual Task<ICollection<Deaths>> DeathsRegistrationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.Deaths("Exec spSys_RenriVan_Data_Deaths_Registration_Type " + EntryID.ToString() + sqlFilter);
         }
 
         public async virtual Task<ICollection<Divorce>> DivorceRegistrationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.Divorce("Exec spSys_RenriVan_Data_Divorce_Registration_Type " + EntryID.ToString() + sqlFilter);
         }
 
         public async virtual Task<ICollection<Probate>> ProbateProbateTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.Probate("Exec spSys_RenriVan_Data_Probate_Registration_Type " + EntryID.ToString() + sqlFilter);
         }
 
         public async virtual Task<ICollection<RegistryFees>> RegistryFeesRegistrationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.RegistryFees("Exec spSys_RenriVan_Data_Registry_Fees_Registration_Type " + EntryID.ToString() + sqlFilter);
         }
 
         public async virtual Task<ICollection<Wedding>> WeddingRegistrationTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where " + sqlFilter; }
             return await DTO.Wedding("Exec spSys_RenriVan_Data_Wedding_Registration_Type " + EntryID.ToString() + sqlFilter);
         }

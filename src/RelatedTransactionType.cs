@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual System.Threading.Tasks.Task<ICollection<VerificationLog>> VerificationLogRelatedTransactionTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.VerificationLog("SELECT * FROM [dbo].[tbVerificationLog] WHERE " + sqlFilter + ((sqlFilter.Trim() == "") ? "" : " AND ") + " RelatedTransactionTypeFK = " + this.EntryID);
         }
 

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<NoncorporateRelatives>> NoncorporateRelativesRelationTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 				sqlFilter = " and " + sqlFilter;
 			return await DTO.NoncorporateRelatives("select * from dbo.tbNoncorporateRelatives where RelationTypeFK=" + EntryID.ToString() + sqlFilter + " order by EntryID");
@@ -111,6 +112,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<ProbateParty>> ProbatePartyRelationshipToDeceaseds(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 				sqlFilter = " and " + sqlFilter;
 			return await DTO.ProbateParty("select * from dbo.tbProbateParty where RelationshipToDeceased=" + EntryID.ToString() + sqlFilter + " order by EntryID");

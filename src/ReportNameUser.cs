@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
 
 		public virtual async Task<ICollection<ReportDownload>> ReportDownloadReportNameUserFKs(String sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.ReportDownload(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbReportDownload] WHERE ReportNameUserFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 
 
 			public virtual async System.Threading.Tasks.Task<ICollection< ReversalRequestAttachment >> ReversalRequestAttachmentAttachmentTypes(string sqlFilter = "") {
+				if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 					sqlFilter = "WHERE " + sqlFilter;
 				}

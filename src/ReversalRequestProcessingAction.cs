@@ -46,8 +46,8 @@ namespace ErpWeb.Services.Models
         [ForeignKey("DurationUnit")]
         [InverseProperty("ReversalRequestProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit { get{return DurationUnit<1?null:_frequency==null? _frequency=DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID="+DurationUnit.ToString()).FirstOrDefault():_frequency;} }
-        public virtual async Task<ICollection<ReversalRequestProcessing>> ReversalRequestProcessingReversalRequestProcessingActionFKs(string sqlFilter="") { return DTO.ReversalRequestProcessing_X("SELECT * FROM tbReversalRequestProcessing WHERE ReversalRequestProcessingActionFK="+EntryID+(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));  }
-        public virtual async Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionParentFKs(string sqlFilter="") { return DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE ParentFK="+EntryID+(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));  }
+        public virtual async Task<ICollection<ReversalRequestProcessing>> ReversalRequestProcessingReversalRequestProcessingActionFKs(string sqlFilter="") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return DTO.ReversalRequestProcessing_X("SELECT * FROM tbReversalRequestProcessing WHERE ReversalRequestProcessingActionFK="+EntryID+(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));  }
+        public virtual async Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionParentFKs(string sqlFilter="") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE ParentFK="+EntryID+(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));  }
         #endregion
         #region Logic
         private ProcessingAction _processingAction;

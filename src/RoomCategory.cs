@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<HotelRoomCategory>> HotelRoomCategoryRoomCategoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             List<HotelRoomCategory> instance = new List<HotelRoomCategory>();
             {
                 string strFilter = "";

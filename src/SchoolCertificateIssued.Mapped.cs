@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<SchoolCertificateIssuedAttachment>> SchoolCertificateIssuedAttachmentSchoolCertificateIssuedFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 				if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 					sqlFilter = " and " + sqlFilter;
 				return await DTO.SchoolCertificateIssuedAttachment((new string[]  

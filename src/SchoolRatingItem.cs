@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
 	public virtual async Task<ICollection<SchoolRating>> SchoolRatingSchoolRatingItemFKs( string sqlFilter = "" )
 	{
+		if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		return DTO.SchoolRating(await MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolRating] WHERE [SchoolRatingItemFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 	}
 

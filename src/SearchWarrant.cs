@@ -251,6 +251,7 @@ namespace ErpWeb.Services.Models
         public int SearchWarrantCode { get; set; }
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<SearchWarrantProcessingAction>> SearchWarrantProcessingActionSearchWarrantFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.SearchWarrantProcessingAction(await global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new SearchWarrantProcessingAction()._TableName + " WHERE SearchWarrantFK = @id" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new global::System.Data.SqlClient.SqlParameter("@id", EntryID)));
         }
         public int TrainingCourseName { get; set; }

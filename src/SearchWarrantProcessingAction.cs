@@ -128,11 +128,13 @@ namespace ErpWeb.Services.Models
         #region Children
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SearchWarrantProcessing>> SearchWarrantProcessingSearchWarrantProcessingActionFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             return await System.Threading.Tasks.Task.Run(() => ErpWeb.Services.Models.DTO.SearchWarrantProcessing_X("SELECT * FROM tbSearchWarrantProcessing WHERE SearchWarrantProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new System.Exception("Invalid filter");
             return await System.Threading.Tasks.Task.Run(() => ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
         #endregion

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         #region Functions
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ClientServiceManager>> ClientServiceManagerServiceMenuFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " and " + sqlFilter;
@@ -132,6 +133,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CustomerServiceFee>> CustomerServiceFeeServiceMenuFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
             {
                 sqlFilter = " and " + sqlFilter;

@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeShareTypeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             return DTO.CacCapitalChange(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCacCapitalChange] WHERE [ShareTypeFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }

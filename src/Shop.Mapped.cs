@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ICollection<ShopLocation></returns>
         public virtual async Task<ICollection<ShopLocation>> ShopLocationShopFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.ShopLocation(

@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
         #region IEnumerable-Children
         public async virtual Task<ICollection<ShopAttendant>> ShopAttendantShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -202,6 +203,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ShopEmail>> ShopEmailShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -214,6 +216,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ShopLocationAttachment>> ShopLocationAttachmentShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -226,6 +229,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<ShopPhone>> ShopPhoneShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -238,6 +242,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<SparepartPrice>> SparepartPriceSellerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -250,6 +255,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<SparepartTrans>> SparepartTransSellerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
                 sqlFilter = " AND " + sqlFilter;

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopAttendant>> ShopAttendantShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var sql = $"select * from vw_ShopAttendant where ShopLocationFK={EntryID} " +
                        (!string.IsNullOrEmpty(sqlFilter) ? "and " + sqlFilter : "");
 
@@ -143,6 +144,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopEmail>> ShopEmailShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var sql = $"select * from vw_ShopEmail where ShopLocationFK={EntryID} " +
                        (!string.IsNullOrEmpty(sqlFilter) ? "and " + sqlFilter : "");
 
@@ -154,6 +156,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopLocationAttachment>> ShopLocationAttachmentShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var sql = $"select * from vw_ShopLocationAttachment where ShopLocationFK={EntryID} " +
                        (!string.IsNullOrEmpty(sqlFilter) ? "and " + sqlFilter : "");
 
@@ -165,6 +168,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<ShopPhone>> ShopPhoneShopLocationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var sql = $"select * from vw_ShopPhone where ShopLocationFK={EntryID} " +
                        (!string.IsNullOrEmpty(sqlFilter) ? "and " + sqlFilter : "");
 
@@ -176,6 +180,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<SparepartPrice>> SparepartPriceSellerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var sql = $"select * from vw_SparepartPrice where SellerFK={EntryID} " +
                        (!string.IsNullOrEmpty(sqlFilter) ? "and " + sqlFilter : "");
 
@@ -187,6 +192,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.Mapped.cs
         public virtual async Task<ICollection<SparepartTrans>> SparepartTransSellerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var sql = $"select * from vw_SparepartTrans where ShopFK={EntryID} " +
                        (!string.IsNullOrEmpty(sqlFilter) ? "and " + sqlFilter : "");
 

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models {
 			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("&","");
 		}
 		public virtual async Task<ICollection<SparepartTrans>> SparepartTransSparepartPriceFKs(string sqlFilter="") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE SparepartPriceFK="+this.EntryID.ToString()+(string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND "+sqlFilter));
 		}
 		#region Foreign_Keys
@@ -90,6 +91,8 @@ namespace ErpWeb.Services.Models {
 		}
 		// The form CRUD.SparepartPrice.cs calls (search, a condition of its own, page size, order): the first page, in that order.
 		public static string ALL(string search, string where, int pageSize, string orderBy) {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			return ALL(string.IsNullOrEmpty(search) ? where : search + " AND " + where, 1, pageSize) + " ORDER BY " + orderBy;
 		}
 		public static string RowFirst(int id,string search="") {

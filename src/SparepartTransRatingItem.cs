@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<SparepartTransRating>> SparepartTransRatingSparepartTransRatingItemFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.SparepartTransRating_X("SELECT * FROM tbSparepartTransRating WHERE SparepartTransRatingItemFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 

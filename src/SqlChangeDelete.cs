@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.SqlChangeDeleteDetails>> SqlChangeDeleteDetailsSqlChangeDeleteFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await ErpWeb.Services.Models.DTO.SqlChangeDeleteDetails("SELECT * FROM tbSqlChangeDeleteDetails WHERE SqlChangeDeleteFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("SqlChangeDeleteRequestedBys")]

@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StaffActivityReportAttachment>> StaffActivityReportAttachmentStaffActivityReportFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith("and")))
                 sqlFilter = @" AND " + sqlFilter;
 
@@ -170,6 +171,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StaffReportByCustomer>> StaffReportByCustomerStaffActivityReportFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith("and")))
                 sqlFilter = @" AND " + sqlFilter;
 
@@ -182,6 +184,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesStaffActivityReportFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith("and")))
                 sqlFilter = @" AND " + sqlFilter;
 

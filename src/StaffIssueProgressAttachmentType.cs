@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         //  Queries
         public virtual async Task<System.Collections.Generic.ICollection<Models.StaffIssueProgressAttachment>> StaffIssueProgressAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.StaffIssueProgressAttachment_X("rvStaffIssueProgressAttachment WHERE rvStaffIssueProgressAttachment.AttachmentType = " + this.EntryID.ToString() + ((sqlFilter.Length > 0) ? " AND " + sqlFilter : ""));
         }
         // Static functions

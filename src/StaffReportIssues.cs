@@ -150,29 +150,34 @@ namespace ErpWeb.Services.Models
         // Collections of Childs Parents:
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.Chat>> ChatStaffReportIssuesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.Chat_X("{\"SQL\":\"Select * from tbChat where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffIssueAssignment>> StaffIssueAssignmentStaffReportIssuesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.StaffIssueAssignment_X("{\"SQL\":\"Select * from tbStaffIssueAssignment where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffIssuesMonitoring>> StaffIssuesMonitoringStaffReportIssuesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.StaffIssuesMonitoring_X("{\"SQL\":\"Select * from tbStaffIssuesMonitoring where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffReportIssues>> StaffReportIssuesParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.StaffReportIssues_X("{\"SQL\":\"Select * from tbStaffReportIssues where ParentFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffReportIssuesAttachment>> StaffReportIssuesAttachmentStaffReportIssuesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.StaffReportIssuesAttachment_X("{\"SQL\":\"Select * from tbStaffReportIssuesAttachment where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         

@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
 		#region Methods to navigate through objects
 
 		public async virtual Task<ICollection<StampDutyPayments>> StampDutyPaymentsStampDutyFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.StampDutyPayments("SELECT * FROM tbStampDutyPayments WHERE StampDutyFK = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 

@@ -201,6 +201,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<ClassRegistration>> ClassRegistrationStudentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	        return DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
@@ -209,6 +210,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<DegreeAward>> DegreeAwardStudentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	        return DTO.DegreeAward_X("SELECT * FROM tbDegreeAward WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
@@ -217,6 +219,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<SchoolCourseRegistration>> SchoolCourseRegistrationStudentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	        return DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
@@ -225,6 +228,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<SchoolFeesScheduled>> SchoolFeesScheduledStudentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 	        return DTO.SchoolFeesScheduled_X("SELECT * FROM tbSchoolFeesScheduled WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SubscriptionFeatures.Mapped.cs
         public virtual async Task<ICollection<SubscriptionServiceFeatures>> SubscriptionServiceFeaturesSubscriptionFeaturesFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             ControllersHub Ctx = new ControllersHub();
             var dt = await Ctx.SqlToDataTableAsync(SubscriptionServiceFeatures.ALL() + " Where SubscriptionFeaturesFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
             var conv = Utils.DataTableToClass<SubscriptionServiceFeatures>(dt);

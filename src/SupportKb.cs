@@ -234,6 +234,7 @@ namespace  ErpWeb.Services.Models
 		}
 		
 		public virtual async Task<ICollection<SupportKbAttachment>> SupportKbAttachmentSupportKbFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			List<SupportKbAttachment> SupportKbAttachmentSupportKbFKsRet  = new List<SupportKbAttachment>();
 			using (SqlConnection cn = new SqlConnection(ErpWeb.Services.MyCode.Utils.GetDataSource())) {
 				SqlCommand cmd = new SqlCommand();

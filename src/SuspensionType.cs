@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         }
 
         public async virtual Task<ICollection<EmployeeSuspended>> EmployeeSuspendedSuspensionTypeFKs(string sqlFilter = "")
-        {//Yield EmployeeSuspended record(s)
+        { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");//Yield EmployeeSuspended record(s)
             if (sqlFilter.Trim() != "" && !(sqlFilter.Trim().ToLower().StartsWith("order by") || sqlFilter.Trim().ToLower().StartsWith("limit") || sqlFilter.Trim().ToLower().StartsWith("offset")))
             {
                 sqlFilter = " AND " + sqlFilter;

@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysClientCategoryList>> L2(string pSortExpression, string pFieldName, int pFieldValue, int pPageSize, int pPageCount)
         {
+            if (!IsColumnName(pFieldName)) throw new ArgumentException("Invalid column name.", nameof(pFieldName));
             SqlDataReader lDr = await Utils.V(ErpWeb.Services.Models.XSysClientCategoryList.ALL(pSortExpression, 
                                 pPageSize, pPageCount) + 
                                 " WHERE " + pFieldName + " = " + pFieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         #region Relations
         public virtual async Task<ICollection<TaxCategory>> TaxCategoryParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;
@@ -138,6 +139,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryTaxCategoryFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
             {
                 sqlFilter = "and " + sqlFilter;

@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public virtual async Task<ICollection<TaxAgentRating>> TaxAgentRatingCriteriaFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			//Prefix the filter with " and " when needed
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
 				sqlFilter = " and " + sqlFilter;

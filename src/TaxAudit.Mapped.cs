@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
         } // PRJ ToStringUrl_Stop
         #endif
 
-        public virtual async Task<ICollection<AuditPlanWork>> AuditPlanWorkTaxAuditFKs(string sqlFilter = "") { // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
+        public virtual async Task<ICollection<AuditPlanWork>> AuditPlanWorkTaxAuditFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models {
         } // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Stop
 
         public virtual async Task<ICollection<TaxAuditAttachment>> TaxAuditAttachmentTaxAuditFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -201,7 +202,7 @@ namespace ErpWeb.Services.Models {
             return await DTO.TaxAuditAttachment("dbo.pcTaxAuditAttachment_Custom_Select '-1', '-1', '-1', '-1', '" + EntryID.ToString() + "'" + sqlFilter + " ");
         }
 
-        public virtual async Task<ICollection<TaxAuditComplaints>> TaxAuditComplaintsTaxAuditFKs(string sqlFilter = "") { // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
+        public virtual async Task<ICollection<TaxAuditComplaints>> TaxAuditComplaintsTaxAuditFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models {
             return await DTO.TaxAuditComplaints("dbo.pcTaxAuditComplaints_Custom_Select '-1', '-1', '-1', '" + EntryID.ToString() + "'" + sqlFilter + " ");
         } // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Stop
 
-        public virtual async Task<ICollection<TaxAuditDetails>> TaxAuditDetailsTaxAuditFKs(string sqlFilter = "") { // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
+        public virtual async Task<ICollection<TaxAuditDetails>> TaxAuditDetailsTaxAuditFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -218,6 +219,7 @@ namespace ErpWeb.Services.Models {
         } // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Stop
 
         public virtual async Task<ICollection<TaxAuditProcessing>> TaxAuditProcessingTaxAuditFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -225,7 +227,7 @@ namespace ErpWeb.Services.Models {
             return await DTO.TaxAuditProcessing("dbo.pcTaxAuditProcessing_Custom_Select '-1', '" + EntryID.ToString() + "'" + sqlFilter + " ");
         }
 
-        public virtual async Task<ICollection<TaxAuditProcessingException>> TaxAuditProcessingExceptionTaxAuditFKs(string sqlFilter = "") { // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
+        public virtual async Task<ICollection<TaxAuditProcessingException>> TaxAuditProcessingExceptionTaxAuditFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -234,6 +236,7 @@ namespace ErpWeb.Services.Models {
         } // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Stop
 
         public virtual async Task<ICollection<TaxAuditTeamAgent>> TaxAuditTeamAgentTaxAuditFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -241,7 +244,7 @@ namespace ErpWeb.Services.Models {
             return await DTO.TaxAuditTeamAgent("dbo.pcTaxAuditTeamAgent_Custom_Select '-1', '" + EntryID.ToString() + "'" + sqlFilter + " ");
         }
 
-        public virtual async Task<ICollection<TaxAuditTeamStaff>> TaxAuditTeamStaffTaxAuditFKs(string sqlFilter = "") { // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
+        public virtual async Task<ICollection<TaxAuditTeamStaff>> TaxAuditTeamStaffTaxAuditFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Start
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
@@ -250,6 +253,7 @@ namespace ErpWeb.Services.Models {
         } // PRJ TAB_FTX_OneSideChildTableAccessIsOneToManyAccess Stop
 
         public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditTaxAuditFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 		public string	SysRef	{ get; set; }
 		public virtual async Task<ICollection<TaxAuditPaymentsBeneficiaries>> TaxAuditPaymentsBeneficiariesTaxAuditPaymentsFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 			   { sqlFilter = "and " + sqlFilter; }
 			return await DTO.TaxAuditPaymentsBeneficiaries("Select * from [dbo].[tbTaxAuditPaymentsBeneficiaries] WITH (NOLOCK) where TaxAuditPaymentsFK = " + this.EntryID + sqlFilter).ConfigureAwait(false);

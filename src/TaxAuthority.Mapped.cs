@@ -128,60 +128,70 @@ namespace ErpWeb.Services.Models
         #region Childs
         public virtual async Task<ICollection<AccountTax>> AccountTaxTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.AccountTax($"select * from AccountTax where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.CorporateTaxClassification($"select * from CorporateTaxClassification where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<CustomerTaxAuthority>> CustomerTaxAuthorityTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.CustomerTaxAuthority($"select * from CustomerTaxAuthority where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.EmployeeTaxAuthority($"select * from EmployeeTaxAuthority where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<JobTax>> JobTaxTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.JobTax($"select * from JobTax where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.NoncorporateTaxClassification($"select * from NoncorporateTaxClassification where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<TaxRate>> TaxRateTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.TaxRate($"select * from TaxRate where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.TaxRemittanceAccount($"select * from TaxRemittanceAccount where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<TaxTransTaxNuban>> TaxTransTaxNubanTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.TaxTransTaxNuban($"select * from TaxTransTaxNuban where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");
         }
         public virtual async Task<ICollection<UserTaxAuthority>> UserTaxAuthorityTaxAuthorityFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
             return await DTO.UserTaxAuthority($"select * from UserTaxAuthority where TaxAuthorityFK={EntryID} {sqlFilter} order by EntryID");

@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models
         #region Navigation Properties
         public virtual async Task<ICollection<CorporateTaxClassification>> CorporateTaxClassificationTaxClassificationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.CorporateTaxClassification("SELECT * FROM [dbo].[tbCorporateTaxClassification] WHERE TaxClassificationFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter +" order by TaxClassificationFK"));
@@ -161,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationTaxClassificationFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.NoncorporateTaxClassification("SELECT * FROM [dbo].[tbNoncorporateTaxClassification] WHERE TaxClassificationFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter +" order by TaxClassificationFK"));
@@ -168,6 +170,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxClassification>> TaxClassificationParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
             return await DTO.TaxClassification(_SelectSQL+" WHERE ParentFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter +" order by ParentFK"));

@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models {
         public string _SelectSQL { get { return "select * from vwTaxCodePayer"; } }
         #if REPEAT // built in TaxCodePayer.cs
         public virtual async Task<ICollection<TaxCodePayee >> TaxCodePayeeTaxCodePayerFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             bool hasOrder = sqlFilter.Trim().ToLower().StartsWith("order by");
             if (sqlFilter.Trim() != "" && !hasOrder) sqlFilter = " and " + sqlFilter;
             return await DTO.TaxCodePayee("select * from vwTaxCodePayee where TaxCodePayerFK = " + this.EntryID.ToString() + (hasOrder ? " " + sqlFilter : sqlFilter + " order by EntryId desc"));

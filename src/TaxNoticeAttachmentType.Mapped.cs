@@ -222,6 +222,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxNoticeAttachment>> TaxNoticeAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.TaxNoticeAttachment(await ErpWeb.Services.MyCode.Utils.V(@"
                 SELECT e.* 
                 FROM dbo.tbTaxNoticeAttachments e

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<BenefitInKind>> BenefitInKindTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -104,6 +105,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<PayrollFiling>> PayrollFilingTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -113,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<TaxAudit>> TaxAuditTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -122,6 +125,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<TaxFiling>> TaxFilingTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -131,6 +135,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<TaxNotice>> TaxNoticeTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -140,6 +145,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<TaxPayerCategory>> TaxPayerCategoryTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -149,6 +155,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<TaxPayerIdentification>> TaxPayerIdentificationTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;
@@ -158,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<VatFiling>> VatFilingTaxPayerFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " AND " + sqlFilter;

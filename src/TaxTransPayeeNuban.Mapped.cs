@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models {
         //# <custom_user_code>
         //# <CustomField Section="TaxTransPayeeNuban_Child_TaxTransDeposit" Name="TaxTransDepositTaxTransPayeeNubanFKs" Type="#cs_type#" Code="SQL" Hint="Virtual for TaxTransDeposit/TaxTransPayeeNubanFK">
         public virtual async Task<ICollection<TaxTransDeposit>> TaxTransDepositTaxTransPayeeNubanFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")){
 				sqlFilter = " AND " + sqlFilter; //ensure search filter starts with 'AND'
 			}

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<TaxTransDeductions>> TaxTransDeductionsTaxTransTaxDetailsFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.TaxTransDeductions_X("SELECT TaxTransDeductions.* FROM vwTaxTransDeductions AS TaxTransDeductions WHERE TaxTransTaxDetailsFK = " + EntryID.ToString() + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
 

@@ -133,61 +133,73 @@ From
 			return _Params.Replace("?", "").Replace("EntryID:", "").Replace("/", "");
 		}
 		public virtual async Task<ICollection<AccountTax>> AccountTaxTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<AccountTax> _AccountTaxTaxTypeFKs = await DTO.AccountTax("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _AccountTaxTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<BillItemTax>> BillItemTaxTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<BillItemTax> _BillItemTaxTaxTypeFKs = await DTO.BillItemTax("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _BillItemTaxTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<CustomerTaxAuthority>> CustomerTaxAuthorityTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<CustomerTaxAuthority> _CustomerTaxAuthorityTaxTypeFKs = await DTO.CustomerTaxAuthority("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _CustomerTaxAuthorityTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<EmployeeTaxAuthority> _EmployeeTaxAuthorityTaxTypeFKs = await DTO.EmployeeTaxAuthority("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _EmployeeTaxAuthorityTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<JobTax>> JobTaxTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<JobTax> _JobTaxTaxTypeFKs = await DTO.JobTax("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _JobTaxTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<TaxPaymentExpected> _TaxPaymentExpectedTaxTypeFKs = await DTO.TaxPaymentExpected("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _TaxPaymentExpectedTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<TaxPaymentFromAudit> _TaxPaymentFromAuditTaxTypeFKs = await DTO.TaxPaymentFromAudit("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _TaxPaymentFromAuditTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<TaxPaymentTrendAnnual> _TaxPaymentTrendAnnualTaxTypeFKs = await DTO.TaxPaymentTrendAnnual("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _TaxPaymentTrendAnnualTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<TaxPaymentTrendMonthly> _TaxPaymentTrendMonthlyTaxTypeFKs = await DTO.TaxPaymentTrendMonthly("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _TaxPaymentTrendMonthlyTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<TaxRate>> TaxRateTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<TaxRate> _TaxRateTaxTypeFKs = await DTO.TaxRate("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _TaxRateTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<TaxRemittanceAccount> _TaxRemittanceAccountTaxTypeFKs = await DTO.TaxRemittanceAccount("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _TaxRemittanceAccountTaxTypeFKs;
 		}
 		public virtual async Task<ICollection<UserTaxAuthority>> UserTaxAuthorityTaxTypeFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
 			List<UserTaxAuthority> _UserTaxAuthorityTaxTypeFKs = await DTO.UserTaxAuthority("EXEC dbo.AfterLogin " + "@ParentID = " + EntryID.ToString() + sqlFilter + ";");
 			return _UserTaxAuthorityTaxTypeFKs;

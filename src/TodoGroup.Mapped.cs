@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
         // build children collections based on related foreign keys
         public virtual async System.Threading.Tasks.Task<ICollection<TodoGroupMember>> TodoGroupMemberTodoGroupFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
             List<TodoGroupMember> list = await DTO.TodoGroupMember("SELECT * FROM tbTodoGroupMember WHERE TodoGroupFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
             return (list);
@@ -174,6 +175,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<TodoShared>> TodoSharedSharedGroups(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
             List<TodoShared> list = await DTO.TodoShared("SELECT * FROM tbTodoShared WHERE SharedGroup = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
             return (list);

@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models
 			}
 		public virtual async Task<ICollection<TopupGloProduct>> TopupGloProductParentFKs(string sqlFilter = "")
 			{
+				if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(@"order by ")))
 				sqlFilter = " AND " + sqlFilter;	
 			return await DTO.TopupGloProduct(@"SELECT top 10 * FROM dbo.tbTopupGloProduct WHERE ParentFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith(@"order by ") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC"));
@@ -186,6 +187,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransProductFKs(string sqlFilter = "")
 			{
+				if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(@"order by ")))
 				sqlFilter = " AND " + sqlFilter;	
 			return await DTO.TopupGloTrans(@"SELECT top 10 * FROM dbo.tbTopupGloTrans WHERE ProductFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith(@"order by ") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC"));
@@ -193,6 +195,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TopUpGloTransDetails>> TopUpGloTransDetailsTopupGloProductFKs(string sqlFilter = "")
 			{
+				if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(@"order by ")))
 				sqlFilter = " AND " + sqlFilter;	
 			return await DTO.TopUpGloTransDetails(@"SELECT top 10 * FROM dbo.tbTopUpGloTransDetails WHERE TopupGloProductFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith(@"order by ") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC"));

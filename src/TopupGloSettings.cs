@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 		/// <returns cref="TopupGloTrans"></returns>
 		public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransSettingsFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (!string.IsNullOrEmpty(sqlFilter)) sqlFilter = " AND " + sqlFilter;
 			return DTO.TopupGloTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTopupGloTrans] WHERE SettingsFK=@EntryID" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}

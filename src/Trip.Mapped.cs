@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TripPassengers>> TripPassengersTripFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(@" and ")) sqlFilter = " and " + sqlFilter;
             ICollection<TripPassengers> myCollection = await DTO.TripPassengers(@"select top 100 * from tbTripPassengers where " +
                 "TripFK = " + this.EntryID + sqlFilter);
@@ -174,6 +175,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TripRating>> TripRatingTripFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(@" and ")) sqlFilter = " and " + sqlFilter;
             ICollection<TripRating> myCollection = await DTO.TripRating(@"select top 100 * from tbTripRating where " +
                 "TripFK = " + this.EntryID + sqlFilter);
@@ -182,6 +184,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TripTicket>> TripTicketTripFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(@" and ")) sqlFilter = " and " + sqlFilter;
             ICollection<TripTicket> myCollection = await DTO.TripTicket(@"select top 100 * from tbTripTicket where " +
                 "TripFK = " + this.EntryID + sqlFilter);

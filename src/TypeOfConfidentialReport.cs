@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         /// Collection of confidential reports. Fields: ConfidentialReport.EntryID, ConfidentialReport.TypeOfConfidentialReportFK
         /// </summary>
         public virtual async Task<ICollection<ConfidentialReport>> ConfidentialReportTypeOfConfidentialReportFKs(string sqlFilter="") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             var rows = new List<ConfidentialReport>();  //Connect to Table fields
             rows.Add(null); //Add first empty row - none is selected
             rows.AddRange(

@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BankDeposit>> BankDepositUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BankDeposit("Select * from tbBankDeposit where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -164,6 +165,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BankPayment>> BankPaymentUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BankPayment("Select * from tbBankPayment where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -171,6 +173,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BankTransaction("Select * from tbBankTransaction where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -178,6 +181,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledCacItem>> BilledCacItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledCacItem("Select * from tbBilledCacItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -185,6 +189,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledCustomerItem("Select * from tbBilledCustomerItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -192,6 +197,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledMeterItem("Select * from tbBilledMeterItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -199,6 +205,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledPropertyItem("Select * from tbBilledPropertyItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -206,6 +213,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledStockItem>> BilledStockItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledStockItem("Select * from tbBilledStockItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -213,6 +221,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledVehicleItem("Select * from tbBilledVehicleItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -220,6 +229,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.CreditNotesTransaction("Select * from tbCreditNotesTransaction where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -227,6 +237,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<GLTrans>> GLTransUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.GLTrans("Select * from tbGLTrans where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -234,6 +245,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.GoodsReceivedNotes("Select * from tbGoodsReceivedNotes where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -241,6 +253,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceDetails("Select * from tbInvoiceDetails where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -248,6 +261,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<InvoiceItem>> InvoiceItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceItem("Select * from tbInvoiceItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -255,6 +269,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceRequestDetails("Select * from tbInvoiceRequestDetails where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -262,6 +277,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceRequestQuotesDetails("Select * from tbInvoiceRequestQuotesDetails where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -269,6 +285,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.JobFuelSupply("Select * from tbJobFuelSupply where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -276,6 +293,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<JobSupplies>> JobSuppliesUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.JobSupplies("Select * from tbJobSupplies where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -283,6 +301,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.JobVehicleFuel("Select * from tbJobVehicleFuel where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -290,6 +309,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<MeetingResource>> MeetingResourceUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.MeetingResource("Select * from tbMeetingResource where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -297,6 +317,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.PatientTreatment("Select * from tbPatientTreatment where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -304,6 +325,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PriceCatalog>> PriceCatalogUnitsOfMeasureFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.PriceCatalog("Select * from tbPriceCatalog where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
@@ -311,6 +333,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<UnitsOfMeasure>> UnitsOfMeasureParentFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.UnitsOfMeasure("Select * from tbUnitsOfMeasure where ParentFK = " + this.EntryID + sqlFilter + "");

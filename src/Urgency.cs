@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
 
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraUrgencyFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await DTO.PickupDetailsExtra(_SelectSQL +
         " where PickupDetailsExtra.UrgencyID = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
       );

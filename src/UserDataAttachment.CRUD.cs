@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserDataAttachment>> UserDataAttachmentALLByFieldCommittedAsync(string filter, string FieldName, int FieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.UserDataAttachment(await V(UserDataAttachment.ALL(filter, pageNumber, pageSize) + OTWB.B(1493668) + FieldName + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -186,66 +186,77 @@ namespace ErpWeb.Services.Models{
         
         public virtual async Task<ICollection<BalanceCheck>> BalanceCheckUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.BalanceCheck(@"SELECT * FROM [dbo].[fnBalanceCheck]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<ChatLogin>> ChatLoginUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.ChatLogin(@"SELECT * FROM [dbo].[fnChatLogin]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<NfcCard>> NfcCardUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.NfcCard(@"SELECT * FROM [dbo].[fnNfcCard]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<NfcCollection>> NfcCollectionUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.NfcCollection(@"SELECT * FROM [dbo].[fnNfcCollection]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<NfcPayment>> NfcPaymentUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.NfcPayment(@"SELECT * FROM [dbo].[fnNfcPayment]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<StaffAttendance>> StaffAttendanceUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.StaffAttendance(@"SELECT * FROM [dbo].[fnStaffAttendance]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<UserDeviceApp>> UserDeviceAppUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.UserDeviceApp(@"SELECT * FROM [dbo].[fnUserDeviceApp]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<UserDeviceMotion>> UserDeviceMotionUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.UserDeviceMotion(@"SELECT * FROM [dbo].[fnUserDeviceMotion]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<UserDeviceNotice>> UserDeviceNoticeSenderDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.UserDeviceNotice(@"SELECT * FROM [dbo].[fnUserDeviceNotice]()  WHERE SenderDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<UserDeviceToken>> UserDeviceTokenUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.UserDeviceToken(@"SELECT * FROM [dbo].[fnUserDeviceToken]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );
         }
         public virtual async Task<ICollection<Visitor>> VisitorUserDeviceFKs(string sqlFilter = "") 
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){ sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.Visitor(@"SELECT * FROM [dbo].[fnVisitor]()  WHERE UserDeviceFK = " + EntryID + sqlFilter + @"" );

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async Task<System.Collections.Generic.ICollection<VatCollection>> VatCollectionVatRemittanceFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.VatCollection_X("SELECT * FROM tbVatCollection WHERE [VatRemittanceFK] = " + this.EntryID.ToString() + ((string.IsNullOrWhiteSpace(sqlFilter)) ? "" : " AND " + sqlFilter));
 		}
 	

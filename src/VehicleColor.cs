@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Vehicle>> VehicleVehicleColorFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.Vehicle(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicle] WHERE [VehicleColorFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleLicenseFeeAttachmentType.Mapped.cs
         public virtual async Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.VehicleLicenseFeeAttachment("SELECT * FROM tbVehicleLicenseFeeAttachment WHERE AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.Mapped.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFee>> VehicleOvernightParkingFeeVehicleOvernightParkingFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.VehicleOvernightParkingFee("SELECT * FROM tbVehicleOvernightParkingFee WHERE VehicleOvernightParkingFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + DTO.OrderBy());
 		}
 		#endif

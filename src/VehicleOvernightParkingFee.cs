@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.Mapped.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachmentVehicleOvernightParkingFeeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.VehicleOvernightParkingFeeAttachment("SELECT * FROM tbVehicleOvernightParkingFeeAttachment WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + DTO.OrderBy());
 		}
 		#endif
@@ -54,6 +55,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.Mapped.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.VehicleOvernightParkingFeePayments("SELECT * FROM tbVehicleOvernightParkingFeePayments WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + DTO.OrderBy());
 		}
 		#endif

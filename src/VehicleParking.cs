@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleParkingAttachment>> VehicleParkingAttachmentVehicleParkingFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             string cmd = @"SELECT * FROM 0709.VehicleParkingAttachment WHERE VehicleParkingFK = '" + this.EntryID.ToString()+"'"+(string.IsNullOrEmpty(sqlFilter) || sqlFilter.StartsWith(" and ") ? sqlFilter : " and "+sqlFilter);
             return DTO.VehicleParkingAttachment_X(cmd);
 

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<VehicleParkingAttachment>> VehicleParkingAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.VehicleParkingAttachment("VehicleParkingAttachment" == "User" ? "Select * From [User] Where " + sqlFilter : "Select_Rows_Default @AttachmentType=" + EntryID);
         }
 

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehiclePlateNumberAppnProcessing>> SearchAsync(string sqlFilter, string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             return await DTO.VehiclePlateNumberAppnProcessing(new VehiclePlateNumberAppnProcessing()._SelectSQL + " WHERE " + where + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 

@@ -133,11 +133,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnProcessingActionFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return EntryID <= 0 ? null : DTO.VehiclePlateNumberAppnProcessing(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehiclePlateNumberAppnProcessing] WHERE [VehiclePlateNumberAppnProcessingActionFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         } // one to many
         
         public virtual async Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionParentFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return EntryID <= 0 ? null : DTO.VehiclePlateNumberAppnProcessingAction(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehiclePlateNumberAppnProcessingAction] WHERE [ParentFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         } // one to many
 

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehiclePlateNumberAppnProcessingException>> SearchAsync(string sqlFilter, string where)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
 			return await DTO.VehiclePlateNumberAppnProcessingException(new VehiclePlateNumberAppnProcessingException()._SelectSQL + " WHERE " + where + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachmentVehicleRoadWorthinessFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.VehicleRoadWorthinessAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessAttachment] WHERE [VehicleRoadWorthinessFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 

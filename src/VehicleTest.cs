@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleTestAttachment>> VehicleTestAttachmentVehicleTestFKs(string sqlFilter= "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
 			{
 				sqlFilter = "AND " + sqlFilter;

@@ -191,6 +191,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselAttachment>> VesselAttachmentVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -200,6 +201,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselClassification>> VesselClassificationVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -209,6 +211,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselCrew>> VesselCrewVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -218,6 +221,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselEngine>> VesselEngineVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -227,6 +231,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselFlag>> VesselFlagVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -236,6 +241,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselInsurance>> VesselInsuranceVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -245,6 +251,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselName>> VesselNameVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -254,6 +261,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselNameAppn>> VesselNameAppnVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -263,6 +271,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselOperation>> VesselOperationVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -272,6 +281,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselRegister>> VesselRegisterVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 
@@ -281,6 +291,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VesselRegisterAppn>> VesselRegisterAppnVesselFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = "and " + sqlFilter;
 

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
             public static async System.Threading.Tasks.Task<List<VesselAttachment>> VesselAttachment(string col, string colName, int colValue, int EntryID, int ParentID)
             {
+                if (!ErpWeb.Services.Models.CRUD.IsColumnName(colName)) throw new ArgumentException("Invalid column name.", nameof(colName));
                 return DTO.VesselAttachment(await Utils.V(ErpWeb.Services.Models.VesselAttachment.ALL(col, EntryID, ParentID) + " and " + colName + " = " + colValue.ToString(CultureInfo.InvariantCulture)));
             }
             /// <summary>

@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselCrew>> VesselCrewVesselCrewRoleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return  DTO.VesselCrew(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselCrew] WHERE [VesselCrewRoleFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
@@ -122,6 +123,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselCrewRoleQualification>> VesselCrewRoleQualificationVesselCrewRoleFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return  DTO.VesselCrewRoleQualification(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselCrewRoleQualification] WHERE [VesselCrewRoleFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public virtual async Task<ICollection<VesselFlagAttachment>> VesselFlagAttachmentVesselFlagFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
         sqlFilter = " AND " + sqlFilter;
       List<VesselFlagAttachment> j = await DTO.VesselFlagAttachment("SELECT * FROM tbVesselFlagAttachment WHERE VesselFlagFK = "+ EntryID.ToString() + sqlFilter + "");

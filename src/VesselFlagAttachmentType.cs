@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models {
 		/// VesselFlagAttachment Attachment Types.AttachmentType FK
 		/// </summary>
 		public virtual async Task<ICollection<VesselFlagAttachment>> VesselFlagAttachmentAttachmentTypes(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.VesselFlagAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselFlagAttachment] WHERE [AttachmentType] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         //One To Many
         public virtual async System.Threading.Tasks.Task<ICollection<Vessel>> VesselVesselMaterialFKs(System.String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ") && !sqlFilter.Trim().ToLower().StartsWith("where "))
             {
                 sqlFilter = " and " + sqlFilter;

@@ -53,10 +53,10 @@ namespace ErpWeb.Services.Models
 
         /// <summary>One(0) is related to many(M) ones</summary>
         public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingVesselNameAppnProcessingActionFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessing(
-            "SELECT * FROM tbVesselNameAppnProcessing WHERE VesselNameAppnProcessingActionFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
+            "SELECT * FROM tbVesselNameAppnProcessing WHERE VesselNameAppnProcessingActionFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + (ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter) ? sqlFilter : throw new Exception("Invalid filter"))));
         /// <summary>One(0) is related to many(M) ones</summary>
         public virtual async Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionParentFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessingAction(
-            "SELECT * FROM tbVesselNameAppnProcessingAction WHERE ParentFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
+            "SELECT * FROM tbVesselNameAppnProcessingAction WHERE ParentFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + (ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter) ? sqlFilter : throw new Exception("Invalid filter"))));
 
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ProcessingActionFK))]

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselRegister>> VesselRegister(string CodingID, string conditionField, int conditionValue, int restrictionCondition, int UserEntryID)
         {
+            if (!IsColumnName(conditionField)) throw new ArgumentException("Invalid column name.", nameof(conditionField));
             var dr = ErpWeb.Services.Models.VesselRegister.ALL(CodingID, restrictionCondition, UserEntryID) + global::A.OTWB.B(1493668) + conditionField + global::A.OTWB.B(1493675) + conditionValue.ToString(CultureInfo.InvariantCulture);
             return DTO.VesselRegister(await V(dr));
         }

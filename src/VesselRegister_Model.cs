@@ -217,6 +217,8 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public ICollection<VesselRegister> SelectWhere(string where, string orderBy)
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(orderBy)) throw new Exception("Invalid filter");
 			return DTO.VesselRegister_X("SELECT * FROM [dbo].[tbVesselRegister]" + (string.IsNullOrEmpty(where) ? "" : " WHERE " + where) + (string.IsNullOrEmpty(orderBy) ? "" : " ORDER BY " + orderBy));
 		}
 

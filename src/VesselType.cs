@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Vessel>> VesselVesselTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.Vessel(new Vessel()._SelectSQL + " AND VesselTypeFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 

@@ -178,11 +178,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VisitorFeedbackAttachment>> VisitorFeedbackAttachmentVisitorFeedbackFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.VisitorFeedbackAttachment_X("SELECT * FROM tbVisitorFeedbackAttachment WHERE VisitorFeedbackFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
         }
 
         public virtual async Task<ICollection<VisitorFeedbackDetails>> VisitorFeedbackDetailsVisitorFeedbackFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.VisitorFeedbackDetails_X("SELECT * FROM tbVisitorFeedbackDetails WHERE VisitorFeedbackFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
         }
 

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
         // WasteBillingRateAll(rowCount, columnName, ...) writes it.
         public static String ALL(String search, int pageNo, int pageSize, String where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new Exception("Invalid filter");
             return ALL(search, pageNo, pageSize) + " WHERE " + where;
         }
         public static String RowFirst(int id, string search = "")

@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         // Foreign keys
         public virtual async Task<ICollection<WeddingRegistrationPayment>> WeddingRegistrationPaymentWeddingRegistrationFeeFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
                 sqlFilter = " where " + sqlFilter;

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
 
 		public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "")
-		{if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
+		{ if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
 			return await DTO.PickupDetailsExtra("SELECT * FROM tbPickupDetailsExtra WHERE WeightRangeFK = " + this.EntryID.ToString() + " " + sqlFilter );
 		} 
 		

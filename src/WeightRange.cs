@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
 
     #if REPEAT // built in WeightRange.Mapped.cs
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "") {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
       return await MyEntitySQLDB<int, PickupDetailsExtra, PickupDetailsExtraMapper>.FindBySqlAsync(STT.con, new PickupDetailsExtra()._SelectSQL +
         " AND WeightRangeFK = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
       );

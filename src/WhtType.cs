@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 		#region Relationships
 		public virtual async Task<ICollection<WhtRate>> WhtRateWhtTypeFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter == "")
 			{
 				return DTO.WhtRate_X("SELECT * FROM tbWhtRate WHERE WhtTypeFK=" + this.EntryID);

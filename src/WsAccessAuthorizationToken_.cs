@@ -72,10 +72,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<WsAccessAccountBalance>> WsAccessAccountBalanceWsAccessAuthorizationTokenFKs(string sqlFilter = "")
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                 return await DTO.WsAccessAccountBalance("SELECT * FROM [dbo].[tbWsAccessAccountBalance] WHERE [WsAccessAuthorizationTokenFK]=" + EntryID + " " + (string.IsNullOrWhiteSpace(sqlFilter)? "" : " AND " + sqlFilter) + " ORDER BY [EntryID]");
             }
             public virtual async Task<System.Collections.Generic.ICollection<WsAccessAccountStmt>> WsAccessAccountStmtWsAccessAuthorizationTokenFKs(string sqlFilter = "")
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
                 return await DTO.WsAccessAccountStmt("SELECT * FROM [dbo].[tbWsAccessAccountStmt] WHERE [WsAccessAuthorizationTokenFK]=" + EntryID + " " + (string.IsNullOrWhiteSpace(sqlFilter)? "" : " AND " + sqlFilter) + " ORDER BY [EntryID]");
             }
     

@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestWsBraberexApiFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		
 			var param_id = new SqlParameter("@WsBraberexApiID", EntryID);
 			if(sqlFilter == "" || sqlFilter == null)

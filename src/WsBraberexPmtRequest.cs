@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransWsBraberexPmtRequestFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.WsBraberexPmtRequestTrans("SELECT * FROM [dbo].[tbWsBraberexPmtRequestTrans] WHERE WsBraberexPmtRequestFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
             [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsBraberexPmtRequestWsBraberexApiFKs")]

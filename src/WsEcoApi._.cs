@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 		
         public virtual async Task<ICollection<WsEcoGetBalance>> WsEcoGetBalanceWsEcoApiFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Length > 0) sqlFilter = " AND " + sqlFilter;
 
             var list = DTO.WsEcoGetBalance(await Utils.V("SELECT * FROM [dbo].[tbWsEcoGetBalance] WHERE WsEcoApiFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)).ConfigureAwait(false));
@@ -37,6 +38,7 @@ namespace ErpWeb.Services.Models
 		
         public virtual async Task<ICollection<WsEcoGetStatement>> WsEcoGetStatementWsEcoApiFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if(sqlFilter.Length > 0) sqlFilter = " AND " + sqlFilter;
 
             var list = DTO.WsEcoGetStatement(await Utils.V("SELECT * FROM [dbo].[tbWsEcoGetStatement] WHERE WsEcoApiFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)).ConfigureAwait(false));

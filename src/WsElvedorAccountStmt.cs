@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransWsElvedorAccountStmtFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return await DTO.WsElvedorAccountStmtTrans("SELECT * FROM tbWsElvedorAccountStmtTrans WHERE WsElvedorAccountStmtFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " order by EntryID");
         }
         #endregion [-- Properties & Members --]

@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransWsGlobalPayMerchantFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.WsGlobalPayTrans_X(@"SELECT * FROM tbWsGlobalPayTrans WHERE WsGlobalPayMerchantFK = " + (EntryID) + (sqlFilter != "" ? " AND " + sqlFilter : ""));
 		}
 

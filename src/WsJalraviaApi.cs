@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
         #region WsJalraviaAccountBalanceWsJalraviaApiFKs  
         public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceWsJalraviaApiFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             WsJalraviaAccountBalance Models = new WsJalraviaAccountBalance();
             return await Task.Run(() => DTO.WsJalraviaAccountBalance_X("SELECT * FROM tbWsJalraviaAccountBalance WHERE WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
@@ -130,6 +131,7 @@ namespace ErpWeb.Services.Models
         #region WsJalraviaAccountStmtWsJalraviaApiFKs   
         public virtual async Task<ICollection<WsJalraviaAccountStmt>> WsJalraviaAccountStmtWsJalraviaApiFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             WsJalraviaAccountStmt Models = new WsJalraviaAccountStmt();
 
             return await Task.Run(() => DTO.WsJalraviaAccountStmt_X("SELECT * FROM tbWsJalraviaAccountStmt WHERE WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));

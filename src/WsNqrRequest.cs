@@ -399,6 +399,7 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in WsNqrRequest.Class.cs
       public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositWsNqrRequestFKs(string sqlFilter="")
       {
+          if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
         if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
         {
           sqlFilter = "AND " + sqlFilter; 
@@ -415,6 +416,7 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in WsNqrRequest.Class.cs
       public virtual async Task<ICollection<WsNqrRequestTrans>> WsNqrRequestTransWsNqrRequestFKs(string sqlFilter="")
       {
+          if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
         if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
         {
           sqlFilter = "AND " + sqlFilter; 
@@ -431,6 +433,7 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in WsNqrRequest.Class.cs
       public virtual async Task<ICollection<WsNqrResponse>> WsNqrResponseWsNqrRequestFKs(string sqlFilter="")
       {
+          if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
         if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
         {
           sqlFilter = "AND " + sqlFilter; 

@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 		#region children
 		public async virtual Task<ICollection<WsRechargeRequest>> WsRechargeRequestWsRechargeAPIFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		
 			return await DTO.WsRechargeRequest("select * from (select * from dbo.tbWsRechargeRequest Where WsRechargeAPIFK="+EntryID.ToString()+") tbWsRechargeRequest"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
 					

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsRechargeRequest.Mapped.cs
 		public async virtual Task<ICollection<WsRechargeTrans>> WsRechargeTransWsRechargeRequestFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		
 			return await DAL.WsRechargeTrans_XsAsync("select * from (select * from dbo.tbWsRechargeTrans Where WsRechargeRequestFK="+EntryID.ToString()+") tbWsRechargeTrans"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
 					

@@ -184,11 +184,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsRmtAccountEnquiryIn>> WsRmtAccountEnquiryInWsRmtAccountEnquiryHdrFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.WsRmtAccountEnquiryIn("SELECT * FROM [dbo].[tbWsRmtAccountEnquiryIn]" + " WHERE WsRmtAccountEnquiryHdrFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<WsRmtAccountEnquiryOut>> WsRmtAccountEnquiryOutWsRmtAccountEnquiryHdrFKs(string sqlFilter = "")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return await DTO.WsRmtAccountEnquiryOut("SELECT * FROM [dbo].[tbWsRmtAccountEnquiryOut]" + " WHERE WsRmtAccountEnquiryHdrFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 

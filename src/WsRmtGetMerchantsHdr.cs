@@ -116,11 +116,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsRmtGetMerchantsIn>> WsRmtGetMerchantsInWsRmtGetMerchantsHdrFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsIn_X("SELECT * FROM tbWsRmtGetMerchantsIn WHERE WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsRmtGetMerchantsOut>> WsRmtGetMerchantsOutWsRmtGetMerchantsHdrFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsOut_X("SELECT * FROM tbWsRmtGetMerchantsOut WHERE WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 

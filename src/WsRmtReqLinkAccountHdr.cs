@@ -103,12 +103,14 @@ namespace ErpWeb.Services.Models
         //IEnumerable
         public virtual async Task<ICollection<WsRmtReqLinkAccountIn>> WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.WsRmtReqLinkAccountIn_X("SELECT * FROM tbWsRmtReqLinkAccountIn WHERE WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         //IEnumerable
         public virtual async Task<ICollection<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutWsRmtReqLinkAccountHdrFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.WsRmtReqLinkAccountOut_X("SELECT * FROM tbWsRmtReqLinkAccountOut WHERE WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 

@@ -286,6 +286,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailWsStanbicAccountStmtFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")){sqlFilter = "and " + sqlFilter;}return await DTO.WsStanbicAccountStmtDetail("SELECT * FROM tbWsStanbicAccountStmtDetail WHERE WsStanbicAccountStmtFK = " + this.EntryID + sqlFilter + " order by EntryId");
         }
 

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region DTO Foreign Keys
-        public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransWsSynenexAccountBalanceFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsSynenexAccountBalanceTrans("SELECT * FROM tbWsSynenexAccountBalanceTrans WHERE WsSynenexAccountBalanceFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransWsSynenexAccountBalanceFKs(string sqlFilter = "") { if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter"); return await ErpWeb.Services.Models.DTO.WsSynenexAccountBalanceTrans("SELECT * FROM tbWsSynenexAccountBalanceTrans WHERE WsSynenexAccountBalanceFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
 
         #endregion
 

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models {
         #endif
         
         public virtual async Task<ICollection<WsSynenexAccountBalance>> WsSynenexAccountBalanceWsSynenexChannelCodeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                 sqlFilter = "where " + sqlFilter;
             }
@@ -134,6 +135,7 @@ namespace ErpWeb.Services.Models {
         }
         
         public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferWsSynenexChannelCodeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                 sqlFilter = "where " + sqlFilter;
             }
@@ -147,6 +149,7 @@ namespace ErpWeb.Services.Models {
         }
         
         public virtual async Task<ICollection<WsSynenexNameEnquiry>> WsSynenexNameEnquiryWsSynenexChannelCodeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                 sqlFilter = "where " + sqlFilter;
             }
@@ -160,6 +163,7 @@ namespace ErpWeb.Services.Models {
         }
         
         public virtual async Task<ICollection<WsSynenexUserAccounts>> WsSynenexUserAccountsWsSynenexChannelCodeFKs(string sqlFilter = "") {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                 sqlFilter = "where " + sqlFilter;
             }

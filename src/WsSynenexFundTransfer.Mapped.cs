@@ -249,6 +249,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSynenexFundTransfer.cs
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsSynenexFundTransferFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
             return await DTO.CustomerMandateApproval("?_filter=CustomerMandateApproval.WsSynenexFundTransferFK," + EntryID + sqlFilter + "");
         }

@@ -257,6 +257,7 @@ namespace ErpWeb.Services.Models
         /// </param>	
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsSynenexUploadDocumentHdrFKs(string sqlFilter = "")
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		return DTO.CustomerMandateApproval_X("SELECT * FROM tbCustomerMandateApproval WHERE WsSynenexUploadDocumentHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		} 
 		         
@@ -267,6 +268,7 @@ namespace ErpWeb.Services.Models
         /// </param>	
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentInWsSynenexUploadDocumentHdrFKs(string sqlFilter = "")
 		{ 
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 		return DTO.WsSynenexUploadDocumentIn_X(" ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
         #endregion

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<System.Collections.Generic.ICollection<WsTsaRcNotifications>> WsTsaRcNotificationsWsTsaRcRequestFKs(string sqlFilter="")
 		{
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			return DTO.WsTsaRcNotifications(await MyCode.Utils.V("SELECT * FROM [dbo].[tbWsTsaRcNotifications] WHERE [WsTsaRcRequestFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		private WsTsaRcAPI _wsTsaRcAPI;

@@ -330,6 +330,7 @@ namespace ErpWeb.Services.Models {
 		/// <param name="sqlFilter">flter to apply to the query</param>
 		/// <returns>list of WsUnityAccountBalance for the current WsUnityApi</returns>
 		public virtual async Task<ICollection<WsUnityAccountBalance>> WsUnityAccountBalanceWsUnityApiFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 				sqlFilter = " where " + sqlFilter;
 			}
@@ -343,6 +344,7 @@ namespace ErpWeb.Services.Models {
 		/// <param name="sqlFilter">flter to apply to the query</param>
 		/// <returns>list of WsUnityAccountStmt for the current WsUnityApi</returns>
 		public virtual async Task<ICollection<WsUnityAccountStmt>> WsUnityAccountStmtWsUnityApiFKs(string sqlFilter = "") {
+			if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
 			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 				sqlFilter = " where " + sqlFilter;
 			}

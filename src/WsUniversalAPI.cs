@@ -126,6 +126,7 @@ public partial class WsUniversalAPI
     #if REPEAT // built in WsUniversalAPI.Mapped.cs
     public async virtual Task<ICollection<WsUniversalRequest>> WsUniversalRequestWsUniversalAPIFKs(string sqlFilter = "")
     {
+        if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
          return await Task.Run(() => DTO.WsUniversalRequest_X("SELECT * FROM tbWsUniversalRequest WHERE WsUniversalAPIFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
     #endif

@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
        
         public virtual async Task<ICollection<WsUniversalRequestPin>> WsUniversalRequestPinWsUniversalRequestFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.WsUniversalRequestPin(await MyCode.Utils.V("SELECT * FROM [dbo].[tbWsUniversalRequestPin] WHERE [WsUniversalRequestFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 

@@ -109,11 +109,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsZbCibUploadServiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.CustomerMandateApproval(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsZbCibUploadServiceFK=@EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransWsZbCibUploadServiceFKs(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.WsZbCibUploadServiceTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsZbCibUploadServiceTrans] WHERE WsZbCibUploadServiceFK=@EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 

@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<ChatUserAttachment>> ChatUserAttachmentAttachmentTypes(string sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             using (ErpDb db = new ErpDb())
             {
                 ICollection<ChatUserAttachment> entities = await db.Database.

@@ -106,10 +106,12 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceWsBankApiFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.WsBankAccountBalance_X($"SELECT * FROM tbWsBankAccountBalance WHERE [WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
         }
         public async virtual Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtWsBankApiFKs(String sqlFilter = "")
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(sqlFilter)) throw new Exception("Invalid filter");
             return DTO.WsBankAccountStmt_X($"SELECT * FROM tbWsBankAccountStmt WHERE [WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
         }
 

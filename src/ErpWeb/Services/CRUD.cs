@@ -111,6 +111,7 @@ namespace ErpWeb.Services
             }
             public static async Task<List<ChatAttachmentType>> ChatAttachmentType(string KeyWord, string advSearch, int orderBy, int Page, int ItemsPerPage)
             {
+                if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(advSearch)) throw new Exception("Invalid filter");
                 var sqlDataReader = await Utils.V(ErpWeb.Services.Models.ChatAttachmentType.ALL(KeyWord, Page, ItemsPerPage) + " where " + advSearch + " ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture));
                 return DTO.ChatAttachmentType(sqlDataReader);
             }

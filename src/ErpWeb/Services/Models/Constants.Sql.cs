@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
         /// <summary>A select with its filter, if any, as where clause.</summary>
         public static string SqlSelect(string selectSql, string filter)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(filter)) throw new System.Exception("Invalid filter");
             return string.IsNullOrEmpty(filter) ? selectSql : selectSql + " WHERE " + filter;
         }
 

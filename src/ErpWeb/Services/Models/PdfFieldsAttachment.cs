@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         /// <summary>The attachments of one record, in the order given (a column and direction, e.g. "Filename ASC").</summary>
         internal static async Task<ICollection<PdfFieldsAttachment>> OfPdfFields(int pdfFieldsFK, string orderBy)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(orderBy)) throw new System.Exception("Invalid filter");
             var list = new List<PdfFieldsAttachment>();
             using (var con = Utils.NewConnection())
             using (var cmd = new SqlCommand("SELECT [EntryID], [PdfFieldsFK], [Filename] FROM [dbo].[tbPdfFieldsAttachment] WHERE [PdfFieldsFK] = @PdfFieldsFK AND [IsDeleted] = 0"

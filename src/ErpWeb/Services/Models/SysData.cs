@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string SelectSQL(string alias, string tableName, string where)
         {
+            if (!ErpWeb.Services.Models.CRUD.IsFilterCondition(where)) throw new System.Exception("Invalid filter");
             return "SELECT " + alias + ".* FROM " + tableName + " " + alias + (string.IsNullOrEmpty(where) ? "" : " WHERE " + where);
         }
     }
