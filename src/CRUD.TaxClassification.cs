@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
             if (o.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != o.UpdatedBy.Value)
             {
-                var actingUserRecords = await DTO.Config(@"SELECT u.* FROM UserData u WHERE u.EntryID=" + o.UpdatedBy.Value.ToString() + " AND u.SysRowVersion=1 AND u.IsDeleted=0");
+                var actingUserRecords = await DTO.UserData(@"SELECT u.* FROM UserData u WHERE u.EntryID=" + o.UpdatedBy.Value.ToString() + " AND u.SysRowVersion=1 AND u.IsDeleted=0 AND u.IsAdmin=1");
                 if (actingUserRecords != null && actingUserRecords.Count > 0)
                 {
                     return current;
