@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         }
 #endif
 
-        private const string key = "password";
+        private static string key => Utils.GetConfigValue("EncryptionKey");
 
         public static int level = 0;
 
