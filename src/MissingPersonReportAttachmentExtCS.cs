@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_missingPersonReport == null)
                 {
-                    _missingPersonReport = DTO.MissingPersonReport_X("[dbo].[spGridSearch_MissingPersonReport] @UserEntryID=1, @SessionID=1, @EntryID=" + MissingPersonReportFK).FirstOrDefault();
+                    _missingPersonReport = DTO.MissingPersonReport_X("[dbo].[spGridSearch_MissingPersonReport] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @EntryID=" + MissingPersonReportFK).FirstOrDefault();
                 }
                 return _missingPersonReport;
             }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_attachmentType == null)
                 {
-                    _attachmentType = DTO.MissingPersonReportAttachmentType_X("[dbo].[spGridSearch_MissingPersonReportAttachmentType] @UserEntryID=1, @SessionID=1, @EntryID=" + AttachmentType).FirstOrDefault();
+                    _attachmentType = DTO.MissingPersonReportAttachmentType_X("[dbo].[spGridSearch_MissingPersonReportAttachmentType] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @EntryID=" + AttachmentType).FirstOrDefault();
                 }
                 return _attachmentType;
             }
