@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             {
                  whereClause = "WHERE " + selection;
             }
-            return await DTO.Formq("EXEC [usp_Form_Formq_Select] @parentEntryID = " + EntryID.ToString() + ", @securityUserID = 3 " + whereClause + "");
+            return await DTO.Formq("EXEC [usp_Form_Formq_Select] @parentEntryID = " + EntryID.ToString() + ", @securityUserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " " + whereClause + "");
         }
         public async Task<ICollection<Formq>> Formq2(string selection = "")
         {
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             {
                  whereClause = "WHERE " + selection;
             }
-            return await DTO.Formq("EXEC [usp_Form_Formq2_Select] @parentEntryID = " + EntryID.ToString() + ", @securityUserID = 3 " + whereClause + "");
+            return await DTO.Formq("EXEC [usp_Form_Formq2_Select] @parentEntryID = " + EntryID.ToString() + ", @securityUserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " " + whereClause + "");
         }
         public async Task<ICollection<FormqDutyPayment>> FormqDutyPayment(string selection = "")
         {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                  whereClause = "WHERE " + selection;
             }
-            return await DTO.Invoice("EXEC usp_Form_Invoice_Select @parentEntryid = " + EntryID.ToString() + ", @securityUserID = 3 " + whereClause + "");
+            return await DTO.Invoice("EXEC usp_Form_Invoice_Select @parentEntryid = " + EntryID.ToString() + ", @securityUserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " " + whereClause + "");
         }
         public async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePayment(string selection = "") { return await DTO.InvoiceAdvancePayment("EXEC [usp_Form_Customer_BankAccount_InvoiceAdvancePayment_Select] @parentEntryID = " + EntryID.ToString() + ""); }
     }
