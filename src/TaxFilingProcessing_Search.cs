@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxFilingProcessing_Search
     {
         [Display(Name = "EntryID")]
