@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             if (userID.ToLower() != "null" && !int.TryParse(userID, out int intOut)) throw new Exception("UserID not valid");
 
-            return DTO.ShopPhone(await Utils.V(Resources._ShopPhone.Generic.ShopPhoneLabelSPAuthentication + userID + ", " + password));
+            return DTO.ShopPhone(await Utils.V(Resources._ShopPhone.Generic.ShopPhoneLabelSPAuthentication + userID + ", @Password", new SqlParameter("@Password", (object)password ?? DBNull.Value)));
         }
 
         public async static Task<List<ShopPhone>> ShopPhone(string search, int pageNumber, int pageSize)
