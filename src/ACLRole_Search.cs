@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ACLRole_Search
     {
         public ACLRole_Search()

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PayItemApproval_Search
 	{
 

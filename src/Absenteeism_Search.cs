@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Absenteeism_Search
     {
         [global::System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

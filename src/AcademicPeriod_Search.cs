@@ -6,6 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AcademicPeriod_Search
     {
         public AcademicPeriod_Search()

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
     }
 
     // Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AccountName_Search
     {
         public AccountName_Search()

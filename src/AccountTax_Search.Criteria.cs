@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AccountTax_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

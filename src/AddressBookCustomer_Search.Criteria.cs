@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class AddressBookCustomer_Search 
 {
         

@@ -3,6 +3,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.Common;
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AddressBookUser_Search {
 		public AddressBookUser_Search() {}
 

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models{
 /// Search form holding optional from (_1) and to (_2) bounds for each lease field, plus notes. A
 /// null property means that bound is left out of the request.
 /// </summary>
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class AddressBuildingLease_Search {
 /// <summary>
 /// The pattern allows only digits, so a signed entry such as -3 gives the "Please enter only

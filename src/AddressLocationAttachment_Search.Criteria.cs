@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
   using System.ComponentModel.DataAnnotations;
   using ErpWeb.Services.MyCode;
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class AddressLocationAttachment_Search 
   {
     [Display(Name = "EntryID")]

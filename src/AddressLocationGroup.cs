@@ -241,6 +241,7 @@ namespace ErpWeb.Services.Models
 		public string ServiceInstallAddress { get; set; }
 	}
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class AddressLocationGroup_Search
 {
         [Display(Name = "EntryID")]

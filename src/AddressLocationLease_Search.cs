@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AddressLocationLease_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

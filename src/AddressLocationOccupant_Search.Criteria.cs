@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
 	#region AddressLocationOccupant for SEARCH
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AddressLocationOccupant_Search
 	{
 		public AddressLocationOccupant_Search() { }

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///   This will hold the ranged values search details
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AddressLocationOwner_Search
     {
      #region Properties

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AddressLocation_Search
     {
         public AddressLocation_Search()

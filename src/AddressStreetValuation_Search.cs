@@ -11,6 +11,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AddressStreetValuation_Search
 	{
 	

@@ -10,6 +10,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AddressStreet_Search
 	{
 	

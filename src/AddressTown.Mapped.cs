@@ -244,6 +244,7 @@ namespace ErpWeb.Services.Models
         public bool? IsActive { get; set; }
         public int? TownPK { get; set; }
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AddressTown_Search
 	{
 		#region Search Parameters and Substitutes

@@ -171,6 +171,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AddressTypes_Search
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

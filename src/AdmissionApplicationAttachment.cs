@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
         
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AdmissionApplicationAttachment_Search 
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

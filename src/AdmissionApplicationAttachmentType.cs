@@ -291,6 +291,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AdmissionApplicationAttachmentType_Search
     {
         private int? _EntryID_1;

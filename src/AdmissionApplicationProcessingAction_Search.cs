@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Range search form. Each filter comes as a pair: the _1 property holds the start value and
     /// the _2 property holds the end value.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AdmissionApplicationProcessingAction_Search
     {
         /// <summary>

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///     Reason for delays and holds in the application processing
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AdmissionApplicationProcessingException_Search
     {
         /// <summary>

@@ -11,6 +11,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AdmissionApplicationProcessing_Search
     {
 		[Display(Name = "EntryID")]

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
     } //EoF
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AdvertCategory_Search
 
     {

@@ -328,6 +328,7 @@ namespace ErpWeb.Services.Models
 
 
     // SEARCH CLASS:
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AffidavitAttachment_Search
     {
         #region properties

@@ -94,6 +94,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         public DateTime? UpdatedOn { get; set; }
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AffidavitAttachmentType_Search
     {
         private string _sysDataSP = "dbo.sysDataSP";

@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations;
 #pragma warning disable CS1591
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AffidavitFee_Search
     {
         [Display(Name = "EntryID")]

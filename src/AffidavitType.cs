@@ -242,6 +242,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// CollectionQuery class provides API to sql apps and other.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AffidavitType_Search
     {
         #region Constructor

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// 
     /// Generated on 8/12/2021 10:32:11 AM
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Affidavit_Search
     {
 

@@ -11,6 +11,7 @@ using System.Collections.Concurrent;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AffiliateType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// condition only for a property that has a value, so a form left entirely empty adds no
     /// conditions at all.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AgentBanking_Search
     {
 		/// <summary>

@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AlertType_Search
     {
         #region Properties

@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AllatiaAccountCorporate_Search
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

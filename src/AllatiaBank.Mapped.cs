@@ -211,6 +211,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Range search: each "_1" field is the start and each "_2" field the end.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AllatiaBank_Search
 	{
 		[Display(Name="EntryID")]

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     //****************************
     //Do not make modification to this file, as this file will be overwritten by the scaffolding system.
     //****************************
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AllatiaBankAccount_Search
     {
         /// <summary>

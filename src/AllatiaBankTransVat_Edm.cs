@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AllatiaBankTransVat_Search
     {
         #if REPEAT // built in AllatiaBankTransVat.cs

@@ -247,6 +247,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AllatiaBankTransWht_Search
     {
         [Display(Name = "EntryID")]

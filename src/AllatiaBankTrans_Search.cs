@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AllatiaBankTrans_Search
     {        
         #region Primitive Properties

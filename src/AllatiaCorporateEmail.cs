@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AllatiaCorporateEmail_Search
     {
         private string _SysDataSP = "dbo.sp_AppSys_Data";

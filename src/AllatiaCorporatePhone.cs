@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AllatiaCorporatePhone_Search
     {
         private string _SysDataSP = "dbo.sp_AppSys_Data";

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AllatiaSignatoryPhone_Search {
 		[Display(Name = "EntryID"), RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_1 { get; set; }

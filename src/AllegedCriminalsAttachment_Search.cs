@@ -2,6 +2,7 @@ using ErpWeb.Services.MyCode;
 using System.Diagnostics.CodeAnalysis;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AllegedCriminalsAttachment_Search
 	{
 		private string _SysDataSP = "Sys";

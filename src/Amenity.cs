@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
         #endregion
         public static int ByEntryID { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Amenity_Search
     {
         public Amenity_Search()

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class AnniversaryProfile_Search 
 	{
 		public int? EntryID_1 				{get;set;} // IDENTITY (1,1)

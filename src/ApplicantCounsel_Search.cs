@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Holds paired range filters for counsel assignments. Each "_1" property is the start of a
     /// range and the matching "_2" property is its end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ApplicantCounsel_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models
     }
 
     //Additional properties used for searching
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ApplicationItem_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ApplicationProcessingAction_Search
     {
         int? EntryID, ApplicationTypeFK, ProcessingActionFK, ParentFK, ActionBy, ExpectedDuration, DurationUnit, EntryID2, ApplicationTypeFK2, ProcessingActionFK2, ParentFK2, ActionBy2, ExpectedDuration2, DurationUnit2;

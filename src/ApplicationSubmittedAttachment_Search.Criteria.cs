@@ -6,6 +6,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     // Search View Model for the ApplicationSubmittedAttachment
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ApplicationSubmittedAttachment_Search
     {
         public ApplicationSubmittedAttachment_Search()

@@ -126,6 +126,7 @@ from tbApplicationSubmittedItems A";
 		public string ValueSupplied { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ApplicationSubmittedItems_Search
 	{
 		public ApplicationSubmittedItems_Search() { }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// that bounds a range, and Search() turns the pairs that are set into one request string for
     /// the data engine.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ApplicationSubmittedProcessing_Search
     {
 

@@ -9,6 +9,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class ApplicationType_Search
   {
 	public ApplicationType_Search()

@@ -231,6 +231,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AppointmentRequestAttachment_Search 
     {
         string _SysDataSP = "sysDataRetrieve_tbAppointmentRequestAttachment";   

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AppointmentType_Search
     {
         public AppointmentType_Search() { }

@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AppraisalCriteria_Search
     {
         public string SysDataSP { set; private get; } = StringTable.Get(268731);

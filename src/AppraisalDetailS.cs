@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AppraisalDetails_Search
     {
         public string SysDataSP { set; private get; } = StringTable.Get(269467);

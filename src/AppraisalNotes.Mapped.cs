@@ -321,6 +321,7 @@ namespace ErpWeb.Services.Models
     /// A model that represent this tb:
     ///   dbo.tbAppraisalNotes
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AppraisalNotes_Search
     {
         public string SysDataSP { private get; set; } = "AppraisalNotesD_ALL"; //DEFAULT SP

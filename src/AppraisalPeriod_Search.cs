@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Represents object <see cref="AppraisalPeriod"/> from entity <c>AppraisalPeriod</c>.<para></para>
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class AppraisalPeriod_Search
 	{
 		public AppraisalPeriod_Search() { }

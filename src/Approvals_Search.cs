@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search properties, nullable, range and like values
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Approvals_Search
 	{
 		#region ===============  Properties

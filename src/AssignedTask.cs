@@ -325,6 +325,7 @@ namespace ErpWeb.Services.Models
 
 
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class AssignedTask_Search
 	{
 		/// <summary>

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class AttendanceType_Search
     {
         

@@ -201,6 +201,7 @@ namespace ErpWeb.Services.Models
         #endregion [Properties]
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AuditPlan_Search
     {
         #region [Properties]

@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Entity class AuditPlanWorkAttachmentType_Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AuditPlanWorkAttachmentType_Search
     {
         

@@ -5,6 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AuditPlanWorkAttachment_Search //_SearchPara
     {
         [Display(Name = "EntryID")]

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Holds the filters for a work-item search. Each _1 property is an exact value or the start of
     /// a range, and the matching _2 property is the range end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AuditPlanWork_Search
     {
         #region Generated Properties template for Properties pane - Search

@@ -87,6 +87,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
     }
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public class AuditType_Search {
             public int? EntryID_1                   { get; set; }
             public int? EntryID_2                   { get; set; }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         public int WsElvedorAccountStmtFK { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorAccountStmtTrans_Search
     {
         private string _sysDataSP = "A_SysSet";

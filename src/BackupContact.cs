@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BackupContact_Search
     {
         public BackupContact_Search()

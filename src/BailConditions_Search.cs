@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Searching for BailConditions
     /// </summary>
  
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BailConditions_Search
     {
         #region For creating search select sql string

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BailRequestProcessingAction_Search {
         private int? _entryId1;
 

@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 // Note that the Search model parameters are Nullable - we need every, single property to be nullable, since we're not pushing an id to the model
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class BailRequestProcessingException_Search
 {
   // Note: we use the [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] as a user-friendly way to only allow numbers in input fields that should receive numbers, for example, a zipcode.

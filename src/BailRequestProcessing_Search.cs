@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BailRequestProcessing_Search
     {
         public BailRequestProcessing_Search()

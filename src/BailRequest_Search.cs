@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// For advanced users: When SysData stored procedures are used;
     /// Searchable attributes MUST BE named according to any one of the column naming schemes supported by SysDataUtils.CreateParameter() such as 'param_xyz' or 'param_StartXyz'
     /// </remarks>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BailRequest_Search
     {
         public string SysDataSP { private get; set; } = "SysData_SP_TableSearch";

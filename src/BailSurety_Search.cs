@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {    
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BailSurety_Search
     {       
         

@@ -217,6 +217,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BankAccountBalanceAttachmentType_Search
     {
         // The following values for each column is added to search query

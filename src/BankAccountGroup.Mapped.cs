@@ -11,6 +11,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BankAccountGroup_Search
     {
         public int? EntryID_1 { get; set; }
@@ -161,6 +162,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public class CustomerBankAccountGroup_Search
     {
         public int? EntryID_1 { get; set; }

@@ -3,6 +3,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankAccountMandateClass_Search
     {
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }

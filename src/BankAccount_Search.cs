@@ -4,6 +4,7 @@ using System;
 namespace ErpWeb.Services.Models
 
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankAccount_Search
     {
         private string _SysDataSP = "dbuser_dbo.z_BankAccounts";

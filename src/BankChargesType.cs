@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Range filters for the AllSearch call; any null field is sent as null in its place.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BankChargesType_Search
     {
 

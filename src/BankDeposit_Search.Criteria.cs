@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankDeposit_Search
     {
         [Display(Name = "EntryID")]

@@ -9,6 +9,7 @@ using System.Web.SessionState;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankGroup_Search
     {
         private string _SysDataSP = "sysdata_TrxxTableSearch_J";

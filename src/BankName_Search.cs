@@ -5,6 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankName_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.Models;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class BankPaymentAuthorisation_Search
 {
 	#region Model 

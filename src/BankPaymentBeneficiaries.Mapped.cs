@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
     #region "Search"
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankPaymentBeneficiaries_Search
     {
         private string sysDataSP = OTWB.B(181067);

@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BankPayment_Search
 	{
 		private string SP = null;

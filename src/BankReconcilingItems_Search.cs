@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 	/// column index. For example, Amount_1 = 10 and Amount_2 = 50 give
 	/// "&amp;qsc3=...Amount&amp;qsv3=10&amp;qec3=...Amount&amp;qev3=50".
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BankReconcilingItems_Search
 	{
 		/// <summary>

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Filter model for beneficiary records. Each criterion comes as a _1/_2 pair, where _1 is the
     /// start of a range and _2 the end. All members default to null, meaning "not filtered".
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankTransactionBeneficiaries_Search
     {
         string _SysDataSP;

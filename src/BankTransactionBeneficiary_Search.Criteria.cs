@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankTransactionBeneficiary_Search
     {
         public BankTransactionBeneficiary_Search()

@@ -6,6 +6,7 @@ using System.Web.UI;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BankTransactionDownload_Search
 	{
 		string _SysDataSP = Utils.SysDataSP;

@@ -3,6 +3,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BankTransaction_Search
     {
         public BankTransaction_Search()

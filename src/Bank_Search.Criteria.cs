@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// One search form: fields ending in _1 hold the start of a range and fields ending in _2 hold
     /// the end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Bank_Search
     {
         #region EntryID_1

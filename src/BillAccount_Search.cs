@@ -17,6 +17,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region BillAccount_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillAccount_Search
     {
         public string Search()

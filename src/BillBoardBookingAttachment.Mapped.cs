@@ -315,6 +315,7 @@ namespace ErpWeb.Services.Models
 		}
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class BillBoardBookingAttachment_Search 
   {
 

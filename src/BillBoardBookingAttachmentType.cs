@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models {
 	}//--- end-of-model
 
 	//Search Model
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillBoardBookingAttachmentType_Search {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

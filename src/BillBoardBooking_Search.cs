@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Each searchable column has a pair of properties. The _1 property is the lower bound and the
 	/// _2 property is the upper bound. Search turns every filled bound into one condition.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillBoardBooking_Search
 {
 		/// <summary>

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 	/// This is the search form for billboard rates. Every field is a pair: _1 is the lower bound
 	/// and _2 is the upper bound. Either bound may be left empty.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillBoardRate_Search 
 	{
 

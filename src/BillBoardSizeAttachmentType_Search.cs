@@ -16,6 +16,7 @@ using System.Dynamic;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillBoardSizeAttachmentType_Search
     {
         #region Search

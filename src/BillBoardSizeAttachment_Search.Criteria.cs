@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	#region  Filter Class
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillBoardSizeAttachment_Search
 	{
 		[Display(Name = "EntryID")]

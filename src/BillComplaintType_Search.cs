@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
+			[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 			public partial class BillComplaintType_Search
 			{
 				public BillComplaintType_Search()

@@ -3,6 +3,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillDeliveryAttachmentType_Search
     {
 

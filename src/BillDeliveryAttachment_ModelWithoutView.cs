@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
 	}
 	
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillDeliveryAttachment_Search
 	{
 		// Fields

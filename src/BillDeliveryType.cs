@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 	#region BillDeliveryType_Search
 
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Admin Generated Code.")]
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillDeliveryType_Search
 	{
 		string exParam = "EntryID,BillDeliveryTypeName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion";

@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BillDetailsDiscount_Search
     {
         private string _SysDataSP = "dal_BillDetailsDiscount";

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
     /// </summary>
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BillDetailsTax_Search
 
     {

@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillGroup_Search
 	{
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
     #region BillHeader Search Model
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillHeader_Search
     {
         // Search Model

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search parameters for BillItemBudget
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillItemBudget_Search
     {
         private string _SysDataSP { get; set; } = "net_spSysData";

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// BillItemDiscount_Search (class) added by extensions
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillItemDiscount_Search
     {
         public BillItemDiscount_Search()

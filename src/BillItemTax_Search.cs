@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BillItemTax_Search
     {
         public BillItemTax_Search() { }

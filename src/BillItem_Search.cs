@@ -1,6 +1,7 @@
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillItem_Search
     {
         #region Declarations

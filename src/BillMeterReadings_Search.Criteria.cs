@@ -5,6 +5,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillMeterReadings_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
     #endregion BillPayment
 
     #region BillPayment_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillPayment_Search
     {
         public string Search()

@@ -278,6 +278,7 @@ namespace ErpWeb.Services.Models
 		private UserData mcUserDataReviewedBy;
 		
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillProcessDetails_Search 
     {
         #if REPEAT // built in BillProcessDetails.cs

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models {
 		#endif
 	}
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BillProvider_Search {
 		public int? EntryID_1 { get; set; }
 		public string BillProviderName_1 { get; set; }

@@ -211,6 +211,7 @@ public partial class BillRePayment
     
 // ################################################################################
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class BillRePayment_Search 
 {
 	public BillRePayment_Search()

@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillReminderEmail_Search
 	{
 		#if REPEAT // built in BillReminderEmail_Search.Criteria.cs

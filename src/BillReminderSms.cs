@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 		#endif
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillReminderSms_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -221,6 +221,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search object, it will have the combination of Defaults properties for search and the all the rest of the parameters for easy sub searching
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillTrackerAttachment_Search
     {
         public BillTrackerAttachment_Search()

@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillTrackerAttachmentType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 	/// filter your results, the overall search will become more restrictive 
 	/// and might produce fewer results. The opposite is also true.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillTracker_Search
 	{
 		private string SysDataSP_ = "sysDataSP_BillTracker_Search";

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledCacItem_Search
     {
         private string sysDataSP = A.OTWB.B(1199634);

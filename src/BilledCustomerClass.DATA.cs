@@ -264,6 +264,7 @@ namespace ErpWeb.Services.Models
         #endregion Links Methods
 		#endregion Basic Methods
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BilledCustomerClass_Search
 	{
         #region Fields

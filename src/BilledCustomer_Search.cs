@@ -11,6 +11,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledCustomer_Search
     {
 

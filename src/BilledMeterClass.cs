@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
 
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BilledMeterClass_Search
 	{
 		public int? EntryID_1 { get; set; }

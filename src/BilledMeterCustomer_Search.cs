@@ -12,6 +12,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledMeterCustomer_Search
     {
         [Display(Name = "EntryID")]

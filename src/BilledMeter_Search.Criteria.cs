@@ -7,6 +7,7 @@ using System.Diagnostics;
 using Utils = ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledMeter_Search
     {
         #region - fields -

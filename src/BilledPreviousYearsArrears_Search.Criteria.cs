@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     #region Main Model
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledPreviousYearsArrears_Search
     {
         public BilledPreviousYearsArrears_Search()

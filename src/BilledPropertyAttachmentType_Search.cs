@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BilledPropertyAttachmentType_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

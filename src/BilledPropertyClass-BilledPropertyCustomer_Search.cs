@@ -383,6 +383,7 @@ namespace ErpWeb.Services.Models
 
 
     // tbBilledPropertyCustomer_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledPropertyCustomer_Search
     {
 

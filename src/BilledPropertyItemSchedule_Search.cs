@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// BilledPropertyItemSchedule DTO - Properties, public/stock functions
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BilledPropertyItemSchedule_Search 
 	{
 		private string sysDataSP = "";

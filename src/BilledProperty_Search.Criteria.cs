@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BilledProperty_Search
     {
         public string SysDataSP { private get; set; } = "BilledProperty_Search";

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models {
 		public string BilledVehicleAttachmentTypeVerbose { get; set; }
 		public string BilledVehicleAttachmentType_ { get; set; }
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BilledVehicleAttachmentType_Search {
 		public BilledVehicleAttachmentType_Search() {
 		}

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         public int BilledVehicleCustomerID { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BilledVehicleCustomer_Search
     {
         public string SysDataSP { private get; set; } = "erp_BilledVehicleCustomer";

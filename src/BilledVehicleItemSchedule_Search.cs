@@ -9,6 +9,7 @@ using System.Security;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BilledVehicleItemSchedule_Search
     {
         public BilledVehicleItemSchedule_Search()

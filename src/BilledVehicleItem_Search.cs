@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// class to store search parameters BilledVehicleItem
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BilledVehicleItem_Search
     {
         [Display(Name = "EntryID")]

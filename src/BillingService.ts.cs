@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
         public decimal? ThresholdValue { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillingService_Search{
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

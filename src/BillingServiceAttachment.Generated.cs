@@ -222,6 +222,7 @@ public static string RowNext(int id, string search = "") {
 }
 
 }
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class BillingServiceAttachment_Search
 { 
     

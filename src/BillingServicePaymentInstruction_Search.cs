@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// the start date and PaymentEndDate_1/_2 bound the end date, so there are two separate date
     /// ranges rather than one. A null property adds nothing to the call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillingServicePaymentInstruction_Search
     {
         /// <summary>

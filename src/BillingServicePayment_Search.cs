@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models;
 using System;
 using A;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class BillingServicePayment_Search
 {
     #if REPEAT // built in BillingServicePayment_Search.gen.cs

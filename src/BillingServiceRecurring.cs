@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillingServiceRecurring_Search
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -12,6 +12,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BillingServiceTax_Search
 	{
 		

@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
 		public static string TableName { get; set; } = "tbBiometricFaceAttachment";
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BiometricFaceAttachment_Search
 	{
 		// ************************************************************************

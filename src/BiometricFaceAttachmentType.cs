@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 		public string ValuesOrDescription { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BiometricFaceAttachmentType_Search
 	{
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

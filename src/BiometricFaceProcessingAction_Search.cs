@@ -4,6 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BiometricFaceProcessingAction_Search
     {
         #region "Constructors"

@@ -6,6 +6,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 	//BiometricFaceVerification search code
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BiometricFaceVerification_Search
 	{
 		#region Properties

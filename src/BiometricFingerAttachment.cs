@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + "-4" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BiometricFingerAttachment_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

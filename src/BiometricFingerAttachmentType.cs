@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BiometricFingerAttachmentType_Search
     {
         private string _SysDataSP = "sp_02_tbBiometricFingerAttachmentType";

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class BiometricIrisAttachmentType_Search {
 		private string _SysDataSP = "SysData";
 

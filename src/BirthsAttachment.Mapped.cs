@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This class is used to search the BirthsAttachment object
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BirthsAttachment_Search
     {
         private string SysDataSPValue = "web01Birth_001";

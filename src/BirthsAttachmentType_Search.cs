@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     using A;
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BirthsAttachmentType_Search
     {
         private string _entityName = OTWB.B(320539);

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
     using System;
         
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class Births_Search
     {
         public Births_Search() { }

@@ -236,6 +236,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	//Create a search object to pass in search params
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class BoreHoleAttachment_Search
 	{
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

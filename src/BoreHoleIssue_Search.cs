@@ -5,6 +5,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BoreHoleIssue_Search
     {
 		#region Properties

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
   using System.ComponentModel.DataAnnotations;
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class BudgetItem_Search
   {
     [Display(Name = "EntryID")]

@@ -10,6 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BuildingAttachment_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BuildingAttachmentType_Search
     {
         #region --Properties--

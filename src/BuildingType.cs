@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BuildingType_Search
     {
         public BuildingType_Search()

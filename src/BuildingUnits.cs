@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BuildingUnits_Search
     {
         #region --Properties--

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     /// Search for BusinessRuleOverride
     /// <para>Direction: [ Input -> UI ]</para>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BusinessRuleOverride_Search
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -333,6 +334,7 @@ namespace ErpWeb.Services.Models
     /// Search for BusinessRule
     /// <para>Direction: [ Input -> UI ]</para>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BusinessRule_Search
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

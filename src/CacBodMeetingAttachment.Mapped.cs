@@ -236,6 +236,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacBodMeetingAttachment_Search
     {
         #region Properties

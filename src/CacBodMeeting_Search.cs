@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Class CacBodMeeting_Search Search ERP.CacBodMeeting
     /// </summary>>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacBodMeeting_Search
     {
         #region Expressions

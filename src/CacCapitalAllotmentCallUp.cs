@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacCapitalAllotmentCallUp_Search
     {
         public string SysDataSP { private get; set; } = "spSysData";

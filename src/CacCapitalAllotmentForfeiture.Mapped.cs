@@ -301,6 +301,7 @@ namespace ErpWeb.Services.Models
     }
 
     // Search model
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacCapitalAllotmentForfeiture_Search
     {
 

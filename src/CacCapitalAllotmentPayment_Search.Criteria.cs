@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacCapitalAllotmentPayment_Search
     {
         [Display(Name = "EntryID")]

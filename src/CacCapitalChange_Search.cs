@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// start bound using GreaterThanOrEqual. Start and end share the same Display name, so labels
     /// and messages built from that name do not tell the two apart.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CacCapitalChange_Search
     {
         private int? _EntryID_1;

@@ -198,6 +198,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// A 'CacCompanyLienAttachmentType' filter object.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacCompanyLienAttachmentType_Search
 	{
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models {
         public static string GET { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacCompanyLienDiscount_Search {
         #if REPEAT // built in CacCompanyLienDiscount.Mapped.cs
         public int? EntryID_1 { get; set; }

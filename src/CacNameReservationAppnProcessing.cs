@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacNameReservationAppnProcessing_Search
 	{
 		string _SysDataSP = "ErpWebDataDBSP";

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
         public string Value { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CacNameReservationAppnProcessingAction_Search
     {
         public int? EntryID_1 { get; set; }

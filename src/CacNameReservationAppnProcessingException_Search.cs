@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacNameReservationAppnProcessingException_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 {
 	// Search and pagination
 	//--------------------------
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacNameReservation_Search
 	{
 		[Display(Name = "EntryID")]

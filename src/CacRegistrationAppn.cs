@@ -250,6 +250,7 @@ namespace ErpWeb.Services.Models
 		public string NoOfShares { get; set; }
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacRegistrationAppn_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -238,6 +238,7 @@ namespace ErpWeb.Services.Models {
             }
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacRegistrationAppnAttachment_Search {
         // Identify procedure for fetching list from SQL
         private string _SysDataSP = "list_CacRegistrationAppnAttachment_X";

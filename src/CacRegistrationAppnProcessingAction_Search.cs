@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Each criterion comes as a pair, where _1 is the start of the range and _2 the end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacRegistrationAppnProcessingAction_Search
     {
         #region EntryID

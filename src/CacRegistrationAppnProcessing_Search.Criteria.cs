@@ -5,6 +5,7 @@ using System.Web;
 using A;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacRegistrationAppnProcessing_Search
     {
         public CacRegistrationAppnProcessing_Search() { }

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Класс CacReturnsFinancials_Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CacReturnsFinancials_Search
     {
         /// <summary>

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Search criteria for statutory returns. Each criterion is a pair of values: the _1 member is
 	/// the start of the range and the _2 member is its end. Any bound may be null.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacReturns_Search
 	{
 

@@ -337,6 +337,7 @@ namespace ErpWeb.Services.Models{
     public int? ShareClassTypeFK { get; set; }
 	} 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacShareholder_Search {
 
 #region search Properties

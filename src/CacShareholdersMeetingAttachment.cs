@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacShareholdersMeetingAttachment_Search
 	{
 		private string _sysDataSP = "SP_Sys_GenericTable_Select";

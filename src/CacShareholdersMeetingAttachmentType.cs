@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CacShareholdersMeetingAttachmentType_Search
 	{
 		private string _sysDataSP = "SP_Sys_GenericTable_Select";

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// holds the start of a range and the matching _2 property holds its end. Search turns whatever
     /// is set into one stored procedure call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CacSharesTransfer_Search
     {
 

@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CallType_Search
     {
         public CallType_Search()

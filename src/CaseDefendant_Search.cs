@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// Search filter for case-defendant links. Each _1 property is the lower bound of a range and
     /// the matching _2 property is its upper bound.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CaseDefendant_Search
     {
         /// <summary>

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CaseFilingAttachmentType_Search
     {
         private string SysDataSP__ = @"dbo.models_CaseFilingAttachmentType_Select";

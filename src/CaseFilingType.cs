@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CaseFilingType_Search
 
 	{

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	//// --------------------------------------------------------
 	//// CaseHearingAttachmentType Search Class
 	//// ---------------------------------
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CaseHearingAttachmentType_Search    
     { 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	//// --------------------------------------------------------
 	//// CaseHearingAttachment Search Class
 	//// ---------------------------------
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CaseHearingAttachment_Search    
     { 
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// There are no comments for CaseHearingType_Search.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CaseHearingType_Search
 	{
 		public CaseHearingType_Search()

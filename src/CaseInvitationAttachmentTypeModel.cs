@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CaseInvitationAttachmentType_Search
     {
         [Display(Name = @"EntryID")]

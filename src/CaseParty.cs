@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models {
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CaseParty_Search {
         public CaseParty_Search() { }
 

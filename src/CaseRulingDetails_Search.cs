@@ -6,6 +6,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CaseRulingDetails_Search
 	{
 		public CaseRulingDetails_Search()

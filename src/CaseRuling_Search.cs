@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CaseRuling_Search
     {
         int? _EntryID_1 = null;

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
 	// CashFlowMandate
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CashFlowMandate_Search
 	{
 		string _SysDataSP = "spSysBase";

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// Holds from/to bounds for searching cash-flow notices, and turns the bounds that are set into
     /// the text of a stored-procedure call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CashFlowNotice_Search
     {
         #region Constructors

@@ -10,6 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CauseOfDeath_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

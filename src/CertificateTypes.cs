@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CertificateType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

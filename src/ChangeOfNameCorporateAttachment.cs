@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChangeOfNameCorporateAttachment_Search {
         #region Properties
         private string sysDataSP = "ChangeOfNameCorporateAttachment";

@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models {
         public DateTime? UpdatedOn { get; set; }
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatAttachmentType_Search {
         
         private string _SysDataSP = "sp_sysData";

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// &#97;&#110;&#100; used to run Selects from Database and return results.
     /// Can also be used for json serialization.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatAttachment_Search
     {
         string _SysDataSP = "sp_ChatAttachment_Search";

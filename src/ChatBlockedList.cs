@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatBlockedList_Search
     {
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatBotNumbers_Search
     {
         private string sysDataSP = global::A.OTWB.B(921918);

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         public List<ErpWeb.Services.Model.ChatBotSessionJ> ChatBotSessionJList { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ChatBotSession_Search
     {
         string sysDataSP = SysDataSPs.API;

@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ChatBota_Search
 	{
 		#region Properties

@@ -1,6 +1,7 @@
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ChatGroup_Search
     {
         public string SysDataSP { private get; set; } = "sp_ChatGroup";

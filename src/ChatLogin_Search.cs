@@ -9,6 +9,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatLogin_Search
 	{
 		public ChatLogin_Search(){}  

@@ -5,6 +5,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
     /// <exclude />
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatNotes_Search
     {
         

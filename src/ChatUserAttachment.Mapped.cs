@@ -202,6 +202,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ChatUserAttachment_Search
     {
         [Display(Name = "EntryID"), RegularExpression(pattern: @"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     //TableName:ClassAssignmentDetails
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ClassAssignmentDetails_Search
     {
         #region search variables

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") { return @"EXEC " + SysDataSP + @" @AppCode='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"") + @"', @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"") + @"', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowIndex='+2', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public int ClassAssignmentSubmittedAttachmentId { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ClassAssignmentSubmittedAttachment_Search {
         public ClassAssignmentSubmittedAttachment_Search() { }
         public int? EntryID_1 { get; set; }

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") { return @"EXEC " + SysDataSP + @" @AppCode='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"") + @"', @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"") + @"', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowIndex='+2', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public int ClassAssignmentSubmittedAttachmentTypeId { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ClassAssignmentSubmittedAttachmentType_Search {
         public ClassAssignmentSubmittedAttachmentType_Search() { }
         public int? EntryID_1 { get; set; }

@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ClassAssignmentSubmitted_Search
 	{
 		public int? EntryID_1 { get; set; }

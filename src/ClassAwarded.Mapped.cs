@@ -246,6 +246,7 @@ namespace ErpWeb.Services.Models
     
     #region Search Class
            
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ClassAwarded_Search
     {
 

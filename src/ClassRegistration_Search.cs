@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     using A;
     using System.ComponentModel.DataAnnotations;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ClassRegistration_Search
     {
         private int? _entryID1;

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ClassTeacher_Search
     {
         int? _EntryID_1, _SchoolClassFK_1, _TeacherFK_1;

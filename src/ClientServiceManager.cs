@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 	#endregion
 
 	#region XXXSearchBO
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ClientServiceManager_Search
 	{
 		public ClientServiceManager_Search() { }

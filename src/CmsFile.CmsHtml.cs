@@ -7,6 +7,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CmsFile_Search
     {
         #if REPEAT // built in CmsFile.Mapped.cs
@@ -341,6 +342,7 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CmsHtml_Search
     {
         #if REPEAT // built in CmsHtml_Search.cs

@@ -282,6 +282,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
     /// Webite relating to the client's content management system.
     /// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CmsSite_Search
     { // TABLE:tbCmsSite
         public CmsSite_Search()

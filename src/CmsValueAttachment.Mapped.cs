@@ -213,6 +213,7 @@ namespace ErpWeb.Services.Models
         public string name { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CmsValueAttachment_Search
     {
         public CmsValueAttachment_Search()

@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models {
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CmsValueAttachmentType_Search {
 
 		public string Search() {

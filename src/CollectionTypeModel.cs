@@ -248,6 +248,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search criteria for collection types
     /// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CollectionType_Search
 	{
 		public string SysDataSP { private get; set; } = "sptbCollectionType_Data";

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CommunicationType_Search
     {
         private string _SysDataSP = "[spCommunicationType_GetData] ";

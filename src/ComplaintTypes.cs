@@ -130,6 +130,7 @@ public static string RowNext(int id, string search = "")
 
 	}	// End of ComplaintType
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ComplaintType_Search
 	
 	{

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ComplianceDocumentsRequested_Search
 	{
 		public ComplianceDocumentsRequested_Search()

@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>A class to perform Search ComplianceRecommendation table.</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceRecommendation_Search
     {
         public ComplianceRecommendation_Search() { }

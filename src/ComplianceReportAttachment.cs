@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
 		public int Uid { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ComplianceReportAttachment_Search
 	{
 		public ComplianceReportAttachment_Search()

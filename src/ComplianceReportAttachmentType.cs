@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
         public int Uid { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceReportAttachmentType_Search
     {
         [Display(Name = "EntryID")]

@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceReportedAttachment_Search
     {
         [Display(Name = "EntryID")]
@@ -174,6 +175,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceReportedAttachmentType_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

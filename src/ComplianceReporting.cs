@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         public string Attachment { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceReporting_Search
     {
         private static string _SysDataSP = "Xxx1";

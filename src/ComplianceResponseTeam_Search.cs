@@ -12,6 +12,7 @@ using MyCode = ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceResponseTeam_Search
     {
 

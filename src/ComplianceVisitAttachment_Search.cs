@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {  
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public class ComplianceVisitAttachment_Search
   {
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -322,6 +322,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ConfidentialReportAttachment_Search 
     {
         private string _sysDataSP = Common.CommonDataSource.SysDataSP;

@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
 
     // *** SearchObject *** //
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ConfidentialReportAttachmentType_Search
     {
         public Int32? EntryID_1 { get; set; }

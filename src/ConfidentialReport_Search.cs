@@ -10,6 +10,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ConfidentialReport_Search
 	{
 		#if REPEAT // built in ConfidentialReport.cs

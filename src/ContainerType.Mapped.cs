@@ -219,6 +219,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContainerType_Search
     {
       private string sysDataSP = "cp_SysDataRW68";

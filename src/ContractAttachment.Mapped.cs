@@ -233,6 +233,7 @@ public static string RowNext(int id, string search = "" )
 }
 
 namespace ErpWeb.Services.Models {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class ContractAttachment_Search
 {
 

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         public string TestAppUrl { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContractAwardMilestone_Search
     {
         public ContractAwardMilestone_Search()

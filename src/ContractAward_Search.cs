@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using System.Runtime.CompilerServices;
     using System.Web.Mvc;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContractAward_Search
     {
         private string sysDataSP = "ContractAward_Search";

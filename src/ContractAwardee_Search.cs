@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
     /// FROM [dbo].[vContractAwardee_Search]
     /// </code>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContractAwardee_Search
     {
         

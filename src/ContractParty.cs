@@ -243,6 +243,7 @@ namespace ErpWeb.Services.Models
         public int? Witness { get { return _Witness; } set { _Witness = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContractParty_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

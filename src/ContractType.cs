@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContractType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Contract_Search  
 	{
 		public  Contract_Search()

@@ -227,6 +227,7 @@ namespace ErpWeb.Services.Models {
 
     // ----------------------------------------------------------------------------------------------
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CorporateAttachment_Search {
 
         public CorporateAttachment_Search() { }

@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	// tbCorporateFinancial
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CorporateFinancial_Search
 	{
 		[Display(Name = "EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// This class is for search filter.
     /// We return (bring back from database) only the records that satisfy all the conditions specified.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CorporateGroup_Search
     {
         public int? EntryID_1 { get; set; }

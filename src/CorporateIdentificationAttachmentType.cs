@@ -146,6 +146,7 @@ EXEC {SysDataSP}
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CorporateIdentificationAttachmentType_Search
 	{
 		public CorporateIdentificationAttachmentType_Search()

@@ -7,6 +7,7 @@ using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CorporateIdentification_Search
     {
         #region Fields

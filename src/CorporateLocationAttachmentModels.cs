@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CorporateLocationAttachment_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

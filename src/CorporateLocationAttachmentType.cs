@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 	
 	
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CorporateLocationAttachmentType_Search
 	{
 		public CorporateLocationAttachmentType_Search() { }

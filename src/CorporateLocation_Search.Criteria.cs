@@ -2,6 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CorporateLocation_Search
     {
         private string _SysDataSP = A.OTWB.B(347800);

@@ -10,6 +10,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CorporateTaxClassification_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

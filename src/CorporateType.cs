@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
 
     }// End of Major Table CorporateType
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CorporateType_Search
     {
         #region Search Parameters

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CorrespondenceAttachment_Search
 	{
 		public CorrespondenceAttachment_Search() { }

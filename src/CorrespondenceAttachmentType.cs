@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// For searching of CorrespondenceAttachmentType records
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CorrespondenceAttachmentType_Search
     {
         string _ModelName = "CorrespondenceAttachmentType";

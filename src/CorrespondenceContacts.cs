@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     } // CorrespondenceContacts
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CorrespondenceContacts_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     } // CorrespondenceMode
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CorrespondenceMode_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

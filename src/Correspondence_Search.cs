@@ -8,6 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Correspondence_Search
     {
         private string _sysDataSP;

@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
     ///<summary>
     ///Purpose: Courier agent attachment type table Search Filter Class
     ///</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourierAgentAttachmentType_Search
     {
 		private int? _EntryID_1;

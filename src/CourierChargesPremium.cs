@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,2," + id.ToString(CultureInfo.InvariantCulture);
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourierChargesPremium_Search
     {
         public int? EntryID_1 { get; set; }

@@ -11,6 +11,7 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourierCustomerAddress_Search
     { 
         private string _SysDataSP = "dbo.spCourierCustomerAddress" ;

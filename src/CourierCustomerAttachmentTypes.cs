@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 	// Parameters Class      : CourierCustomerAttachmentType_Search
 	// Description           : Search Class for Entity CourierCustomerAttachmentType
 	// =======================================================
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourierCustomerAttachmentType_Search
 	{
 		#region Properties

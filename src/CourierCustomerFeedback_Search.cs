@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Database table: tbCourierCustomerFeedback
 	/// SEARCH
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourierCustomerFeedback_Search
 	{
 		public CourierCustomerFeedback_Search()

@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourierCustomerLogin_Search
 	{
         #if REPEAT // built in CourierCustomerLogin_Search.cs

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// Range and text criteria for courier customer searches. Each _1 field is a start value and
     /// each _2 field is its end value; Search turns the filled-in ones into a query string.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourierCustomer_Search
     {
         /// <summary>

@@ -202,6 +202,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 
 	}
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourierEmail_Search {
 
 		#region props

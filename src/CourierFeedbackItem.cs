@@ -180,6 +180,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 		public string _FeedbackItemName { get; set; }
 	}
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourierFeedbackItem_Search {
 
 		#region props

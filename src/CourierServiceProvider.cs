@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// For Search
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourierServiceProvider_Search
 	{
 		#if REPEAT // built in CourierServiceProvider_Search.cs

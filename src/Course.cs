@@ -244,6 +244,7 @@ namespace ErpWeb.Services.Models
 
     // Entity Search Model Class
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Course_Search
     {
         public int? EntryID_1 { get; set; }

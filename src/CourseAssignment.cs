@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")            { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@NextOf=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public int CourseAssignmentId { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourseAssignment_Search
     {
         #if REPEAT // built in CourseAssignment_Search.cs

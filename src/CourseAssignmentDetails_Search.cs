@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     ///This class models the input values and relates them to the stored procedure used to query and return the filtered values<br />
     ///Models\CourseAssignmentDetails_Search.cs
     ///</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourseAssignmentDetails_Search
     {
         /// <summary>

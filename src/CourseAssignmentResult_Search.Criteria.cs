@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// Search filter holding optional from/to pairs; each _1 is the lower bound and each _2 the
     /// upper bound of the same field.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourseAssignmentResult_Search
     {
         #region Properties

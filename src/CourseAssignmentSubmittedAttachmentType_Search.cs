@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourseAssignmentSubmittedAttachmentType_Search
     {
         public string SysDataSP { private get; set; } = "CourseAssignmentSubmittedAttachmentType_X";

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// For searching in CourseAssignmentSubmittedAttachments
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourseAssignmentSubmittedAttachment_Search
 	{
 		public string SysDataSP { private get; set; } = "dbo.Table_SysData";

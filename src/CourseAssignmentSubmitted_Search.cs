@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// All fields are optional, only the inclued fields will be included in the search
     /// NOTE: Blank strings only match blank strings
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourseAssignmentSubmitted_Search
     {
         public int? EntryID_1 { set; private get; }

@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models {
 
 // CourseAttachment_Search start 
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class CourseAttachment_Search  {
 
 		#if REPEAT // built in CourseAttachment_Search.cs

@@ -18,6 +18,7 @@ using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models
 {
+   [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
    public class CourseProceedings_Search 
     {
         public int? EntryID_1 { get; set; }

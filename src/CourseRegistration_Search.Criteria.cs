@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
  	 /// Holds optional start (_1) and end (_2) bounds for five search fields and turns the filled
  	 /// ones into one stored procedure call.
  	 /// </summary>
+ 	 [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
  	 public partial class CourseRegistration_Search
    	 {
 		 /// <summary>

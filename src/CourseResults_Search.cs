@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     using System;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourseResults_Search
     {
 

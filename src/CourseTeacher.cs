@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourseTeacher_Search
 	{
 		public CourseTeacher_Search()

@@ -8,6 +8,7 @@ using System.Web.Script.Serialization;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourseTimetable_Search
     {
         #region   Start range fields

@@ -4,6 +4,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourseToDoList_Search
     {
         private string _SysDataSP = OTWB.B(359594);

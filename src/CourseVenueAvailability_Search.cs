@@ -9,6 +9,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourseVenueAvailability_Search
     {
 		public string SysDataSP { private get; set; } = OTWB.B(805195);

@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 // ReSharper disable InconsistentNaming
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourseVenue_Search
 	{
         private string _sql = OTWB.B(360212); 

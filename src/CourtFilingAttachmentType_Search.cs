@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     using System.Data.Entity.Validation;
     using System.Data.SqlClient;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CourtFilingAttachmentType_Search
     {
         public CourtFilingAttachmentType_Search() {}

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <remarks>
     /// Human description for tbCourt table
     /// </remarks>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Court_Search {
 	
 

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models {
 using ErpWeb.Services.MyCode;
 using Models;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class CpDriverFromDestination_Search {
 
     public CpDriverFromDestination_Search() {

@@ -5,6 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CpDriverToDestination_Search
     {
         public CpDriverToDestination_Search()

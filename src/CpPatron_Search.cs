@@ -4,6 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CpPatron_Search
     {
         public CpPatron_Search()

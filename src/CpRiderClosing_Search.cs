@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <Summary>
     /// Model class for CpRiderClosing_Search
     /// </Summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CpRiderClosing_Search
     {
         #region ==========  Properties  ==========

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <Summary>
     /// Model class for CpTravelFromDestination_Search
     /// </Summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CpTravelFromDestination_Search
     {
         #region ==========  Properties  ==========

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;    
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CreditNotesTransaction_Search
     {
 

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
         public int Victim { get { return _victim; } set { _victim = value; } }
 }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CrimeVictims_Search
     {
         /// <summary>The select list and FROM of tbCrimeVictims, after "SELECT " (CrimeReporting.cs).</summary>

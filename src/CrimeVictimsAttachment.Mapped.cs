@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
     }
 
     //Search Model 'CrimeVictimsAttachmentSearch'
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CrimeVictimsAttachment_Search
     {
         public CrimeVictimsAttachment_Search()

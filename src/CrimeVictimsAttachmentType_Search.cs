@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CrimeVictimsAttachmentType_Search
 	{
 		private string _modelName = "CrimeVictimsAttachmentType_Search";

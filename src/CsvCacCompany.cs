@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CsvCacCompany_Search
     {
 

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CsvTaxTrans_Search
     {
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }

@@ -3,6 +3,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Currency_Search
     {
         [Display(Name = "EntryID")]

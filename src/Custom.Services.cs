@@ -10,6 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditPayments_Search
     {        
                 private int? fEntryID_1;

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// end value (the _2 property). Every end value is validated against its start value. Search
     /// turns whichever values are set into one EXEC statement for the current session.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayHistoryStaging_Search
     {
     #region  

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         #endif
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class QuestionBankAnswer_Search
     {
         #region Default Variables
@@ -278,6 +279,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)})"; }
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class QuestionBankOption_Search
     {
         #region Default Variables

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// https://forums.asp.net/t/1651146.aspx?Whats+a+ViewModel+and+why+do+use+them+
     /// This version is for the GUIs that show search panels.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CustomerAlert_Search
     {
         [

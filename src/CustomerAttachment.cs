@@ -369,6 +369,7 @@ public static string RowNext(int id, string search = "")
 }
  
 //--------------- SEARCH OBJECT --------------------------------------------- 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class CustomerAttachmentType_Search
    { 
 public int? EntryID_1 { get; set; }

@@ -12,6 +12,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerAttachment_Search
     {
         #region Constructors

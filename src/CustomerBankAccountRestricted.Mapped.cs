@@ -244,6 +244,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerBankAccountRestricted_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

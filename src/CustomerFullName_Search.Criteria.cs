@@ -6,6 +6,7 @@ using System.Web;
 using Utils = ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerFullName_Search
     {
         #region Properties

@@ -353,6 +353,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
     ///<summary>Search criteria for groups of customers</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerGroup_Search
     {
         #region Objects

@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
     }
 
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerIndustryClassification_Search
     {
         public CustomerIndustryClassification_Search()

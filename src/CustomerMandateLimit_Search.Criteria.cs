@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search filter in which every field has a from value (_1) and a to value (_2). Any of them
     /// may be null, which leaves that side of the range open.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerMandateLimit_Search
         {
         /// <summary>

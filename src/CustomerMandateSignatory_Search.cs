@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// For search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CustomerMandateSignatory_Search
     {
         private string _SysDataSP = "exec [dbo].[_App_CustomerMandateSignatory_Controller]";

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria in pairs. Each _1 property is the start bound and the matching _2 is the end
     /// bound. Both are optional and both are inclusive.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerServiceFee_Search
     {
         public CustomerServiceFee_Search()

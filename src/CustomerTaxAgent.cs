@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CustomerTaxAgent_Search
     {
         #region ****** Fields ******

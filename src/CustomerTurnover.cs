@@ -225,6 +225,7 @@ public string _SelectSQL
         public int Turnover { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerTurnover_Search
     {
         public CustomerTurnover_Search() { }

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Diagnostics;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Customer_Search
     {
         public Customer_Search()

@@ -225,6 +225,7 @@ namespace ErpWeb.Services.Models {
 	/// <summary>
 	/// There are no comments for ErpWeb.Services.Models.CustomerTaxAuthorityAttachment_Search in the schema.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CustomerTaxAuthorityAttachment_Search
 	{
 		private string _SysDataSP="getdataCustomerTaxAuthorityAttachment";

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CustomerqAttachmentType_Search
     {
 

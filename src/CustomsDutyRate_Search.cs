@@ -8,6 +8,7 @@ using static A.OTWB;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CustomsDutyRate_Search
     {
         string _SysDataSP = B(905334);

@@ -7,6 +7,7 @@ using System.Data.Entity;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CustomsDuty_Search
     {
         [Display(Name = "EntryID")]

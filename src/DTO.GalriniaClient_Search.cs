@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GalriniaClient_Search
     {
 #pragma warning disable IDE1006 // ignore naming rules

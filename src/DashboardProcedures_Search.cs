@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DashboardProcedures_Search 
 	{
 		#if REPEAT // built in DashboardProcedures_Search.Criteria.cs

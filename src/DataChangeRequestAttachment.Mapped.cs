@@ -198,6 +198,7 @@ namespace ErpWeb.Services.Models
 		#endregion actions
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DataChangeRequestAttachment_Search
 	{
 		[Display(Name="EntryID")]

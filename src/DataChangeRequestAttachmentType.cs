@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
             return DTO.DataChangeRequestAttachment_X($" AND (DataChangeRequestAttachment.AttachmentType = {EntryID}){sqlFilter}");
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DataChangeRequestAttachmentType_Search
     {
         [JsonProperty("EntryID_1")]

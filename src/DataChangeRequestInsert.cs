@@ -245,6 +245,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DataChangeRequestInsert_Search
     {
         

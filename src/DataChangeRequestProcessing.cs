@@ -170,6 +170,7 @@ SysRowVersion.ToString() + "&" +
     public DateTime? UpdatedOn { get; set; }
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class DataChangeRequestProcessing_Search
   {
     public DataChangeRequestProcessing_Search()

@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
         public string ActionType { get; set; }
         public string ResolvedBy { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DataChangeRequestProcessingAction_Search
     {
         public string SysDataSP { private get; set; } = "SP_DataChangeRequestProcessingAction";

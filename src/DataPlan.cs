@@ -217,6 +217,7 @@ namespace ErpWeb.Services.Models
     public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class DataPlan_Search
   {
     public DataPlan_Search()

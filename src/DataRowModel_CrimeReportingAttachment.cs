@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CrimeReportingAttachment_Search	{
         /// <summary>The select list and FROM of tbCrimeReportingAttachment, after "SELECT " (CrimeReporting.cs).</summary>
         public const string _SELECT = "* FROM tbCrimeReportingAttachment";

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CrimeReportingAttachmentType_Search	{
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -7,6 +7,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     // A model for the search page
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VatIn_Search
 	{
 

@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
     // For Search function
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DateRequestq_Search {
         public string SysDataSP { private get; set; } = "sp_DateRequestq_Json";
 

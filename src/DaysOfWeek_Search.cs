@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Data model for DaysOfWeek  business object search.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DaysOfWeek_Search
 	{
 

@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
         public int? PlateNumber { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DealerPlateNumber_Search
     {
         // Fields

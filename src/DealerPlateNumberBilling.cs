@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DealerPlateNumberBilling_Search
     {
          public DealerPlateNumberBilling_Search () {}

@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models{
         public string _TableName { get; set; }
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class DeathRegistrationFee_Search{
 		public string Search() { 
 			return "exec " + SysDataSP + @"s_Search

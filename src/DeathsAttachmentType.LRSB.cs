@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
 		#endregion
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DeathsAttachmentType_Search
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	/// end value. SysDataSP here belongs to each instance and is separate from the static one on
 	/// DeathsAttachment. Both start as "spSys".
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DeathsAttachment_Search
 	{
 		// For security purposes, DO NOT make public.

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
         /// date end carries a GenericCompare against its start, so an end below its start fails
         /// validation.
         /// </summary>
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public partial class Deaths_Search
         {
 

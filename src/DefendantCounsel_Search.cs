@@ -7,6 +7,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DefendantCounsel_Search
     {
         #region "DefendantCounsel_Search_AllFieldDeclaration"

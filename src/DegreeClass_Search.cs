@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     	public class DegreeClass_Search
 	{
 		[Display(Name = "EntryID")]

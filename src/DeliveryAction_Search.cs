@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
 
     #region Model
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DeliveryAction_Search
     {
 

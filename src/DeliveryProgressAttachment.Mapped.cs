@@ -202,6 +202,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @action='ApplicationState-SearchFor',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowTarget=-1,@GoTowardsFirst=-1,@RowFKValue=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DeliveryProgressAttachment_Search
 	{
 

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DeliveryProgressAttachmentType_Search
     {
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }  string _SysDataSP = A.OTWB.B(211909);

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search part of Model
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DeliveryProgress_Search
     {
         [Display(Name = "EntryID")]

@@ -163,6 +163,7 @@ ToStringUrlParameters().Replace("&", "")
     /// <summary>
     /// Search class for DepartmentAppraisalCriteria
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DepartmentAppraisalCriteria_Search
     {
         public DepartmentAppraisalCriteria_Search() { }

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DepartmentKpi_Search
     {
         public DepartmentKpi_Search()

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 {
     #region Search Fields Model
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DepartmentMapping_Search
     {
         int? _EntryID_1 = null;

@@ -7,6 +7,7 @@ using static System.Net.Mime.MediaTypeNames;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class Department_Search
     {
 

@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DetainedSuspectAttachment_Search
     {
         public DetainedSuspectAttachment_Search() { }

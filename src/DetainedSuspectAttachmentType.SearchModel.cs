@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class DetainedSuspectAttachmentType_Search
     {
         public DetainedSuspectAttachmentType_Search()

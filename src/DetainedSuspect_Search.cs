@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class DetainedSuspect_Search
 	{
 		#region Constructor

@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 using System.Web.Security;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class DetentionRequestProcessingAction_Search
 	{
 		public DetentionRequestProcessingAction_Search() {}

@@ -6,6 +6,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DetentionRequestProcessingException_Search
     {
         public DetentionRequestProcessingException_Search()

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DetentionRequest_Search
     {
         public DetentionRequest_Search()

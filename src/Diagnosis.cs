@@ -227,6 +227,7 @@ namespace ErpWeb.Services.Models
         
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Diagnosis_Search {
         public Diagnosis_Search()
         {

@@ -254,6 +254,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class DiagnosisTreatment_Search
 	{
 		[Display(Name = "EntryID")]

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DirectLoanRepayment_Search {
 		public DirectLoanRepayment_Search() { }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DirectLoanRequestAttachment_Search
     {
         #if REPEAT // built in DirectLoanRequestAttachment.Mapped.cs

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DirectLoanRequest_Search
     {
         private global::System.Nullable<int> entryID_1;

@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DivorceAttachmentType_Search
 	{
 		public DivorceAttachmentType_Search()

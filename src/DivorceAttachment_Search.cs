@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search model for DivorceAttachment
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DivorceAttachment_Search
     {
 

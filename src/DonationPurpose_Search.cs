@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DonationPurpose_Search
     {
        public string SysDataSP { private get; set; } = "spDonationPurposes_";

@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DonationRequestAttachment_Search
     {
         public DonationRequestAttachment_Search()

@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DonationRequestAttachmentType_Search
     {
         public DonationRequestAttachmentType_Search()

@@ -10,6 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DownloadFolderAttachment_Search
     {
         string _SysDataSP = "DataSpDevMasterSearch";

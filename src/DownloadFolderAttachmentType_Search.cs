@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     //  Create Date : 20.07.2021
     //  Description : Used on Search and Select
     //  ================================================
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DownloadFolderAttachmentType_Search
     {
         public int? EntryID_1 { get; set; }

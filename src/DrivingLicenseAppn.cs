@@ -236,6 +236,7 @@ namespace ErpWeb.Services.Models
 	#endregion
 
 	#region Search Model
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DrivingLicenseAppn_Search
 	{
 		[System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]

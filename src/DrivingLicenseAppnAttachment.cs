@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class DrivingLicenseAppnAttachment_Search 
 	{
 		#region Properties

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class DrivingLicenseAppnAttachmentType_Search 
 	{
 		#region Properties

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DrivingLicenseAppnProcessingAction_Search {
 
         private string SP = "DrivingLicenseAppnProcessingAction_All";

@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DrivingLicenseAppnProcessingException_Search
     {
         public DrivingLicenseAppnProcessingException_Search() { }

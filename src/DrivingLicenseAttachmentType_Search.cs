@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.Net.Http;
     using System.Xml.Serialization;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DrivingLicenseAttachmentType_Search
     {
         public string Search()

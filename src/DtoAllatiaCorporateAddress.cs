@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AllatiaCorporateAddress_Search
     {
         #region Global Private Variables

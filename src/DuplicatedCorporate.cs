@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
         #endregion "EXTERNAL EXECUTION"
     } //[Table("tbDuplicatedCorporate", Schema = "dbo")]
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DuplicatedCorporate_Search
     {
         public int? EntryID_1 { get; set; }

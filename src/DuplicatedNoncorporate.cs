@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
         #endregion "EXTERNAL EXECUTION"
     } //[Table("tbDuplicatedNoncorporate", Schema = "dbo")]
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class DuplicatedNoncorporate_Search
     {
         public int? EntryID_1 { get; set; }

@@ -260,6 +260,7 @@ namespace ErpWeb.Services.Models
 
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class EmailReceivedAttachment_Search
   {
     public string SysDataSP { private get; set; } = "sp_DataList76";

@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
 	#endregion EmailReportHistory
 
 	#region EmailReportHistory_Search
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmailReportHistory_Search
 	{
 		#region fields

@@ -366,6 +366,7 @@ namespace ErpWeb.Services.Models
         public int? IntervalDays { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmailReportSchedule_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -214,6 +214,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 			
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmailSentAttachment_Search
 	{
 		#region db properties

@@ -457,6 +457,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 	/// <summary>
 	/// There are no comments for EmailSentAttachmentType in the schema.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmailSentAttachmentType_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -8,6 +8,7 @@ using System.Web.Configuration;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmailTemplate_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

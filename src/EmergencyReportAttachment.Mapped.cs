@@ -231,6 +231,7 @@ namespace ErpWeb.Services.Models
    }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmergencyReportAttachment_Search
     {
 		public EmergencyReportAttachment_Search() {

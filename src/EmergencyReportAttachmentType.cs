@@ -133,6 +133,7 @@ SELECT * FROM {new EmergencyReportAttachment()._TableName} AS m WHERE Attachment
 
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class EmergencyReportAttachmentType_Search 
     {
         public string Search()

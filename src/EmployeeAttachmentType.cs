@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeeAttachmentType_Search
     {
         private string _TableName = "tbEmployeeAttachmentType";

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         public string Description { get; set; }
         public static string SysDataSP { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeCv_Search
     {
         public int? CreatedBy_1 { get; set; }

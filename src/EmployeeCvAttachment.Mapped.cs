@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "EXEC " + _SysDataSP + ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchFor=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeCvAttachment_Search
     {
         public EmployeeCvAttachment_Search() { }

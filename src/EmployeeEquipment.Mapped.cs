@@ -271,6 +271,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeEquipment_Search
     {
         #region Fields

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	//**********************************************************************************
 	//ADO .NET Stored Procedure Calls - Search 
 	//**********************************************************************************  
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeeGuarantor_Search
 	{
 

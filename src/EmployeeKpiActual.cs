@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
    }
 
 
+   [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
    public class EmployeeKpiActual_Search
    {
       #region "Constructor"

@@ -5,6 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class EmployeeKpi_Search
     {
         private string sysDataSP = global::A.OTWB.B(832755);

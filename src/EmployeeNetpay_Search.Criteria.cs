@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// Generic Search Model for EmployeeNetpay
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeNetpay_Search {
         public EmployeeNetpay_Search() { }
 

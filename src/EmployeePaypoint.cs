@@ -263,6 +263,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeePaypoint_Search
 	{
 		#region Set SysDataSP

@@ -6,6 +6,7 @@ using System.Web.SessionState;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeePencom_Search
     {
         #if REPEAT // built in PayrollDTO.cs

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
     #region EmployeePreviousWorkHistoryAttachmentType_Search Class
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeePreviousWorkHistoryAttachmentType_Search
     {
         private int? prEntryID_1;

@@ -5,6 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeePromotionsProcessingAction_Search
     {
         [Display(Name = "EntryID")]

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeePromotionsProcessingException_Search
     {
         public EmployeePromotionsProcessingException_Search() { }

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeePromotionsProcessing_Search
     {
         #if REPEAT // built in EmployeePromotionsProcessing_Search.Criteria.cs

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeePromotions_Search
     {
         string _SysDataSP = "spp_EmployeePromotions_Search";

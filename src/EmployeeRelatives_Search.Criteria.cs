@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	/// Search form for employee relatives. Each filter comes as a pair: the _1 property is the
 	/// start of a range and the _2 property is its end.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeeRelatives_Search
 	{
 		#region Fields

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeeSkills_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int?   _EntryID_1;

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Security.Cryptography;
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeTaxAuthority_Search
     {
         string _SysDataSP = "EmployeeTaxAuthority_Search";

@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using A;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class EmployeeTerminatedProcessingAction_Search
     {
        

@@ -7,6 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     //Search class for generating Search Conditions
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class EmployeeTerminatedProcessingException_Search
     {
         [Display(Name = "EntryID")]

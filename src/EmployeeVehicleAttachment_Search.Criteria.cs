@@ -10,6 +10,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeeVehicleAttachment_Search
 	{
 

@@ -337,6 +337,7 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 		}
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeVerificationAttachment_Search
     {
 	

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
     } // End of class EmployeeVerificationAttachmentType
 
     //Search Class for :EmployeeVerificationAttachmentType
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class EmployeeVerificationAttachmentType_Search
     {
         public EmployeeVerificationAttachmentType_Search()

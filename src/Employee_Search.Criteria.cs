@@ -6,6 +6,7 @@ using MyCode=ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class Employee_Search{	
 	public string SysDataSP{private get{return _SysDataSP;}set{_SysDataSP=value;}}
 	private string _SysDataSP="spSearchEx";

@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models {
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmploymentApplicationAttachment_Search {
 
         [Display(Name = "EntryID")]

@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
     {
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public partial class EmploymentApplicationAttachmentType_Search
         {
             public string SysDataSP { private get; set; } = "[dbo].[hrEmploymentApplicationAttachmentTypeData]";

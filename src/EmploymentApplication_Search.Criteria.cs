@@ -9,6 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region EmploymentApplication_Search Class
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmploymentApplication_Search 
 	{
 

@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class EnumerationArea_Search
 	{
 

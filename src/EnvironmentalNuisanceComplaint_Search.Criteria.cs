@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     /// The _1 names must also stay as they are, because GenericCompare finds each start by its name
     /// as a string.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EnvironmentalNuisanceComplaint_Search
     {
 

@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
     /// EnvironmentalNuisanceComplaintAttachmentTypeName: 
     /// IsRequired: 
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EnvironmentalNuisanceComplaintAttachmentType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _entryID1;

@@ -261,6 +261,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EquipmentAttachment_Search
     {
         #region Properties

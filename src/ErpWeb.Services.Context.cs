@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
 	
 
 #region Model Invoice Request Lpo_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequestLpo_Search
     {
         // Search criteria

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 {
 	// tbWsNibssppApi
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsNibssppApi_Search
 	{
 

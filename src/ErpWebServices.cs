@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     
     using ErpWeb.Services.MyCode;
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class SchoolCourseRegistration_Search
 	{
 		/// <summary>Please enter only numbers</summary>
@@ -226,6 +227,7 @@ namespace ErpWeb.Services.Models
         
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class SchoolDegree_Search
 	{
 		/// <summary>Please enter only numbers</summary>

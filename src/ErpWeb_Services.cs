@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models {
 	/// <summary>
 	/// Represents records of {Table: tbShipmentAttachmentType} view
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ShipmentAttachmentType_Search{
 		
 		

@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
         }
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class BillDetailsPenalty_Search
     {
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ using ErpWeb.Services.ViewModels;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ErrorLogging_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

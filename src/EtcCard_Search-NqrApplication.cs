@@ -19,6 +19,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public partial class EtcCard_Search
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

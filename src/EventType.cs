@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EventType_Search
 	{
 		public EventType_Search() {}

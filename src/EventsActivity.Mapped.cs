@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EventsActivity_Search
     {
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EventsFare_Search
     {
         private string sysDataSP = OTWB.B(411811);

@@ -3,6 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Events_Search
     {
         [Display(Name = "EntryID")]

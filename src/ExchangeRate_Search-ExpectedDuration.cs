@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
     /// members the upper bound. The GenericCompare attributes require each end to be greater than
     /// or equal to its start.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ExchangeRate_Search
     {
         private int? _EntryID1;

@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
                         + ", @EntryID_5 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ExpenseType_Search
     {
         public int? EntryID_1 { get; set; }

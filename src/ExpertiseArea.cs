@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ExpertiseArea_Search
     {
         #region Columns

@@ -9,6 +9,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
    #region --- ExpertiseAssessment_Search ---
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ExpertiseAssessment_Search
     {
         public ExpertiseAssessment_Search()

@@ -7,6 +7,7 @@ using System.Configuration;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class FADisposals_Search 
 	{
         string _SysDataSP = ConfigurationManager.AppSettings["SysDataSP"];

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class FacilityType_Search
     {
         [Display(Name = "EntryID")]

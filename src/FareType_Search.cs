@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class FareType_Search
   {
     private string _sysDataSP = global::A.OTWB.B(416936);

@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class FeedbackItem_Search
     {
         public string SysDataSP { private get; set; } = "sp_SysData_353_FeedbackItem";

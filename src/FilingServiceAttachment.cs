@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
         public bool IsDefaultItem { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class FilingServiceAttachment_Search
     {
         public FilingServiceAttachment_Search() { }

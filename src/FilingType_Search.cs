@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// search criteria
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class FilingType_Search
 	{
 		#region Main Columns

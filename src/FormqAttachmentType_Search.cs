@@ -5,6 +5,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FormqAttachmentType_Search
     {
         #region Azure SQL Functions for Full Test Search

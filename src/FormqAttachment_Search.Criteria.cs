@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class FormqAttachment_Search {
     string sysDataSP = A.OTWB.B(1236949);
     [Display(Name="EntryID")]

@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class FormqDutyAssessment_Search
 	{
 		private int? _EntryID_1;

@@ -182,6 +182,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FormqItems_Search
     {
         public FormqItems_Search() { }

@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FormqWireTransfer_Search
     {
         

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     //----------------------------------------------------------------------------------------------------
 
     //----------------------------------------------------------------------------------------------------
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FsRefund_Search
     {
         //- properties

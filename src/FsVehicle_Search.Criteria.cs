@@ -6,6 +6,7 @@ using static ErpWeb.Services.Models.FsVehicle;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FsVehicle_Search
     {
         private int? _EntryID1;

@@ -3,6 +3,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class FuelSupplier_Search
     {
         string _SysDataSP = "sppFuelSupplier";

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class FuelType_Search {
     public string SysDataSP { private get; set; } = $"dbo.[spFuelTypeSearch]";
 

@@ -6,6 +6,7 @@ using System.Web;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 namespace  ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FuelVoucherAllocation_Search
     {
 		#region Properties

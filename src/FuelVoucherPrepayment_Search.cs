@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FuelVoucherPrepayment_Search
     {
     	    

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     using System.Web.UI;
     using System.ComponentModel.DataAnnotations;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class FuelVoucherUsage_Search
     {
         public FuelVoucherUsage_Search()

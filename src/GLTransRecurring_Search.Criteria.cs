@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Range filter for recurring ledger entries. Each field comes as a pair: _1 is the lower bound
     /// and _2 is the upper bound, and either bound may be left empty.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GLTransRecurring_Search
     {
 

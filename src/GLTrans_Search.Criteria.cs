@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Description of GLTrans_Search.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GLTrans_Search
     {
 

@@ -157,6 +157,7 @@ FROM tbGalriniaClientProject
     }
     #endregion
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GalriniaClientProject_Search
     {
         #region Property

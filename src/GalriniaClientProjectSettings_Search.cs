@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GalriniaClientProjectSettings_Search
     {
         public string SysDataSP { private get; set; } = global::A.OTWB.B(1339561);

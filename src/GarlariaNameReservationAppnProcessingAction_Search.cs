@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 //Class: GarlariaNameReservationAppnProcessingAction_Search
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class GarlariaNameReservationAppnProcessingAction_Search
     {
         [Display(Name = "EntryID")]

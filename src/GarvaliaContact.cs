@@ -172,6 +172,7 @@ public static string ALL
     /// EntryID, GarvaliaDeviceFK, ContactName, EmailAddress, Phone, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted,
     /// </summary>
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GarvaliaContact_Search
     {
         [Display(Name = "EntryID")]

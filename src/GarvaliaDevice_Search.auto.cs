@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 
 	
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class GarvaliaDevice_Search
 	{
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

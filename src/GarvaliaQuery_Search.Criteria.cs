@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GarvaliaQuery_Search
     {
         private int? entryID_1;

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 {
     // Search model defines the search criteria for one (or a range of) GarvaliaVehicle records
 
+     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
      public partial class GarvaliaVehicle_Search
      {
 

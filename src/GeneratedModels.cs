@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class MaritalProfile_Search
     {
         public MaritalProfile_Search() { }
@@ -199,6 +200,7 @@ namespace ErpWeb.Services.Models
 
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MaritalStatus_Search
     {
         public MaritalStatus_Search() { }

@@ -233,6 +233,7 @@ namespace ErpWeb.Services.Models
 		
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class EmployeeQueryResponse_Search
 	{
 

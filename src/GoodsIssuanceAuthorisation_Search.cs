@@ -3,6 +3,7 @@ using System;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class GoodsIssuanceAuthorisation_Search {
 [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 private Nullable<int> _EntryID_1;

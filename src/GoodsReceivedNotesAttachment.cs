@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class GoodsReceivedNotesAttachment_Search
     {
 

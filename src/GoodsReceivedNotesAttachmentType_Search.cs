@@ -3,6 +3,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class GoodsReceivedNotesAttachmentType_Search
     {
         public GoodsReceivedNotesAttachmentType_Search(){

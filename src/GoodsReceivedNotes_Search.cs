@@ -8,6 +8,7 @@ using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class GoodsReceivedNotes_Search
     {
 		

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// The model binds the optional search fields of the form and turns them into the query string
     /// for the amenities data lookup.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class GuestBookingAmenity_Search
     {
 

@@ -254,6 +254,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class GuestRegistration_Search
     {
         #region "Basic properties"

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class GuestStay_Search
     {
         private string _sysDataSP = "[PelvoNex].dbo.[OT_GuestStayERPSearch]";

@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class HealthInsurancePayments_Search
 	{
 

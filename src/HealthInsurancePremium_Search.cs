@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Each criterion is a range: a property ending in _1 is the lower bound and the matching _2 is
 	/// the upper bound.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class HealthInsurancePremium_Search
 	{
         [Display(Name = "EntryID")]

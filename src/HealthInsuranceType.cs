@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HealthInsuranceType_Search
     {
         private string PrivateSqlFilter = "";

@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models
 
     #region Search
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class HealthProfileItem_Search
     {
         public HealthProfileItem_Search() 

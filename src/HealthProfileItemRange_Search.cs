@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// HealthProfileItemRange_Search
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class HealthProfileItemRange_Search 
 	{
 

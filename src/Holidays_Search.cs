@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Holidays_Search {
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// CollectionQuery class provides API to sql apps and other.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HospitalManager_Search
     {
         #region Constructor

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DeletedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HospitalVisitsAttachment_Search
     {
         public HospitalVisitsAttachment_Search() { }

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search filter for hospital records. Each filtered column has a _1 lower bound and a _2 upper
     /// bound, and any bound left null is left out of the procedure call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Hospital_Search
     {
 

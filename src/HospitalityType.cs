@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class HospitalityType_Search
     {
         private string _SysDataSP = "rrtMain";

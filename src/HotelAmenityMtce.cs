@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class HotelAmenityMtce_Search
 	{
 		public HotelAmenityMtce_Search() {}

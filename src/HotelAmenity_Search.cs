@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class HotelAmenity_Search
     {
         public HotelAmenity_Search()

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HotelAttachment_Search
     {
         //---------------------------------------------------------------//

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
     #region HotelExpense_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HotelExpense_Search
     {
 

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HotelRoomAmenityMtce_Search
     {
         private string _SysDataSP = "";

@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class HotelRoomAmenity_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

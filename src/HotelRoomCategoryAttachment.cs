@@ -214,6 +214,7 @@ namespace ErpWeb.Services.Models
 
     #region *** supporting classes ***
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class HotelRoomCategoryAttachment_Search
     {
         public HotelRoomCategoryAttachment_Search() {  }

@@ -7,6 +7,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HotelRoomCategoryAttachmentType_Search 
     {
         public string SysDataSP { private get; set; } = "HotelRoomCategoryAttachmentType_Search";

@@ -9,6 +9,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class HotelRoomCategory_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

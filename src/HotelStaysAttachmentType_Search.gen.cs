@@ -3,6 +3,7 @@ using System.Diagnostics;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class HotelStaysAttachmentType_Search
 	{
 		#region Fields

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 	using Newtonsoft.Json;
 	using ErpWeb.Services.MyCode;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class HotelStaysAttachment_Search
 	{
 

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// matching _2 member is its end. A null member is left out of the procedure call, so that
     /// bound is not passed.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class IceCheckMandate_Search
     {
 

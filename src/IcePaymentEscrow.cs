@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 		public string ipAddress { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class IcePaymentEscrow_Search
 	{
 		#if REPEAT // built in IcePaymentEscrow_Search.cs

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
 	#endregion
 
 	#region " Search - IcePaymentEscrowAttachment "
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class IcePaymentEscrowAttachment_Search
 	{
 		public IcePaymentEscrowAttachment_Search() { }

@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
 	#endregion
 
 	#region " Search - IcePaymentEscrowAttachmentType "
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class IcePaymentEscrowAttachmentType_Search
 	{
 		public IcePaymentEscrowAttachmentType_Search() { }

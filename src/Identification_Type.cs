@@ -249,6 +249,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class IdentificationType_Search
     {
         public string SysDataSP { private get; set; } = "SysDataGetObj";

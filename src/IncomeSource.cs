@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class IncomeSource_Search
 	{
         public IncomeSource_Search()

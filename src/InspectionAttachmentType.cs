@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InspectionAttachmentType_Search
     {
 

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Security.Claims;
     using System.Web;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InspectionAttachment_Search
     {
         public InspectionAttachment_Search()

@@ -9,6 +9,7 @@ using ErpWeb.Services;
 namespace ErpWeb.Services.Models
 {
   //-----------------------------------------------------------------
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class InspectionTeamAgent_Search
   {
     //SEARHC-START

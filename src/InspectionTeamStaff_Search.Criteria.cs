@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region *** InspectionTeamStaff_Search ***
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InspectionTeamStaff_Search
     {
         #region *** Properties ***        

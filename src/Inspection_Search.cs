@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Inspection_Search
     {
 		[Display(Name = "EntryID"),RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

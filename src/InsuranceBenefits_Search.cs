@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
     namespace ErpWeb.Services.Models
     {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InsuranceBenefits_Search 
     {
 	#region "Constructors"

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InsuranceCompanyRating_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	/// Module Name		InsuranceCompany_Search
     /// Description		Parameters required to implement search for InsuranceCompany
     */
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InsuranceCompany_Search
     {
 

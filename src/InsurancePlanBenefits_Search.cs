@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InsurancePlanBenefits_Search
     {
         [Display(Name = "EntryID")][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -10,6 +10,7 @@ using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class InsurancePlanPremium_Search
 	{
 		[Display(Name = "EntryID")]

@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models {
     using System.ComponentModel.DataAnnotations;
     using System.Web;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InsuranceRatingItem_Search{
         ///<summary>
         ///Display Name: Entry ID

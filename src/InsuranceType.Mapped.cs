@@ -292,6 +292,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// For Searching
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class InsuranceType_Search
 	{
         /// <summary>

@@ -14,6 +14,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvestmentReturns_Search
     {
         public InvestmentReturns_Search()

@@ -13,6 +13,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InvestmentType_Search
     {
         public InvestmentType_Search()

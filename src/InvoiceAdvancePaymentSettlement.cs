@@ -180,6 +180,7 @@ namespace ErpWeb.Services.Models
         public decimal? VatExcludedAdvanceAmount { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceAdvancePaymentSettlement_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

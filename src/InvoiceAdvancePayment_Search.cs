@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// InvoiceAdvancePayment_Search - search class for InvoiceAdvancePayment table
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceAdvancePayment_Search
     {
         private string sysDataSP = "";

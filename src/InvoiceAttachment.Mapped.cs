@@ -377,6 +377,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
     /// Range search criteria: each _1 property is the start value and each _2 property is the end
     /// value.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceAttachment_Search
     {
         #region Search

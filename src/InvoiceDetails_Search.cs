@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Each field has an optional _1 and _2 bound. A bound left null adds no value of its own to
     /// the call text.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceDetails_Search
     {
         #if REPEAT // built in InvoiceDetails_Search.Criteria.cs

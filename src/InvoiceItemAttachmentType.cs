@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
     #endregion
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public class InvoiceItemAttachmentType_Search{
 		#region Variables Declaration
 

@@ -9,6 +9,7 @@ using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InvoiceItemAttachment_Search
     {
         public InvoiceItemAttachment_Search()

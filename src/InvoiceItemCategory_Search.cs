@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using System.ComponentModel.DataAnnotations;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InvoiceItemCategory_Search
 	{
         public InvoiceItemCategory_Search() { }       // Constructor, on creating the object

@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class InvoiceItemDeductionBeneficiary_Search
 	{
 		// properties

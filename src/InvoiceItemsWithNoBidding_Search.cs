@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class InvoiceItemsWithNoBidding_Search
 {
     private int? _EntryID_1;

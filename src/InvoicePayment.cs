@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
         #endregion DTO
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class InvoicePayment_Search
     {
         #region Properties

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class InvoiceProcessingException_Search
 	{
 		[Display(Name = "EntryID")]

@@ -3,6 +3,7 @@ using System.Linq;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequestLpoAttachmentType_Search
     {
         #region Instance properties="Search"

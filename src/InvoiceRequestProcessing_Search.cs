@@ -10,6 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequestProcessing_Search
     {
         public InvoiceRequestProcessing_Search() { }

@@ -337,6 +337,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequestQuotesAttachment_Search
     {
         #region *** Define Properties ***

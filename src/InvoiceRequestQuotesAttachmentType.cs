@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class InvoiceRequestQuotesAttachmentType_Search
 	{
 		private int? _EntryID_1;

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequestQuotesProcessingAction_Search
     {
 

@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents a search object for the data model InvoiceRequestQuotesRanking.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequestQuotesRanking_Search
     {		
         private string sysDataSP = "dbo.sp_SysData_";

@@ -5,6 +5,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class InvoiceRequest_Search
     {
         public string SysDataSP { private get; set; } = global::A.OTWB.B(454000);

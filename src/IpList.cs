@@ -251,6 +251,7 @@ namespace ErpWeb.Services.Models
 		/***************[GetterMethodsEnd]*******************/
 
 	}
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class IpList_Search
     {
         private int? _entryID1;

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
     using System.ComponentModel.DataAnnotations;
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class IppFundingAccount_Search{
 
         [Display(Name="EntryID")]

@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
     /// Holds filter bounds for an issue type search. Every bound that is set is sent by
     /// Search.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class IssueType_Search
     {
         public Int32? EntryID_1 { get; set; }

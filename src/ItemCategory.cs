@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
     /// Holds filter bounds for an item category search. An ItemCategoryName_2 value is never sent
     /// by Search.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ItemCategory_Search
     {
         public Int32? EntryID_1 { get; set; }

@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models
         #endregion Related Data
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ItemShipment_Search
     {
         public ItemShipment_Search()

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// It is used 
     /// when calling DTO.ItemSize_Search(search_model , pageNo) with search parameters
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ItemSize_Search
     {
         private string _sysDataSP = "ErpWeb.App_sp_and_functions.sp1_ItemSize";

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
         
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NoncorporateQualificationAttachment_Search
     {
         #region DTO / Properties for Search / Reports etc.

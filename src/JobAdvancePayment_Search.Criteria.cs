@@ -8,6 +8,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobAdvancePayment_Search
     {
         public JobAdvancePayment_Search()

@@ -3,6 +3,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class JobAirfare_Search
     {
 		private string SysDataSP_field = "sp_erp_data";

@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
     /// end value (suffix _2), and Search turns the filled-in ones into a request string for
     /// SysDataSP.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobAllowance_Search
     {
         #region properties

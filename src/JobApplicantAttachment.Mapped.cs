@@ -220,6 +220,7 @@ namespace ErpWeb.Services.Models
 
     } // end of class JobApplicantAttachment
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobApplicantAttachment_Search
     {
         #if REPEAT // built in JobApplicantAttachment.cs

@@ -5,6 +5,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
 	//Search criteria for table [dbo].[tbJobApplicantAttachmentType]
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class JobApplicantAttachmentType_Search
 	{
 		#region Navigation Properties

@@ -246,6 +246,7 @@ namespace ErpWeb.Services.Models {
         
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class JobApplicantEmail_Search{
 
         private string _sysDataSP = "zMSfmRwKRM4KE+BEARSTUg==";

@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @sysRef=" + Utils.valNull(search) + ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class JobApplicantPhone_Search
     {
         [Display(Name = "EntryID")]

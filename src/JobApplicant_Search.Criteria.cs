@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     #region JobApplicant_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobApplicant_Search
     {
         private string _SysDataSP = "Pr_Sys_Get_Data";

@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class JobBuildingInsurance_Search
   {
     [Display(Name = "EntryID")]

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// and the matching _2 property is its end. Any bound left null is left out of the command
     /// text.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobCustomsClearance_Search
     {
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobDrivingLicense_Search
     {
         private int? _EntryID_1;

@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobEntertainement_Search
     {
         public JobEntertainement_Search() { }

@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
   #region Model
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class JobGenFuel_Search
   {
 		// Data Transfer Object (Model/Value conversion) Methods

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         public decimal? UsageReading { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobGenMtce_Search
     {
         public JobGenMtce_Search()

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Class <c>JobHotelStay_Search</c> implements how search is done for <c>JobHotelStay</c>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobHotelStay_Search
     {
         public int? EntryID_1 { get; set; }

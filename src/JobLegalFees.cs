@@ -272,6 +272,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobLegalFees_Search
     {
         public JobLegalFees_Search()

@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Controllers;
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobMedical_Search {
         #if REPEAT // built in Job.medical_Models.cs
         public int? EntryID_1 { get; set; }

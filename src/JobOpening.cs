@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models {
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobOpening_Search {
 
         [Display(Name="EntryID")]

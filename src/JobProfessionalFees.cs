@@ -213,6 +213,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobProfessionalFees_Search
     {
         #if REPEAT // built in JobProfessionalFees_Search.cs

@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobSoftwareDevelopmentFees_Search
     {
         public string SysDataSP { private get; set; } = "[dbo].[par_tbJobSoftwareDevelopmentFees]";

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 	
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobSoftwareLicenseFees_Search
 	{
         #if REPEAT // built in JobSoftwareLicenseFees_Search.OTWB.cs

@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class JobTax_Search
 	{    
 		

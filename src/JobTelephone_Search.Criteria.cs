@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class JobTelephone_Search
 	{
 		#region Members

@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class JobTradingLicensePermits_Search
 	{
         [Display(Name = "EntryID")]

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class JobTransportFare_Search
 {
     private string sysDataSP = "JobTransportFare_Search";

@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobVehicleFuel_Search
     {
         private string _SysDataSP = AA.DataLibrary;

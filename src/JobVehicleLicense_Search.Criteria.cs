@@ -15,6 +15,7 @@ using System.Security.Principal;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobVehicleLicense_Search
     {
         private int? _EntryID_1;

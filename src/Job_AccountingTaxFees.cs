@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models
         public string VATafterAssessmentFeePayable { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class JobAccountingTaxFees_Search
     {
         #region SP Access

@@ -191,6 +191,7 @@ namespace ErpWeb.Services.Models
         }
     } // end class JudicialCourt
 	
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class JudicialCourt_Search
     {
         public JudicialCourt_Search()

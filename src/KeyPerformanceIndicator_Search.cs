@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// these properties are used only when we need to dispaly search form to the user so we can filter our data
     /// and if we don't need to show search form so dont't use this class
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class KeyPerformanceIndicator_Search
     {
 

@@ -3,6 +3,7 @@ using System.Linq;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LandFeeHeader_Search
     {
 

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Generated Model for 
     /// </summary> 
     /// <returns>A LandLayout class</returns>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class LandLayout_Search
     {
         public LandLayout_Search()

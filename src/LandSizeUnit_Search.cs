@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// Generated Model for 
     /// </summary> 
     /// <returns>A LandSizeUnit class</returns>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class LandSizeUnit_Search
     {
         public LandSizeUnit_Search()

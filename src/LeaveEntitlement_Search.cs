@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	/// Range filter for leave entitlements; a "_1" property is paired with its "_2" partner of the
 	/// same field.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class LeaveEntitlement_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -192,6 +192,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LeaveScheduleAttachment_Search
     {
         public LeaveScheduleAttachment_Search()

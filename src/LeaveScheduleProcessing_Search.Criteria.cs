@@ -2,6 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LeaveScheduleProcessing_Search
     {
         private int? _EntryID;

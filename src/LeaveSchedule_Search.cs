@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	/// Search for leave schedules; each "_1"/"_2" pair gives two values of one field, and
 	/// IsApprovalComplete has only one.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LeaveSchedule_Search
 	{
 		#if REPEAT // built in LeaveSchedule_Search.Criteria.cs

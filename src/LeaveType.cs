@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models {
         public string LeaveTypeName { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LeaveType_Search {
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

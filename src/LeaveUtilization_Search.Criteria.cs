@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	/// Search filters for leave records. Each _1 property is the start of a range and the matching
 	/// _2 property is its end. Search() turns the filled-in values into one stored procedure call.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LeaveUtilization_Search
 	{
 		public LeaveUtilization_Search()

@@ -260,6 +260,7 @@ namespace ErpWeb.Services.Models
     #region Search Class
 
     /// <summary>Search class for Entity LegalProceedingAttachment</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LegalProceedingAttachment_Search
     {
         int? entryID1;

@@ -13,6 +13,7 @@ using System.Data.Entity;
 
 namespace ErpWeb.Services.Models
 {
+		[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 		public partial class LegalProceedingAttachmentType_Search
 		{
 

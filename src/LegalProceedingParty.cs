@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models {
         public string _TableDisplay { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LegalProceedingParty_Search
     {
         public int? EntryID_1 { get; set; }

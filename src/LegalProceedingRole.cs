@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models {
         public string _TableDisplay { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LegalProceedingRole_Search
     {
         public int? EntryID_1 { get; set; }

@@ -4,6 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LegalProceeding_Search
     {
         string sysDataSP = A.OTWB.B(471948);

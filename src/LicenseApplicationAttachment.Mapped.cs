@@ -227,6 +227,7 @@ namespace ErpWeb.Services.Models
 		#endregion
     }
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LicenseApplicationAttachment_Search  {
 		
 		public LicenseApplicationAttachment_Search(){

@@ -185,6 +185,7 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region LicenseApplicationAttachmentType_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LicenseApplicationAttachmentType_Search
     {
         #region Fields

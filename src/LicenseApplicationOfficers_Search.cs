@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for officers on licence applications. Each filter is a pair: "_1" is the
     /// start of the range and "_2" is the end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LicenseApplicationOfficers_Search
     {
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

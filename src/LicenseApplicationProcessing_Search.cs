@@ -2,6 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LicenseApplicationProcessing_Search
     {
         private string _sysDataSP = global::A.OTWB.B(479509);

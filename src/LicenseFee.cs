@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
         
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LicenseFee_Search
 	{
 

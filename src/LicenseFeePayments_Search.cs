@@ -6,6 +6,7 @@ using static ErpWeb.Services.Models.Common;
 namespace ErpWeb.Services.Models
 {
 	#region LicenseFeePayments_Search Model
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LicenseFeePayments_Search
 	{
 		private string _SysDataSP = "dbo.SPappDataLicenseFeePaymentsSyncFusion_SEL";

@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 			}
 		#endregion
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class LicenseType_Search
 	{
 		public LicenseType_Search(){}	

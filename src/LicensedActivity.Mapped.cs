@@ -211,6 +211,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LicensedActivity_Search
     {
         public LicensedActivity_Search() { }

@@ -182,6 +182,7 @@ public class LicensedActivityAttachmentType
 }
 
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class LicensedActivityAttachmentType_Search
 {
     public string SysDataSP { private get; set;  } = "A_Sys_GetAllRowsSP1";

@@ -239,6 +239,7 @@ namespace ErpWeb.Services.Models
 
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class LicensedCustomerActivity_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

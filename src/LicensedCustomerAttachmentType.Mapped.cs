@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
         #endregion [Static SQL Generators]
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class LicensedCustomerAttachmentType_Search
     {
         #region [Public Properties]

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 {
     #pragma warning disable 1591
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class LicensedCustomerRating_Search
     {
         #region -- PROPERTIES --

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// For searching records of Lien Type
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class LienType_Search
     {
         /// <summary>

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class LinkType_Search
     {
         private string sysDataSP = "dbo.spSysData";

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
   /// <summary>
   /// Description of LocationType_Search
   /// </summary>
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class LocationType_Search
   {
     private string _sysDataSP = "";

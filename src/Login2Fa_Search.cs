@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /*Class that contains search parameters for two-factor login entries. */
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Login2Fa_Search
     {
         #region Init field properties

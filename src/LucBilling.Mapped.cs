@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
 	// To Search the object - Searches a range between the Start and End values, Inclusive
 	// Range Fields are given by two properties. Reference <field>_1 and <field>_2
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LucBilling_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

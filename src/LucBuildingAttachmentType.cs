@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LucBuildingAttachmentType_Search 
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -7,6 +7,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+	 [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	 public partial class LucRate_Search 
     {
 		 #if REPEAT // built in LucRate.cs

@@ -114,6 +114,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ApprovalType_Search
 	{
 		public ApprovalType_Search()

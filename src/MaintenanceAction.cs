@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	#region Search
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class MaintenanceAction_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -8,6 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MaintenanceAttachment_Search
 	{
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Class that represents the table dbo.tbMda
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Mda_Search
     {
 		// Primitives

@@ -236,6 +236,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// MdaPayment_Search is a POCO Entity used as parameter in SearchASync, used by DataSource on Search Page
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MdaPayment_Search
     {
         #region Public Properties

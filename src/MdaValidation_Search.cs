@@ -9,6 +9,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MdaValidation_Search {
 
         public MdaValidation_Search() {

@@ -1,5 +1,6 @@
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class MedicalItem_Search {
     #region Properties
     public int? EntryID_1 { get; set; }

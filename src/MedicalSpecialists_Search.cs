@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///  MedicalSpecialists_Search Class
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class MedicalSpecialists_Search
     {
  

@@ -1,6 +1,7 @@
 using System.Web.UI.WebControls;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MeetingMinutes_Search {
 
 		private string _SysDataSP = "";

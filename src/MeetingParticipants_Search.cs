@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using System.Diagnostics;
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MeetingParticipants_Search {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

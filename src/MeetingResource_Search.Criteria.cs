@@ -1,6 +1,7 @@
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MeetingResource_Search {
         
         private string sysDataSP;

@@ -17,6 +17,7 @@ using System.Net.Http.Headers;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MeetingRoles_Search
 	{
 		#if REPEAT // built in MeetingRoles.cs

@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MeetingToDos_Search
     {
         private string _sysDataSP = "sp_Account_Test_Model";

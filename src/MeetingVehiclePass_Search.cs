@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 {
     
     
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public partial class MeetingVehiclePass_Search
         {
             [Display(Name = "EntryID")]

@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MembershipCategoryType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

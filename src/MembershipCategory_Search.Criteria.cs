@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models {
     
     using ErpWeb.Services.MyCode;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MembershipCategory_Search {
 		private string sysDataSP = "SysData_sp";
 		public string SysDataSP {

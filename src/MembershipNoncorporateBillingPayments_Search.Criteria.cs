@@ -7,6 +7,7 @@ using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MembershipNoncorporateBillingPayments_Search
     {
         private string _SysDataSP = "[GetPostMembershipsArea]";

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     using System.Runtime;
     using System.ComponentModel.DataAnnotations.Schema;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MembershipNoncorporateBilling_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? entryid_1;

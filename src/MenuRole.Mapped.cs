@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
     }
     
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MenuRole_Search
     {
         public MenuRole_Search()

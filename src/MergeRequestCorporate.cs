@@ -431,6 +431,7 @@ namespace ErpWeb.Services.Models
 
     #region MergeRequestCorporate_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MergeRequestCorporate_Search
     {
         #region Properties

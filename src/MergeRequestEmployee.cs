@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
         public static string _SingularName { get { throw global::A.OTWB.Hidden(); } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MergeRequestEmployee_Search
     {
         #if REPEAT // built in MergeRequestEmployee_Search.cs

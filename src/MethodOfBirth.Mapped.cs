@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MethodOfBirth_Search
     {
         public MethodOfBirth_Search()

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// This is a search object to search for MissingItemReportAttachmentTypes.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class MissingItemReportAttachmentType_Search
 	{
         public string SysDataSP { private get; set; } = "[dbo].[sp_get_dropdown_data]";

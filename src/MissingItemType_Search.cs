@@ -7,6 +7,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class MissingItemType_Search
 	{
 		#region properties

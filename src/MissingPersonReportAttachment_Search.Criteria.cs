@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class MissingPersonReportAttachment_Search
 {
 	public MissingPersonReportAttachment_Search() 

@@ -14,6 +14,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MissingPersonReport_Search
 
 	{

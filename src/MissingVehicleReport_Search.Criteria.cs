@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 /// Search criteria for missing-vehicle reports, bound from the search form and turned into one
 /// stored-procedure call by Search.
 /// </summary>
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class MissingVehicleReport_Search 
 {
 		 /// <summary>

@@ -206,6 +206,7 @@ namespace ErpWeb.Services.Models
     }
 
     [SuppressMessage("Microsoft.Naming", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "ERP")]
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class MissingVehicleReportAttachmentType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models {
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class MobileAppRating_Search {
 
 		private string SP = OTWB.B(1326356);

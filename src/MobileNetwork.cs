@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
       public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class MobileNetwork_Search
   {
     public MobileNetwork_Search()

@@ -262,6 +262,7 @@ namespace ErpWeb.Services.Models
 
 	#region LandSurveyors_Search
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class LandSurveyors_Search
     {
         public int? EntryID_1 { get; set; } = null;

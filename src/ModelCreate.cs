@@ -163,6 +163,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAppnAttachment_Search
     {
         //EntryID: , DataType:int, Not Null:False

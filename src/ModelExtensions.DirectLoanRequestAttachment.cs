@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models{
         public System.DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class DirectLoanRequestAttachmentType_Search
     {
         private string _SysDataSP = "sp_Main";

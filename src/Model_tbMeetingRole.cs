@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 		}
 
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class MeetingRole_Search
 	{
     private string _SysDataSP = "tbMeetingRole_Select";

@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
   
   
   // This is used for Search queries only
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class PropertyOwnershipChangeProcessingException_Search     
   {
   	public string SysDataSP { private get; set; } = "spPropertyOwnershipChangeProcessingException_Selects"; // Stored Procedure to use

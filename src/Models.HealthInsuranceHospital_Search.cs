@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 	[SuppressMessage("Microsoft.Naming", "CA1716:IdentifiersShouldNotMatchKeywords", MessageId = "Module")]
 	[SuppressMessage("Microsoft.Design", "CA1020:AvoidNamespacesWithFewTypes", MessageId = "ErpWeb.Services.Models")]
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class HealthInsuranceHospital_Search
 	{
 		public HealthInsuranceHospital_Search()

@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
 		#endif
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ProbateAssetsDebtorsDistribution_Search
 	{
 		private string _SysDataSP = A.OTWB.B(1393465);

@@ -10,6 +10,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleOvernightParkingFee_Search
     {
         [Display(Name = "EntryID")][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]public Nullable<int> EntryID_1 { get; set; }
@@ -94,6 +95,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleOvernightParkingFeeAAttachmentType_Search
     {
         [Display(Name = "EntryID")][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]public Nullable<int> EntryID_1 { get; set; }

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models {
         public System.DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class JudicialCaseFollower_Search {
         public JudicialCaseFollower_Search() {
         }
@@ -262,6 +263,7 @@ namespace ErpWeb.Services.Models {
         public bool WasRepaidPromptly { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class StaffLoanRequestGuarantor_Search {
         public StaffLoanRequestGuarantor_Search() {
         }

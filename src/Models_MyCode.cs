@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
 		#endif
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class CourierAgentAttachment_Search
 	{
 		private string sysDataSP = OTWB.B(232388);

@@ -223,6 +223,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents search form
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NewsLetterUnsubscribe_Search
     {
         /// <summary>

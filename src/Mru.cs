@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Mru_Search
     {
         [Display(Name = "EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

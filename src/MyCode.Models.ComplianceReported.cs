@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search Filter Model Template
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ComplianceReported_Search
     {
         private int? _EntryID_1 = null;

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search Model object for the 'NewsCategory' table.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NewsCategory_Search
 	{
 		// -- PRIVATE FIELDS and PUBLIC PROPERTIES --- ---

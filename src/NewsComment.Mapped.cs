@@ -225,6 +225,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NewsComment_Search
     {
         public NewsComment_Search()

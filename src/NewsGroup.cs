@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search Model object for the 'NewsGroup' table.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NewsGroup_Search
 	{
 		// -- PRIVATE FIELDS and PUBLIC PROPERTIES --- ---

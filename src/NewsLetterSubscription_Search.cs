@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
   //
   // ErpWeb.Services.Models.NewsLetterSubscription_Search
   //
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class NewsLetterSubscription_Search
   {
     #region	Fields, searcheable

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
   //
   // ErpWeb.Services.Models.NewsLetter_Search
   //
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class NewsLetter_Search
   {
     #region	Fields, searcheable

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         #endregion Child Tables
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NewsMenu_Search
     {
 	#region Properties

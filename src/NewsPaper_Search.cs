@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class NewsPaper_Search {
     public NewsPaper_Search() { }
     private string _SysDataSP = "[dbo].[_DataIu-NewsPaper]";

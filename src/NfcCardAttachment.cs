@@ -331,6 +331,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NfcCardAttachment_Search 
 	{
 		#if REPEAT // built in NfcCard_Search-NfcCardAttachment.cs

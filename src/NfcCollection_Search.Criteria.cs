@@ -9,6 +9,7 @@ using ErpWeb.Services;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NfcCollection_Search
     {
         private int? _Search_EntryID_1;

@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NfcPaymentQr_Search
 	{
 		/// <summary>

@@ -6,6 +6,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NfcPayment_Search
 	{
 		[Display(Name = "EntryID")]

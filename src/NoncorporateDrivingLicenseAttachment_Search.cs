@@ -2,6 +2,7 @@ using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporateDrivingLicenseAttachment_Search
     {
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
+	 [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	 public partial class NoncorporateDrivingLicense_Search {
 
 		  #region Form Properties

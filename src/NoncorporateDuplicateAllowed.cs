@@ -189,6 +189,7 @@ namespace ErpWeb.Services.Models
 
     #region Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporateDuplicateAllowed_Search
     {
         public NoncorporateDuplicateAllowed_Search()

@@ -9,6 +9,7 @@ using System.Web.Http;
 using System.Web.Http.Description;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporateDuplicateFirstLastName_Search
     {
         private string _SysDataSP = "ERP";

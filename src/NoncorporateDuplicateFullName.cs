@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
         public string NoncorporateFullName { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporateDuplicateFullName_Search
     {
         private string _SysDataSP = "ERP";

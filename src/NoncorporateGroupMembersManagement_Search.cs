@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models {
 #pragma warning disable 1591
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class NoncorporateGroupMembersManagement_Search
 	{
 		[Display(Name = @"EntryID")]

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NoncorporateGroupMembers_Search {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "EntryID")]

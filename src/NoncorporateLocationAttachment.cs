@@ -200,6 +200,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NoncorporateLocationAttachment_Search
     {
         private string _SysDataSP = "webNoncorporateLocationAttachment";

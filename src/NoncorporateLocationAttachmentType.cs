@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
                 ",  6, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NoncorporateLocationAttachmentType_Search
     {
         public NoncorporateLocationAttachmentType_Search()

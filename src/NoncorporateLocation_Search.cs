@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models {
     using System.Web;
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporateLocation_Search {
 
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

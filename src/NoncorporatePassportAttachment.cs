@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporatePassportAttachment_Search
     {
         #if REPEAT // built in NoncorporatePassportAttachment.Mapped.cs

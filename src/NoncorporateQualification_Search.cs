@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NoncorporateQualification_Search {
         [Display(Name = "EntryID")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

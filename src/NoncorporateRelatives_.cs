@@ -202,6 +202,7 @@ namespace ErpWeb.Services.Models
 	#endregion
 	#region NoncorporateRelatives_Search
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NoncorporateRelatives_Search
 	{
 		public string Search()

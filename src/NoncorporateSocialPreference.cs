@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
 
 
 	// Advanced search parameters
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NoncorporateSocialPreference_Search
 	{
 		#region "Internal stuff"

@@ -192,6 +192,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { get; set; }
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NoncorporateTag_Search
 	{
         //Parameters

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 	using System.Web;
 	using System.Web.Mvc;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class NoncorporateTaxClassification_Search
 	{
 

@@ -362,6 +362,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NoncorporateWorkHistoryAttachment_Search
     {
 

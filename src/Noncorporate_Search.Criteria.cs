@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Noncorporate_Search
     {
         public string SysDataSP { private get; set; } = cLookUpTable.USP_NONCORPORATE_K1;

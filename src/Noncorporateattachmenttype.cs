@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoncorporateAttachmentType_Search
     {
         #region Search Propertes

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NoticeType_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = @"EntryID")]

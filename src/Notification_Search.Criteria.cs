@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// Range criteria: each _1 property is the lower bound and the matching _2 property is the
     /// upper bound.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Notification_Search
     {
         // PK

@@ -14,6 +14,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NotifyEmail_Search
     {
         private int? _entryID_1;

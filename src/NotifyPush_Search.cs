@@ -2,6 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class NotifyPush_Search
     {
         private int? _EntryID_1 = null;

@@ -5,6 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Notify_Search
     {
         public Notify_Search() {}

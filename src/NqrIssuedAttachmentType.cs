@@ -227,6 +227,7 @@ namespace ErpWeb.Services.Models
     /// Explicit Class definition for DB table 'dbo.tbNqrIssuedAttachmentType'.<br />
     /// Contains model properties corresponding to db table columns typed for search / filters<br />
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NqrIssuedAttachmentType_Search     {
         /// <summary>
         /// Name of the stored procedure used to fetch the data.<br />

@@ -6,6 +6,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class NqrIssuedAttachment_Search
     {
         #region Properties

@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     } 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Config_Search
     {
         public int? EntryID_1 { get; set; }

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Object "ObjectMenu" based on Table:"ObjectMenu"
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ObjectMenu_Search
     {
         

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// Another model for the Search so it does not interferes with the ObjectsLinksController 
     /// </summary>
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ObjectsLinks_Search
     {
         public ObjectsLinks_Search() { }

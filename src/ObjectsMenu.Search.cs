@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ObjectsMenu_Search
     {
         private string  sysDataSP = "[spObjectsMenu_]";

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     using global::System.ComponentModel.DataAnnotations;
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Objects_Search
     {
         public Objects_Search()

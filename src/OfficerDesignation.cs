@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class OfficerDesignation_Search
 	{
 		private string _QP = "";

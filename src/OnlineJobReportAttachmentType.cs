@@ -84,6 +84,7 @@ return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Uti
 /// <summary>
 /// Simple search model of tbOnlineJobReportAttachmentType
 /// </summary>
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class OnlineJobReportAttachmentType_Search {
 public OnlineJobReportAttachmentType_Search() {
 }

@@ -6,6 +6,7 @@ using System.Web.Security;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class OverTimeProcessing_Search
     {
         //Region Properties-------------------------------------------

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Web;
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class OverTime_Search
 {
 

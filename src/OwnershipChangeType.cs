@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class OwnershipChangeType_Search
     {
          public OwnershipChangeType_Search () {}

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
     }
 
     // DTO
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class OwnershipTitleType_Search
     {
         #region Construtors

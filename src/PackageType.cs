@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models {
       public string PackageTypeName { get; set; }
   }
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class PackageType_Search {
     String _SysDataSP = A.OTWB.B(212266);
     public String SysDataSP {

@@ -310,6 +310,7 @@ public static string RowNext(int id, string search = "")
        /// Range search model. Each _1/_2 pair is a from/to bound, and GenericCompare requires _2
        /// &gt;= _1. A null bound is simply left out of the query.
        /// </summary>
+       [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
        public class ParkingAttendant_Search
         {
             [Display(Name = "EntryID")]

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ParkingLocationAttachmentType_Search
     {
         //No table mapping: Use this for a model that has no database table mapping. Usefull for a Serch form and a load data form

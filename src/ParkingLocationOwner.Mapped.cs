@@ -233,6 +233,7 @@ namespace ErpWeb.Services.Models
 
     // search custom class for "SEARCH" pages
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ParkingLocationOwner_Search
     {
         #region constructor

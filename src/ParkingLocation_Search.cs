@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search filters for parking locations. Each "_1" property is the start of a range and the
     /// matching "_2" property is its end. A null value means that filter is not applied.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ParkingLocation_Search
     {
 

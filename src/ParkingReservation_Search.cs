@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Optional start and end bounds for each searchable column of parking reservations, with an
     /// end bound never below its start.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ParkingReservation_Search
     {
         /// <summary>

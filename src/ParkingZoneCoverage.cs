@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	// Search model (fields is Nullable so that not required)
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ParkingZoneCoverage_Search
     {
 	   [Display(Name = @"EntryID")]

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <para>===========================================</para>
     /// <para>This class is the Search model for the table Parking Zone Rate. Created: 20-Jan-2022. Modified: </para>
     /// </summary>	
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ParkingZoneRate_Search
     {
         #region Public Properties & Methods

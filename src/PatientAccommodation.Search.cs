@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 using System.Net.Http;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PatientAccommodation_Search {
 
 		private int? _EntryID_1;

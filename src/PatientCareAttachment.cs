@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search params for Patient Care Attachments
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public  class PatientCareAttachment_Search
 	{
 		public PatientCareAttachment_Search(){ }

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PatientCareAttachmentType_Search
     {
         private string SPrGgT = "qgbpCHi9umhdqaxL";

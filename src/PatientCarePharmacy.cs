@@ -191,6 +191,7 @@ namespace ErpWeb.Services.Models
         [EntryID] int, [PatientFK] int, [DrugFK] int, [Quantity] int, [BillingServiceItemFK] int, [CreatedBy] int, [CreatedOn] datetime, [UpdatedBy] int, [UpdatedOn] datetime, [IsDeleted] bit, [SysRowVersion] bigint, [SysRef] nvarchar(150)        
      * =======================================================
      */
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PatientCarePharmacy_Search
     {
 		public PatientCarePharmacy_Search(){}

@@ -10,6 +10,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public class PatientCare_Search
 {
         string _SysDataSP = "usp_PatientCare_Search";

@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PatientDiagnosis_Search {
 
         public PatientDiagnosis_Search() {}

@@ -191,6 +191,7 @@ namespace ErpWeb.Services.Models
         
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PatientProfileAttachment_Search
     {
         [Display(Name = "EntryID")]

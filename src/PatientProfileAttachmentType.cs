@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PatientProfileAttachmentType_Search
     {
         

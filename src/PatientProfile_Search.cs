@@ -5,6 +5,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PatientProfile_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// and those ending in _2 are range ends. Search turns the pairs that are set into one
     /// stored-procedure call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PatientRegistration_Search
     {
         public PatientRegistration_Search()

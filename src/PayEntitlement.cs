@@ -91,6 +91,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPayEntitlement]"
 		public static string SysDataSP { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PayEntitlement_Search
 	{
 		public int? EntryID_1 { get; set; }

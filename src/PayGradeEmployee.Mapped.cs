@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayGradeEmployee_Search
     {
         [Display(Name = "EntryID")]

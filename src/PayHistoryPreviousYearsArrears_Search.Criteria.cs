@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Validation and methods for PayHistoryPreviousYearsArrears
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayHistoryPreviousYearsArrears_Search
     {
         public PayHistoryPreviousYearsArrears_Search() { }

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for payroll remittance history. Each _1 property is the start of a range and
     /// its _2 partner is the end; a null property adds no condition on that side of the range.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PayHistoryRemittance_Search
 
     {

@@ -13,6 +13,7 @@ using System.Linq.Expressions;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayHistory_Search
     {
 

@@ -8,6 +8,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayItemSchedule_Search
     {
         #if REPEAT // built in ErpWeb.Services.Models.PayItemScheduleEntityLogic.cs

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
         public int? PayRollProcessFK { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayRollProcessProcessingAction_Search
     {
         private string _SysDataSP = "[dbo].[psmSysGridData]";

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// There are no comments for PaySalaryScale_Search in the schema.
     /// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PaySalaryScale_Search
 	{
         /// <summary>

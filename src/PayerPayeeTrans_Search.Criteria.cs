@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Creates a SQL strings with search statements
     /// </summary  >
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayerPayeeTrans_Search
     {
         #region  Declarations 1 

@@ -213,6 +213,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PaymentChannel_Search 
     {
         public PaymentChannel_Search()

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents a search object for the data model PaymentCheckout.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PaymentCheckout_Search
     {		
         private string sysDataSP = "dbo.sp_SysData_";

@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PaymentGatewayApi_Search
     {
         #region Workspace:current

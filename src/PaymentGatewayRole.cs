@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
         public RecordErrors ObjectContext { get; } = new RecordErrors();
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PaymentGatewayRole_Search
     {
         #region Search fields

@@ -250,6 +250,7 @@ namespace ErpWeb.Services.Models
 		#endif
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Paypoint_Search
 	{
 		#region Set SysDataSP

@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
         #endif
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class EmployeeGuarantorAttachmentType_Search
     {
         public EmployeeGuarantorAttachmentType_Search()

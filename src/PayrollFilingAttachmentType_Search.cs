@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	/// Model: PayrollFilingAttachmentType_Search
 	/// </summary>
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PayrollFilingAttachmentType_Search
     {
 

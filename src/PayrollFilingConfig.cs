@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         public string ReceiptRef { get; set; }
         public string SysRef { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollItem_Search
     {
         public PayrollItem_Search()

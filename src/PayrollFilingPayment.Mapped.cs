@@ -122,6 +122,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollFilingPayment_Search
     {
         [Display(Name = "EntryID")]

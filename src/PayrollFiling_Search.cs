@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// bound and a _2 property as its upper bound; a null on either side adds no condition for that
     /// side.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollFiling_Search
     {
         public PayrollFiling_Search()

@@ -6,6 +6,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
 	#region XXXSearchBO
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PayrollManager_Search
 	{
 		public PayrollManager_Search() { }

@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollService_Search {
         public PayrollService_Search()  {
         }

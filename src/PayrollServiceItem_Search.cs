@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Range filter for payroll service items; _1 and _2 hold the two bounds for each column.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PayrollServiceItem_Search
     {
         public PayrollServiceItem_Search() { }

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollServicePayment_Search {
         #region properties
         #if REPEAT // built in PayrollServicePayment_Search.cs

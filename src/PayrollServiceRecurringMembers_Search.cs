@@ -9,6 +9,7 @@ using roundW = ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollServiceRecurringMembers_Search
     {
         #if REPEAT // built in PayrollServiceRecurringMembers_Search.Criteria.cs

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PayrollServiceTax_Search
     {
         private string _SysDataSP = "spvPayrollServiceTax";

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.Web;
     using ErpWeb.Services.MyCode;
     using System.ComponentModel.DataAnnotations;
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PdfFields_Search
     {
         #region Default Constructor

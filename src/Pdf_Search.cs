@@ -3,6 +3,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Pdf_Search
     {
         #region Attribute

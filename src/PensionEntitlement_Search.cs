@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// (Model class with search properties for Entity: PensionEntitlement)<br />
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PensionEntitlement_Search {
 
         /// <summary>

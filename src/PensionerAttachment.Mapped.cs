@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
     }
 
     //	Partial model of search fields
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PensionerAttachment_Search
 	{
         public string SysDataSP { private get; set; } = global::A.OTWB.B(539103);

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Holding Pensioner Attachment Types that supports the Search on Pensioner Attachment Types
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PensionerAttachmentType_Search
     {
         public int? EntryID_1 { get; set; }

@@ -13,6 +13,7 @@ using System.Web.UI;
 ///This class defines the Object controlling search for comparison		
 ///</summary>
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PensionerVerification_Search 	{
 
 		#region Search Properties

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         public string Title { get; set; }
     }
     // For Search function
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PgActions_Search {
         public string SysDataSP { private get; set; } = "sp_PgActions_Json";
 

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PgLinks_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -110,6 +110,7 @@ public static string RowFirst(int id, string search = "") {
         public string RetrievalReferenceNumber { get; set; }
     }
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class PgProcessing_Search
     {
 

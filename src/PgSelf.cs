@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
 
     #region ModelFilter_and_Scaffolding 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PgSelf_Search
     {
         public int? EntryID_1 { get; set; }

@@ -1,4 +1,4 @@
-using System; using System.Collections.Generic; using System.Diagnostics; using System.Linq; using System.Text; using System.Web; using System.Web.UI; using System.Reflection; using System.Data;using ErpWeb.Services.MyCode; using System.ComponentModel.DataAnnotations; using ErpWeb.Services.Models; using System.ComponentModel; namespace ErpWeb.Services.Models { public partial class PgSource_Search {  
+using System; using System.Collections.Generic; using System.Diagnostics; using System.Linq; using System.Text; using System.Web; using System.Web.UI; using System.Reflection; using System.Data;using ErpWeb.Services.MyCode; using System.ComponentModel.DataAnnotations; using ErpWeb.Services.Models; using System.ComponentModel; namespace ErpWeb.Services.Models { [System.Web.Mvc.Bind(Exclude = "SysDataSP")] public partial class PgSource_Search {  
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]
         public int? EntryID_1 { get; set; }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 {
 #region Search model
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class PhoneLogSms_Search
 {
     [Display(Name = "MessageContent")]

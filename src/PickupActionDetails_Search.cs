@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     #region HandlerName  = PickupActionDetails_Search
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PickupActionDetails_Search
     {
         #region Params 

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     #region HandlerName  = PickupAction_Search
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PickupAction_Search
     {
         #region Params 

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
 	using System.ComponentModel.DataAnnotations.Schema;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PickupDetailsAttachmentType_Search
 	{
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

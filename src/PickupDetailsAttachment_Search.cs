@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+		[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 		public partial class PickupDetailsAttachment_Search
 	{
 		private string sysDataSP = A.OTWB.B(213925);

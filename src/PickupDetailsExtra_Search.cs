@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
 	using System.ComponentModel.DataAnnotations.Schema;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PickupDetailsExtra_Search
 	{
 		#if REPEAT // built in PickupDetailsExtra_Search.Criteria.cs

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         public string Name { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PickupDetailsFrequency_Search
     {
         string _SysDataSP = "SP_tbPickupDetailsFrequency"; [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // Do NOT inherit from Context INSIDE business API. ok: can call other services like external APIs   not ok: Direcs to DB
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PickupRequestProduct_Search
 	{
 

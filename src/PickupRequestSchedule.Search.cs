@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Use to block of SQL code [ And ... ] 
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PickupRequestSchedule_Search
     {
         public PickupRequestSchedule_Search() { }

@@ -106,6 +106,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PlateLicenseType_Search
     {
         private string sysDataSP = B(0x1376A8);

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlayList_Search // Search Parameters
     {
         private System.Nullable<System.Int32> _EntryID_1;

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
         public System.DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotAttachmentType_Search
     {
         public int? EntryID_1 { get; set; }

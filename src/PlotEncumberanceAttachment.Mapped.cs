@@ -377,6 +377,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search Model for the table/entity: PlotEncumberanceAttachment
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotEncumberanceAttachment_Search
     {
         private string _SysDataSP = "pPlotEncumberanceAttachmentData";

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /* PlotEncumberanceAttachmentType Model - for Search */
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotEncumberanceAttachmentType_Search 
 	{
 		string _modelName = "PlotEncumberanceAttachmentType";

@@ -13,6 +13,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PlotEncumberanceDetails_Search
 	{
 		public string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;

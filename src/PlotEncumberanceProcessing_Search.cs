@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// ViewModel class for PlotEncumberanceProcessing_Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotEncumberanceProcessing_Search 
     {
         /// <summary>

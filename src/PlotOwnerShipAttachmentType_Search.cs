@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This class is used to support searching on
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotOwnerShipAttachmentType_Search
     {
         private string _sysDataSPName = "";

@@ -1,6 +1,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PlotOwnerShipChangeAttachment_Search
 	{
 		private string _sysDataSP = global::A.OTWB.B(1059110);

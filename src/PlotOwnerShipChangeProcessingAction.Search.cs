@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///     A class, which represents a search paramters based on the PlotOwnerShipChangeProcessingActionView view (file /Models/PlotOwnerShipChangeProcessingAction.Search.cs)
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotOwnerShipChangeProcessingAction_Search
     {
         [Display(Name = "EntryID")]

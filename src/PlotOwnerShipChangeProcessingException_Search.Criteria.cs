@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search filter where each field comes as a pair: _1 is the range start or first text value,
     /// and _2 is the range end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotOwnerShipChangeProcessingException_Search
     {
         #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.cs

@@ -4,6 +4,7 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotOwnerShipProcessingAction_Search
     {
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PlotOwnershipChangeTo_Search
     {
         public string SysDataSP { private get; set; } = "Development.pPlotOwnershipChangeTo";

@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
         public string ProjectName { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Poll_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model search parameters.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PollAnswer_Search
     {
         public int? EntryID_1 { get; set; }

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class PollAnswerOption_Search
 {
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models {
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class PollQuestion_Search
 {
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]

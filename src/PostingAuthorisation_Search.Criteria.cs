@@ -4,6 +4,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PostingAuthorisation_Search
     {
 		[Display(Name=@"EntryID")]

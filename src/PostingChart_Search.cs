@@ -6,6 +6,7 @@ using System.Web;
 namespace ErpWeb.Services.Models
 {
 	/*range search - begin - only if there are range fields */
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PostingChart_Search
 	{
 		/// <summary>

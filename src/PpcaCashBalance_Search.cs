@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// Each searchable field has a start bound (_1) and an end bound (_2), and every bound is
     /// optional.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PpcaCashBalance_Search
     {
         public PpcaCashBalance_Search()

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 {
     #region Search Flat View Class
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PrepaidParkingAttachmentType_Search
     {
         public PrepaidParkingAttachmentType_Search()

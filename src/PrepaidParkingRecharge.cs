@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
       }
    }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PrepaidParkingRecharge_Search
     {
 

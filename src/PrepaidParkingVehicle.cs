@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class PrepaidParkingVehicle_Search
 	{
 		private string _SysDataSP = "sp_PrepaidParkingVehicle_Data";

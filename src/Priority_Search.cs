@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Describes the search criteria for the Priority entity.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Priority_Search
     {
         [Display(Name = "EntryID")]

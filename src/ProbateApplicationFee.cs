@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// search filters for ProbateApplicationFee Model
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ProbateApplicationFee_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ProbateAssetsBankAccounts_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]	private int? _EntryID_1, _EntryID_2;

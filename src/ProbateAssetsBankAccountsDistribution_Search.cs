@@ -9,6 +9,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class ProbateAssetsBankAccountsDistribution_Search
 {
 

@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region "Search ProbateAssetsBuilding"
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateAssetsBuilding_Search
     {
         /// <summary>

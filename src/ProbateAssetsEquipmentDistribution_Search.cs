@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ProbateAssetsEquipmentDistribution_Search
     {
         public int? EntryID_1 { get; set; }

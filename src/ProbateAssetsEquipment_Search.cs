@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateAssetsEquipment_Search
     {
         #if REPEAT // built in Models_ProbateAssetsEquipmentDistribution.cs

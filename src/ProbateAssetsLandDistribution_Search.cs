@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateAssetsLandDistribution_Search
     {
         public ProbateAssetsLandDistribution_Search()

@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
 
     }
     //============================================================
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ProbateAssetsLifeInsurancePolicyDistribution_Search
     {
         #region Properties

@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
 {
     #region ProbateAssetsMovableItems_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateAssetsMovableItems_Search
     {
         string _sysDataSP = Constant.Schema + ".ProbateAssetsMovableItems_X";

@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateAssetsSharesDistribution_Search
 	{
 		public ProbateAssetsSharesDistribution_Search() {}

@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateAttachment_Search
 	{
         [Display(Name = @"EntryID"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models{
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ProbateBeneficiary_Search
     {
 		[Display(Name = "EntryID")]

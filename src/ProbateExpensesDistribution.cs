@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	//SEARCH
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ProbateExpensesDistribution_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;

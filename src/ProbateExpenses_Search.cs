@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ProbateExpenses_Search
 	{
 		public ProbateExpenses_Search()

@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateLiabilities_Search 
     {
         #if REPEAT // built in ProbateLiabilities_Search.Criteria.cs

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// Start and end bounds for each probate notice search filter, with the end validated against
     /// the start.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProbateNotice_Search
     {
         #region Fields...

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search form model made of from/to pairs: each _1 property is a lower bound (&gt;=) and each
     /// _2 property is an upper bound (&lt;=). A null value adds no clause for that side.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProcessingFeePayroll_Search
     {
         public string SysDataSP

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// Each filter is a pair of properties, where _1 is the lower bound and _2 the upper bound of a
     /// range. Every numeric _2 carries a GenericCompare against its _1.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProcessingFeePayrollService_Search
     {
 

@@ -11,6 +11,7 @@ using ErpWeb.Services.Controllers;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProjectBilling_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -273,6 +273,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ProjectReportingAttachment_Search
 	{
 		#region PROPERTIES

@@ -7,6 +7,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ProjectReportingAttachmentType_Search
     {
         string _SysDataSP = "[spSys_ProjectReportingAttachmentType_Data]";

@@ -254,6 +254,7 @@ namespace ErpWeb.Services.Models {
 namespace ErpWeb.Services.Models {
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ProjectTeam_Search  {
 
 

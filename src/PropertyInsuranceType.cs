@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     } //PropertyInsuranceType
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PropertyInsuranceType_Search
     { //Search
         #region Var

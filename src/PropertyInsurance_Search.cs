@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 	/// Form model for a range search: each "_1" property is the start of a range and each "_2"
 	/// property is its end. A field left empty puts no limit on that side.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PropertyInsurance_Search
     {
 		private int? _EntryID_1;

@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 #pragma warning disable 1591
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PropertyOwnershipChangeAttachmentType_Search
     {
         private string sysDataSP = "PropertyOwnershipChangeAttachmentType_DataSet";

@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 #pragma warning disable 1591
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PropertyOwnershipChangeAttachment_Search
     {
         private string sysDataSP = "PropertyOwnershipChangeAttachment_DataSet";

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using System.Linq;
     using System.Web;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PropertyOwnershipChangeFrom_Search
     {
         public int? EntryID_1 { get; set; }

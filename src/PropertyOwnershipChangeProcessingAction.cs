@@ -343,6 +343,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PropertyOwnershipChangeProcessingAction_Search
     {
         #region Primitive Properties

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using System.Linq;
     using System.Web;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PropertyOwnershipChangeTo_Search
     {
         #if REPEAT // built in PropertyOwnershipChangeTo.search.cs

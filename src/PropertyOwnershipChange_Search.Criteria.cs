@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Предназначен для поиска записей в таблице PropertyOwnershipChange.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class PropertyOwnershipChange_Search
 	{
 		string _SysDataSP = "sp_PropertyOwnershipChange_Select";

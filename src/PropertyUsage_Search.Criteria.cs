@@ -6,6 +6,7 @@ using ErpWeb;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PropertyUsage_Search {
         #if REPEAT // built in PropertyUsage_Search.cs
         public PropertyUsage_Search() {

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using ErpWeb.Services.Models;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PropertyValuationCode_Search
     {
 

@@ -9,6 +9,7 @@ using Newtonsoft.Json.Converters;
 namespace ErpWeb.Services.Models
 {
     #region Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PublicEventPermitAttachment_Search
     {
         #region Declarations

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models {
         public string Name { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PublicEventPermitProcessingAction_Search {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         int? _EntryID_1;

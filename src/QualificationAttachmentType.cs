@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models {
 		
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class QualificationAttachmentType_Search {
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Qualification Attachment Search Model (Database target name: QualificationAttachment)
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class QualificationAttachment_Search
     {
         [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -5,6 +5,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class QualificationVerificationAttachmentType_Search
     {
         [Display(Name = "EntryID")]

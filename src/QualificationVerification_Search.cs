@@ -6,6 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
     {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class QualificationVerification_Search
         {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

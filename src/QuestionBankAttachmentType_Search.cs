@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
   using static ErpWeb.Services.MyCode.Utils;
   using ErpWeb.Services.MyCode;
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class QuestionBankAttachmentType_Search
   {
     public QuestionBankAttachmentType_Search()

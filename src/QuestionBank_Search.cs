@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class QuestionBank_Search
     {
         public string SysDataSP { private get; set; } = "QuestionBank_X";

@@ -220,6 +220,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// SearchTable for 'QueueLocation'
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class QueueLocation_Search
     {
         [Required]

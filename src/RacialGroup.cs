@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RacialGroup_Search
     {
         private string _sysDataSP = "usd_RacialGroup";

@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RecipientType_Search
     {
         public int? EntryID_1 { get; set; }

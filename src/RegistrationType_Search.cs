@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for registration types. Fields ending _1 and _2 hold the start and end of
     /// each filter range.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RegistrationType_Search
     {
 		public RegistrationType_Search()

@@ -7,6 +7,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RegistryFees_Search
     {
         public RegistryFees_Search()

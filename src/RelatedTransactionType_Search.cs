@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search Class for the EF Model RelatedTransactionType.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RelatedTransactionType_Search
     {
         public RelatedTransactionType_Search()

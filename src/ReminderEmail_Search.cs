@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Controls the ReminderEmail search.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ReminderEmail_Search
 	{
 	

@@ -356,6 +356,7 @@ public static string RowNext(int id, string search = "") { return "EXEC \n" + Sy
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ReminderPhone_Search
     {
         /// <summary>

@@ -1,6 +1,7 @@
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ReportDownload_Search {
 
         public ReportDownload_Search() {

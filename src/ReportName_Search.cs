@@ -9,6 +9,7 @@ using System.Net.Mail;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ReportName_Search
     {
         public string SysDataSP { private get; set; } = "EF6SysDataPelbeTia";

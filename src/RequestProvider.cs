@@ -136,6 +136,7 @@ public RequestProvider()
 	}
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class RequestProvider_Search
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -153,6 +153,7 @@ public RequestTemplate()
 	}
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class RequestTemplate_Search
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// SearchTable for 'Requestq'
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Requestq_Search
     {
         public int? EntryID_1 { get; set; }

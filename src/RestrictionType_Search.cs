@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
   using System.Diagnostics;
   using ErpWeb.Services.MyCode;
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public class RestrictionType_Search
   {
     

@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Класс ReturnsType_Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class ReturnsType_Search
     {
         /// <summary>

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// Search filter model for revenue-to-bank-account links. Each field has a _1 start bound and a
     /// _2 end bound, and every bound is optional.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RevenueBankAccount_Search
     {
         //NORM START

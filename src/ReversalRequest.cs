@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
     	public static string SysDataSP { get; set; }
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ReversalRequest_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

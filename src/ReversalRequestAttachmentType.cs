@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ReversalRequestAttachmentType_Search
     {
         string _FilterC64 = "";

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models {
 		public DateTime? UpdatedOn { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class RewardPointRedeemed_Search {
 
 		private string SP = OTWB.B(1325910);

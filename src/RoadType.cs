@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// RoadType_Search model
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class RoadType_Search
     {
         public string SysDataSP { set; private get; } = "dbo.RoadType_Search";

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class RoomCategory_Search
     {
         private string sysDataSP = "SP_XE43908DB";

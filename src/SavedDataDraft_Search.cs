@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Describes the search criteria for the Saved Data Draft entity.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SavedDataDraft_Search
     {
         [Display(Name = "EntryID")]

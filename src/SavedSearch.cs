@@ -135,6 +135,7 @@ Target Table: tbUserData, Target Column: UserDataID
 		public static string SysDataSP { get; set; }
 	}													// SavedSearch
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SavedSearch_Search {				// SavedSearch_Search
 
 		string Connection = Sessions.ConnectionString();

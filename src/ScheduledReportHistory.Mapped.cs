@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
 		}
     } 
 		 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ScheduledReportHistory_Search 
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ScheduledReport_Search
     {
         public string SysDataSP { private get; set; } = A.OTWB.B(577185);

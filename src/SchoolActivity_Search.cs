@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SchoolActivity_Search
     {
 		// ************** Search Part 1 Obj **************  	

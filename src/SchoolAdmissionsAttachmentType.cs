@@ -83,6 +83,7 @@ A.OTWB.B(24846) + IsRequired.ToString() + A.OTWB.B(6461) +
         public string SysRef { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolAdmissionsAttachmentType_Search
     {
         private string _sysDataSP = A.OTWB.B(581456);

@@ -245,6 +245,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolCertificateIssued_Search
     {
         private string _SysDataSP = "co.pSchoolCertificateIssued_Get";

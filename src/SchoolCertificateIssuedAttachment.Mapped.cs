@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models
 				
     } // SchoolCertificateIssuedAttachment
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SchoolCertificateIssuedAttachment_Search
 	{
 		

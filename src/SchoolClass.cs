@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SchoolClass_Search
     {
         public string SysDataSP { private get; set; } = "spSchoolClass_Tran";

@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolCourseCurricula_Search
     {
         public SchoolCourseCurricula_Search()

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolFeesAcademicPeriod_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -237,6 +237,7 @@ namespace ErpWeb.Services.Models
         #endregion
   }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolFeesScheduled_Search
     {
         public string SysDataSP { set; private get; } = "spSysDataSP";

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// Each searchable column has a _1 property for the start and a _2 property for the end of its
     /// range. Search turns the set values into one stored-procedure call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolFeesYear_Search
      {
         public SchoolFeesYear_Search()

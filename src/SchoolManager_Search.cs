@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     /* Search */
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SchoolManager_Search
     {
         public SchoolManager_Search() { }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Class that represents the table dbo.tbSchoolTimetable
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SchoolTimetable_Search
     {
 		// Primitives

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SchoolYearCurricula_Search
     {
         public SchoolYearCurricula_Search()

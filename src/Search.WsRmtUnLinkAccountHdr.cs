@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtUnLinkAccountHdr_Search
     {
         public string SysDataSP { private get; set; } = A.OTWB.B(999077);

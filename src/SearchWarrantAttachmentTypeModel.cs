@@ -228,6 +228,7 @@ namespace ErpWeb.Services.Models
         #endregion SysData
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SearchWarrantAttachmentType_Search
     {
         #region Search

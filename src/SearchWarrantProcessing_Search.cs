@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SearchWarrantProcessing_Search
     {
         public string SysDataSP { private get; set; } = "Sys_SearchWarrantProcessing_Search";    //this instruct the search to use this SP name instead of the usual SysData

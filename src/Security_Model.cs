@@ -19,6 +19,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TypeOfConfidentialReport_Search
     {
         int? _EntryID_1, _EntryID_2;

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
       public int? UpdatedBy { get; set; }
       public DateTime? UpdatedOn { get; set; }
   }
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class SelectionRows_Search
   {
     #region Declarations

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models {
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SentChatAttachment_Search {
         private string _sysDataSP = "sp_tbSentChatAttachment";
 

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SentChatAttachmentType_Search
     {
 

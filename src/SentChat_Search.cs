@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models {
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SentChat_Search {
         private string _sysDataSP = "sp_tbSentChat";
 

@@ -192,6 +192,7 @@ namespace  ErpWeb.Services.Models
         #endregion
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ServiceMenu_Search
 	{
 		#region Primitive Properties

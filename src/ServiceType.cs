@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ServiceType_Search
 	{
 

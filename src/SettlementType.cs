@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SettlementType_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Setup_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ShipmentItemsAttachment_Search
     {
 

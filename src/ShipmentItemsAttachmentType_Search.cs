@@ -3,6 +3,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class ShipmentItemsAttachmentType_Search
 	{
    string _auditLogName = "ShipmentItemsAttachmentType";

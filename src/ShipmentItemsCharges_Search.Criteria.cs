@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	/// Each searchable column has a _1 start bound and a _2 end bound. All are nullable, so a blank
 	/// field means that side of the range is open.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ShipmentItemsCharges_Search
 	{
 		//  Entity: ShipmentItemsCharges

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search criteria for Table[ShipmentItems]
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ShipmentItems_Search
 	{
 

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 	using static Common;
 	using MyCode;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class ShipmentTracking_Search
 	{
 		#region Properties

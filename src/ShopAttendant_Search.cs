@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// For searching tbShopAttendant Model.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ShopAttendant_Search
     {
         public ShopAttendant_Search()

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     #region ShopEmail_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ShopEmail_Search
     {
         string _SysDataSP = $"[sp_tbShopEmail_Select]";

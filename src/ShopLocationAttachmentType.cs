@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ShopLocationAttachmentType_Search
     {
         public ShopLocationAttachmentType_Search() { }

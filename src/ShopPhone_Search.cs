@@ -4,6 +4,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ShopPhone_Search {
         #region model methods
         #region SQL MakeSQL

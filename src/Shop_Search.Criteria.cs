@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using System.Web;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Shop_Search
     {
         #if REPEAT // built in Shop_Search.cs

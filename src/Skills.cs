@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Skills_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int?   _EntryID_1;

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// SkillsRank_Search (Skill vs rank pay grade levels) search model.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class SkillsRank_Search
 	{
 		#region Optional Model

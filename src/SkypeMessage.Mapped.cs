@@ -219,6 +219,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SkypeMessage_Search {
         #region Properties
 

@@ -303,6 +303,7 @@ namespace ErpWeb.Services.Models
 			return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SkypeTopic_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

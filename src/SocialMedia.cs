@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
     	public string SocialMediaUrl { get; set; }
     }
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SocialMedia_Search
 	{
 		#region Props

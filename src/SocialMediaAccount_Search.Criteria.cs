@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SocialMediaAccount_Search
     {
         //Properties

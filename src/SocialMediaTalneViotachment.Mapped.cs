@@ -238,6 +238,7 @@ public partial class SocialMediaTalneViotachment {
 }//end class SocialMediaTalneViotachment
 //---------------------------- End SocialMediaTalneViotachment ---------------------------------//
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class SocialMediaTalneViotachment_Search {
       private string _sysDataSP = "dbo.SocialMediaTalneViotachmentView_sp";
 

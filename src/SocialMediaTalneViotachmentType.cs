@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Filter pairs for the AllSearch call; a null field is left out of the argument list entirely.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SocialMediaTalneViotachmentType_Search
     {
 

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 
 
 	// Advanced search parameters
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SocialPreference_Search
 	{
 		#region "Internal stuff"

@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SocialPreferenceType_Search
 	{
 		#region Attributes

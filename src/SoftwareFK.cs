@@ -132,6 +132,7 @@ Customer.ManufacturerFK
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + ".ALL_RowNext " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class Software_Search
     {
         private string _SysDataSP = "Software_Bs";

@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SoftwareLicensePurchased_Search
     {
         #region Properties

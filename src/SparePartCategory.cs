@@ -104,6 +104,7 @@ namespace ErpWeb.Services.Models
         }
         
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SparePartCategory_Search
     {
         public int? EntryID_1 { get; set; }

@@ -6,6 +6,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SparePartCategoryAttachmentType_Search  {
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int? _EntryID_1;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]private int? _EntryID_2;

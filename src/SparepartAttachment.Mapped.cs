@@ -238,6 +238,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SparepartAttachment_Search
     {
 

@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SparepartAttachmentType_Search{
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public Boolean? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
@@ -474,6 +475,7 @@ namespace ErpWeb.Services.Models
 	}
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SparepartCombo_Search{
 
 		public SparepartCombo_Search(){

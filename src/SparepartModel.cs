@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models {
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SparepartModel_Search {
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? SparepartFK_1 { get { return _SparepartFK_1; } set { _SparepartFK_1 = value; } }

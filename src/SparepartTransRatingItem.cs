@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
     
     
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SparepartTransRatingItem_Search
 	{
 	    public SparepartTransRatingItem_Search() {}

@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 	/// 
 	/// </summary>
 	///
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SparepartTransRating_Search
 	{
 		public SparepartTransRating_Search()

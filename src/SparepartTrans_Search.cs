@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 	/// 
 	/// </summary>
 	///
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SparepartTrans_Search
 	{
 		public SparepartTrans_Search()

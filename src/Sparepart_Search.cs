@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// It is used 
     /// when calling DTO.Sparepart_Search(search_model , pageNo) with search parameters
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Sparepart_Search
     {
         private string _sysDataSP = "App_sp_and_functions.sp1_Sparepart";

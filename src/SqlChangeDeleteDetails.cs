@@ -324,6 +324,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Each criterion has a _1 and a _2 value, and Search always emits _1 before _2.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SqlChangeDeleteDetails_Search
     {
         #if REPEAT // built in SqlChangeDeleteDetails_Search.cs

@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 using A;
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SqlChangeRequest_Search
 	{
         #region SystemFields

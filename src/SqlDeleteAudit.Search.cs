@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search modal class for table tbSqlDeleteAudit
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SqlDeleteAudit_Search
     {
         public SqlDeleteAudit_Search()

@@ -180,6 +180,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
      public partial class StaffActivityReportAttachment_Search {
 
         [Display(Name="EntryID")]

@@ -2,6 +2,7 @@ using ErpWeb.Services.MyCode;using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffActivityReportAttachmentType_Search
     {
         private string _SelectSQL = global::A.OTWB.B(595094);

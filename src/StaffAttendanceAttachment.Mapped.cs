@@ -249,6 +249,7 @@ namespace ErpWeb.Services.Models
 		}
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class StaffAttendanceAttachment_Search
 	{
 		#region Field EntryID

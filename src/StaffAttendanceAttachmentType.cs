@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffAttendanceAttachmentType_Search
     {
         public Nullable<int> EntryID_1 { get; set; }

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 	using global::System.ComponentModel.DataAnnotations;
 
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class StaffAttendance_Search
 	{
 		#region PropertyExpressions  

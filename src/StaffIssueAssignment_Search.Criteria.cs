@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// Search filter with a "_1" (from) and "_2" (to) property for each id and date field. Every
     /// field is nullable, and a field left empty adds nothing to the procedure call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffIssueAssignment_Search
     {
         public StaffIssueAssignment_Search()

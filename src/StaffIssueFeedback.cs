@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
 namespace ErpWeb.Services.Models
 {  
  using System.ComponentModel.DataAnnotations.Schema;
+ [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
  public partial class  StaffIssueFeedback_Search {
   /// <summary>
   /// Each field has a _1 and _2 pair, sent as Name1 and Name2, so one search can give two bounds or

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffIssueProgressAttachment_Search
     {
         public StaffIssueProgressAttachment_Search()

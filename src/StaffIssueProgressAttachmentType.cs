@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffIssueProgressAttachmentType_Search
     {
         public StaffIssueProgressAttachmentType_Search() { }

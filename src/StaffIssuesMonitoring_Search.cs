@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Diagnostics;
     using ErpWeb.Services.MyCode;
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffIssuesMonitoring_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// StaffLoanRepmt_Search er synlig i Tabellen [dbo.StaffLoanRepmt]
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffLoanRepmt_Search
     {
         public StaffLoanRepmt_Search()

@@ -3,6 +3,7 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class StaffLoanRequestAttachmentType_Search
     {
         public StaffLoanRequestAttachmentType_Search()

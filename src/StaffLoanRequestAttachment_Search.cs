@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     ///		Search criteria for StaffLoanRequestAttachment.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class StaffLoanRequestAttachment_Search
     {
         public StaffLoanRequestAttachment_Search()

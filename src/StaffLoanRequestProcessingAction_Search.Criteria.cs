@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models{
 
     using System.Linq;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffLoanRequestProcessingAction_Search
 
     {

@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using ErpWeb.Services.MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class StaffLoanRequestProcessingException_Search
     {
         private int? _entryID;

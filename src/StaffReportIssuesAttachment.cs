@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         #endif
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffReportIssuesAttachment_Search
     {
         public StaffReportIssuesAttachment_Search() { }

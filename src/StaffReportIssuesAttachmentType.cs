@@ -139,6 +139,7 @@ using A;using ErpWeb.Services.MyCode;namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffReportIssuesAttachmentType_Search
     {
         #region Declarations

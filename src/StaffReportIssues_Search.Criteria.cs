@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <para>Class object StaffReportIssues.</para>
     /// <para>Do not change the code in this file.</para>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StaffReportIssues_Search
     {
         #region Properties

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StockSharesBonus_Search
     {
     #region "Search Model"

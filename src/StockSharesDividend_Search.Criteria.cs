@@ -6,6 +6,7 @@ using System.Net.Http;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StockSharesDividend_Search
     {
         public StockSharesDividend_Search()

@@ -199,6 +199,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Class StockSharesPricingHistory_Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StockSharesPricingHistory_Search
     {
 

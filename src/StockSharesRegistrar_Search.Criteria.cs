@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StockSharesRegistrar_Search
     {
         public string SysDataSP { private get; set; } = A.OTWB.B(610716);

@@ -260,6 +260,7 @@ namespace ErpWeb.Services.Models
     }
 
     /// <summary>Options to Filter class</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class StockSharesSplit_Search
     {
         /// <summary>Options to Filter class</summary>

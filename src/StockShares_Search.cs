@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 
 namespace ErpWeb.Services.Models
-{    public partial class StockShares_Search
+{    [System.Web.Mvc.Bind(Exclude = "SysDataSP")] public partial class StockShares_Search
     {
         public StockShares_Search()
         {

@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class StudentAssessment_Search
 	{
 		#region Variable Declarations

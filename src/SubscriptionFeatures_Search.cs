@@ -15,6 +15,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	#region SubscriptionFeatures_Search
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SubscriptionFeatures_Search
 	{
 		

@@ -128,6 +128,7 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
     	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SubscriptionService_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SubscriptionServiceFeatures_Search
     {
         public string SysDataSP { private get; set; } = "SubscriptionServiceFeatures";

@@ -16,6 +16,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SubscriptionSubscribers_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -328,6 +328,7 @@ namespace ErpWeb.Services.Models
 
 
    
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SupportActions_Search
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

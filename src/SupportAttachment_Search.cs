@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
 using ErpWeb.Services.Controllers;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class SupportAttachment_Search
 	{
 		[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -204,6 +204,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class SupportKbAttachment_Search
     {
         // Search filter parameters

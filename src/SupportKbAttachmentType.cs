@@ -126,6 +126,7 @@ public static string RowNext(int id, string search = "") { return "EXEC " + SysD
 	/// <summary>
 	/// Model for the object(s) tbSupportKbAttachmentType used for server side validation Search()
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class SupportKbAttachmentType_Search
 	{
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

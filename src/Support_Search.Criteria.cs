@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Support_Search
     {
         [Display(Name = "EntryID")]

@@ -5,6 +5,7 @@ using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SuspensionType_Search
 {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private int? _EntryID_1;        [Display(Name = "EntryID")]        [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]        public int? EntryID_1        {            get            {                return _EntryID_1;            }            set            {                _EntryID_1 = value;            }        }

@@ -6,6 +6,7 @@ using System.Configuration;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SysMail_Search
     {
         [Display(Name = "EntryID")]

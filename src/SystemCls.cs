@@ -203,6 +203,7 @@ namespace ErpWeb.Services.Models
 }
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxCategory_Search
     {
 

@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
 #endregion --- VacancyAttachment ---
 
     #region --- VacancyAttachment_Search ---
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VacancyAttachment_Search
     {
         public VacancyAttachment_Search()

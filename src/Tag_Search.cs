@@ -4,6 +4,7 @@ using System.Text;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Tag_Search
     {
         #region Primitive Properties

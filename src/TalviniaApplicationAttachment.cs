@@ -218,6 +218,7 @@ namespace ErpWeb.Services.Models
     }
 
 		#region Search class
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TalviniaApplicationAttachment_Search
     {
 

@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TalviniaApplicationAttachmentType_Search
     {
         private string _SysDataSP = "";

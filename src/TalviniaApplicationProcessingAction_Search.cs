@@ -2,6 +2,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TalviniaApplicationProcessingAction_Search
     {
        [System.ComponentModel.DataAnnotations.RegularExpression("^\\d+$",ErrorMessage = "Please enter only numbers")]

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// For searching TALVINIA Application Processing Exceptions
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TalviniaApplicationProcessingException_Search
     {
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class TalviniaApplicationProcessing_Search
 	{
         #region * * *  Paramateres   * * *

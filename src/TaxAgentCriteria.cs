@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
 
     /// TaxAgentCriteria fields to search.
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAgentCriteria_Search
     {
         public string Search()

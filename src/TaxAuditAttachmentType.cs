@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
     }
 
     // Here we create the model for the search page: TaxAuditAttachmentType_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditAttachmentType_Search
     {
     

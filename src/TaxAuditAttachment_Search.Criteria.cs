@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
     /// Each _1 property is the start of a range and each _2 property is the end. Only the numeric
     /// pairs are range-checked.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditAttachment_Search
     {
         public TaxAuditAttachment_Search()

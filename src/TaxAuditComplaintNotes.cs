@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
     }
 
     // Here we create the model for the search page: TaxAuditComplaintNotes_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditComplaintNotes_Search
     {
     

@@ -231,6 +231,7 @@ namespace ErpWeb.Services.Models
 		}
 	} //TaxAuditComplaintNotesAttachment
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxAuditComplaintNotesAttachment_Search
 	{
 		private string _SysDataSP = "sptbTaxAuditComplaintNotesAttachment_Rpt2";

@@ -4,6 +4,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxAuditComplaintType_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for tax audit detail records. Each field has a _1 lower bound and a _2 upper
     /// bound, and any of them may be left null.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditDetails_Search
     {
         /// <summary>

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// Holds the search form's start and end filters and turns the ones that are set into the
     /// lookup procedure's query string.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditProcessingAction_Search
     {
         /// <summary>

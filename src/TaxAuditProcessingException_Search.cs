@@ -4,6 +4,7 @@ using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class TaxAuditProcessingException_Search
 	{
 

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model for Search in TaxAuditProcessingPaymentsBeneficiaries
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxAuditProcessingPaymentsBeneficiaries_Search
     {
         private string sysDataSP = "erp_pdBspTaxAuditProcessingPaymentsBeneficiaries";

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models {
    /// <summary>
    /// Search filter built from start and end pairs for each column.
    /// </summary>
+   [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
    public partial class TaxAuditProcessing_Search {
 
        /// <summary>

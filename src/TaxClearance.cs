@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
 		#endregion Entity Relations Methods
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class TaxClearance_Search
 	{
 		public TaxClearance_Search()

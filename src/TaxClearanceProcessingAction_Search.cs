@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// the start and the _2 property as the end. Search turns the non-null filters into a query
     /// string for the stored procedure lookup.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxClearanceProcessingAction_Search
     {
         private int? _EntryID1;

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// This is a range search. Each field has a start bound (_1) and an end bound (_2), and either
     /// may be left null.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxCodePayee_Search
     {
          [Display(Name="EntryID")]

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
 	    }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxFilingAttachment_Search
 	{
 		public string SysDataSP { private get; set; } = "Sys_Data_TaxFilingAttachment";

@@ -130,6 +130,7 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxFilingAttachmentType_Search
     {
         public int? EntryID_1 { get; set; }

@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
         public static string ColumnList { get; set; } = "tbTaxFilingParties.EntryID, tbTaxFilingParties.TaxFilingFK, tbTaxFilingParties.FilingPartyFK, tbTaxFilingParties.FilingRoleFK, tbTaxFilingParties.CreatedBy, tbTaxFilingParties.CreatedOn, tbTaxFilingParties.UpdatedBy, tbTaxFilingParties.UpdatedOn, tbTaxFilingParties.IsDeleted, tbTaxFilingParties.SysRowVersion, tbTaxFilingParties.SysRef";
         public static string SearchFieldWhere { get; set; } = "";
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxFilingParties_Search
     {
         #region 1. Attributes

@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxFilingPaymentsDetails_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]        [Display(Name = "EntryID")]

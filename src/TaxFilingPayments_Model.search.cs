@@ -4,6 +4,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxFilingPayments_Search
 	{
 #if REPEAT // built in TaxFilingPayments.cs

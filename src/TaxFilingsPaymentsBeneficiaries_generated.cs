@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 	
 	// Generated from the file: ErpWeb.Services\Models\TaxFilingsPaymentsBeneficiaries.cs
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxFilingsPaymentsBeneficiaries_Search
 	{
 	

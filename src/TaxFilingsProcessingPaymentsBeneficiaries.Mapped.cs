@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
     }
 
     #region " QBE class "
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxFilingsProcessingPaymentsBeneficiaries_Search
     {
         #region Field Order

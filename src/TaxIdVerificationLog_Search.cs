@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxIdVerificationLog_Search
     {
         string _SysDataSP = r11Common.DevINT;

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxNoticeAttachmentType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

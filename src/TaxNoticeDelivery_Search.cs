@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search filters for tax notice deliveries, each given as a start and end pair.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxNoticeDelivery_Search
     {
         /// <summary>

@@ -6,6 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxPayerCategory_Search
     {
         #region BASE_VARIABLE

@@ -6,6 +6,7 @@ using static ErpWeb.Services.Models.Common;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxPayerIdentification_Search
 	{
 		private int? _EntryID_1;

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     using System.Text;
     using static ErpWeb.Services.Models.Common;
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxPaymentFromAudit_Search
     {
         private int? _EntryID_1 = default;

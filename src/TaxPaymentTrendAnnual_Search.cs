@@ -6,6 +6,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxPaymentTrendAnnual_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Nullable<Int32> _EntryID_1;

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using MyCode;
     using A;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  class TaxPaymentTrendMonthly_Search
     {
                   int? iEntryID_1;

@@ -189,6 +189,7 @@ namespace ErpWeb.Services.Models
         }
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxRate_Search
     {
         [Display(Name = "EntryID")]

@@ -15,6 +15,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
     [SuppressMessage("Microsoft.Performance", "CA1812:AvoidUninstantiatedInternalClasses")]
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxRegistrationProcessingException_Search
     {
         #region Properties

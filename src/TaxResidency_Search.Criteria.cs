@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
 	#region APIs Search
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxResidency_Search {
 		public TaxResidency_Search() {  }
 		

@@ -189,6 +189,7 @@ namespace ErpWeb.Services.Models
 		#endregion
     }
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxTable_Search	{
 		#region fields
 		

@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxTransCode_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

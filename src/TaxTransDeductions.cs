@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
         }
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxTransDeductions_Search
     {
         #if REPEAT // built in TaxTransDeductions_Search.cs

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Model from the TaxTransDeposit table.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxTransDeposit_Search
     {
         public TaxTransDeposit_Search() { }

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxTransDetails_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -189,6 +189,7 @@ namespace ErpWeb.Services.Models
 	}
 
 	//SEARCH CRITERIA
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class TaxTransPayee_Search
 	{ 
 		private string _SysDataSP = "dbo.spxTaxTransPayee_X";

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 	/// Filter model for payee bank accounts. Each field comes as an _1/_2 pair, and both values of
 	/// a pair go into the call text under separate markers.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class TaxTransPayeeNuban_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 	/// Filter model for payee notification addresses, built the same way as the other _Search
 	/// models.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class TaxTransPayeeUrl_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
     /// Encapsulates Search Params
     /// </summary>
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TaxTransTaxDetails_Search
     {
         public TaxTransTaxDetails_Search()

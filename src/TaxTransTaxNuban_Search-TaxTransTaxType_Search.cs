@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This model represent the search input parameters of the data entity properties.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxTransTaxNuban_Search
     {
         #region Constructors and core methods
@@ -805,6 +806,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This model represent the search input parameters of the data entity properties.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxTransTaxType_Search
     {
         #region Constructors and core methods

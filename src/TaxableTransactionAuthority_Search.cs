@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TaxableTransactionAuthority_Search
     {
         // ——— Properties Models

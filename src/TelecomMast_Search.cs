@@ -8,6 +8,7 @@ using System.Web.Mvc;
 using System.Web.UI;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TelecomMast_Search
     {
         int? _EntryID_1;

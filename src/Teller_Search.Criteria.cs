@@ -5,6 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Teller_Search
     {
         string sysDataSP = "SystemData_TellerSearch";

@@ -225,6 +225,7 @@ namespace ErpWeb.Services.Models
 
     #region TicketType_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TicketType_Search
     {
         public TicketType_Search()

@@ -206,6 +206,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Title_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -222,6 +222,7 @@ namespace ErpWeb.Services.Models
 		#endregion
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TitleDocValidationAppnAttachment_Search
     {
         

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models {
         public string Value { get; set; }
     }
     
+        [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
         public partial class TitleDocValidationAppnProcessingAction_Search
     {
         public TitleDocValidationAppnProcessingAction_Search() { }

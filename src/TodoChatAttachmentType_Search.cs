@@ -1,6 +1,7 @@
 using System; using System.Collections.Generic; using System.ComponentModel.DataAnnotations; using System.ComponentModel.DataAnnotations.Schema;using System.Runtime.Serialization;using System.Web.Mvc;using System.Net.Http;using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TodoChatAttachmentType_Search
     {
         public TodoChatAttachmentType_Search() {}

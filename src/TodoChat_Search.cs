@@ -2,6 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TodoChat_Search
    {
         public int? EntryID_1 { get; set; }

@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Used for search operation
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TodoGroup_Search
     {
         [Display(Name = "EntryID")]

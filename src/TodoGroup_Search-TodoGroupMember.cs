@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Next','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TodoGroupMember_Search
     {
         public int? EntryID_1 { get; set; }

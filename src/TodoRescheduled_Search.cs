@@ -4,6 +4,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TodoRescheduled_Search // Model class for: TodoRescheduled
     {
         public String SysDataSP { private get; set; } = "spApi_TodoRescheduled";

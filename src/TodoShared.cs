@@ -137,6 +137,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     /// <summary>Model TodoShared_Search class</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TodoShared_Search
     {
         /// <summary>Primary key on tbTodoShared table</summary>

@@ -124,6 +124,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     /// <summary>Model TodoTag_Search class</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TodoTag_Search
     {
         /// <summary>Primary key on tbTodoTag table</summary>

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search parameters for TopUpGloTransDetails
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TopUpGloTransDetails_Search
     {
         private string _SysDataSP { get; set; } = "net_spSysData";

@@ -141,6 +141,7 @@ FROM tbTopupGloChannel";
     }
 
     /* This class is used for the search function.*/
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TopupGloChannel_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

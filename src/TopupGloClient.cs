@@ -155,6 +155,7 @@ FROM tbTopupGloClient";
     }
 
     /* This class is used for the search function.*/
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TopupGloClient_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TopupGloProduct_Search
     {
         string _SysDataSP = ErpWeb.Services.MyCode.Utils.SysDataSP;

@@ -211,6 +211,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class TrafficViolationCharge_Search
     {
         #region Properties

@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Every field is an optional bound: _1 is the start of a range and _2 is its end.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TripPassengers_Search
     {
         /// <summary>

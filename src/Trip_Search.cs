@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// Search criteria for trips. Each field has a lower bound ending in _1 and an upper bound
 	/// ending in _2, and either end of a range may be left empty.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Trip_Search
 	{
 		/// <summary>

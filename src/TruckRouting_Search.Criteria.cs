@@ -12,6 +12,7 @@ using Microsoft.CSharp.RuntimeBinder;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TruckRouting_Search
     {
         int? _EntryID_1, _WasteTruckFK_1, _AddressStreetFK_1;

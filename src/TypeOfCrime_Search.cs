@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     // TypeOfCrime
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TypeOfCrime_Search
     {
         /// <summary>The select list and FROM of tbTypeOfCrime, after "SELECT " (CrimeReporting.cs).</summary>

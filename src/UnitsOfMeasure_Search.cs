@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// Each field has a _1 (from) and _2 (to) property. All are nullable, so an empty field sets no
     /// bound.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class UnitsOfMeasure_Search
     {
         //----------------------------------- Properties & Foreign Key Values ---------------------------------//

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
   }
 
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class Urgency_Search
   {
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }  string _SysDataSP = "tbUrgencySearch";

@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
 }
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class UserDataAttachmentType_Search
 	{
 		private String filterCondition = @"";

@@ -8,6 +8,7 @@ using ErpWeb.Services.Models;
 using System.Web.ModelBinding;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class UserDataDesktop_Search {
 
         public string SysDataSP {private get; set;} = "spSysData"; /* This could come from Web.Config instead for better security */

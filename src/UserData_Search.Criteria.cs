@@ -9,6 +9,7 @@ using Newtonsoft.Json.Linq;
 namespace ErpWeb.Services.Models
 {
 	//Search parameter model -- Some fields are nullable
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class UserData_Search
 	{
 

@@ -8,6 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class UserDeviceMotion_Search
     {
         /// <summary>

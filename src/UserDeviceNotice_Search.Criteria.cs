@@ -14,6 +14,7 @@ using System.Configuration;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class UserDeviceNotice_Search 
     {
 	

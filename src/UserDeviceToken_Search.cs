@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class UserDeviceToken_Search
     {
         public int? EntryID_1 { get; set; }

@@ -8,6 +8,7 @@ using ErpWeb.Services.MyCode;
 using System.Linq.Expressions;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class UserGroup_Search
 	{
 		public UserGroup_Search(){}

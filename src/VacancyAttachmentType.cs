@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
         public string VacancyAttachmentTypeName { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VacancyAttachmentType_Search
     {
         #region SQL

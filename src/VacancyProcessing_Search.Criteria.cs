@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
   using System.ComponentModel.DataAnnotations;
   using System.Web;
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class VacancyProcessing_Search
   {
     

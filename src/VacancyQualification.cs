@@ -166,6 +166,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public int VacancyFK { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VacancyQualification_Search
     {
         public string SysDataSP { private get; set; } = "dbo.VacancyQualification";

@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// For Search Parameters
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VacancyRecruited_Search
     {
         #region Declarations

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Filter model in which every field has an optional start (_1) and end (_2) value.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class Vacancylocation_Search
     {
         // Fields from Table

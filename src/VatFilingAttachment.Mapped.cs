@@ -310,6 +310,7 @@ using System.Globalization;
 	/// This maps to the tbVatFilingAttachment table in the / sql server database.
 	/// This class is used to define search parameters on the tbVatFilingAttachment table
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VatFilingAttachment_Search
 	{
 		private string _sysDataSP = Constants.wcGetDataSP;

@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
     #endregion
     
     #region VatPayment_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VatPayment_Search
     {
         public VatPayment_Search()

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 /// <summary>
 /// The Search object for VatRemittance
 /// </summary>
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class VatRemittance_Search
 {
     

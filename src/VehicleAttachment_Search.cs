@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     // ----------------------------------------
     // Model VehicleAttachment_Search
     // ----------------------------------------
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleAttachment_Search
     {
         // Additional Methods

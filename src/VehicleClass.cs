@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get; set; }
 	}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleClass_Search
 	{
 		private string _ModelName = @"Models.VehicleClass";

@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
         public VehicleColor() { }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleColor_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleDriver_Search
     {
         #region [ Properties ]

@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
 
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleHackneyAttachment_Search
 	{
 

@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public string VehicleHackneyAttachmentTypeName { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleHackneyAttachmentType_Search
     {
         string _SysDataSP = "sptbVehicleHackneyAttachmentType";

@@ -240,6 +240,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleHackneyFee_Search
     {
 	    public string SysDataSP { private get; set; } = "SP_tbVehicleHackneyFee_Select2";

@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
     using System;
     using System.Diagnostics;
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleImage_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -210,6 +210,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
 
     #region VehicleInspectionAttachment_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleInspectionAttachment_Search
     {
         private string _SysDataSP = "spData";

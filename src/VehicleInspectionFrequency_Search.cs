@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
        /// Search criteria for vehicle inspection frequency rows. Each filter is a nullable pair of
        /// _1 and _2 values, and a null value means that end is not applied.
        /// </summary>
+       [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
        public partial class VehicleInspectionFrequency_Search 
      {
         

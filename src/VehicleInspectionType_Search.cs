@@ -6,6 +6,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleInspectionType_Search
 	{
 		#region private declarations

@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleInsuranceRate_Search
 	{
 		#if REPEAT // built in VehicleInsuranceRate_Search.Criteria.cs

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// Remarks:
     /// </code>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleLicenseAttachmentType_Search
     {
         [System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

@@ -95,6 +95,7 @@ $@"EXEC {SysDataSP} @UserEntryID ={ Utils.GetSessionValue(Sessions.UserEntryID)}
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleLicenseFeeAttachmentType_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

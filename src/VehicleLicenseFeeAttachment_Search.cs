@@ -10,6 +10,7 @@ using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleLicenseFeeAttachment_Search {
 
 		#if REPEAT // built in VehicleLicenseFeeAttachment.cs

@@ -8,6 +8,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class VehicleLicenseFeePayments_Search
     {
 		#region Properties

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", GetVehicleMakeNext, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
 
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleMake_Search
     {
         #region Properties

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This is a poco that will be used to generate the search results
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleOvernightParkingFeeAttachment_Search
     {
         public VehicleOvernightParkingFeeAttachment_Search()

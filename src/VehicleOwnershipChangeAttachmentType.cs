@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleOwnershipChangeAttachmentType_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class VehicleOwnershipChangeFeePayments_Search
 {
     

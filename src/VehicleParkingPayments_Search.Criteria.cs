@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.Diagnostics;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleParkingPayments_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -9,6 +9,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleParkingRate_Search
     {
         [Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
   /// Search criteria for parking records. Each field has a start (_1) and an end (_2) bound.
   /// Search() turns the bounds into a text call to the procedure named by SysDataSP.
   /// </summary>
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class VehicleParking_Search
   {
     /// <summary>

@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.Text.RegularExpressions;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehiclePlateAssigned_Search
     {
         private System.Nullable<int> entryId1;

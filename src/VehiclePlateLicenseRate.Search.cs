@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 	/// Search filter where each column has an optional lower bound (_1) and upper bound (_2).
 	/// Either bound may be null, and a null bound does not restrict the search.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehiclePlateLicenseRate_Search
 	{
 

@@ -4,6 +4,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehiclePlateNumber_Search
     {
         [Display(Name = "EntryID")]

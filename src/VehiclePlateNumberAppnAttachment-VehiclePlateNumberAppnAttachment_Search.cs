@@ -203,6 +203,7 @@ namespace ErpWeb.Services.Models
                 "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehiclePlateNumberAppnAttachment_Search
     {
         public VehiclePlateNumberAppnAttachment_Search()

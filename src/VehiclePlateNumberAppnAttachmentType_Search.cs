@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 #endregion
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehiclePlateNumberAppnAttachmentType_Search {
         #region DTO
         public string SysDataSP { private get; set; } = "dbo.tbVehiclePlateNumberAppnAttachmentType";

@@ -212,6 +212,7 @@ namespace ErpWeb.Services.Models
         public string VehiclePlateNumberAppn { get; set; }
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehiclePlateNumberAppnProcessing_Search 
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32? entryID_1;

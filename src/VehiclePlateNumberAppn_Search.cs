@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Part of the Fancy Plate Number Vehicle Search.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehiclePlateNumberAppn_Search   
     {
 

@@ -13,6 +13,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VehicleRegistrationRate_Search
 	{
 		[Display(Name = "EntryID")]

@@ -245,6 +245,7 @@ namespace ErpWeb.Services.Models
     /// This class is used for search criteria
     /// link via inheritance or use as a copy/paste template.  
     /// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class VehicleRoadWorthinessAttachment_Search
 	{
 		

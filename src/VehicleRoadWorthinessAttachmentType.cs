@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleRoadWorthinessAttachmentType_Search
     {
         #region Properties

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Holds the fields we will use for searching for VehicleRoadWorthinessFee_Search records
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class VehicleRoadWorthinessFee_Search
 	{
 		/// <summary>

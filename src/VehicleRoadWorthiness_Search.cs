@@ -3,6 +3,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     ///<summary>This is a Search class for the table named "VehicleRoadWorthiness"</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleRoadWorthiness_Search
     {
         public VehicleRoadWorthiness_Search() { }

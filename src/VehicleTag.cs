@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleTag_Search
     {
         public int? EntryID_1 { get; set; }

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleTestFee_Search {
         public VehicleTestFee_Search() {
 

@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehicleType_Search
     {
         public int? EntryID_1 { get; set; }

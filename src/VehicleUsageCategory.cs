@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
      public class VehicleUsageCategory_Search
     {
         public VehicleUsageCategory_Search()

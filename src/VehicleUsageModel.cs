@@ -224,6 +224,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VehicleUsage_Search
     {
         // Enity Fields

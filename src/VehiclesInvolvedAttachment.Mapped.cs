@@ -287,6 +287,7 @@ namespace ErpWeb.Services.Models
         #endregion SysData
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VehiclesInvolvedAttachment_Search
     {
         #region Public Properties =======================

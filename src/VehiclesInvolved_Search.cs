@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations.Schema;
  
 namespace ErpWeb.Services.Models {
+   [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
    public partial class VehiclesInvolved_Search
    {
        /// <summary>The select list and FROM of tbVehiclesInvolved, after "SELECT " (CrimeReporting.cs).</summary>

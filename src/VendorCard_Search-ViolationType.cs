@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// VendorCard search fields
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VendorCard_Search
     {
         #if REPEAT // built in VendorCard_Search.cs

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.ComponentModel.DataAnnotations;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class Vendor_Search
 	{
 

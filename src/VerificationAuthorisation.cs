@@ -219,6 +219,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VerificationAuthorisation_Search
     {
         

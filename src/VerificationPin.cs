@@ -217,6 +217,7 @@ namespace ErpWeb.Services.Models
     /// Holds optional start and end bounds for range searches; the _1 members are starts and the _2
     /// members ends.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VerificationPin_Search
     {
         [Display(Name = "EntryID")]

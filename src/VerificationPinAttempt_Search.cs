@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
 	#region class: VerificationPinAttempt_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VerificationPinAttempt_Search {
 
         #region PropertiesSearch

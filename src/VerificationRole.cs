@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
             public const string IsDeleted = "IsDeleted";
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VerificationRole_Search
 {
     string _A = "dbo";

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Search condition information for this model object.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VerifyResource_Search
     {
 

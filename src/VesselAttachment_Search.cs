@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models;
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class VesselAttachment_Search
 {
     [JsonIgnore]

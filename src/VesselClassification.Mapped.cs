@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselClassification_Search
     {
         private string _SysDataSP = "vessel_classification_";

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     #region Model VesselCrewQualification Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselCrewQualification_Search 
     {
         public VesselCrewQualification_Search()

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselCrewRoleQualification_Search
     {
         #region Initialization

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     #region Model VesselCrewRole Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselCrewRole_Search 
     {
         public VesselCrewRole_Search()

@@ -20,6 +20,7 @@ namespace ErpWeb.Services.Models
     /// <br />- Instantiate strongly typed C# object of VesselCrew_Search and populate its properties.
     /// <br />- Use the method Search() to generate the parameters for use in calling VesselCrew in Sql strings.
     /// </summary>    
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselCrew_Search
     { 
         #region Properties
@@ -353,6 +354,7 @@ namespace ErpWeb.Services.Models
     /// <br />- Instantiate strongly typed C# object of VesselCrewCertification_Search and populate its properties.
     /// <br />- Use the method Search() to generate the parameters for use in calling VesselCrewCertification in Sql strings.
     /// </summary>    
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselCrewCertification_Search
     { 
         #region Properties

@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselEngine_Search
     {
         #region Initialization

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class VesselFlagAttachmentType_Search {
 		private string _SysDataSP = "dbo";
 		public string SysDataSP {

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VesselFlagAttachment_Search {
 		private string _SysDataSP;
 		

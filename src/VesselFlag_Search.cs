@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
   // SEARCH ENTITY
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class VesselFlag_Search
   {
     public VesselFlag_Search() {}

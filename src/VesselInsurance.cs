@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         #endregion Navigation FKs
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselInsurance_Search
     {
         #region Properties

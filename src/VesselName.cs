@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselMaterial_Search
     {
         /// <summary>
@@ -324,6 +325,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for model VesselName.
     /// See: VesselName
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselName_Search
     {
         /// <summary>

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
         #endif
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselNameAppnAttachment_Search
     {
         public VesselNameAppnAttachment_Search()

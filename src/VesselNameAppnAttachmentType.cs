@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         public string VesselNameAppnAttachmentTypeName { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselNameAppnAttachmentType_Search
     {
         public VesselNameAppnAttachmentType_Search()

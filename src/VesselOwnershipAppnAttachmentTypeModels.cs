@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 		public string VesselOwnershipAppnAttachmentTypeName { get { return _VesselOwnershipAppnAttachmentTypeName; } set { _VesselOwnershipAppnAttachmentTypeName = value; } }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VesselOwnershipAppnAttachmentType_Search
 	{
 		#region Search Properties

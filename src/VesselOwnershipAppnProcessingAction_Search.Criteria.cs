@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.Models;
     using ErpWeb.Services.MyCode;
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAppnProcessingAction_Search
     {
         //Search additional fields

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 {
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAppnProcessingException_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAppnProcessing_Search
     {
         private string sysDataSP = "SysDataSP";

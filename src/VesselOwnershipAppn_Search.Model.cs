@@ -4,6 +4,7 @@ using System.Linq;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAppn_Search
     {
         #region Variables

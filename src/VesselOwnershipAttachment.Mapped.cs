@@ -266,6 +266,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAttachment_Search
     {
         ////////////////////////////////////  Display Search ////////////////

@@ -2,6 +2,7 @@ using A;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselOwnershipAttachmentType_Search
     {
         public VesselOwnershipAttachmentType_Search()

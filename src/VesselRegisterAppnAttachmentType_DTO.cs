@@ -288,6 +288,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VesselRegisterAppnAttachmentType_Search 
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _entryID_1;

@@ -404,6 +404,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselRegisterAppnAttachment_Search 
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _entryID_1;

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
     // * * This class holds the search criteria for the VesselRegisterAppnProcessingException table * *
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselRegisterAppnProcessingException_Search
     {
         private string _SysDataSP = "[reportingzwv].[usrVesselRegisterAppnProcessingException]";

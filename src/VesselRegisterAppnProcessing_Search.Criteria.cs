@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 
     using Newtonsoft.Json;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselRegisterAppnProcessing_Search
     {
         [Display(Name = "EntryID")]

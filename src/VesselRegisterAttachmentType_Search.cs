@@ -7,6 +7,7 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VesselRegisterAttachmentType_Search
     {
 				[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
     	public string VesselTypeName { get { return _VesselTypeName; } set { _VesselTypeName = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VesselType_Search
     {
         #region Default Constuctor 

@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VideoPlayList_Search
     {
         public VideoPlayList_Search() { }

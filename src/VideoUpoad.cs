@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class VideoUpoad_Search
     {
         public VideoUpoad_Search() { }

@@ -181,6 +181,7 @@ namespace ErpWeb.Services.Models
 		#endregion AsyncChilds
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ViolationType_Search
     {
         #region Properties

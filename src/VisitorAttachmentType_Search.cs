@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 	/// <summary>
 	/// Search filter for table tbVisitorAttachmentType.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VisitorAttachmentType_Search
 	{
 		//Declare variables

@@ -9,6 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class VisitorAttachment_Search    
   {
     private string _sysDataSP = "asUI_tbVisitorAttachment";

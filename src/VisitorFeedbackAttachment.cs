@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
 			}
 		#endregion
 		}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VisitorFeedbackAttachment_Search {
 		public VisitorFeedbackAttachment_Search() { }
 		#region [ Setter & Getters ]

@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
 			public string VehicleAttachmentTypeName { get; set; }
 			private ICollection<VisitorFeedbackAttachment> mVisitorFeedbackAttachmentAttachmentTypes;
 		}
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class VisitorFeedbackAttachmentType_Search {
 		public VisitorFeedbackAttachmentType_Search() { }
 		#region [ Setter & Getters ]

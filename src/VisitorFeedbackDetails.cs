@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
         public int VisitorFeedbackFK { get { return _VisitorFeedbackFK; } set { _VisitorFeedbackFK = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VisitorFeedbackDetails_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

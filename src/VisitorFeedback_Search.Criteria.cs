@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class VisitorFeedback_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     // --------------------------------------------------
 
     #region WsElvedorAccountBalanceAll_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorAccountBalanceAll_Search
     {
         #if REPEAT // built in WsElvedorAccountBalanceAll.File.cs

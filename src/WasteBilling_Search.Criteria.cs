@@ -8,6 +8,7 @@ using src = ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WasteBilling_Search
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WasteTruck_Search
     {
         private string _selectSQL = "";

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WasteWaterDetails_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WasteWater_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 	// !!!!! IT IS GENERATED FROM Resource.xls - WebServiceLogging tab
 
 	#region WebServiceLogging_Search
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WebServiceLogging_Search
 	{
 		#region fields

@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
 		#endif
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WeddingAttachment_Search
 	{
 		[Display(Name = "EntryID")]

@@ -123,6 +123,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
         public static string SysDataSP { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WeddingAttachmentType_Search
     {
         public WeddingAttachmentType_Search() { }

@@ -259,6 +259,7 @@ namespace ErpWeb.Services.Models
   /// <summary>
   /// Searching helper class.
   /// </summary>
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class WeddingWitness_Search {
   
     /// <summary>

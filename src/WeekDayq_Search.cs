@@ -2,6 +2,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WeekDayq_Search
     {
         private string _SysDataSP = "mt.tbWebWeekDayqRows";

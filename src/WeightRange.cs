@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
   }
 
 
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class WeightRange_Search
   {
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }  string _SysDataSP = "tbWeightRangeSearch";

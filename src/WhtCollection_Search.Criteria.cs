@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtCollection_Search
     {
         private int? _EntryID_1;

@@ -229,6 +229,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtDeductionAttachment_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -157,6 +157,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtDeductionAttachmentType_Search
     {
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

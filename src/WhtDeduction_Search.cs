@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations;
 	using System.Configuration;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtDeduction_Search
     {
         public WhtDeduction_Search()

@@ -11,6 +11,7 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WhtOnContract_Search
 	{	
 		[Display(Name = "EntryID")]

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Search criteria for beneficiary rows. Each column has a start bound (_1) and an end bound
     /// (_2), and either or both may be empty.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtOnDividendBeneficiaries_Search
     {
         public WhtOnDividendBeneficiaries_Search()

@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// Every criterion is an optional pair: the _1 field is the lower bound and the _2 field is the
     /// upper bound. Leaving either field empty drops it from the call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtOnDividend_Search
     {
         /// <summary>

@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
     /// Search model with an optional lower (_1) and upper (_2) bound per column. A bound left null
     /// adds nothing to the filter string built by Search.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WhtOnRent_Search
     {
         /// <summary>

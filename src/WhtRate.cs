@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
 		#endregion sysdata
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WhtRate_Search
 	{
 		#if REPEAT // built in WhtRate_Search.cs

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
 		#endregion sysdata
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class WhtType_Search
 	{
 		public int? EntryID_1 { get; set; }

@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WorkItem_Search
     {
         public string SysDataSP { private get; set; } = "sp_Sys_Read_Data";

@@ -9,6 +9,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsAccessAccountBalance_Search
     {
         private int? _EntryID_1;

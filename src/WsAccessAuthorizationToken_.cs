@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
         public int WsAccessApiFK { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsAccessAuthorizationToken_Search
     {
 

@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsBraberexApi_Search
     {
         public WsBraberexApi_Search()

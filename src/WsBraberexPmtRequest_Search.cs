@@ -3,6 +3,7 @@ using System;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsBraberexPmtRequest_Search
     {
         public string SysDataSP

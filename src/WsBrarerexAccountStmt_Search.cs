@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models {
     using static Common;
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsBrarerexAccountStmt_Search
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

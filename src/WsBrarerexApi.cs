@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         public string XmlRootUser { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsBrarerexApi_Search
     {
         #if REPEAT // built in WsBrarerexApi_Search.cs

@@ -217,6 +217,7 @@ namespace ErpWeb.Services.Models
         public int WsBrarerexApiPaymentRequestFK { get; set; }
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsBrarerexApiPaymentRequestTrans_Search
     {
         #region Fields

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsBrarerexApiPaymentRequest_Search{
     
         #if REPEAT // built in WsBrarerexApiPaymentRequest.cs

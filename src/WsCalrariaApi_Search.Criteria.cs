@@ -6,6 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>A search model.</summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsCalrariaApi_Search
     {
         

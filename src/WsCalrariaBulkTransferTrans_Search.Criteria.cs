@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.Security;
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsCalrariaBulkTransferTrans_Search {
         string _sysDataSP = "SysDataSP";
         int? _EntryID_1 = null;

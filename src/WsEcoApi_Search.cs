@@ -3,6 +3,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using static Common;
     using MyCode;
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsEcoApi_Search
     {
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]

@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models{
         public int WsEcoGetStatementFK { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsEcoGetStatementTrans_Search
     {
         /// <summary>Used on stored procedures names like. Change it using this property, before calling any access method below.</summary>

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsEcoGetStatement_Search
 	{
 		public WsEcoGetStatement_Search()

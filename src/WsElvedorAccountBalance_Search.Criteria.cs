@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsElvedorAccountBalance_Search
 	{
 		public WsElvedorAccountBalance_Search()

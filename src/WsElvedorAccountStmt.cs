@@ -207,6 +207,7 @@ namespace ErpWeb.Services.Models
         public int WsElvedorApiFK { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorAccountStmt_Search
     {
         #if REPEAT // built in WsElvedorAccountStmt_Search.cs

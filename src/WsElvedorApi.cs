@@ -612,6 +612,7 @@ FROM tbWsElvedorApi AS this
         #endregion
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorApi_Search
     {
         #region Primitive Properties

@@ -178,6 +178,7 @@ namespace ErpWeb.Services.Models
     }
 
     // PartialClassWsElvedorApiUploadFile_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorApiUploadFile_Search
     {
         public string SysDataSP { private get; set; } = "dbo.api_WsElvedorApiUploadFile_Select";

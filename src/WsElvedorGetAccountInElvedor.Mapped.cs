@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
     }
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorGetAccountInElvedor_Search
     {
         private string sysDataSP = "dboWsElvedor.WebService_WsElvedorGetAccountInElvedor_Search";

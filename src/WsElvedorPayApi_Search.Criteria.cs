@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsElvedorPayApi Class
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorPayApi_Search
     {
         private int? _EntryID;

@@ -215,6 +215,7 @@ namespace ErpWeb.Services.Models
     /// Holds range bounds for a search. The _1 and _2 pairs look like lower and upper values for
     /// the same column. Only set bounds are sent.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorPayMerchant_Search
     {
         public WsElvedorPayMerchant_Search()

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
 	/// Auto-generated search Model for WsElvedorPayTrans
 	/// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorPayTrans_Search
     {
         #pragma warning disable 1591

@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
 		public string UploadUserDesignation { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsElvedorGetAccountInOther_Search
     {
         private string _SysDataSP = "ERP_WsElvedorApiCalls";

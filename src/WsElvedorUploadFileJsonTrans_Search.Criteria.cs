@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models {
 	using System.Data.SqlClient;
 	using ErpWeb.Services.MyCode;
 	
+		[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 		public partial class WsElvedorUploadFileJsonTrans_Search {	//Search
 	
 			#region formzoom

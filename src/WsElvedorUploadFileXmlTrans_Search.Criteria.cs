@@ -5,6 +5,7 @@ using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.Common;
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsElvedorUploadFileXmlTrans_Search
 	{
 		public WsElvedorUploadFileXmlTrans_Search() { }

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsElvedorUploadFileXml_Search
     {
 		string sysDataSP = "Sp_Database_Insert_";

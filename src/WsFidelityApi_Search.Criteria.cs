@@ -4,6 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsFidelityApi_Search
     {
         [Display(Name = "EntryID")]

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 
     // This class searches WsGlobalPayApi records
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsGlobalPayApi_Search
 
     {

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsGlobalPayTrans_Search
 	{
 		[Display(Name = "EntryID")]

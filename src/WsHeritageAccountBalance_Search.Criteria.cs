@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations;
     using A;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class WsHeritageAccountBalance_Search
     { 
         public WsHeritageAccountBalance_Search()

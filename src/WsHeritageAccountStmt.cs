@@ -159,6 +159,7 @@ namespace ErpWeb.Services.Models
         public Decimal? CrBookBal { get; set; }
     }
     // WsHeritageAccountStmt_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsHeritageAccountStmt_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

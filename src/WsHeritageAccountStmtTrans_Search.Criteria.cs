@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class WsHeritageAccountStmtTrans_Search
 {
 	public WsHeritageAccountStmtTrans_Search() {

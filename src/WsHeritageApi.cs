@@ -223,6 +223,7 @@ namespace ErpWeb.Services.Models
 	}
 		//----------------------------------------------------------------------
 		// Class for Filter/Search/Query
+		[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 		public partial class WsHeritageApi_Search
 		{
 			// search fields

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsJalraviaAccountStmt_Search
     {
         #if REPEAT // built in WsJalraviaAccountStmt_Search.Criteria.cs

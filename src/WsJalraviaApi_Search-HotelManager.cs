@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsJalraviaApi_Search
     {
         private String _sysDataSP = "WsJalraviaApi_Search";
@@ -252,6 +253,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class HotelManager_Search
     {
         private String _sysDataSP = "dbo.xt_biHotelManager";

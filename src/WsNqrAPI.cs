@@ -262,6 +262,7 @@ public partial class WsNqrAPI
     public string SysRef { get; set; }
 }
 
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class WsNqrAPI_Search
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// This file defines the class code for the Search procedure.  
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsNqrResponse_Search
     {
         private string sysDataSP = "__genericgetdata";

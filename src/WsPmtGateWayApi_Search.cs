@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Stored procedure: pmtGateWayApiSearch
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsPmtGateWayApi_Search
     {
 

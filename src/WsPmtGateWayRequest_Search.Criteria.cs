@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// Filter model for a range search. Each _1 property is the start of a range and the matching
     /// _2 property is its end. Search turns the values that are set into one parameter string.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public  partial class WsPmtGateWayRequest_Search
     {
         public WsPmtGateWayRequest_Search()

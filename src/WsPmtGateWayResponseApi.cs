@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class WsPmtGateWayResponse_Search
     {
 

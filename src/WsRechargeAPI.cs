@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
     }
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsRechargeAPI_Search
 	{
 		#region Properties

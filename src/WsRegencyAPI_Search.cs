@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// Search filter holding a _1 and a _2 value per column. For EntryID these are the lower and
     /// upper bounds of a range.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRegencyAPI_Search
     {
         /// <summary>

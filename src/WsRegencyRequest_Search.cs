@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
   public partial class WsRegencyRequest_Search
   {
     #if REPEAT // built in WsRegencyRequest_Search.Criteria.cs

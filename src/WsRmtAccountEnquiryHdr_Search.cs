@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// <para>WsRmtAccountEnquiryHdr_Search table/view class is used for data transaction.</para>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtAccountEnquiryHdr_Search {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _EntryID_1;

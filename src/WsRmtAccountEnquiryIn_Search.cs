@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models {
     /// <summary>
     /// <para>WsRmtAccountEnquiryIn_Search table/view class is used for data transaction.</para>
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtAccountEnquiryIn_Search {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int? _EntryID_1;

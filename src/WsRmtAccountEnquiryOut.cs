@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtAccountEnquiryOut_Search
     {
         string _sysDataSP = "spSysDataSrv_Ln";

@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
 
 	
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsRmtAddMerchantHdr_Search
 	{
 		public WsRmtAddMerchantHdr_Search()

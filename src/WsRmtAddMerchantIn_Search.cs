@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 /// Search filter with paired bounds: each "_1" property is the start of a range and the matching
 /// "_2" property is its end.
 /// </summary>
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class WsRmtAddMerchantIn_Search
 {
 

@@ -110,6 +110,7 @@ namespace ErpWeb.Services.Models
 		public string status { get; set; }
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsRmtAddMerchantOut_Search
 	{
 		public WsRmtAddMerchantOut_Search()

@@ -170,6 +170,7 @@ namespace ErpWeb.Services.Models
         public int WsRmtGatewayFunctionsFK { get { return _WsRmtGatewayFunctionsFK; } set { _WsRmtGatewayFunctionsFK = value; } }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtBankEnquiryHdr_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -15,6 +15,7 @@ using System.Xml.Serialization;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtBankEnquiryOut_Search
     {
         #region LoadingFromControler [yX]

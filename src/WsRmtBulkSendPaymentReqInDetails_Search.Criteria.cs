@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// a start (_1) and an end (_2) property. Search() turns the criteria into the parameter string
     /// for the stored-procedure data call.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtBulkSendPaymentReqInDetails_Search
     {
         string sysDataSPName;

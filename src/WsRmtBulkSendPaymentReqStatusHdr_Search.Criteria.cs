@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtBulkSendPaymentReqStatusHdr_Search {
 
         [Display(Name = "EntryID")]

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
 // Table [WsRmtBulkSendPaymentReqStatusIn] 12/13/2025
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtBulkSendPaymentReqStatusIn_Search
     {
 	public WsRmtBulkSendPaymentReqStatusIn_Search()

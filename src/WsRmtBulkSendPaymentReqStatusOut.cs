@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
     }
     #region search class
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtBulkSendPaymentReqStatusOut_Search
     {
         private string _SysDataSP = "ErpSys.Data.WsRmtBulkSendPaymentReqStatusOut.exe";

@@ -7,6 +7,7 @@ using MyCode = ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     #region WsRmtDeactivateMerchantHdr_Search
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtDeactivateMerchantHdr_Search
     {
         #region properties

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     using static Common;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtDeactivateMerchantIn_Search
     {
         #region Usual Properties

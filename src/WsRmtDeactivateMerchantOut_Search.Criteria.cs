@@ -12,6 +12,7 @@ using System.Collections.Concurrent;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtDeactivateMerchantOut_Search
     {
         //Table fields

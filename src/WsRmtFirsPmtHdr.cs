@@ -286,6 +286,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public int WsRmtGatewayFunctionsFK { get { return _WsRmtGatewayFunctionsFK; } set { _WsRmtGatewayFunctionsFK = value; } }
 	}
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtFirsPmtHdr_Search
     {
 		//

@@ -10,6 +10,7 @@ using System.ComponentModel;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtFirsPmtIn_Search
     {
         public string SysDataSP { private get; set; } = "dbo.WsRmtFirsPmtIn_Search";

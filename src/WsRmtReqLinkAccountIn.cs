@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
     // ------------------------------------------------------------------------------------------------------------
     // Search / Filtering
     // ------------------------------------------------------------------------------------------------------------
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtReqLinkAccountIn_Search
     {
         public string SysDataSP { private get; set; } = "sp_WsRmtReqLinkAccountIn";

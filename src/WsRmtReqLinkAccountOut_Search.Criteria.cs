@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtReqLinkAccountOut_Search
     {
         [Display(Name = "EntryID")]

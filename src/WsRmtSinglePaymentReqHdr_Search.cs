@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtSinglePaymentReqHdr_Search
     {
         private string _sysDataSP = "GetWsRmtSinglePaymentReqHdr";

@@ -4,6 +4,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtSinglePaymentReqOut_Search
     {
         #if REPEAT // built in WsRmtSinglePaymentReqOut_Search.Criteria.cs

@@ -7,6 +7,7 @@ using System.Diagnostics;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsRmtValidateLinkAccountReqIn_Search //Search
 	{
 

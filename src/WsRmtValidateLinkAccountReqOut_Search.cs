@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsRmtValidateLinkAccountReqOut Search Inputs
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsRmtValidateLinkAccountReqOut_Search
     {
         #region Members

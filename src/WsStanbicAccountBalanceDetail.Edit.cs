@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
         }        
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsStanbicAccountBalanceDetail_Search
     {
         public WsStanbicAccountBalanceDetail_Search()

@@ -7,6 +7,7 @@ using static ErpWeb.Services.Models.Sessions;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsStanbicAccountStmtDetail_Search 
     {
 

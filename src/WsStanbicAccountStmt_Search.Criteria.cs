@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     using System.Data.SqlClient;
     using static Common;
  
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class WsStanbicAccountStmt_Search
 { 
  

@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Used to search table by the fields in the model columns
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSterlingAccountBalance_Search
     {
         #if REPEAT // built in WsSterlingAccountBalance_Search.cs

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 	/// and a null filter is left out of the request that Search builds. The backing fields are
 	/// hidden from the debugger, so only the properties show there.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsSterlingAccountStmtTrans_Search
 	{
 		/// <summary>

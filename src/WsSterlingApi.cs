@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSterlingApi_Search
     {
         #if REPEAT // built in WsSterlingApi_Search.cs

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 
     #region SearchClass
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSterlingRequery_Search
     {
         #region new properities

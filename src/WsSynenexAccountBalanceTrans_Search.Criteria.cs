@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 
     #region Class :     Search 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexAccountBalanceTrans_Search
     {
         #region Properties

@@ -4,6 +4,7 @@ using System;
 using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class WsSynenexBalance_Search
 {
 

@@ -357,6 +357,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// WsSynenexBvn Search Parameters
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexBvn_Search
     {
         /// <summary>

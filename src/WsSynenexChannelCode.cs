@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models {
 
     }
     
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexChannelCode_Search {
         public WsSynenexChannelCode_Search() { }
         private string _SysDataSP = "SelAll_WSNIBSSChannelCode";

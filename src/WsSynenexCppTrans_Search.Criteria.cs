@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Web; 
 namespace ErpWeb.Services.Models 
 { 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsSynenexCppTrans_Search
 	{
 		String _SysDataSP = "EXEC sputil_WsSynenexCppTrans_Search";

@@ -6,6 +6,7 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsSynenexUploadDocumentHdr_Search {
 
 		[System.ComponentModel.DataAnnotations.Display(Name = "EntryID")]

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// DTO search model for WsSynenexUploadDocumentIn
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexUploadDocumentIn_Search
     {
         public WsSynenexUploadDocumentIn_Search()

@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models {
 	/// <summary>
 	/// Represents the search criteria for table or view [tbWsSynenexUploadNewVendorsHdr].
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsSynenexUploadNewVendorsHdr_Search {
 
 		#region [Default Constructor]

@@ -365,6 +365,7 @@ namespace ErpWeb.Services.Models
 	/*
  	  Search Class for X method
  	*/
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsSynenexUploadNewVendorsIn_Search
 	{
         public string SysDataSP { private get; set; } = @"SysData_SP";

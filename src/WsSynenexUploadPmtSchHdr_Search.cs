@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexUploadPmtSchHdr_Search
     {
         #if REPEAT // built in WsSynenexUploadPmtSchHdr_Search.Criteria.cs

@@ -124,6 +124,7 @@ $"&";
             return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Next', @EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexUserAccounts_Search
     {
         #if REPEAT // built in WsSynenexUserAccounts_Search.cs

@@ -216,6 +216,7 @@ namespace ErpWeb.Services.Models
 
 
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexUserAccountsTrans_Search
     {
         #region ToString Immutable_Exclude in SEARCH

@@ -161,6 +161,7 @@ namespace ErpWeb.Services.Models
         public string XmlRootTrans { get; set; }
         public string XmlRootUser { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsTsaRcAPI_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
         
  
     //Models
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsTsaRcMdaCollection_Search
     {            
         //Properties

@@ -226,6 +226,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsTsaRcMdaList_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     /// Sys Data Stored Proc
     /// [ws_TsaRcNotifications_Search]
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsTsaRcNotifications_Search
     {
         public WsTsaRcNotifications_Search()

@@ -228,6 +228,7 @@ namespace ErpWeb.Services.Models
 		public int WsTsaRcAPIFK { get; set; }
 	}	// class WsTsaRcRequest
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsTsaRcRequest_Search
 	{
 		public WsTsaRcRequest_Search() {}

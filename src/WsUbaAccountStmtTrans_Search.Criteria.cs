@@ -4,6 +4,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsUbaAccountStmtTrans_Search
 	{
 		public WsUbaAccountStmtTrans_Search() { }

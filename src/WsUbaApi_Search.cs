@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
 #pragma warning disable 1591
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsUbaApi_Search {
         #region Properties
         #if REPEAT // built in WsUbaApi_Search.Criteria.cs

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Represents the WsUbnAccountStmt_Search
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsUbnAccountStmt_Search
     {
       #region Attributes

@@ -7,6 +7,7 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsUbnApi_Search  {
 
         #region Constructors

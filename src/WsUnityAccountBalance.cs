@@ -212,6 +212,7 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 		public int WsUnityApiFK { get { return _WsUnityApiFK; } set { _WsUnityApiFK = value; } }
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsUnityAccountBalance_Search {
 
 

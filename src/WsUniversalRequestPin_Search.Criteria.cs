@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	///<summary>
 	///Represents the entity framework search model: 'WsUniversalRequestPinSearchModel'
 	///</summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsUniversalRequestPin_Search
 	{
 		public WsUniversalRequestPin_Search()

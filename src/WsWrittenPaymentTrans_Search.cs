@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsWrittenPaymentTrans_Search
     {
         [Display(Name = "EntryID")]

@@ -261,6 +261,7 @@ namespace ErpWeb.Services.Models
         public string WSRecepientAccountNumber { get; set; }
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsZbCibUploadService_Search
     {
 

@@ -13,6 +13,7 @@ using ErpWeb.Services.MyCode;
 using System.Web.Mvc.Html;
 namespace ErpWeb.Services.Models
 {
+   	 [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
    	 public partial class WsZbCibUploadServiceTrans_Search
     {
         

@@ -5,6 +5,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsZbGetAccountBal_Search
     {
         //----------------------------------------- CONSTRUCTOR ---------------------

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 		public DateTime toTransactionDate { get; set; }
 	}
 
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public partial class WsZbGetStatement_Search
 	{
 		public string SysDataSP { private get; set; } = "WebGetStatement";

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     using System.Net.Http.Headers;
     using System.Runtime.CompilerServices;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsZbGetStatementTrans_Search
     {
         private string _SysDataSP = "SysData.SP";

@@ -13,6 +13,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsZbSendRequestTrans_Search
     {
         private string sysDataSP = "WsZbSendRequestTrans_ERP_Search";

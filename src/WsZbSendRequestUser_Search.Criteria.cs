@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models
 {
+[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 public partial class WsZbSendRequestUser_Search
 {
     public string SysDataSP { private get; set; } = "sysWsZbSendRequestUser_Select";

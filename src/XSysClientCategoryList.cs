@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
     /// Range search form. Each "_1" field is a lower bound and each "_2" field is an upper bound
     /// for the same column.
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class XSysClientCategoryList_Search
     { 
         [Display(Name = "EntryID")]

@@ -9,6 +9,7 @@ namespace ErpWeb.Services.Models
 {
     #region Class XSysClientMenu_Search
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class XSysClientMenu_Search
     {
         #region   Members

@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     using Newtonsoft.Json;
 
     #endregion
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class XSysGateway_Search
     {
         public XSysGateway_Search()

@@ -4,6 +4,7 @@ namespace ErpWeb.Services.Models
     using static Common;
     using MyCode;
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class XSysMenuCategory_Search
     {
         [Display(Name = "EntryID")]

@@ -158,6 +158,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 	}
 	
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class HospitalBeds_Search
 	{
 		private string _DataSPAccess = "sp_SysData"; public string SysDataSP { private get { return _DataSPAccess; } set { _DataSPAccess = value; } }

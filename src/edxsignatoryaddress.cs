@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AllatiaSignatoryAddress_Search
     {
         #region ATTRIBUTES

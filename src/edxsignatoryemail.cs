@@ -196,6 +196,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AllatiaSignatoryEmail_Search
     {
         #region ATTRIBUTES

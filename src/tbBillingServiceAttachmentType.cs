@@ -107,6 +107,7 @@ namespace ErpWeb.Services.Models
     // ---    Note: These fields are NULLABLE.
     // ---          Therefore this can be used for searching.
     // -----------------------------------
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class BillingServiceAttachmentType_Search
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int? _EntryID_1; public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

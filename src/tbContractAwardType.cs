@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
 
     
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class ContractAwardType_Search
     {
         #region Inner Variables

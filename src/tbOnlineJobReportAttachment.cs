@@ -263,6 +263,7 @@ namespace ErpWeb.Services.Models
 
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class OnlineJobReportAttachment_Search
     {
         #if REPEAT // built in OnlineJobReportAttachment.cs

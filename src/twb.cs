@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
     }
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class SupportAttachmentType_Search
     {
         public int? EntryID_1 { get; set; }

@@ -12,6 +12,7 @@ namespace PriraBex.Services.Models
     /// <summary>
     /// CashFlowNotice_Search -> CashFlowNotice
     /// </summary>
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class CashFlowNotice_Search
     {
         string sysDataSP = "";

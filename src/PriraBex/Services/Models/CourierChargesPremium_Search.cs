@@ -7,6 +7,7 @@ using System.Web;
 using ErpWeb.Services.Models;
 namespace PriraBex.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class CourierChargesPremium_Search
     {
         public CourierChargesPremium_Search()

@@ -12,6 +12,7 @@ namespace PriraBex.Services.Models
 	/// Holds the bounds and flags of one course-scheduling search form and turns them into the text
 	/// of an Exec call on the procedure named in SysDataSP.
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class CourseScheduling_Search
 	{
 		/// <summary>

@@ -7,6 +7,7 @@ using ErpWeb.Services.Models;
 
 namespace PriraBex.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class PremiumFeature_Search
     {
         string sysDataSP = "";

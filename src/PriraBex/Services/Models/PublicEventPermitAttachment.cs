@@ -270,6 +270,7 @@ namespace PriraBex.Services.Models
 #endregion Sql Methods
     }
 
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class PublicEventPermitAttachment_Search
     {
         public PublicEventPermitAttachment_Search()

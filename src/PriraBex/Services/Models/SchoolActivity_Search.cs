@@ -10,6 +10,7 @@ namespace PriraBex.Services.Models {
 	/// <summary>
 	/// tbSchoolActivity ComboBox.Search
 	/// </summary>
+	[System.Web.Mvc.Bind(Exclude = "SysDataSP")]
 	public class SchoolActivity_Search
 	{
 		public int? EntryID_1 { get; set; }
